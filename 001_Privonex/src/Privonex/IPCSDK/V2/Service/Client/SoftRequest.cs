@@ -1,0 +1,323 @@
+using System;
+using AppLogging;
+using Privonex.IPC.Enums;
+using Privonex.IPCSDK.V2.Model;
+using Privonex.IPCSDK.V2.Model.Soft;
+using Privonex.IPCSDK.V2.Request;
+
+namespace Privonex.IPCSDK.V2.Service.Client
+{
+    /// <summary>
+    /// Each method sends one "ExtApi/..." route to the host over the pipe returned by
+    /// IpcClient.GetPipeClient(), always with the JSON protocol. Any exception is logged under the
+    /// method's name and turned into an error result with Status ERROR, Code -1 and a fixed
+    /// description. Callers must check Status rather than catch exceptions, except with Exit.
+    /// </summary>
+    public class SoftRequest
+    {
+        /// <summary>
+        /// Uses ClientRequest rather than ClientNotify, and so does every method here that changes
+        /// auto-run or startup entries or calls GotoApp. A new route must pick the same call family
+        /// as its host handler.
+        /// </summary>
+        public IpcResult AddAutoRun(ReqAddAutoRun aPostData)
+        {
+            try
+            {
+                // The timeout is fixed at 0 here. Only the methods that return data let the caller
+                // pass one.
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/AddAutoRun", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("AddAutoRun -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult AddStartup(ReqAddStartup aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/AddStartup", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("AddStartup -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        /// <summary>
+        /// ClientNotifyRaw is used with a null body for every route that carries no parameters.
+        /// </summary>
+        public IpcResult BindingGuest()
+        {
+            try
+            {
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/BindingGuest", null, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("BindingGuest -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult ChangeAppAcc(ReqChangeAppAcc aPostData)
+        {
+            try
+            {
+                // ChangeAppAcc, PayComplete, UpdateAppAcc and AppLoadComplete send their payload
+                // through ClientNotify, not ClientRequest, so their result comes from the notify
+                // path.
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/ChangeAppAcc", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("ChangeAppAcc -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        /// <summary>
+        /// aTimeout defaults to 0, the same value the methods without a timeout parameter always
+        /// pass.
+        /// </summary>
+        public IpcResult<ResCheckIsAutoRun> CheckIsAutoRun(ReqCheckIsAutoRun aPostData,int aTimeout=0)
+        {
+            try
+            {
+                // ClientRequestObject is used for queries that send a request object.
+                // Parameterless queries use ClientRequestTyped with a null body. Either way, the
+                // generic argument must match the host's reply type.
+                return BaseRequest.ClientRequestObject<ResCheckIsAutoRun>(IpcClient.GetPipeClient(), "ExtApi/CheckIsAutoRun", aPostData, EPipeProtocol.EProtoJson,aTimeout);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("CheckIsAutoRun -->",e);
+                // On failure the typed result carries no payload, so callers must check Status
+                // before reading the response data.
+                return new IpcResult<ResCheckIsAutoRun>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult<ResCheckIsStartup> CheckIsStartup(ReqCheckIsStartup aPostData,int aTimeout=0)
+        {
+            try
+            {
+                return BaseRequest.ClientRequestObject<ResCheckIsStartup>(IpcClient.GetPipeClient(), "ExtApi/CheckIsStartup", aPostData, EPipeProtocol.EProtoJson,aTimeout);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("CheckIsStartup -->",e);
+                return new IpcResult<ResCheckIsStartup>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult DeleteAutoRun(ReqDeleteAutoRun aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/DeleteAutoRun", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("DeleteAutoRun -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult DeleteStartup(ReqDeleteStartup aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/DeleteStartup", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("DeleteStartup -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult Activated()
+        {
+            try
+            {
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/Activated", null, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("Activated -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult<ResExistOpenApp> ExistOpenApp(ReqExistOpenApp aPostData ,int aTimeout=0)
+        {
+            try
+            {
+                return BaseRequest.ClientRequestObject<ResExistOpenApp>(IpcClient.GetPipeClient(), "ExtApi/ExistOpenApp", aPostData, EPipeProtocol.EProtoJson,aTimeout);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("ExistOpenApp -->",e);
+                return new IpcResult<ResExistOpenApp>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        /// <summary>
+        /// Takes no request body. The only input is the optional timeout, which defaults to 0.
+        /// </summary>
+        public IpcResult<ResGetLoginInfo> GetLoginInfo(int aTimeout=0)
+        {
+            try
+            {
+                return BaseRequest.ClientRequestTyped<ResGetLoginInfo>(IpcClient.GetPipeClient(), "ExtApi/GetLoginInfo", null, EPipeProtocol.EProtoJson,aTimeout);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("GetLoginInfo -->",e);
+                return new IpcResult<ResGetLoginInfo>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult GotoApp(ReqGotoApp aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/GotoApp", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("GotoApp -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult GotoWindow()
+        {
+            try
+            {
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/GotoWindow", null, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("GotoWindow -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult PayComplete(ReqPayComplete aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/PayComplete", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("PayComplete -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        /// <summary>
+        /// Unlike every other method here, Exit has no try/catch, so a failure to get the pipe
+        /// client or to send propagates to the caller instead of becoming an error result.
+        /// </summary>
+        public IpcResult Exit()
+        {
+            return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/Exit", null, EPipeProtocol.EProtoJson, 0);
+        }
+
+        public IpcResult ShowAccPage()
+        {
+            try
+            {
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/ShowAccPage", null, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("ShowAccPage -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult ShowHomePage()
+        {
+            try
+            {
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/ShowHomePage", null, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("ShowHomePage -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult UpdateAppAcc(ReqUpdateAppAcc aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/UpdateAppAcc", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("UpdateAppAcc -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        public IpcResult AppLoadComplete(ReqAppLoadComplete aPostData)
+        {
+            try
+            {
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/AppLoadComplete", aPostData, EPipeProtocol.EProtoJson, 0);
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("AppLoadComplete -->",e);
+                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+
+        /// <summary>
+        /// Same shape as GetLoginInfo: a typed request with a null body and a caller-supplied
+        /// timeout.
+        /// </summary>
+        public IpcResult<ResGetStartParam> GetStartParam(int aTimeout=0)
+        {
+            try
+            {
+                return BaseRequest.ClientRequestTyped<ResGetStartParam>(IpcClient.GetPipeClient(), "ExtApi/GetStartParam", null, EPipeProtocol.EProtoJson,aTimeout);
+
+            }
+            catch (Exception e)
+            {
+                LogProvider.GetLogger().GetLog().Error("GetStartParam -->",e);
+                return new IpcResult<ResGetStartParam>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using Newtonsoft.Json;
+
+namespace Privonex.MainSDK.V2.MyModels.Soft
+{
+	[Serializable]
+	public class AppSGReq
+	{
+		public string Rule
+		{
+			get; set;
+		}
+
+		public string RuleOut
+		{
+			get; set;
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using System;
+
+namespace Privonex.MainSDK.V2.MyModels.User
+{
+    /// <summary>
+    /// 获取可登录的系统列表
+    /// </summary>
+    [System.Serializable]
+    public class ResAccList
+    {
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public long Id { get; set; }
+        /// <summary>
+        /// 用户角色
+        /// </summary>
+        public AccRole ARole { get; set; }
+        /// <summary>
+        /// 系统编号
+        /// </summary>
+        public EProduct Proid { get; set; }
+        /// <summary>
+        /// 平台渠道
+        /// </summary>
+        public EPlatform Plat { get; set; }
+        /// <summary>
+        /// 父用户ID
+        /// </summary>
+        public long ParId { get; set; }
+        /// <summary>
+        /// 父用户名称
+        /// </summary>
+        public string ParName { get; set; }
+        /// <summary>
+        /// 账户ID
+        /// </summary>
+        public long Aid { get; set; }
+        /// <summary>
+        /// 账号
+        /// </summary>
+        public string AName { get; set; }
+        /// <summary>
+        /// 登录名
+        /// </summary>
+        public string LName { get; set; }
+        /// <summary>
+        /// 登录密码
+        /// </summary>
+        public string LPwd { get; set; }
+        /// <summary>
+        /// 安全令牌
+        /// </summary>
+        public string AToken { get; set; }
+        /// <summary>
+        /// 服务起始时间
+        /// </summary>
+        public DateTime BDate { get; set; }
+        /// <summary>
+        /// 服务结束时间
+        /// </summary>
+        public DateTime EDate { get; set; }
+        /// <summary>
+        /// AppKey
+        /// </summary>
+        public string AppKey { get; set; }
+    }
+}

@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+
+namespace Privonex.MainSDK.V2.MyModels.User
+{
+    /// <summary>
+    /// 广告预警信息
+    /// </summary>
+    public class WarnAlertInfo
+    {
+        /// <summary>
+        /// 客户端类型：1淘宝、2京东、3eql、4itag、5dmp、6pdd、7Amazon
+        /// </summary>
+        public EPlatform plat { get; set; }
+
+        /// <summary>
+        /// 账户ID
+        /// </summary>
+        public long aid { get; set; }
+
+        /// <summary>
+        /// 账户名
+        /// </summary>
+        public string an { get; set; }
+
+        /// <summary>
+        /// 告警开关 1开启 2关闭
+        /// </summary>
+        public int stat { get; set; }
+
+        /// <summary>
+        /// 告警类型 流量预警类型 1下载量 2线索量
+        /// </summary>
+        public EWarnBudgetType bgt { get; set; }
+        /// <summary>
+        /// 周预算金额 -1表示不生效
+        /// </summary>
+        public double bg { get; set; }
+
+        /// <summary>
+        /// 周已用预算 -1表示不生效
+        /// </summary>
+        public double bl { get; set; }
+
+        /// <summary>
+        /// 超过周预用预算的值 -1表示不生效
+        /// </summary>
+        public double cs { get; set; }
+
+        /// <summary>
+        /// 抵金预警金额 -1表示不生效
+        /// </summary>
+        public long ck { get; set; }
+
+        /// <summary>
+        /// 余额不足预警金额 -1表示不生效
+        /// </summary>
+        public long vw { get; set; }
+
+        /// <summary>
+        /// 减速预警倍数 -1表示不生效
+        /// </summary>
+        public long ts { get; set; }
+    }
+
+    /// <summary>
+    /// TAPD-流量预警规则所有数据响应包
+    /// </summary>
+    public class WarnAlertRuleRsp
+    {
+        /// <summary>
+        /// 预警数据列表,可能会为空
+        /// </summary>
+        public System.Collections.Generic.List<WarnAlert> ws { get; set; }
+    }
+
+    /// <summary>
+    /// 预警策略类型。
+    /// 类型1:减速预警、2:金额抵金预警、3:预算预警信息、4:余额不足、5:点击
+    /// </summary>
+    public enum EWarnType
+    {
+        /// <summary>
+        /// 减速预警
+        /// </summary>
+        Slow = 1,
+        
+        /// <summary>
+        /// 金额抵金预警
+        /// </summary>
+        Deduction = 2,
+        
+        /// <summary>
+        /// 点击
+        /// </summary>
+        Click = 5
+    }
+
+    /// <summary>
+    /// 流量预警类型
+    /// </summary>
+    public enum EWarnBudgetType
+    {
+        /// <summary>
+        /// 下载量
+        /// </summary>
+        Download = 1,
+
+        /// <summary>
+        /// 线索量
+        /// </summary>
+        Clue = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace Privonex.sogouapi.HttpRequest
+{
+    public static class HttpRequestConfig
+    {
+        public static bool IsProxyOpen { get; set; } = false;
+    }
+}

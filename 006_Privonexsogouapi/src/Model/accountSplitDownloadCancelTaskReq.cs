@@ -1,0 +1,10 @@
+namespace Privonex.sogouapi.Model;
+
+public class accountSplitDownloadCancelTaskReq
+{
+	public string accountFileId { get; set; }
+
+	public accountSplitDownloadCancelTaskReq()
+	{
+	}
+}

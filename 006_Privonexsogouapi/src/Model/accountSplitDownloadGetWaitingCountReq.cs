@@ -1,0 +1,6 @@
+namespace Privonex.sogouapi.Model;
+
+public class accountSplitDownloadGetWaitingCountReq
+{
+	public string accountFileId { get; set; }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using log4net;
+using Privonex.sogouapi.MyEnum;
+
+namespace Privonex.sogouapi.Model
+{
+    //model for type:crownListGetCrownListByIdRsp@http://api.agent.sogou/sem/sms/v1/crownList/deleteCrownList
+    public class crownListGetCrownListByIdRsp
+    {
+        /**
+        *crownListList
+        */
+        /// <summary>
+        ///crownListList
+        /// </summary>
+        public List<crownListType> crownListList { get; set; }
+    }
+}

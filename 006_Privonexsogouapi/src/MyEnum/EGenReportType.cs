@@ -1,0 +1,65 @@
+namespace Privonex.sogouapi.MyEnum
+{
+    /// <summary>
+    /// 申请按某个维度为基础的报告,列级别
+    /// </summary>
+    public enum EGenReportType
+    {
+        /// <summary>
+        /// 账户报告
+        /// </summary>
+        AccountReport =1,
+        /// <summary>
+        /// 推广计划报告
+        /// </summary>
+        PlanReport =2,
+        /// <summary>
+        /// 推广组报告
+        /// </summary>
+        GroupReport =3,
+        /// <summary>
+        /// 推广创意
+        /// </summary>
+        IdeaReport =4,
+        /// <summary>
+        /// 关键词（不含超级皇冠词）
+        /// </summary>
+        KeywordAllReport =5,
+        /// <summary>
+        /// 搜索词
+        /// </summary>
+        SearchKeywordReport =6,
+        /// <summary>
+        /// 关键词（不含超级皇冠词）
+        /// </summary>
+        KeywordReport =7,
+        /// <summary>
+        /// 站外投放明细报告
+        /// </summary>
+        AppViewReport =8,
+        /// <summary>
+        /// App下载明细报告
+        /// </summary>
+        AppDownloadReport =9,
+        /// <summary>
+        /// 皇冠五行报告
+        /// </summary>
+        CrownStyleReport =10,
+        /// <summary>
+        /// 超级皇冠词报告
+        /// </summary>
+        SuperCrownKeywordReport =11,
+        /// <summary>
+        /// 超级皇冠创意报告(20210707新增)
+        /// </summary>
+        SuperCrownIdeaReport =12,
+        /// <summary>
+        /// 地域报告(20210707新增)
+        /// </summary>
+        RegionReport =13,
+        /// <summary>
+        /// 二级地域明细报告(20210707新增)
+        /// </summary>
+        SecondLevelRegionReport =14,
+    }
+}

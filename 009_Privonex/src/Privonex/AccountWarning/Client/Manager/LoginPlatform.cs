@@ -1,0 +1,11 @@
+namespace Privonex.AccountWarning.Client.Manager
+{
+	public enum LoginPlatform
+	{
+		/// <summary>
+		/// Self is zero, so an unassigned LoginPlatform value reads as Self.
+		/// </summary>
+		Self,
+		Housekeeper
+	}
+}

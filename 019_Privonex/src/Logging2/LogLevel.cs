@@ -1,0 +1,16 @@
+namespace Logging2
+{
+    /// <summary>
+    /// The levels are ordered from OFF to ALL, so each later value is more verbose.
+    /// </summary>
+    internal enum LogLevel
+    {
+        OFF,
+        FATAL,
+        ERROR,
+        WARN,
+        INFO,
+        DEBUG,
+        ALL,
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using Privonex.IPC.Core.Enums;
+
+namespace Privonex.IPC.SDK.Model
+{
+    /// <summary>
+    /// Serializable lets the result travel back across the process boundary.
+    /// </summary>
+    [Serializable]
+    public class IpcResult
+    {
+        /// <summary>
+        /// Without arguments, Status is the enum's zero value, Code is 0 and Desc is null.
+        /// </summary>
+        public IpcResult() { }
+
+        public IpcResult(EIpcStatus aIpcStatus, int aCode, string aDesc)
+        {
+            Status = aIpcStatus;
+            Code = aCode;
+            Desc = aDesc;
+        }
+
+        public EIpcStatus Status { get; set; }
+        public int Code { get; set; }
+        public string Desc { get; set; }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Identity.Tokens
+{
+    internal class GuidGenerator
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static long NewGuidAsLong()
+        {
+            try
+            {
+                Guid guid = Guid.NewGuid();
+                byte[] guidBytes = guid.ToByteArray();
+                // Only the first 8 of the 16 GUID bytes are used, so the result spans the whole
+                // signed range, negatives included.
+                long rand = BitConverter.ToInt64(guidBytes, 0);
+                return rand;
+            }
+            catch (Exception ex)
+            {
+                global::LogManager.Instance().AppLogger().Error(ex);
+                // Zero doubles as the failure value, indistinguishable from a generated zero.
+                return 0L;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string NewCompactGuid()
+        {
+            string result;
+            lock (syncRoot)
+            {
+                Guid guid = Guid.NewGuid();
+                // Removing hyphens leaves 32 lowercase hex digits.
+                result = guid.ToString().Replace("-", "");
+            }
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static GuidGenerator()
+        {
+            syncRoot = "1iuRiBqw0QW3pIRj8HF5";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public GuidGenerator()
+        {
+        }
+
+        private static object syncRoot;
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.CompilerServices;
+using Pro.Common;
+using Privonex.Loginapi.LoginQH360.ZenriRia.Model;
+using Privonex.Loginapi.ZenriRia.Common;
+using ApO0YGIohD9Nyr8GXeK;
+using ResetQuota = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiToolResponse.ResetQuota;
+
+namespace DB7NT3IY6h3ihF5CnXs
+{
+    /// <summary>
+    /// 重置配额
+    /// </summary>
+    class ResetQuotaApi
+    {
+        /// <summary>
+        /// The same header is used to send the request and to read its result.
+        /// </summary>
+        private LoginAPIAuthHeader authHeader;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ResetQuotaApi(LoginAPIAuthHeader header)
+        {
+            authHeader = header;
+        }
+
+        /// <summary>
+        /// 重置月配额(每月自动)
+        /// </summary>
+        /// <param name="resetQuota"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal LoginAPIResult GetResetQuota(out ResetQuota resetQuota)
+        {
+            LoginAPIResult res = new LoginAPIResult();
+            // Set first so the out value is defined on every path, including when an exception is
+            // caught.
+            resetQuota = null;
+
+            try
+            {
+                string version = LoginAPIConfig.ApiVersion;
+                string channel = "ceGQqvXOc5";
+                string action = "rtun1HPSKs";
+
+                // The URL is APIHost/version/channel/action joined with "/".
+                string url = LoginAPIConfig.APIHost + "/" + version + "/" + channel + "/" + action;
+
+
+                HttpTransport adsHttp = new HttpTransport();
+
+                // GetResults replaces the default result; when it or its Data is null, resetQuota
+                // stays null.
+                res = LoginAPICommon.GetResults(adsHttp.SendRequest(url, authHeader, null, 0), authHeader);
+                if (res != null && res.Data != null)
+                {
+                    // Data is turned back into JSON text and parsed again as ResetQuota.
+                    ResetQuota result = MyJson.Deserialize<ResetQuota>(res.Data.ToString());
+                    resetQuota = result;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Exceptions become a Fail result with the message and are logged, not rethrown;
+                // resetQuota is then null.
+                res.Status = LoginApiResultStatus.Fail;
+                res.Failures = new System.Collections.Generic.List<LoginApiFailureItem> { new LoginApiFailureItem { message = ex.Message } };
+                AppRuntime.Logging.Logger.Error("Exception", ex);
+            }
+            return res;
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Privonex.Loginapi.LoginBaidu.BaiduApi.Common
+{
+}

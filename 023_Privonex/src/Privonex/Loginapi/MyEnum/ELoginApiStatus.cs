@@ -1,0 +1,16 @@
+namespace Privonex.Loginapi.MyEnum
+{
+    public enum ELoginApiStatus
+    {
+        /// <summary>
+        /// None is set to 0 explicitly, so NoLimit is 6.
+        /// </summary>
+        None = 0,
+        Sucessed,//登录接口返回码
+        LoginCallFailed,//登录接口返回code
+        ServerFailed,//服务器代码
+        LocalFailed ,//本地代码异常
+        WebFailed,
+        NoLimit
+    }
+}

@@ -1,0 +1,4 @@
+//360常量定义
+namespace Privonex.Loginapi.ZenriRia.Const
+{
+}

@@ -1,0 +1,120 @@
+namespace QH360Login
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+    using Privonex.Loginapi.ZenriRia.Common;
+    using Privonex.Loginapi.ZenriRia.Model;
+    using Logging;
+    using Pro.Common;
+    using QH360Http;
+
+    /// <summary>
+    /// Calls the account service with the auth header given at construction.
+    /// </summary>
+    internal class QH360LoginApi
+    {
+        private LoginAPIAuthHeader authHeader;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal QH360LoginApi(LoginAPIAuthHeader header)
+        {
+            authHeader = header;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal LoginAPIResult GetAccountInfo(out LoginApiAccountResponse.GetInfoType accountInfo)
+        {
+            LoginAPIResult result = new LoginAPIResult();
+            accountInfo = null;
+            try
+            {
+                string apiVersion = LoginAPIConfig.ApiVersion;
+                string serviceName = StringTable.Strings.Get(9958);
+                string methodName = StringTable.Strings.Get(15120);
+                // The path is host, version, service and method, joined by the separator from the
+                // string table.
+                string url = LoginAPIConfig.APIHost + StringTable.Strings.Get(3302) + apiVersion + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
+                LoginAPIWebRequest webRequest = new LoginAPIWebRequest();
+                result = LoginAPICommon.GetResults(webRequest.SendRequest(url, authHeader, null, 0), authHeader);
+                // accountInfo stays null unless the call succeeded and returned data.
+                if (result != null && result.Data != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Sucessed)
+                {
+                    LoginApiAccountResponse.GetInfoType info = MyJson.Deserialize<LoginApiAccountResponse.GetInfoType>(result.Data.ToString());
+                    accountInfo = info;
+                    if (info != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Sucessed)
+                    {
+                        // The account id in result.Auth is taken from the returned uid.
+                        result.Auth.accountID = info.uid.ToString();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // An exception becomes a Fail result holding one failure item with the message.
+                result.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Fail;
+                result.Failures = new List<LoginApiFailureItem>()
+                {
+                    new LoginApiFailureItem() { message = ex.Message }
+                };
+
+                LogHelper.Log.Error(ex);
+            }
+
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal LoginAPIResult GetManagerLogin(string userName, string password, out LoginApiAccountResponse.ManagerLoginType managerLogin)
+        {
+            LoginAPIResult result = new LoginAPIResult();
+            managerLogin = null;
+            try
+            {
+                string serviceName = StringTable.Strings.Get(9958);
+                string methodName = StringTable.Strings.Get(15138);
+                // Unlike GetAccountInfo, this path has no API version segment.
+                string url = LoginAPIConfig.APIHost + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
+                List<LoginAPIHttpParameter> parameters = BuildLoginParameters(userName, password);
+                LoginAPIWebRequest webRequest = new LoginAPIWebRequest();
+                result = LoginAPICommon.GetResults(webRequest.SendRequest(url, authHeader, parameters, 0), authHeader);
+                // The data is deserialized whenever it is present, without checking Status.
+                if (result != null && result.Data != null)
+                {
+                    LoginApiAccountResponse.ManagerLoginType login = MyJson.Deserialize<LoginApiAccountResponse.ManagerLoginType>(result.Data.ToString());
+                    managerLogin = login;
+                }
+            }
+            catch (Exception ex)
+            {
+                result.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Fail;
+                result.Failures = new List<LoginApiFailureItem>()
+                {
+                    new LoginApiFailureItem() { message = ex.Message }
+                };
+
+                LogHelper.Log.Error(ex);
+            }
+            finally
+            {
+                // The callback runs in finally, so it sees both normal results and those filled in
+                // by the catch.
+                LoginAPICommon.APICallback(result);
+            }
+
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<LoginAPIHttpParameter> BuildLoginParameters(string userName, string password)
+        {
+            List<LoginAPIHttpParameter> parameters = new List<LoginAPIHttpParameter>();
+            // Only the form encrypted with ApiSecretID goes into the parameters, after the user
+            // name.
+            string encryptedPassword = LoginAPIEncrypt.MyEncryption(password, LoginAPIConfig.ApiSecretID);
+            parameters.Add(new LoginAPIHttpParameter(StringTable.Strings.Get(1822), userName));
+            parameters.Add(new LoginAPIHttpParameter(StringTable.Strings.Get(15166), encryptedPassword));
+            return parameters;
+        }
+    }
+}

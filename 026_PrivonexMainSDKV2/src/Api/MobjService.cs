@@ -1,0 +1,30 @@
+using Privonex.MainSDK.V2.MyModels;
+using Privonex.MainSDK.V2.MyModels.Mobj;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace Privonex.MainSDK.V2.Api
+{
+    public class MobjService : ServiceBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Result<List<ResTargetItem>> ModTargetByTag<T>(ModTargetByTag data)
+        {
+            // The generic parameter T is not used; the result is always a list of ResTargetItem.
+            var rtmp = Request<List<ResTargetItem>>(UrlCs.Mobj_ModTargetByTag, data);
+            return rtmp;
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Result<List<T>> GetObjectByTag<T>(long modid, params string[] tags)
+        {
+            // Anonymous object posted as the body with fields modid and tags; no tags gives an
+            // empty array.
+            var data = new { modid = modid, tags = tags };
+            // Items are deserialised to the caller's T.
+            var rtmp = Request<List<T>>(UrlCs.Mobj_GetObjectByTag, data);
+            return rtmp;
+        }
+    }
+}

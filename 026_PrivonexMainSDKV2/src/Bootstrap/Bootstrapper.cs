@@ -1,0 +1,18 @@
+using l4nQVsIDP7ol4Xkpdt;
+using System.Runtime.CompilerServices;
+
+namespace Bootstrap
+{
+    internal class Bootstrapper
+    {
+        /// <summary>
+        /// Not inlined, so the setup call stays inside this constructor and runs on each
+        /// construction.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Bootstrapper()
+        {
+            MyZQURkuaTXhQ5f7cZ.DvmS9MJzi7dUq();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+namespace Privonex.MainSDK.V2.MyModels.Acc
+{
+    [Serializable]
+    public class MReportAccountIndexSogouReq : MReportAccountIndexBase
+    {
+        public MReportAccountIndexSogouReq()
+        {
+        }
+    }
+}

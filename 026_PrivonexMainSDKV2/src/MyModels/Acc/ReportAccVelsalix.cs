@@ -1,0 +1,137 @@
+using Privonex.MainSDK.V2.MyEnums;
+using System;
+
+namespace Privonex.MainSDK.V2.MyModels.Acc
+{
+    /// <summary>
+    /// 查看 转化数据统计数据
+    /// </summary>
+    [Serializable]
+    public class ReportAccVelsalix
+    {
+        /// <summary>
+        /// Plain backing-field property with no checks; any value, including zero or negative, is
+        /// stored as given.
+        /// </summary>
+        private long _id;
+        /// <summary>
+        /// 报表ID
+        /// </summary>
+        public long id
+        {
+            get { return _id; }
+            set { _id =  value; }
+        }
+        private EReportDeviceType _type;
+        /// <summary>
+        /// 设备类型
+        /// </summary>
+        public EReportDeviceType type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+        /// <summary>
+        /// No check keeps bdate at or before edate; callers must keep the range ordered themselves.
+        /// </summary>
+        private DateTime _bdate;
+        /// <summary>
+        /// 数据起始日期
+        /// </summary>
+        public DateTime bdate
+        {
+            get { return _bdate; }
+            set { _bdate = value; }
+        }
+        private DateTime _edate;
+        /// <summary>
+        /// 数据截至日期。
+        /// </summary>
+        public DateTime edate
+        {
+            get { return _edate; }
+            set { _edate = value; }
+        }
+    }
+    /// <summary>
+    /// 查看 转化数据统计数据
+    /// </summary>
+    [Serializable]
+    public class ReportAccVelsalixItem
+    {
+        /// <summary>
+        /// This item has no device-type field, unlike the other platforms' items.
+        /// </summary>
+        private long _Raid;
+        /// <summary>
+        /// RaID
+        /// </summary>
+        public long Raid
+        {
+            get { return _Raid; }
+            set { _Raid = value; }
+        }
+        private DateTime _Report_date;
+        /// <summary>
+        /// 数据日期
+        /// </summary>
+        public DateTime Report_date
+        {
+            get { return _Report_date; }
+            set { _Report_date = value; }
+        }
+        /// <summary>
+        /// Cost is stored as given; for example, a Cpc of 0.80 and 25 clicks would give 20.00.
+        /// </summary>
+        private decimal _Cost;
+        /// <summary>
+        /// 总花费=CPC*点击总量(精度2位)
+        /// </summary>
+        public decimal Cost
+        {
+            get { return _Cost; }
+            set { _Cost = value; }
+        }
+        private decimal _Cpc;
+        /// <summary>
+        /// 点击单价。单位为元,精度小数点后两位。用户选择显示的货币类型之后，返回该类型的统计数据。
+        /// </summary>
+        public decimal Cpc
+        {
+            get { return _Cpc; }
+            set { _Cpc = value; }
+        }
+        private decimal _Click;
+        /// <summary>
+        /// 点击次数。成功点击网民点击广告创意后再跳转到您的网页才计算在点击次数里。
+        /// </summary>
+        public decimal Click
+        {
+            get { return _Click; }
+            set { _Click = value; }
+        }
+        private decimal _Impression;
+        /// <summary>
+        /// 展现次数。广告创意已经被成功浏览后，才被统计在展现次数里。
+        /// </summary>
+        public decimal Impression
+        {
+            get { return _Impression; }
+            set { _Impression = value; }
+        }
+        /// <summary>
+        /// Ctr is a percentage value, not a fraction, so 2.5 means 2.5%; nothing enforces the
+        /// stated range.
+        /// </summary>
+        private decimal _Ctr;
+        /// <summary>
+        /// 点击率：(POST请求返回值%保留2位小数), 1.0-100.0%
+        /// </summary>
+        public decimal Ctr
+        {
+            get { return _Ctr; }
+            set { _Ctr = value; }
+        }
+
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Privonex.MainSDK.V2.MyModels.Soft
+{
+    /// <summary>
+    /// Serializable; every member is a string, so empty and null must be handled by callers.
+    /// </summary>
+    [Serializable]
+    public class ResSoftDianjing
+    {
+        public string v { get; set; }
+        public string k { get; set; }
+        public string s { get; set; }
+        public string ok { get; set; }
+        public string os { get; set; }
+    }
+}

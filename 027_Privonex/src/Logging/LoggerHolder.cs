@@ -1,0 +1,25 @@
+namespace Logging
+{
+    internal class LoggerHolder
+    {
+        internal static LogLevel DefaultLevel;
+
+        private log4net.ILog logger;
+
+        internal log4net.ILog Logger
+        {
+            get { return logger; }
+            set { logger = value; }
+        }
+
+        internal LoggerHolder(LogLevel level, string name, string tag)
+        {
+            Logger = LoggerFactory.EmjuU82eZh(level, name, tag);
+        }
+
+        static LoggerHolder()
+        {
+            DefaultLevel = LogLevel.WARN;
+        }
+    }
+}

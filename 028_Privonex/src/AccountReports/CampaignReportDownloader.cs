@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Domain.Enums;
+using Privonex.Platform.Domain.Models.Report;
+using Privonex.zenriria.Api;
+using Privonex.zenriria.Common;
+using Privonex.zenriria.Model.MReportInfo;
+using oPM9RJ0niYSE9wTB33w;
+using vjarH9sv8EbK8Y9QRWq;
+using zs85EI0PP4XJrALjSCG;
+using zWflp75PmqpPeGDgue;
+using EPlatform = Privonex.MainSDK.V2.EPlatform;
+
+namespace AccountReports
+{
+	/// <summary>
+	/// Builds today's account totals by paging through current campaign data and summing it. The
+	/// result is Success only when at least one campaign row is collected.
+	/// </summary>
+	internal class CampaignReportDownloader
+	{
+		internal static EDownloadReportStatus DownloadCampaignReport(ResAccList account, EReportDeviceType deviceType, out MAccReportData reportData)
+		{
+			reportData = null;
+			EDownloadReportStatus result;
+			try
+			{
+				if (!PlatformRegistry.jmShxSxDL1V4bHXJS1.YmQetzjIfKW(EPlatform._360SS, account.Aid))
+				{
+					result = EDownloadReportStatus.Failed;
+				}
+				else
+				{
+					APIAuthHeader authHeader = ApiClientFactory.X5ieAu4dLrA(account);
+					reportCampaignNowCountReq reportCampaignNowCountReq = new reportCampaignNowCountReq();
+					switch (deviceType)
+					{
+					case EReportDeviceType.PCSearch:
+						// The count request and every page request share this type string. An
+						// unlisted device type leaves it unset.
+						reportCampaignNowCountReq.type = ReportDeviceType.pc.ToString();
+						break;
+					case EReportDeviceType.MobileSearch:
+						reportCampaignNowCountReq.type = ReportDeviceType.mob.ToString();
+						break;
+					}
+					ReportService reportService = new ReportService(authHeader);
+					APIResult<reportReportCountRsp> apiResult = reportService.campaignNowCount(reportCampaignNowCountReq);
+					if (apiResult.status != 0)
+					{
+						AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(147220) + ResponseFormatter.z8teA1jnErb(apiResult.failures));
+						result = EDownloadReportStatus.Failed;
+					}
+					else if (apiResult.body.totalPage <= 0)
+					{
+						result = EDownloadReportStatus.NeedWarning;
+					}
+					else
+					{
+						List<reportCampaignItem> list = new List<reportCampaignItem>();
+						// Pages are numbered from 1 to totalPage inclusive.
+						for (int i = 1; i <= apiResult.body.totalPage; i++)
+						{
+							try
+							{
+								reportCampaignNowReq reportCampaignNowReq = new reportCampaignNowReq();
+								reportCampaignNowReq.type = reportCampaignNowCountReq.type;
+								reportCampaignNowReq.page = i;
+								APIResult<reportCampaignRsp> apiResult2 = reportService.campaignNow(reportCampaignNowReq);
+								// An error or empty page is skipped, and so is an exception on one
+								// page. The totals then cover only the pages that succeeded.
+								if (apiResult2.status != 0 || apiResult2.body == null || apiResult2.body.campaignList == null || apiResult2.body.campaignList.Count == 0)
+								{
+									continue;
+								}
+								foreach (reportCampaignItem item in apiResult2.body.campaignList)
+								{
+									list.Add(item);
+								}
+							}
+							catch (Exception arg)
+							{
+								AppLogger.Log.Print.Error(arg);
+							}
+						}
+						if (list == null || list.Count == 0)
+						{
+							// Reached when every page was empty or failed.
+							result = EDownloadReportStatus.NeedWarning;
+						}
+						else
+						{
+							reportData = new MAccReportData();
+							reportData.Aid = account.Aid;
+							reportData.Pt = account.Plat;
+							reportData.Dev = deviceType;
+							reportData.Dt = DateTime.Now.Date;
+							foreach (reportCampaignItem item2 in list)
+							{
+								// Clicks, cost and views are summed across all campaigns. CTR, CPC
+								// and CPM are derived afterwards from these totals, so they must
+								// be computed after the loop.
+								reportData.Click += item2.clicks;
+								reportData.Cost += item2.totalCost;
+								reportData.Imp += item2.views;
+							}
+							reportData.SetCtr();
+							reportData.SetCpc();
+							reportData.SetCpm();
+							result = EDownloadReportStatus.Success;
+						}
+					}
+				}
+			}
+			catch (Exception innerException)
+			{
+				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(145966), innerException);
+				result = EDownloadReportStatus.Failed;
+			}
+			return result;
+		}
+	}
+}

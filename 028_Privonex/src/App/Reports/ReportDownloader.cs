@@ -1,0 +1,355 @@
+using Privonex.MainSDK.V2;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.Common.Config;
+using Privonex.Platform.Client.Utils;
+using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Domain.Enums;
+using Privonex.Platform.Domain.Models.Report;
+using Privonex.sogouapi;
+using Privonex.sogouapi.Api;
+using Privonex.sogouapi.MyEnum;
+using Privonex.sogouapi.Sougou.ReportService;
+using Pro.Common;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using CsvHelper;
+using CsvHelper.Configuration;
+
+namespace App.Reports
+{
+	/// <summary>
+	/// Pulls one account's daily report for one device type: request, poll, download, unpack, then
+	/// parse the spreadsheet rows.
+	/// </summary>
+	internal class ReportDownloader
+	{
+		private static string split = ",";
+
+		private static Encoding encoding = Encoding.Default;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static EDownloadReportStatus DownloadReport(ResAccList acc, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MReportData> rsData, bool isDelTempFile = true)
+		{
+			rsData = null;
+			try
+			{
+				if (!Core.IsAdapterPlatform(EPlatform.Sougou, acc.Aid))
+				{
+					return EDownloadReportStatus.Error;
+				}
+				ReportRequestType model = new ReportRequestType
+				{
+					startDate = Privonex.Platform.Domain.Common.ReportDateHelper.GetStartDate(startDate),
+					endDate = Privonex.Platform.Domain.Common.ReportDateHelper.GetEndDate(endDate),
+					idOnly = true,
+					levelOfDetails = 1,
+					reportType = 1,
+					unitOfTime = 1,
+					statRange = 1
+				};
+				// Device types other than Pc and Mobile leave platform unset, yet
+				// platformSpecified is still set to true below.
+				switch (deviceType)
+				{
+				case EReportDeviceType.Pc:
+					model.platform = 1;
+					break;
+				case EReportDeviceType.Mobile:
+					model.platform = 2;
+					break;
+				}
+				model.platformSpecified = true;
+				model.performanceData = new string[7] { "cost", "cpc", "click", "impression", "ctr", "mobileAppDownloadCount", "position" };
+				return DownloadSimpleReport(acc, model, out rsData, isDelTempFile);
+			}
+			catch (Exception ex)
+			{
+				AppDiagnostics.Log.Print.Error("搜狗下载简洁版数据报表异常", ex);
+				return EDownloadReportStatus.Error;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static EDownloadReportStatus DownloadSimpleReport(ResAccList acc, ReportRequestType model, out List<MReportData> rsData, bool isDelTempFile = true)
+		{
+			rsData = null;
+			try
+			{
+				string savePath = string.Empty;
+				EDownloadReportStatus downloadStatus = DownloadNotDeal(acc, model, out savePath);
+				if (downloadStatus != EDownloadReportStatus.Success)
+				{
+					return downloadStatus;
+				}
+				if (string.IsNullOrEmpty(savePath) || !System.IO.File.Exists(savePath))
+				{
+					return EDownloadReportStatus.Error;
+				}
+				// A platform other than 1 or 2 leaves rsData null, and that is reported as
+				// DataIsNotExit.
+				switch (model.platform)
+				{
+				case 1:
+					rsData = Sougou2Report(savePath, acc, EReportDeviceType.Pc);
+					break;
+				case 2:
+					rsData = Sougou2Report(savePath, acc, EReportDeviceType.Mobile);
+					break;
+				}
+				if (isDelTempFile)
+				{
+					// Deletion runs on a pool thread after a 20 ms pause, so this method does not
+					// wait for it; the file is not read after parsing returns.
+					ThreadWorkHelper.Pool(delegate
+					{
+						Thread.Sleep(20);
+						Privonex.Platform.Domain.Common.FileHelper.DeleteFile(savePath, 1);
+					});
+				}
+				// A parse failure (null) and an empty file both map to DataIsNotExit, not Error.
+				if (rsData == null || rsData.Count == 0)
+				{
+					return EDownloadReportStatus.DataIsNotExit;
+				}
+				return EDownloadReportStatus.Success;
+			}
+			catch (Exception ex)
+			{
+				AppDiagnostics.Log.Print.Error("获取搜狗下载报表异常", ex);
+				return EDownloadReportStatus.Error;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static EDownloadReportStatus DownloadNotDeal(ResAccList acc, ReportRequestType model, out string savePath)
+		{
+			savePath = null;
+			try
+			{
+				ServiceReport apiReport = new ServiceReport(acc.ToSougouAcc());
+				ApiResult<getReportDownloadFile> reportIdResult = apiReport.getReportId(model);
+				if (reportIdResult.status != 0)
+				{
+					AppDiagnostics.Log.Print.Error("获取搜狗报表任务ID失败，" + HtmlHelper.convert(reportIdResult.header));
+					return EDownloadReportStatus.Error;
+				}
+				string fileId = reportIdResult.body.FileInfo;
+				ApiResult<getReportDownloadFileStatus> apiResult = new ApiResult<getReportDownloadFileStatus>();
+				// Polls once a second with no attempt limit; it leaves only on Error, Finished or
+				// a failed status call.
+				while (true)
+				{
+					apiResult = apiReport.getReportState(fileId);
+					if (apiResult.status != 0)
+					{
+						// This single failure code means no data rather than an error.
+						if (apiResult.header != null && apiResult.header.failures != null && apiResult.header.failures.Count > 0 && apiResult.header.failures[0].code == 1025009)
+						{
+							return EDownloadReportStatus.DataIsNotExit;
+						}
+						AppDiagnostics.Log.Print.Error("获取搜狗报表任务状态失败，" + HtmlHelper.convert(apiResult.header));
+						return EDownloadReportStatus.Error;
+					}
+					if (apiResult.body.status == EGeneratedStaus.Error || apiResult.body.status == EGeneratedStaus.Finished)
+					{
+						break;
+					}
+					Thread.Sleep(1000);
+				}
+				if (apiResult.body.status != EGeneratedStaus.Finished)
+				{
+					AppDiagnostics.Log.Print.Error("获取搜狗报表任务状态失败，" + apiResult.body.status);
+					return EDownloadReportStatus.Error;
+				}
+				ApiResult<getReportDownloadFile> pathResponse = apiReport.getReportPath(fileId);
+				if (pathResponse.status != 0 || (pathResponse.header.failures != null && pathResponse.header.failures.Count > 0))
+				{
+					AppDiagnostics.Log.Print.Error("获取搜狗报表下载地址失败，" + HtmlHelper.convert(pathResponse.header));
+					return EDownloadReportStatus.Error;
+				}
+				string fileUrl = pathResponse.body.FileInfo;
+				string saveDir = Sougou2ReportTempPath(model);
+				// saveDir is the path of the unpacked file, not a directory; the archive sits
+				// beside it with ".gz" appended.
+				string zipFile = saveDir + ".gz";
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(fileUrl);
+				request.Proxy = null;
+				// 360000 ms is six minutes.
+				request.Timeout = 360000;
+				request.Headers.Set(SecurityProtocolType.Tls12.ToString(), "");
+				request.ContentType = "text/html;charset=UTF-8";
+				request.ServicePoint.Expect100Continue = true;
+				request.ServicePoint.ConnectionLimit = int.MaxValue;
+				request.KeepAlive = false;
+				request.ProtocolVersion = HttpVersion.Version10;
+				using (HttpWebResponse response2 = (HttpWebResponse)request.GetResponse())
+				{
+					using (Stream stream = response2.GetResponseStream())
+					{
+						using (FileStream output = new FileStream(zipFile, FileMode.Create))
+						{
+							byte[] buffer = new byte[512];
+							int i = 0;
+							// A Read result of 0 marks the end of the stream.
+							for (i = stream.Read(buffer, 0, 512); i > 0; i = stream.Read(buffer, 0, 512))
+							{
+								output.Write(buffer, 0, i);
+							}
+						}
+					}
+					response2.Close();
+				}
+				if (!MyCompression.UnMakeGZipFile(zipFile, saveDir))
+				{
+					AppDiagnostics.Log.Print.Error("解压搜狗报表文件失败，" + zipFile);
+					return EDownloadReportStatus.Error;
+				}
+				// The archive is deleted only after a successful unpack; on failure it stays on
+				// disk.
+				Privonex.Platform.Domain.Common.FileHelper.DeleteFile(zipFile, 1);
+				savePath = saveDir;
+				return EDownloadReportStatus.Success;
+			}
+			catch (Exception ex)
+			{
+				AppDiagnostics.Log.Print.Error("获取搜狗报表异常", ex);
+				return EDownloadReportStatus.Error;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string Sougou2ReportTempPath(ReportRequestType model)
+		{
+			try
+			{
+				string parentPath = PathConfig.ParentDomain.TempReportPath;
+				if (!System.IO.Directory.Exists(parentPath))
+				{
+					System.IO.Directory.CreateDirectory(parentPath);
+				}
+				// A fresh GUID per call keeps concurrent downloads from sharing a file.
+				string fileName = "temp_sougou_simple_report_" + MyTools.NewGuid();
+				return System.IO.Path.Combine(parentPath, fileName);
+			}
+			catch (Exception ex)
+			{
+				AppDiagnostics.Log.Print.Error("搜狗生成数据报表模板文容异常", ex);
+				return string.Empty;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void CsvError(Exception ex, ICsvReader context)
+		{
+			AppDiagnostics.Log.Print.Error("加载csv文件异常出现异常", ex);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static List<MReportData> Sougou2Report(string savePath, ResAccList acc, EReportDeviceType deviceType)
+		{
+			try
+			{
+				List<MReportData> rsModel = new List<MReportData>();
+				// Encoding.Default is the machine's ANSI code page on .NET Framework, so the file
+				// must use that code page.
+				using (System.IO.StreamReader sr = new System.IO.StreamReader(savePath, encoding))
+				{
+					using (CsvReader csv = new CsvReader(sr))
+					{
+						// Reading errors go to CsvError, which only logs them.
+						csv.Configuration.ReadingExceptionCallback = CsvError;
+						csv.Configuration.Delimiter = split;
+						csv.ReadHeader();
+						string[] rowNames = csv.FieldHeaders;
+						if (rowNames == null || rowNames.Length == 0)
+						{
+							AppDiagnostics.Log.Print.Error("搜狗sem报表可读取的列表个数为0");
+							return null;
+						}
+						// The first record after the header is read and discarded; only later rows
+						// become records.
+						csv.Read();
+						while (csv.Read())
+						{
+							MReportData newRowData = new MReportData();
+							newRowData.Aid = acc.Aid;
+							newRowData.Pt = acc.Plat;
+							newRowData.Dev = deviceType;
+							// Indexes 3 to 9 follow the performanceData order set in
+							// DownloadReport, so the two must change together.
+							newRowData.Dt = MyConvert.ToDateTime(csv.GetField(1));
+							newRowData.Cost = MyConvert.ToDouble(csv.GetField(3));
+							newRowData.Cpc = MyConvert.ToDouble(csv.GetField(4));
+							newRowData.Click = MyConvert.ToInt(csv.GetField(5));
+							newRowData.Imp = MyConvert.ToLong(csv.GetField(6));
+							string ctrString = csv.GetField(7);
+							if (!string.IsNullOrEmpty(ctrString))
+							{
+								ctrString = ctrString.Trim('%');
+							}
+							// A value such as "2.5%" becomes 2.5 and then 0.025.
+							newRowData.Ctr = MyConvert.ToDouble(ctrString) / 100.0;
+							newRowData.AppDownload = MyConvert.ToInt(csv.GetField(8));
+							newRowData.Position = MyConvert.ToDouble(csv.GetField(9));
+							rsModel.Add(newRowData);
+						}
+						return rsModel;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				AppDiagnostics.Log.Print.Error("加载搜狗报表异常", ex);
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Fills every day from startDate to endDate inclusive with an empty record, then lets real
+		/// rows replace them by date.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void AppendNotReportDate(ref List<MReportData> rsData, DateTime startDate, DateTime endDate, ResAccList acc, EReportDeviceType deviceType)
+		{
+			try
+			{
+				Dictionary<DateTime, MReportData> rsDic = new Dictionary<DateTime, MReportData>();
+				DateTime itor = startDate.Date;
+				while (itor.Date <= endDate.Date)
+				{
+					MReportData newRowData = new MReportData();
+					newRowData.Aid = acc.Aid;
+					newRowData.Pt = acc.Plat;
+					newRowData.Dt = itor.Date;
+					newRowData.Dev = deviceType;
+					// Example: the 1st to the 3rd with data only for the 2nd gives three records,
+					// two of them empty.
+					rsDic[itor.Date] = newRowData;
+					itor = itor.AddDays(1.0).Date;
+				}
+				if (rsData != null && rsData.Count > 0)
+				{
+					foreach (MReportData bymodel in rsData)
+					{
+						// Rows sharing a date keep the last one, and dates outside the range are
+						// still added.
+						rsDic[bymodel.Dt.Date] = bymodel;
+					}
+				}
+				rsData = rsDic.Values.ToList();
+			}
+			catch (Exception ex)
+			{
+				// On an exception, rsData is left unchanged.
+				AppDiagnostics.Log.Print.Error("给搜狗简单报表追加未返回的日期异常", ex);
+			}
+		}
+	}
+}

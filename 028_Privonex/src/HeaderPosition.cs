@@ -1,0 +1,4 @@
+internal enum HeaderPosition
+{
+    Header = -1,  // 标题栏 
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Concurrent;
+using System.Runtime.CompilerServices;
+using Privonex.MainSDK.V2;
+
+namespace Platform.Access
+{
+    /// <summary>
+    /// Caches per account, platform and audience whether the platform may be handled, so the check
+    /// runs once per key for the life of the process.
+    /// </summary>
+    class PlatformPermissionCache
+    {
+        private static readonly ConcurrentDictionary<decimal, bool> s_permissionCacheData = new ConcurrentDictionary<decimal, bool>();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsPlatformAllowed(long audit_status, long account_id, EPlatform platform, long audienceId)
+        {
+            try
+            {
+                var cacheKey = GetKey(account_id, platform, audienceId);
+                bool permissionFlag;
+                // Both true and false results are cached, so a later change in the check's answer
+                // is not seen until restart.
+                if (s_permissionCacheData.TryGetValue(cacheKey, out permissionFlag))
+                {
+                    return permissionFlag;
+                }
+                if (PermissionChecker.PlatformToHistoryEntityDao.IsHandle(platform, audienceId))
+                {
+                    s_permissionCacheData[cacheKey] = true;
+                    return true;
+                }
+                s_permissionCacheData[cacheKey] = false;
+                return false;
+            }
+            catch (Exception ex)
+            {
+                Diagnostics2.AppLogger.Log.Print.Error("RPH.Read_A", ex);
+                // Any failure reads as not allowed and is not cached.
+                return false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static decimal GetKey(long audit_status, EPlatform platform, long account_id)
+        {
+            try
+            {
+                // Joins the digits as text, without separators, into one decimal, e.g. 12,
+                // platform 3 and 45 give 12345.
+                return Convert.ToDecimal($"{account_id}{(int) platform}{audit_status}");
+            }
+            catch (Exception ex)
+            {
+                Diagnostics2.AppLogger.Log.Print.Error("RPH.GetKey", ex);
+                // -1 is returned when conversion fails.
+                return -1M;
+            }
+        }
+    }
+}

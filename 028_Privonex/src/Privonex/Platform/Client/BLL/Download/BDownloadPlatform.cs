@@ -1,0 +1,184 @@
+using System;
+using System.IO;
+using System.Threading;
+using Privonex.MainSDK.V2.MyModels.Soft;
+using Pro.Common;
+using Pro.Common.HttpRequest;
+using Pro.Common.HttpRequest.Enum;
+using Privonex.Platform.Client.Common.Config;
+using Privonex.Platform.Domain.Common;
+using Pro.Common.FileHelper;
+using Control = System.Windows.Forms.Control;
+using Privonex.Platform.Client.Common;
+using Logging;
+using TimeSource;
+
+namespace Privonex.Platform.Client.Bll.Download
+{
+    public class BDownloadPlatform
+    {
+        private Mutex _mutItem;
+        private string _filePath;
+        private FileStream _fileStream;
+        private Soft_Config _config;
+
+        public BDownloadPlatform(Soft_Config aConfig)
+        {
+            _filePath = string.Empty;
+            _config = aConfig;
+        }
+
+        /// <summary>
+        /// 开始下载
+        /// </summary>
+        /// <returns></returns>
+        public bool ToDownload()
+        {
+            string mutName = string.Format("PlatformMutExistUpdate");
+            _mutItem = new Mutex(true, mutName, out var ret);
+            if (!ret)
+            {
+                AppLogger.Log.Print.Error("其它进程正在下载,请等待");
+                _mutItem.Close();
+                _mutItem = null;
+                return false;
+            }
+
+            try
+            {
+                Pro.Common.HttpRequest.RequestParament paramenter = new RequestParament(_config.uup, RequestMethod.Get);
+                paramenter.TimeOut = 600000;
+                RequestHandlerEvent requestHandlerEvent = HttpRequestBase.HttpWebRequestFile(paramenter, RequestHandler);
+                if (requestHandlerEvent.State == EWebStatus.Success)
+                {
+                    var FileSetting = new IniFileHelper(PathConfig.ParentDomain.LauncherSettingPath);
+                    if (FileSetting != null)
+                    {
+                        //获取目标文件夹名称  
+                        string sName = FileSetting.ReadString(iniBase.iniDoamin, iniBase.iniFolder, string.Empty);
+                        //老的文件夹不为空目删除在来做
+                        if (!string.IsNullOrEmpty(sName))
+                        {
+                            string sFolder = Path.Combine(PathConfig.ParentDomain.ParentDomainPath, sName);
+                            if (Directory.Exists(sFolder))
+                            {
+                                //删除老文件
+                                ThreadWorkHelper.Pool(() => FileHelper.DeleteDirectory(sFolder, false, null), "老文件删除间步处理");
+                            }
+                        }
+                    }
+                    if (string.IsNullOrEmpty(_filePath) || !File.Exists(_filePath))
+                    {
+                        AppLogger.Log.Print.Error("压缩包不存在,不进解压");
+                        return false;
+                    }
+                    bool BRet = false;
+                    string _sSavePath = PathConfig.ParentDomain.ParentDomainPath;
+                    try
+                    {
+                        //文件根目录
+                        if (!Directory.Exists(_sSavePath))
+                            Directory.CreateDirectory(_sSavePath);
+                        BRet = MyCompression.UnMakeZipFile(_filePath, _sSavePath, "");
+
+                        if (!BRet)
+                        {
+                            BRet = false;
+                            AppLogger.Log.Print.Error("解压压缩文件");
+                            return false;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        AppLogger.Log.Print.Error("解压压缩文件", ex);
+                        return false;
+                    }
+                    finally
+                    {
+                        //解压不成功,重命名文件
+                        if (!BRet)
+                        {
+                            FileHelper.RenameFile(_filePath, _filePath + ".Error", true, 3);
+                            AppLogger.Log.Print.Error(string.Format("解压压缩文件不成功,压缩文件:{0},\n解压路径:{1}", _filePath, _sSavePath));
+                        }
+                    }
+
+                    if (BRet && FileSetting != null)
+                    {
+                        //文件记录
+                        FileSetting.WriteString(iniBase.iniDoamin, udtVersions.Version, _config.vc);
+                        FileSetting.WriteString(iniBase.iniDoamin, iniBase.iniFolder, AppInfo.GetPackageGuid().ToString());//文件夹
+                        FileSetting.ReadBool(iniBase.iniDoamin, iniBase.iniIsFrist, true);
+                    }
+                    return true;
+                }
+                else
+                {
+                    if (paramenter.IsCancle)
+                        AppLogger.Log.Print.Error("下载平台客户端被取消");
+                    else
+                        AppLogger.Log.Print.Error("下载平台客户端失败");
+                    return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                AppLogger.Log.Print.Error("网络异常,下载平台客户端失败", ex);
+                return false;
+            }
+            finally
+            {
+                _mutItem.ReleaseMutex();
+                _mutItem.Close();
+                _mutItem = null;
+            }
+        }
+
+        /// <summary>
+        /// 处理接受流事儿
+        /// </summary>
+        /// <param name="requestHandlerEvent"></param>
+        private void RequestHandler(RequestHandlerEvent requestHandlerEvent)
+        {
+            try
+            {
+                switch (requestHandlerEvent.State)
+                {
+                    case ERequestState.Start:
+                        string destDirPath = Path.Combine(PathConfig.ParentDomain.InstallPackagePath, "Packages");
+                        if (!Directory.Exists(destDirPath))
+                        {
+                            Directory.CreateDirectory(destDirPath);
+                        }
+                        _filePath = Path.Combine(destDirPath, "PlatformPackages.zip");
+                        _fileStream = new FileStream(_filePath, FileMode.Create);
+                        break;
+                    case ERequestState.Success:
+                        if (_fileStream != null)
+                        {
+                            _fileStream.Close();
+                            _fileStream.Dispose();
+                        }
+                        break;
+                    case ERequestState.Stream:
+                        if (_fileStream != null)
+                        {
+                            _fileStream.Write(requestHandlerEvent.CurData, 0, requestHandlerEvent.Offset);
+                        }
+                        break;
+                    default:
+                        if (_fileStream != null)
+                        {
+                            _fileStream.Close();
+                            _fileStream.Dispose();
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                AppLogger.Log.Print.Error("处理下载接收信息异常", ex);
+            }
+        }
+    }
+}

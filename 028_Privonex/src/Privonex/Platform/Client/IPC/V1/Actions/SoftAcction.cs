@@ -1,0 +1,439 @@
+namespace Privonex.Platform.Client.IPC.V1.Actions
+{
+    using AppLogging;
+    using ClientInfoRegistry;
+    using Privonex.IPC.Core.Models;
+    using Privonex.IPC.Core.MyEnums;
+    using Privonex.IPC.SDK.Models;
+    using Privonex.IPC.SDK.Models.Soft;
+    using Privonex.MainSDK.V2.MyModels.User;
+    using Privonex.Platform.Client.Controls.TabPageControl;
+    using Privonex.Platform.Client.Manager;
+    using Privonex.Platform.Client.Manager.Acc;
+    using Privonex.Platform.Client.Manager.App;
+    using Privonex.Platform.Client.Manager.Control;
+    using Privonex.Platform.Client.Manager.IPC;
+    using Privonex.Platform.Client.Windows.AddAccount;
+    using Privonex.Platform.Domain.Common;
+    using Privonex.Platform.Domain.Enums;
+    using Privonex.Platform.Domain.Models;
+    using Privonex.Platform.Domain.Models.Page;
+    using System;
+    using System.Collections.Generic;
+    using System.Reflection;
+    using System.Windows;
+
+    public class SoftAcction
+    {
+        internal static IpcResult QueryAppExists(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                Req_ExistOpenApp app = Pro.Common.MyJson.Deserialize<Req_ExistOpenApp>(request.Data);
+                if (app == null)
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                bool flag = PageRulesManager.dA020r1pV4K(app.Product, app.AccID);
+                return new IpcResult { Status = EIpcStatus.Success, Body = Pro.Common.MyJson.SerializeObject(new Res_ExistOpenApp { IsExist = flag }) };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult Ping(IpcSdkRequest request)
+        {
+            try
+            {
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult ActivateAppWindow(IpcSdkRequest request)
+        {
+            try
+            {
+                InvokeHelper.Invoke(ControlManager.MainWindow, delegate {
+                    MIpcClientInfo info = ClientRegistry.VkS2Ha6tBJ1(request.Pid);
+                    if (info != null)
+                    {
+                        AppHostControl control;
+                        HostControlManager.hra21a74cBX.TryGetValue(info.AppUnique, out control);
+                        if (control != null)
+                        {
+                            switch (control.d2x2J0eMf3v())
+                            {
+                                case HostLocationEnum.InMain:
+                                    ControlManager.MainWindow.Activate();
+                                    ControlManager.MainWindow.Focus();
+                                    break;
+
+                                case HostLocationEnum.InInner:
+                                {
+                                    Window window = Window.GetWindow(control);
+                                    if (window != null)
+                                    {
+                                        window.Activate();
+                                        window.Focus();
+                                    }
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }, MethodBase.GetCurrentMethod().Name, 0);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult RefreshMainWindow(IpcSdkRequest request)
+        {
+            try
+            {
+                InvokeHelper.Invoke(ControlManager.MainWindow, new Action(ControlManager.MainWindow.FcgLv59qU), MethodBase.GetCurrentMethod().Name, 0);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult GotoApp(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                Req_GotoApp _ReqData = Pro.Common.MyJson.Deserialize<Req_GotoApp>(request.Data);
+                if (_ReqData.AccID != 0L)
+                {
+                    if (ResAccManager.M1q2HbgTxn3())
+                    {
+                        return new IpcResult { Status = EIpcStatus.Faile };
+                    }
+                    if (ResAccManager.nJy2H6Yub9p.Find(a => a.Aid == _ReqData.AccID) == null)
+                    {
+                        return new IpcResult { Status = EIpcStatus.Faile };
+                    }
+                    PageRulesManager.qtn20DcbHsR(_ReqData.ProductID, _ReqData.AccID, true);
+                }
+                else
+                {
+                    PageRulesManager.t0420HjfOFR(_ReqData.ProductID, null, null, true);
+                }
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult OpenInnerPageType0(IpcSdkRequest request)
+        {
+            try
+            {
+                PageRulesManager.IqV201mJgkd(new MOpenInner { InnerPage = EInnerPageType.AppStore });
+                InvokeHelper.Invoke(ControlManager.MainWindow, delegate { ControlManager.MainWindow.Activate(); }, MethodBase.GetCurrentMethod().Name, 0);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult OpenInnerPageType1(IpcSdkRequest request)
+        {
+            try
+            {
+                PageRulesManager.IqV201mJgkd(new MOpenInner { InnerPage = EInnerPageType.AddAcc });
+                InvokeHelper.Invoke(ControlManager.MainWindow, delegate { ControlManager.MainWindow.Activate(); }, MethodBase.GetCurrentMethod().Name, 0);
+                InvokeHelper.BeginInvoke(ControlManager.MainWindow, delegate {
+                    new AddAccWindow { Owner = ControlManager.MainWindow, WindowStartupLocation = WindowStartupLocation.CenterOwner }.ShowDialog();
+                }, MethodBase.GetCurrentMethod().Name);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult NotifyPaymentComplete(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                Req_PaymentComplete _ReqData = Pro.Common.MyJson.Deserialize<Req_PaymentComplete>(request.Data);
+                if (_ReqData == null)
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                ResAccManager.pTg2qULYQZu();
+                foreach (MPageInfo info in PageRulesManager.PJx20OfNqkJ())
+                {
+                    MIpcClientInfo info2 = ClientRegistry.oA02Hs3YB6P(info.Unique);
+                    if ((info2 != null) && (info2.Pid != request.Pid) && (info.GetAppModel().Product == _ReqData.ProductID))
+                    {
+                        PipeManager.xsvlQSPEQooVhASk95R.fSv2s4h99MX(info.Unique, _ReqData.ProductID);
+                    }
+                }
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult RefreshUserPages(IpcSdkRequest request)
+        {
+            try
+            {
+                MUserCache cache;
+                if (RuntimeManager.eIf2n7Ynn92(out cache))
+                {
+                    PageRulesManager.q0l20m42396();
+                }
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult SetStartupEnabled(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                int num = Pro.Common.MyJson.Deserialize<int>(request.Data);
+                if (!Enum.IsDefined(typeof(EAppType), num))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                AppStartupManager.w7y2V1jviJq(num, true);
+                if (!AppStartupManager.UNZ2V8bIh4c())
+                {
+                    AppStartupManager.xjr2VAjPsIm(true);
+                }
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult SetStartupDisabled(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                int num = Pro.Common.MyJson.Deserialize<int>(request.Data);
+                if (!Enum.IsDefined(typeof(EAppType), num))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                AppStartupManager.w7y2V1jviJq(num, false);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult GetStartupStatus(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                int num = Pro.Common.MyJson.Deserialize<int>(request.Data);
+                if (!Enum.IsDefined(typeof(EAppType), num))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                if (!AppStartupManager.UNZ2V8bIh4c())
+                {
+                    return new IpcResult { Status = EIpcStatus.Success, Body = "0" };
+                }
+                if (AppStartupManager.LFT2VeVOeFx(num))
+                {
+                    return new IpcResult { Status = EIpcStatus.Success, Body = "1" };
+                }
+                return new IpcResult { Status = EIpcStatus.Success, Body = "0" };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult IsAutoRunEnabled(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                int item = Pro.Common.MyJson.Deserialize<int>(request.Data);
+                if (!Enum.IsDefined(typeof(EAppType), item))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                List<int> list = SettingManager.LoadAutoRun(null);
+                if ((list != null) && list.Contains(item))
+                {
+                    return new IpcResult { Status = EIpcStatus.Success, Body = "1" };
+                }
+                return new IpcResult { Status = EIpcStatus.Success, Body = "0" };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult RemoveAutoRun(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                int item = Pro.Common.MyJson.Deserialize<int>(request.Data);
+                if (!Enum.IsDefined(typeof(EAppType), item))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                List<int> list = SettingManager.LoadAutoRun(null);
+                if ((list != null) && list.Contains(item))
+                {
+                    list.Remove(item);
+                }
+                SettingManager.SaveAutoRun(list);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult AddAutoRun(IpcSdkRequest request)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(request.Data))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                int item = Pro.Common.MyJson.Deserialize<int>(request.Data);
+                if (!Enum.IsDefined(typeof(EAppType), item))
+                {
+                    return new IpcResult { Status = EIpcStatus.Faile };
+                }
+                List<int> list = SettingManager.LoadAutoRun(null);
+                if (list == null)
+                {
+                    list = new List<int>();
+                }
+                if (!list.Contains(item))
+                {
+                    list.Add(item);
+                }
+                SettingManager.SaveAutoRun(list);
+                return new IpcResult { Status = EIpcStatus.Success };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+
+        internal static IpcResult GetLoginInfo(IpcSdkRequest request)
+        {
+            try
+            {
+                Res_LoginInfo info = new Res_LoginInfo();
+                if ((RuntimeManager.CurrrentUser == null) || RuntimeManager.CurrrentUser.IsGuest)
+                {
+                    Privonex.Login.Model.GuestSetting setting = Privonex.Login.Manager.LoginSettingManager.LoadGuestSetting();
+                    if ((setting == null) || string.IsNullOrEmpty(setting.Token))
+                    {
+                        LogHost.Log.Print.Error(MethodBase.GetCurrentMethod());
+                    }
+                    info.GuestToken = setting.Token;
+                }
+                else
+                {
+                    info.Name = Privonex.Login.Common.LoginInfo.un;
+                    info.Pwd = Privonex.Login.Common.LoginInfo.up;
+                }
+                if (RuntimeManager.CurrrentUser != null)
+                {
+                    info.User = RuntimeManager.CurrrentUser;
+                }
+                else
+                {
+                    LogHost.Log.Print.Error(MethodBase.GetCurrentMethod());
+                }
+                return new IpcResult { Status = EIpcStatus.Success, Body = Pro.Common.MyJson.SerializeObject(info) };
+            }
+            catch (Exception exception)
+            {
+                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                return new IpcResult { Status = EIpcStatus.Faile };
+            }
+        }
+    }
+}

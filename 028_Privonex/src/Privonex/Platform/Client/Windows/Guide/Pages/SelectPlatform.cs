@@ -1,0 +1,135 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using Privonex.MainSDK;
+using Privonex.Platform.Client.CustomControls.Windows;
+using Privonex.Platform.Client.Logging;
+
+namespace Privonex.Platform.Client.Windows.Guide.Pages
+{
+	public class SelectPlatform : UserControl, IComponentConnector
+	{
+		public SelectPlatform()
+		{
+			this.InitializeComponent();
+			this.InitEvent();
+		}
+
+		private void InitEvent()
+		{
+			try
+			{
+				this.Button_Next.Click += this.ButtonNext_Click;
+				this.Platform_Baidu.IsChecked = new bool?(true);
+			}
+			catch (Exception exception)
+			{
+				ClientLog.Logger.Print.Error(LogMessage.Msg1, exception);
+			}
+		}
+
+		private void ButtonNext_Click(object sender, RoutedEventArgs e)
+		{
+			try
+			{
+				List<EPlatform> plist = new List<EPlatform>();
+				if (this.Platform_Baidu.IsChecked == true)
+				{
+					plist.Add(EPlatform.BaiduAlliance);
+				}
+				if (this.Platform_Velsalix.IsChecked == true)
+				{
+					plist.Add(EPlatform.Velsalix);
+				}
+				if (this.Platform_Dianjing.IsChecked == true)
+				{
+					plist.Add(EPlatform.Dianjing);
+				}
+				if (this.Platform_Sogou.IsChecked == true)
+				{
+					plist.Add(EPlatform.SogouAlliance);
+				}
+				if (plist == null || plist.Count == 0)
+				{
+					MessageBoxHelper.Show("请选择媒体平台", false);
+				}
+				else
+				{
+					AppGuideWindow currentWin = Window.GetWindow(this) as AppGuideWindow;
+					if (currentWin != null)
+					{
+						currentWin.ShowSelectProduct(plist);
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				ClientLog.Logger.Print.Error(LogMessage.Msg24, exception);
+			}
+		}
+
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[DebuggerNonUserCode]
+		public void InitializeComponent()
+		{
+			if (!this._contentLoaded)
+			{
+				this._contentLoaded = true;
+				Uri resourceLocator = new Uri("Client;component/windows/guide/pages/selectplatform.xaml", UriKind.Relative);
+				Application.LoadComponent(this, resourceLocator);
+			}
+		}
+
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[DebuggerNonUserCode]
+		internal Delegate _CreateDelegate(Type delegateType, string handler)
+		{
+			return Delegate.CreateDelegate(delegateType, this, handler);
+		}
+
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[DebuggerNonUserCode]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		void IComponentConnector.Connect(int connectionId, object target)
+		{
+			switch (connectionId)
+			{
+			case 1:
+				this.Platform_Baidu = (PlatformItemControl)target;
+				return;
+			case 2:
+				this.Platform_Velsalix = (PlatformItemControl)target;
+				return;
+			case 3:
+				this.Platform_Dianjing = (PlatformItemControl)target;
+				return;
+			case 4:
+				this.Platform_Sogou = (PlatformItemControl)target;
+				return;
+			case 5:
+				this.Button_Next = (System.Windows.Controls.Button)target;
+				return;
+			default:
+				this._contentLoaded = true;
+				return;
+			}
+		}
+
+		internal PlatformItemControl Platform_Baidu;
+
+		internal PlatformItemControl Platform_Velsalix;
+
+		internal PlatformItemControl Platform_Dianjing;
+
+		internal PlatformItemControl Platform_Sogou;
+
+		internal System.Windows.Controls.Button Button_Next;
+
+		private bool _contentLoaded;
+	}
+}

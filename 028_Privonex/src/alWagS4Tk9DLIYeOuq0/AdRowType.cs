@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace alWagS4Tk9DLIYeOuq0
+{
+    /// <summary>
+    /// Row kinds; Header uses -1, outside non-negative index range.
+    /// </summary>
+    internal enum AdRowType
+    {
+        /// <summary>
+        /// Negative so it never collides with a real row index.
+        /// </summary>
+        Header = -1
+    }
+}

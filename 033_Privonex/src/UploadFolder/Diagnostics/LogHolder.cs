@@ -1,0 +1,12 @@
+using Prilarix.Common;
+
+namespace UploadFolder.Diagnostics
+{
+    /// <summary>
+    /// Module-wide log4net logger under the "UploadFolder" name, created once per process.
+    /// </summary>
+    class LogHolder
+    {
+        internal static log4net.ILog Log = Prilarix.Common.MyLogBase.GetILog("UploadFolder", "");
+    }
+}

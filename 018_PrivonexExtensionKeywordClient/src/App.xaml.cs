@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control;
 using Privonex.ClientShell.V2.Shell.Manager;
 using Privonex.ExtensionKeyword.Common;

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Sqlite.Common;

@@ -21,7 +21,7 @@ using System.Windows.Threading;
 using Privonex.baiduapi;
 using Privonex.baiduapi.Model;
 using Privonex.sogouapi.Model;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Client.ExControls.CustomDataGrid;
 using Privonex.ExtensionKeyword.Client.ExControls.Windows;
 using Privonex.ExtensionKeyword.Client.ExControls.Filter;

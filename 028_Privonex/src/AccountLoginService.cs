@@ -15,6 +15,7 @@ using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
+using Jw.Common;
 
 class AccountLoginService {
         

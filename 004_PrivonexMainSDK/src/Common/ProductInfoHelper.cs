@@ -2,6 +2,7 @@ namespace Privonex.MainSDK.Common
 {
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
+using Jw.Common;
     using Strings = Q0XiiNP6kwomD4ocga.OWu08MAtPlMIxn8UTC;
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Pro.Common.Print;
 using Microsoft.Win32;
+using Jw.Common;
 
 namespace Privonex.MainSDK.Common
 {

@@ -3,6 +3,7 @@ using log4net;
 using System;
 using System.Diagnostics;
 using System.Threading;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2
 {

@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2
 {

@@ -6,6 +6,7 @@ using Privonex.MainSDK.V2.MyModels.Track;
 using System.Windows;
 using System.IO;
 using Pro.Common;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2
 {

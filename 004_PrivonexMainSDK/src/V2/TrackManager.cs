@@ -5,6 +5,7 @@ using Privonex.MainSDK.V2.MyModels.Track;
 using Pro.Common;
 using System.IO;
 using System.Windows;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2
 {

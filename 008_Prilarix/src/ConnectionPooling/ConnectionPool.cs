@@ -3,7 +3,7 @@ using System.Collections.Concurrent;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Sqlite;
 using Keys;
 

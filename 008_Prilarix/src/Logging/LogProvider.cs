@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using log4net;
 
 namespace Logging

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Privonex.MainSDK.V2.MyEnums;
-using Prilarix.Common;
+using Jw.Common;
 
 namespace ClientSession
 {

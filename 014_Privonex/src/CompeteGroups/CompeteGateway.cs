@@ -7,7 +7,7 @@ namespace CompeteGroups
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Prilarix.Common;
+    using Jw.Common;
     using Privonex.Compete.Client.ExControls.Windows.MsgDialog;
     using Privonex.Compete.Client.Manager;
     using Privonex.Compete.Common;
@@ -23,7 +23,7 @@ namespace CompeteGroups
     using Privonex.MainSDK.V2.MyModels.Soft;
     using Privonex.MainSDK.V2.MyModels.User;
     using Logging;
-    using EPlatform = Prilarix.Common.EPlatform;
+    using EPlatform = Jw.Common.EPlatform;
     using System.Runtime.CompilerServices;
     /// <summary>
     /// Static gateway between the UI and the competitor-analysis services. Every call turns a
@@ -965,7 +965,7 @@ namespace CompeteGroups
             {
                 return null;
             }
-            return Prilarix.Common.MyJson.Deserialize<MUserCache>(result.body);
+            return Jw.Common.MyJson.Deserialize<MUserCache>(result.body);
         }
 
 
@@ -1079,7 +1079,7 @@ namespace CompeteGroups
                     // does not see the service's original head.
                     if (result.status == ResutStatus.interrupt)
                     {
-                        LogContext.GetDefaultParent().Print.Error("使用记录无数据"+Prilarix.Common.MyJson.SerializeObject(result, ""));
+                        LogContext.GetDefaultParent().Print.Error("使用记录无数据"+Jw.Common.MyJson.SerializeObject(result, ""));
                         return new Privonex.MainSDK.V2.Result() { status = ResutStatus.interrupt, head = new ResultHeader() { des = "中断使用记录" } };
                     }
                     LogContext.GetDefaultParent().Print.Error("使用记录错误码:" + result.head.des);

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Account.Model;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
@@ -88,11 +88,11 @@ namespace Privonex.ExtensionKeyword.Account
         {
             switch (account.Plat)
             {
-                case EPlatform.百度:
+                case EPlatform.Baidu:
                     return GetBaiduPlans(account);
-                case EPlatform.奇虎360:
+                case EPlatform.QH360:
                     return GetQH360Plans(account);
-                case EPlatform.搜狗:
+                case EPlatform.Sogou:
                     return GetSogouPlans(account);
                 case EPlatform.神马:
                     return GetVelsalixPlans(account);
@@ -242,11 +242,11 @@ namespace Privonex.ExtensionKeyword.Account
         {
             switch (plan.Plat)
             {
-                case EPlatform.百度:
+                case EPlatform.Baidu:
                     return GetBaiduGroups(plan);
-                case EPlatform.奇虎360:
+                case EPlatform.QH360:
                     return GetQH360Groups(plan);
-                case EPlatform.搜狗:
+                case EPlatform.Sogou:
                     return GetSogouGroups(plan);
                 case EPlatform.神马:
                     return GetVelsalixGroups(plan);

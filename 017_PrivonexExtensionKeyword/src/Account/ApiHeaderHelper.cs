@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -30,7 +30,7 @@ namespace Privonex.ExtensionKeyword.Account
         public static BaiduApiHeader GetBaiduApiHeader(long accountId)
         {
             MAccount account ;
-            if (!FindMAccount(EPlatform.百度 , accountId ,out account))
+            if (!FindMAccount(EPlatform.Baidu , accountId ,out account))
             {
                 return null;
             }
@@ -43,7 +43,7 @@ namespace Privonex.ExtensionKeyword.Account
         /// </summary>
         public static zenriria.Common.APIAuthHeader GetZenriRiaHeader(long accountId)
         {
-            if (!FindMAccount(EPlatform.奇虎360 , accountId, out MAccount account))
+            if (!FindMAccount(EPlatform.QH360 , accountId, out MAccount account))
             {
                 return null;
             }
@@ -56,7 +56,7 @@ namespace Privonex.ExtensionKeyword.Account
         /// </summary>
         public static SogouApiHeader GetSogouApiHeader(long accountId, ETokenType tokenType = ETokenType.SOGOU)
         {
-            if (!FindMAccount(EPlatform.搜狗 ,accountId, out MAccount account))
+            if (!FindMAccount(EPlatform.Sogou ,accountId, out MAccount account))
             {
                 return null;
             }
@@ -81,7 +81,7 @@ namespace Privonex.ExtensionKeyword.Account
         /// </summary>
         public static zenriria.Common.APIAuthHeader GetAuthHeaderFreshToken(long accountId, bool isShowLogin = false)
         {
-            if (!FindMAccount(EPlatform.奇虎360, accountId, out MAccount account))
+            if (!FindMAccount(EPlatform.QH360, accountId, out MAccount account))
             {
                 return null;
             }

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using log4net;
 using System.Threading;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.Common;
@@ -154,7 +154,7 @@ namespace Privonex.ExtensionKeyword.Common
                     {
                         if (acc.Plat == EPlatform.Sogou)
                         {
-                            acc.Plat = EPlatform.s360;
+                            acc.Plat = EPlatform.S360;
                         }
                     }
                 }

@@ -6,7 +6,7 @@ using System.IO;
 
 using System.Windows.Interop;
 using Privonex.MainSDK.V2.MyEnums;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 

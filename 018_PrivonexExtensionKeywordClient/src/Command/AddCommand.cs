@@ -20,6 +20,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
+using Jw.Common;
 
 namespace Privonex.ExtensionKeyword.Client.Command
 {
@@ -69,25 +70,25 @@ namespace Privonex.ExtensionKeyword.Client.Command
 
             // These start as Baidu, so any platform type not listed below marks and unmarks the
             // Baidu product and platform as busy.
-            Prilarix.Common.EProduct EProduct = Prilarix.Common.EProduct.Baidu;
-            Prilarix.Common.EPlatform EPlat = Prilarix.Common.EPlatform.Baidu;
+            Jw.Common.EProduct EProduct = Jw.Common.EProduct.Baidu;
+            Jw.Common.EPlatform EPlat = Jw.Common.EPlatform.Baidu;
             switch (aKeyModel.PlatformType)
             {
                 case Editor.Enum.EPlatformType.QH360:
-                    EProduct = Prilarix.Common.EProduct.QH360;
-                    EPlat = Prilarix.Common.EPlatform.QH360;
+                    EProduct = Jw.Common.EProduct.QH360;
+                    EPlat = Jw.Common.EPlatform.QH360;
                     break;
                 case Editor.Enum.EPlatformType.Baidu:
-                    EProduct = Prilarix.Common.EProduct.Baidu;
-                    EPlat = Prilarix.Common.EPlatform.Baidu;
+                    EProduct = Jw.Common.EProduct.Baidu;
+                    EPlat = Jw.Common.EPlatform.Baidu;
                     break; ;
                 case Editor.Enum.EPlatformType.Velsalix:
-                    EProduct = Prilarix.Common.EProduct.Velsalix;
-                    EPlat = Prilarix.Common.EPlatform.Velsalix;
+                    EProduct = Jw.Common.EProduct.Velsalix;
+                    EPlat = Jw.Common.EPlatform.Velsalix;
                     break;
                 case Editor.Enum.EPlatformType.Sogou:
-                    EProduct = Prilarix.Common.EProduct.Sogou;
-                    EPlat = Prilarix.Common.EPlatform.Sogou;
+                    EProduct = Jw.Common.EProduct.Sogou;
+                    EPlat = Jw.Common.EPlatform.Sogou;
                     break;
             }
 
@@ -412,56 +413,56 @@ namespace Privonex.ExtensionKeyword.Client.Command
             return model;
         }
 
-        public static Prilarix.Common.EProduct GetProduct(Prilarix.Common.EPlatform platform)
+        public static Jw.Common.EProduct GetProduct(Jw.Common.EPlatform platform)
         {
             switch (platform)
             {
-                case Prilarix.Common.EPlatform.Baidu:
-                    return Prilarix.Common.EProduct.Baidu;
-                case Prilarix.Common.EPlatform.QH360:
-                    return Prilarix.Common.EProduct.QH360;
-                case Prilarix.Common.EPlatform.Velsalix:
-                    return Prilarix.Common.EProduct.Velsalix;
-                case Prilarix.Common.EPlatform.Sogou:
-                    return Prilarix.Common.EProduct.Sogou;
+                case Jw.Common.EPlatform.Baidu:
+                    return Jw.Common.EProduct.Baidu;
+                case Jw.Common.EPlatform.QH360:
+                    return Jw.Common.EProduct.QH360;
+                case Jw.Common.EPlatform.Velsalix:
+                    return Jw.Common.EProduct.Velsalix;
+                case Jw.Common.EPlatform.Sogou:
+                    return Jw.Common.EProduct.Sogou;
                 default:
                     // Unmapped platforms give the zero value of EProduct, not an exception.
                     return 0;
             }
         }
 
-        public static Prilarix.Common.EProduct GetProduct(EPlatformType platform)
+        public static Jw.Common.EProduct GetProduct(EPlatformType platform)
         {
 
             switch (platform)
             {
                 case EPlatformType.Baidu:
-                    return Prilarix.Common.EProduct.Baidu;
+                    return Jw.Common.EProduct.Baidu;
                 case EPlatformType.QH360:
-                    return Prilarix.Common.EProduct.QH360;
+                    return Jw.Common.EProduct.QH360;
                 case EPlatformType.Velsalix:
-                    return Prilarix.Common.EProduct.Velsalix;
+                    return Jw.Common.EProduct.Velsalix;
                 case EPlatformType.Sogou:
-                    return Prilarix.Common.EProduct.Sogou;
+                    return Jw.Common.EProduct.Sogou;
                 default:
                     return 0;
             }
         }
-        public static Prilarix.Common.EPlatform GetPlat(EPlatformType platform)
+        public static Jw.Common.EPlatform GetPlat(EPlatformType platform)
         {
 
             switch (platform)
             {
                 case EPlatformType.Baidu:
-                    return Prilarix.Common.EPlatform.Baidu;
+                    return Jw.Common.EPlatform.Baidu;
                 case EPlatformType.QH360:
-                    return Prilarix.Common.EPlatform.QH360;
+                    return Jw.Common.EPlatform.QH360;
                 case EPlatformType.Velsalix:
-                    return Prilarix.Common.EPlatform.Velsalix;
+                    return Jw.Common.EPlatform.Velsalix;
                 case EPlatformType.Sogou:
-                    return Prilarix.Common.EPlatform.Sogou;
+                    return Jw.Common.EPlatform.Sogou;
             }
-            return Prilarix.Common.EPlatform.None;
+            return Jw.Common.EPlatform.None;
         }
         /// <summary>
         /// The key text is the concatenation of platform_account_id for each group with no

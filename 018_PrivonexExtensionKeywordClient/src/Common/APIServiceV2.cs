@@ -10,6 +10,7 @@ using System.Threading;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.Common;
 using Privonex.MainSDK.V2.MyEnums;
+using Jw.Common;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

@@ -14,6 +14,7 @@ using System.Windows.Interop;
 using Privonex.ExtensionKeyword.Client.ExtensionPermission;
 using Privonex.MainSDK.V2.MyModels.DetailPermission;
 using Pro.Common;
+using Jw.Common;
 namespace Privonex.ExtensionKeyword.Client.Common
 {
     /// <summary>

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Account;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -21,7 +21,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
         public List<sogouapi.Model.krResultType> GetExtensionKeywordInfo(List<string> seedwords, sogouapi.Model.FilterType filterTypes)
         {
             // Falls back to a fixed token-type header when no usable SoGou account is found.
-            sogouapi.ApiHeader header = ApiHeaderHelper.FindCanUseAccount(EPlatform.SoGou) as sogouapi.ApiHeader;
+            sogouapi.ApiHeader header = ApiHeaderHelper.FindCanUseAccount(EPlatform.Sogou) as sogouapi.ApiHeader;
             if (header == null)
             {
                 string userid = "YOUR_SOGOU_USERID";

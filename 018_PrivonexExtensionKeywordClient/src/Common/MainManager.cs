@@ -9,7 +9,7 @@ using System.Media;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using ExLog.Common;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Account.Model;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.IPC;
@@ -60,7 +60,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                             null
                         },
                         {
-                            EPlatform.SoGou,
+                            EPlatform.Sogou,
                             new AccountInfo
                             {
                                 an = "YOUR_SOGOU_USERID",

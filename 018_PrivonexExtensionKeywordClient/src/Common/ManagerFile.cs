@@ -3,6 +3,7 @@ using Privonex.MainSDK.V2;
 using System.IO;
 using System.Windows;
 using System.Diagnostics;
+using Jw.Common;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Privonex.ExtensionKeyword.Common;

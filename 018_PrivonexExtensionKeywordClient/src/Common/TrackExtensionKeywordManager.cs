@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyModels.Track;

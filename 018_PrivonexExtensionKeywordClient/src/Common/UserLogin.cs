@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.AdSDK;
 using Privonex.ExtensionKeyword.Client.Update;
 using Privonex.ExtensionKeyword.Common;

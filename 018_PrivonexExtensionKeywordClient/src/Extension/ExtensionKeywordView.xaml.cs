@@ -33,6 +33,7 @@ using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.ExtensionKeyword.Client.Enum;
 using Privonex.ExtensionKeyword.Client.ExControls.Controls;
 using Privonex.MainSDK.V2;
+using Jw.Common;
 
 namespace Privonex.ExtensionKeyword.Client.Extension
 {

@@ -3,7 +3,7 @@ using Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Model.Acc;
-using Prilarix.Common;
+using Jw.Common;
 using System.Runtime.CompilerServices;
 using System;
 

@@ -15,6 +15,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
+using Jw.Common;
 
 namespace LoginFlow
 {

@@ -5,6 +5,7 @@ using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
+using Jw.Common;
 
 namespace UserAccounts
 {

@@ -1,6 +1,6 @@
 using System.Text;
 using System.Runtime.CompilerServices;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Loginapi.Common;
 using Privonex.Loginapi.Common.Base;
 using Privonex.Loginapi.Interface;

@@ -1,5 +1,5 @@
-using Prilarix.Common;
-using Prilarix.Common.HttpRequest;
+using Jw.Common;
+using Jw.Common.HttpRequest;
 using Privonex.Loginapi.baiduapi;
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
 using System;

@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Loginapi;
 using Privonex.Loginapi.Common;
 using Privonex.Loginapi.LoginZhiHu.ZhiHuApi;

@@ -122,9 +122,9 @@ namespace Privonex.MainSDK.V2.Api
                 // Platforms not listed below fall back to the generic client_report bucket type.
                 EFRptType tp = EFRptType.client_report;
 
-                if (fileReport.PF == EPlatform.baidu) tp = EFRptType.baidu_client_report;
-                else if (fileReport.PF == EPlatform.sogou) tp = EFRptType.sogou_client_report;
-                else if (fileReport.PF == EPlatform.velsalix) tp = EFRptType.velsalix_client_report;
+                if (fileReport.PF == EPlatform.Baidu) tp = EFRptType.baidu_client_report;
+                else if (fileReport.PF == EPlatform.Sogou) tp = EFRptType.sogou_client_report;
+                else if (fileReport.PF == EPlatform.Velsalix) tp = EFRptType.velsalix_client_report;
                 else if (fileReport.PF == EPlatform.odantc) tp = EFRptType.dianjing_client_report;
 
 

@@ -85,7 +85,7 @@ namespace AccountControls
         /// <param name="plat">平台</param>
         /// <param name="accid">平台accid</param>
         /// <param name="b_Success">false：token过期了 true：登录成功</param>
-        private static void Event_CompanyCallBack_RedisTokenUpdated(Privonex.MainSDK.V2.EPlatform plat, long accid, bool b_Success)
+        private static void Event_CompanyCallBack_RedisTokenUpdated(Jw.Common.EPlatform plat, long accid, bool b_Success)
         {
             try
             {
@@ -126,7 +126,7 @@ namespace AccountControls
         /// <summary>
         /// 内存-当前列表_移除
         /// </summary>
-        internal static MAccModItem RemoveAccount(long accid, Privonex.MainSDK.V2.EPlatform plat)
+        internal static MAccModItem RemoveAccount(long accid, Jw.Common.EPlatform plat)
         {
             try
             {
@@ -150,7 +150,7 @@ namespace AccountControls
         /// <summary>
         /// 内存-当前列表_获取
         /// </summary>
-        internal static MAccModItem FindAccount(long accid, Privonex.MainSDK.V2.EPlatform plat)
+        internal static MAccModItem FindAccount(long accid, Jw.Common.EPlatform plat)
         {
             try
             {
@@ -250,7 +250,7 @@ namespace AccountControls
         /// <summary>
         /// 是否置顶
         /// </summary>
-        internal static bool IsTopAccount(long accid, Privonex.MainSDK.V2.EPlatform plat)
+        internal static bool IsTopAccount(long accid, Jw.Common.EPlatform plat)
         {
             try
             {
@@ -429,7 +429,7 @@ namespace AccountControls
         {
             try
             {
-                var _item = FindAccount(accid, Privonex.MainSDK.V2.EPlatform.百度);
+                var _item = FindAccount(accid, Jw.Common.EPlatform.Baidu);
                 // The info is dropped silently when the account is not registered yet. It is not
                 // buffered for later.
                 if (_item == null) return;
@@ -445,7 +445,7 @@ namespace AccountControls
         {
             try
             {
-                var _item = FindAccount(accid, Privonex.MainSDK.V2.EPlatform.点睛);
+                var _item = FindAccount(accid, Jw.Common.EPlatform.Dianjing);
                 if (_item == null) return;
                 if (obj == null) return;
                 _item.SetInfo_Dianjing(obj);
@@ -459,7 +459,7 @@ namespace AccountControls
         {
             try
             {
-                var _item = FindAccount(accid, Privonex.MainSDK.V2.EPlatform.神马);
+                var _item = FindAccount(accid, Jw.Common.EPlatform.神马);
                 if (_item == null) return;
                 if (obj == null) return;
                 _item.SetInfo_Velsalix(obj);
@@ -473,7 +473,7 @@ namespace AccountControls
         {
             try
             {
-                var _item = FindAccount(accid, Privonex.MainSDK.V2.EPlatform.搜狗);
+                var _item = FindAccount(accid, Jw.Common.EPlatform.Sogou);
                 if (_item == null) return;
                 if (obj == null) return;
                 _item.SetInfo_Sogou(obj);
@@ -487,7 +487,7 @@ namespace AccountControls
         {
             try
             {
-                var _item = FindAccount(accid, Privonex.MainSDK.V2.EPlatform.腾讯);
+                var _item = FindAccount(accid, Jw.Common.EPlatform.Tencent);
                 if (_item == null) return;
                 if (obj == null) return;
                 _item.SetInfo_Tencent(obj);
@@ -543,7 +543,7 @@ namespace AccountControls
                 StringBuilder _AccUsingMessage = new StringBuilder(1024);
                 _AccUsingMessage.AppendLine("指定帐户被以下方案引用不能删除,请先取消引用!");
 
-                Dictionary<Privonex.MainSDK.V2.EPlatform, AccDelete> _dbAA = new Dictionary<Privonex.MainSDK.V2.EPlatform, AccDelete>();
+                Dictionary<Jw.Common.EPlatform, AccDelete> _dbAA = new Dictionary<Jw.Common.EPlatform, AccDelete>();
 
                 var _listPageinfo = PageRulesManager.GetListPageInfo();
                 List<ResAccList> _listAccLoginUsing = new List<ResAccList>();//已经占用的账户
@@ -768,7 +768,7 @@ namespace AccountControls
                 {
                     switch (_item.Plat)
                     {
-                        case Privonex.MainSDK.V2.EPlatform.点睛:
+                        case Jw.Common.EPlatform.Dianjing:
                             ResPlatAgentInfo _agent = TokenEncoder.GetAgentInfo(_item.ParId);
                             if (_agent != null)
                             {
@@ -785,20 +785,20 @@ namespace AccountControls
                                         // later lookup on _item.Aid. Both sides must be formatted
                                         // the same way, or every sub-account would be flagged as
                                         // orphaned.
-                                        string _key = string.Format("{0}_{1}", (int)Privonex.MainSDK.V2.EPlatform.点睛, _customer.uid);
+                                        string _key = string.Format("{0}_{1}", (int)Jw.Common.EPlatform.Dianjing, _customer.uid);
                                         dbChildAcc[_key] = true;
                                     }
                                 }
                             }
                             break;
-                        case Privonex.MainSDK.V2.EPlatform.神马:
+                        case Jw.Common.EPlatform.神马:
                             {
                                 var _result = new Privonex.shenmaapi.Api.AccountService(new Privonex.shenmaapi.ApiHeader(null, _item.AToken, Privonex.shenmaapi.ApiConfig.DefaultClientTag, null)).getChildrenAccountbyAccountId();
                                 if (_result.status == Privonex.shenmaapi.ResultStatus.Success && _result.body != null && _result.body.childrenAccounts != null && _result.body.childrenAccounts.Count != 0)
                                 {
                                     foreach (var _child in _result.body.childrenAccounts)
                                     {
-                                        string _key = string.Format("{0}_{1}", (int)Privonex.MainSDK.V2.EPlatform.神马, _child.id);
+                                        string _key = string.Format("{0}_{1}", (int)Jw.Common.EPlatform.神马, _child.id);
                                         dbChildAcc[_key] = true;
                                     }
                                 }
@@ -823,7 +823,7 @@ namespace AccountControls
                         // platforms are never flagged as orphaned, only as invalid. If a child
                         // lookup failed or returned an empty list, every sub-account under that
                         // parent is listed as invalid.
-                        if (_item.Plat == Privonex.MainSDK.V2.EPlatform.点睛 || _item.Plat == Privonex.MainSDK.V2.EPlatform.神马)
+                        if (_item.Plat == Jw.Common.EPlatform.Dianjing || _item.Plat == Jw.Common.EPlatform.神马)
                         {
                             string _key = string.Format("{0}_{1}", (int)_item.Plat, _item.Aid);
                             if (!dbChildAcc.ContainsKey(_key))
@@ -943,7 +943,7 @@ namespace AccountControls
         {
             return GetAccCacheKey(_model.AccID, _model.Platform);
         }
-        static decimal GetAccCacheKey(long accid, Privonex.MainSDK.V2.EPlatform platform)
+        static decimal GetAccCacheKey(long accid, Jw.Common.EPlatform platform)
         {
             // The key is the decimal digits of accid followed by the platform's integer value,
             // with no separator. For example, accid 12345 on a platform with value 6 gives 123456.

@@ -18,6 +18,7 @@ namespace AccountFetch
     using Privonex.sogouapi.Api;
     using Pro.Common;
     using System;
+using Jw.Common;
     using EUserStatus_Baidu = Privonex.Platform.Domain.Enums.UserStatus.EUserStatus_Baidu;
     using EUserStatus_Dianjing = Privonex.Platform.Domain.Enums.UserStatus.EUserStatus_Dianjing;
     using EUserStatus_Velsalix = Privonex.Platform.Domain.Enums.UserStatus.EUserStatus_Velsalix;

@@ -72,12 +72,12 @@ namespace AccountIpcHandlers
 				}
 				// Platform travels as an integer and is cast to EPlatform; the account must exist
 				// both here and in ResAccManager, otherwise the update is dropped.
-				update._AccItem = AccountControls.AccountRegistry.FindAccount(update.aPostData.AccID, (Privonex.MainSDK.V2.EPlatform)((int)update.aPostData.Platform));
+				update._AccItem = AccountControls.AccountRegistry.FindAccount(update.aPostData.AccID, (Jw.Common.EPlatform)((int)update.aPostData.Platform));
 				if (update._AccItem == null)
 				{
 					return;
 				}
-				update._ResItem = Privonex.Platform.Client.Manager.Acc.ResAccManager.Oxybpy2jNms(update.aPostData.AccID, (Privonex.MainSDK.V2.EPlatform)((int)update.aPostData.Platform));
+				update._ResItem = Privonex.Platform.Client.Manager.Acc.ResAccManager.Oxybpy2jNms(update.aPostData.AccID, (Jw.Common.EPlatform)((int)update.aPostData.Platform));
 				if (update._ResItem == null)
 				{
 					return;
@@ -142,7 +142,7 @@ namespace AccountIpcHandlers
 					};
 				}
 				// Only pages that belong to the request's product are asked.
-				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.uxObDNyVlCR((Privonex.MainSDK.V2.EProduct)request.Product);
+				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.uxObDNyVlCR((Jw.Common.EProduct)request.Product);
 				if (list == null || list.Count == 0)
 				{
 					return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsBusy>
@@ -273,7 +273,7 @@ namespace AccountIpcHandlers
 				}
 				// The write is sent to each registered page of the product, including the sender,
 				// and no results are collected.
-				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.uxObDNyVlCR((Privonex.MainSDK.V2.EProduct)request.Product);
+				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.uxObDNyVlCR((Jw.Common.EProduct)request.Product);
 				if (list == null || list.Count == 0)
 				{
 					return;

@@ -13,6 +13,7 @@ using Privonex.Loginapi.MyEnum;
 using ErrorCodes;
 using Privonex.Loginapi.MyModels;
 using GroupService;
+using Jw.Common;
  
 namespace AccountLogin
 {

@@ -19,6 +19,7 @@ using Pro.Common.HttpTask;
 using Pro.Common.TextTool;
 using Privonex.Loginapi.MyEnum;
 using Privonex.Loginapi.LoginQH360.Model;
+using Jw.Common;
 
 namespace AccountLogin
 {

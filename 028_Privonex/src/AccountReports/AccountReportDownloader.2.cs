@@ -14,6 +14,7 @@ using Privonex.zenriria.Api;
 using Privonex.zenriria.Common;
 using Privonex.zenriria.Model.MReportInfo;
 using Pro.Common;
+using Jw.Common;
 
 namespace AccountReports
 {

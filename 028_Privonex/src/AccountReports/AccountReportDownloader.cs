@@ -15,7 +15,7 @@ namespace AccountReports
 			report = null;
 			try
 			{
-				if (!AccessGuard.LoginStatusReporter.CanDownload(Prilarix.Common.EPlatform.Qhb, ra.Aid))
+				if (!AccessGuard.LoginStatusReporter.CanDownload(Jw.Common.EPlatform.Qhb, ra.Aid))
 				{
 					//客户交户以前的下载不了
 					return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Err;

@@ -16,6 +16,7 @@ using Privonex.Platform.Domain.Models.Report;
 using Privonex.ClientShell.V2.Util;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Domain.Models;
+using Jw.Common;
 
 namespace AccountReports
 {
@@ -42,7 +43,7 @@ namespace AccountReports
 
                 var qh360Accounts = accounts.FindAll((account) =>
                 {
-                    return account.Plat == EPlatform.Qh360;
+                    return account.Plat == EPlatform.QH360;
                 });
 
                 if (qh360Accounts != null && qh360Accounts.Count > 0)
@@ -53,7 +54,7 @@ namespace AccountReports
                     qh360Request.bdate = beginDate.Date;
                     qh360Request.edate = endDate.Date;
                     qh360Request.ids = qh360Accounts.Select((item) => { return item.Aid; }).ToList();
-                    qh360Request.plat = EPlatform.Qh360;
+                    qh360Request.plat = EPlatform.QH360;
                     qh360Request.type = 0;
                     requests.Add(qh360Request);
                 }
@@ -192,7 +193,7 @@ namespace AccountReports
                 // passes a FindAll copy rather than its own accounts list.
                 accounts.RemoveAll((account) =>
                 {
-                    return account.Plat != EPlatform.Qh360;
+                    return account.Plat != EPlatform.QH360;
                 });
                 if (accounts == null || accounts.Count == 0)
                 {
@@ -326,7 +327,7 @@ namespace AccountReports
                 var result = new List<MReportAccountIndexItemRsp>();
                 var qh360Accounts = accounts.FindAll((account) =>
                 {
-                    return account.Plat == EPlatform.Qh360;
+                    return account.Plat == EPlatform.QH360;
                 });
 
                 if (qh360Accounts != null && qh360Accounts.Count > 0)
@@ -341,7 +342,7 @@ namespace AccountReports
                             // Each helper queries a single platform, so every item it returns is
                             // stamped with that platform. This overwrites whatever Platform the
                             // response carried.
-                            item.Platform = EPlatform.Qh360;
+                            item.Platform = EPlatform.QH360;
                         }
                         result.AddRange(qh360Items);
                     }

@@ -11,7 +11,8 @@ using oPM9RJ0niYSE9wTB33w;
 using vjarH9sv8EbK8Y9QRWq;
 using zs85EI0PP4XJrALjSCG;
 using zWflp75PmqpPeGDgue;
-using EPlatform = Privonex.MainSDK.V2.EPlatform;
+using Jw.Common;
+using EPlatform = Jw.Common.EPlatform;
 
 namespace AccountReports
 {

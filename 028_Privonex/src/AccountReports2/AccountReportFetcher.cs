@@ -33,7 +33,7 @@ namespace AccountReports2
             i = null;
             try
             {
-                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.qh360, b.Aid))
+                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.QH360, b.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }
@@ -113,7 +113,7 @@ namespace AccountReports2
             o = null;
             try
             {//下载数据
-                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.qh360, b.Aid))
+                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.QH360, b.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Domain.Common;

@@ -977,7 +977,7 @@ namespace AccountSync
 		/// success or failure back to the caller.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void QueueReportSync(global::Privonex.MainSDK.V2.EPlatform platform, global::Privonex.MainSDK.V2.MyModels.User.ResAccList account, global::System.DateTime startDate, global::System.DateTime endDate, global::Privonex.MainSDK.V2.MyEnums.EReportDeviceType reportDevice, global::System.Collections.Generic.List<global::Privonex.Platform.Domain.Models.Report.MReportData> reportData)
+		internal static void QueueReportSync(Jw.Common.EPlatform platform, global::Privonex.MainSDK.V2.MyModels.User.ResAccList account, global::System.DateTime startDate, global::System.DateTime endDate, global::Privonex.MainSDK.V2.MyEnums.EReportDeviceType reportDevice, global::System.Collections.Generic.List<global::Privonex.Platform.Domain.Models.Report.MReportData> reportData)
 		{
 			AccountSyncService.ReportSyncState obj = new AccountSyncService.ReportSyncState();
 			obj.Platform = platform;
@@ -1031,7 +1031,7 @@ namespace AccountSync
 		/// </summary>
 		private sealed class ReportSyncState
 		{
-			public global::Privonex.MainSDK.V2.EPlatform Platform;
+			public Jw.Common.EPlatform Platform;
 
 			public global::Privonex.MainSDK.V2.MyModels.User.ResAccList Account;
 
@@ -1054,16 +1054,16 @@ namespace AccountSync
 				// A platform other than these four does nothing: no request, no log entry.
 				switch (Platform)
 				{
-					case global::Privonex.MainSDK.V2.EPlatform.Baidu:
+					case Jw.Common.EPlatform.Baidu:
 						AccountSyncService.TrySetReportAccountBaidu(Account, StartDate, EndDate, ReportDevice, ReportData, out message);
 						break;
-					case global::Privonex.MainSDK.V2.EPlatform.Dianjing:
+					case Jw.Common.EPlatform.Dianjing:
 						AccountSyncService.TrySetReportAccountDianjing(Account, StartDate, EndDate, ReportDevice, ReportData, out message);
 						break;
-					case global::Privonex.MainSDK.V2.EPlatform.Sogou:
+					case Jw.Common.EPlatform.Sogou:
 						AccountSyncService.TrySetReportAccountSogou(Account, StartDate, EndDate, ReportDevice, ReportData, out message);
 						break;
-					case global::Privonex.MainSDK.V2.EPlatform.Velsalix:
+					case Jw.Common.EPlatform.Velsalix:
 						AccountSyncService.TrySetReportAccountVelsalix(Account, StartDate, EndDate, ReportDevice, ReportData, out message);
 						break;
 				}

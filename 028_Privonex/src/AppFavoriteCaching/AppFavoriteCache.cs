@@ -9,6 +9,7 @@ using Privonex.Platform.Client.Controls;
 using Privonex.Platform.Client.Core;
 using Privonex.Platform.Client.Models;
 using Privonex.Platform.Client.Tools;
+using Jw.Common;
 
 namespace AppFavoriteCaching
 {

@@ -1,6 +1,7 @@
 using System;
 
 using Privonex.MainSDK.V2;
+using Jw.Common;
 
 namespace AppSettings
 {

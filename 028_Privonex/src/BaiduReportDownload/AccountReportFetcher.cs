@@ -11,6 +11,7 @@ using AppLogging;
 using App.ErrorMessages;
 using ErrorCodes;
 using PlatformSdkWrapper;
+using Jw.Common;
 
 
 namespace BaiduReportDownload

@@ -15,6 +15,7 @@ using Privonex.shenmaapi.Api;
 using Privonex.shenmaapi;
 using Privonex.shenmaapi.Model;
 using Privonex.Loginapi.MyEnum;
+using Jw.Common;
 
 namespace BmSkulWBCAtMwIlOSm
 {

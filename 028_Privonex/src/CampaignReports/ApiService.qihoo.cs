@@ -7,6 +7,7 @@ using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.Tools;
 using Privonex.MainSDK.V2.MyModels.User;
+using Jw.Common;
 using Common = Privonex.zenriria.Common;
 using zenriria = Privonex.zenriria;
 
@@ -24,7 +25,7 @@ namespace CampaignReports
             datas = null;
             try
             {
-                if (!PlatformAccessChecker.IsRightAccount(EPlatform.Q360, accModel.Aid))
+                if (!PlatformAccessChecker.IsRightAccount(EPlatform.QH360, accModel.Aid))
                     return EDownloadReportStatus.DownFail;
                 var authHeader = AuthHeaderFactory.GetAuthHeaderQH360(accModel);
                 var services = new zenriria.Api.ReportService(authHeader);

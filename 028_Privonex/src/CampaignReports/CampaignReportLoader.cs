@@ -19,6 +19,7 @@ namespace CampaignReports
     using System;
     using System.Collections.Generic;
     using System.Threading.Tasks;
+using Jw.Common;
 
     /// <summary>
     /// Loads campaign reports from the second platform; history comes from paged queries, today
@@ -38,7 +39,7 @@ namespace CampaignReports
             try
             {
                 EDownloadReportStatus status;
-                if (AccountStateSync.CheckAccount(EPlatform.SO360, account.Aid))
+                if (AccountStateSync.CheckAccount(EPlatform.So360, account.Aid))
                 {
                     if (endDate.Date != DateTime.Today.Date)
                     {
@@ -196,7 +197,7 @@ namespace CampaignReports
             reportData = null;
             try
             {
-                if (!AccountStateSync.CheckAccount(EPlatform.SO360, pageState.Account.Aid))
+                if (!AccountStateSync.CheckAccount(EPlatform.So360, pageState.Account.Aid))
                 {
                     return EDownloadReportStatus.Error;
                 }

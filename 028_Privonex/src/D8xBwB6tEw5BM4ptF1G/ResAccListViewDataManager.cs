@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Collections.Concurrent;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Manager.Control;

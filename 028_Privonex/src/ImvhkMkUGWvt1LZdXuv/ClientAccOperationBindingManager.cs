@@ -1,5 +1,5 @@
 using Client.AccountControls;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control.IPC;
 using Prilarix.Data.V3.DBBase.V3_Acc;
 using Prilarix.Login.V3;
@@ -103,9 +103,9 @@ namespace ImvhkMkUGWvt1LZdXuv
 
                 // An account that arrives with an Unknown platform is stored under Aggregate. The
                 // lookup before the broadcast then uses that same platform.
-                if (acc.Plat == Prilarix.Common.EPlatform.Unknown)
+                if (acc.Plat == Jw.Common.EPlatform.Unknown)
                 {
-                    acc.Plat = Prilarix.Common.EPlatform.Aggregate;
+                    acc.Plat = Jw.Common.EPlatform.Aggregate;
                 }
                 // The account is saved in memory before the database write, so the persisted
                 // snapshot already contains it.
@@ -150,9 +150,9 @@ namespace ImvhkMkUGWvt1LZdXuv
 
                 foreach (var item in acc)
                 {
-                    if (item.Plat == Prilarix.Common.EPlatform.Unknown)
+                    if (item.Plat == Jw.Common.EPlatform.Unknown)
                     {
-                        item.Plat = Prilarix.Common.EPlatform.Aggregate;
+                        item.Plat = Jw.Common.EPlatform.Aggregate;
                     }
                     AccManagerService.ReqSaveAcc_InMemory(item, true);
                 }
@@ -194,13 +194,13 @@ namespace ImvhkMkUGWvt1LZdXuv
 
                 // The account must exist both as a UI item and as a stored account. If either one
                 // is missing, the update stops.
-                MAccModItem _AccItem = AccountControlCache.FindModItem(data.AccID, (Prilarix.Common.EPlatform)data.Platform);
+                MAccModItem _AccItem = AccountControlCache.FindModItem(data.AccID, (Jw.Common.EPlatform)data.Platform);
                 if (_AccItem == null)
                 {
                     return;
                 }
 
-                var _ResItem = ResAccManager.FindResAccByAidPlat(data.AccID, (Prilarix.Common.EPlatform)data.Platform);
+                var _ResItem = ResAccManager.FindResAccByAidPlat(data.AccID, (Jw.Common.EPlatform)data.Platform);
                 if (_ResItem == null)
                 {
                     return;
@@ -269,7 +269,7 @@ namespace ImvhkMkUGWvt1LZdXuv
 
                 // Only pages for the requested product are asked. If none exist, the answer is
                 // "not busy" instead of an error.
-                List<MPageInfo> mlist = PageRulesManager.GetServerPagesByProduct((Prilarix.Common.EProduct)data.Product);
+                List<MPageInfo> mlist = PageRulesManager.GetServerPagesByProduct((Jw.Common.EProduct)data.Product);
                 if (mlist == null || mlist.Count == 0)
                 {
                     return new IpcResult<ResAccIsBusy> { Status = EIpcStatus.Success, Body = new ResAccIsBusy { Busy = false } };
@@ -355,7 +355,7 @@ namespace ImvhkMkUGWvt1LZdXuv
 
                 // The write notice goes only to pages of the given product. Unlike the busy and
                 // in-use checks, the sender is not excluded.
-                List<MPageInfo> mlist = PageRulesManager.GetServerPagesByProduct((Prilarix.Common.EProduct)data.Product);
+                List<MPageInfo> mlist = PageRulesManager.GetServerPagesByProduct((Jw.Common.EProduct)data.Product);
                 if (mlist == null || mlist.Count == 0)
                 {
                     return;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control.IPC;
 using Prilarix.Login.V3;
 using Prilarix.SDK.Ellanix;

@@ -1,5 +1,5 @@
 using AppHost;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Login.V3;
 using Prilarix.SDK.Ellanix;
 using Privonex.Platform.Client.Manager.Acc;
@@ -147,7 +147,7 @@ namespace LoginBootstrap
                 case EPlatform.Baidu:
                     BaiduLoginCache.SetAccountEnabled(account, enabled);
                     break;
-                case EPlatform.Qh360:
+                case EPlatform.QH360:
                     {
                         // Nonzero ParId: the parent is enabled or disabled as a whole, not this
                         // single child.
@@ -200,7 +200,7 @@ namespace LoginBootstrap
                 case EPlatform.Oppo:
                     OppoLoginCache.SetAccountEnabled(account, enabled);
                     break;
-                case EPlatform.Toutiao:
+                case EPlatform.TouTiao:
                     {
                         long num = account.ParId;
                         if (num == 0L)
@@ -259,7 +259,7 @@ namespace LoginBootstrap
                         uid = account.Aid
                     });
                     break;
-                case EPlatform.Qh360:
+                case EPlatform.QH360:
                     Qh360LoginCache.StoreLogon(account.Aid, logonData);
                     break;
                 case EPlatform.Sogou:
@@ -291,7 +291,7 @@ namespace LoginBootstrap
                 case EPlatform.Oppo:
                     OppoLoginCache.StoreLogon(account.Aid, logonData);
                     break;
-                case EPlatform.Toutiao:
+                case EPlatform.TouTiao:
                     ToutiaoLoginCache.StoreLogon(account.Aid, logonData);
                     break;
                 case EPlatform.Kuaishou:
@@ -315,7 +315,7 @@ namespace LoginBootstrap
                     case EPlatform.Baidu:
                         e1LoginStatus = BaiduLoginCache.AuthenticateAccount(account);
                         break;
-                    case EPlatform.Qh360:
+                    case EPlatform.QH360:
                         e1LoginStatus = Qh360LoginCache.AuthenticateAccount(account);
                         break;
                     case EPlatform.Sogou:
@@ -336,7 +336,7 @@ namespace LoginBootstrap
                     case EPlatform.Feed:
                         e1LoginStatus = FeedLoginCache.AuthenticateAccount(account);
                         break;
-                    case EPlatform.Toutiao:
+                    case EPlatform.TouTiao:
                         e1LoginStatus = ToutiaoLoginCache.AuthenticateAccount(account);
                         break;
                     case EPlatform.Kuaishou:
@@ -379,7 +379,7 @@ namespace LoginBootstrap
                     case EPlatform.Baidu:
                         e1LoginStatus = BaiduLoginCache.AuthenticateAccount(resAccList);
                         break;
-                    case EPlatform.Qh360:
+                    case EPlatform.QH360:
                         e1LoginStatus = Qh360LoginCache.AuthenticateAccount(resAccList);
                         break;
                     case EPlatform.Sogou:
@@ -400,7 +400,7 @@ namespace LoginBootstrap
                     case EPlatform.Feed:
                         e1LoginStatus = FeedLoginCache.AuthenticateAccount(resAccList);
                         break;
-                    case EPlatform.Toutiao:
+                    case EPlatform.TouTiao:
                         e1LoginStatus = ToutiaoLoginCache.AuthenticateAccount(resAccList);
                         break;
                     case EPlatform.Kuaishou:
@@ -437,7 +437,7 @@ namespace LoginBootstrap
                     case EPlatform.Baidu:
                         flag = BaiduLoginCache.GetCachedLogonState(accountId);
                         break;
-                    case EPlatform.Qh360:
+                    case EPlatform.QH360:
                         flag = Qh360LoginCache.GetCachedLogonState(accountId);
                         break;
                     case EPlatform.Sogou:
@@ -458,7 +458,7 @@ namespace LoginBootstrap
                     case EPlatform.Feed:
                         flag = FeedLoginCache.GetCachedLogonState(accountId);
                         break;
-                    case EPlatform.Toutiao:
+                    case EPlatform.TouTiao:
                         flag = ToutiaoLoginCache.GetCachedLogonState(accountId);
                         break;
                     case EPlatform.Kuaishou:

@@ -18,6 +18,7 @@ using Privonex.sogouapi.Api;
 using Privonex.sogouapi.Common;
 using log4net;
 using Pro.Common;
+using Jw.Common;
 
 namespace LoginCache
 {

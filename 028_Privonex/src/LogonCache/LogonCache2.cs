@@ -95,12 +95,12 @@ namespace LogonCache
                 if (logonSogou != null)
                 {
                     // 更新账户授权状态缓存
-                    PlatformsLoginOkCache.SetPlatformAccountLoginOk(EPlatform.搜狗, accid, true);
+                    PlatformsLoginOkCache.SetPlatformAccountLoginOk(EPlatform.Sogou, accid, true);
                 }
                 else
                 {
                     // 更新账户授权状态缓存
-                    PlatformsLoginOkCache.SetPlatformAccountLoginOk(EPlatform.搜狗, accid, false);
+                    PlatformsLoginOkCache.SetPlatformAccountLoginOk(EPlatform.Sogou, accid, false);
                 }
             }
             catch (Exception ex)
@@ -119,7 +119,7 @@ namespace LogonCache
             try
             {
                 //非搜狗账户直接返回
-                if (account == null || account.Plat != EPlatform.搜狗)
+                if (account == null || account.Plat != EPlatform.Sogou)
                 {
                     return ELoginApiStatus.错误;
                 }

@@ -3,6 +3,7 @@ using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Permissions.V2;
 using Pro.Common;
+using Jw.Common;
 
 namespace PermissionSerialization
 {

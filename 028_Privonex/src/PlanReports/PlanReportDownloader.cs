@@ -25,6 +25,7 @@ using Privonex.sogouapi.Api;
 using Privonex.sogouapi.Common;
 using Privonex.sogouapi.Model;
 using Pro.Common;
+using Jw.Common;
 
 namespace PlanReports
 {
@@ -50,7 +51,7 @@ namespace PlanReports
             reportList = null;
             try
             {
-                if (!AccountStateSync.GetDefine(EPlatform.SoGou, account.Aid))
+                if (!AccountStateSync.GetDefine(EPlatform.Sogou, account.Aid))
                 {
                     return EDownloadReportStatus.失败;
                 }

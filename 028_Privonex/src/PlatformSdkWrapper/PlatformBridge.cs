@@ -6,6 +6,7 @@ using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Manager.PlatformToken;
 using System;
+using Jw.Common;
 
 namespace PlatformSdkWrapper
 {

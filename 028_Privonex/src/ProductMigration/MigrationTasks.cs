@@ -15,6 +15,7 @@ using AppInfoSource;
 using Diagnostics2;
 using VersionTracking;
 using AccountRecovery;
+using Jw.Common;
 
 namespace ProductMigration
 {

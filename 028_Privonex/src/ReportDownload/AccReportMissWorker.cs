@@ -405,7 +405,7 @@ namespace ReportDownload
                             }
                             break;
                         //头条搜索
-                        case Jw.Common.EPlatform.Toutiao:
+                        case Jw.Common.EPlatform.TouTiao:
                             foreach (System.Collections.Generic.KeyValuePair<System.DateTime, System.DateTime> dateRange in aAccReportMissData.DateList)
                             {
                                 System.DateTime startDate = dateRange.Key.Date;
@@ -456,7 +456,7 @@ namespace ReportDownload
                                     if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.LoginParamError)
                                     {
                                         //请求Api存储报表后，需要根据报表情况重新生成交由界面展示的导出报表记录。
-                                        ReportSaver.buSJPw1iNsk(Jw.Common.EPlatform.Toutiao, aAccReportMissData.Acc, startDate, endDate, aAccReportMissData.Device, reportData);
+                                        ReportSaver.buSJPw1iNsk(Jw.Common.EPlatform.TouTiao, aAccReportMissData.Acc, startDate, endDate, aAccReportMissData.Device, reportData);
                                     }
                                 }
 
@@ -516,7 +516,7 @@ namespace ReportDownload
                                     if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.LoginParamError)
                                     {
                                         //请求Api存储报表后，需要根据报表情况重新生成交由界面展示的导出报表记录。
-                                        ReportSaver.buSJPw1iNsk(Jw.Common.EPlatform.Toutiao, aAccReportMissData.Acc, startDate, endDate, aAccReportMissData.Device, reportData);
+                                        ReportSaver.buSJPw1iNsk(Jw.Common.EPlatform.TouTiao, aAccReportMissData.Acc, startDate, endDate, aAccReportMissData.Device, reportData);
                                     }
                                 }
 

@@ -56,7 +56,7 @@ namespace ReportDownload
 			{
 				// Access is checked here and again before the download, so a direct call to the
 				// inner method is still guarded.
-				if (!PermissionGuard.ReportInitializer.vbet2RTdKyJ(Jw.Common.EPlatform.BD, resAccList.Aid))
+				if (!PermissionGuard.ReportInitializer.vbet2RTdKyJ(Jw.Common.EPlatform.Baidu, resAccList.Aid))
 				{
 					result = EDownloadReportStatus.None;
 				}
@@ -138,7 +138,7 @@ namespace ReportDownload
 			try
 			{
 				AccountReportDownloader.ReportFileHolder fileHolder = new AccountReportDownloader.ReportFileHolder();
-				if (!PermissionGuard.ReportInitializer.vbet2RTdKyJ(Jw.Common.EPlatform.BD, resAccList.Aid))
+				if (!PermissionGuard.ReportInitializer.vbet2RTdKyJ(Jw.Common.EPlatform.Baidu, resAccList.Aid))
 				{
 					result = EDownloadReportStatus.None;
 				}

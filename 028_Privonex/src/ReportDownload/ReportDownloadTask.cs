@@ -6,7 +6,7 @@ namespace ReportDownload
     using System.Linq;
     using System.Threading;
 
-    using Prilarix.Common;
+    using Jw.Common;
     using Prilarix.Control;
 
     using Privonex.MainSDK.V2.MyEnums;

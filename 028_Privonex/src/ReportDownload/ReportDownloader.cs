@@ -10,6 +10,7 @@ using Privonex.TencentAPI.Api;
 using Privonex.TencentAPI.Model;
 using Privonex.TencentAPI.MyEnum;
 using Pro.Common;
+using Jw.Common;
 
 namespace ReportDownload
 {

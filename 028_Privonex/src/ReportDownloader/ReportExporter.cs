@@ -9,8 +9,8 @@ using AuthProvider;
 using CsvHelper;
 using ErrorResources;
 using HeaderFormatter;
-using Prilarix.Common;
-using Prilarix.Common.HttpRequest;
+using Jw.Common;
+using Jw.Common.HttpRequest;
 using Prilarix.Login.V3;
 using Prilarix.SDK.Baidu;
 using Prilarix.SDK.Baidu.Api;
@@ -42,7 +42,7 @@ namespace ReportDownloader
             data = null;
             try
             {
-                bool denied = !ReportInitializer.HasPermission(EPlatform.BaiDu, account.Aid);
+                bool denied = !ReportInitializer.HasPermission(EPlatform.Baidu, account.Aid);
                 if (denied)
                 {
                     return EDownloadReportStatus.ERROR;
@@ -61,7 +61,7 @@ namespace ReportDownloader
             data = null;
             try
             {
-                bool denied = !ReportInitializer.HasPermission(EPlatform.BaiDu, account.Aid);
+                bool denied = !ReportInitializer.HasPermission(EPlatform.Baidu, account.Aid);
                 if (denied)
                 {
                     return EDownloadReportStatus.ERROR;

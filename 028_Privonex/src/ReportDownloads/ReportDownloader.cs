@@ -37,7 +37,7 @@ namespace ReportDownloads
             o = null;
             try
             {
-                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.baidu, b.Aid))
+                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.Baidu, b.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }
@@ -59,7 +59,7 @@ namespace ReportDownloads
             o = null;
             try
             {
-                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.baidu, b.Aid))
+                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.Baidu, b.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }

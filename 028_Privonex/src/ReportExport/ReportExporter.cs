@@ -27,6 +27,7 @@ namespace ReportExport
     using System.Net;
     using System.Text;
     using System.Threading;
+using Jw.Common;
 
     /// <summary>
     /// Exports a daily campaign report for one account on the report-task platform; each method

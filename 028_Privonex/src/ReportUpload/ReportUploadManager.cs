@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.SDK.Ellanix;
 using Privonex.Platform.Client.Bll.Tasks;
 using Privonex.Platform.Client.Manager;

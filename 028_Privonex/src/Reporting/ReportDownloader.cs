@@ -14,6 +14,7 @@ using Pro.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jw.Common;
 using EReportDeviceType = Privonex.MainSDK.V2.MyEnums.EReportDeviceType;
 
 namespace Reporting
@@ -33,7 +34,7 @@ namespace Reporting
             try
             {
                 // A denied access check returns Failure before any request is sent.
-                if (!AccountStateStore.GetAccessPermissionByID(EPlatform.Bd, resAccList.Aid))
+                if (!AccountStateStore.GetAccessPermissionByID(EPlatform.Baidu, resAccList.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }

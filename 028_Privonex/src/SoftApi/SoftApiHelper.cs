@@ -9,6 +9,7 @@ using Pro.Common;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Jw.Common;
 
 namespace SoftApi
 {

@@ -126,11 +126,11 @@ namespace TencentAccountSession
                 {
                     // The last argument tells hBLmRypTlqr whether a usable token is now held for
                     // the account. A null or empty token passes false.
-                    BFH2XRMpiWsp6amu9L.Nr7cRmP6tcrf6GNIUf.hBLmRypTlqr(Privonex.MainSDK.V2.EPlatform.Tenscent, accountId, true);
+                    BFH2XRMpiWsp6amu9L.Nr7cRmP6tcrf6GNIUf.hBLmRypTlqr(Jw.Common.EPlatform.Tencent, accountId, true);
                 }
                 else
                 {
-                    BFH2XRMpiWsp6amu9L.Nr7cRmP6tcrf6GNIUf.hBLmRypTlqr(Privonex.MainSDK.V2.EPlatform.Tenscent, accountId, false);
+                    BFH2XRMpiWsp6amu9L.Nr7cRmP6tcrf6GNIUf.hBLmRypTlqr(Jw.Common.EPlatform.Tencent, accountId, false);
                 }
             }
             catch (Exception ex)
@@ -257,7 +257,7 @@ namespace TencentAccountSession
             {
                 // Null or non-Tencent accounts get Unkown rather than Failure, and no cache
                 // entries are touched.
-                if (account == null || account.Plat != Privonex.MainSDK.V2.EPlatform.Tenscent)
+                if (account == null || account.Plat != Jw.Common.EPlatform.Tencent)
                 {
                     return Privonex.Loginapi.MyEnum.ELoginApiStatus.Unkown;
                 }

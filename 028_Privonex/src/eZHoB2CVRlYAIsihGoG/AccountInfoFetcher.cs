@@ -33,7 +33,7 @@ namespace eZHoB2CVRlYAIsihGoG
                         }
                         c = j;
                         return true;
-                    case EPlatform.Qh360:
+                    case EPlatform.QH360:
                         Jw.SDK.QH360.Api.AccountService.GetInfoResponse r;
                         if (!TryGetQh360AccountInfo(b, out r))
                         {
@@ -103,12 +103,12 @@ namespace eZHoB2CVRlYAIsihGoG
             c = null;
             try
             {
-                if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.Qh360)
+                if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.QH360)
                 {
                     Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(152584));
                     return false;
                 }
-                if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.Qh360, aSuperAcc.Account.Aid))
+                if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.QH360, aSuperAcc.Account.Aid))
                 {
                     Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152650), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
                     return false;
@@ -306,7 +306,7 @@ namespace eZHoB2CVRlYAIsihGoG
         {
             try
             {
-                if (b == null || b.Plat != EPlatform.Qh360)
+                if (b == null || b.Plat != EPlatform.QH360)
                 {
                     if (RuntimeManager.Debug_Log)
                     {
@@ -314,7 +314,7 @@ namespace eZHoB2CVRlYAIsihGoG
                     }
                     return;
                 }
-                if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.Qh360, b.Aid))
+                if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.QH360, b.Aid))
                 {
                     return;
                 }

@@ -20,7 +20,7 @@ using Pro.Common;
 using vjarH9sv8EbK8Y9QRWq;
 using zs85EI0PP4XJrALjSCG;
 using zWflp75PmqpPeGDgue;
-using EPlatform = Privonex.MainSDK.V2.EPlatform;
+using EPlatform = Jw.Common.EPlatform;
 
 namespace jSX2u8sI0ZXOljR1pGm
 {

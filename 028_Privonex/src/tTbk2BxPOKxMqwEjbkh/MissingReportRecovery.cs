@@ -220,7 +220,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                     // as done.
                     switch (missData.Acc.Plat)
                     {
-                        case Privonex.MainSDK.V2.EPlatform.Baidu:
+                        case Jw.Common.EPlatform.Baidu:
                             foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
                             {
                                 // Only the day part is used. Time components in the range are
@@ -256,12 +256,12 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 // HaveNotData results still reach the callback but are not stored.
                                 if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
                                 {
-                                    ReportPersistence.ReportSaver.SaveReport(Privonex.MainSDK.V2.EPlatform.Baidu, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Baidu, missData.Acc, startDate, endDate, missData.Device, reportData);
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
                             break;
-                        case Privonex.MainSDK.V2.EPlatform.Q360:
+                        case Jw.Common.EPlatform.QH360:
                             foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
                             {
                                 DateTime startDate = range.Key.Date;
@@ -285,12 +285,12 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                 if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
                                 {
-                                    ReportPersistence.ReportSaver.SaveReport(Privonex.MainSDK.V2.EPlatform.Q360, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.QH360, missData.Acc, startDate, endDate, missData.Device, reportData);
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
                             break;
-                        case Privonex.MainSDK.V2.EPlatform.VelsaLix:
+                        case Jw.Common.EPlatform.Velsalix:
                             foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
                             {
                                 DateTime startDate = range.Key.Date;
@@ -314,12 +314,12 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                 if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
                                 {
-                                    ReportPersistence.ReportSaver.SaveReport(Privonex.MainSDK.V2.EPlatform.VelsaLix, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Velsalix, missData.Acc, startDate, endDate, missData.Device, reportData);
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
                             break;
-                        case Privonex.MainSDK.V2.EPlatform.Sogou:
+                        case Jw.Common.EPlatform.Sogou:
                             foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
                             {
                                 DateTime startDate = range.Key.Date;
@@ -347,13 +347,13 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                     if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
                                     {
-                                        ReportPersistence.ReportSaver.SaveReport(Privonex.MainSDK.V2.EPlatform.Sogou, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                        ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Sogou, missData.Acc, startDate, endDate, missData.Device, reportData);
                                     }
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
                             break;
-                        case Privonex.MainSDK.V2.EPlatform.Tencent:
+                        case Jw.Common.EPlatform.Tencent:
                             foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
                             {
                                 DateTime startDate = range.Key.Date;
@@ -381,7 +381,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                     if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
                                     {
-                                        ReportPersistence.ReportSaver.SaveReport(Privonex.MainSDK.V2.EPlatform.Tencent, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                        ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Tencent, missData.Acc, startDate, endDate, missData.Device, reportData);
                                     }
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using log4net;
 using Privonex.MainSDK.V2;
 using Privonex.MQSDK;
@@ -14,7 +14,7 @@ namespace Logging
 		/// </summary>
 		static Logger()
 		{
-			Logger.Log = global::Prilarix.Common.MyLogBase.GetILog("PlanTplManage", "");
+			Logger.Log = global::Jw.Common.MyLogBase.GetILog("PlanTplManage", "");
 		}
 	}
 }

@@ -4,6 +4,7 @@ using Privonex.MainSDK.V2.MyModels.File;
 using Privonex.MainSDK.V2.MyModels.Search;
 using System;
 using System.IO;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.Api
 {
@@ -47,7 +48,7 @@ namespace Privonex.MainSDK.V2.Api
                 {
                     reportType = EFRptType.velsalix_client_report;
                 }
-                else if (fileReport.PF == EPlatform.Qh360)
+                else if (fileReport.PF == EPlatform.QH360)
                 {
                     reportType = EFRptType.dianjing_client_report;
                 }

@@ -19,7 +19,7 @@ namespace App.IpcBridge
             /// that made the request.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void ReportTokenStatus(Prilarix.Common.EPlatform platform, long accid, bool status, string token)
+            internal static void ReportTokenStatus(Jw.Common.EPlatform platform, long accid, bool status, string token)
             {
                 try
                 {
@@ -76,7 +76,7 @@ namespace App.IpcBridge
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void ReportPayComplete(Prilarix.Common.EProduct product)
+            internal static void ReportPayComplete(Jw.Common.EProduct product)
             {
                 try
                 {

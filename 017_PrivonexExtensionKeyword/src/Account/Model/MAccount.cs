@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -44,10 +44,10 @@ namespace Privonex.ExtensionKeyword.Account.Model
             {
                 switch (Plat)
                 {
-                    case EPlatform.baidu: return "百度";
-                    case EPlatform.qh360: return "360";
-                    case EPlatform.sogou: return "搜狗";
-                    case EPlatform.velsalix: return "神马";
+                    case EPlatform.Baidu: return "百度";
+                    case EPlatform.QH360: return "360";
+                    case EPlatform.Sogou: return "搜狗";
+                    case EPlatform.Velsalix: return "神马";
                     default: return "未知";
                 }
             }
@@ -62,10 +62,10 @@ namespace Privonex.ExtensionKeyword.Account.Model
             {
                 switch (Plat)
                 {
-                    case EPlatform.baidu: return "#2e6ace";
-                    case EPlatform.qh360: return "#589c10";
-                    case EPlatform.sogou: return "#f45d01";
-                    case EPlatform.velsalix: return "#ff4636";
+                    case EPlatform.Baidu: return "#2e6ace";
+                    case EPlatform.QH360: return "#589c10";
+                    case EPlatform.Sogou: return "#f45d01";
+                    case EPlatform.Velsalix: return "#ff4636";
                     default: return "#669966";
                 }
             }

@@ -95,22 +95,22 @@ namespace Privonex.ExtensionKeyword.Sqlite.Common
         }
 
 
-        public static DBKey CreateDBKey(long accountid, Prilarix.Common.EPlatform platform)
+        public static DBKey CreateDBKey(long accountid, Jw.Common.EPlatform platform)
         {
             // Platforms not listed in the switch fall back to Baidu.
             EPlatformType type = EPlatformType.Baidu;
             switch (platform)
             {
-                case Prilarix.Common.EPlatform.Baidu:
+                case Jw.Common.EPlatform.Baidu:
                     type = EPlatformType.Baidu;
                     break;
-                case Prilarix.Common.EPlatform.Qh360:
+                case Jw.Common.EPlatform.QH360:
                     type = EPlatformType.QH360;
                     break;
-                case Prilarix.Common.EPlatform.Sogou:
+                case Jw.Common.EPlatform.Sogou:
                     type = EPlatformType.Sogou;
                     break;
-                case Prilarix.Common.EPlatform.Velsalix:
+                case Jw.Common.EPlatform.Velsalix:
                     type = EPlatformType.Velsalix;
                     break;
             }

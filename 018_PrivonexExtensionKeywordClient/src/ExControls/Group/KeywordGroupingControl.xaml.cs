@@ -13,7 +13,7 @@ using System.Windows.Input;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Client.ExControls.Filter;
 using Privonex.ExtensionKeyword.Client.Common;
-using Prilarix.Common;
+using Jw.Common;
 
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Group
@@ -122,7 +122,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
         {
             // Outside the FKeyword product, opening the account list shows the platform login
             // instead.
-            if (AppGlobal.EProductStartType != Prilarix.Common.EProduct.FKeyword) {
+            if (AppGlobal.EProductStartType != Jw.Common.EProduct.FKeyword) {
                 UserLogin.ShowPlatManagerLogin();
                 return;
             }
@@ -140,7 +140,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
         /// </summary>
         private void Border_Account_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (AppGlobal.EProductStartType != Prilarix.Common.EProduct.FKeyword)
+            if (AppGlobal.EProductStartType != Jw.Common.EProduct.FKeyword)
             {
                 UserLogin.ShowPlatManagerLogin();
                 return;
@@ -163,10 +163,10 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
                     case EPlatform.Soso:
                         product = EProduct.Soso;
                         break;
-                    case EPlatform.SouGou:
-                        product = EProduct.SouGou;
+                    case EPlatform.Sogou:
+                        product = EProduct.Sogou;
                         break;
-                    case EPlatform.Sm:
+                    case EPlatform.神马:
                         product = EProduct.Sm;
                         break;
                     default:

@@ -316,11 +316,11 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
         {
             switch (platform)
             {
-                case EPlatform.百度:
+                case EPlatform.Baidu:
                     return EProduct.百度PC关键词;
-                case EPlatform.搜狗:
+                case EPlatform.Sogou:
                     return EProduct.搜狗PC关键词;
-                case EPlatform.七奥360:
+                case EPlatform.QH360:
                     return EProduct.七奥360PC关键词;
                 case EPlatform.神马:
                     return EProduct.神马PC关键词;
@@ -333,13 +333,13 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
         {
             switch (plat)
             {
-                case EPlatform.七奥360:
+                case EPlatform.QH360:
                     return "360管家";
-                case EPlatform.搜狗:
+                case EPlatform.Sogou:
                     return "搜狗管家";
                 case EPlatform.神马:
                     return "神马管家";
-                case EPlatform.百度:
+                case EPlatform.Baidu:
                     return "百度管家";
                 default:
                     return "扩展词管家";

@@ -1,6 +1,6 @@
 using App.Logging;
 using ICSharpCode.SharpZipLib.GZip;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Loginapi.Lanmeniaapi;
 using log4net;
 using System;

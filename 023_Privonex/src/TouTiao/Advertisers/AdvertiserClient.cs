@@ -1,5 +1,5 @@
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
-using Prilarix.Common.HttpRequest;
+using Jw.Common.HttpRequest;
 using Api.Core;
 
 namespace TouTiao.Advertisers

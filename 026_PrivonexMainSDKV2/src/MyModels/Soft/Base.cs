@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using System;
 using System.Collections.Generic;

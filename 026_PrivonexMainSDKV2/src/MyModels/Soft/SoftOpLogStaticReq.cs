@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using System.Collections.Generic;
 using System;
 

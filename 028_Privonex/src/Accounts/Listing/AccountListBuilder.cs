@@ -1,6 +1,6 @@
 namespace Accounts.Listing
 {
-    using global::Prilarix.Common;
+    using global::Jw.Common;
     using global::Prilarix.Control;
     using global::Prilarix.Login.V3;
     using global::Prilarix.SDK.Velsalix;
@@ -19,6 +19,7 @@ namespace Accounts.Listing
     using global::Privonex.Platform.Domain.Models.Controls;
     using System;
     using System.Collections.Generic;
+using Jw.Common;
 
     /// <summary>
     /// 最近操作的推广账户 - 分析器

@@ -120,7 +120,7 @@ namespace App.AccountLogin
             try
             {
                 // A null or non-Baidu account returns Error without touching locks or caches.
-                if (account == null || account.Plat != Privonex.MainSDK.V2.EPlatform.Baidu)
+                if (account == null || account.Plat != Jw.Common.EPlatform.Baidu)
                 {
                     return Privonex.Loginapi.MyEnum.ELoginApiStatus
                         .Error;
@@ -179,7 +179,7 @@ namespace App.AccountLogin
                                 // it holds a different object from the one passed in.
                                 Privonex.MainSDK.V2.MyModels.User.ResAccList cachedAccount = Privonex
                                     .Platform.Client.Manager.RuntimeManager.CurrrentAccountList.Find(item =>
-                                        item.Plat == Privonex.MainSDK.V2.EPlatform.Baidu && item.Aid == account.Aid);
+                                        item.Plat == Jw.Common.EPlatform.Baidu && item.Aid == account.Aid);
                                 if (cachedAccount != null)
                                 {
                                     cachedAccount.LPwd = logon.pwd;

@@ -6,6 +6,7 @@ using Privonex.MainSDK.V2.MyEnums;
 using Privonex.Platform.Client.Manager;
 using System;
 using System.Windows;
+using Jw.Common;
 
 namespace App.AdActions
 {

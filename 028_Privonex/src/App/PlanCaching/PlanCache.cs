@@ -80,7 +80,7 @@ namespace App.PlanCaching {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool TryGetStatus(Privonex.MainSDK.V2.EPlatform platform, long accountId, out int status)
+            internal static bool TryGetStatus(Jw.Common.EPlatform platform, long accountId, out int status)
             {
                 status = 0;
                 try
@@ -99,7 +99,7 @@ namespace App.PlanCaching {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void ResetStatus(Privonex.MainSDK.V2.EPlatform platform, long accountId)
+            internal static void ResetStatus(Jw.Common.EPlatform platform, long accountId)
             {
                 try
                 {
@@ -115,7 +115,7 @@ namespace App.PlanCaching {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static List<Privonex.Platform.Domain.Models.Controls.MPlanBase> GetPlansByAccount(Privonex.MainSDK.V2.EPlatform platform, long accountId)
+            internal static List<Privonex.Platform.Domain.Models.Controls.MPlanBase> GetPlansByAccount(Jw.Common.EPlatform platform, long accountId)
             {
                 try
                 {
@@ -149,7 +149,7 @@ namespace App.PlanCaching {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Privonex.Platform.Domain.Models.Controls.MPlanBase GetPlan(Privonex.MainSDK.V2.EPlatform platform, long accountId, long planId) {
+            internal static Privonex.Platform.Domain.Models.Controls.MPlanBase GetPlan(Jw.Common.EPlatform platform, long accountId, long planId) {
                 try {
                     decimal accPlanId = PlanKey(platform, accountId, planId);                    
                     cachedPlans.TryGetValue(accPlanId, out var mplans);
@@ -161,7 +161,7 @@ namespace App.PlanCaching {
             }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-            private static decimal AccountKey(Privonex.MainSDK.V2.EPlatform platform, long accountId)
+            private static decimal AccountKey(Jw.Common.EPlatform platform, long accountId)
             {
                 try
                 {
@@ -179,7 +179,7 @@ namespace App.PlanCaching {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private static decimal PlanKey(Privonex.MainSDK.V2.EPlatform platform, long accountId, long planId)
+            private static decimal PlanKey(Jw.Common.EPlatform platform, long accountId, long planId)
             {
                 try
                 {

@@ -26,7 +26,7 @@ namespace App.PlanServices {
                     Privonex.MainSDK.V2.MyModels.Per.PlanPerListReq req = new Privonex.MainSDK.V2.MyModels.Per.PlanPerListReq
                     {
                         UId = 0,
-                        Platform = (Privonex.MainSDK.V2.EPlatform)(-1)
+                        Platform = (Jw.Common.EPlatform)(-1)
                     };
                     var rsp = new Privonex.MainSDK.V2.Api.PerService().PlanPerList(req);
                     if (rsp.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Succ)
@@ -63,7 +63,7 @@ namespace App.PlanServices {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool AddPlans(Privonex.MainSDK.V2.EPlatform platform, long accountId, List<long> planIds, out string error)
+            internal static bool AddPlans(Jw.Common.EPlatform platform, long accountId, List<long> planIds, out string error)
             {
 
                 // Returned unchanged when the call throws.
@@ -106,7 +106,7 @@ namespace App.PlanServices {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool DeletePlans(Privonex.MainSDK.V2.EPlatform platform, long accountId, List<long> planIds, out string error)
+            internal static bool DeletePlans(Jw.Common.EPlatform platform, long accountId, List<long> planIds, out string error)
             {
                 // Returned unchanged when the call throws.
                 error = Logging.AppLogger.Lang.TipPerPlanDelError;

@@ -40,7 +40,7 @@ namespace App.Reports
 			rsData = null;
 			try
 			{
-				if (!Core.IsAdapterPlatform(EPlatform.Sougou, acc.Aid))
+				if (!Core.IsAdapterPlatform(EPlatform.Sogou, acc.Aid))
 				{
 					return EDownloadReportStatus.Error;
 				}

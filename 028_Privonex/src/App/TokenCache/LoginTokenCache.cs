@@ -8,7 +8,7 @@ using Privonex.MainSDK.V2.MyModels.User;
 using Prilarix.SDK.Toutiao;
 using log4net;
 using Prilarix.SDK.Toutiao.Api;
-using Prilarix.Common;
+using Jw.Common;
 
 namespace App.TokenCache
 {
@@ -80,11 +80,11 @@ namespace App.TokenCache
                 // null or empty means logged out.
                 if (!string.IsNullOrEmpty(c))
                 {
-                    AccessGuard.LoginStatusReporter.hy8oUxYkSGp(EPlatform.Toutiao, b, true);
+                    AccessGuard.LoginStatusReporter.hy8oUxYkSGp(EPlatform.TouTiao, b, true);
                 }
                 else
                 {
-                    AccessGuard.LoginStatusReporter.hy8oUxYkSGp(EPlatform.Toutiao, b, false);
+                    AccessGuard.LoginStatusReporter.hy8oUxYkSGp(EPlatform.TouTiao, b, false);
                 }
             }
             catch (Exception ex)
@@ -201,7 +201,7 @@ namespace App.TokenCache
         {
             try
             {
-                if (b == null || b.Plat != EPlatform.Toutiao)
+                if (b == null || b.Plat != EPlatform.TouTiao)
                 {
                     // Accounts that are null or belong to another platform get Sleep, not an
                     // error.

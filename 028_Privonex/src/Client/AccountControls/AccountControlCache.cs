@@ -557,7 +557,7 @@ namespace Client.AccountControls
                 // The account must already be cached under the Baidu platform, otherwise the info
                 // is dropped. A null info is ignored as well. The other platform setters below
                 // follow the same rule with their own platform.
-                var td = FindModItem(accId, EPlatform.EPlat9_Baidu);
+                var td = FindModItem(accId, EPlatform.Baidu);
                 if (td == null)
                 {
                     return;
@@ -586,7 +586,7 @@ namespace Client.AccountControls
         {
             try
             {
-                var td = FindModItem(accId, EPlatform.EPlat1_DianJing);
+                var td = FindModItem(accId, EPlatform.Dianjing);
                 if (td == null)
                 {
                     return;
@@ -615,7 +615,7 @@ namespace Client.AccountControls
         {
             try
             {
-                var td = FindModItem(accId, EPlatform.EPlat3_VelsaLix);
+                var td = FindModItem(accId, EPlatform.Velsalix);
                 if (td == null)
                 {
                     return;
@@ -643,7 +643,7 @@ namespace Client.AccountControls
         {
             try
             {
-                var td = FindModItem(accId, EPlatform.EPlat2_Sogou);
+                var td = FindModItem(accId, EPlatform.Sogou);
                 if (td == null)
                 {
                     return;
@@ -670,7 +670,7 @@ namespace Client.AccountControls
         {
             try
             {
-                var td = FindModItem(accId, EPlatform.EPlat4_Tencent);
+                var td = FindModItem(accId, EPlatform.Tencent);
                 if (td == null)
                 {
                     return;
@@ -697,7 +697,7 @@ namespace Client.AccountControls
         {
             try
             {
-                var td = FindModItem(accId, EPlatform.EPlat8_LanmeNia);
+                var td = FindModItem(accId, EPlatform.Lanmenia);
                 if (td == null)
                 {
                     return;
@@ -1050,8 +1050,8 @@ namespace Client.AccountControls
                     {
                         switch (item.Plat)
                         {
-                            case EPlatform.EPlat1_DianJing:
-                            case EPlatform.EPlat3_VelsaLix:
+                            case EPlatform.Dianjing:
+                            case EPlatform.Velsalix:
                                 // mCheck is never filled here, so every DianJing or VelsaLix account
                                 // that reaches this point is listed as unbound.
                                 var key = string.Format(StringResources.GetString(79404), (int)item.Plat, item.Aid);

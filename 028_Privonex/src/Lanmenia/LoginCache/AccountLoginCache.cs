@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.SDK.Lanmenia;
 using Prilarix.SDK.Lanmenia.Api;
 using Privonex.Loginapi.Lanmeniaapi.Model;

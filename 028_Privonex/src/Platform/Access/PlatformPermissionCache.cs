@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using Privonex.MainSDK.V2;
+using Jw.Common;
 
 namespace Platform.Access
 {

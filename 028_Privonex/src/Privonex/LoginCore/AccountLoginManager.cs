@@ -19,6 +19,7 @@ using Privonex.Loginapi.LoginQH360.Model;
 using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Manager;
 using PlatformSdkWrapper;
+using Jw.Common;
 
 
 namespace Privonex.LoginCore

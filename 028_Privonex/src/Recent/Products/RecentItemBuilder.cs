@@ -74,7 +74,7 @@ namespace Recent.Products
                                             AccID = acc.Accid,
                                             AccName = acc.AccName,
                                             ProductID = app.Proid,
-                                            Platform = (Prilarix.Common.EPlatform)acc.Plat
+                                            Platform = (Jw.Common.EPlatform)acc.Plat
                                         });
                                     }
                                 }

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 
 namespace UploadFolder.Diagnostics
 {
@@ -7,6 +7,6 @@ namespace UploadFolder.Diagnostics
     /// </summary>
     class LogHolder
     {
-        internal static log4net.ILog Log = Prilarix.Common.MyLogBase.GetILog("UploadFolder", "");
+        internal static log4net.ILog Log = Jw.Common.MyLogBase.GetILog("UploadFolder", "");
     }
 }

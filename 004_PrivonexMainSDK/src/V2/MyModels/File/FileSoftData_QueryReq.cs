@@ -1,5 +1,6 @@
 using System;
 using Privonex.MainSDK.V2.MyModels.Search;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.File
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.File
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Privonex.MainSDK.V2.MyModels.Search;
 using Newtonsoft.Json;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.File
 {

@@ -18,6 +18,7 @@ namespace Privonex.MainSDK.V2.MyModels.File
     using Privonex.MainSDK.V2.Business;
     using Privonex.MainSDK.V2.MyModels.DbStatProc;
     using Privonex.MainSDK.V2.MyEnums;
+using Jw.Common;
     
     
     /// <summary>

@@ -17,6 +17,7 @@ namespace Privonex.MainSDK.V2.MyModels.Mobj
     using Privonex.MainSDK.V2.MyStaticData;
     using Privonex.MainSDK.V2.Business;
     using Privonex.MainSDK.V2.MyModels.DbStatProc;
+using Jw.Common;
     
     
     /// <summary>

@@ -7,7 +7,7 @@ namespace Privonex.MainSDK.V2.MyModels.Soft
     {
         public long Objid { get; set; }
 
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
 
         public int Tag { get; set; }
         
@@ -31,6 +31,6 @@ namespace Privonex.MainSDK.V2.MyModels.Soft
         /// <summary>
         /// Named id but typed as the product enum, so it holds an EProduct value.
         /// </summary>
-        public Privonex.MainSDK.V2.MyEnums.EProduct id { get; set; }
+        public Jw.Common.EProduct id { get; set; }
     }
 }

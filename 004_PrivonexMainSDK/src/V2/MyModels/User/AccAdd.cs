@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.User
 {

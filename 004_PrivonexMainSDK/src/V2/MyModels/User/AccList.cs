@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.User
 {

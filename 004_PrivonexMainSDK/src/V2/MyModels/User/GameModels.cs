@@ -43,7 +43,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
     [Serializable]
     public class PerItem
     {
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
 
         public string ProName { get; set; }
 
@@ -59,7 +59,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
     [Serializable]
     public class RecordUsing
     {
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
 
         /// <summary>
         /// Plain int here, while ResRecordAccount types the same idea as EPlatform; both carry the
@@ -73,13 +73,13 @@ namespace Privonex.MainSDK.V2.MyModels.User
     [Serializable]
     public class RecordUsingDel
     {
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
     }
 
     [Serializable]
     public class RecordUsingTop
     {
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
 
         public bool IsTop { get; set; }
     }
@@ -90,7 +90,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
     /// </summary>
     public class ResRecordAccount
     {
-        public Privonex.MainSDK.V2.MyEnums.EPlatform Plat { get; set; }
+        public Jw.Common.EPlatform Plat { get; set; }
 
         public long Accid { get; set; }
 
@@ -110,7 +110,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
 
     public class ResRecordAccountGoods
     {
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
 
         public string ProName { get; set; }
 
@@ -121,7 +121,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
     {
         public bool IsTop { get; set; }
 
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
+        public Jw.Common.EProduct Proid{get;set;}
 
         public string ProName { get; set; }
 

@@ -1,4 +1,5 @@
 using Privonex.MainSDK.V2.MyModels;
+using Jw.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.User
 {

@@ -1,3 +1,4 @@
+using Jw.Common;
 namespace Privonex.MainSDK.V2.MyModels.User
 {
     /// <summary>

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control;
 using Prilarix.Control.Mvvm;
 using Prilarix.Control.Style;

@@ -496,16 +496,16 @@ namespace Privonex.AccountWarning.Client
                         VPlatform = null;
                         break;
                     case "0":
-                        VPlatform = Jw.Common.EPlatform.BaiDu.ToString();
+                        VPlatform = Jw.Common.EPlatform.Baidu.ToString();
                         break;
                     case "14":
-                        VPlatform = Jw.Common.EPlatform.VelsaLix.ToString();
+                        VPlatform = Jw.Common.EPlatform.Velsalix.ToString();
                         break;
                     case "3":
-                        VPlatform = Jw.Common.EPlatform.DianJing.ToString();
+                        VPlatform = Jw.Common.EPlatform.Dianjing.ToString();
                         break;
                     case "2":
-                        VPlatform = Jw.Common.EPlatform.SouGou.ToString();
+                        VPlatform = Jw.Common.EPlatform.Sogou.ToString();
                         break;
                     case "6":
                         VPlatform = Jw.Common.EPlatform.TouTiao.ToString();
@@ -698,7 +698,7 @@ namespace Privonex.AccountWarning.Client
                 }
                 else
                 {
-                    sw = new AccountSetting(result, VPlatform, result.plat != EPlatform.SouGou) { };
+                    sw = new AccountSetting(result, VPlatform, result.plat != EPlatform.Sogou) { };
                 }
 
                 sw.Owner = this;

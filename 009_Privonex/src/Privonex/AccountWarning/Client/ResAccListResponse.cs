@@ -1,5 +1,5 @@
 using System;
-using Prilarix.Common;
+using Jw.Common;
 
 namespace Privonex.AccountWarning.Client
 {

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Loginapi.LoginQH360.ZenriRia.Model;
 using Privonex.Loginapi.ZenriRia.Common;
 using Privonex.Loginapi.ZenriRia.Model;

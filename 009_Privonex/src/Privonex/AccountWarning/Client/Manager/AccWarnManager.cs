@@ -1,5 +1,5 @@
 using AppLogging;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control;
 using Privonex.AccountWarning.Client.Extensions;
 using Privonex.AccountWarning.Client.Model;
@@ -479,7 +479,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     bgt = EWarnBudgetType.日预算,
                     cs = cost,
                     ck = clicks,
-                    plat = EPlatform.搜狗,
+                    plat = EPlatform.Sogou,
                     stat = aAcc.SogouData.OnlineStatus,
                     ts = GetTimeStamp_Millisecond(DateTime.Now),
                     valid = true,
@@ -491,7 +491,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // The seven-day range starts at midnight seven days back and ends today; on the
                 // 10th it starts on the 3rd.
                 var reportHour = GetSogouAccountDaily(aAcc, currDateTime.Date.AddDays(-7).ToString("yyyy-MM-dd"), currDateTime.ToString("yyyy-MM-dd"));
-                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.搜狗, reportHour, currDateTime.Date.AddDays(-7), currDateTime);
+                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.Sogou, reportHour, currDateTime.Date.AddDays(-7), currDateTime);
                 #endregion
             }
             catch (Exception e)
@@ -632,7 +632,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     cs = cost,
                     ck = clicks,
                     vw = show,
-                    plat = EPlatform.百度,
+                    plat = EPlatform.Baidu,
                     stat = accountInfo?.userStat ?? 0,
                     ts = GetTimeStamp_Millisecond(DateTime.Now),
                     valid = true,
@@ -643,7 +643,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 var currDateTime = DateTime.Now;
                 var reportHour = GetBaiduAccountDaily(aAcc, currDateTime.Date.AddDays(-7), currDateTime);
 
-                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.百度, reportHour, currDateTime.Date.AddDays(-7), currDateTime);
+                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.Baidu, reportHour, currDateTime.Date.AddDays(-7), currDateTime);
                 #endregion
             }
             catch (Exception e)
@@ -702,7 +702,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     cs = cost,
                     ck = clicks,
                     vw = show,
-                    plat = EPlatform.点睛,
+                    plat = EPlatform.Dianjing,
                     stat = accountInfo?.status ?? 0,
                     ts = GetTimeStamp_Millisecond(DateTime.Now),
                     valid = true,
@@ -754,7 +754,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 // The hourly range ends at reportCurr, not at now, which keeps it in step with the
                 // last whole hour fetched above.
-                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.点睛, reportHour, currDateTime.Date.AddDays(-7), reportCurr);
+                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.Dianjing, reportHour, currDateTime.Date.AddDays(-7), reportCurr);
                 #endregion
 
             }
@@ -844,7 +844,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     cs = cost,
                     vw = show,
                     ck = clicks,
-                    plat = EPlatform.抖音头条,
+                    plat = EPlatform.TouTiao,
                     stat = status,
                     ts = GetTimeStamp_Millisecond(DateTime.Now),
                     valid = true,
@@ -872,7 +872,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         });
                     }
 
-                    AccountManager.SetWarnRptHour(aAcc.Aid, budget, EPlatform.抖音头条, listHour, currDateTime.Date, currDateTime);
+                    AccountManager.SetWarnRptHour(aAcc.Aid, budget, EPlatform.TouTiao, listHour, currDateTime.Date, currDateTime);
                 }
                 else
                 {
@@ -908,19 +908,19 @@ namespace Privonex.AccountWarning.Client.Manager
             CheckDic[Id] = false;
             switch (aAcc.EPlatform)
             {
-                case EPlatform.百度:
+                case EPlatform.Baidu:
                     CheckBaiduAccount(MAcc);
                     break;
-                case EPlatform.点睛:
+                case EPlatform.Dianjing:
                     CheckDianjingAccount(MAcc);
                     break;
-                case EPlatform.搜狗:
+                case EPlatform.Sogou:
                     CheckSogouAccount(MAcc);
                     break;
                 case EPlatform.神马:
                     CheckVelsalixAccount(MAcc);
                     break;
-                case EPlatform.抖音头条:
+                case EPlatform.TouTiao:
                     CheckToutiaoAccount(MAcc);
                     break;
             }
@@ -1260,7 +1260,7 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 // Only Toutiao accounts are checked, and only against MResAccList, not against the
                 // grid source.
-                if (AccountManager.MResAccList.FindIndex(a => a.Plat == EPlatform.抖音头条 && a.Aid == accId.Aid) == -1)
+                if (AccountManager.MResAccList.FindIndex(a => a.Plat == EPlatform.TouTiao && a.Aid == accId.Aid) == -1)
                 {
                     ls.Add(accId);
                 }

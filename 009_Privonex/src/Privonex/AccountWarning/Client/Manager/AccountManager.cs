@@ -134,7 +134,7 @@ namespace Privonex.AccountWarning.Client.Manager{
                 {
                     case EPlatform.com:
                         return "com.smark.black";
-                    case EPlatform.Sougou:
+                    case EPlatform.Sogou:
                         return "com.smark.Panda";
                     case EPlatform.Velsalix:
                         return "com.smark.green";
@@ -331,7 +331,7 @@ namespace Privonex.AccountWarning.Client.Manager{
         {
             switch (accModel.EPlatform)
             {
-                case EPlatform.Sougou:
+                case EPlatform.Sogou:
                     return !(SogouLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.正常);
                 case EPlatform.com:
                     return !(BaiduLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.正常);

@@ -345,7 +345,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aData.ParId = 0;
                 aData.ParName = "";
 
-                aData.Plat = EPlatform.百度;
+                aData.Plat = EPlatform.Baidu;
                 aData.ARole = AccRole.推广账户;
                 aData.Proid = aUser.Proid;
                 aData.AToken = aUser.AToken;
@@ -393,7 +393,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 vAccList.ParId = 0;
                 vAccList.ParName = "";
 
-                vAccList.Plat = EPlatform.百度;
+                vAccList.Plat = EPlatform.Baidu;
                 vAccList.ARole = AccRole.推广账户;
                 vAccList.Proid = SessionState.GetClientProID();
 
@@ -452,7 +452,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         vAccount.LName = aLoginData.AccountName;
                     }
 
-                    vAccount.Plat = EPlatform.百度;
+                    vAccount.Plat = EPlatform.Baidu;
                     vAccount.Proid = SessionState.GetClientProID();
                     vAccount.LPwd = aLoginData.LoginPassword;
 

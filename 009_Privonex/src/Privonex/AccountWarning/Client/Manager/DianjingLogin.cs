@@ -1012,7 +1012,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         neAcc2.LName = aLoginData.AccountName;
                     }
-                    neAcc2.Plat = Jw.Common.EPlatform.Qihu360;
+                    neAcc2.Plat = Jw.Common.EPlatform.QH360;
                     neAcc2.Proid = SessionState.Im11QUh2Cf();
                     neAcc2.LPwd = aLoginData.LoginPassword;
                     Result tResult = ServiceManager.AddAccount(neAcc2);
@@ -1170,7 +1170,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     //全部转为小写的用户名
                     ParName = aLoginData.LoginName.ToLower(),
                     ParPwd = aLoginData.LoginPassword,
-                    Plat = Jw.Common.EPlatform.Qihu360,
+                    Plat = Jw.Common.EPlatform.QH360,
                     Proid = Jw.Common.EProduct.FZL360
                 });
                 // A failed registration is only logged; the caller is not told.
@@ -1210,7 +1210,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // account from now on.
                 rAcc.ParId = 0;
                 rAcc.ParName = "";
-                rAcc.Plat = Jw.Common.EPlatform.Qihu360;
+                rAcc.Plat = Jw.Common.EPlatform.QH360;
                 rAcc.ARole = AccRole.Client;
                 rAcc.Proid = SessionState.Im11QUh2Cf();
                 rAcc.LPwd = aLoginData.LoginPassword;
@@ -1253,7 +1253,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // agent.
                 rAcc.LName = aLoginData.LoginName;
                 rAcc.LPwd = aLoginData.LoginPassword;
-                rAcc.Plat = Jw.Common.EPlatform.Qihu360;
+                rAcc.Plat = Jw.Common.EPlatform.QH360;
                 rAcc.ARole = AccRole.Manager;
                 rAcc.Proid = SessionState.Im11QUh2Cf();
                 if (rAcc.QH360Data == null)

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 using Pro.Common.Api;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.MainSDK.V2.MyModels.Search;
 using TaskCallback;
 using static AppLogging.AppLog;
@@ -48,7 +48,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     // The whole Error payload is serialized here because the returned result no
                     // longer carries it.
-                    Log.Print.Error("请求获取头条对标告警Token失败：" + Prilarix.Common.MyJson.SerializeObject(requestResult, ""));
+                    Log.Print.Error("请求获取头条对标告警Token失败：" + Jw.Common.MyJson.SerializeObject(requestResult, ""));
                     return new Result<TouTiaoTokenRsp>
                     {
                         status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Error,
@@ -134,7 +134,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 }
                 else if (requestResult.status == MainSDK.V2.MyEnums.ResutStatus.Error)
                 {
-                    Log.Print.Error("请求校验点金Token失败：" + Prilarix.Common.MyJson.SerializeObject(requestResult, ""));
+                    Log.Print.Error("请求校验点金Token失败：" + Jw.Common.MyJson.SerializeObject(requestResult, ""));
                     return;
                 }
                 else
@@ -175,7 +175,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //处理失败的返回
                 else if (Result.status == MainSDK.V2.MyEnums.ResutStatus.Error)
                 {
-                    Log.Print.Error("请求获取当前产品权限失败：" + Prilarix.Common.MyJson.SerializeObject(Result, ""));
+                    Log.Print.Error("请求获取当前产品权限失败：" + Jw.Common.MyJson.SerializeObject(Result, ""));
                     return new Result<List<ResPers>>
                     {
                         status = MainSDK.V2.MyEnums.ResutStatus.Error,
@@ -235,7 +235,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //处理失败的返回
                 else if (result.status == MainSDK.V2.MyEnums.ResutStatus.Error)
                 {
-                    Log.Print.Error("请求获取当前产品权限失败：" + Prilarix.Common.MyJson.SerializeObject(result, ""));
+                    Log.Print.Error("请求获取当前产品权限失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result<ResPers>
                     {
                         status = MainSDK.V2.MyEnums.ResutStatus.Error,
@@ -461,7 +461,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //处理失败的返回
                 else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
                 {
-                    Log.Print.Error("请求账户添加失败：" + Prilarix.Common.MyJson.SerializeObject(result, ""));
+                    Log.Print.Error("请求账户添加失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result
                     {
                         status = MainSDK.V2.MyEnums.ResutStatus.Error,
@@ -503,7 +503,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //处理失败的返回
                 else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
                 {
-                    Log.Print.Error("请求账户删除失败：" + Prilarix.Common.MyJson.SerializeObject(result, ""));
+                    Log.Print.Error("请求账户删除失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result
                     {
                         status = MainSDK.V2.MyEnums.ResutStatus.Error,
@@ -547,7 +547,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //处理失败的返回
                 else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
                 {
-                    Log.Print.Error("请求账户添加失败：" + Prilarix.Common.MyJson.SerializeObject(result, ""));
+                    Log.Print.Error("请求账户添加失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result<ResAccAdds>
                     {
                         status = MainSDK.V2.MyEnums.ResutStatus.Error,

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Threading;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control;
 using Pro.Common;
 using AppLogging;
@@ -349,7 +349,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aUser.AToken = TokenLibrary.Token_SG_Client;
                 aUser.ParId = 0;
                 aUser.ParName = "";
-                aUser.Plat = EPlatform.sg;
+                aUser.Plat = EPlatform.Sogou;
                 aUser.ARole = AccRole.accDivision;
                 aUser.Proid = aOrg.Proid;
 
@@ -393,7 +393,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aUser.LName = aUrl.LoginName;
                 aUser.ParId = 0;
                 aUser.ParName = "";
-                aUser.Plat = EPlatform.sg;
+                aUser.Plat = EPlatform.Sogou;
                 aUser.ARole = AccRole.accDivision;
                 // Proid comes from the current session, not from the login response.
                 aUser.Proid = SessionState.GetRoid();
@@ -450,7 +450,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         aAcc.LName = aLoginData.AccountName;
                     }
-                    aAcc.Plat = EPlatform.sg;
+                    aAcc.Plat = EPlatform.Sogou;
                     aAcc.Proid = SessionState.GetRoid();
                     aAcc.LPwd = aLoginData.LoginPassword;
                     // Only accounts missing from the local list are registered with the server. On

@@ -1,5 +1,5 @@
 using AppLogging;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.SDKV4.Ellanix;
 using Privonex.AccountWarning.Client.Controls;
 using Privonex.AccountWarning.Domain.Enums;
@@ -179,7 +179,7 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 // Details holds JSON for Permission_AccountWarn. WarnAccountCount keeps its
                 // previous value when there is no permission or the JSON yields null.
-                var accs = Prilarix.Common.MyJson.Deserialize<Permission_AccountWarn>(hdf.Details);
+                var accs = Jw.Common.MyJson.Deserialize<Permission_AccountWarn>(hdf.Details);
                 if (accs != null)
                 {
                     AccountManager.WarnAccountCount = accs.AccAcount;

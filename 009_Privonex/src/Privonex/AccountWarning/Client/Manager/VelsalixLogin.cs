@@ -796,7 +796,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         tAdd.LName = a.AccountName;
                     }
-                    tAdd.Plat = Prilarix.Common.EPlatform.Velsalix;
+                    tAdd.Plat = Jw.Common.EPlatform.Velsalix;
                     tAdd.Proid = SessionState.GetProduct();
                     tAdd.LPwd = a.LoginPassword;
                     Result tAddRet = ServiceManager.AddAccount(tAdd);
@@ -934,9 +934,9 @@ namespace Privonex.AccountWarning.Client.Manager
                 c.LName = a.LoginName;
                 c.ParId = 0;
                 c.ParName = "";
-                c.Plat = Prilarix.Common.EPlatform.Velsalix;
+                c.Plat = Jw.Common.EPlatform.Velsalix;
                 c.ARole = AccRole.客户端;
-                c.Proid = Prilarix.Common.EProduct.推广监控;
+                c.Proid = Jw.Common.EProduct.推广监控;
                 c.LPwd = a.LoginPassword;
                 c.AppKey = a.AppKey;
 
@@ -972,9 +972,9 @@ namespace Privonex.AccountWarning.Client.Manager
                 c.ParName = tokenItem.ParName;
                 c.LName = loginData.LoginName;
                 c.LPwd = loginData.LoginPassword;
-                c.Plat = Prilarix.Common.EPlatform.Velsalix;
+                c.Plat = Jw.Common.EPlatform.Velsalix;
                 c.ARole = AccRole.服务商;
-                c.Proid = Prilarix.Common.EProduct.推广监控;
+                c.Proid = Jw.Common.EProduct.推广监控;
                 c.AppKey = loginData.AppKey;
 
                 if (c.VelsalixData == null)

@@ -1,6 +1,6 @@
 using App.Warnings;
 using AppLogging;
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.Control;
 using Privonex.AccountWarning.Client.CustomControl.SearchHistory;
 using Privonex.AccountWarning.Client.Extensions;
@@ -191,7 +191,7 @@ namespace Privonex.AccountWarning.Client.Windows
                         _platform = EPlatform.Sogou;
                         break;
                     case "点睛":
-                        _platform = EPlatform.DianJing;
+                        _platform = EPlatform.Dianjing;
                         break;
                 }
                 RefreshDataGrid(radioButTag);
@@ -246,7 +246,7 @@ namespace Privonex.AccountWarning.Client.Windows
             try
             {
                     // The third argument is true only when no selected account is on DianJing.
-                    var ret = new AccountSetting(AccWarnManager.mWarnAlert, "账号全局阈值设置", mCheckedAccLists.Find(o => o.Plat == EPlatform.DianJing) == null)
+                    var ret = new AccountSetting(AccWarnManager.mWarnAlert, "账号全局阈值设置", mCheckedAccLists.Find(o => o.Plat == EPlatform.Dianjing) == null)
                     {
                         Tag = "init",
                         Owner = this,
@@ -331,7 +331,7 @@ namespace Privonex.AccountWarning.Client.Windows
                             // Adding a DianJing or Baidu account drops the first 点击成本 item from
                             // the shared alert rule and refreshes its description. The break is
                             // required because the collection changed during the foreach.
-                            if(resAcc.Plat== EPlatform.DianJing|| resAcc.Plat == EPlatform.Baidu)
+                            if(resAcc.Plat== EPlatform.Dianjing|| resAcc.Plat == EPlatform.Baidu)
                             {
                                 foreach (var item in AccWarnManager.mWarnAlert.ais)
                                 {

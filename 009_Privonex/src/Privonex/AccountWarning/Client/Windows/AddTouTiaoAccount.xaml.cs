@@ -1,5 +1,5 @@
 using AppLogging;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.AccountWarning.Client.Common;
 using Privonex.AccountWarning.Client.CustomControl.SearchHistory;
 using Privonex.AccountWarning.Client.Manager;

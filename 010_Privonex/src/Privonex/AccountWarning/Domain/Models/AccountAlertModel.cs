@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 
 using Privonex.AccountWarning.Domain.Enums;
+using Jw.Common;
 
 namespace Privonex.AccountWarning.Domain.Models
 {
@@ -14,7 +15,7 @@ namespace Privonex.AccountWarning.Domain.Models
     public class AccountAlertModel : INotifyPropertyChanged
     {
         Boolean _vTokenShow = false;
-        Prilarix.Common.EPlatform _ePlatform;
+        Jw.Common.EPlatform _ePlatform;
         String _accountName;
         Int64 _accountID;
         Double? _balance;
@@ -41,7 +42,7 @@ namespace Privonex.AccountWarning.Domain.Models
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public Prilarix.Common.EPlatform EPlatform
+        public Jw.Common.EPlatform EPlatform
         {
             get { return _ePlatform; }
             // Raises no change event, so a bound view keeps showing the old platform until another

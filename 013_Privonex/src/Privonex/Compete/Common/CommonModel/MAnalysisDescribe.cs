@@ -215,7 +215,7 @@ namespace Privonex.Compete.Common.CommonModel
                     return "UC";
                 case Jw.Common.EPlatform.PC:
                     return "电脑端";
-                case Jw.Common.EPlatform.Sougou:
+                case Jw.Common.EPlatform.Sogou:
                     return "搜狗";
                 default:
                     return "";

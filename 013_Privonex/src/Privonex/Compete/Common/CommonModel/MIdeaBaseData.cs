@@ -29,7 +29,7 @@ namespace Privonex.Compete.Common.CommonModel
                         return "电脑端";
                     case Jw.Common.EPlatform.Baidu:
                         return "百度";
-                    case Jw.Common.EPlatform.Sougou:
+                    case Jw.Common.EPlatform.Sogou:
                         return "搜狗";
                     case Jw.Common.EPlatform.Velsalix:
                         return "UC浏览器";

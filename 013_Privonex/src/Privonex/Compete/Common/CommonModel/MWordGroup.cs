@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
 using Pro.Common;
 using System;

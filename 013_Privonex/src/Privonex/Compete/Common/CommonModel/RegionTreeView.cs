@@ -1,6 +1,6 @@
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
 using Privonex.MainSDK.V2;
-using Prilarix.Common;
+using Jw.Common;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,7 @@ using Privonex.Loginapi.LoginVelsalix.Helper;
 using Privonex.Loginapi.LoginVelsalix.Model;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
-using Prilarix.Common.Encryptor;
+using Jw.Common.Encryptor;
 using App.Dispatch;
 using App.Logging;
 using LoginWindowNamespace;

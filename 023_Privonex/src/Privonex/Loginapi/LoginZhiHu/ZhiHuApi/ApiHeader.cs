@@ -1,5 +1,5 @@
 using System;
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Loginapi.Common;
 using Privonex.Loginapi.Model.Fail;
 

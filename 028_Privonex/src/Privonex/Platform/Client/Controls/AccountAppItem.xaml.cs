@@ -11,6 +11,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Controls
 {

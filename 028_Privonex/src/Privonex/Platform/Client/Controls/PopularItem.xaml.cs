@@ -143,7 +143,7 @@ namespace Privonex.Platform.Client.Controls
         /// Re-enables the tile and hides the animation whatever aResult is, failure included;
         /// aProduct is not used.
         /// </summary>
-        public void ComplateInstall(MainSDK.EProduct aProduct, EInstallResult aResult)
+        public void ComplateInstall(Jw.Common.EProduct aProduct, EInstallResult aResult)
         {
             InvokeHelper.Invoke(this, () =>
             {

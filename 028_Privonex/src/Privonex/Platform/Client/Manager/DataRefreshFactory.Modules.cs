@@ -38,6 +38,7 @@ using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.POST;
 using Privonex.Platform.Client.Manager;
+using Jw.Common;
 namespace Privonex.Platform.Client.Manager
 {
     public partial class DataRefreshFactory

@@ -15,6 +15,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager
 {

@@ -10,6 +10,7 @@ using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Report;
 using Logging;
 using Pro.Common;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager
 {
@@ -214,7 +215,7 @@ namespace Privonex.Platform.Client.Manager
 
                 // PC reports for this platform are never requested, because nothing is reported
                 // missing for them.
-                if (d == EReportDeviceType.PC && a.Plat == EPlatform._02Baidu)
+                if (d == EReportDeviceType.PC && a.Plat == EPlatform.Baidu)
                 {
                     return null;
                 }
@@ -274,7 +275,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 MReportMissingData ret = null;
 
-                if (c == EReportDeviceType.PC && a.Plat == EPlatform._02Baidu)
+                if (c == EReportDeviceType.PC && a.Plat == EPlatform.Baidu)
                 {
                     return null;
                 }

@@ -16,8 +16,9 @@ using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.Common;
 using System.IO;
-using EProduct = Privonex.MainSDK.EProduct;
-using EPlatform = Privonex.MainSDK.EPlatform;
+using Jw.Common;
+using EProduct = Jw.Common.EProduct;
+using EPlatform = Jw.Common.EPlatform;
 namespace Privonex.Platform.Client.Manager
 {
     /// <summary>
@@ -205,7 +206,7 @@ namespace Privonex.Platform.Client.Manager
         /// 获取配置和验证得到产品的配置项内容
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Result<Soft_Config> Config(MainSDK.EProduct id)
+        internal static Result<Soft_Config> Config(Jw.Common.EProduct id)
         {
             Result<Soft_Config> res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
             try

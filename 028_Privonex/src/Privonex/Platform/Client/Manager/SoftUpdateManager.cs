@@ -15,6 +15,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager
 {

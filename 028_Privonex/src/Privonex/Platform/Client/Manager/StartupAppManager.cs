@@ -7,6 +7,7 @@ using Pro.Common.Helper.FileHelper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager
 {

@@ -3,6 +3,7 @@ using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Version;
 using System.Collections.Generic;
 using System.Linq;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager
 {
@@ -29,7 +30,7 @@ namespace Privonex.Platform.Client.Manager
                 {EPlatform.Baidu,EPlatform.Baidu},
                 {EPlatform.Velsalix,EPlatform.Velsalix},
                 {EPlatform.QH360,EPlatform.QH360},
-                {EPlatform.SouGou,EPlatform.SouGou}
+                {EPlatform.Sogou,EPlatform.Sogou}
             };
             // ProductWhiteList and ProductInner hold the same twelve products in a different
             // order. GetAllProduct returns them in this insertion order, which a Dictionary with

@@ -1,5 +1,6 @@
 using Privonex.MainSDK;
 using Privonex.MainSDK.Common;
+using Jw.Common;
 
 namespace Privonex.Platform.Domain.Models
 {

@@ -1,6 +1,7 @@
 using System;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.User;
+using Jw.Common;
 
 namespace Privonex.IPCSDK.V2.Model.Acc {
 

@@ -1,5 +1,6 @@
 using System;
 using Privonex.MainSDK.V2;
+using Jw.Common;
 
 namespace Privonex.IPCSDK.V2.Model.Soft
 {

@@ -86,7 +86,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
                     // Both skip the filter and the public-info calls.
                     if (rAdvertiserIds.Count <= 0) continue;
 
-                    List<long> rFilteredIds = AccWarnManager.FilterAccount(rAdvertiserIds, MainSDK.V2.EPlatform.头条);
+                    List<long> rFilteredIds = AccWarnManager.FilterAccount(rAdvertiserIds, Jw.Common.EPlatform.TouTiao);
 
                     // 获取账户基本信息
                     List<AdvertiserPublicInfo> rSubPubInfos = GetAdvertiserPubInfos(loginRsp.advertiser_id, loginRsp.access_token, rFilteredIds);

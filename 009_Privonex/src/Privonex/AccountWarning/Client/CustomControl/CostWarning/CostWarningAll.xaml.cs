@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Prilarix.Common;
+using Jw.Common;
 
 namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
 {

@@ -40,11 +40,11 @@ namespace Privonex.Compete.CompeteSDK.MyModels.Compete
 		EDeviceType _device;
 		public EDeviceType device { get { return _device; } set { _device = value; NotifyPropertyChanged("device"); } }
 
-		Prilarix.Common.EPlatform _platform; 
+		Jw.Common.EPlatform _platform; 
 		/// <summary>
 		/// 平台库
 		/// </summary>
-		public Prilarix.Common.EPlatform platform { get { return _platform; } set { _platform = value; NotifyPropertyChanged("platform"); } }
+		public Jw.Common.EPlatform platform { get { return _platform; } set { _platform = value; NotifyPropertyChanged("platform"); } }
 
 		int _region;
 		/// <summary>

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.Compete.CompeteSDK.Models.Base;
 using System.Collections.Generic;
 

@@ -139,7 +139,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             if (CheckBox_sougou.IsChecked.Value)
             {
-                AddGroup.Platforms.Add(EPlatform.Sougou);
+                AddGroup.Platforms.Add(EPlatform.Sogou);
             }
             // Velsalix counts only while mobile is checked. Hiding its box leaves IsChecked
             // unchanged, so the state must be checked here.
@@ -439,7 +439,7 @@ namespace Privonex.Compete.Client.Views.Component
                 }
                 if (CheckBox_sougou.IsChecked.Value)
                 {
-                    postData.plats.Add(EPlatform.Sougou);
+                    postData.plats.Add(EPlatform.Sogou);
                 }
                 if (CheckBox_velsalix.IsChecked.Value && CheckBox_MB.IsChecked == true)
                 {
@@ -655,7 +655,7 @@ namespace Privonex.Compete.Client.Views.Component
 
                 CheckBox_Baidu.IsChecked = this._GroupData.Platforms.Contains(EPlatform.Baidu);
                 CheckBox_dianjing.IsChecked = this._GroupData.Platforms.Contains(EPlatform.Dianjing);
-                CheckBox_sougou.IsChecked = this._GroupData.Platforms.Contains(EPlatform.Sougou);
+                CheckBox_sougou.IsChecked = this._GroupData.Platforms.Contains(EPlatform.Sogou);
                 CheckBox_velsalix.IsChecked = this._GroupData.Platforms.Contains(EPlatform.Velsalix);
                 int regionIndex = 0;
                 // Only the last region is kept, and an empty list gives 0.
@@ -707,7 +707,7 @@ namespace Privonex.Compete.Client.Views.Component
 
                 CheckBox_Baidu.IsChecked = AddGroup.Platforms.Contains(EPlatform.Baidu);
                 CheckBox_dianjing.IsChecked = AddGroup.Platforms.Contains(EPlatform.Dianjing);
-                CheckBox_sougou.IsChecked = AddGroup.Platforms.Contains(EPlatform.Sougou);
+                CheckBox_sougou.IsChecked = AddGroup.Platforms.Contains(EPlatform.Sogou);
                 CheckBox_velsalix.IsChecked = AddGroup.Platforms.Contains(EPlatform.Velsalix);
                 int regionIndex = 0;
                 foreach (int item in AddGroup.Regions)

@@ -8,8 +8,8 @@ namespace Privonex.IPC.SDK.Models.Account
     [Serializable]
     public class Req_AccTokenStatus
     {
-        Privonex.MainSDK.V2.EPlatform platform;
-        public Privonex.MainSDK.V2.EPlatform Platform { get => platform; set => platform = value; }
+        Jw.Common.EPlatform platform;
+        public Jw.Common.EPlatform Platform { get => platform; set => platform = value; }
 
         long accID;
         public long AccID { get => accID; set => accID = value; }

@@ -8,11 +8,11 @@ namespace Privonex.IPC.SDK.Models.Account
     [Serializable]
     public class Req_AccountBusy
     {
-        Privonex.MainSDK.V2.EProduct product;
-        public Privonex.MainSDK.V2.EProduct Product { get => product; set => product = value; }
+        Jw.Common.EProduct product;
+        public Jw.Common.EProduct Product { get => product; set => product = value; }
 
-        Privonex.MainSDK.V2.EPlatform platform;
-        public Privonex.MainSDK.V2.EPlatform Platform { get => platform; set => platform = value; }
+        Jw.Common.EPlatform platform;
+        public Jw.Common.EPlatform Platform { get => platform; set => platform = value; }
 
         /// <summary>
         /// Defaults to 0 when it is not set, so 0 does not name a real account here.

@@ -7,9 +7,9 @@ namespace Privonex.IPC.SDK.Models.Account
 	[System.Serializable]
 	public class Req_AccountWrite
 	{
-		private Privonex.MainSDK.V2.EProduct product;
+		private Jw.Common.EProduct product;
 
-		private Privonex.MainSDK.V2.EPlatform platform;
+		private Jw.Common.EPlatform platform;
 
 		/// <summary>
 		/// Holds the account's numeric ID as given; nothing here checks it for zero or negative
@@ -23,7 +23,7 @@ namespace Privonex.IPC.SDK.Models.Account
 		/// </summary>
 		private bool isWrite;
 
-		public Privonex.MainSDK.V2.EProduct Product
+		public Jw.Common.EProduct Product
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -37,7 +37,7 @@ namespace Privonex.IPC.SDK.Models.Account
 			}
 		}
 
-		public Privonex.MainSDK.V2.EPlatform Platform
+		public Jw.Common.EPlatform Platform
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get

@@ -2,6 +2,7 @@ using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.User;
 using System;
 using System.Collections.Generic;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Account
 {

@@ -1,6 +1,7 @@
 using Privonex.MainSDK.V2;
 using System;
 using System.Collections.Generic;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Account
 {

@@ -8,7 +8,7 @@ namespace Privonex.IPC.SDK.Models.Account
     [Serializable]
     public class Req_GetList
     {
-        Privonex.MainSDK.V2.EPlatform platform;
-        public Privonex.MainSDK.V2.EPlatform Platform { get => platform; set => platform = value; }
+        Jw.Common.EPlatform platform;
+        public Jw.Common.EPlatform Platform { get => platform; set => platform = value; }
     }
 }

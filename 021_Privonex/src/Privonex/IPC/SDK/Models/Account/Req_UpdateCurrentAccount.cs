@@ -21,7 +21,7 @@ namespace Privonex.IPC.SDK.Models.Account
         string appUnique;
         public string AppUnique { get => appUnique; set => appUnique = value; }
 
-        Privonex.MainSDK.V2.EPlatform platform;
-        public Privonex.MainSDK.V2.EPlatform Platform { get => platform; set => platform = value; }
+        Jw.Common.EPlatform platform;
+        public Jw.Common.EPlatform Platform { get => platform; set => platform = value; }
     }
 }

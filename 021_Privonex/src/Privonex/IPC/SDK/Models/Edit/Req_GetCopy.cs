@@ -8,7 +8,7 @@ namespace Privonex.IPC.SDK.Models.Edit
     [Serializable]
     public class Req_GetCopy
     {
-        Privonex.MainSDK.V2.EProduct productID;
-        public Privonex.MainSDK.V2.EProduct ProductID { get => productID; set => productID = value; }
+        Jw.Common.EProduct productID;
+        public Jw.Common.EProduct ProductID { get => productID; set => productID = value; }
     }
 }

@@ -1,5 +1,6 @@
 using Privonex.MainSDK.V2;
 using System;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Edit
 {

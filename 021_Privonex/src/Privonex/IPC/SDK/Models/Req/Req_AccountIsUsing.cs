@@ -1,5 +1,6 @@
 using System;
 using Privonex.MainSDK;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Req
 {

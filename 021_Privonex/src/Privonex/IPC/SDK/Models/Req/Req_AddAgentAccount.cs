@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Privonex.MainSDK;
 using Privonex.MainSDK.V2.MyModels.User;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Req
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Privonex.MainSDK;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Req
 {

@@ -1,4 +1,5 @@
 using Privonex.MainSDK;
+using Jw.Common;
 
 namespace Privonex.IPC.SDK.Models.Req
 {

@@ -5,7 +5,7 @@ namespace Privonex.IPC.SDK.Models.Soft
     /// </summary>
     public class Req_PaymentComplete
     {
-        Privonex.MainSDK.V2.EProduct productID;
-        public Privonex.MainSDK.V2.EProduct ProductID { get => productID; set => productID = value; }
+        Jw.Common.EProduct productID;
+        public Jw.Common.EProduct ProductID { get => productID; set => productID = value; }
     }
 }

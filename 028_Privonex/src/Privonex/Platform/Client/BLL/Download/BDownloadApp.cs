@@ -11,6 +11,7 @@ using Privonex.MainSDK.V2.MyModels.Soft;
 using Pro.Common.HttpRequest;
 using Pro.Common.HttpRequest.Enum;
 using Pro.Common.Tools;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Bll.Download
 {

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Prilarix.SDK.QH360.Api;
 using Privonex.Loginapi.LoginQH360.Model;
 using Privonex.MainSDK.V2.Api;

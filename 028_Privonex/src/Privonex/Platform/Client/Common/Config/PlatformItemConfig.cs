@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Privonex.MainSDK.Common;
 using Privonex.Platform.Domain.Models;
 using Privonex.MainSDK;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Common.Config
 {
@@ -26,7 +27,7 @@ namespace Privonex.Platform.Client.Common.Config
         {
             {EPlatform.QH360, new MPlatformInfo(){Platform = EPlatform.QH360,Logo_16 =  ImagePath + "image/360seo/logo16.png", Logo_32 = ImagePath + "image/360seo/logo32.png", Account_Default = ImagePath + "image/360seo/account_n.png", Account_Selected = ImagePath + "image/360seo/account_s.png"}},
             {EPlatform.Sogou, new MPlatformInfo(){Platform = EPlatform.Sogou, Logo_16 =  ImagePath + "image/sogouseo/logo16.png", Logo_32 = ImagePath + "image/sogouseo/logo32.png", Account_Default = ImagePath + "image/sogouseo/account_n.png", Account_Selected = ImagePath + "image/sogouseo/account_s.png"}},
-            {EPlatform.VelsaLix, new MPlatformInfo(){Platform = EPlatform.VelsaLix, Logo_16 =  ImagePath + "image/smseo/logo16.png", Logo_32 = ImagePath + "image/smseo/logo32.png", Account_Default = ImagePath + "image/smseo/account_n.png", Account_Selected = ImagePath + "image/smseo/account_s.png"}},
+            {EPlatform.Velsalix, new MPlatformInfo(){Platform = EPlatform.Velsalix, Logo_16 =  ImagePath + "image/smseo/logo16.png", Logo_32 = ImagePath + "image/smseo/logo32.png", Account_Default = ImagePath + "image/smseo/account_n.png", Account_Selected = ImagePath + "image/smseo/account_s.png"}},
             {EPlatform.Baidu, new MPlatformInfo(){Platform = EPlatform.Baidu, Logo_16 =  ImagePath + "image/baiduseo/logo16.png", Logo_32 = ImagePath + "image/baiduseo/logo32.png", Account_Default = ImagePath + "image/baiduseo/account_n.png", Account_Selected = ImagePath + "image/baiduseo/account_s.png"}}
         };
         /// <summary>

@@ -15,6 +15,7 @@ using Privonex.Platform.Client.Windows.AddAccount;
 using Privonex.Platform.Client.Manager.IPC;
 using Pro.ZENRIRIA.Model.Response.AccountResponse;
 using Privonex.Platform.Domain.Models;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager.Login
 {

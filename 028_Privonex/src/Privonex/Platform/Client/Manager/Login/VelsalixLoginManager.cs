@@ -19,6 +19,7 @@ using Privonex.shenmaapi.Model;
 using Pro.Common;
 using Pro.PlatformVelsalix;
 using Pro.PlatformVelsalix.Platform.WinLogonAPI;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Manager.Login
 {

@@ -79,7 +79,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 {
                     accAdd.LName = loginData.AccountName;
                 }
-                accAdd.Plat = Prilarix.Common.EPlatform.Feed;
+                accAdd.Plat = Jw.Common.EPlatform.Feed;
                 accAdd.Proid = ProductConfig.GetProductId();
                 accAdd.LPwd = loginData.LoginPassword;
 
@@ -88,7 +88,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 // error message and status code go back to the window.
                 if (result.status != Prilarix.SDK.Ellanix.ResutStatus.Success)
                 {
-                    AppLogger.LogWriter.Error("AccountLogin Failed, result is :" + Prilarix.Common.MyJson.SerializeObject(result));
+                    AppLogger.LogWriter.Error("AccountLogin Failed, result is :" + Jw.Common.MyJson.SerializeObject(result));
                     return new Prilarix.Login.V3.LoginResult
                     {
                         status = Prilarix.Login.V3.ELoginStatus.HasError,
@@ -154,7 +154,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 account.LName = loginData.LoginName;
                 account.ParId = 0;
                 account.ParName = "";
-                account.Plat = Prilarix.Common.EPlatform.Feed;
+                account.Plat = Jw.Common.EPlatform.Feed;
                 account.ARole = 1;
                 account.Proid = ProductConfig.GetProductId();
                 account.LPwd = loginData.LoginPassword;

@@ -17,6 +17,7 @@ using Privonex.Platform.Client.CustomControls.ButtonControl;
 using Privonex.Platform.Domain.Interface;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Modules.NewPage
 {
@@ -95,7 +96,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
                     case EPlatform.Velsalix:
                         _MOpenApp.Product = EProduct.VelsaLixTG;
                         break;
-                    case EPlatform.Qihu360:
+                    case EPlatform.QH360:
                         _MOpenApp.Product = EProduct.Qihu360;
                         break;
                     default:
@@ -143,7 +144,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
                     case EPlatform.Velsalix:
                         _MOpenApp.Product = EProduct.VelsaLixTG;
                         break;
-                    case EPlatform.Qihu360:
+                    case EPlatform.QH360:
                         _MOpenApp.Product = EProduct.Qihu360;
                         break;
                     default:
@@ -190,7 +191,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
                         this.mPlatform = EPlatform.Sogou;
                         break;
                     case "05.点睛":
-                        this.mPlatform = EPlatform.Qihu360;
+                        this.mPlatform = EPlatform.QH360;
                         break;
                 }
                 // The stored SearchWord is reused so that changing platform keeps the current

@@ -33,6 +33,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Modules.ReportPage
 {
@@ -866,7 +867,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 }
                 else if (tag == StringTable.EUB6NyYlX5(7704))
                 {
-                    this.curPlatform = EPlatform.Qh360;
+                    this.curPlatform = EPlatform.QH360;
                 }
 
                 ActionTracker.Click(

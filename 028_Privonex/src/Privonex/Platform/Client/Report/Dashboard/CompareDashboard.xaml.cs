@@ -29,6 +29,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Media;
+using Jw.Common;
 
     [SuppressMessage("CodeQuality", "IDE0051:删除未使用的私有成员", Justification = "<挂起>")]
     public partial class CompareDashboard : UserControl, IDashboardControl, INotifyPropertyChanged

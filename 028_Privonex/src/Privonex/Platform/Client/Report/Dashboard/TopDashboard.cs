@@ -21,6 +21,7 @@ namespace Privonex.Platform.Client.Report.Dashboard {
     using Privonex.Platform.Domain.Models.Report.Dashboard;
     using LiveCharts.Wpf;
     using Pro.Common;
+using Jw.Common;
     
     // 简易盘报表
     public partial class TopDashboard : UserControl, IDashboardControl, INotifyPropertyChanged

@@ -218,7 +218,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                     g.ID = item.AccountId;
                     g.Name = item.AccountName;
                     g.ComName = item.CompanyName;
-                    if (Manager.Acc.ResAccManager.HasLoadByAccId(item.AccountId, Prilarix.Common.EPlatform.ToutiaoPlus)) {
+                    if (Manager.Acc.ResAccManager.HasLoadByAccId(item.AccountId, Jw.Common.EPlatform.ToutiaoPlus)) {
                         g.SelectStatus = "已授权";
                         // Authorized accounts go to the top in reverse input order. Authorized A
                         // then B, with C unauthorized, gives B, A, C.
@@ -485,7 +485,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                         _AccMsg.Aid = item.AccountId;
                         _AccMsg.AName = item.AccountName;
                         _AccMsg.LName = _LoginResultModel.LoginName;
-                        _AccMsg.Plat = Prilarix.Common.EPlatform.ToutiaoPlus;
+                        _AccMsg.Plat = Jw.Common.EPlatform.ToutiaoPlus;
                         _AccMsg.Proid = ProductIdProvider.GetProductId();
                         _AccMsg.AccessToken = _LoginResultModel.AccessToken;
                         _AccMsgs.Add(_AccMsg);
@@ -498,7 +498,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                         ParName = _LoginResultModel.LoginName.ToLower(),
                         ParPwd = _LoginResultModel.LoginPassword,
                         AgentId = _LoginResultModel.AccountId,
-                        Plat = Prilarix.Common.EPlatform.ToutiaoPlus,
+                        Plat = Jw.Common.EPlatform.ToutiaoPlus,
                         Proid = ProductIdProvider.GetProductId(),
                         Accs = _AccMsgs
                     });

@@ -208,7 +208,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     MAgentSelectAcc _OneMode = new MAgentSelectAcc();
                     _OneMode.ID = _OneData.AccountId;
                     _OneMode.Name = _OneData.AccountName;
-                    if (ResAccManager.GetHaveBindingStatus(_OneData.AccountId, EPlatform.新浪微博))
+                    if (ResAccManager.GetHaveBindingStatus(_OneData.AccountId, EPlatform.Weibo))
                     {
                         _OneMode.SelectStatus = "已授权归属关系";
                         // Rows that already have an ownership binding go to the top and the rest
@@ -575,7 +575,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                         _add.Aid = _One.AccountId;
                         _add.AName = _One.AccountName;
                         _add.LName = loginResultModel.LoginName;
-                        _add.Plat = EPlatform.新浪微博;
+                        _add.Plat = EPlatform.Weibo;
                         _add.Proid = ProductIdProvider.GetProid();
                         _add.AccessToken = loginResultModel.AccessToken;
                         _AddList.Add(_add);
@@ -589,7 +589,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     // LoginName unchanged.
                     request.ParName = loginResultModel.LoginName.ToLower();
                     request.ParPwd = "<PARENT_ACCOUNT_PASSWORD>";
-                    request.Plat = EPlatform.新浪微博;
+                    request.Plat = EPlatform.Weibo;
                     request.Proid = ProductIdProvider.GetProid();
                     request.AgentId = loginResultModel.AccountId;
                     request.Accs = _AddList;

@@ -10,6 +10,7 @@ using Privonex.Platform.Client.CustomControls.TransitioningControl;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Logging;
 using Privonex.Platform.Client.Windows.Guide.Pages;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.Guide
 {

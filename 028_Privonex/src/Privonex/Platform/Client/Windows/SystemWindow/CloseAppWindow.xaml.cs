@@ -7,6 +7,7 @@ using Privonex.Platform.Client.Wrapper;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Domain.Models.Page;
 using Logging;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow {
     public partial class CloseAppWindow : ProWindow {

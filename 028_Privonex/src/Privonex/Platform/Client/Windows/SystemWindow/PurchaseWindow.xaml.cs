@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow
 {

@@ -13,6 +13,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Linq;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow
 {

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using Privonex.MainSDK.V2;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Workbench.Manager
 {

@@ -1,5 +1,6 @@
 using Privonex.MainSDK;
 using Privonex.MainSDK.V2.MyModels.Soft;
+using Jw.Common;
 
 namespace Privonex.Platform.Domain.Models.Install
 {

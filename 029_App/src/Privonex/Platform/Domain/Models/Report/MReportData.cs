@@ -11,9 +11,9 @@ namespace Privonex.Platform.Domain.Models.Report
     /// </summary>
     public class MReportData
     {
-        private Privonex.MainSDK.V2.EPlatform mPt;
+        private Jw.Common.EPlatform mPt;
 
-        public Privonex.MainSDK.V2.EPlatform Pt
+        public Jw.Common.EPlatform Pt
         {
             get
             {

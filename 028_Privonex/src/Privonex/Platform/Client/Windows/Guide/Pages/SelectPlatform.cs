@@ -9,6 +9,7 @@ using System.Windows.Markup;
 using Privonex.MainSDK;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Logging;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.Guide.Pages
 {

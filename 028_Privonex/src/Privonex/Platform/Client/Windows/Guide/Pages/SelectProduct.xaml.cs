@@ -11,6 +11,7 @@ using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Window;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.Guide.Pages
 {
@@ -286,7 +287,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
                 {
                     // A null or empty platform list falls back to all four platforms, so the page
                     // never starts empty for lack of a selection.
-                    aPlatform = new List<EPlatform>() { EPlatform.baidu, EPlatform.qihu360, EPlatform.velsalix, EPlatform.sougou };
+                    aPlatform = new List<EPlatform>() { EPlatform.Baidu, EPlatform.QH360, EPlatform.Velsalix, EPlatform.Sogou };
                 }
                 ObservableCollectionHelper<MGuidProductItem> _Application = new ObservableCollectionHelper<MGuidProductItem>();
                 foreach (var item in aPlatform)
@@ -320,22 +321,22 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
 
                 switch (aPlatform)
                 {
-                    case EPlatform.baidu:
+                    case EPlatform.Baidu:
                         _ProductList.Add(EProduct.baiduTg);
                         _ProductList.Add(EProduct.baiduPrice);
                         _ProductList.Add(EProduct.baiduReport);
                         break;
-                    case EPlatform.qihu360:
+                    case EPlatform.QH360:
                         _ProductList.Add(EProduct.qHTg);
                         _ProductList.Add(EProduct.qHPrice);
                         _ProductList.Add(EProduct.qHReport);
                         break;
-                    case EPlatform.velsalix:
+                    case EPlatform.Velsalix:
                         _ProductList.Add(EProduct.smTg);
                         _ProductList.Add(EProduct.smPrice);
                         _ProductList.Add(EProduct.smReport);
                         break;
-                    case EPlatform.sougou:
+                    case EPlatform.Sogou:
                         _ProductList.Add(EProduct.sogouTg);
                         _ProductList.Add(EProduct.sogouPrice);
                         _ProductList.Add(EProduct.sogouReport);

@@ -2,6 +2,7 @@ using Privonex.MainSDK.V2;
 using Logging;
 using System;
 using System.Windows;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
 {

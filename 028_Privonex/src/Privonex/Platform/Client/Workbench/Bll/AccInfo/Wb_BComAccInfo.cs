@@ -11,6 +11,7 @@ using Privonex.zenriria.Model;
 using Privonex.shenmaapi.Model;
 using Privonex.sogouapi.Model;
 using Pro.Common;
+using Jw.Common;
 
 namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
 {

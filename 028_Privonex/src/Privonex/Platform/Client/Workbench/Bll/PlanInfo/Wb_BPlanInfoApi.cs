@@ -305,10 +305,10 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             {
                 // Platforms other than the four handled cases fall through the switch and leave
                 // the plan untouched.
-                Privonex.MainSDK.V2.EPlatform platform = plan.Platform;
+                Jw.Common.EPlatform platform = plan.Platform;
                 switch (platform)
                 {
-                    case Privonex.MainSDK.V2.EPlatform.bd:
+                    case Jw.Common.EPlatform.Baidu:
                         {
                             Privonex.baiduapi.Model.CampaignType bdCampaign = campaign as Privonex.baiduapi.Model.CampaignType;
                             if (bdCampaign == null)
@@ -387,7 +387,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             plan.ExactNegative = MyJson.SerializeObject(bdCampaign.exactNegativeWords);
                             break;
                         }
-                    case Privonex.MainSDK.V2.EPlatform.qh:
+                    case Jw.Common.EPlatform.QH360:
                         {
                             Privonex.zenriria.Model.MCampaignInfo.campaignGetInfoByIdListItem qhCampaign = campaign as Privonex.zenriria.Model.MCampaignInfo.campaignGetInfoByIdListItem;
                             if (qhCampaign == null)
@@ -487,7 +487,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             }
                             break;
                         }
-                    case Privonex.MainSDK.V2.EPlatform.sg:
+                    case Jw.Common.EPlatform.Sogou:
                         {
                             Privonex.sogouapi.Model.cpcPlanType sgPlan = campaign as Privonex.sogouapi.Model.cpcPlanType;
                             if (sgPlan == null)
@@ -553,7 +553,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             plan.ExactNegative = Pro.Common.MyJson.SerializeObject(sgPlan.exactNegativeWords);
                             break;
                         }
-                    case Privonex.MainSDK.V2.EPlatform.sm:
+                    case Jw.Common.EPlatform.神马:
                         {
                             Privonex.shenmaapi.Model.CampaignType smCampaign = campaign as Privonex.shenmaapi.Model.CampaignType;
                             if (smCampaign == null)
@@ -643,7 +643,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             {
                 switch (account.Plat)
                 {
-                    case Privonex.MainSDK.V2.EPlatform.bd:
+                    case Jw.Common.EPlatform.Baidu:
                         {
                             if (!GetBaiduPlans(account, planIds, out plans))
                             {
@@ -651,7 +651,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             }
                             return true;
                         }
-                    case Privonex.MainSDK.V2.EPlatform.qh:
+                    case Jw.Common.EPlatform.QH360:
                         {
                             if (!GetQihooPlans(account, planIds, out plans))
                             {
@@ -659,7 +659,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             }
                             return true;
                         }
-                    case Privonex.MainSDK.V2.EPlatform.sg:
+                    case Jw.Common.EPlatform.Sogou:
                         {
                             if (!GetSogouPlans(account, planIds, out plans))
                             {
@@ -667,7 +667,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             }
                             return true;
                         }
-                    case Privonex.MainSDK.V2.EPlatform.sm:
+                    case Jw.Common.EPlatform.神马:
                         {
                             if (!GetVelsalixPlans(account, planIds, out plans))
                             {
@@ -690,7 +690,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
         ///<summary>
         ///获取某账户在某平台的所有计划信息
         ///</summary>
-        internal static bool GetPlansByAccountId(Privonex.MainSDK.V2.EPlatform platform, long accountId, List<long> planIds, out List<Privonex.Platform.Domain.Models.Controls.MPlanBase> plans)
+        internal static bool GetPlansByAccountId(Jw.Common.EPlatform platform, long accountId, List<long> planIds, out List<Privonex.Platform.Domain.Models.Controls.MPlanBase> plans)
         {
             plans = null;
             try
@@ -723,7 +723,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             campaigns = null;
             try
             {
-                if (account == null || account.Plat != Privonex.MainSDK.V2.EPlatform.qh)
+                if (account == null || account.Plat != Jw.Common.EPlatform.QH360)
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
@@ -854,7 +854,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             campaigns = null;
             try
             {
-                if (account == null || account.Plat != Privonex.MainSDK.V2.EPlatform.sm)
+                if (account == null || account.Plat != Jw.Common.EPlatform.神马)
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
@@ -953,7 +953,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             campaigns = null;
             try
             {
-                if (account == null || account.Plat != Privonex.MainSDK.V2.EPlatform.bd)
+                if (account == null || account.Plat != Jw.Common.EPlatform.Baidu)
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
@@ -1048,7 +1048,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             campaigns = null;
             try
             {
-                if (account == null || account.Plat != Privonex.MainSDK.V2.EPlatform.sg)
+                if (account == null || account.Plat != Jw.Common.EPlatform.Sogou)
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {

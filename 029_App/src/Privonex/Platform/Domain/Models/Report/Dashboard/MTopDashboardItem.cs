@@ -1,4 +1,5 @@
 using Privonex.MainSDK.V2;
+using Jw.Common;
 namespace Privonex.Platform.Domain.Models.Report.Dashboard
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace Pro.Common
     /// <summary>
     /// 枚举成员上附加的显示文本 (the label a binding shows for an enum member).
     /// </summary>
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]
     public class AttachBinderData : Attribute
     {
         public AttachBinderData(string data)

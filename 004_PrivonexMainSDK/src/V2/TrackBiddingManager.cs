@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Windows;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.MainSDK.V2
 {

@@ -7,6 +7,7 @@ using System.Windows;
 using System.IO;
 using Pro.Common;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.MainSDK.V2
 {

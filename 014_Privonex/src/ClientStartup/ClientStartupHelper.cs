@@ -12,6 +12,8 @@ using Logging;
 using Pro.Common;
 using System;
 using System.Collections.Generic;
+using MyJson = Pro.Common.MyJson;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace ClientStartup {
     /// <summary>

@@ -13,6 +13,7 @@ using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.DetailPermission;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.User;
+using MyJson = Pro.Common.MyJson;
 
 namespace Privonex.ExtensionKeyword.Common
 {

@@ -15,6 +15,7 @@ using Pro.Common.Log;
 using System;
 using System.Threading;
 using System.Windows;
+using MyJson = Pro.Common.MyJson;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

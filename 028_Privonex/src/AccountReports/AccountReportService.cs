@@ -17,6 +17,7 @@ using Privonex.ClientShell.V2.Util;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Domain.Models;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace AccountReports
 {

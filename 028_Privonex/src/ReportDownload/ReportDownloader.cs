@@ -11,6 +11,7 @@ using Privonex.TencentAPI.Model;
 using Privonex.TencentAPI.MyEnum;
 using Pro.Common;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace ReportDownload
 {

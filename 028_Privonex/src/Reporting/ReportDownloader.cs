@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 using EReportDeviceType = Privonex.MainSDK.V2.MyEnums.EReportDeviceType;
 
 namespace Reporting

@@ -10,6 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Jw.Common;
+using MyJson = Pro.Common.MyJson;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace SoftApi
 {

@@ -24,6 +24,7 @@ using Privonex.ExtensionKeyword.Client.Model;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Privonex.ExtensionKeyword.Client.Command;
+using MyConvert = Pro.Common.MyConvert;
 
 
 namespace Privonex.ExtensionKeyword.Client.View.Keyword

@@ -16,6 +16,7 @@ using Pro.Common;
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using MyJson = Pro.Common.MyJson;
 
 namespace Privonex.AccountWarning.Client.Manager
 {

@@ -4,6 +4,7 @@ namespace Privonex.AccountWarning.Client.Windows
 	using System.IO;
 	using Jw.Common;
 	using Pro.Common;
+using MyJson = Pro.Common.MyJson;
 	
 	/// <summary>
 	/// Reads and writes a single encrypted JSON entry, key "setting" in section "home", of the

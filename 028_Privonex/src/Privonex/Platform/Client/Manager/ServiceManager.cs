@@ -17,6 +17,7 @@ using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.Common;
 using System.IO;
 using Jw.Common;
+using MyJson = Pro.Common.MyJson;
 using EProduct = Jw.Common.EProduct;
 using EPlatform = Jw.Common.EPlatform;
 namespace Privonex.Platform.Client.Manager

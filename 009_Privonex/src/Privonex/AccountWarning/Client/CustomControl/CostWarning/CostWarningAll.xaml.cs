@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
 {

@@ -34,6 +34,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.Platform.Client.Modules.ReportPage
 {

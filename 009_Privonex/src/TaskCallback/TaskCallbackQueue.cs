@@ -167,7 +167,7 @@ namespace TaskCallback
         {
             try
             {
-                Pro.Common.HttpRequest.RequestParament request = new Pro.Common.HttpRequest.RequestParament(StringLookup.StringTable.bYwMcIsN1R(9462), Pro.Common.HttpRequest.Enum.RequestMethod.POST)
+                Pro.Custom.HttpRequest.RequestParament request = new Pro.Custom.HttpRequest.RequestParament(StringLookup.StringTable.bYwMcIsN1R(9462), Pro.Custom.HttpRequest.Enum.RequestMethod.POST)
                 {
                     KeepAlive = true,
                     HttpwebVersion = new Version(1, 0),
@@ -186,7 +186,7 @@ namespace TaskCallback
                 string payload = Pro.Common.MyTools.ToBase64String(Pro.Common.MyJson.SerializeObject(callback));
                 byte[] data = Encoding.UTF8.GetBytes(payload);
                 request.Data = data;
-                Pro.Common.HttpRequest.HttpRequestBase.HttpWebRequestHtml(request);
+                Pro.Custom.HttpRequest.HttpRequestBase.HttpWebRequestHtml(request);
             }
             catch (Exception ex)
             {

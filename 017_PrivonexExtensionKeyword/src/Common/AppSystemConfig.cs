@@ -295,14 +295,14 @@ namespace Privonex.ExtensionKeyword.Common
             {
 
                 //首次启动 service相关配置未加载  应提前执行配置
-                if (Pro.Common.HttpRequest.HttpRequestConfig.IsProxyOpen != appSettingItem.IsProxyOpen)
+                if (Pro.Custom.HttpRequest.HttpRequestConfig.IsProxyOpen != appSettingItem.IsProxyOpen)
                 {
-                    Pro.Common.HttpRequest.HttpRequestConfig.IsProxyOpen = appSettingItem.IsProxyOpen;
+                    Pro.Custom.HttpRequest.HttpRequestConfig.IsProxyOpen = appSettingItem.IsProxyOpen;
                 }
 
                 // The stored integer is cast directly to ESecurityProtocolType, so its numeric
                 // values must match that enum.
-                Pro.Common.HttpRequest.HttpRequestBase.SetSecurityProtocol((Pro.Common.HttpRequest.Enum.ESecurityProtocolType)appSettingItem.SecurityProtocolType, false);
+                Pro.Custom.HttpRequest.HttpRequestBase.SetSecurityProtocol((Pro.Custom.HttpRequest.Enum.ESecurityProtocolType)appSettingItem.SecurityProtocolType, false);
 
             }
 
@@ -352,13 +352,13 @@ namespace Privonex.ExtensionKeyword.Common
             {
 
                 //首次启动 service相关配置未加载  应提前执行配置
-                if (Pro.Common.HttpRequest.HttpRequestConfig.IsProxyOpen != settingItem.IsProxyOpen)
+                if (Pro.Custom.HttpRequest.HttpRequestConfig.IsProxyOpen != settingItem.IsProxyOpen)
                 {
-                    Pro.Common.HttpRequest.HttpRequestConfig.IsProxyOpen = settingItem.IsProxyOpen;
+                    Pro.Custom.HttpRequest.HttpRequestConfig.IsProxyOpen = settingItem.IsProxyOpen;
                 }
 
 
-                Pro.Common.HttpRequest.HttpRequestBase.SetSecurityProtocol((Pro.Common.HttpRequest.Enum.ESecurityProtocolType)settingItem.SecurityProtocolType, false);
+                Pro.Custom.HttpRequest.HttpRequestBase.SetSecurityProtocol((Pro.Custom.HttpRequest.Enum.ESecurityProtocolType)settingItem.SecurityProtocolType, false);
 
             }
 

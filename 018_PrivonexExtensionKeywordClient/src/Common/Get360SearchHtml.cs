@@ -9,8 +9,8 @@ using ExLog;
 using ICSharpCode.AvalonEdit;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

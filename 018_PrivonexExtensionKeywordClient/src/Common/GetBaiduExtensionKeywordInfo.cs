@@ -1,7 +1,7 @@
 using Privonex.baiduapi;
 using Privonex.baiduapi.Model;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using System;
 using System.Collections.Generic;
 using System.IO;

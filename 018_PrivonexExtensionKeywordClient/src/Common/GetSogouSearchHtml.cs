@@ -24,14 +24,14 @@ namespace Privonex.ExtensionKeyword.Client.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetSearchPCHtml(string searchKeyword)
         {
-            Pro.Common.HttpRequest.RequestResult RequestResult = new Pro.Common.HttpRequest.RequestResult();
-            var RequestParament = new Pro.Common.HttpRequest.RequestParament("https://sogou.com/web?query=" + HttpUtility.UrlEncode(searchKeyword) + "&page=1", Pro.Common.HttpRequest.Enum.RequestMethod.GET);
+            Pro.Custom.HttpRequest.RequestResult RequestResult = new Pro.Custom.HttpRequest.RequestResult();
+            var RequestParament = new Pro.Custom.HttpRequest.RequestParament("https://sogou.com/web?query=" + HttpUtility.UrlEncode(searchKeyword) + "&page=1", Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
             RequestParament.Headers.Set("User-Agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; .NET CLR 1.1.4322)");
             RequestParament.Headers.Set("Accept-Encoding", "gb2312");
             // The 3 is passed through to the shared request helper; what it controls is decided
             // there.
-            RequestResult = Pro.Common.HttpRequest.HttpRequestBase.HttpWebRequestHtml(RequestParament, 3);
-            if (RequestResult.State != Pro.Common.HttpRequest.EWebStatus.Success)
+            RequestResult = Pro.Custom.HttpRequest.HttpRequestBase.HttpWebRequestHtml(RequestParament, 3);
+            if (RequestResult.State != Pro.Custom.HttpRequest.EWebStatus.Success)
             {
                 return string.Empty;
             }

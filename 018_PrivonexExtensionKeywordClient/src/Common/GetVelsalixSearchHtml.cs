@@ -10,8 +10,8 @@ using System.Windows.Threading;
 using ExLog;
 using ICSharpCode.AvalonEdit;
 using System.Runtime.CompilerServices;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

@@ -46,7 +46,7 @@ namespace AdvertiserApi
 
 
             ApiRequest<AccountAdvertiser_getRsp> req = new ApiRequest<AccountAdvertiser_getRsp>(this);
-            return req.Response(query, Jw.Common.HttpRequest.RequestMethod.get);
+            return req.Response(query, Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
     }
 }

@@ -8,8 +8,8 @@ namespace TencentLogin
     using Privonex.Loginapi.LoginTencent.TencentApi;
     using Logging;
     using Pro.Common;
-    using Pro.Common.HttpRequest;
-    using Pro.Common.HttpRequest.Enum;
+    using Pro.Custom.HttpRequest;
+    using Pro.Custom.HttpRequest.Enum;
     using TencentEnums;
     using TencentMarketing;
     using TencentMarketingArgs;
@@ -25,7 +25,7 @@ namespace TencentLogin
         {
             // The auth code is appended directly to the configured token URL.
             RequestParament requestParament = new RequestParament(TencentSettings.TencentApiConfig.OauthTokenUrl + authCode, RequestMethod.GET) { TimeOut = 0, Expect100Continue = true, Encoding = Encoding.UTF8 };
-            string html = Pro.Common.HttpRequest.HttpRequestBase.HttpWebRequestHtml(requestParament).Html;
+            string html = Pro.Custom.HttpRequest.HttpRequestBase.HttpWebRequestHtml(requestParament).Html;
             if (string.IsNullOrEmpty(html))
             {
                 return null;

@@ -1,5 +1,6 @@
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.Loginapi.baiduapi;
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
 using System;

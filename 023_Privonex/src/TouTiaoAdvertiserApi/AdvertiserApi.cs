@@ -7,7 +7,7 @@ namespace TouTiaoAdvertiserApi
 	using System.Text;
 	using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
     using StringTable = ResourceStrings.StringTable;
-    using HttpRequest = Jw.Common.HttpRequest;
+    using HttpRequest = Pro.Custom.HttpRequest;
 
     /// <summary>
     /// 广告账户接口：公开信息、基础信息、账户预算

@@ -1,5 +1,5 @@
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -18,28 +18,28 @@ namespace TouTiaoAdvertisers
             // ApiRequest.
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6492);
             Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
-            return apiRequest.Response(BuildAdvertiserSelectQuery(request), Jw.Common.HttpRequest.RequestMethod.GET);
+            return apiRequest.Response(BuildAdvertiserSelectQuery(request), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectRsp> SelectAgentChildAgents(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectReq request)
         {
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6544);
             Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
-            return apiRequest.Response(BuildChildAgentQuery(request), Jw.Common.HttpRequest.RequestMethod.GET);
+            return apiRequest.Response(BuildChildAgentQuery(request), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentInfoRsp>> GetAgentInfos(List<long> advertiserIds = null, params string[] fields)
         {
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6598);
             Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentInfoRsp>> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentInfoRsp>>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
-            return apiRequest.Response(BuildAgentInfoQuery(advertiserIds, fields), Jw.Common.HttpRequest.RequestMethod.GET);
+            return apiRequest.Response(BuildAgentInfoQuery(advertiserIds, fields), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp> SelectMajordomoAdvertisers(long advertiserId = 0)
         {
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6624);
             Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
-            return apiRequest.Response(BuildMajordomoQuery(advertiserId), Jw.Common.HttpRequest.RequestMethod.GET);
+            return apiRequest.Response(BuildMajordomoQuery(advertiserId), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string BuildMajordomoQuery(long advertiserId)

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
 

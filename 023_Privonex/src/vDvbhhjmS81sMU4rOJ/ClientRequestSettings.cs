@@ -1,5 +1,5 @@
 using Pro.Common;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Privonex.Platform.Client.Common.Config;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Jw.SDK.QH360;
 using static Jw.SDK.QH360.Api.ReportService;
 using CsvHelper;

@@ -1,5 +1,6 @@
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.MQSDK.CustomMsg;
 using Privonex.MQSDK.Model.Response;
 using Privonex.Platform.Domain.Common;

@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using CsvHelper;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Jw.Login.V3;
 using Jw.SDK.Baidu;
 using Jw.SDK.Baidu.Api;
@@ -269,7 +269,7 @@ namespace ReportDownload
 								HttpWebRequest req = (HttpWebRequest)WebRequest.Create(pathResult.body.data[0].reportFilePath);
 								// The system default proxy is bypassed unless the app's proxy
 								// setting is on.
-								if (!global::Jw.Common.HttpRequest.HttpRequestConfig.IsProxyOpen)
+								if (!global::Pro.Custom.HttpRequest.HttpRequestConfig.IsProxyOpen)
 								{
 									req.Proxy = null;
 								}

@@ -10,7 +10,7 @@ using CsvHelper;
 using ErrorResources;
 using HeaderFormatter;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Prilarix.Login.V3;
 using Prilarix.SDK.Baidu;
 using Prilarix.SDK.Baidu.Api;

@@ -3,7 +3,7 @@ namespace ReportDownloads
     using AuthHeaders;
     using CsvHelper;
     using Jw.Common;
-    using Jw.Common.HttpRequest;
+    using Pro.Custom.HttpRequest;
     using Jw.SDK.Baidu;
     using static Jw.SDK.Baidu.Api.ReportService;
     using Privonex.MainSDK.V2.MyEnums;

@@ -17,8 +17,8 @@ namespace ReportExport
     using Privonex.shenmaapi.Api;
     using Privonex.shenmaapi.Model;
     using Pro.Common;
-    using Pro.Common.HttpRequest;
-    using Pro.Common.HttpRequest.Enum;
+    using Pro.Custom.HttpRequest;
+    using Pro.Custom.HttpRequest.Enum;
     using StringTable;
     using System;
     using System.Collections.Generic;

@@ -10,8 +10,8 @@ using System.Threading;
 using Privonex.Compete.Common.CommonEnum;
 using Privonex.Compete.Client.Manager;
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
-using Pro.Common.HttpRequest.Enum;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
 
 namespace App.TaskDispatch
 {

@@ -1,5 +1,6 @@
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Api.Core;
 
 namespace TouTiao.Advertisers

@@ -426,7 +426,7 @@ namespace App.Reports
                         // text2 is filled by ref and then used as the request target. The returned
                         // bytes are posted as the request body.
                         byte[] downloadHeaderInfo = taskService.getDownloadHeaderInfo(authHeader, taskId, ref text2);
-                        Jw.Common.HttpRequest.RequestParament requestParament = new Jw.Common.HttpRequest.RequestParament(text2, Jw.Common.HttpRequest.RequestMethod.Post);
+                        Pro.Custom.HttpRequest.RequestParament requestParament = new Pro.Custom.HttpRequest.RequestParament(text2, Pro.Custom.HttpRequest.Enum.RequestMethod.POST);
                         // 360000 ms is a six-minute timeout for the file download.
                         requestParament.TimeOut = 360000;
                         requestParament.Headers.Set(StringTable.NbTTnDndkmR(150626), StringTable.NbTTnDndkmR(151330));
@@ -435,7 +435,7 @@ namespace App.Reports
                         requestParament.ContentType = StringTable.NbTTnDndkmR(151366);
                         requestParament.Expect100Continue = true;
                         requestParament.Data = downloadHeaderInfo;
-                        using (System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)Jw.Common.HttpRequest.HttpRequestBase.GetHttpRequest(requestParament).GetResponse())
+                        using (System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)Pro.Custom.HttpRequest.HttpRequestBase.GetHttpRequest(requestParament).GetResponse())
                         {
                             using (Stream responseStream = httpWebResponse.GetResponseStream())
                             {

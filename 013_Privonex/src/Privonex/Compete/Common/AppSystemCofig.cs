@@ -5,8 +5,8 @@ using System.IO;
 using Privonex.Compete.Manager;
 using Pro.Common;
 using Pro.Common.FileHelper;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Pro.Common.Log;
 
 namespace Privonex.Compete.Common

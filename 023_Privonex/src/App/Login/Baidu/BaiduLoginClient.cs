@@ -52,7 +52,7 @@ namespace App.Login.Baidu
 				loginApiReqModel.body.accountFields = array;
 			}
 			LoginApiRequest<LoginApiAccountInfoType> loginApiRequest = new LoginApiRequest<LoginApiAccountInfoType>(TextLookup.Get(25458), TextLookup.Get(8994), this.header);
-			return loginApiRequest.Response(loginApiReqModel, Jw.Common.HttpRequest.RequestMethod.Post);
+			return loginApiRequest.Response(loginApiReqModel, Pro.Custom.HttpRequest.Enum.RequestMethod.POST);
 		}
 
 		private LoginApiPosHeader header;

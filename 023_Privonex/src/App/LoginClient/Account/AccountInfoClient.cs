@@ -1,5 +1,5 @@
 using System;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Privonex.Loginapi.baiduapi;
 using Privonex.Loginapi.baiduapi.Model;
 using SecureTokens;

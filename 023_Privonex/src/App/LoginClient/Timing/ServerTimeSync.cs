@@ -1,6 +1,7 @@
 using App.Logging;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.Loginapi.baiduapi;
 using Privonex.Loginapi.LoginBaidu.BaiduApi;
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;

@@ -1,5 +1,5 @@
 using Privonex.Loginapi.Controls.Windows;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Privonex.Loginapi.LoginSogou.Model;
 using Privonex.Loginapi.MyEnum;
 using Privonex.Loginapi.Model;

@@ -1,7 +1,8 @@
 namespace Privonex.Loginapi.LoginTouTiao
 {
     using App.Logging;
-    using Jw.Common.HttpRequest;
+    using Pro.Custom.HttpRequest;
+    using Pro.Custom.HttpRequest.Enum;
     using Jw.Control;
     using Privonex.Loginapi.LoginTouTiao.Model;
     using Privonex.Loginapi.MyEnum;

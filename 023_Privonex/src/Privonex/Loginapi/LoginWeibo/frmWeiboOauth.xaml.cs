@@ -5,7 +5,8 @@ using System.Windows.Media.Effects;
 using System.Threading;
 using System.Web;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.Loginapi.MyEnum;
 using Privonex.Loginapi.Common;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest.Enum;
 
 namespace Privonex.Loginapi.VelsalixApi
 {
@@ -28,7 +28,7 @@ namespace Privonex.Loginapi.VelsalixApi
             items.Add("baseInfo");
             reqModel.body.requestData = items;
             LoginVelsalix.VelsalixApi.Common.ApiRequest<accountInfo> request = new LoginVelsalix.VelsalixApi.Common.ApiRequest<accountInfo>(apiheader, "account", "getAccountInfo");
-            return request.Response(reqModel, RequestMethod.Post);
+            return request.Response(reqModel, RequestMethod.POST);
         }
 
      
@@ -44,7 +44,7 @@ namespace Privonex.Loginapi.VelsalixApi
         {
             LoginVelsalix.VelsalixApi.Common.ApiReqModel<Object> reqModel = new LoginVelsalix.VelsalixApi.Common.ApiReqModel<Object>(apiheader);
             LoginVelsalix.VelsalixApi.Common.ApiRequest<ChildrenAccountInfo> request = new LoginVelsalix.VelsalixApi.Common.ApiRequest<ChildrenAccountInfo>(apiheader, "account", "getChildrenAccountbyAccountId");
-            return request.Response(reqModel, RequestMethod.Post);
+            return request.Response(reqModel, RequestMethod.POST);
         }
         #endregion
         //以上使用子账号访问：按照当前账户id，搜索子账户（特权功能）

@@ -1,8 +1,8 @@
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
 using LogUtil;
 using Pro.Common;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using System;
 using System.Net;
 using System.Runtime.Serialization.Json;

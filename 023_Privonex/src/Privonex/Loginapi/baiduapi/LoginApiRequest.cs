@@ -3,7 +3,8 @@ using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
 using System;
 using App.Logging;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Newtonsoft.Json;
 
 namespace Privonex.Loginapi.baiduapi
@@ -50,7 +51,7 @@ namespace Privonex.Loginapi.baiduapi
         /// </summary>
         /// <param name="postData">POST的数据</param>
         /// <returns></returns>
-        public LoginApiResult<T> Response(object postData, RequestMethod Reqmethod = RequestMethod.Post)
+        public LoginApiResult<T> Response(object postData, RequestMethod Reqmethod = RequestMethod.POST)
         {
             return Response(postData, this.ApiReqUrl, Reqmethod);
         }
@@ -110,7 +111,7 @@ namespace Privonex.Loginapi.baiduapi
 
                 // Only POST carries a body. For other methods the serialized payload is built but
                 // never sent.
-                if (Reqmethod == RequestMethod.Post)
+                if (Reqmethod == RequestMethod.POST)
                 {
                     // A POST with no payload sends a zero-length body rather than none.
                     if (string.IsNullOrEmpty(postData))

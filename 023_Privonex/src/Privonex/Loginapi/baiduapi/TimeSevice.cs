@@ -9,8 +9,8 @@ using Privonex.Loginapi.baiduapi.Model;
 using Privonex.Loginapi.LoginBaidu;
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
 using Privonex.Loginapi.LoginBaidu.Model;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 
 namespace Privonex.Loginapi.baiduapi
 {

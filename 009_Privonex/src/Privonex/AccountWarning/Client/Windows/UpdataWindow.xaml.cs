@@ -1,8 +1,8 @@
 using System;
 using Pro.Extends.ControlHelper;
 using System.IO;
-using Pro.Common.HttpRequest.Enum;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
 using System.Diagnostics;
 using System.ComponentModel;
 using Pro.Common;

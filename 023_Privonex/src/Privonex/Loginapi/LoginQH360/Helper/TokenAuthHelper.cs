@@ -1,7 +1,7 @@
 using log4net;
 using Pro.Common;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Pro.Common.MyEncryptor;
 using Privonex.Loginapi.ZenriRia;
 using Privonex.Loginapi.ZenriRia.Common;

@@ -37,7 +37,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
                     loginApiResult.failures = new List<Common.LoginApiFailure>() { new Common.LoginApiFailure() { code = -1, message = "缺少验证参数" } };
                     return loginApiResult;
                 }
-                Jw.Common.HttpRequest.RequestResult requestResult = this.PostRequest(requestUrl, postdata, TryTime);
+                Pro.Custom.HttpRequest.RequestResult requestResult = this.PostRequest(requestUrl, postdata, TryTime);
                 Common.ApiPostResult<object> initData = this.serverApiRequest<object>(requestResult, 0);
                 return new Common.LoginApiSogouResult()
                 {
@@ -73,8 +73,8 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
                     loginApiResult.failures = new List<Common.LoginApiFailure>() { new Common.LoginApiFailure() { code = -1, message = "缺少验证参数" } };
                     return loginApiResult;
                 }
-                Jw.Common.HttpRequest.RequestResult requestResult = this.PostRequest(requestUrl, postdata, TryTime);
-                if (requestResult.State != Jw.Common.HttpRequest.EWebStatus.ok)
+                Pro.Custom.HttpRequest.RequestResult requestResult = this.PostRequest(requestUrl, postdata, TryTime);
+                if (requestResult.State != Pro.Custom.HttpRequest.EWebStatus.Success)
                 {
                     loginApiResult.status = Model.LoginapiResultStatus.WebException;
                     loginApiResult.failures = new List<Common.LoginApiFailure>() { new Common.LoginApiFailure() { code = -4, message = "网络故障" } };
@@ -114,7 +114,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
         /// Every call posts a JSON envelope of header and body, and the credentials from Header are
         /// sent with each request.
         /// </summary>
-        private Jw.Common.HttpRequest.RequestResult PostRequest(string requestUrl, object postdata, int TryTime)
+        private Pro.Custom.HttpRequest.RequestResult PostRequest(string requestUrl, object postdata, int TryTime)
         {
             Common.LoginApiPostHeaderReq<object> postReq = new Common.LoginApiPostHeaderReq<object>();
             postReq.body = postdata;
@@ -128,7 +128,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
                 adType = Header.AdType,
                 apiusertype = Header.ApiUserType
             };
-            Jw.Common.HttpRequest.RequestParament formData = new Jw.Common.HttpRequest.RequestParament(requestUrl, Jw.Common.HttpRequest.RequestMethod.post, Jw.Common.HttpRequest.RequestHead.APIHeader);
+            Pro.Custom.HttpRequest.RequestParament formData = new Pro.Custom.HttpRequest.RequestParament(requestUrl, Pro.Custom.HttpRequest.Enum.RequestMethod.POST, Pro.Custom.HttpRequest.RequestHead.APIHeader);
             // A new connection is used for each call.
             formData.KeepAlive = false;
             formData.OpenSecurityProtocol = true;
@@ -140,7 +140,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
             string jsondata = Jw.Common.MyJson.SerializeObject(postReq, "yyyy-MM-dd");
             formData.Data = Encoding.UTF8.GetBytes(jsondata);
             // TryTime is passed to the HTTP helper unchanged.
-            Jw.Common.HttpRequest.RequestResult requestResult = Jw.Common.HttpRequest.HttpRequestBase.HttpWebRequestHtml(formData, TryTime);
+            Pro.Custom.HttpRequest.RequestResult requestResult = Pro.Custom.HttpRequest.HttpRequestBase.HttpWebRequestHtml(formData, TryTime);
             return requestResult;
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Newtonsoft.Json;
 
 namespace Privonex.Loginapi.LoginTencent.TencentApi

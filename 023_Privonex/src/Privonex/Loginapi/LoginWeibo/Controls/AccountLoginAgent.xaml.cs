@@ -1,6 +1,7 @@
 using Privonex.Loginapi.LoginWeibo.Model;
 using Privonex.Loginapi.Model;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using Pro.Common;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Privonex.Loginapi.LoginQH360.ZenriRia.Model;
 using Privonex.Loginapi.ZenriRia.Model;
 using System.Windows.Forms;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using Pro.Common;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using System.Threading;
 using Privonex.Loginapi.LoginQH360.ZenriRia.Model;
 

@@ -4,7 +4,7 @@ using Privonex.sogouapi.Api;
 using Privonex.sogouapi.Common;
 using Privonex.sogouapi.Model;
 using Pro.Common;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using Pro.Common.Tools;
 using Pro.Common.Utility;
 using System;

@@ -5,10 +5,10 @@ using Privonex.Loginapi.Model;
 using Privonex.Loginapi.LoginSogou.SogouApi.Model;
 using Privonex.Loginapi.Sougou.AccountService;
 using Privonex.Loginapi.Sougou.Utilitie;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using System.Net;
 using Privonex.ClientLoginapi.Common.Codec;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest.Enum;
 using SogouLoginCrypto;
 
 

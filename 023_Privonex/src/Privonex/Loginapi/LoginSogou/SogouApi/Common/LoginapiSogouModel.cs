@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using System.Security;
 using Newtonsoft.Json;
 using System.Web;

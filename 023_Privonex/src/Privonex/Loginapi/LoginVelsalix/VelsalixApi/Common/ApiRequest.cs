@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.Net;
 using Pro.Common;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest.Enum;
 using System.Runtime.CompilerServices;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
-using Pro.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
 using log4net;
 
 namespace Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common

@@ -1,6 +1,7 @@
 using App.Logging;
 using Jw.Common;
-using Jw.Common.HttpRequest;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Jw.Json.Data;
 using Jw.PrivonexServices.Data;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
@@ -50,7 +51,7 @@ namespace Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common
         /// Sends to the address built in the constructor and uses POST unless another method is
         /// given.
         /// </summary>
-        public LoginApiResult<T> Response(object postData, RequestMethod Reqmethod = RequestMethod.Post)
+        public LoginApiResult<T> Response(object postData, RequestMethod Reqmethod = RequestMethod.POST)
         {
             return Response(postData, this.ApiReqUrl, Reqmethod);
         }
@@ -116,7 +117,7 @@ namespace Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common
                 var httpRequestResult = HttpRequestBase.HttpWebRequestHtml(rp);
 
                 #endregion
-                if (httpRequestResult.State == EWebStatus.ok)
+                if (httpRequestResult.State == EWebStatus.Success)
                 {
                     
                     #region out put

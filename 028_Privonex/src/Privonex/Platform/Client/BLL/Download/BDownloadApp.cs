@@ -8,8 +8,8 @@ using Privonex.Platform.Domain.Common;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.Mobj;
 using Privonex.MainSDK.V2.MyModels.Soft;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Pro.Common.Tools;
 using Jw.Common;
 

@@ -3,8 +3,8 @@ using System.IO;
 using System.Threading;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Pro.Common;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Domain.Common;
 using Pro.Common.FileHelper;
@@ -46,7 +46,7 @@ namespace Privonex.Platform.Client.Bll.Download
 
             try
             {
-                Pro.Common.HttpRequest.RequestParament paramenter = new RequestParament(_config.uup, RequestMethod.Get);
+                Pro.Custom.HttpRequest.RequestParament paramenter = new RequestParament(_config.uup, RequestMethod.Get);
                 paramenter.TimeOut = 600000;
                 RequestHandlerEvent requestHandlerEvent = HttpRequestBase.HttpWebRequestFile(paramenter, RequestHandler);
                 if (requestHandlerEvent.State == EWebStatus.Success)

@@ -10,7 +10,7 @@ namespace Privonex.ExtensionIdea.Common
         /// Built-in data holds a single entry, code 9999999 ("all regions"), which AllRegionItem
         /// looks up.
         /// </summary>
-        public static string regionData = "{\"areacode\":9999999,\"areaname\":\"全部地区\",\"parentareacode\":0,\"arealevel\":-1}";
+        public static string regionData = "[{\"areacode\":9999999,\"areaname\":\"全部地区\",\"parentareacode\":0,\"arealevel\":-1}]";
 
         private static List<MRegionCodeItem> baseRegionList = new List<MRegionCodeItem>();
         private static List<MRegionAreaItem> ContryAreaRegionList = null;

@@ -1,5 +1,5 @@
 using Pro.Common;
-using Pro.Common.Encryptor;
+using Pro.Custom.Encryptor;
 
 using Privonex.Loginapi.LoginSogou.SogouApi.Api;
 

@@ -2,7 +2,7 @@ using log4net;
 using Pro.Common;
 using Pro.Custom.HttpRequest;
 using Pro.Custom.HttpRequest.Enum;
-using Pro.Common.MyEncryptor;
+using static Pro.Common.MyEncryptor;
 using Privonex.Loginapi.ZenriRia;
 using Privonex.Loginapi.ZenriRia.Common;
 using Privonex.Loginapi.LoginQH360.ZenriRia.Model;

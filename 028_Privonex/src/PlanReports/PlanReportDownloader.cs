@@ -26,6 +26,7 @@ using Privonex.sogouapi.Common;
 using Privonex.sogouapi.Model;
 using Pro.Common;
 using Jw.Common;
+using MyCompression = Pro.Common.MyCompression;
 
 namespace PlanReports
 {

@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using Pro.Common.Log;
+
+namespace Pro.Common
+{
+    /// <summary>
+    /// 压缩/解压。
+    /// </summary>
+    public static class MyCompression
+    {
+        /// <summary>
+        /// 把 gzip 文件解压为 savePath 文件 (已存在则覆盖)。成功返回 true；出错记日志并返回 false。
+        /// </summary>
+        public static bool UnMakeGZipFile(string gzipFile, string savePath)
+        {
+            try
+            {
+                string dir = Path.GetDirectoryName(Path.GetFullPath(savePath));
+                if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
+                using (FileStream input = File.OpenRead(gzipFile))
+                using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress))
+                using (FileStream output = new FileStream(savePath, FileMode.Create, FileAccess.Write))
+                {
+                    gzip.CopyTo(output);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                CommonLog.ServicesAPI.Print.Error("MyCompression.UnMakeGZipFile(" + gzipFile + ") 异常", ex);
+                return false;
+            }
+        }
+    }
+}

@@ -20,6 +20,9 @@ using Pro.Common;
 using vjarH9sv8EbK8Y9QRWq;
 using zs85EI0PP4XJrALjSCG;
 using zWflp75PmqpPeGDgue;
+using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
+using MyCompression = Pro.Common.MyCompression;
 using EPlatform = Jw.Common.EPlatform;
 
 namespace jSX2u8sI0ZXOljR1pGm

@@ -21,6 +21,9 @@ using System.Text;
 using System.Threading;
 using CsvHelper;
 using CsvHelper.Configuration;
+using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
+using MyCompression = Pro.Common.MyCompression;
 
 namespace App.Reports
 {

@@ -19,14 +19,8 @@ namespace Pro.Common.Log
 
         public MyLogParent(LogLevel level, string name, string suffix = "")
         {
-            Level = level;
-            Name = (name ?? "Log") + (suffix ?? "");
-            Print = Create(Name, level);
+            Print = Create((name ?? "Log") + (suffix ?? ""), level);
         }
-
-        public LogLevel Level { get; private set; }
-
-        public string Name { get; private set; }
 
         /// <summary>
         /// 写日志用的 log4net 接口。
@@ -46,7 +40,7 @@ namespace Pro.Common.Log
         /// <summary>
         /// 日志目录：程序目录下的 Log。
         /// </summary>
-        public static string LogDirectory
+        private static string LogDirectory
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log"); }
         }

@@ -2,8 +2,6 @@ namespace Privonex.toutiaoapi
 {
     using Privonex.toutiaoapi.HttpRequest;
     using Privonex.toutiaoapi.HttpRequest.Enum;
-    using Privonex.toutiaoapi.Request;
-    using Privonex.toutiaoapi.Response;
     using System.Runtime.CompilerServices;
 
     /// <summary>

@@ -11,6 +11,8 @@ using Privonex.toutiaoapi.Common;
 using Privonex.toutiaoapi.HttpRequest.Enum;
 using Privonex.toutiaoapi.HttpRequest;
 using Newtonsoft.Json;
+using Privonex.toutiaoapi.helper;
+using Privonex.toutiaoapi.templet.logHelper;
 
 namespace Privonex.toutiaoapi
 {
@@ -55,7 +57,7 @@ namespace Privonex.toutiaoapi
         /// <summary>
         /// api请求url
         /// </summary>
-        internal static string apiPrefix = "https://ad.oceanengine.com/open_api/{0}/";
+        public static string apiPrefix = "https://ad.oceanengine.com/open_api/{0}/";
         /// <summary>
         /// 获取授权主页
         /// </summary>
@@ -178,7 +180,7 @@ namespace Privonex.toutiaoapi
         /// <param name="Reqmethod"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ApiResult<T> Response(object reqData, RequestMethod Reqmethod, ContentTypeParam contentType = null, int timeout = 0)
+        internal ApiResult<T> Response(object reqData, HttpMethod Reqmethod = HttpMethod.POST, ContentTypeParam contentType = null, int timeout = 0)
         {
             ApiResult<T> record = new ApiResult<T>();
             string url = this.ApiReqUrl;
@@ -215,13 +217,13 @@ namespace Privonex.toutiaoapi
         /// <param name="Reqmethod"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private ApiResult<object> Response(object _reqData, string url, RequestMethod Reqmethod, ContentTypeParam contentType = null, int aTimeout = 0)
+        private ApiResult<object> Response(object _reqData, string url, HttpMethod Reqmethod, ContentTypeParam contentType = null, int aTimeout = 0)
         {
             ApiResult<object> record = new ApiResult<object> { status = EResutStatus.Fail };
             string reqdata = string.Empty;
             byte[] bytes = new byte[] { };
             string contentTypeString = "application/json";
-            if (Reqmethod == RequestMethod.POST)
+            if (Reqmethod == HttpMethod.POST)
             {
                 if (contentType != null && contentType.ContentType == EContentType.multipart_form_data)
                 {
@@ -241,7 +243,7 @@ namespace Privonex.toutiaoapi
                 }
 
             }
-            else if (Reqmethod == RequestMethod.GET)
+            else if (Reqmethod == HttpMethod.GET)
             {
                 if (_reqData != null)
                 {
@@ -251,7 +253,7 @@ namespace Privonex.toutiaoapi
             }
 
             HttpRequestItem request = new HttpRequestItem(url, Reqmethod);
-            if (Reqmethod == RequestMethod.POST)
+            if (Reqmethod == HttpMethod.POST)
             {
                 request.SetPostBytes(bytes);
             }
@@ -271,7 +273,7 @@ namespace Privonex.toutiaoapi
             {
 
                 RequestResult result = HttpRequestBase.Send(request);
-                if (result.State != RequestState.Successful)
+                if (result.State != EWebStatus.Success)
                 {
                     record.status = EResutStatus.WebFail;
                     return record;
@@ -280,14 +282,14 @@ namespace Privonex.toutiaoapi
                 if (string.IsNullOrEmpty(resultInfo))
                 {
                     record.status = EResutStatus.SystemFail;
-                    LogHelper.GetInstance().GetLogger().Error("内部错误,kuaishou api " + url + "返回为null.");
+                    LogHelper.Logger.Log.Error("内部错误,kuaishou api " + url + "返回为null.");
                     return record;
                 }
                 record = JsonHelper.Deserialize<ApiResult<object>>(resultInfo);
 
                 if (record == null)
                 {
-                    LogHelper.GetInstance().GetLogger().Error("内部错误,toutiao api " + url + "返回数据错误json:" + resultInfo);
+                    LogHelper.Logger.Log.Error("内部错误,toutiao api " + url + "返回数据错误json:" + resultInfo);
                     record = new ApiResult<object> ();
                     record.status = EResutStatus.SystemFail;
                     return record;
@@ -301,12 +303,12 @@ namespace Privonex.toutiaoapi
             {
                 Thread.Sleep(500);
                 record.status = EResutStatus.WebFail;
-                LogHelper.GetInstance().GetLogger().Error("内部错误,toutiao api " + url + "请求异常:" + ex.Message, ex);
+                LogHelper.Logger.Log.Error("内部错误,toutiao api " + url + "请求异常:" + ex.Message, ex);
             }
             catch (Exception ex)
             {
                 record.status = EResutStatus.LocalFail;
-                LogHelper.GetInstance().GetLogger().Error("内部错误,toutiao api " + url + "未知异常:" + ex.Message, ex);
+                LogHelper.Logger.Log.Error("内部错误,toutiao api " + url + "未知异常:" + ex.Message, ex);
             }
 
             return record;

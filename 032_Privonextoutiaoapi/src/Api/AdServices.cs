@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Privonex.toutiaoapi.helper;
 using System.Runtime.CompilerServices;
 
 namespace Privonex.toutiaoapi.Api {
@@ -22,7 +23,7 @@ namespace Privonex.toutiaoapi.Api {
             var r = new ApiRequest<CreativeGetRsp>(this, "");
             // Reads pass a prebuilt query string, while changes pass the request object itself to
             // be posted as the body.
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -31,7 +32,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "creative/create/v2/";
             var r = new ApiRequest<CreativeCreateV2Rsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -40,7 +41,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "creative/read/v2/";
             var r = new ApiRequest<CreativeReadV2Rsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -49,7 +50,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "creative/update/v2/";
             var r = new ApiRequest<CreativeUpdateV2Rsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -58,7 +59,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "creative/update/status/";
             var r = new ApiRequest<CreativeUpdateStatusRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -67,7 +68,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "creative/material_read/";
             var r = new ApiRequest<List<CreativeMaterialReadItem>>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -76,7 +77,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "creative/reject_reason/";
             var r = new ApiRequest<CreativeRejectReasonRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -153,7 +154,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "ad/get/";
             var r = new ApiRequest<AdGetRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -162,7 +163,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "ad/create/";
             var r = new ApiRequest<AdCreateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -171,7 +172,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "ad/update/";
             var r = new ApiRequest<AdUpdateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -180,7 +181,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "ad/update/status/";
             var r = new ApiRequest<AdUpdateStatusRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -189,7 +190,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "ad/update/budget/";
             var r = new ApiRequest<AdUpdateBudgetRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -204,7 +205,7 @@ namespace Privonex.toutiaoapi.Api {
             // The generic argument here must match the return type above, or the method would not
             // compile.
             var r = new ApiRequest<AdUpdateBudgetRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -213,7 +214,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "ad/reject_reason/";
             var r = new ApiRequest<AdRejectReasonRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -260,7 +261,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "campaign/get/";
             var r = new ApiRequest<CampaignGetRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -269,7 +270,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "campaign/create/";
             var r = new ApiRequest<CampaignCreateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -278,7 +279,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "campaign/update/";
             var r = new ApiRequest<CampaignUpdateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -287,7 +288,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "campaign/update/status/";
             var r = new ApiRequest<CampaignUpdateStatusRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -322,7 +323,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "agent/advertiser/select/";
             var r = new ApiRequest<AdvertiserSelectRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -331,7 +332,7 @@ namespace Privonex.toutiaoapi.Api {
         {
             ServiceAction = "agent/child_agent/select/";
             var r = new ApiRequest<AgentChildAgentSelectRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -351,7 +352,7 @@ namespace Privonex.toutiaoapi.Api {
             }
             ServiceAction = "agent/info/";
             var r = new ApiRequest<List<AgentInfoRsp>>(this, "");
-            var i = r.Response(this.Params(advertiser_ids,fields), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(advertiser_ids,fields), Common.HttpMethod.GET);
             return i;
         }
 
@@ -366,7 +367,7 @@ namespace Privonex.toutiaoapi.Api {
             }
             ServiceAction = "agent/majordomo/advertiser/select/";
             var r = new ApiRequest<MajordomoAdvertiserSelectRsp>(this, "");
-            var i = r.Response(this.Params(advertiser_id), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(advertiser_id), Common.HttpMethod.GET);
             return i;
         }
 

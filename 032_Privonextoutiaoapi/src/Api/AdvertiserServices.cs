@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Text;
+using Privonex.toutiaoapi.helper;
 using Privonex.toutiaoapi.Common;
-using Privonex.toutiaoapi.Http;
 using Privonex.toutiaoapi.HttpRequest;
 using Privonex.toutiaoapi.Strings;
 
@@ -38,7 +38,7 @@ namespace Privonex.toutiaoapi.Api
 			ApiRequest<List<AdvertiserInfoRsp>> apiRequest = new ApiRequest<List<AdvertiserInfoRsp>>(this, StringDecoder.Decode(610998));
 			// Fields are appended only when some are given; with none, the server picks the
 			// returned fields.
-			return apiRequest.Response(this.BuildAdvertiserIdsParams(advertiser_ids, fields), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildAdvertiserIdsParams(advertiser_ids, fields), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,7 +52,7 @@ namespace Privonex.toutiaoapi.Api
 			}
 			base.ServiceAction = StringDecoder.Decode(621562);
 			ApiRequest<AdvertiserQualificationGetRsp> apiRequest = new ApiRequest<AdvertiserQualificationGetRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,7 +60,7 @@ namespace Privonex.toutiaoapi.Api
 		{
 			base.ServiceAction = StringDecoder.Decode(621624);
 			ApiRequest<AdvertiserQualificationGetRsp> apiRequest = new ApiRequest<AdvertiserQualificationGetRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildQualificationSubmitParams(req), RequestMethod.POST, null, 0);
+			return apiRequest.Response(this.BuildQualificationSubmitParams(req), Common.HttpMethod.POST, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,7 +68,7 @@ namespace Privonex.toutiaoapi.Api
 		{
 			base.ServiceAction = StringDecoder.Decode(621692);
 			ApiRequest<AdvertiserQualificationGetRsp> apiRequest = new ApiRequest<AdvertiserQualificationGetRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildQualificationCreateParams(req), RequestMethod.POST, null, 0);
+			return apiRequest.Response(this.BuildQualificationCreateParams(req), Common.HttpMethod.POST, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace Privonex.toutiaoapi.Api
 			base.ServiceAction = StringDecoder.Decode(621760);
 			ApiRequest<List<AdvertiserPublicInfoItem>> apiRequest = new ApiRequest<List<AdvertiserPublicInfoItem>>(this, StringDecoder.Decode(610998));
 			// An empty fields array keeps the fields parameter out of the query.
-			return apiRequest.Response(this.BuildAdvertiserIdsParams(advertiser_ids, new string[0]), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildAdvertiserIdsParams(advertiser_ids, new string[0]), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -96,7 +96,7 @@ namespace Privonex.toutiaoapi.Api
 			}
 			base.ServiceAction = StringDecoder.Decode(621810);
 			ApiRequest<AdvertiserQualificationRsp> apiRequest = new ApiRequest<AdvertiserQualificationRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,7 +104,7 @@ namespace Privonex.toutiaoapi.Api
 		{
 			base.ServiceAction = StringDecoder.Decode(621884);
 			ApiRequest<AdvertiserAvatarSubmitRsp> apiRequest = new ApiRequest<AdvertiserAvatarSubmitRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildAvatarSubmitParams(req), RequestMethod.POST, null, 0);
+			return apiRequest.Response(this.BuildAvatarSubmitParams(req), Common.HttpMethod.POST, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,7 +117,7 @@ namespace Privonex.toutiaoapi.Api
 			base.ServiceAction = StringDecoder.Decode(621938);
 			ApiRequest<AdvertiserAvatarGetRsp> apiRequest = new ApiRequest<AdvertiserAvatarGetRsp>(this, StringDecoder.Decode(610998));
 			// Unlike the other reads, this one is sent as a POST.
-			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), RequestMethod.POST, null, 0);
+			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), Common.HttpMethod.POST, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -129,7 +129,7 @@ namespace Privonex.toutiaoapi.Api
 			}
 			base.ServiceAction = StringDecoder.Decode(621986);
 			ApiRequest<AdvertiserFundGetRsp> apiRequest = new ApiRequest<AdvertiserFundGetRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildAdvertiserIdParams(advertiser_id), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -137,7 +137,7 @@ namespace Privonex.toutiaoapi.Api
 		{
 			base.ServiceAction = StringDecoder.Decode(622030);
 			ApiRequest<AdvertiserFundDailyStatRsp> apiRequest = new ApiRequest<AdvertiserFundDailyStatRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildFundDailyStatParams(req), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildFundDailyStatParams(req), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -145,7 +145,7 @@ namespace Privonex.toutiaoapi.Api
 		{
 			base.ServiceAction = StringDecoder.Decode(622088);
 			ApiRequest<AdvertiserFundTransactionGetRsp> apiRequest = new ApiRequest<AdvertiserFundTransactionGetRsp>(this, StringDecoder.Decode(610998));
-			return apiRequest.Response(this.BuildFundTransactionParams(req), RequestMethod.GET, null, 0);
+			return apiRequest.Response(this.BuildFundTransactionParams(req), Common.HttpMethod.GET, null, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -161,7 +161,7 @@ namespace Privonex.toutiaoapi.Api
 			base.ServiceAction = StringDecoder.Decode(622156);
 			// This endpoint wraps its items in an outer object, so the raw response is read as
 			// BudgetGetRsp and unwrapped below.
-			ApiResult<BudgetGetRsp> apiResult = new ApiRequest<BudgetGetRsp>(this, StringDecoder.Decode(610998)).Response(this.BuildAdvertiserIdsParams(advertiser_ids, new string[0]), RequestMethod.GET, null, 0);
+			ApiResult<BudgetGetRsp> apiResult = new ApiRequest<BudgetGetRsp>(this, StringDecoder.Decode(610998)).Response(this.BuildAdvertiserIdsParams(advertiser_ids, new string[0]), Common.HttpMethod.GET, null, 0);
 			// Code, message, request id and status are copied so callers still see a failure's
 			// details after unwrapping.
 			ApiResult<List<BudgetGetItem>> apiResult2 = new ApiResult<List<BudgetGetItem>>
@@ -173,7 +173,7 @@ namespace Privonex.toutiaoapi.Api
 			};
 			// Data stays null unless the call succeeded and returned a body, so callers must check
 			// status before using data.
-			if (apiResult.status == HttpStatus.Success && apiResult.data != null)
+			if (apiResult.status == EResutStatus.Success && apiResult.data != null)
 			{
 				apiResult2.data = apiResult.data.list;
 			}
@@ -186,7 +186,7 @@ namespace Privonex.toutiaoapi.Api
 			base.ServiceAction = StringDecoder.Decode(622204);
 			ApiRequest<object> apiRequest = new ApiRequest<object>(this, StringDecoder.Decode(610998));
 			// The response carries no typed payload, so it is read as a plain object.
-			return apiRequest.Response(this.BuildBudgetUpdateParams(req), RequestMethod.POST, null, 0);
+			return apiRequest.Response(this.BuildBudgetUpdateParams(req), Common.HttpMethod.POST, null, 0);
 		}
 
 		/// <summary>
@@ -208,9 +208,9 @@ namespace Privonex.toutiaoapi.Api
 			// Unlike the create request below, the qualification groups go through ParamFormatter
 			// rather than being appended as raw values.
 			stringBuilder.Append(StringDecoder.Decode(616016) + req.advertiser_id.ToString());
-			stringBuilder.Append(StringDecoder.Decode(622258) + ParamFormatter.Format(req.subject));
-			stringBuilder.Append(StringDecoder.Decode(622278) + ParamFormatter.Format(req.others));
-			stringBuilder.Append(StringDecoder.Decode(622296) + ParamFormatter.Format(req.promotion));
+			stringBuilder.Append(StringDecoder.Decode(622258) + JsonHelper.SerializeWithOut0(req.subject));
+			stringBuilder.Append(StringDecoder.Decode(622278) + JsonHelper.SerializeWithOut0(req.others));
+			stringBuilder.Append(StringDecoder.Decode(622296) + JsonHelper.SerializeWithOut0(req.promotion));
 			return stringBuilder.ToString();
 		}
 
@@ -302,12 +302,12 @@ namespace Privonex.toutiaoapi.Api
 		private string BuildAdvertiserIdsParams(List<long> advertiser_ids, params string[] fields)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.Append(StringDecoder.Decode(617298) + ParamFormatter.Format(advertiser_ids));
+			stringBuilder.Append(StringDecoder.Decode(617298) + JsonHelper.SerializeWithOut0(advertiser_ids));
 			// A null or empty fields array adds nothing, so no empty fields parameter is ever
 			// sent.
 			if (fields != null && fields.Length != 0)
 			{
-				stringBuilder.Append(StringDecoder.Decode(616658) + ParamFormatter.Format(fields));
+				stringBuilder.Append(StringDecoder.Decode(616658) + JsonHelper.SerializeWithOut0(fields));
 			}
 			return stringBuilder.ToString();
 		}

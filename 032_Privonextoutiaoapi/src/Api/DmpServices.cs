@@ -1,9 +1,10 @@
 using System.Text;
+using Privonex.toutiaoapi.helper;
 using Privonex.toutiaoapi.Common;
-using Privonex.toutiaoapi.Dto;
+using Dto = Privonex.toutiaoapi.Api;
 using Privonex.toutiaoapi.HttpRequest;
 using Privonex.toutiaoapi.HttpRequest.Enum;
-using Privonex.toutiaoapi.Model;
+using Model = Privonex.toutiaoapi;
 
 namespace Privonex.toutiaoapi.Api
 {
@@ -32,7 +33,7 @@ namespace Privonex.toutiaoapi.Api
             var item = GetDataSourceFileUploadData(req);
             // Multipart body: the boundary passed in the content type must be the one the item
             // used in MergeContent, otherwise the parts cannot be split on the receiving side.
-            return request.Response(item.MergeContent(), EHttpMethod.POST, new ContentTypeParam()
+            return request.Response(item.MergeContent(), HttpMethod.POST, new ContentTypeParam()
             {
                 ContentType = EContentType.multipart_form_data,
                 Boundary = item.Boundary,
@@ -70,7 +71,7 @@ namespace Privonex.toutiaoapi.Api
         {
             ServiceAction = "/open_api/v1.3/culture/dmp/data_source/read/";
             Model.ApiRequest<Dto.DmpDataSourceReadRsp> request = new ApiRequest<DmpDataSourceReadRsp>(this, "2020-01-15");
-            return request.Response(GetDataSourceReadData(req), EHttpMethod.GET);
+            return request.Response(GetDataSourceReadData(req), HttpMethod.GET);
         }
         /// <summary>
         /// 查询数据服务平台人群包信息
@@ -80,7 +81,7 @@ namespace Privonex.toutiaoapi.Api
         {
             ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/select/";
             Model.ApiRequest<Dto.DmpDataCustomAudienceRsp> request = new ApiRequest<DmpDataCustomAudienceRsp>(this, "2020-01-15");
-            return request.Response(GetCustomAudienceSelectData(req), EHttpMethod.GET);
+            return request.Response(GetCustomAudienceSelectData(req), HttpMethod.GET);
         }
         /// <summary>
         /// 读取数据服务平台人群包信息
@@ -90,7 +91,7 @@ namespace Privonex.toutiaoapi.Api
         {
             ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/read/";
             Model.ApiRequest<Dto.DmpDataCustomAudienceRsp> request = new ApiRequest<DmpDataCustomAudienceRsp>(this, "2020-01-15");
-            return request.Response(GetCustomAudienceReadData(req), EHttpMethod.GET);
+            return request.Response(GetCustomAudienceReadData(req), HttpMethod.GET);
         }
         /// <summary>
         /// 人群包投放
@@ -184,7 +185,7 @@ namespace Privonex.toutiaoapi.Api
             querybuilder.Append("advertiser_id=" + item.advertiser_id.ToString());
             // The id list is sent as JSON text inside the query string, e.g. [1,2] gives
             // data_source_id_list=[1,2]; it is appended without URL encoding.
-            querybuilder.Append("&data_source_id_list=" + CommonFunc.ToJson(item.data_source_id_list));
+            querybuilder.Append("&data_source_id_list=" + JsonHelper.SerializeWithOut0(item.data_source_id_list));
             return querybuilder.ToString();
         }
         /// <summary>
@@ -218,7 +219,7 @@ namespace Privonex.toutiaoapi.Api
             StringBuilder querybuilder = new StringBuilder();
             querybuilder.Append("advertiser_id=" + item.advertiser_id.ToString());
             // Same JSON-in-query form as the data source read, e.g. custom_audience_ids=[10,11].
-            querybuilder.Append("&custom_audience_ids=" + CommonFunc.ToJson(item.custom_audience_ids));
+            querybuilder.Append("&custom_audience_ids=" + JsonHelper.SerializeWithOut0(item.custom_audience_ids));
             return querybuilder.ToString();
         }
     }

@@ -3,7 +3,7 @@ namespace Privonex.toutiaoapi.Api
     using System;
     using System.Collections.Generic;
     using System.Text;
-    using Privonex.toutiaoapi.Model;
+    using Privonex.toutiaoapi.helper;
     using Privonex.toutiaoapi.HttpRequest;
 
     /// <summary>
@@ -30,7 +30,7 @@ namespace Privonex.toutiaoapi.Api
             var url = GetAdvertiserGetUrl(req);
             // advertiser_getToday and advertiser_getHourReport also go through this method, so
             // they report under the same ServiceAction.
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Privonex.toutiaoapi.Api
             ReportAdvertiserGetItem item = null;
             // Only the first row of the list is returned. With hourly granularity that is
             // whichever hour the server lists first, not necessarily the current hour.
-            if (rsp.status == ApiCode.SUCCESS && rsp.data != null && rsp.data.list != null && rsp.data.list.Count > 0)
+            if (rsp.status == EResutStatus.Success && rsp.data != null && rsp.data.list != null && rsp.data.list.Count > 0)
             {
                 item = rsp.data.list[0];
             }
@@ -108,7 +108,7 @@ namespace Privonex.toutiaoapi.Api
             List<ReportAdvertiserGetItem> item = null;
             // Unlike advertiser_getToday, an empty list is passed through as an empty list. Null
             // is returned only when the call failed or the list was absent.
-            if (rsp.status == ApiCode.SUCCESS && rsp.data != null && rsp.data.list != null)
+            if (rsp.status == EResutStatus.Success && rsp.data != null && rsp.data.list != null)
             {
                 item = rsp.data.list;
             }
@@ -132,7 +132,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportCampaignGet;
             ApiRequest<ReportCampaignGetRsp> apiRequest = new ApiRequest<ReportCampaignGetRsp>(this, "/open_api/2/report/campaign/get/");
             var url = GetCampaignGetUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -145,7 +145,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportADGet;
             ApiRequest<ReportAdGetRsp> apiRequest = new ApiRequest<ReportAdGetRsp>(this, "/open_api/2/report/ad/get/");
             var url = GetAdGetUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportCreativeGet;
             ApiRequest<ReportCreativeGetRsp> apiRequest = new ApiRequest<ReportCreativeGetRsp>(this, "/open_api/2/report/creative/get/");
             var url = GetCreativeGetUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -171,7 +171,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportIntegratedGet;
             ApiRequest<ReportIntegratedGetRsp> apiRequest = new ApiRequest<ReportIntegratedGetRsp>(this, "/open_api/2/report/integrated/get/");
             var url = GetComprehensiveCostUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace Privonex.toutiaoapi.Api
             // GetAgentDataUrl.
             ApiRequest<ReportAgentGetV2Rsp> apiRequest = new ApiRequest<ReportAgentGetV2Rsp>(this, "/open_api/2/report/agent/get/");
             var url = GetAgentDataUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.Reportmistyget;
             ApiRequest<ReportMistyGetRsp> apiRequest = new ApiRequest<ReportMistyGetRsp>(this, "/open_api/2/report/misty/get/");
             var url = GetMistyDataUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -214,7 +214,7 @@ namespace Privonex.toutiaoapi.Api
             // All five audience reports share one request type and one query builder. Only the
             // path and the element type of the returned list differ between them.
             var url = GetAudienceComprehensiveUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -227,7 +227,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportAudienceGender;
             ApiRequest<List<ReportAudienceGenderRsp>> apiRequest = new ApiRequest<List<ReportAudienceGenderRsp>>(this, "/open_api/v2.0/report/audience/gender/");
             var url = GetAudienceComprehensiveUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -240,7 +240,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportAudienceTag;
             ApiRequest<List<ReportAudienceTagRsp>> apiRequest = new ApiRequest<List<ReportAudienceTagRsp>>(this, "/open_api/v2.0/report/audience/tag/");
             var url = GetAudienceComprehensiveUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -255,7 +255,7 @@ namespace Privonex.toutiaoapi.Api
             // The path is sent exactly as written.
             ApiRequest<List<ReportAudienceAgeRsp>> apiRequest = new ApiRequest<List<ReportAudienceAgeRsp>>(this, "/open_api/v2.0/report/audience/Age/");
             var url = GetAudienceComprehensiveUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
         
         /// <summary>
@@ -268,7 +268,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportAudienceCity;
             ApiRequest<List<ReportAudienceCityRsp>> apiRequest = new ApiRequest<List<ReportAudienceCityRsp>>(this, "/open_api/v2.0/report/audience/city/");
             var url = GetAudienceComprehensiveUrl(req);
-            return apiRequest.Response(url: url, method: Method.GET) ;
+            return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
     
         /// <summary>
@@ -297,12 +297,12 @@ namespace Privonex.toutiaoapi.Api
                 stringBuilder.Append($"&page_size={e.page_size.ToString()}");
             }
             // An empty group_by list is not null, so the parameter is still sent, holding whatever
-            // StringUtils.Join returns for an empty list.
+            // JsonHelper.SerializeWithOut0 returns for an empty list.
             if (e.group_by != null)
             {
                 // Joined values and free text are appended without URL encoding. Any value that
                 // contains '&', '=', '#' or spaces changes the query string.
-                stringBuilder.Append($"&group_by={StringUtils.Join(e.group_by)}");
+                stringBuilder.Append($"&group_by={JsonHelper.SerializeWithOut0(e.group_by)}");
             }
             // An empty string for time_granularity is treated the same as null and is left out.
             if (!string.IsNullOrEmpty(e.time_granularity))
@@ -336,17 +336,17 @@ namespace Privonex.toutiaoapi.Api
             }
             if (e.group_by != null)
             {
-                stringBuilder.Append($"&group_by={StringUtils.Join(e.group_by)}");
+                stringBuilder.Append($"&group_by={JsonHelper.SerializeWithOut0(e.group_by)}");
             }
             if (!string.IsNullOrEmpty(e.time_granularity))
             {
                 stringBuilder.Append($"&time_granularity={e.time_granularity}");
             }            
-            // filtering is sent as the joined string from StringUtils.Join, not encoded
+            // filtering is sent as the joined string from JsonHelper.SerializeWithOut0, not encoded
             // separately.
             if (e.filtering != null)
             {
-                stringBuilder.Append($"&filtering={StringUtils.Join(e.filtering)}");
+                stringBuilder.Append($"&filtering={JsonHelper.SerializeWithOut0(e.filtering)}");
             }
             // order_field and order_type are checked independently, so either can be sent without
             // the other.
@@ -382,7 +382,7 @@ namespace Privonex.toutiaoapi.Api
             }
             if (e.group_by != null)
             {
-                stringBuilder.Append($"&group_by={StringUtils.Join(e.group_by)}");
+                stringBuilder.Append($"&group_by={JsonHelper.SerializeWithOut0(e.group_by)}");
             }
             if (!string.IsNullOrEmpty(e.time_granularity))
             {
@@ -390,7 +390,7 @@ namespace Privonex.toutiaoapi.Api
             }            
             if (e.filtering != null)
             {
-                stringBuilder.Append($"&filtering={StringUtils.Join(e.filtering)}");
+                stringBuilder.Append($"&filtering={JsonHelper.SerializeWithOut0(e.filtering)}");
             }
             if (!string.IsNullOrEmpty(e.order_field))
             {
@@ -424,7 +424,7 @@ namespace Privonex.toutiaoapi.Api
             }
             if (e.group_by != null)
             {
-                stringBuilder.Append($"&group_by={StringUtils.Join(e.group_by)}");
+                stringBuilder.Append($"&group_by={JsonHelper.SerializeWithOut0(e.group_by)}");
             }
             if (!string.IsNullOrEmpty(e.time_granularity))
             {
@@ -432,7 +432,7 @@ namespace Privonex.toutiaoapi.Api
             }            
             if (e.filtering != null)
             {
-                stringBuilder.Append($"&filtering={StringUtils.Join(e.filtering)}");
+                stringBuilder.Append($"&filtering={JsonHelper.SerializeWithOut0(e.filtering)}");
             }
             if (!string.IsNullOrEmpty(e.order_field))
             {
@@ -459,13 +459,13 @@ namespace Privonex.toutiaoapi.Api
             stringBuilder.Append($"&start_date={e.start_date.ToString("yyyy-MM-dd")}");
             stringBuilder.Append($"&end_date={e.end_date.ToString("yyyy-MM-dd")}");
             stringBuilder.Append($"&id_type={e.id_type}");
-            // metrics has no null check, so its handling of null depends on StringUtils.Join.
-            stringBuilder.Append($"&metrics={StringUtils.Join(e.metrics)}");
+            // metrics has no null check, so its handling of null depends on JsonHelper.SerializeWithOut0.
+            stringBuilder.Append($"&metrics={JsonHelper.SerializeWithOut0(e.metrics)}");
             // ids is optional. When it is left out, the server decides the scope from id_type
             // alone.
             if (e.ids != null)
             {
-                stringBuilder.Append($"&ids={StringUtils.Join(e.ids)}");
+                stringBuilder.Append($"&ids={JsonHelper.SerializeWithOut0(e.ids)}");
             }
             return stringBuilder.ToString();
         }
@@ -493,16 +493,16 @@ namespace Privonex.toutiaoapi.Api
             }
             if (e.group_by != null)
             {
-                stringBuilder.Append($"&group_by={StringUtils.Join(e.group_by)}");
+                stringBuilder.Append($"&group_by={JsonHelper.SerializeWithOut0(e.group_by)}");
             }
             if (e.filtering != null)
             {
-                stringBuilder.Append($"&filtering={StringUtils.Join(e.filtering)}");
+                stringBuilder.Append($"&filtering={JsonHelper.SerializeWithOut0(e.filtering)}");
             }
             // post_filtering is independent of filtering, and either one may be sent alone.
             if (e.post_filtering != null)
             {
-                stringBuilder.Append($"&post_filtering={StringUtils.Join(e.post_filtering)}");
+                stringBuilder.Append($"&post_filtering={JsonHelper.SerializeWithOut0(e.post_filtering)}");
             }
             if (!string.IsNullOrEmpty(e.order_field))
             {
@@ -546,7 +546,7 @@ namespace Privonex.toutiaoapi.Api
             }
             if (e.filtering != null)
             {
-                stringBuilder.Append($"&filtering={StringUtils.Join(e.filtering)}");
+                stringBuilder.Append($"&filtering={JsonHelper.SerializeWithOut0(e.filtering)}");
             }
             return stringBuilder.ToString();
         }
@@ -573,15 +573,15 @@ namespace Privonex.toutiaoapi.Api
             }
             if (e.group_by != null)
             {
-                stringBuilder.Append($"&group_by={StringUtils.Join(e.group_by)}");
+                stringBuilder.Append($"&group_by={JsonHelper.SerializeWithOut0(e.group_by)}");
             }
             if (e.filtering != null)
             {
-                stringBuilder.Append($"&filtering={StringUtils.Join(e.filtering)}");
+                stringBuilder.Append($"&filtering={JsonHelper.SerializeWithOut0(e.filtering)}");
             }
             if (e.post_filtering != null)
             {
-                stringBuilder.Append($"&post_filtering={StringUtils.Join(e.post_filtering)}");
+                stringBuilder.Append($"&post_filtering={JsonHelper.SerializeWithOut0(e.post_filtering)}");
             }
             if (!string.IsNullOrEmpty(e.order_field))
             {

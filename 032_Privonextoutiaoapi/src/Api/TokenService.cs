@@ -78,6 +78,9 @@ namespace Privonex.toutiaoapi.Api
     /// </summary>
     public class OauthServices : ParentService
     {
+        public OauthServices(ApiHeader apiHeader) : base(apiHeader)
+        {
+        }
         /// <summary>
         /// 应用维度换取Access-Token
         /// </summary>
@@ -87,7 +90,7 @@ namespace Privonex.toutiaoapi.Api
             // it is set before the request is created with this service.
             ServiceAction = "oauth2/access_token/";
             var request = new ApiRequest<AccessTokenRsp>(this, string.Empty);
-            return request.Response(reqData, HttpRequestMode.POST, null, 0);
+            return request.Response(reqData, Common.HttpMethod.POST, null, 0);
         }
         /// <summary>
         /// 应用维度刷新Access-Token
@@ -96,7 +99,7 @@ namespace Privonex.toutiaoapi.Api
         {
             ServiceAction = "oauth2/refresh_token/";
             var request = new ApiRequest<RefreshAccessTokenRsp>(this, string.Empty);
-            return request.Response(reqData, HttpRequestMode.POST, null, 0);
+            return request.Response(reqData, Common.HttpMethod.POST, null, 0);
         }
         /// <summary>
         /// 获取Access-Token授权账户信息
@@ -107,7 +110,7 @@ namespace Privonex.toutiaoapi.Api
             var request = new ApiRequest<AccessTokenAdvertiserGetRsp>(this, string.Empty);
             // Unlike the other two calls, this one sends a GET with the prebuilt query string
             // rather than the request object.
-            var rsp = request.Response(getGetParams(reqData), HttpRequestMode.GET, null, 0);
+            var rsp = request.Response(getGetParams(reqData), Common.HttpMethod.GET, null, 0);
             // Rewraps the result so callers get the advertiser list directly instead of the
             // response object around it.
             var o = new ApiResult<List<AdvertiserItem>>()
@@ -120,7 +123,7 @@ namespace Privonex.toutiaoapi.Api
             // The list is copied only on success with a body; otherwise data stays null while
             // code, message, request_id and status are still passed on, so callers must check
             // status before reading data.
-            if (rsp.status == ResponseStatus.Success&&rsp.data!=null)
+            if (rsp.status == EResutStatus.Success&&rsp.data!=null)
             {
                 o.data = rsp.data.list;
             }

@@ -1,11 +1,8 @@
-using Privonex.toutiaoapi.Api.Response;
-using Privonex.toutiaoapi.Api.Request;
 using Privonex.toutiaoapi.Common;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Text;
-using Privonex.toutiaoapi.Model;
 
 
 namespace Privonex.toutiaoapi.Api

@@ -16,7 +16,7 @@ namespace Privonex.toutiaoapi.helper
         private static JsonSerializerSettings indentedSettings;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string SerializeIndented(object obj)
+        internal static string Serialize(object obj)
         {
             try
             {
@@ -38,7 +38,7 @@ namespace Privonex.toutiaoapi.helper
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string SerializeCompact(object obj)
+        internal static string SerializeWithOut0(object obj)
         {
             string result;
             try
@@ -93,7 +93,7 @@ namespace Privonex.toutiaoapi.helper
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string SerializeWithWriter(object obj)
+        internal static string SerializeObject(object obj)
         {
             string result;
             try

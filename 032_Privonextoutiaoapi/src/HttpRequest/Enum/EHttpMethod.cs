@@ -1,6 +1,6 @@
-namespace Privonex.toutiaoapi.HttpRequest.Enum
+namespace Privonex.toutiaoapi.Common
 {
-    internal enum EHttpMethod
+    public enum HttpMethod
     {
         /// <summary>
         /// GET is value 0, so an unset method means GET.

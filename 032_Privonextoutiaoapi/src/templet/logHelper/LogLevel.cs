@@ -1,0 +1,16 @@
+namespace NgELnJduTDEfeqU3fl
+{
+    /// <summary>
+    /// 日志级别；名称与log4net的级别名一致（Ext_Log4Net按名称查LevelMap）
+    /// </summary>
+    internal enum RQsyuK2VnV5N4YYLtd
+    {
+        ALL,
+        DEBUG,
+        INFO,
+        WARN,
+        ERROR,
+        FATAL,
+        OFF
+    }
+}

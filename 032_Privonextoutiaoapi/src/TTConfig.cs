@@ -57,7 +57,7 @@ namespace Privonex.toutiaoapi
         /// <summary>
         /// api请求url
         /// </summary>
-        public static string apiPrefix = "https://ad.oceanengine.com/open_api/{0}/";
+        public static string apiPrefix = "https://ad.oceanengine.com/open_api/{0}";
         /// <summary>
         /// 获取授权主页
         /// </summary>
@@ -248,7 +248,7 @@ namespace Privonex.toutiaoapi
                 if (_reqData != null)
                 {
                     reqdata = _reqData.ToString();
-                    url = string.IsNullOrEmpty(reqdata) ? url : url + "?" + reqdata;
+                    url = string.IsNullOrEmpty(reqdata) ? url : url + "?" + reqdata.TrimStart('?');
                 }
             }
 

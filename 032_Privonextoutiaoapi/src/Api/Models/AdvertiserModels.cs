@@ -33,6 +33,7 @@ namespace Privonex.toutiaoapi.Api
 
     public class AdvertiserFundGetRsp
     {
+        public double balance { get; set; }
     }
 
     public class AdvertiserFundTransactionGetReq
@@ -55,6 +56,9 @@ namespace Privonex.toutiaoapi.Api
 
     public class AdvertiserPublicInfoItem
     {
+        public long id { get; set; }
+        public string name { get; set; }
+        public string company { get; set; }
     }
 
     public class AdvertiserQualificationCreateReq
@@ -90,6 +94,8 @@ namespace Privonex.toutiaoapi.Api
 
     public class AdvertiserSelectRsp
     {
+        public List<long> list { get; set; }
+        public PageInfo page_info { get; set; }
     }
 
     public class AgentChildAgentSelectReq
@@ -101,6 +107,8 @@ namespace Privonex.toutiaoapi.Api
 
     public class AgentChildAgentSelectRsp
     {
+        public List<long> child_agent_ids { get; set; }
+        public PageInfo page_info { get; set; }
     }
 
     public class AgentInfoRsp
@@ -109,6 +117,9 @@ namespace Privonex.toutiaoapi.Api
 
     public class BudgetGetItem
     {
+        public long advertiser_id { get; set; }
+        public double budget { get; set; }
+        public string budget_mode { get; set; }
     }
 
     public class BudgetGetRsp

@@ -23,6 +23,10 @@ namespace Privonex.toutiaoapi.Api
 
     public class ReportAdvertiserGetItem
     {
+        public string stat_datetime { get; set; }
+        public double cost { get; set; }
+        public long show { get; set; }
+        public long click { get; set; }
     }
 
     public class ReportAdvertiserGetReq

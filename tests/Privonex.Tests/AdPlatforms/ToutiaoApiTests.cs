@@ -1,0 +1,136 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Privonex.toutiaoapi;
+using Privonex.toutiaoapi.Api;
+using Xunit;
+
+namespace Privonex.Tests.AdPlatforms
+{
+    public class ToutiaoApiTests
+    {
+        /// <summary>Answers one request on 127.0.0.1 and keeps what it received.</summary>
+        private sealed class OneShotServer
+        {
+            private readonly HttpListener listener = new HttpListener();
+            private readonly Task<Dictionary<string, string>> served;
+            public readonly string Root;
+
+            public OneShotServer(int status, string reply)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Root = "http://127.0.0.1:" + port + "/";
+                listener.Prefixes.Add(Root);
+                listener.Start();
+                served = Task.Run(() =>
+                {
+                    var ctx = listener.GetContext();
+                    var got = new Dictionary<string, string>
+                    {
+                        ["method"] = ctx.Request.HttpMethod,
+                        ["path"] = ctx.Request.Url.AbsolutePath,
+                        ["query"] = ctx.Request.Url.Query,
+                        ["token"] = ctx.Request.Headers["Access-Token"],
+                        ["type"] = ctx.Request.ContentType,
+                        ["body"] = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd(),
+                    };
+                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                    ctx.Response.StatusCode = status;
+                    ctx.Response.ContentType = "application/json";
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                    return got;
+                });
+            }
+
+            public Dictionary<string, string> Received()
+            {
+                bool done = served.Wait(10000);
+                listener.Close();
+                Assert.True(done, "no request reached the listener");
+                return served.Result;
+            }
+        }
+
+        private static OneShotServer Serve(string reply, int status = 200)
+        {
+            var server = new OneShotServer(status, reply);
+            ApiConfig.apiPrefix = server.Root + "open_api/{0}";
+            return server;
+        }
+
+        [Fact]
+        public void AccessTokenPostsTheAuthCodeAsJsonAndReadsTheTokens()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"request_id\":\"r1\",\"data\":{\"access_token\":\"at-1\",\"refresh_token\":\"rt-1\",\"expires_in\":86399,\"advertiser_id\":55}}");
+
+            var rsp = new OauthServices(new ApiHeader(0, null)).access_token(new AccessTokenReq { app_id = 7, secret = "sec", auth_code = "code-9" });
+
+            var got = server.Received();
+            Assert.Equal("POST", got["method"]);
+            Assert.Equal("/open_api/oauth2/access_token/", got["path"]);
+            Assert.StartsWith("application/json", got["type"]);
+            Assert.Null(got["token"]);
+            var body = JObject.Parse(got["body"]);
+            Assert.Equal(7, (long)body["app_id"]);
+            Assert.Equal("sec", (string)body["secret"]);
+            Assert.Equal("app_auth_code", (string)body["grant_type"]);
+            Assert.Equal("code-9", (string)body["auth_code"]);
+
+            Assert.Equal(EResutStatus.Success, rsp.status);
+            Assert.Equal("r1", rsp.request_id);
+            Assert.Equal("at-1", rsp.data.access_token);
+            Assert.Equal("rt-1", rsp.data.refresh_token);
+            Assert.Equal(55, rsp.data.advertiser_id);
+        }
+
+        [Fact]
+        public void AgentAdvertiserSelectSendsTheTokenAndQueryAndReadsThePage()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[101,102],\"page_info\":{\"page\":2,\"page_size\":100,\"total_number\":102,\"total_page\":2}}}");
+
+            var rsp = new AgentServices(new ApiHeader(9, "tok-9")).advertiser_select(new AdvertiserSelectReq { advertiser_id = 9, page = 2 });
+
+            var got = server.Received();
+            Assert.Equal("GET", got["method"]);
+            Assert.Equal("/open_api/agent/advertiser/select/", got["path"]);
+            Assert.Equal("?advertiser_id=9&page=2", got["query"]);
+            Assert.Equal("tok-9", got["token"]);
+            Assert.Equal(EResutStatus.Success, rsp.status);
+            Assert.Equal(new List<long> { 101, 102 }, rsp.data.list);
+            Assert.Equal(2, rsp.data.page_info.total_page);
+        }
+
+        [Fact]
+        public void PlatformErrorCodeReachesTheCallerAsFail()
+        {
+            var server = Serve("{\"code\":40105,\"message\":\"access token expired\",\"request_id\":\"r2\",\"data\":{}}");
+
+            var rsp = new AgentServices(new ApiHeader(9, "old")).advertiser_select(new AdvertiserSelectReq { advertiser_id = 9 });
+
+            server.Received();
+            Assert.Equal(EResutStatus.Fail, rsp.status);
+            Assert.Equal(40105, rsp.code);
+            Assert.Equal("access token expired", rsp.message);
+            Assert.Null(rsp.data);
+        }
+
+        [Fact]
+        public void HttpErrorStatusIsAWebFail()
+        {
+            var server = Serve("busy", 503);
+
+            var rsp = new OauthServices(new ApiHeader(0, null)).access_token(new AccessTokenReq { app_id = 7, secret = "sec", auth_code = "c" });
+
+            server.Received();
+            Assert.Equal(EResutStatus.WebFail, rsp.status);
+        }
+    }
+}

@@ -5,6 +5,8 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows;
+using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.MainSDK.V2
 {

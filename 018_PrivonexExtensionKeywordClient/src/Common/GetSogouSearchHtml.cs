@@ -24,14 +24,14 @@ namespace Privonex.ExtensionKeyword.Client.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetSearchPCHtml(string searchKeyword)
         {
-            Pro.Common.HttpRequest.RequestResult RequestResult = new Pro.Common.HttpRequest.RequestResult();
-            var RequestParament = new Pro.Common.HttpRequest.RequestParament("https://sogou.com/web?query=" + HttpUtility.UrlEncode(searchKeyword) + "&page=1", Pro.Common.HttpRequest.Enum.RequestMethod.GET);
+            Pro.Custom.HttpRequest.RequestResult RequestResult = new Pro.Custom.HttpRequest.RequestResult();
+            var RequestParament = new Pro.Custom.HttpRequest.RequestParament("https://sogou.com/web?query=" + HttpUtility.UrlEncode(searchKeyword) + "&page=1", Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
             RequestParament.Headers.Set("User-Agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; .NET CLR 1.1.4322)");
             RequestParament.Headers.Set("Accept-Encoding", "gb2312");
             // The 3 is passed through to the shared request helper; what it controls is decided
             // there.
-            RequestResult = Pro.Common.HttpRequest.HttpRequestBase.HttpWebRequestHtml(RequestParament, 3);
-            if (RequestResult.State != Pro.Common.HttpRequest.EWebStatus.Success)
+            RequestResult = Pro.Custom.HttpRequest.HttpRequestBase.HttpWebRequestHtml(RequestParament, 3);
+            if (RequestResult.State != Pro.Custom.HttpRequest.EWebStatus.Success)
             {
                 return string.Empty;
             }
@@ -46,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
         {
             // Throws KeyNotFoundException only if the SoGou key is missing; the dictionary is
             // seeded with a SoGou entry on first access.
-            var account = MainManager.PlatformAccountInfoDic[Prilarix.Common.EPlatform.SoGou];
+            var account = MainManager.PlatformAccountInfoDic[Jw.Common.EPlatform.Sogou];
             // Signs in with the stored account name and password pair, not with a token.
             Privonex.sogouapi.Api.PagePreviewService service = new Privonex.sogouapi.Api.PagePreviewService(new Privonex.sogouapi.ApiHeader(null, account.an, account.ap, Privonex.sogouapi.ETokenType.Password));
             var result = service.getPagePreview(new sogouapi.Model.pagePreviewGetPagePreviewReq

@@ -1,4 +1,4 @@
-using Prilarix.Common;
+using Jw.Common;
 using Privonex.AdSDK;
 using Privonex.ExtensionKeyword.Client.Update;
 using Privonex.ExtensionKeyword.Common;
@@ -15,6 +15,7 @@ using Pro.Common.Log;
 using System;
 using System.Threading;
 using System.Windows;
+using MyJson = Pro.Common.MyJson;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

@@ -1,5 +1,6 @@
-using Prilarix.Common;
-using Prilarix.Common.HttpRequest;
+using Jw.Common;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Privonex.Loginapi.baiduapi;
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
 using System;

@@ -17,8 +17,8 @@ namespace ReportExport
     using Privonex.shenmaapi.Api;
     using Privonex.shenmaapi.Model;
     using Pro.Common;
-    using Pro.Common.HttpRequest;
-    using Pro.Common.HttpRequest.Enum;
+    using Pro.Custom.HttpRequest;
+    using Pro.Custom.HttpRequest.Enum;
     using StringTable;
     using System;
     using System.Collections.Generic;
@@ -27,6 +27,7 @@ namespace ReportExport
     using System.Net;
     using System.Text;
     using System.Threading;
+using Jw.Common;
 
     /// <summary>
     /// Exports a daily campaign report for one account on the report-task platform; each method

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MCampaignInfo;
+using static Privonex.zenriria.Model.MCampaignInfo;
 using Newtonsoft.Json.Linq;
 
 namespace Privonex.zenriria.Api
@@ -14,6 +14,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class AccountService : ParentService
     {
+        public AccountService(APIAuthHeader reqHeader) : base(reqHeader, "account")
+        {
+        }
+
         #region API proc
         public APIResult<accountGetInfoRsp> getInfo(bool aSetInfo = true, bool aResultCallback = true)
         {
@@ -27,8 +31,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
 
@@ -50,8 +54,8 @@ namespace Privonex.zenriria.Api
                 // Overwrites the status even when result already holds a server response, so any
                 // exception after the request reports LocalFail.
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(methodType, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(methodType, ex);
 
                 return result;
             }
@@ -68,8 +72,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
 
@@ -94,8 +98,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
 
                 return result;
             }
@@ -113,8 +117,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = getAllObjectsRequest(dataReq);
@@ -124,8 +128,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -141,8 +145,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = getFileStateRequest(dataReq);
@@ -152,8 +156,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -170,8 +174,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = updateBudgetRequest(dataReq);
@@ -181,8 +185,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -199,8 +203,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = updateExcludeIpRequest(dataReq);
@@ -212,8 +216,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -229,8 +233,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 // Sends no parameters; the request is identified by methodType alone.
@@ -240,8 +244,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -258,8 +262,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 result = serverApiRequest<accountGetCampaignIdListRsp>(null, 0);
@@ -268,8 +272,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }

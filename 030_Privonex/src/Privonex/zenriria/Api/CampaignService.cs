@@ -1,8 +1,7 @@
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Common.APICommon;
+using static Privonex.zenriria.Common.APICommon;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MCampaignInfo;
-using BelviTra;
+using static Privonex.zenriria.Model.MCampaignInfo;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -18,6 +17,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class CampaignService : ParentService
     {
+        public CampaignService(APIAuthHeader reqHeader) : base(reqHeader, "campaign")
+        {
+        }
+
         public APIResult<campaignAddRsp> add(campaignAddReq dataReq)
         {
             APIResult<campaignAddRsp> result = new APIResult<campaignAddRsp>();
@@ -32,7 +35,7 @@ namespace Privonex.zenriria.Api
                 {
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "API地址拒绝访问,返回值失败" } };
-                    LogHelper.createInstance().Error("API地址拒绝访问,返回值失败");
+                    APIConfig.APILog.Error("API地址拒绝访问,返回值失败");
                     return result;
                 }
                 List<APIHttpParameter> apiPar = new List<APIHttpParameter>();
@@ -44,7 +47,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "未知错误,请联系管理员" } };
-                LogHelper.createInstance().Error("添加推广计划未知错误：", ex);
+                APIConfig.APILog.Error("添加推广计划未知错误：", ex);
                 return result;
             }
         }
@@ -59,7 +62,7 @@ namespace Privonex.zenriria.Api
                 {
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "API地址拒绝访问,返回值失败" } };
-                    LogHelper.createInstance().Error("API地址拒绝访问,返回值失败");
+                    APIConfig.APILog.Error("API地址拒绝访问,返回值失败");
                     return result;
                 }
                 List<APIHttpParameter> apiPar = new List<APIHttpParameter>();
@@ -71,7 +74,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "未知错误,请联系管理员" } };
-                LogHelper.createInstance().Error("修改推广计划未知错误：", ex);
+                APIConfig.APILog.Error("修改推广计划未知错误：", ex);
                 return result;
             }
         }
@@ -86,7 +89,7 @@ namespace Privonex.zenriria.Api
                 {
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "API地址拒绝访问,返回值失败" } };
-                    LogHelper.createInstance().Error("API地址拒绝访问,返回值失败");
+                    APIConfig.APILog.Error("API地址拒绝访问,返回值失败");
                     return result;
                 }
                 List<campaignUpdateReqChild> updateParams = new List<campaignUpdateReqChild>();
@@ -107,7 +110,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "未知错误,请联系管理员" } };
-                LogHelper.createInstance().Error("验证账户未知错误：", ex);
+                APIConfig.APILog.Error("验证账户未知错误：", ex);
                 return result;
             }
         }
@@ -123,7 +126,7 @@ namespace Privonex.zenriria.Api
                 {
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "API地址拒绝访问,返回值失败" } };
-                    LogHelper.createInstance().Error("API地址拒绝访问,返回值失败");
+                    APIConfig.APILog.Error("API地址拒绝访问,返回值失败");
                     return result;
                 }
                 List<APIHttpParameter> apiPar = new List<APIHttpParameter>();
@@ -135,7 +138,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "未知错误,请联系管理员" } };
-                LogHelper.createInstance().Error("根据推广计划IDs获取推广信息未知错误：", ex);
+                APIConfig.APILog.Error("根据推广计划IDs获取推广信息未知错误：", ex);
                 return result;
             }
         }
@@ -151,7 +154,7 @@ namespace Privonex.zenriria.Api
                 {
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "API地址拒绝访问,返回值失败" } };
-                    LogHelper.createInstance().Error("API地址拒绝访问,返回值失败");
+                    APIConfig.APILog.Error("API地址拒绝访问,返回值失败");
                     return result;
                 }
                 List<APIHttpParameter> apiPar = new List<APIHttpParameter>();
@@ -163,7 +166,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "未知错误,请联系管理员" } };
-                LogHelper.createInstance().Error("根据推广计划ID删除推广计划未知错误：", ex);
+                APIConfig.APILog.Error("根据推广计划ID删除推广计划未知错误：", ex);
                 return result;
             }
         }
@@ -204,7 +207,7 @@ namespace Privonex.zenriria.Api
             string schedule_str = "[]";
             if (e.schedule != null && e.schedule.Count > 0)
             {
-                schedule_str = JsonHelper.JsonSerializer(e.schedule);
+                schedule_str = Encrypt.getJSONData(e.schedule);
             }
             paramList.Add(new APIHttpParameter("schedule", schedule_str));
             // Dates use the day/month/year pattern through MyDateFormatter. endDate and the update
@@ -215,11 +218,11 @@ namespace Privonex.zenriria.Api
             string negativeWords_str = "";
             if (e.negativeWords != null)
             {
-                negativeWords_str = JsonHelper.JsonSerializer(e.negativeWords);
+                negativeWords_str = Encrypt.getJSONData(e.negativeWords);
             }
             else
             {
-                negativeWords_str = JsonHelper.JsonSerializer(new negativeWordsItem());
+                negativeWords_str = Encrypt.getJSONData(new negativeWordsItem());
             }
             paramList.Add(new APIHttpParameter("negativeWords", negativeWords_str));
             paramList.Add(new APIHttpParameter("mobilePriceRate", e.mobilePriceRate.ToString()));
@@ -272,7 +275,7 @@ namespace Privonex.zenriria.Api
                 string schedule_str = "[]";
                 if (e.schedule != null && e.schedule.Count > 0)
                 {
-                    schedule_str = JsonHelper.JsonSerializer(e.schedule);
+                    schedule_str = Encrypt.getJSONData(e.schedule);
                 }
                 paramList.Add(new APIHttpParameter("schedule", schedule_str));
             }
@@ -288,7 +291,7 @@ namespace Privonex.zenriria.Api
             }
             if (e.negativeWords != null)
             {
-                paramList.Add(new APIHttpParameter("negativeWords", JsonHelper.JsonSerializer(e.negativeWords)));
+                paramList.Add(new APIHttpParameter("negativeWords", Encrypt.getJSONData(e.negativeWords)));
             }
             if (e.mobilePriceRate != null)
             {
@@ -317,7 +320,7 @@ namespace Privonex.zenriria.Api
 
             // The whole list is serialized into one JSON value under "campaignList". For example,
             // two items give a JSON array of two objects.
-            string campaignList = JsonHelper.JsonSerializer(e);
+            string campaignList = Encrypt.getJSONData(e);
 
             paramList.Add(new APIHttpParameter("campaignList", campaignList));
 
@@ -336,7 +339,7 @@ namespace Privonex.zenriria.Api
             // A null or empty list sends the request with no campaignIdList parameter at all.
             if (e != null && e.Count > 0)
             {
-                string campaignIdList = JsonHelper.JsonSerializer(e);
+                string campaignIdList = Encrypt.getJSONData(e);
                 paramList.Add(new APIHttpParameter("campaignIdList", campaignIdList));
             }
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Util;
-using qfsys;
 using Newtonsoft.Json;
 
 namespace Privonex.zenriria.Api
@@ -15,6 +13,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class CreativeService : ParentService
     {
+        public CreativeService(APIAuthHeader reqHeader) : base(reqHeader, "creative")
+        {
+        }
+
         /// <summary>
         /// 批量创意添加
         /// </summary>
@@ -35,8 +37,8 @@ namespace Privonex.zenriria.Api
                     // Code -2 marks a refused call because of the concurrency limit. Code -3 marks
                     // an unexpected local exception. Callers can tell these two local failures
                     // apart by code.
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 // Serialization happens inside the try, so a failure while building parameters
@@ -53,8 +55,8 @@ namespace Privonex.zenriria.Api
                 // stack trace and returned as a -3 failure. The result may already be partly
                 // filled when this runs.
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG, ex);
                 return result;
             }
         }
@@ -71,8 +73,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 List<APIHttpParameter> param = constructUpdateParam(dataReq);
@@ -83,8 +85,8 @@ namespace Privonex.zenriria.Api
             catch (System.Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG, ex);
                 return result;
             }
         }
@@ -101,8 +103,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 // A null dataReq throws when the group ID is read. The catch below turns that into
@@ -115,8 +117,8 @@ namespace Privonex.zenriria.Api
             catch (System.Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG_GETSTATUSIDLIST, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG_GETSTATUSIDLIST, ex);
                 return result;
             }
         }
@@ -133,8 +135,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 List<APIHttpParameter> param = constructGetChangedIdListParam(dataReq);
@@ -145,8 +147,8 @@ namespace Privonex.zenriria.Api
             catch (System.Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG_GETCHANGEDIDLIST, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG_GETCHANGEDIDLIST, ex);
                 return result;
             }
         }
@@ -163,8 +165,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 // An empty or null ID list produces no parameters at all. The request is still
@@ -177,8 +179,8 @@ namespace Privonex.zenriria.Api
             catch (System.Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG_GETINFOBYIDLIST, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG_GETINFOBYIDLIST, ex);
                 return result;
             }
         }
@@ -195,8 +197,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 List<APIHttpParameter> param = constructGetStatusByIdListParam(dataReq);
@@ -207,8 +209,8 @@ namespace Privonex.zenriria.Api
             catch (System.Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG_GETSTATUSIDLIST, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG_GETSTATUSIDLIST, ex);
                 return result;
             }
         }
@@ -226,8 +228,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = Constant.API_LIMIT } };
-                    Log.instanse.getLog().Error(Constant.API_LIMIT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 // Unlike the status and info lookups, a null or empty list is still sent here. It
@@ -240,8 +242,8 @@ namespace Privonex.zenriria.Api
             catch (System.Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = Constant.UNKNOWN } };
-                Log.instanse.getLog().Error(Constant.UNKNOWN_LOG_DELETEBYIDLIST, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(Constant.UNKNOWN_LOG_DELETEBYIDLIST, ex);
                 return result;
             }
         }

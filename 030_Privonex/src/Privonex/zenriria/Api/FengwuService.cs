@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Model.MFenwuInfo;
+using static Privonex.zenriria.Model.MFenwuInfo;
 using Newtonsoft.Json;
 
 namespace Privonex.zenriria.Api
@@ -14,6 +14,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class FengwuService : ParentService
     {
+        public FengwuService(APIAuthHeader reqHeader) : base(reqHeader, "fengwu")
+        {
+        }
+
         /// <summary>
         /// 新增锋转
         /// </summary>
@@ -39,7 +43,7 @@ namespace Privonex.zenriria.Api
                     };
 
                     //写日志
-                    logger.GetLogger().Error("调用过于频繁");
+                    APIConfig.APILog.Error("调用过于频繁");
                     return result;
                 }
 
@@ -62,7 +66,7 @@ namespace Privonex.zenriria.Api
                             message = "添加数据异常"
                         }
                     };
-                logger.GetLogger().Error("fengwuService_add Exception.", ex);
+                APIConfig.APILog.Error("fengwuService_add Exception.", ex);
                 return result;
             }
         }
@@ -92,7 +96,7 @@ namespace Privonex.zenriria.Api
                     };
 
                     //写日志
-                    logger.GetLogger().Error("调用过于频繁");
+                    APIConfig.APILog.Error("调用过于频繁");
                     return result;
                 }
 
@@ -112,7 +116,7 @@ namespace Privonex.zenriria.Api
                             message = "添加数据异常"
                         }
                     };
-                logger.GetLogger().Error("fengwuService_update Exception.", ex);
+                APIConfig.APILog.Error("fengwuService_update Exception.", ex);
                 return result;
             }
         }
@@ -142,7 +146,7 @@ namespace Privonex.zenriria.Api
                     };
 
                     //写日志
-                    logger.GetLogger().Error("调用过于频繁");
+                    APIConfig.APILog.Error("调用过于频繁");
                     return result;
                 }
 
@@ -162,7 +166,7 @@ namespace Privonex.zenriria.Api
                             message = "添加数据异常"
                         }
                     };
-                logger.GetLogger().Error("fengwuService_getInfoByIdList Exception.", ex);
+                APIConfig.APILog.Error("fengwuService_getInfoByIdList Exception.", ex);
                 return result;
             }
         }
@@ -192,7 +196,7 @@ namespace Privonex.zenriria.Api
                     };
 
                     //写日志
-                    logger.GetLogger().Error("调用过于频繁");
+                    APIConfig.APILog.Error("调用过于频繁");
                     return result;
                 }
 
@@ -212,7 +216,7 @@ namespace Privonex.zenriria.Api
                             message = "添加数据异常"
                         }
                     };
-                logger.GetLogger().Error("fengwuService_updateStatusByIdList Exception.", ex);
+                APIConfig.APILog.Error("fengwuService_updateStatusByIdList Exception.", ex);
                 return result;
             }
         }
@@ -242,7 +246,7 @@ namespace Privonex.zenriria.Api
                     };
 
                     //写日志
-                    logger.GetLogger().Error("调用过于频繁");
+                    APIConfig.APILog.Error("调用过于频繁");
                     return result;
                 }
 
@@ -262,7 +266,7 @@ namespace Privonex.zenriria.Api
                             message = "添加数据异常"
                         }
                     };
-                logger.GetLogger().Error("fengwuService_getInfoByCondition Exception.", ex);
+                APIConfig.APILog.Error("fengwuService_getInfoByCondition Exception.", ex);
                 return result;
             }
         }

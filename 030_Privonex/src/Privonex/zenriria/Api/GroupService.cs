@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Common.APICommon;
+using static Privonex.zenriria.Common.APICommon;
 using System.Runtime.CompilerServices;
 using Privonex.zenriria.Model;
 using System;
@@ -14,6 +14,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class GroupService : ParentService//推广组服务接口
     {
+        public GroupService(APIAuthHeader reqHeader) : base(reqHeader, "group")
+        {
+        }
+
         /// <summary>
         /// 添加推广组（必须属于某个搜索推广计划）
         /// </summary>
@@ -39,7 +43,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -59,7 +63,7 @@ namespace Privonex.zenriria.Api
                 // the lock check failed and -3 means an exception was caught.
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService add异常！", ex);
+                APIConfig.APILog.Error("GroupService add异常！", ex);
                 return apiResult;
             }
         }
@@ -83,7 +87,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -97,7 +101,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService batchAdd异常！", ex);
+                APIConfig.APILog.Error("GroupService batchAdd异常！", ex);
                 return apiResult;
             }
         }
@@ -119,7 +123,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -133,7 +137,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService update异常！", ex);
+                APIConfig.APILog.Error("GroupService update异常！", ex);
                 return apiResult;
             }
         }
@@ -155,7 +159,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -169,7 +173,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService batchUpdate异常！", ex);
+                APIConfig.APILog.Error("GroupService batchUpdate异常！", ex);
                 return apiResult;
             }
         }
@@ -191,7 +195,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -205,7 +209,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService getIdListByCampaignId异常！", ex);
+                APIConfig.APILog.Error("GroupService getIdListByCampaignId异常！", ex);
                 return apiResult;
             }
         }
@@ -229,7 +233,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -243,7 +247,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService getInfoByIdList异常！", ex);
+                APIConfig.APILog.Error("GroupService getInfoByIdList异常！", ex);
                 return apiResult;
             }
         }
@@ -265,7 +269,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -279,7 +283,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService deleteById异常！", ex);
+                APIConfig.APILog.Error("GroupService deleteById异常！", ex);
                 return apiResult;
             }
         }
@@ -301,7 +305,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -315,7 +319,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService bindPictures异常！", ex);
+                APIConfig.APILog.Error("GroupService bindPictures异常！", ex);
                 return apiResult;
             }
         }
@@ -337,7 +341,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -353,7 +357,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService unbindPictures异常！", ex);
+                APIConfig.APILog.Error("GroupService unbindPictures异常！", ex);
                 return apiResult;
             }
         }
@@ -375,7 +379,7 @@ namespace Privonex.zenriria.Api
                 {
                     apiResult.status = ResultStatus.LocalFail;
                     apiResult.failures = new List<FailureItem> { new FailureItem { code = -2, message = "客户端发生故障，请重试请求或查看应用系统日志。" } };
-                    LogFactory.getLogHandle().Error("客户端发生故障，请重试请求或查看应用系统日志。");
+                    APIConfig.APILog.Error("客户端发生故障，请重试请求或查看应用系统日志。");
                     return apiResult;
                 }
 
@@ -389,7 +393,7 @@ namespace Privonex.zenriria.Api
             {
                 apiResult.status = ResultStatus.LocalFail;
                 apiResult.failures = new List<FailureItem> { new FailureItem { code = -3, message = "客户端发生异常，请重试请求或查看应用系统日志。" } };
-                LogFactory.getLogHandle().Error("GroupService getPictureListByGroupId异常！", ex);
+                APIConfig.APILog.Error("GroupService getPictureListByGroupId异常！", ex);
                 return apiResult;
             }
         }
@@ -415,14 +419,14 @@ namespace Privonex.zenriria.Api
             string negativeWordsItem = "";
             if (e.negativeWords != null)
             {
-                negativeWordsItem = JSONHelper.ObjectToString(e.negativeWords);
+                negativeWordsItem = Encrypt.getJSONData(e.negativeWords);
             }
             else
             {
                 // When negativeWords is null, an empty negativeWordsItem is serialized instead.
                 // The add request therefore always carries a negativeWords parameter, because the
                 // field has no default.
-                negativeWordsItem = JSONHelper.ObjectToString(new negativeWordsItem());
+                negativeWordsItem = Encrypt.getJSONData(new negativeWordsItem());
             }
             parameterList.Add(new APIHttpParameter("negativeWords", negativeWordsItem));
 
@@ -443,7 +447,7 @@ namespace Privonex.zenriria.Api
             // parameter however many groups it holds.
             List<APIHttpParameter> parameterList = new List<APIHttpParameter>();
             //对象列表
-            string objListItem = JSONHelper.ObjectToString(e);
+            string objListItem = Encrypt.getJSONData(e);
             parameterList.Add(new APIHttpParameter("objParam", objListItem));
             return parameterList;
         }
@@ -469,7 +473,7 @@ namespace Privonex.zenriria.Api
             // without it does not send an empty list.
             if (e.negativeWords != null)
             {
-                parameterList.Add(new APIHttpParameter("negativeWords", JSONHelper.ObjectToString(e.negativeWords)));
+                parameterList.Add(new APIHttpParameter("negativeWords", Encrypt.getJSONData(e.negativeWords)));
             }
             if (!string.IsNullOrEmpty(e.status))
             {
@@ -485,7 +489,7 @@ namespace Privonex.zenriria.Api
             // JSON string under objParam.
             List<APIHttpParameter> parameterList = new List<APIHttpParameter>();
             //对象列表
-            string objListItem = JSONHelper.ObjectToString(e);
+            string objListItem = Encrypt.getJSONData(e);
             parameterList.Add(new APIHttpParameter("objParam", objListItem));
             return parameterList;
         }
@@ -499,7 +503,7 @@ namespace Privonex.zenriria.Api
             if (e != null && e.Count > 0)
             {
                 //ID列表
-                string Id_List = JSONHelper.ObjectToString(e);
+                string Id_List = Encrypt.getJSONData(e);
                 parameterList.Add(new APIHttpParameter("idParam", Id_List));
             }
             return parameterList;
@@ -539,7 +543,7 @@ namespace Privonex.zenriria.Api
             // under bindParam.
             List<APIHttpParameter> parameterList = new List<APIHttpParameter>();
             //对象列表
-            string objListItem = JSONHelper.ObjectToString(e);
+            string objListItem = Encrypt.getJSONData(e);
             parameterList.Add(new APIHttpParameter("bindParam", objListItem));
             return parameterList;
         }
@@ -549,7 +553,7 @@ namespace Privonex.zenriria.Api
         {
             List<APIHttpParameter> parameterList = new List<APIHttpParameter>();
             //推广组编号列表
-            string Id_List = JSONHelper.ObjectToString(e);
+            string Id_List = Encrypt.getJSONData(e);
             // The list is serialized as given, with no null or empty check, unlike
             // getIdListEtnityParameter.
             parameterList.Add(new APIHttpParameter("adgroupIdList", Id_List));

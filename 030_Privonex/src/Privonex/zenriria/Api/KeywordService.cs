@@ -14,6 +14,10 @@ namespace Privonex.zenriria.Api
   /// </summary>
   public class KeywordService : ParentService
   {
+      public KeywordService(APIAuthHeader reqHeader) : base(reqHeader, "keyword")
+      {
+      }
+
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public APIResult<MKeywordInfo.keywordAddRsp> add(List<MKeywordInfo.keywordAddReq> dataReq)
     {
@@ -38,7 +42,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-          this.log.Error((object) "sdk内部出错，请求过快互斥");
+          APIConfig.APILog.Error((object) "sdk内部出错，请求过快互斥");
           return result;
         }
         List<APIHttpParameter> apiHttpParameterList = this.dataAdd(dataReq);
@@ -62,7 +66,7 @@ namespace Privonex.zenriria.Api
         };
         // The exception is passed to log4net so its stack trace is logged. The caller gets only
         // the fixed message.
-        this.log.Error((object) "sdk内部出错，捕获到的异常：", ex);
+        APIConfig.APILog.Error((object) "sdk内部出错，捕获到的异常：", ex);
         return result;
       }
     }
@@ -86,7 +90,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 List<APIHttpParameter> apiHttpParameterList = this.dataUpdate(dataReq);
@@ -104,7 +108,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error("sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error("sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -129,7 +133,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 List<APIHttpParameter> apiHttpParameterList = this.dataUpdateStatus(dataReq);
@@ -147,7 +151,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error("sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error("sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -170,7 +174,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 List<APIHttpParameter> apiHttpParameterList = this.dataGetIdListByGroupId(dataReq);
@@ -188,7 +192,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error("sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error("sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -212,7 +216,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 // A null dataReq throws NullReferenceException inside dataGetChangedIdList. That
@@ -232,7 +236,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error((object)"sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error((object)"sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -255,7 +259,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 List<APIHttpParameter> apiHttpParameterList = this.dataGetInfoByIdList(dataReq);
@@ -273,7 +277,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error((object)"sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error((object)"sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -296,7 +300,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 List<APIHttpParameter> apiHttpParameterList = this.dataDeleteByIdList(dataReq);
@@ -314,7 +318,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error((object)"sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error((object)"sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -337,7 +341,7 @@ namespace Privonex.zenriria.Api
               message = "sdk内部出错，请求过快互斥"
             }
           };
-                    log.Error((object)"sdk内部出错，请求过快互斥");
+                    APIConfig.APILog.Error((object)"sdk内部出错，请求过快互斥");
                     return result;
                 }
                 List<APIHttpParameter> apiHttpParameterList = this.dataGetStatusByIdList(dataReq);
@@ -355,7 +359,7 @@ namespace Privonex.zenriria.Api
             message = "sdk内部出错，发生异常"
           }
         };
-                log.Error((object)"sdk内部出错，捕获到的异常：", ex);
+                APIConfig.APILog.Error((object)"sdk内部出错，捕获到的异常：", ex);
                 return result;
             }
         }
@@ -366,7 +370,7 @@ namespace Privonex.zenriria.Api
       List<APIHttpParameter> apiHttpParameterList = new List<APIHttpParameter>();
       // The whole list is sent as one JSON string under "keywords", not as one parameter per
       // keyword.
-      string jsonString = JsonConvertor.ObjectToJson((object) e);
+      string jsonString = Encrypt.getJSONData((object) e);
       apiHttpParameterList.Add(new APIHttpParameter("keywords", jsonString));
       return apiHttpParameterList;
     }
@@ -375,7 +379,7 @@ namespace Privonex.zenriria.Api
     private List<APIHttpParameter> dataUpdate(List<MKeywordInfo.keywordUpdateReq> e)
     {
       List<APIHttpParameter> apiHttpParameterList = new List<APIHttpParameter>();
-      string jsonString = JsonConvertor.ObjectToJson((object) e);
+      string jsonString = Encrypt.getJSONData((object) e);
       apiHttpParameterList.Add(new APIHttpParameter("keywords", jsonString));
       return apiHttpParameterList;
     }
@@ -386,7 +390,7 @@ namespace Privonex.zenriria.Api
       List<APIHttpParameter> apiHttpParameterList = new List<APIHttpParameter>();
       // The status requests use the same "keywords" parameter name as add and update. Only the
       // element type differs.
-      string jsonString = JsonConvertor.ObjectToJson((object) e);
+      string jsonString = Encrypt.getJSONData((object) e);
       apiHttpParameterList.Add(new APIHttpParameter("keywords", jsonString));
       return apiHttpParameterList;
     }
@@ -399,7 +403,7 @@ namespace Privonex.zenriria.Api
       // parameters. Compare the delete and status builders, which always send "ids".
       if (e != null && e.Count > 0)
       {
-        string jsonString = JsonConvertor.ObjectToJson((object) e);
+        string jsonString = Encrypt.getJSONData((object) e);
         apiHttpParameterList.Add(new APIHttpParameter("ids", jsonString));
       }
       return apiHttpParameterList;
@@ -411,7 +415,7 @@ namespace Privonex.zenriria.Api
       List<APIHttpParameter> apiHttpParameterList = new List<APIHttpParameter>();
       // Unlike dataGetInfoByIdList, this builder serializes the list with no null or empty check,
       // so "ids" is always present.
-      string jsonString = JsonConvertor.ObjectToJson((object) e);
+      string jsonString = Encrypt.getJSONData((object) e);
       apiHttpParameterList.Add(new APIHttpParameter("ids", jsonString));
       return apiHttpParameterList;
     }
@@ -456,7 +460,7 @@ namespace Privonex.zenriria.Api
     {
       List<APIHttpParameter> apiHttpParameterList = new List<APIHttpParameter>();
       // The IDs are sent as a single JSON array string, for example [1,2,3], under "ids".
-      string jsonString = JsonConvertor.ObjectToJson((object) e);
+      string jsonString = Encrypt.getJSONData((object) e);
       apiHttpParameterList.Add(new APIHttpParameter("ids", jsonString));
       return apiHttpParameterList;
     }

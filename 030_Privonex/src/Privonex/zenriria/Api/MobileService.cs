@@ -22,6 +22,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class MobileService : ParentService
     {
+        public MobileService(APIAuthHeader reqHeader) : base(reqHeader, "mobile")
+        {
+        }
+
         //<summary> 
         //手机信息API 新建
         //</summary> 
@@ -44,7 +48,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -63,7 +67,7 @@ namespace Privonex.zenriria.Api
                 // apart by code: -2 means busy and -3 means an exception.
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
                 return ret;
             }
         }
@@ -86,7 +90,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -100,7 +104,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }
@@ -124,7 +128,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -138,7 +142,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }
@@ -163,7 +167,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -177,7 +181,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }
@@ -202,7 +206,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -216,7 +220,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }

@@ -3,7 +3,7 @@ using Privonex.zenriria.Model;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Privonex.zenriria.Model.MPicHouseInfo;
+using static Privonex.zenriria.Model.MPicHouseInfo;
 
 namespace Privonex.zenriria.Api
 {
@@ -12,6 +12,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class PicHouseService : ParentService
     {
+        public PicHouseService(APIAuthHeader reqHeader) : base(reqHeader, "picHouse")
+        {
+        }
+
         /// <summary>
         /// 图片上传
         /// </summary>
@@ -37,7 +41,7 @@ namespace Privonex.zenriria.Api
                     // Code -2 marks only a failed lock attempt, so callers can tell it apart from
                     // -3, which is any exception thrown here.
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "请求锁获取失败" } };
-                    Log.Logger.Error("请求锁获取失败");
+                    APIConfig.APILog.Error("请求锁获取失败");
                     return result;
                 }
 
@@ -55,7 +59,7 @@ namespace Privonex.zenriria.Api
                 // the -3 failure are set.
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "发生未知失败" } };
-                Log.Logger.Error("picHouseUpload执行失败", ex);
+                APIConfig.APILog.Error("picHouseUpload执行失败", ex);
             }
 
             return result;
@@ -81,7 +85,7 @@ namespace Privonex.zenriria.Api
                     //未获取到请求锁
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "请求锁获取失败" } };
-                    Log.Logger.Error("请求锁获取失败");
+                    APIConfig.APILog.Error("请求锁获取失败");
                     return result;
                 }
 
@@ -96,7 +100,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "发生未知失败" } };
-                Log.Logger.Error("picHouseUpdateTags执行失败", ex);
+                APIConfig.APILog.Error("picHouseUpdateTags执行失败", ex);
             }
 
             return result;
@@ -122,7 +126,7 @@ namespace Privonex.zenriria.Api
                     //未获取到请求锁
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "请求锁获取失败" } };
-                    Log.Logger.Error("请求锁获取失败");
+                    APIConfig.APILog.Error("请求锁获取失败");
                     return result;
                 }
 
@@ -137,7 +141,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "发生未知失败" } };
-                Log.Logger.Error("picHouseDeleteByIdList执行失败", ex);
+                APIConfig.APILog.Error("picHouseDeleteByIdList执行失败", ex);
             }
 
             return result;
@@ -163,7 +167,7 @@ namespace Privonex.zenriria.Api
                     //未获取到请求锁
                     result.status = ResultStatus.LocalFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = -2, message = "请求锁获取失败" } };
-                    Log.Logger.Error("请求锁获取失败");
+                    APIConfig.APILog.Error("请求锁获取失败");
                     return result;
                 }
 
@@ -178,7 +182,7 @@ namespace Privonex.zenriria.Api
             {
                 result.status = ResultStatus.LocalFail;
                 result.failures = new List<FailureItem>() { new FailureItem() { code = -3, message = "发生未知失败" } };
-                Log.Logger.Error("picHouseGetPictureList执行失败", ex);
+                APIConfig.APILog.Error("picHouseGetPictureList执行失败", ex);
             }
 
             return result;
@@ -193,7 +197,7 @@ namespace Privonex.zenriria.Api
 
             // The whole picture list goes as one string in a single "picList" parameter, with
             // "type" sent alongside it.
-            string picListString = PicListReq.To(e.picList);
+            string picListString = Encrypt.getJSONData(e.picList);
             dicPars.Add(new APIHttpParameter("picList", picListString));
             dicPars.Add(new APIHttpParameter("type", e.type));
 
@@ -209,7 +213,7 @@ namespace Privonex.zenriria.Api
         {
             List<APIHttpParameter> dicPars = new List<APIHttpParameter>();
 
-            string picListString = PicListReq.To(e);
+            string picListString = Encrypt.getJSONData(e);
             dicPars.Add(new APIHttpParameter("picList", picListString));
 
             return dicPars;
@@ -222,7 +226,7 @@ namespace Privonex.zenriria.Api
 
             // The id list is turned into one "ids" string by the same converter used for picture
             // lists.
-            string ids = PicListReq.To(e);
+            string ids = Encrypt.getJSONData(e);
             dicPars.Add(new APIHttpParameter("ids", ids));
 
             return dicPars;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MReportInfo;
+using static Privonex.zenriria.Model.MReportInfo;
 
 namespace Privonex.zenriria.Api
 {
@@ -15,6 +15,10 @@ namespace Privonex.zenriria.Api
 	/// </summary>
 	public class ReportService : ParentService
 	{
+		public ReportService(APIAuthHeader reqHeader) : base(reqHeader, "report")
+		{
+		}
+
 		/// <summary>
 		/// 账户-日指标
 		/// 查询账号下所有推广计划的每日推广统计指标。
@@ -33,7 +37,7 @@ namespace Privonex.zenriria.Api
 				// one returns at once instead of queueing behind it.
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					// Code -2 is kept for lock contention only, so callers can tell "busy, retry
 					// later" apart from the -3 exception result below. The result has no body,
 					// quota or authheader; only status and failures are set.
@@ -55,7 +59,7 @@ namespace Privonex.zenriria.Api
 			{
 				// The full exception goes only to the log. The returned failure carries a fixed
 				// message that points there.
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				// Code -3 covers anything thrown after methodType is set: a null request, a
 				// builder fault, a transport or parse error, or a ToActual conversion error.
 				return new APIResult<reportAccountDailyRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
@@ -79,7 +83,7 @@ namespace Privonex.zenriria.Api
 				// waiting.
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignCountParams(dataReq);
@@ -89,7 +93,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				// Any exception, including a null dataReq, ends here as -3.
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
@@ -110,7 +114,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignParams(dataReq);
@@ -123,7 +127,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -143,7 +147,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignNowCountParams(dataReq);
@@ -152,7 +156,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -172,7 +176,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignNowParams(dataReq);
@@ -185,7 +189,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -205,7 +209,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupCountParams(dataReq);
@@ -214,7 +218,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -233,7 +237,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupParams(dataReq);
@@ -246,7 +250,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -266,7 +270,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupNowCountParams(dataReq);
@@ -275,7 +279,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -295,7 +299,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupNowParams(dataReq);
@@ -306,7 +310,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -326,7 +330,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordCountParams(dataReq);
@@ -335,7 +339,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -354,7 +358,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordParams(dataReq);
@@ -366,7 +370,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -386,7 +390,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordNowCountParams(dataReq);
@@ -395,7 +399,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -414,7 +418,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordNowParams(dataReq);
@@ -425,7 +429,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -444,7 +448,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourListCountParams(dataReq);
@@ -453,7 +457,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -472,7 +476,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportHourListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourListParams(dataReq);
@@ -483,7 +487,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportHourListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -502,7 +506,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourRankCountParams(dataReq);
@@ -511,7 +515,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -530,7 +534,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportHourRankListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourRankListParams(dataReq);
@@ -541,7 +545,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportHourRankListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -560,7 +564,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordCountParams(dataReq);
@@ -569,7 +573,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -588,7 +592,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordParams(dataReq);
@@ -599,7 +603,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -619,7 +623,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordNowCountParams(dataReq);
@@ -628,7 +632,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -647,7 +651,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordNowParams(dataReq);
@@ -658,7 +662,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -677,7 +681,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeCountParams(dataReq);
@@ -686,7 +690,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -705,7 +709,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeParams(dataReq);
@@ -716,7 +720,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -735,7 +739,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeNowCountParams(dataReq);
@@ -744,7 +748,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -763,7 +767,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeNowParams(dataReq);
@@ -774,7 +778,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -793,7 +797,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkCountParams(dataReq);
@@ -802,7 +806,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -821,7 +825,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkParams(dataReq);
@@ -832,7 +836,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -851,7 +855,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkNowCountParams(dataReq);
@@ -860,7 +864,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -879,7 +883,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkNowParams(dataReq);
@@ -890,7 +894,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -910,7 +914,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionCountParams(dataReq);
@@ -919,7 +923,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -938,7 +942,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionParams(dataReq);
@@ -949,7 +953,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -968,7 +972,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionNowCountParams(dataReq);
@@ -977,7 +981,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -997,7 +1001,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionNowParams(dataReq);
@@ -1008,7 +1012,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1027,7 +1031,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityCountParams(dataReq);
@@ -1036,7 +1040,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1055,7 +1059,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCityRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityParams(dataReq);
@@ -1067,7 +1071,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCityRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1086,7 +1090,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityNowCountParams(dataReq);
@@ -1095,7 +1099,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1115,7 +1119,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCityNowRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityNowParams(dataReq);
@@ -1126,7 +1130,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCityNowRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1145,7 +1149,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickCountParams(dataReq);
@@ -1154,7 +1158,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1173,7 +1177,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickParams(dataReq);
@@ -1184,7 +1188,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1204,7 +1208,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickNowCountParams(dataReq);
@@ -1213,7 +1217,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1232,7 +1236,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickNowParams(dataReq);
@@ -1243,7 +1247,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1262,7 +1266,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuCountParams(dataReq);
@@ -1271,7 +1275,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1291,7 +1295,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuParams(dataReq);
@@ -1302,7 +1306,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1322,7 +1326,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuNowCountParams(dataReq);
@@ -1331,7 +1335,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1350,7 +1354,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuNowParams(dataReq);
@@ -1361,7 +1365,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1495,7 +1499,7 @@ namespace Privonex.zenriria.Api
 			if (e.idList != null)
 			{
 				// The list is flattened into one string by JoinString before it is sent.
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1525,7 +1529,7 @@ namespace Privonex.zenriria.Api
 			// sent.
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1593,7 +1597,7 @@ namespace Privonex.zenriria.Api
 			// Only a null idList is left out; an empty list is still sent.
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1621,7 +1625,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1648,7 +1652,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1676,7 +1680,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1705,13 +1709,13 @@ namespace Privonex.zenriria.Api
 			// string.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1741,13 +1745,13 @@ namespace Privonex.zenriria.Api
 			// A null region omits the key; an empty one is still joined and sent.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1967,7 +1971,7 @@ namespace Privonex.zenriria.Api
 			// Only a null idList is skipped.
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1992,7 +1996,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2051,7 +2055,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2075,7 +2079,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2100,7 +2104,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2124,7 +2128,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2150,13 +2154,13 @@ namespace Privonex.zenriria.Api
 			// A null region omits the key; any non-null list is joined and sent.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2181,13 +2185,13 @@ namespace Privonex.zenriria.Api
 			// The same null-only rule as idList.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 

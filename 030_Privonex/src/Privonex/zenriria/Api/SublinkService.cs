@@ -1,7 +1,7 @@
 namespace Privonex.zenriria.Api
 {
     using Privonex.zenriria.Common;
-    using Privonex.zenriria.Model.MSublinkInfo;
+    using static Privonex.zenriria.Model.MSublinkInfo;
     using System;
     using System.Collections.Generic;
 
@@ -12,6 +12,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class SublinkService : ParentService
     {
+        public SublinkService(APIAuthHeader reqHeader) : base(reqHeader, "sublink")
+        {
+        }
+
         /// <summary>
         /// Adds image links. The whole list goes to the server as one JSON value under "imgList" in
         /// a single request.
@@ -34,7 +38,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 // Parameters are built only after the lock test passes, so a refused call never
@@ -58,7 +62,7 @@ namespace Privonex.zenriria.Api
                     } };
                 // The method name is in the log text because the failure item carries only a
                 // generic message.
-                log.Error("addImage API call error:",ex);
+                APIConfig.APILog.Error("addImage API call error:",ex);
                 return aPIResult;
             }
         }
@@ -79,7 +83,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_deleteImageByIdList(dataReq);
@@ -96,7 +100,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("deleteImageByIdList API call error:",ex);
+                APIConfig.APILog.Error("deleteImageByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -117,7 +121,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getImageIdListByGroupIdList(dataReq);
@@ -132,7 +136,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getImageIdListByGroupIdList API call error:",ex);
+                APIConfig.APILog.Error("getImageIdListByGroupIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -153,7 +157,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getImageInfoByIdList(dataReq);
@@ -168,7 +172,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getImageInfoByIdList API call error:",ex);
+                APIConfig.APILog.Error("getImageInfoByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -189,7 +193,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_updateImage(dataReq);
@@ -204,7 +208,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("updateImage API call error:",ex);
+                APIConfig.APILog.Error("updateImage API call error:",ex);
                 return aPIResult;
             }
         }
@@ -225,7 +229,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_updateImageStatus(dataReq);
@@ -240,7 +244,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("updateImageStatus API call error:",ex);
+                APIConfig.APILog.Error("updateImageStatus API call error:",ex);
                 return aPIResult;
             }
         }
@@ -261,7 +265,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_add(dataReq);
@@ -276,7 +280,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("add API call error:",ex);
+                APIConfig.APILog.Error("add API call error:",ex);
                 return aPIResult;
             }
         }
@@ -298,7 +302,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_deleteByIdList(dataReq);
@@ -313,7 +317,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("deleteByIdList API call error:",ex);
+                APIConfig.APILog.Error("deleteByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -334,7 +338,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getIdListByGroupIdList(dataReq);
@@ -349,7 +353,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getIdListByGroupIdList API call error:",ex);
+                APIConfig.APILog.Error("getIdListByGroupIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -370,7 +374,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getInfoByIdList(dataReq);
@@ -385,7 +389,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getInfoByIdList API call error:",ex);
+                APIConfig.APILog.Error("getInfoByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -406,7 +410,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_update(dataReq);
@@ -421,7 +425,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("update API call error:",ex);
+                APIConfig.APILog.Error("update API call error:",ex);
                 return aPIResult;
             }
         }
@@ -441,7 +445,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_updateStatus(dataReq);
@@ -456,7 +460,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("updateStatus API call error:",ex);
+                APIConfig.APILog.Error("updateStatus API call error:",ex);
                 return aPIResult;
             }
         }

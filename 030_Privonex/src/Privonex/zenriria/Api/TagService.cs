@@ -1,5 +1,5 @@
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Model.MTagInfo;
+using static Privonex.zenriria.Model.MTagInfo;
 using log4net;
 using Newtonsoft.Json;
 using System;
@@ -16,6 +16,10 @@ namespace Privonex.zenriria.Api
 	/// </summary>
 	public class TagService : ParentService
 	{
+		public TagService(APIAuthHeader reqHeader) : base(reqHeader, "tag")
+		{
+		}
+
 		#region JsonApi
 
 		/// <summary>
@@ -37,9 +41,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -53,9 +57,9 @@ namespace Privonex.zenriria.Api
 				rResult.status = ResultStatus.LocalFail;
 				// Exceptions of any kind, including ones raised while building parameters, are
 				// reported as a network or other error.
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -73,9 +77,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -88,9 +92,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -108,9 +112,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -122,9 +126,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -142,9 +146,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 				List<APIHttpParameter> lHttpParameters = BatchUpdatePatameters(aTags);
@@ -155,9 +159,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -175,9 +179,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -189,9 +193,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -209,9 +213,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 				List<APIHttpParameter> lHttpParameters = BindKeywordPatameters(aBindKeyword);
@@ -222,9 +226,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -242,9 +246,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 				List<APIHttpParameter> lHttpParameters = BindTagPatameters(aBindTag);
@@ -255,9 +259,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}

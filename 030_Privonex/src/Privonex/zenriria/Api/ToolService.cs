@@ -1,7 +1,6 @@
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Log;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MToolInfo;
+using static Privonex.zenriria.Model.MToolInfo;
 using log4net.Util.TypeConverters;
 using Microsoft.Win32;
 using Newtonsoft.Json;
@@ -15,6 +14,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class ToolService : ParentService
     {
+        public ToolService(APIAuthHeader reqHeader) : base(reqHeader, "tool")
+        {
+        }
+
 
         #region  关键字推荐
 
@@ -47,7 +50,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -74,7 +77,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -108,7 +111,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -130,7 +133,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("realTimeQueryResult：", ex);
+                APIConfig.APILog.Error("realTimeQueryResult：", ex);
                 return result;
             }
         }
@@ -161,7 +164,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -180,7 +183,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("area：", ex);
+                APIConfig.APILog.Error("area：", ex);
                 return result;
             }
         }
@@ -209,7 +212,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -228,7 +231,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("area：", ex);
+                APIConfig.APILog.Error("area：", ex);
                 return result;
             }
         }
@@ -260,7 +263,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -282,7 +285,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -312,7 +315,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -334,7 +337,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -365,7 +368,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -387,7 +390,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -417,7 +420,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -439,7 +442,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }

@@ -11,6 +11,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class UCService : ParentService
     {
+        public UCService(APIAuthHeader reqHeader) : base(reqHeader, "account", "uc")
+        {
+        }
+
         /// <summary>
         /// 帐号接口，代投账户密码登陆
         /// </summary>
@@ -18,7 +22,7 @@ namespace Privonex.zenriria.Api
         public APIResult<accountClientLoginRsp> clientLogin(accountLoginReq dataReq)
         {
             APIResult<accountClientLoginRsp> ApiResult = new APIResult<accountClientLoginRsp>();
-            methodType = "accountHitline";
+            methodType = "clientLogin";
             try
             {
                 // WaitOne(0) never blocks. If another call holds APILock, this call returns at
@@ -57,7 +61,7 @@ namespace Privonex.zenriria.Api
         public APIResult<accountManagerLoginRsp> managerLogin(accountLoginReq dataReq)
         {
             APIResult<accountManagerLoginRsp> ApiResult = new APIResult<accountManagerLoginRsp>();
-            methodType = "accountHitline";
+            methodType = "managerLogin";
             try
             {
                 if (!APILock.WaitOne(0))
@@ -108,7 +112,7 @@ namespace Privonex.zenriria.Api
                 // The callback runs only on an Ok status with aSetInfo true. If the callback
                 // throws, the catch below turns this already successful server result into
                 // LocalFail with code -3.
-                if (ApiResult.status == ResultStatus.Ok && aSetInfo)
+                if (ApiResult.status == ResultStatus.Success && aSetInfo)
                     APIConfig.APIGetInfoCallback(ApiResult.body);
                 return ApiResult;
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Privonex.zenriria.HttpRequest;
+using Privonex.zenriria.HttpRequest.Enum;
 using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -94,7 +95,7 @@ namespace Privonex.zenriria.Common
             {
                 // Exceptions are logged and swallowed, so the caller gets the blank result created
                 // at the start instead of an exception.
-                APISDKLog.Logger().Error("请求失败:" + url, exp);
+                APIConfig.APILog.Error("请求失败:" + url, exp);
             }
 
             return output;
@@ -138,7 +139,7 @@ namespace Privonex.zenriria.Common
             }
             catch (Exception exp)
             {
-                APISDKLog.Logger().Error("请求失败:" + url, exp);
+                APIConfig.APILog.Error("请求失败:" + url, exp);
             }
 
             return output;
@@ -221,28 +222,28 @@ namespace Privonex.zenriria.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private RequestResult PostRequest(string url, List<APIHttpParameter> pars = null, int TryTime = 0)
         {
-            RequestClient req = new RequestClient(url, Method.POST, RequestHead.APIHeader);
-            req.Headers().Add("Accept", "application/json");
+            RequestBuilder req = new RequestBuilder(url, App.Http.HttpMethod.POST, RequestHead.APIHeader);
+            req.Headers.Add("Accept", "application/json");
 
             //增加接口请求头
-            req.Headers().Add("Api-Key", Header.apiKey);
-            req.Headers().Add("Server-Token", Header.serveToken);
-            req.Headers().Add("Access-Token", Header.accessToken);
+            req.Headers.Add("Api-Key", Header.apiKey);
+            req.Headers.Add("Server-Token", Header.serveToken);
+            req.Headers.Add("Access-Token", Header.accessToken);
             // App-Id and Session-Token are only sent when they are non-empty, while the other
             // three auth headers are always added.
             if (!string.IsNullOrEmpty(Header.appId))
             {
-                req.Headers().Add("App-Id", Header.appId);
+                req.Headers.Add("App-Id", Header.appId);
             }
 
             if (!string.IsNullOrEmpty(Header.sessionToken))
             {
-                req.Headers().Add("Session-Token", Header.sessionToken);
+                req.Headers.Add("Session-Token", Header.sessionToken);
             }
 
             req.AllowAutoRedirect = false;
             req.AllowReadStreamBuffering = true;
-            req.ProtocolVersion = SecurityProtocolType.Tls12;
+            req.SecurityProtocol = SecurityProtocolType.Tls12;
             req.Blockudi = true;
             req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
             // A configured timeout of 0 leaves the client's own timeout unchanged.
@@ -250,9 +251,9 @@ namespace Privonex.zenriria.Common
             {
                 req.TimeOut = APIConfig.APITimeOut;
             }
-            req.Body = getFormString(pars);
+            req.PostDataBytes = getFormString(pars);
 
-            return HttpRequestBase.Request(req, TryTime);
+            return HttpRequestBase.GetRequestResult(req, TryTime);
         }
 
         /// <summary>
@@ -270,7 +271,7 @@ namespace Privonex.zenriria.Common
                 result.authheader = Header;
 
                 // A transport failure returns code 5 before the body or the headers are looked at.
-                if (hresult.State != RequestState.Success)
+                if (hresult.State != EWebStatus.Success)
                 {
                     result.status = ResultStatus.WebFail;
                     result.failures = new List<FailureItem>() { new FailureItem() { code = 5, message = "服务请求失败(code:5)" } };
@@ -356,9 +357,9 @@ namespace Privonex.zenriria.Common
                     result.failures = failt.failures;
                     foreach (var item in result.failures)
                     {
-                        if (APIErrorMap.apiErrorMap.ContainsKey(item.code))
+                        if (App.Errors.ErrorCatalog.Messages.ContainsKey(item.code))
                         {
-                            item.message = APIErrorMap.apiErrorMap[item.code];
+                            item.message = App.Errors.ErrorCatalog.Messages[item.code];
                         }
                     }
                 }
@@ -367,10 +368,18 @@ namespace Privonex.zenriria.Common
             {
                 // A deserialization error ends processing here. The result keeps whatever fields
                 // were already set, so status may still be unset.
-                APISDKLog.Logger().Error("generatorData方法发生异常 ", exp);
+                APIConfig.APILog.Error("generatorData方法发生异常 ", exp);
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// 调用方的方法名，即接口名称
+        /// </summary>
+        protected string MethodName([CallerMemberName] string name = "")
+        {
+            return name;
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Privonex.zenriria;
-using wq8NZqyMxGuxgKQLey;
+using App.Http;
 
 namespace Privonex.zenriria.Http
 {
@@ -40,7 +40,7 @@ namespace Privonex.zenriria.Http
 
 		private bool expect100Continue;
 
-		private XGedY0drgrGEdpV9yY method;
+		private HttpMethod method;
 
 		private bool saveCookies;
 
@@ -55,7 +55,7 @@ namespace Privonex.zenriria.Http
 		private bool returnBytes;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, XGedY0drgrGEdpV9yY method)
+		internal HttpRequestItem(string url, HttpMethod method)
 		{
 			// Initialize never touches securityProtocol, so each constructor must set it first.
 			// SystemDefault leaves the TLS version to the operating system.
@@ -66,49 +66,49 @@ namespace Privonex.zenriria.Http
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, XGedY0drgrGEdpV9yY method, HttpRequest.RequestHead head)
+		internal HttpRequestItem(string url, HttpMethod method, HttpRequest.RequestHead head)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, null, method, head, string.Empty);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, XGedY0drgrGEdpV9yY method, string data)
+		internal HttpRequestItem(string url, HttpMethod method, string data)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, null, method, HttpRequest.RequestHead.PCHeader, data);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, cookieCollection, method, HttpRequest.RequestHead.PCHeader, string.Empty);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, string data)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method, string data)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, cookieCollection, method, HttpRequest.RequestHead.PCHeader, data);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, HttpRequest.RequestHead head)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method, HttpRequest.RequestHead head)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, cookieCollection, method, head, string.Empty);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, HttpRequest.RequestHead head, string data)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method, HttpRequest.RequestHead head, string data)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, cookieCollection, method, head, data);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, byte[] bytes)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method, byte[] bytes)
 		{
 			// Initialize does not set postBytes, so the byte body can only be applied after it
 			// runs. Both postData and postBytes are kept, and this class does not pick between
@@ -119,7 +119,7 @@ namespace Privonex.zenriria.Http
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, byte[] bytes, string data)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method, byte[] bytes, string data)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, cookieCollection, method, HttpRequest.RequestHead.PCHeader, data);
@@ -131,7 +131,7 @@ namespace Privonex.zenriria.Http
 		/// differs.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, string data, byte[] bytes)
+		internal HttpRequestItem(string url, CookieCollection cookieCollection, HttpMethod method, string data, byte[] bytes)
 		{
 			securityProtocol = SecurityProtocolType.SystemDefault;
 			Initialize(url, cookieCollection, method, HttpRequest.RequestHead.PCHeader, data);
@@ -139,7 +139,7 @@ namespace Privonex.zenriria.Http
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Initialize(string url, CookieCollection cookieCollection, XGedY0drgrGEdpV9yY method, HttpRequest.RequestHead head, string data)
+		private void Initialize(string url, CookieCollection cookieCollection, HttpMethod method, HttpRequest.RequestHead head, string data)
 		{
 			// HTTP/1.1 is the default unless changed after construction.
 			SetProtocolVersion(HttpVersion.Version11);
@@ -330,13 +330,13 @@ namespace Privonex.zenriria.Http
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal XGedY0drgrGEdpV9yY GetMethod()
+		internal HttpMethod GetMethod()
 		{
 			return method;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void SetMethod(XGedY0drgrGEdpV9yY value)
+		internal void SetMethod(HttpMethod value)
 		{
 			method = value;
 		}

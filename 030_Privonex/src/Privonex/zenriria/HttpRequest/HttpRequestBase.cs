@@ -6,6 +6,7 @@ using System.Text;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
+using App.Http;
 
 namespace Privonex.zenriria.HttpRequest
 {
@@ -76,7 +77,7 @@ namespace Privonex.zenriria.HttpRequest
             }
             catch (Exception ex)
             {
-                cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(258), ex);
+                Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(258), ex);
             }
         }
 
@@ -112,7 +113,7 @@ namespace Privonex.zenriria.HttpRequest
             }
             catch (Exception ex)
             {
-                cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(320), ex);
+                Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(320), ex);
             }
         }
 
@@ -128,7 +129,7 @@ namespace Privonex.zenriria.HttpRequest
             }
             catch (Exception ex)
             {
-                cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(380), ex);
+                Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(380), ex);
                 return true;
             }
         }
@@ -167,7 +168,7 @@ namespace Privonex.zenriria.HttpRequest
             }
             catch (Exception ex)
             {
-                cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(436), ex);
+                Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(436), ex);
                 return false;
             }
         }
@@ -206,7 +207,7 @@ namespace Privonex.zenriria.HttpRequest
             }
             catch (Exception ex)
             {
-                cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(436), ex);
+                Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(436), ex);
                 return false;
             }
         }
@@ -286,7 +287,7 @@ namespace Privonex.zenriria.HttpRequest
                 oResult.State = (EWebStatus)ex.Status;
                 if (!oBuilder.IsHandlerError)
                 {
-                    cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(534) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574),ex);
+                    Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(534) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574),ex);
                 }
             }
             catch (Exception ex)
@@ -296,7 +297,7 @@ namespace Privonex.zenriria.HttpRequest
                 oResult.State = EWebStatus.UnknownError;
                 if (!oBuilder.IsHandlerError)
                 {
-                    cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(580) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574), ex);
+                    Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(580) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574), ex);
                 }
             }
             finally
@@ -320,7 +321,7 @@ namespace Privonex.zenriria.HttpRequest
                 {
                     if (!oBuilder.IsHandlerError)
                     {
-                        cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(600), ex);
+                        Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(600), ex);
                     }
                 }
             }
@@ -408,7 +409,7 @@ namespace Privonex.zenriria.HttpRequest
                 oResult.ErrorMessage = ex.Message;
                 if (!oBuilder.IsHandlerError)
                 {
-                    cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(622) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(642) + oResult.Html,ex);
+                    Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(622) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(642) + oResult.Html,ex);
                 }
             }
             catch (Exception ex)
@@ -418,7 +419,7 @@ namespace Privonex.zenriria.HttpRequest
                 oResult.State = EWebStatus.UnknownError;
                 if (!oBuilder.IsHandlerError)
                 {
-                    cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(580) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574), ex);
+                    Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(580) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574), ex);
                 }
             }
             finally
@@ -442,7 +443,7 @@ namespace Privonex.zenriria.HttpRequest
                 {
                     if (!oBuilder.IsHandlerError)
                     {
-                        cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(600), ex);
+                        Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(600), ex);
                     }
                 }
             }
@@ -545,7 +546,7 @@ namespace Privonex.zenriria.HttpRequest
 
                 if (!oBuilder.IsHandlerError)
                 {
-                    cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(534) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(660),ex);
+                    Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(534) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(660),ex);
                 }
             }
             catch (Exception ex)
@@ -556,7 +557,7 @@ namespace Privonex.zenriria.HttpRequest
                 isSuccess = false;
                 if (!oBuilder.IsHandlerError)
                 {
-                    cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(580) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574), ex);
+                    Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(580) + oResult.State.ToString() + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(564) + oBuilder.Url + gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(574), ex);
                 }
             }
             finally
@@ -593,7 +594,7 @@ namespace Privonex.zenriria.HttpRequest
                 {
                     if (!oBuilder.IsHandlerError)
                     {
-                        cSysLogHelper.Instance.cLog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(668) + oBuilder.Url, ex);
+                        Common.APIConfig.APILog.Error(gJ6X2hATNVskqgr4Ld.A0cCC6xlKTMMvTMfgD.XkliZUk16M(668) + oBuilder.Url, ex);
                     }
                 }
             }
@@ -706,10 +707,10 @@ namespace Privonex.zenriria.HttpRequest
         /// <param name="oResponse"></param>
         /// <param name="oEncoding"></param>
         /// <returns></returns>
-        private static string GetHtmlFromResponseslResource(RequestMethod oMethod, WebResponse oResponse, Encoding oEncoding)
+        private static string GetHtmlFromResponseslResource(HttpMethod oMethod, WebResponse oResponse, Encoding oEncoding)
         {
             string ret = string.Empty;
-            if (oMethod == RequestMethod.HEAD)
+            if (oMethod == HttpMethod.HEAD)
             {
                 return string.Empty;
             }

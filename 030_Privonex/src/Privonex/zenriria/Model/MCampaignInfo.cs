@@ -123,11 +123,11 @@ namespace Privonex.zenriria.Model
                 {
                     // Left null when the source list is null, so no text is produced for an unset
                     // value.
-                    multiChild.negativeWords = this.negativeWords.XmlObjectToString();
+                    multiChild.negativeWords = Encrypt.getJSONData(this.negativeWords);
                 }
                 if (this.schedule != null)
                 {
-                    multiChild.schedule = this.schedule.XmlObjectToString();
+                    multiChild.schedule = Encrypt.getJSONData(this.schedule);
 
                 }
 

@@ -88,7 +88,7 @@ namespace Privonex.zenriria.Model
                     // Only the string-typed negativeWords declared on the child is filled. The
                     // base property it hides stays null, so code that reads this object through a
                     // groupUpdateReq reference sees no negative words.
-                    dar.negativeWords = negativeWordsCommon.SingleToJsonString(this.negativeWords);
+                    dar.negativeWords = Encrypt.getJSONData(this.negativeWords);
                 }
                 // The result is a groupUpdateReqChild, so serializing it writes negativeWords as a
                 // string, while the other fields keep the values and types of the source request.

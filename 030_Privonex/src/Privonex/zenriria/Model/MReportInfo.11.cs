@@ -6,21 +6,16 @@ namespace Privonex.zenriria.Model
     public partial class MReportInfo
     {
         // 无效点击数据明细
-        public class reportInvalidClickItemMiddle
+        public partial class reportInvalidClickItemMiddle
         {
             /// <summary>
             /// The numbers are nullable so that values absent from the loose report data can be
             /// held here and defaulted only in ToActual.
             /// </summary>
-            private string _groupName;
             private int?   _clicks;
             private int?   _invalidClicks;
             private double? _invalidCost;
-            private string _date;
 
-            public long? campaignId { get; set; }
-            public string campaignName { get; set; }
-            public long? groupId { get; set; }
             public string groupName { get => _groupName; set => _groupName = value; }
             public int? clicks { get => _clicks; set => _clicks = value; }
             public int? invalidClicks { get => _invalidClicks; set => _invalidClicks = value; }

@@ -6,21 +6,6 @@ namespace Privonex.zenriria.Model
     {   
         //地域效果 数据导出
 
-        public partial class reportRegionNowCountReq
-        {
-            public string type { get; set; }
-
-            /// <summary>
-            /// With default Newtonsoft settings each property name becomes the JSON key as written,
-            /// so renaming one changes what the API receives.
-            /// </summary>
-            public List<long> idList { get; set; }
-
-            public string level { get; set; }
-
-            public List<long> region { get; set; }
-        }
-
         /// <summary>
         /// This has the same fields as reportRegionNowCountReq plus page. Keep the two matching so
         /// a count and its pages cover the same selection.

@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using log4net;
+using log4net.Core;
 
 internal class ScopedLogger
 {
@@ -32,6 +33,6 @@ internal class ScopedLogger
 	static ScopedLogger()
 	{
 		// Runs once before first use of the type; DefaultLevel stays WARN unless reassigned.
-		DefaultLevel = Level.WARN;
+		DefaultLevel = Level.Warn;
 	}
 }

@@ -1,5 +1,4 @@
 using Privonex.sogouapi.Common;
-using Privonex.sogouapi.Exceptions;
 using Privonex.sogouapi.Model;
 using System;
 using System.Collections.Generic;
@@ -13,6 +12,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class AccountDownloadService : ParentService
     {
+        public AccountDownloadService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.accountdownload)
+        {
+        }
+
         /// <summary>
         /// 查询账户全量下载状态
         /// </summary>

@@ -15,6 +15,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class AccountService : ParentService
     {
+        public AccountService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.account)
+        {
+        }
+
         /// <summary>
         /// 获取账户信息
         /// </summary>
@@ -285,8 +289,8 @@ namespace Privonex.sogouapi.Api
             RequestParament param = new RequestParament(ApiConfig.SandBoxGEtServiceTime, HttpRequest.Enum.RequestMethod.GET);
             // Sets the parameter named oauthToken on the request.
             param.SetParament("oauthToken");
-            // The 3 is passed to SendRequest as given.
-            RequestResult res = HttpRequestBase.SendRequest(param, 3);
+            // The 3 is passed to GetRequestResult as given.
+            RequestResult res = HttpRequestBase.GetRequestResult(param, 3);
             // Any non-Success state becomes an empty string, so callers must check for empty
             // before parsing.
             if (res.State != EWebStatus.Success)

@@ -19,6 +19,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class AccountSplitDownloadService : ParentService
     {
+        public AccountSplitDownloadService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.accountsplitdownload)
+        {
+        }
+
         /// <summary>
         /// NoInlining keeps each wrapper as its own stack frame, so the method stays visible in the
         /// logged exception trace.
@@ -46,7 +50,7 @@ namespace Privonex.sogouapi.Api
                 // The body is copied only when the server reports full or partial success and
                 // actually returned data; on any other status, or a null payload, body stays at
                 // its default and callers must check status first.
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }
@@ -93,7 +97,7 @@ namespace Privonex.sogouapi.Api
                     rquota = postResult.rquota,
                     status = postResult.status
                 };
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }
@@ -134,7 +138,7 @@ namespace Privonex.sogouapi.Api
                 };
                 // A null body with a success status means the server answered without data, which
                 // callers should treat apart from a failed call.
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }
@@ -172,7 +176,7 @@ namespace Privonex.sogouapi.Api
                     rquota = postResult.rquota,
                     status = postResult.status
                 };
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }
@@ -211,7 +215,7 @@ namespace Privonex.sogouapi.Api
                     rquota = postResult.rquota,
                     status = postResult.status
                 };
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }

@@ -5,6 +5,10 @@ namespace Privonex.sogouapi.Api
 {
     public partial class AdminService : ParentService
     {
+        public AdminService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.admin)
+        {
+        }
+
         /// <summary>
         /// 代理商账户数据
         /// </summary>

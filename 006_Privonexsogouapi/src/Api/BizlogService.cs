@@ -11,6 +11,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class BizlogService : ParentService
     {
+        public BizlogService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.bizlog)
+        {
+        }
+
 
         /// <summary>
         /// gets opt record status.

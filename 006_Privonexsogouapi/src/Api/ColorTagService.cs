@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Privonex.sogouapi.Common;
-using Privonex.sogouapi.Exceptions;
 using Privonex.sogouapi.Model;
 
 namespace Privonex.sogouapi.Api
@@ -13,6 +12,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class ColorTagService : ParentService
     {
+        public ColorTagService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.colortag)
+        {
+        }
+
         /// <summary>
         /// 查询用户色标信息
         /// </summary>

@@ -16,6 +16,10 @@ namespace Privonex.sogouapi.Api
     public class CpcExtraIdeaService : ParentService
     /* 推广创意扩展接口。 */
     {
+        public CpcExtraIdeaService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.cpcextraidea)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ApiResult<List<cpcExtraIdeaType>> updateExtraIdea(cpcExtraIdeaUpdateExtraIdeaReq dataReq)
         /* 更新推广创意扩展。 */

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 namespace Privonex.sogouapi.Api
 {
 	using MyEnum;
-	using MyConstant;
 	using Model;
 	using Common;
 
@@ -14,6 +13,10 @@ namespace Privonex.sogouapi.Api
 	/// </summary>
 	public class CpcGrpService : ParentService
 	{
+	    public CpcGrpService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.cpcgrp)
+	    {
+	    }
+
 		/// <summary>
 		/// 修改CPC推广组
 		/// </summary>

@@ -15,6 +15,10 @@ namespace Privonex.sogouapi.Api
     public class CpcIdeaService : ParentService
     /* 推广创意接口。 */
     {
+        public CpcIdeaService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.cpcidea)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ApiResult<cpcIdeaUpdateCpcIdeaRsp> updateCpcIdea(cpcIdeaUpdateCpcIdeaReq dataReq)
         /* 更新推广创意。 */

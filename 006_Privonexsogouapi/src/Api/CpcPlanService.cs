@@ -15,6 +15,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class CpcPlanService : ParentService
     {
+        public CpcPlanService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.cpcplan)
+        {
+        }
+
         /// <summary>
         /// 更新推广计划,只更新传过来的字段，为空字段不更新
         /// </summary>

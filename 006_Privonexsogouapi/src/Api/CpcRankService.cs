@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Privonex.sogouapi.Common;
-using Privonex.sogouapi.Exceptions;
 using Privonex.sogouapi.Model;
 
 namespace Privonex.sogouapi.Api
@@ -13,6 +12,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class CpcRankService : ParentService
     {
+        public CpcRankService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.cpcrank)
+        {
+        }
+
         /// <summary>
         /// 原创热榜流量计算状态检查查询
         /// </summary>

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 namespace Privonex.sogouapi.Api
 {
 	using MyEnum;
-	using MyConstant;
 	using Model;
 	using Common;
 
@@ -14,6 +13,10 @@ namespace Privonex.sogouapi.Api
 	/// </summary>
 	public class CpcService : ParentService
 	{
+	    public CpcService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.cpc)
+	    {
+	    }
+
 		/// <summary>
 		/// 修改CPC计划特定属性
 		/// </summary>

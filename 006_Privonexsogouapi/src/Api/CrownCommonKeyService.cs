@@ -14,6 +14,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class CrownCommonKeyService: ParentService
     {
+        public CrownCommonKeyService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.crowncommonkey)
+        {
+        }
+
     	 /// <summary>
 	 ///  设置皇冠共有词的新值 <br/>
 	 /// 1)：更新逻辑如下：传入皇冠共有词，如果有 ID，则进行更新之前的共用词，如果没有，则自动创建 <br/>

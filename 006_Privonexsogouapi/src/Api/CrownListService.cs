@@ -18,6 +18,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class CrownListService : ParentService
     {
+        public CrownListService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.crownlist)
+        {
+        }
+
         #region 更新Crown名单
         /// <summary>
         /// Updates crown lists and returns the platform's update response when the call succeeds

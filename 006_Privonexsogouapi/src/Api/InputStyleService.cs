@@ -14,6 +14,10 @@ namespace Privonex.sogouapi.Api
     // 查询输入风格列表，包括系统输入风格和自定义输入风格。
     public class InputStyleService : ParentService
     {
+        public InputStyleService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.inputStyle)
+        {
+        }
+
         #region 查询输入风格列表，包括系统输入风格和自定义输入风格。
         /// <summary>
         /// NoInlining keeps each public call as its own stack frame instead of letting the JIT fold

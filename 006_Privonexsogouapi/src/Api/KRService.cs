@@ -11,6 +11,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class KRService : ParentService
     {
+        public KRService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.keywordrecommend)
+        {
+        }
+
 
         /// <summary>
         /// gets KR file status.

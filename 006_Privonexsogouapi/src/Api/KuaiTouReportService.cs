@@ -14,6 +14,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class KuaiTouReportService: ParentService
     {
+        public KuaiTouReportService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.kuaitoureport)
+        {
+        }
+
     	 /// <summary>
 	 ///  快投宝典报表_获取快投帐户宝典报表数据 <br/>
 	 /// 

@@ -18,6 +18,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class MaterialStyleService : ParentService
     {
+        public MaterialStyleService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.materialstyle)
+        {
+        }
+
         /**
          * 接口功能：新增关键词样式
          */
@@ -43,7 +47,7 @@ namespace Privonex.sogouapi.Api
                     status = postResult.status
                 };
                 // On PartialSuccess the body may hold fewer entries than were sent.
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }
@@ -84,7 +88,7 @@ namespace Privonex.sogouapi.Api
                 };
                 // The body is attached only on success with non-null data; otherwise callers get
                 // the envelope alone.
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }
@@ -200,7 +204,7 @@ namespace Privonex.sogouapi.Api
                 };
                 // An empty list with success status differs from a null body: the first means no
                 // styles matched, the second means no data came back.
-                if ((result.status == ResultStatus.AllSuccess || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
+                if ((result.status == ResultStatus.Success || result.status == ResultStatus.PartialSuccess) && postResult.data != null)
                 {
                     result.body = postResult.data;
                 }

@@ -13,6 +13,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class PagePreviewService : ParentService
     {
+        public PagePreviewService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.pagepreview)
+        {
+        }
+
         /// <summary>
         /// 描述
 
@@ -37,7 +41,7 @@ namespace Privonex.sogouapi.Api
                 };
                 // Decoding is done only when the reply succeeded and has data, so a failed reply
                 // never reaches the decode step.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     string htmlString = string.Empty;
@@ -90,7 +94,7 @@ namespace Privonex.sogouapi.Api
                     rquota = apiResult.rquota,
                     status = apiResult.status,
                 };
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     string htmlString = string.Empty;

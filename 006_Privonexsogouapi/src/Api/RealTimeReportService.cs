@@ -11,6 +11,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class RealTimeReportService : ParentService
     {
+        public RealTimeReportService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.realtimereport)
+        {
+        }
+
 
         /// <summary>
         /// gets cpc plan summary report data.

@@ -14,6 +14,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class RedirectService : ParentService
     {
+        public RedirectService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.redirect)
+        {
+        }
+
         //公共结构体
         public ApiPostResult<redirectCommPageReq> getCommPageReq(redirectCommPageReq commPageReq)
         {
@@ -45,9 +49,9 @@ namespace Privonex.sogouapi.Api
                     rquota = apiResult.rquota,
                     status = apiResult.status,
                 };
-                // Body is filled only on AllSuccess or PartialSuccess with non-null data;
+                // Body is filled only on Success or PartialSuccess with non-null data;
                 // otherwise it stays null and callers read status and failures.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     ret.body = apiResult.data;
@@ -88,7 +92,7 @@ namespace Privonex.sogouapi.Api
                     status = apiResult.status,
                 };
                 // The body is copied only when the status is a success kind and data exists.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     ret.body = apiResult.data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Privonex.sogouapi.Common;
-using Privonex.sogouapi.Exceptions;
 using Privonex.sogouapi.Model;
 
 namespace Privonex.sogouapi.Api
@@ -13,6 +12,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class ReportService : ParentService
     {
+        public ReportService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.report)
+        {
+        }
+
         /// <summary>
         /// Shared by every ReportService instance because it is static, so the limit holds across
         /// the whole process and not per object.

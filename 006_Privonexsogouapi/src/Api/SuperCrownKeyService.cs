@@ -14,6 +14,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class SuperCrownKeyService : ParentService
     {
+        public SuperCrownKeyService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.supercrownkey)
+        {
+        }
+
         //公共结构体
         public ApiPostResult<superCrownKeyCommPageReq> getCommPageReq(superCrownKeyCommPageReq commPageReq)
         {
@@ -52,7 +56,7 @@ namespace Privonex.sogouapi.Api
                 // The response body is passed through only on full or partial success with
                 // non-null data; on any other status callers get the status and failures with a
                 // null body.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     ret.body = apiResult.data;
@@ -94,7 +98,7 @@ namespace Privonex.sogouapi.Api
                 };
                 // On partial success the body can still carry data for the ids that succeeded, so
                 // it is kept alongside the failures list.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     ret.body = apiResult.data;
@@ -134,9 +138,9 @@ namespace Privonex.sogouapi.Api
                     rquota = apiResult.rquota,
                     status = apiResult.status,
                 };
-                // Body is left null unless the status is AllSuccess or PartialSuccess and data is
+                // Body is left null unless the status is Success or PartialSuccess and data is
                 // present.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     ret.body = apiResult.data;
@@ -177,7 +181,7 @@ namespace Privonex.sogouapi.Api
                 };
                 // Only successful or partially successful replies with data fill the body;
                 // failures keep a null body.
-                if ((ret.status == ResultStatus.AllSuccess || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
+                if ((ret.status == ResultStatus.Success || ret.status == ResultStatus.PartialSuccess) && apiResult.data != null)
                 {
                     //规则符合要求
                     ret.body = apiResult.data;

@@ -14,6 +14,10 @@ namespace Privonex.sogouapi.Api
     /// </summary>
     public class SuperCrownService: ParentService
     {
+        public SuperCrownService(ApiHeader aHeader) : base(aHeader, MyEnum.ServiceType.supercrown)
+        {
+        }
+
     	 /// <summary>
 	 ///  更新超级皇冠 <br/>
 	 /// 1）超级皇冠限制：<br/>

@@ -72,6 +72,8 @@ namespace Privonex.sogouapi.Common
     {
         public T data { get; set; }
 
+        public ApiRequest<T> request { get; set; }
+
         public ApiPostResult()
         { }
     }

@@ -9,7 +9,7 @@ namespace Privonex.sogouapi.Common
     /// Service addresses, timeouts and the account-info callback, all shared process-wide through
     /// static fields.
     /// </summary>
-    public class ApiConfig
+    public partial class ApiConfig
     {
         public ApiConfig()
         {

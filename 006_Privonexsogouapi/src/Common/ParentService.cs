@@ -102,7 +102,7 @@ namespace Privonex.sogouapi.Common
                 RequestResult res = getRequestResult(url, postdata, TryTime);
                 // Any non-success transport state becomes WebException with code -4; the
                 // transport's own detail is not kept.
-                if (res.State != ResultStatus.Success)
+                if (res.State != EWebStatus.Success)
                 {
                     reult.status = MyEnum.ResultStatus.WebException;
                     reult.failures = new List<ApiFailure>() { new ApiFailure() { code = -4, message = "服务器没响应，发送请求出错。" } };

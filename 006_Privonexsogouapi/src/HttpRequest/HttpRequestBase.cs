@@ -214,7 +214,7 @@ namespace Privonex.sogouapi.HttpRequest
         /// <param name="c"></param>
         /// <param name="tryCount"></param>
         /// <returns></returns>
-        internal static RequestResult GetResultT(RequestParament c, int tryCount)
+        internal static RequestResult GetRequestResult(RequestParament c, int tryCount)
         {
             for (int i = 1; i < tryCount; i++)
             {
@@ -250,7 +250,7 @@ namespace Privonex.sogouapi.HttpRequest
                     result.Location = response.Headers["Location"] as string;
                     result.HeaderCookie = response.Headers["Set-Cookie"] as string;
                     result.AbsoluteUri = response.ResponseUri.AbsoluteUri;
-                    result.Html = GetRequestResultFromWeb(c.Method(), response, c.CharSet());
+                    result.Html = GetRequestResultFromWeb(c.Method, response, c.Encoding);
                 }
             }
             catch (WebException web)
@@ -264,11 +264,11 @@ namespace Privonex.sogouapi.HttpRequest
                     result.StatusCode = ((HttpWebResponse)web.Response).StatusCode;
                     result.StatusDescript = ((HttpWebResponse)web.Response).StatusDescription;
                 }
-                result.Html = GetRequestResultFromWeb(c.Method(), web.Response, c.CharSet());
+                result.Html = GetRequestResultFromWeb(c.Method, web.Response, c.Encoding);
                 result.ErrorMessage = web.Message;
                 result.State = (EWebStatus)web.Status;
                 if (!c.NotLogFlag()) 
-                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.GetUrl() + "，地址的失效性！", web);
+                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.Url + "，地址的失效性！", web);
             }
             catch (Exception io)
             {
@@ -279,7 +279,7 @@ namespace Privonex.sogouapi.HttpRequest
                 result.Html = string.Empty;
                 result.State = EWebStatus.UnknownError;
                 if (!c.NotLogFlag())
-                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.GetUrl() + "，地址的失效性！", io);
+                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.Url + "，地址的失效性！", io);
             }
             finally
             {
@@ -363,11 +363,11 @@ namespace Privonex.sogouapi.HttpRequest
                     result.StatusCode = ((HttpWebResponse)web.Response).StatusCode;
                     result.StatusDescript = ((HttpWebResponse)web.Response).StatusDescription;
                 }
-                result.Html = GetRequestResultFromWeb(c.Method(), web.Response, c.CharSet());
+                result.Html = GetRequestResultFromWeb(c.Method, web.Response, c.Encoding);
                 result.State = (EWebStatus)web.Status;
                 result.ErrorMessage = web.Message;
                 if (!c.NotLogFlag())
-                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.GetUrl() + "，地址的失效性！Html:" + result.Html, web);
+                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.Url + "，地址的失效性！Html:" + result.Html, web);
             }
             catch (Exception io)
             {
@@ -378,7 +378,7 @@ namespace Privonex.sogouapi.HttpRequest
                 result.ErrorMessage = io.Message;
                 result.State = EWebStatus.UnknownError;
                 if (!c.NotLogFlag())
-                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.GetUrl() + "，地址的失效性！", io);
+                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.Url + "，地址的失效性！", io);
             }
             finally
             {
@@ -479,12 +479,12 @@ namespace Privonex.sogouapi.HttpRequest
                     result.StatusCode = ((HttpWebResponse)web.Response).StatusCode;
                     result.StatusDescript = ((HttpWebResponse)web.Response).StatusDescription;
                 }
-                result.Html = GetRequestResultFromWeb(c.Method(), web.Response, c.CharSet());
+                result.Html = GetRequestResultFromWeb(c.Method, web.Response, c.Encoding);
                 result.State = (EWebStatus)web.Status;
                 result.ErrorMessage = web.Message;
                 readResponseCompleted = false;
                 if (!c.NotLogFlag())
-                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.GetUrl() + "，地址的失效性！Html:", web);
+                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.Url + "，地址的失效性！Html:", web);
             }
             catch (Exception io)
             {
@@ -496,7 +496,7 @@ namespace Privonex.sogouapi.HttpRequest
                 result.ErrorMessage = io.Message;
                 readResponseCompleted = false;
                 if (!c.NotLogFlag())
-                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.GetUrl() + "，地址的失效性！", io);
+                    Log.Error("网络错误，状态类型：" + result.State.ToString() + "，请求的地址：" + c.Url + "，地址的失效性！", io);
             }
             finally
             {
@@ -529,7 +529,7 @@ namespace Privonex.sogouapi.HttpRequest
                 catch (Exception e)
                 {
                     if (!c.NotLogFlag())
-                        Log.Error("请求：" + c.GetUrl(), e);
+                        Log.Error("请求：" + c.Url, e);
                 }
             }
             return result;
@@ -542,25 +542,25 @@ namespace Privonex.sogouapi.HttpRequest
         /// <returns></returns>
         public static HttpWebRequest GetHttpRequest(RequestParament reqParament)
         {
-            HttpWebRequest webrequest = (HttpWebRequest)WebRequest.Create(reqParament.GetUrl());
-            webrequest.AllowAutoRedirect = reqParament.IsAllowAutoRedirect;
+            HttpWebRequest webrequest = (HttpWebRequest)WebRequest.Create(reqParament.Url);
+            webrequest.AllowAutoRedirect = reqParament.AllowAutoRedirect;
             if (reqParament.TimeOut > 0)
                 webrequest.Timeout = reqParament.TimeOut;
-            webrequest.ProtocolVersion = reqParament.GetProtocol();
-            webrequest.Method = reqParament.Method().ToString();
+            webrequest.ProtocolVersion = reqParament.ProtocolVersion;
+            webrequest.Method = reqParament.Method.ToString();
             if (!reqParament.IsHaveFiles())
             {
-                if (string.IsNullOrEmpty(reqParament.ContentType()))
+                if (string.IsNullOrEmpty(reqParament.ContentType))
                     webrequest.ContentType = "application/x-www-form-urlencoded";
                 else
-                    webrequest.ContentType = reqParament.ContentType();
+                    webrequest.ContentType = reqParament.ContentType;
             }
             if (reqParament.Headers.Count <= 0)
                 webrequest.Headers.Set("Accept-Encoding", "GZIP");
             else
                 webrequest.Headers.Add(reqParament.Headers);
-            webrequest.KeepAlive = reqParament.IsKeepAlive;
-            RequestHead header = reqParament.GetRequestHead();
+            webrequest.KeepAlive = reqParament.KeepAlive;
+            RequestHead header = reqParament.Head;
             if (header != null)
             {
                 webrequest.Accept = header.Accept;
@@ -573,23 +573,23 @@ namespace Privonex.sogouapi.HttpRequest
             }
             else if (HttpRequestConfig.IsProxyOpen)
             {
-                if (reqParament.GetProxy() != null)
+                if (reqParament.Proxy != null)
                 {
-                    webrequest.Proxy = reqParament.GetProxy();
+                    webrequest.Proxy = reqParament.Proxy;
                 }
             }
-            webrequest.ServicePoint.Expect100Continue = reqParament.Is100Continue;
+            webrequest.ServicePoint.Expect100Continue = reqParament.Expect100Continue;
             webrequest.ServicePoint.ConnectionLimit = int.MaxValue;
 
-            if (!string.IsNullOrEmpty(reqParament.Referer()))
-                webrequest.Referer = reqParament.Referer();
+            if (!string.IsNullOrEmpty(reqParament.Referer))
+                webrequest.Referer = reqParament.Referer;
 
             webrequest.CookieContainer = new CookieContainer();
-            if (reqParament.GetCookie() != null)
+            if (reqParament.Cookies != null)
             {
-                if (reqParament.GetCookie().Count > 0)
+                if (reqParament.Cookies.Count > 0)
                 {
-                    webrequest.CookieContainer.Add(reqParament.GetCookie());
+                    webrequest.CookieContainer.Add(reqParament.Cookies);
                 }
             }
 
@@ -600,12 +600,12 @@ namespace Privonex.sogouapi.HttpRequest
                     SetSecurityProtocol(GetSecurityProtocol(), false);
                 }
             }
-            if (reqParament.PostData() != null && reqParament.PostData().Length != 0)
+            if (reqParament.PostData != null && reqParament.PostData.Length != 0)
             {
-                webrequest.ContentLength = reqParament.PostData().Length;
+                webrequest.ContentLength = reqParament.PostData.Length;
                 using (Stream postStream = webrequest.GetRequestStream())
                 {
-                    postStream.Write(reqParament.PostData(), 0, reqParament.PostData().Length);
+                    postStream.Write(reqParament.PostData, 0, reqParament.PostData.Length);
                 }
             }
             return webrequest;
@@ -626,7 +626,7 @@ namespace Privonex.sogouapi.HttpRequest
                 return string.Empty;
             if (string.Equals(web.Headers["Content-Encoding"], "GZIP", StringComparison.OrdinalIgnoreCase))
             {
-                result = CompressHelper.Decompress(web.GetResponseStream(), charset);
+                result = Compression.CompressionHelper.ReadGZipStream(web.GetResponseStream(), charset);
             }
             else
             {

@@ -146,6 +146,60 @@ namespace Privonex.sogouapi.HttpRequest
             this.PostData = data;
         }
 
+        /// <summary>
+        /// Set to cancel an asynchronous download between two reads.
+        /// </summary>
+        internal bool IsCancel { get; set; }
+
+        /// <summary>
+        /// Set to keep network errors of this request out of the log.
+        /// </summary>
+        internal bool NotLog { get; set; }
+
+        internal bool NotLogFlag()
+        {
+            return NotLog;
+        }
+
+        /// <summary>
+        /// No multipart upload is built by this class, so the content type is always set.
+        /// </summary>
+        internal bool IsHaveFiles()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// True when the caller chose a security protocol other than the system default.
+        /// </summary>
+        internal bool IsSetSecurityProtocol()
+        {
+            return securityProtocol != SecurityProtocolType.SystemDefault;
+        }
+
+        internal bool GetIsCancel()
+        {
+            return IsCancel;
+        }
+
+        /// <summary>
+        /// Makes this a POST that sends the given bytes as the body.
+        /// </summary>
+        internal void RequestPostTgs(byte[] data)
+        {
+            this.Method = RequestMethod.POST;
+            this.PostData = data;
+        }
+
+        /// <summary>
+        /// Appends a query parameter to the address.
+        /// </summary>
+        internal void SetParament(string parament)
+        {
+            if (string.IsNullOrEmpty(parament)) return;
+            this.Url += (this.Url.Contains("?") ? "&" : "?") + parament;
+        }
+
         private void Init(string url, CookieCollection cookies, RequestMethod method, RequestHead head, string referer)
         {
             this.ProtocolVersion = HttpVersion.Version11;

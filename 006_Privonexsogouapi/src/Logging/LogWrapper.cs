@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using log4net;
+using log4net.Core;
 
 namespace Logging
 {
@@ -22,14 +23,14 @@ namespace Logging
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal LogWrapper(Level level, string loggerName, string fileName) {
-            SetLog(LogManager.GetLogger(level, loggerName, fileName));
+            SetLog(LogFactory.GetLogger(level, loggerName, fileName));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static LogWrapper() {
             // Runs once before the type's first use, so DefaultLevel starts as WARN until some
             // code assigns the field.
-            DefaultLevel = Level.WARN;
+            DefaultLevel = Level.Warn;
         }
     }
 }

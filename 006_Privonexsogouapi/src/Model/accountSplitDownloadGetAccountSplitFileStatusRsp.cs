@@ -14,7 +14,7 @@ public class accountSplitDownloadGetAccountSplitFileStatusRsp
 	{
 		// accountFilePath carries a JSON document as a string; this parses it on every call rather
 		// than caching, so repeated calls return separate objects.
-		return JsonHelper.Deserialize<accountSplitDownloadAccountFilePathType>(this.accountFilePath);
+		return Helpers.JsonHelper.DeserializeObject<accountSplitDownloadAccountFilePathType>(this.accountFilePath);
 	}
 
 	public accountSplitDownloadGetAccountSplitFileStatusRsp()

@@ -55,7 +55,7 @@ namespace SearchCache
                 request.ProtocolVersion = HttpVersion.Version11;
                 request.AllowAutoRedirect = false;
 
-                var result = Privonex.sogouapi.HttpRequest.HttpRequestBase.Send(request, RetryCount);
+                var result = Privonex.sogouapi.HttpRequest.HttpRequestBase.GetRequestResult(request, RetryCount);
 
                 // An empty page counts as a failure and leaves the cache unchanged.
                 if (result.State == Privonex.sogouapi.HttpRequest.Enum.RequestState.Success &&

@@ -1,9 +1,9 @@
 using Pro.Custom.Encryptor;
 using Xunit;
 
-namespace Privonex.Tests.SogouApi
+namespace Privonex.Tests.AdPlatforms
 {
-    public class RsaEncryptorTests
+    public class SogouRsaEncryptorTests
     {
         [Fact]
         public void EncryptGivesLowercaseHexThatParsesBackToTheCipherBytes()

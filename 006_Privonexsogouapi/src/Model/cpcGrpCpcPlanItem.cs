@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+namespace Privonex.sogouapi.Model
+{
+    public class cpcGrpCpcPlanItem
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _cpcPlanId;
+
+        public long cpcPlanId
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _cpcPlanId;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _cpcPlanId = value;
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private List<cpcGrpType> _cpcGrpTypes;
+
+        public List<cpcGrpType> cpcGrpTypes
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _cpcGrpTypes;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _cpcGrpTypes = value;
+            }
+        }
+    }
+}

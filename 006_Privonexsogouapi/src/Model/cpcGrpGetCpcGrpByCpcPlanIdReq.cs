@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+namespace Privonex.sogouapi.Model
+{
+    public class cpcGrpGetCpcGrpByCpcPlanIdReq
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private List<long> _cpcPlanIds;
+
+        public List<long> cpcPlanIds
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return _cpcPlanIds;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                _cpcPlanIds = value;
+            }
+        }
+    }
+}

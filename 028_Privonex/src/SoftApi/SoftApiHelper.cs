@@ -9,6 +9,9 @@ using Pro.Common;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Jw.Common;
+using MyJson = Pro.Common.MyJson;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace SoftApi
 {

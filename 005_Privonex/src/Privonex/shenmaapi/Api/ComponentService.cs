@@ -189,8 +189,7 @@ namespace Privonex.shenmaapi.Api
 		/// </summary>
 		public ApiResult<ComponentTemReturn> getComponentTemplates()
 		{
-			// MethodType here is getComponentIdByCampaignIds, the same as the call above.
-			MethodType = MethodType.getComponentIdByCampaignIds;
+			MethodType = MethodType.getComponentTemplates;
 			ApiReqModel<object> data = new ApiReqModel<object>(Header);
 			ApiRequest<ComponentTemReturn> apiRequest = new ApiRequest<ComponentTemReturn>(this);
 			return apiRequest.Response(data, RequestMethod.POST);

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+
+namespace Privonex.baiduapi.Model
+{
+    [Serializable]
+    public class getAccountInfo
+    {
+        public string[] accountFields { get; set; }
+    }
+
+    [Serializable]
+    public class AccountInfoType
+    {
+        public long userId { get; set; }
+        public double? balance { get; set; }
+        public double? pcBalance { get; set; }
+        public double? mobileBalance { get; set; }
+        public double? cost { get; set; }
+        public double? payment { get; set; }
+        public int? budgetType { get; set; }
+        public double? budget { get; set; }
+        public int? userStat { get; set; }
+    }
+
+    public enum EAccountField
+    {
+        userId,
+        balance,
+        pcBalance,
+        mobileBalance,
+        cost,
+        payment,
+        budgetType,
+        budget,
+        userStat
+    }
+
+    [Serializable]
+    public class getCampaign
+    {
+        public List<long> campaignIds { get; set; }
+        public string[] campaignFields { get; set; }
+    }
+
+    [Serializable]
+    public class CampaignType
+    {
+        public long campaignId { get; set; }
+        public string campaignName { get; set; }
+        public double? budget { get; set; }
+        public int[] regionTarget { get; set; }
+        public string[] negativeWords { get; set; }
+        public string[] exactNegativeWords { get; set; }
+        public ScheduleType[] schedule { get; set; }
+        public bool? pause { get; set; }
+        public int? status { get; set; }
+    }
+
+    /// <summary>
+    /// One delivery period: a week day and an hour range.
+    /// </summary>
+    [Serializable]
+    public class ScheduleType
+    {
+        public int weekDay { get; set; }
+        public long startHour { get; set; }
+        public long endHour { get; set; }
+    }
+
+    public enum ECampaignField
+    {
+        campaignId,
+        campaignName,
+        budget,
+        regionTarget,
+        negativeWords,
+        exactNegativeWords,
+        schedule,
+        pause,
+        status
+    }
+
+    [Serializable]
+    public class getAdgroup
+    {
+        public List<long> ids { get; set; }
+        public int idType { get; set; }
+        public string[] adgroupFields { get; set; }
+    }
+
+    [Serializable]
+    public class AdgroupType
+    {
+        public long adgroupId { get; set; }
+        public long campaignId { get; set; }
+        public string adgroupName { get; set; }
+    }
+
+    /// <summary>
+    /// What the ids of getAdgroup are: campaign ids (3) or adgroup ids (5).
+    /// </summary>
+    public enum EGetAdgroupIdType
+    {
+        campaignId = 3,
+        adgroupId = 5
+    }
+
+    public enum EAdgroupField
+    {
+        adgroupId,
+        campaignId,
+        adgroupName
+    }
+
+    [Serializable]
+    public class SeedFilter
+    {
+        public int maxNum { get; set; }
+        public string[] negativeWords { get; set; }
+    }
+
+    [Serializable]
+    public class getKRByQueryRequestInfo
+    {
+        public string query { get; set; }
+        public SeedFilter seedFilter { get; set; }
+    }
+
+    [Serializable]
+    public class getKRFileIdByWordsRequestInfo
+    {
+        public string[] seedWords { get; set; }
+        public SeedFilter seedFilter { get; set; }
+    }
+
+    [Serializable]
+    public class KRResult
+    {
+        public string word { get; set; }
+        public List<string> showReasons { get; set; }
+        public long PV { get; set; }
+        public long pcPV { get; set; }
+        public long mobilePV { get; set; }
+        public double recBid { get; set; }
+        public int competition { get; set; }
+    }
+
+    [Serializable]
+    public class getAccountLiveDataRequestInfo
+    {
+        public int dataType { get; set; }
+        public int device { get; set; }
+    }
+
+    [Serializable]
+    public class getAccountLiveDataResponseInfo
+    {
+        public long todayTotalClick { get; set; }
+        public double todayTotalCost { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace App.ErrorMessages
+{
+    public static partial class StringTable
+    {
+        public static string NbTTnDndkmR(int id) { return "hidden" + id; }
+    }
+}
+namespace App.Hashing
+{
+    public static partial class ResourceStrings
+    {
+        public static string mFqkuvgNbm(int id) { return "hidden" + id; }
+    }
+}
+namespace App.Ipc
+{
+    public static partial class StringTable
+    {
+        public static string NbTTnDndkmR(int id) { return "hidden" + id; }
+    }
+}
+namespace App.IpcBridge
+{
+    public static partial class StringTable
+    {
+        public static string Get(int id) { return "hidden" + id; }
+    }
+}
+namespace App.Launcher
+{
+    public static partial class StringTable
+    {
+        public static string Get(int id) { return "hidden" + id; }
+    }
+}
+namespace App.Reports
+{
+    public static partial class StringTable
+    {
+        public static string NbTTnDndkmR(int id) { return "hidden" + id; }
+    }
+}

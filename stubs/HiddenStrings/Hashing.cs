@@ -1,0 +1,13 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace Hashing
+{
+    public static partial class StringResources
+    {
+        public static string GetString(int id) { return "hidden" + id; }
+    }
+    public static partial class StringTable
+    {
+        public static string GetString(int id) { return "hidden" + id; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace KeyRegistry
+{
+    public static partial class KeyTable
+    {
+        public static string Decode(int id) { return "hidden" + id; }
+        public static string GetKey(int id) { return "hidden" + id; }
+        public static string Lookup(int id) { return "hidden" + id; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace KeyResolver
+{
+    public static partial class Decoder
+    {
+        public static string Decode(int id) { return "hidden" + id; }
+    }
+    public static partial class KeyTable
+    {
+        public static string GetKey(int id) { return "hidden" + id; }
+        public static string Lookup(int id) { return "hidden" + id; }
+        public static string XXk6PFq2s9Z(int id) { return "hidden" + id; }
+    }
+    public static partial class Keys
+    {
+        public static string Resolve(int id) { return "hidden" + id; }
+    }
+    public static partial class pBY6sitQ9EHqOpFb2X
+    {
+        public static string X9HdIB49kCf(int id) { return "hidden" + id; }
+    }
+}

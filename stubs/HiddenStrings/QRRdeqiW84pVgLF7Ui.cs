@@ -1,0 +1,9 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace QRRdeqiW84pVgLF7Ui
+{
+    public static partial class MsWeFWAumy2JHbs1jY
+    {
+        public static string clHIJ7xcH8(int id) { return "hidden" + id; }
+    }
+}

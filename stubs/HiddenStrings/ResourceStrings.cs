@@ -1,0 +1,16 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace ResourceStrings
+{
+    public static partial class ResourceStrings
+    {
+        public static string UP4469R91Xh(int id) { return "hidden" + id; }
+    }
+    public static partial class StringTable
+    {
+        public static string EUB6NyYlX5(int id) { return "hidden" + id; }
+        public static string Get(int id) { return "hidden" + id; }
+        public static string GetString(int id) { return "hidden" + id; }
+        public static string nNosmmJlj7(int id) { return "hidden" + id; }
+    }
+}

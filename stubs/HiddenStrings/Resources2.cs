@@ -1,0 +1,11 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace Resources2
+{
+    public static partial class StringTable
+    {
+        public static string Get(int id) { return "hidden" + id; }
+        public static string IaScqeL5lv(int id) { return "hidden" + id; }
+        public static string odjLB7b2vhx(int id) { return "hidden" + id; }
+    }
+}

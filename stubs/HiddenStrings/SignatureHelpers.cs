@@ -1,0 +1,9 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace SignatureHelpers
+{
+    public static partial class StringTable
+    {
+        public static string Get(int id) { return "hidden" + id; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// each returns "hidden" + id, never the decoded text.
+namespace m2ME7BoaI27kZHleQe
+{
+    public static partial class V8Hv5qgHxcVo3CRUQV
+    {
+        public static string QVF4rfWJX7(int id) { return "hidden" + id; }
+    }
+}

@@ -37,6 +37,8 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
     public static partial class EncodedStrings
     {
         public static string Get(int id) { return "hidden" + id; }
+        // encoded text: returned as it stands, not decoded
+        public static string Decode(string text) { return text; }
     }
     public static partial class StringTable
     {

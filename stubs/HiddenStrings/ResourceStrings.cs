@@ -12,5 +12,7 @@ namespace ResourceStrings
         public static string Get(int id) { return "hidden" + id; }
         public static string GetString(int id) { return "hidden" + id; }
         public static string nNosmmJlj7(int id) { return "hidden" + id; }
+        // resource lookup behind a hidden key: returns that key
+        public static string GetString(string key) { return key; }
     }
 }

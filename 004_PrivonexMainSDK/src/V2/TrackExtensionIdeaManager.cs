@@ -6,6 +6,8 @@ using Privonex.MainSDK.V2.MyModels.Track;
 using System.Windows;
 using System.IO;
 using Pro.Common;
+using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.MainSDK.V2
 {

@@ -3,7 +3,7 @@ namespace ReportDownloads
     using AuthHeaders;
     using CsvHelper;
     using Jw.Common;
-    using Jw.Common.HttpRequest;
+    using Pro.Custom.HttpRequest;
     using Jw.SDK.Baidu;
     using static Jw.SDK.Baidu.Api.ReportService;
     using Privonex.MainSDK.V2.MyEnums;
@@ -37,7 +37,7 @@ namespace ReportDownloads
             o = null;
             try
             {
-                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.baidu, b.Aid))
+                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.Baidu, b.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }
@@ -59,7 +59,7 @@ namespace ReportDownloads
             o = null;
             try
             {
-                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.baidu, b.Aid))
+                if (!AccessGuard.LoginStatusReporter.IsPlatEnabled(Jw.Common.EPlatform.Baidu, b.Aid))
                 {
                     return EDownloadReportStatus.Failure;
                 }

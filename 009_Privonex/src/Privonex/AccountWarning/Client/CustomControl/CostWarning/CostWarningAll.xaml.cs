@@ -11,7 +11,8 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Prilarix.Common;
+using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using Privonex.zenriria.Model;
 using static Privonex.zenriria.Model.MCampaignInfo;
 using Newtonsoft.Json.Linq;

@@ -1,4 +1,5 @@
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using static Privonex.zenriria.Common.APICommon;
 using Privonex.zenriria.Model;
 using static Privonex.zenriria.Model.MCampaignInfo;

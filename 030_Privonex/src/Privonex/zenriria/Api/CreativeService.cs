@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using Privonex.zenriria.Model;
 using Newtonsoft.Json;
 

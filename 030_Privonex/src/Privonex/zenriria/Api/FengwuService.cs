@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using static Privonex.zenriria.Model.MFenwuInfo;
 using Newtonsoft.Json;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using static Privonex.zenriria.Common.APICommon;
 using System.Runtime.CompilerServices;
 using Privonex.zenriria.Model;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using System.Runtime.CompilerServices;
 using System.Web;
 using Newtonsoft.Json;

@@ -1,6 +1,7 @@
 namespace Privonex.zenriria.Api
 {
     using Privonex.zenriria.Common;
+    using APILock = Privonex.sogouapi.Common.APILock;
     using static Privonex.zenriria.Model.MSublinkInfo;
     using System;
     using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using static Privonex.zenriria.Model.MTagInfo;
 using log4net;
 using Newtonsoft.Json;

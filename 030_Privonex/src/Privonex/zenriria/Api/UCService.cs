@@ -1,4 +1,5 @@
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using Privonex.zenriria.Model;
 using System;
 using System.Collections.Generic;

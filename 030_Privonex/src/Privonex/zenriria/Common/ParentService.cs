@@ -223,7 +223,6 @@ namespace Privonex.zenriria.Common
         private RequestResult PostRequest(string url, List<APIHttpParameter> pars = null, int TryTime = 0)
         {
             RequestBuilder req = new RequestBuilder(url, App.Http.HttpMethod.POST, RequestHead.APIHeader);
-            req.Headers.Add("Accept", "application/json");
 
             //增加接口请求头
             req.Headers.Add("Api-Key", Header.apiKey);

@@ -26,7 +26,7 @@ namespace Privonex.toutiaoapi.Api
             // method overwrites it, so one instance should not run two report calls at the same
             // time.
             ServiceAction = Const.ReportAdvertiserGet;
-            ApiRequest<ReportAdvertiserGetRsp> apiRequest = new ApiRequest<ReportAdvertiserGetRsp>(this, "/open_api/2/report/advertiser/get/");
+            ApiRequest<ReportAdvertiserGetRsp> apiRequest = new ApiRequest<ReportAdvertiserGetRsp>(this, "2");
             var url = GetAdvertiserGetUrl(req);
             // advertiser_getToday and advertiser_getHourReport also go through this method, so
             // they report under the same ServiceAction.
@@ -130,7 +130,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<ReportCampaignGetRsp> campaign_get(ReportCampaignGetReq req)
         {
             ServiceAction = Const.ReportCampaignGet;
-            ApiRequest<ReportCampaignGetRsp> apiRequest = new ApiRequest<ReportCampaignGetRsp>(this, "/open_api/2/report/campaign/get/");
+            ApiRequest<ReportCampaignGetRsp> apiRequest = new ApiRequest<ReportCampaignGetRsp>(this, "2");
             var url = GetCampaignGetUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -143,7 +143,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<ReportAdGetRsp> ad_get(ReportAdGetReq req)
         {
             ServiceAction = Const.ReportADGet;
-            ApiRequest<ReportAdGetRsp> apiRequest = new ApiRequest<ReportAdGetRsp>(this, "/open_api/2/report/ad/get/");
+            ApiRequest<ReportAdGetRsp> apiRequest = new ApiRequest<ReportAdGetRsp>(this, "2");
             var url = GetAdGetUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -156,7 +156,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<ReportCreativeGetRsp> creative_get(ReportCreativeGetReq req)
         {
             ServiceAction = Const.ReportCreativeGet;
-            ApiRequest<ReportCreativeGetRsp> apiRequest = new ApiRequest<ReportCreativeGetRsp>(this, "/open_api/2/report/creative/get/");
+            ApiRequest<ReportCreativeGetRsp> apiRequest = new ApiRequest<ReportCreativeGetRsp>(this, "2");
             var url = GetCreativeGetUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -169,7 +169,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<ReportIntegratedGetRsp> integrated_get(ReportIntegratedGetReq req)
         {
             ServiceAction = Const.ReportIntegratedGet;
-            ApiRequest<ReportIntegratedGetRsp> apiRequest = new ApiRequest<ReportIntegratedGetRsp>(this, "/open_api/2/report/integrated/get/");
+            ApiRequest<ReportIntegratedGetRsp> apiRequest = new ApiRequest<ReportIntegratedGetRsp>(this, "2");
             var url = GetComprehensiveCostUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -184,7 +184,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportAgentV2Get;
             // The agent report builds its query from agent_id rather than advertiser_id, see
             // GetAgentDataUrl.
-            ApiRequest<ReportAgentGetV2Rsp> apiRequest = new ApiRequest<ReportAgentGetV2Rsp>(this, "/open_api/2/report/agent/get/");
+            ApiRequest<ReportAgentGetV2Rsp> apiRequest = new ApiRequest<ReportAgentGetV2Rsp>(this, "2");
             var url = GetAgentDataUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -197,7 +197,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<ReportMistyGetRsp> misty_get(ReportMistyGetReq req)
         {
             ServiceAction = Const.Reportmistyget;
-            ApiRequest<ReportMistyGetRsp> apiRequest = new ApiRequest<ReportMistyGetRsp>(this, "/open_api/2/report/misty/get/");
+            ApiRequest<ReportMistyGetRsp> apiRequest = new ApiRequest<ReportMistyGetRsp>(this, "2");
             var url = GetMistyDataUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -210,7 +210,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<List<ReportAudienceProvinceRsp>> audience_province(ReportAudienceComprehensiveReq req)
         {
             ServiceAction = Const.ReportAudienceProvince;
-            ApiRequest<List<ReportAudienceProvinceRsp>> apiRequest = new ApiRequest<List<ReportAudienceProvinceRsp>>(this, "/open_api/v2.0/report/audience/province/");
+            ApiRequest<List<ReportAudienceProvinceRsp>> apiRequest = new ApiRequest<List<ReportAudienceProvinceRsp>>(this, "v2.0");
             // All five audience reports share one request type and one query builder. Only the
             // path and the element type of the returned list differ between them.
             var url = GetAudienceComprehensiveUrl(req);
@@ -225,7 +225,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<List<ReportAudienceGenderRsp>> audience_gender(ReportAudienceComprehensiveReq req)
         {
             ServiceAction = Const.ReportAudienceGender;
-            ApiRequest<List<ReportAudienceGenderRsp>> apiRequest = new ApiRequest<List<ReportAudienceGenderRsp>>(this, "/open_api/v2.0/report/audience/gender/");
+            ApiRequest<List<ReportAudienceGenderRsp>> apiRequest = new ApiRequest<List<ReportAudienceGenderRsp>>(this, "v2.0");
             var url = GetAudienceComprehensiveUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -238,7 +238,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<List<ReportAudienceTagRsp>> audience_tag(ReportAudienceComprehensiveReq req)
         {
             ServiceAction = Const.ReportAudienceTag;
-            ApiRequest<List<ReportAudienceTagRsp>> apiRequest = new ApiRequest<List<ReportAudienceTagRsp>>(this, "/open_api/v2.0/report/audience/tag/");
+            ApiRequest<List<ReportAudienceTagRsp>> apiRequest = new ApiRequest<List<ReportAudienceTagRsp>>(this, "v2.0");
             var url = GetAudienceComprehensiveUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -253,7 +253,7 @@ namespace Privonex.toutiaoapi.Api
             ServiceAction = Const.ReportAudienceAge;
             // The segment "Age" is capitalised here while the other audience paths are lower case.
             // The path is sent exactly as written.
-            ApiRequest<List<ReportAudienceAgeRsp>> apiRequest = new ApiRequest<List<ReportAudienceAgeRsp>>(this, "/open_api/v2.0/report/audience/Age/");
+            ApiRequest<List<ReportAudienceAgeRsp>> apiRequest = new ApiRequest<List<ReportAudienceAgeRsp>>(this, "v2.0");
             var url = GetAudienceComprehensiveUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }
@@ -266,7 +266,7 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<List<ReportAudienceCityRsp>> audience_city(ReportAudienceComprehensiveReq req)
         {
             ServiceAction = Const.ReportAudienceCity;
-            ApiRequest<List<ReportAudienceCityRsp>> apiRequest = new ApiRequest<List<ReportAudienceCityRsp>>(this, "/open_api/v2.0/report/audience/city/");
+            ApiRequest<List<ReportAudienceCityRsp>> apiRequest = new ApiRequest<List<ReportAudienceCityRsp>>(this, "v2.0");
             var url = GetAudienceComprehensiveUrl(req);
             return apiRequest.Response(url, Common.HttpMethod.GET) ;
         }

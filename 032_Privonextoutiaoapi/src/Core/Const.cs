@@ -10,7 +10,7 @@ namespace Privonex.toutiaoapi
         public const string ReportADGet = "report/ad/get/";
         public const string ReportCreativeGet = "report/creative/get/";
         public const string ReportIntegratedGet = "report/integrated/get/";
-        public const string ReportAgentV2Get = "report/agent/get_v2/";
+        public const string ReportAgentV2Get = "report/agent/get/";
         public const string Reportmistyget = "report/misty/get/";
         public const string ReportAudienceProvince = "report/audience/province/";
         public const string ReportAudienceGender = "report/audience/gender/";

@@ -109,6 +109,26 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void TodayReportAsksForHourlyRowsOfTheHeaderAdvertiserAndTakesTheFirst()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"stat_datetime\":\"2026-12-13 09:00:00\",\"cost\":12.5,\"show\":300,\"click\":7},{\"stat_datetime\":\"2026-12-13 10:00:00\",\"cost\":1,\"show\":2,\"click\":3}]}}");
+
+            var rsp = new ReportServices(new ApiHeader(66, "tok-66")).advertiser_getToday();
+
+            var got = server.Received();
+            string today = System.DateTime.Now.ToString("yyyy-MM-dd");
+            Assert.Equal("GET", got["method"]);
+            Assert.Equal("/open_api/2/report/advertiser/get/", got["path"]);
+            Assert.Equal("tok-66", got["token"]);
+            Assert.Equal("?advertiser_id=66&start_date=" + today + "&end_date=" + today
+                + "&group_by=[%22STAT_GROUP_BY_FIELD_ID%22]&time_granularity=STAT_TIME_GRANULARITY_HOURLY", got["query"]);
+            Assert.Equal(EResutStatus.Success, rsp.status);
+            Assert.Equal(12.5, rsp.data.cost);
+            Assert.Equal(300, rsp.data.show);
+            Assert.Equal(7, rsp.data.click);
+        }
+
+        [Fact]
         public void PlatformErrorCodeReachesTheCallerAsFail()
         {
             var server = Serve("{\"code\":40105,\"message\":\"access token expired\",\"request_id\":\"r2\",\"data\":{}}");

@@ -129,6 +129,36 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void DmpFileZipsOneBase64JsonFilePerIdBatch()
+        {
+            var batches = new List<List<IdItem>>
+            {
+                new List<IdItem> { new IdItem { id = "861234567890123", dataType = ETouTiao.Dmp.DataType.IMEI, timestamp = 1700000000 } },
+                new List<IdItem> { new IdItem { id = "oaid-2", dataType = ETouTiao.Dmp.DataType.OAID } },
+            };
+
+            string zipPath = Privonex.toutiaoapi.Common.FileManager.GetDmpFile(batches);
+
+            var texts = new List<string>();
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(zipPath))
+            {
+                foreach (var entry in zip.Entries)
+                {
+                    using (var reader = new StreamReader(entry.Open()))
+                    {
+                        texts.Add(Encoding.UTF8.GetString(System.Convert.FromBase64String(reader.ReadToEnd())));
+                    }
+                }
+            }
+            File.Delete(zipPath);
+            Assert.Equal(2, texts.Count);
+            var first = JArray.Parse(texts.Find(x => x.Contains("861234567890123")));
+            Assert.Equal(0, (int)first[0]["dataType"]);
+            Assert.Equal(1700000000, (long)first[0]["timestamp"]);
+            Assert.Contains(texts, x => (string)JArray.Parse(x)[0]["id"] == "oaid-2");
+        }
+
+        [Fact]
         public void PlatformErrorCodeReachesTheCallerAsFail()
         {
             var server = Serve("{\"code\":40105,\"message\":\"access token expired\",\"request_id\":\"r2\",\"data\":{}}");

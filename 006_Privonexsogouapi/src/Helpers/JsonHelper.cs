@@ -54,7 +54,7 @@ namespace Helpers
 						NullValueHandling = NullValueHandling.Ignore
 					};
 					// Properties holding null are left out rather than written as null.
-					result = JsonConvert.SerializeObject(c, Formatting.None, settings);
+					result = JsonConvert.SerializeObject(c, Newtonsoft.Json.Formatting.None, settings);
 				}
 			}
 			catch (Exception ex)

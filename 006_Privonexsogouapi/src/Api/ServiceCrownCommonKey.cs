@@ -5,7 +5,6 @@ using System.Web;
 using Privonex.sogouapi.Common;
 using Privonex.sogouapi.Sogou.CrownCommonKeyClientService;
 using System.Runtime.CompilerServices;
-using Privonex.sogouapi.Log4Net;
 namespace Privonex.sogouapi.Api
 {
     /// <summary>
@@ -19,7 +18,7 @@ namespace Privonex.sogouapi.Api
         /// <summary>
         /// Created lazily by IClient, so use the property rather than this field.
         /// </summary>
-        private CrownCommonKeyService iclient;
+        private Sogou.CrownCommonKeyClientService.CrownCommonKeyService iclient;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ServiceCrownCommonKey(SogouAuthHeader authheader)
         {
@@ -272,14 +271,14 @@ namespace Privonex.sogouapi.Api
         /// Lazy and not synchronized. The first access also installs an empty AuthHeader, which the
         /// constructor then replaces when validation passes.
         /// </summary>
-        private CrownCommonKeyService IClient
+        private Sogou.CrownCommonKeyClientService.CrownCommonKeyService IClient
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (iclient == null)
                 {
-                    iclient = new CrownCommonKeyService();
+                    iclient = new Sogou.CrownCommonKeyClientService.CrownCommonKeyService();
                     iclient.AuthHeaderValue = new AuthHeader();
                 }
                 return iclient;

@@ -9,7 +9,7 @@ namespace Privonex.sogouapi.Common
     /// a local failure.
     /// </summary>
     [Serializable]
-    public class ApiResult
+    public partial class ApiResult
     {
         private ResultStatus _status;
         /// <summary>

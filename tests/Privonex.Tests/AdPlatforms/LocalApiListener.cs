@@ -24,6 +24,15 @@ namespace Privonex.Tests.AdPlatforms
         public int Requests { get; private set; }
 
         public LocalApiListener(string reply, int status = 200, string contentType = "application/json")
+            : this(path => reply, status, contentType)
+        {
+        }
+
+        /// <summary>
+        /// Answers each request with the reply chosen by its path. A null reply stands for a side
+        /// request (e.g. a password-key lookup): it is answered with the text "key" and not recorded.
+        /// </summary>
+        public LocalApiListener(Func<string, string> replyFor, int status = 200, string contentType = "application/json")
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -39,14 +48,22 @@ namespace Privonex.Tests.AdPlatforms
                     HttpListenerContext ctx;
                     try { ctx = listener.GetContext(); }
                     catch (Exception) { return; }
-                    Method = ctx.Request.HttpMethod;
-                    Path = ctx.Request.Url.AbsolutePath;
-                    Headers = new WebHeaderCollection();
-                    foreach (string key in ctx.Request.Headers.AllKeys)
-                        Headers[key] = ctx.Request.Headers[key];
-                    using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                        Body = reader.ReadToEnd();
-                    Requests++;
+                    string reply = replyFor(ctx.Request.Url.AbsolutePath);
+                    if (reply == null)
+                    {
+                        reply = "key";
+                    }
+                    else
+                    {
+                        Method = ctx.Request.HttpMethod;
+                        Path = ctx.Request.Url.AbsolutePath;
+                        Headers = new WebHeaderCollection();
+                        foreach (string key in ctx.Request.Headers.AllKeys)
+                            Headers[key] = ctx.Request.Headers[key];
+                        using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                            Body = reader.ReadToEnd();
+                        Requests++;
+                    }
                     byte[] bytes = Encoding.UTF8.GetBytes(reply);
                     ctx.Response.StatusCode = status;
                     ctx.Response.ContentType = contentType;

@@ -20,7 +20,7 @@ namespace Privonex.toutiaoapi.Api {
             // request is built, so each call picks its own endpoint; two calls running at once on
             // one instance could see each other's action.
             ServiceAction = "creative/get/";
-            var r = new ApiRequest<CreativeGetRsp>(this, "");
+            var r = new ApiRequest<CreativeGetRsp>(this, "2");
             // Reads pass a prebuilt query string, while changes pass the request object itself to
             // be posted as the body.
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
@@ -31,7 +31,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeCreateV2Rsp> create_v2(CreativeCreateV2Req req)
         {
             ServiceAction = "creative/create/v2/";
-            var r = new ApiRequest<CreativeCreateV2Rsp>(this, "");
+            var r = new ApiRequest<CreativeCreateV2Rsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -40,7 +40,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeReadV2Rsp> read_v2(CreativeReadV2Req req)
         {
             ServiceAction = "creative/read/v2/";
-            var r = new ApiRequest<CreativeReadV2Rsp>(this, "");
+            var r = new ApiRequest<CreativeReadV2Rsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -49,7 +49,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeUpdateV2Rsp> update_v2(CreativeUpdateV2Req req)
         {
             ServiceAction = "creative/update/v2/";
-            var r = new ApiRequest<CreativeUpdateV2Rsp>(this, "");
+            var r = new ApiRequest<CreativeUpdateV2Rsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -58,7 +58,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeUpdateStatusRsp> update_status(CreativeUpdateStatusReq req)
         {
             ServiceAction = "creative/update/status/";
-            var r = new ApiRequest<CreativeUpdateStatusRsp>(this, "");
+            var r = new ApiRequest<CreativeUpdateStatusRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -67,7 +67,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<List<CreativeMaterialReadItem>> material_read(CreativeMaterialReadReq req)
         {
             ServiceAction = "creative/material_read/";
-            var r = new ApiRequest<List<CreativeMaterialReadItem>>(this, "");
+            var r = new ApiRequest<List<CreativeMaterialReadItem>>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -76,7 +76,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeRejectReasonRsp> reject_reason(CreativeRejectReasonReq req)
         {
             ServiceAction = "creative/reject_reason/";
-            var r = new ApiRequest<CreativeRejectReasonRsp>(this, "");
+            var r = new ApiRequest<CreativeRejectReasonRsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -153,7 +153,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdGetRsp> get(AdGetReq req)
         {
             ServiceAction = "ad/get/";
-            var r = new ApiRequest<AdGetRsp>(this, "");
+            var r = new ApiRequest<AdGetRsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -162,7 +162,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdCreateRsp> create(AdCreateItem req)
         {
             ServiceAction = "ad/create/";
-            var r = new ApiRequest<AdCreateRsp>(this, "");
+            var r = new ApiRequest<AdCreateRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -171,7 +171,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdUpdateRsp> update(AdUpateItem req)
         {
             ServiceAction = "ad/update/";
-            var r = new ApiRequest<AdUpdateRsp>(this, "");
+            var r = new ApiRequest<AdUpdateRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -180,7 +180,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdUpdateStatusRsp> update_status(AdUpdateStatusReq req)
         {
             ServiceAction = "ad/update/status/";
-            var r = new ApiRequest<AdUpdateStatusRsp>(this, "");
+            var r = new ApiRequest<AdUpdateStatusRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -189,7 +189,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdUpdateBudgetRsp> update_budget(AdUpdateBudgetReq req)
         {
             ServiceAction = "ad/update/budget/";
-            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "");
+            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -204,7 +204,7 @@ namespace Privonex.toutiaoapi.Api {
             ServiceAction = "ad/update/bid/";
             // The generic argument here must match the return type above, or the method would not
             // compile.
-            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "");
+            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -213,7 +213,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdRejectReasonRsp> reject_reason(AdRejectReasonReq req)
         {
             ServiceAction = "ad/reject_reason/";
-            var r = new ApiRequest<AdRejectReasonRsp>(this, "");
+            var r = new ApiRequest<AdRejectReasonRsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -260,7 +260,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignGetRsp> get(CampaignGetReq req)
         {
             ServiceAction = "campaign/get/";
-            var r = new ApiRequest<CampaignGetRsp>(this, "");
+            var r = new ApiRequest<CampaignGetRsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -269,7 +269,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignCreateRsp> create(CampaignCreateReq req)
         {
             ServiceAction = "campaign/create/";
-            var r = new ApiRequest<CampaignCreateRsp>(this, "");
+            var r = new ApiRequest<CampaignCreateRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -278,7 +278,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignUpdateRsp> update(CampaignUpdateReq req)
         {
             ServiceAction = "campaign/update/";
-            var r = new ApiRequest<CampaignUpdateRsp>(this, "");
+            var r = new ApiRequest<CampaignUpdateRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -287,7 +287,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignUpdateStatusRsp> update_status(CampaignUpdateStatusReq req)
         {
             ServiceAction = "campaign/update/status/";
-            var r = new ApiRequest<CampaignUpdateStatusRsp>(this, "");
+            var r = new ApiRequest<CampaignUpdateStatusRsp>(this, "2");
             var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
@@ -322,7 +322,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdvertiserSelectRsp> advertiser_select(AdvertiserSelectReq req)
         {
             ServiceAction = "agent/advertiser/select/";
-            var r = new ApiRequest<AdvertiserSelectRsp>(this, "");
+            var r = new ApiRequest<AdvertiserSelectRsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -331,7 +331,7 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AgentChildAgentSelectRsp> child_agent_select(AgentChildAgentSelectReq req)
         {
             ServiceAction = "agent/child_agent/select/";
-            var r = new ApiRequest<AgentChildAgentSelectRsp>(this, "");
+            var r = new ApiRequest<AgentChildAgentSelectRsp>(this, "2");
             var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
@@ -351,7 +351,7 @@ namespace Privonex.toutiaoapi.Api {
                 advertiser_ids = new List<long>() { Header.AdvertiserId };
             }
             ServiceAction = "agent/info/";
-            var r = new ApiRequest<List<AgentInfoRsp>>(this, "");
+            var r = new ApiRequest<List<AgentInfoRsp>>(this, "2");
             var i = r.Response(this.Params(advertiser_ids,fields), Common.HttpMethod.GET);
             return i;
         }
@@ -366,7 +366,7 @@ namespace Privonex.toutiaoapi.Api {
                 advertiser_id = Header.AdvertiserId;
             }
             ServiceAction = "agent/majordomo/advertiser/select/";
-            var r = new ApiRequest<MajordomoAdvertiserSelectRsp>(this, "");
+            var r = new ApiRequest<MajordomoAdvertiserSelectRsp>(this, "2");
             var i = r.Response(this.Params(advertiser_id), Common.HttpMethod.GET);
             return i;
         }

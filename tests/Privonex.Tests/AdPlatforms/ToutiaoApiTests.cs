@@ -100,7 +100,7 @@ namespace Privonex.Tests.AdPlatforms
 
             var got = server.Received();
             Assert.Equal("GET", got["method"]);
-            Assert.Equal("/open_api/agent/advertiser/select/", got["path"]);
+            Assert.Equal("/open_api/2/agent/advertiser/select/", got["path"]);
             Assert.Equal("?advertiser_id=9&page=2", got["query"]);
             Assert.Equal("tok-9", got["token"]);
             Assert.Equal(EResutStatus.Success, rsp.status);

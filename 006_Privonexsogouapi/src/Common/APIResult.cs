@@ -9,7 +9,7 @@ namespace Privonex.sogouapi.Common
     /// a local failure.
     /// </summary>
     [Serializable]
-    public class ApiResult
+    public partial class ApiResult
     {
         private ResultStatus _status;
         /// <summary>
@@ -71,6 +71,8 @@ namespace Privonex.sogouapi.Common
     public class ApiPostResult<T> : ApiResult
     {
         public T data { get; set; }
+
+        public ApiRequest<T> request { get; set; }
 
         public ApiPostResult()
         { }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Privonex.toutiaoapi.helper;
 using System.Runtime.CompilerServices;
 
 namespace Privonex.toutiaoapi.Api {
@@ -19,10 +20,10 @@ namespace Privonex.toutiaoapi.Api {
             // request is built, so each call picks its own endpoint; two calls running at once on
             // one instance could see each other's action.
             ServiceAction = "creative/get/";
-            var r = new ApiRequest<CreativeGetRsp>(this, "");
+            var r = new ApiRequest<CreativeGetRsp>(this, "2");
             // Reads pass a prebuilt query string, while changes pass the request object itself to
             // be posted as the body.
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -30,8 +31,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeCreateV2Rsp> create_v2(CreativeCreateV2Req req)
         {
             ServiceAction = "creative/create/v2/";
-            var r = new ApiRequest<CreativeCreateV2Rsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<CreativeCreateV2Rsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -39,8 +40,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeReadV2Rsp> read_v2(CreativeReadV2Req req)
         {
             ServiceAction = "creative/read/v2/";
-            var r = new ApiRequest<CreativeReadV2Rsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<CreativeReadV2Rsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -48,8 +49,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeUpdateV2Rsp> update_v2(CreativeUpdateV2Req req)
         {
             ServiceAction = "creative/update/v2/";
-            var r = new ApiRequest<CreativeUpdateV2Rsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<CreativeUpdateV2Rsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -57,8 +58,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeUpdateStatusRsp> update_status(CreativeUpdateStatusReq req)
         {
             ServiceAction = "creative/update/status/";
-            var r = new ApiRequest<CreativeUpdateStatusRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<CreativeUpdateStatusRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -66,8 +67,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<List<CreativeMaterialReadItem>> material_read(CreativeMaterialReadReq req)
         {
             ServiceAction = "creative/material_read/";
-            var r = new ApiRequest<List<CreativeMaterialReadItem>>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<List<CreativeMaterialReadItem>>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -75,8 +76,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CreativeRejectReasonRsp> reject_reason(CreativeRejectReasonReq req)
         {
             ServiceAction = "creative/reject_reason/";
-            var r = new ApiRequest<CreativeRejectReasonRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<CreativeRejectReasonRsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -152,8 +153,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdGetRsp> get(AdGetReq req)
         {
             ServiceAction = "ad/get/";
-            var r = new ApiRequest<AdGetRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<AdGetRsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -161,8 +162,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdCreateRsp> create(AdCreateItem req)
         {
             ServiceAction = "ad/create/";
-            var r = new ApiRequest<AdCreateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<AdCreateRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -170,8 +171,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdUpdateRsp> update(AdUpateItem req)
         {
             ServiceAction = "ad/update/";
-            var r = new ApiRequest<AdUpdateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<AdUpdateRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -179,8 +180,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdUpdateStatusRsp> update_status(AdUpdateStatusReq req)
         {
             ServiceAction = "ad/update/status/";
-            var r = new ApiRequest<AdUpdateStatusRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<AdUpdateStatusRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -188,8 +189,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdUpdateBudgetRsp> update_budget(AdUpdateBudgetReq req)
         {
             ServiceAction = "ad/update/budget/";
-            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -203,8 +204,8 @@ namespace Privonex.toutiaoapi.Api {
             ServiceAction = "ad/update/bid/";
             // The generic argument here must match the return type above, or the method would not
             // compile.
-            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<AdUpdateBudgetRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -212,8 +213,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdRejectReasonRsp> reject_reason(AdRejectReasonReq req)
         {
             ServiceAction = "ad/reject_reason/";
-            var r = new ApiRequest<AdRejectReasonRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<AdRejectReasonRsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -259,8 +260,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignGetRsp> get(CampaignGetReq req)
         {
             ServiceAction = "campaign/get/";
-            var r = new ApiRequest<CampaignGetRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<CampaignGetRsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -268,8 +269,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignCreateRsp> create(CampaignCreateReq req)
         {
             ServiceAction = "campaign/create/";
-            var r = new ApiRequest<CampaignCreateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<CampaignCreateRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -277,8 +278,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignUpdateRsp> update(CampaignUpdateReq req)
         {
             ServiceAction = "campaign/update/";
-            var r = new ApiRequest<CampaignUpdateRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<CampaignUpdateRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -286,8 +287,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<CampaignUpdateStatusRsp> update_status(CampaignUpdateStatusReq req)
         {
             ServiceAction = "campaign/update/status/";
-            var r = new ApiRequest<CampaignUpdateStatusRsp>(this, "");
-            var i = r.Response(req, HttpRequest.HttpMethods.POST);
+            var r = new ApiRequest<CampaignUpdateStatusRsp>(this, "2");
+            var i = r.Response(req, Common.HttpMethod.POST);
             return i;
         }
 
@@ -321,8 +322,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AdvertiserSelectRsp> advertiser_select(AdvertiserSelectReq req)
         {
             ServiceAction = "agent/advertiser/select/";
-            var r = new ApiRequest<AdvertiserSelectRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<AdvertiserSelectRsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -330,8 +331,8 @@ namespace Privonex.toutiaoapi.Api {
         public ApiResult<AgentChildAgentSelectRsp> child_agent_select(AgentChildAgentSelectReq req)
         {
             ServiceAction = "agent/child_agent/select/";
-            var r = new ApiRequest<AgentChildAgentSelectRsp>(this, "");
-            var i = r.Response(this.Params(req), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<AgentChildAgentSelectRsp>(this, "2");
+            var i = r.Response(this.Params(req), Common.HttpMethod.GET);
             return i;
         }
 
@@ -350,8 +351,8 @@ namespace Privonex.toutiaoapi.Api {
                 advertiser_ids = new List<long>() { Header.AdvertiserId };
             }
             ServiceAction = "agent/info/";
-            var r = new ApiRequest<List<AgentInfoRsp>>(this, "");
-            var i = r.Response(this.Params(advertiser_ids,fields), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<List<AgentInfoRsp>>(this, "2");
+            var i = r.Response(this.Params(advertiser_ids,fields), Common.HttpMethod.GET);
             return i;
         }
 
@@ -365,8 +366,8 @@ namespace Privonex.toutiaoapi.Api {
                 advertiser_id = Header.AdvertiserId;
             }
             ServiceAction = "agent/majordomo/advertiser/select/";
-            var r = new ApiRequest<MajordomoAdvertiserSelectRsp>(this, "");
-            var i = r.Response(this.Params(advertiser_id), HttpRequest.HttpMethods.GET);
+            var r = new ApiRequest<MajordomoAdvertiserSelectRsp>(this, "2");
+            var i = r.Response(this.Params(advertiser_id), Common.HttpMethod.GET);
             return i;
         }
 

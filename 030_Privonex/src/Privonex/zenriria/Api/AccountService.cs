@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MCampaignInfo;
+using static Privonex.zenriria.Model.MCampaignInfo;
 using Newtonsoft.Json.Linq;
 
 namespace Privonex.zenriria.Api
@@ -14,6 +15,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class AccountService : ParentService
     {
+        public AccountService(APIAuthHeader reqHeader) : base(reqHeader, "account")
+        {
+        }
+
         #region API proc
         public APIResult<accountGetInfoRsp> getInfo(bool aSetInfo = true, bool aResultCallback = true)
         {
@@ -27,8 +32,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
 
@@ -50,8 +55,8 @@ namespace Privonex.zenriria.Api
                 // Overwrites the status even when result already holds a server response, so any
                 // exception after the request reports LocalFail.
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(methodType, ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(methodType, ex);
 
                 return result;
             }
@@ -68,8 +73,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
 
@@ -94,8 +99,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
 
                 return result;
             }
@@ -113,8 +118,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = getAllObjectsRequest(dataReq);
@@ -124,8 +129,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -141,8 +146,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = getFileStateRequest(dataReq);
@@ -152,8 +157,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -170,8 +175,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = updateBudgetRequest(dataReq);
@@ -181,8 +186,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -199,8 +204,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 var param = updateExcludeIpRequest(dataReq);
@@ -212,8 +217,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -229,8 +234,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 // Sends no parameters; the request is identified by methodType alone.
@@ -240,8 +245,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }
@@ -258,8 +263,8 @@ namespace Privonex.zenriria.Api
                 if (!APILock.WaitOne(0))
                 {
                     result.status = ResultStatus.LocalFail;
-                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LOCAL_BUSY_TEXT } };
-                    Common.Log.logger().Error(LOCAL_BUSY_TEXT);
+                    result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.LocalAPIBusy, message = LocalError.CONST_TEXT_NOPILOT } };
+                    APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
                     return result;
                 }
                 result = serverApiRequest<accountGetCampaignIdListRsp>(null, 0);
@@ -268,8 +273,8 @@ namespace Privonex.zenriria.Api
             catch (Exception ex)
             {
                 result.status = ResultStatus.LocalFail;
-                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = UNKNOWN_ERROR_TEXT } };
-                Common.Log.logger().Error(MethodName(), ex);
+                result.failures = new List<FailureItem>() { new FailureItem() { code = (long)ResultCode.InternalError, message = LocalError.CONST_TEXT_EXCEPTION } };
+                APIConfig.APILog.Error(MethodName(), ex);
                 return result;
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using System.Runtime.CompilerServices;
 using System.Web;
 using Newtonsoft.Json;
@@ -22,6 +23,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class MobileService : ParentService
     {
+        public MobileService(APIAuthHeader reqHeader) : base(reqHeader, "mobile")
+        {
+        }
+
         //<summary> 
         //手机信息API 新建
         //</summary> 
@@ -44,7 +49,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -63,7 +68,7 @@ namespace Privonex.zenriria.Api
                 // apart by code: -2 means busy and -3 means an exception.
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
                 return ret;
             }
         }
@@ -86,7 +91,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -100,7 +105,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }
@@ -124,7 +129,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -138,7 +143,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }
@@ -163,7 +168,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -177,7 +182,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }
@@ -202,7 +207,7 @@ namespace Privonex.zenriria.Api
                 {
                     ret.status = ResultStatus.LocalFail;
                     ret.failures = new List<FailureItem> { new FailureItem { code = -2, message = "正在执行本程序" } };
-                    LogHelper.GetInstance().GetLogger().Error("正在执行本程序");
+                    APIConfig.APILog.Error("正在执行本程序");
 
                     return ret;
                 }
@@ -216,7 +221,7 @@ namespace Privonex.zenriria.Api
             {
                 ret.status = ResultStatus.LocalFail;
                 ret.failures = new List<FailureItem> { new FailureItem { code = -3, message = "移动客户端未知异常" } };
-                LogHelper.GetInstance().GetLogger().Error("移动客户端未知异常", ex);
+                APIConfig.APILog.Error("移动客户端未知异常", ex);
 
                 return ret;
             }

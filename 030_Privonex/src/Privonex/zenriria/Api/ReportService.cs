@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Privonex.zenriria.Common;
+using APILock = Privonex.sogouapi.Common.APILock;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MReportInfo;
+using static Privonex.zenriria.Model.MReportInfo;
 
 namespace Privonex.zenriria.Api
 {
@@ -15,6 +16,10 @@ namespace Privonex.zenriria.Api
 	/// </summary>
 	public class ReportService : ParentService
 	{
+		public ReportService(APIAuthHeader reqHeader) : base(reqHeader, "report")
+		{
+		}
+
 		/// <summary>
 		/// 账户-日指标
 		/// 查询账号下所有推广计划的每日推广统计指标。
@@ -33,7 +38,7 @@ namespace Privonex.zenriria.Api
 				// one returns at once instead of queueing behind it.
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					// Code -2 is kept for lock contention only, so callers can tell "busy, retry
 					// later" apart from the -3 exception result below. The result has no body,
 					// quota or authheader; only status and failures are set.
@@ -55,7 +60,7 @@ namespace Privonex.zenriria.Api
 			{
 				// The full exception goes only to the log. The returned failure carries a fixed
 				// message that points there.
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				// Code -3 covers anything thrown after methodType is set: a null request, a
 				// builder fault, a transport or parse error, or a ToActual conversion error.
 				return new APIResult<reportAccountDailyRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
@@ -79,7 +84,7 @@ namespace Privonex.zenriria.Api
 				// waiting.
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignCountParams(dataReq);
@@ -89,7 +94,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				// Any exception, including a null dataReq, ends here as -3.
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
@@ -110,7 +115,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignParams(dataReq);
@@ -123,7 +128,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -143,7 +148,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignNowCountParams(dataReq);
@@ -152,7 +157,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -172,7 +177,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCampaignNowParams(dataReq);
@@ -185,7 +190,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCampaignRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -205,7 +210,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupCountParams(dataReq);
@@ -214,7 +219,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -233,7 +238,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupParams(dataReq);
@@ -246,7 +251,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -266,7 +271,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupNowCountParams(dataReq);
@@ -275,7 +280,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -295,7 +300,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildGroupNowParams(dataReq);
@@ -306,7 +311,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportGroupRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -326,7 +331,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordCountParams(dataReq);
@@ -335,7 +340,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -354,7 +359,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordParams(dataReq);
@@ -366,7 +371,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -386,7 +391,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordNowCountParams(dataReq);
@@ -395,7 +400,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -414,7 +419,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildKeywordNowParams(dataReq);
@@ -425,7 +430,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportKeywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -444,7 +449,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourListCountParams(dataReq);
@@ -453,7 +458,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -472,7 +477,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportHourListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourListParams(dataReq);
@@ -483,7 +488,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportHourListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -502,7 +507,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourRankCountParams(dataReq);
@@ -511,7 +516,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -530,7 +535,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportHourRankListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildHourRankListParams(dataReq);
@@ -541,7 +546,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportHourRankListRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -560,7 +565,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordCountParams(dataReq);
@@ -569,7 +574,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -588,7 +593,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordParams(dataReq);
@@ -599,7 +604,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -619,7 +624,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordNowCountParams(dataReq);
@@ -628,7 +633,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -647,7 +652,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildQuerywordNowParams(dataReq);
@@ -658,7 +663,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportQuerywordRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -677,7 +682,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeCountParams(dataReq);
@@ -686,7 +691,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -705,7 +710,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeParams(dataReq);
@@ -716,7 +721,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -735,7 +740,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeNowCountParams(dataReq);
@@ -744,7 +749,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -763,7 +768,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCreativeNowParams(dataReq);
@@ -774,7 +779,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCreativeRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -793,7 +798,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkCountParams(dataReq);
@@ -802,7 +807,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -821,7 +826,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkParams(dataReq);
@@ -832,7 +837,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -851,7 +856,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkNowCountParams(dataReq);
@@ -860,7 +865,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -879,7 +884,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildSublinkNowParams(dataReq);
@@ -890,7 +895,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportSublinkRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -910,7 +915,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionCountParams(dataReq);
@@ -919,7 +924,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -938,7 +943,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionParams(dataReq);
@@ -949,7 +954,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -968,7 +973,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionNowCountParams(dataReq);
@@ -977,7 +982,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -997,7 +1002,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildRegionNowParams(dataReq);
@@ -1008,7 +1013,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportRegionRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1027,7 +1032,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityCountParams(dataReq);
@@ -1036,7 +1041,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1055,7 +1060,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCityRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityParams(dataReq);
@@ -1067,7 +1072,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCityRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1086,7 +1091,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityNowCountParams(dataReq);
@@ -1095,7 +1100,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1115,7 +1120,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportCityNowRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildCityNowParams(dataReq);
@@ -1126,7 +1131,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportCityNowRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1145,7 +1150,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickCountParams(dataReq);
@@ -1154,7 +1159,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1173,7 +1178,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickParams(dataReq);
@@ -1184,7 +1189,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1204,7 +1209,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickNowCountParams(dataReq);
@@ -1213,7 +1218,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1232,7 +1237,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildInvalidClickNowParams(dataReq);
@@ -1243,7 +1248,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportInvalidClickRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1262,7 +1267,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuCountParams(dataReq);
@@ -1271,7 +1276,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1291,7 +1296,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuParams(dataReq);
@@ -1302,7 +1307,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1322,7 +1327,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuNowCountParams(dataReq);
@@ -1331,7 +1336,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportReportCountRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1350,7 +1355,7 @@ namespace Privonex.zenriria.Api
 			{
 				if (!APILock.WaitOne(0))
 				{
-					Log.Error("Too many requests currently for this thread.");
+					APIConfig.APILog.Error("Too many requests currently for this thread.");
 					return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -2, message = "Too many requests currently for this thread." } } };
 				}
 				var reqlist = this.BuildFengwuNowParams(dataReq);
@@ -1361,7 +1366,7 @@ namespace Privonex.zenriria.Api
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error("发生异常：" + this.methodType + ".", ex);
+				APIConfig.APILog.Error("发生异常：" + this.methodType + ".", ex);
 				return new APIResult<reportFengwuRsp> { status = ResultStatus.LocalFail, failures = new List<FailureItem> { new FailureItem { code = -3, message = "操作抛出异常，具体请参看日志。" } } };
 			}
 		}
@@ -1495,7 +1500,7 @@ namespace Privonex.zenriria.Api
 			if (e.idList != null)
 			{
 				// The list is flattened into one string by JoinString before it is sent.
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1525,7 +1530,7 @@ namespace Privonex.zenriria.Api
 			// sent.
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1593,7 +1598,7 @@ namespace Privonex.zenriria.Api
 			// Only a null idList is left out; an empty list is still sent.
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1621,7 +1626,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1648,7 +1653,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1676,7 +1681,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1705,13 +1710,13 @@ namespace Privonex.zenriria.Api
 			// string.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1741,13 +1746,13 @@ namespace Privonex.zenriria.Api
 			// A null region omits the key; an empty one is still joined and sent.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1967,7 +1972,7 @@ namespace Privonex.zenriria.Api
 			// Only a null idList is skipped.
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -1992,7 +1997,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2051,7 +2056,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2075,7 +2080,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2100,7 +2105,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2124,7 +2129,7 @@ namespace Privonex.zenriria.Api
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2150,13 +2155,13 @@ namespace Privonex.zenriria.Api
 			// A null region omits the key; any non-null list is joined and sent.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 
@@ -2181,13 +2186,13 @@ namespace Privonex.zenriria.Api
 			// The same null-only rule as idList.
 			if (e.region != null)
 			{
-				string regionstr = Privonex.zenriria.Common.StringUtil.JoinString(e.region);
+				string regionstr = Encrypt.getJSONData(e.region);
 				list.Add(new APIHttpParameter("region", regionstr));
 			}
 
 			if (e.idList != null)
 			{
-				string idListstr = Privonex.zenriria.Common.StringUtil.JoinString(e.idList);
+				string idListstr = Encrypt.getJSONData(e.idList);
 				list.Add(new APIHttpParameter("idList", idListstr));
 			}
 

@@ -1,7 +1,8 @@
 namespace Privonex.zenriria.Api
 {
     using Privonex.zenriria.Common;
-    using Privonex.zenriria.Model.MSublinkInfo;
+    using APILock = Privonex.sogouapi.Common.APILock;
+    using static Privonex.zenriria.Model.MSublinkInfo;
     using System;
     using System.Collections.Generic;
 
@@ -12,6 +13,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class SublinkService : ParentService
     {
+        public SublinkService(APIAuthHeader reqHeader) : base(reqHeader, "sublink")
+        {
+        }
+
         /// <summary>
         /// Adds image links. The whole list goes to the server as one JSON value under "imgList" in
         /// a single request.
@@ -34,7 +39,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 // Parameters are built only after the lock test passes, so a refused call never
@@ -58,7 +63,7 @@ namespace Privonex.zenriria.Api
                     } };
                 // The method name is in the log text because the failure item carries only a
                 // generic message.
-                log.Error("addImage API call error:",ex);
+                APIConfig.APILog.Error("addImage API call error:",ex);
                 return aPIResult;
             }
         }
@@ -79,7 +84,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_deleteImageByIdList(dataReq);
@@ -96,7 +101,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("deleteImageByIdList API call error:",ex);
+                APIConfig.APILog.Error("deleteImageByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -117,7 +122,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getImageIdListByGroupIdList(dataReq);
@@ -132,7 +137,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getImageIdListByGroupIdList API call error:",ex);
+                APIConfig.APILog.Error("getImageIdListByGroupIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -153,7 +158,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getImageInfoByIdList(dataReq);
@@ -168,7 +173,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getImageInfoByIdList API call error:",ex);
+                APIConfig.APILog.Error("getImageInfoByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -189,7 +194,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_updateImage(dataReq);
@@ -204,7 +209,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("updateImage API call error:",ex);
+                APIConfig.APILog.Error("updateImage API call error:",ex);
                 return aPIResult;
             }
         }
@@ -225,7 +230,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_updateImageStatus(dataReq);
@@ -240,7 +245,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("updateImageStatus API call error:",ex);
+                APIConfig.APILog.Error("updateImageStatus API call error:",ex);
                 return aPIResult;
             }
         }
@@ -261,7 +266,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_add(dataReq);
@@ -276,7 +281,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("add API call error:",ex);
+                APIConfig.APILog.Error("add API call error:",ex);
                 return aPIResult;
             }
         }
@@ -298,7 +303,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_deleteByIdList(dataReq);
@@ -313,7 +318,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("deleteByIdList API call error:",ex);
+                APIConfig.APILog.Error("deleteByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -334,7 +339,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getIdListByGroupIdList(dataReq);
@@ -349,7 +354,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getIdListByGroupIdList API call error:",ex);
+                APIConfig.APILog.Error("getIdListByGroupIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -370,7 +375,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_getInfoByIdList(dataReq);
@@ -385,7 +390,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("getInfoByIdList API call error:",ex);
+                APIConfig.APILog.Error("getInfoByIdList API call error:",ex);
                 return aPIResult;
             }
         }
@@ -406,7 +411,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_update(dataReq);
@@ -421,7 +426,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("update API call error:",ex);
+                APIConfig.APILog.Error("update API call error:",ex);
                 return aPIResult;
             }
         }
@@ -441,7 +446,7 @@ namespace Privonex.zenriria.Api
                             code = -2L,
                             message = "异步任务进行中，拒绝同时请求"
                         } };
-                    log.Error("异步任务进行中，拒绝同时请求");
+                    APIConfig.APILog.Error("异步任务进行中，拒绝同时请求");
                     return aPIResult;
                 }
                 List<APIHttpParameter> parameters = getAPIParameters_updateStatus(dataReq);
@@ -456,7 +461,7 @@ namespace Privonex.zenriria.Api
                         code = -3L,
                         message = "执行异常 请查看日志"
                     } };
-                log.Error("updateStatus API call error:",ex);
+                APIConfig.APILog.Error("updateStatus API call error:",ex);
                 return aPIResult;
             }
         }

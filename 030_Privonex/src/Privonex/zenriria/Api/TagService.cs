@@ -1,5 +1,6 @@
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Model.MTagInfo;
+using APILock = Privonex.sogouapi.Common.APILock;
+using static Privonex.zenriria.Model.MTagInfo;
 using log4net;
 using Newtonsoft.Json;
 using System;
@@ -16,6 +17,10 @@ namespace Privonex.zenriria.Api
 	/// </summary>
 	public class TagService : ParentService
 	{
+		public TagService(APIAuthHeader reqHeader) : base(reqHeader, "tag")
+		{
+		}
+
 		#region JsonApi
 
 		/// <summary>
@@ -37,9 +42,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -53,9 +58,9 @@ namespace Privonex.zenriria.Api
 				rResult.status = ResultStatus.LocalFail;
 				// Exceptions of any kind, including ones raised while building parameters, are
 				// reported as a network or other error.
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -73,9 +78,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -88,9 +93,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -108,9 +113,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -122,9 +127,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -142,9 +147,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 				List<APIHttpParameter> lHttpParameters = BatchUpdatePatameters(aTags);
@@ -155,9 +160,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -175,9 +180,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 
@@ -189,9 +194,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -209,9 +214,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 				List<APIHttpParameter> lHttpParameters = BindKeywordPatameters(aBindKeyword);
@@ -222,9 +227,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}
@@ -242,9 +247,9 @@ namespace Privonex.zenriria.Api
 				if (!APILock.WaitOne(0))
 				{
 					rResult.status = ResultStatus.LocalFail;
-					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = ApiStrings.RequestConfliction } };
+					rResult.failures = new List<FailureItem> { new FailureItem() { code = -2, message = LocalError.CONST_TEXT_NOPILOT } };
 
-					Log.Error(ApiStrings.RequestConfliction);
+					APIConfig.APILog.Error(LocalError.CONST_TEXT_NOPILOT);
 					return rResult;
 				}
 				List<APIHttpParameter> lHttpParameters = BindTagPatameters(aBindTag);
@@ -255,9 +260,9 @@ namespace Privonex.zenriria.Api
 			catch (Exception e)
 			{
 				rResult.status = ResultStatus.LocalFail;
-				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = ApiStrings.NetDisConnectOrOtherError } };
+				rResult.failures = new List<FailureItem> { new FailureItem() { code = -3, message = LocalError.CONST_TEXT_EXCEPTION } };
 
-				Log.Error(methodType, e);
+				APIConfig.APILog.Error(methodType, e);
 				return rResult;
 			}
 		}

@@ -1,7 +1,7 @@
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Log;
+using APILock = Privonex.sogouapi.Common.APILock;
 using Privonex.zenriria.Model;
-using Privonex.zenriria.Model.MToolInfo;
+using static Privonex.zenriria.Model.MToolInfo;
 using log4net.Util.TypeConverters;
 using Microsoft.Win32;
 using Newtonsoft.Json;
@@ -15,6 +15,10 @@ namespace Privonex.zenriria.Api
     /// </summary>
     public class ToolService : ParentService
     {
+        public ToolService(APIAuthHeader reqHeader) : base(reqHeader, "tool")
+        {
+        }
+
 
         #region  关键字推荐
 
@@ -47,7 +51,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -74,7 +78,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -108,7 +112,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -130,7 +134,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("realTimeQueryResult：", ex);
+                APIConfig.APILog.Error("realTimeQueryResult：", ex);
                 return result;
             }
         }
@@ -161,7 +165,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -180,7 +184,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("area：", ex);
+                APIConfig.APILog.Error("area：", ex);
                 return result;
             }
         }
@@ -209,7 +213,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -228,7 +232,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("area：", ex);
+                APIConfig.APILog.Error("area：", ex);
                 return result;
             }
         }
@@ -260,7 +264,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -282,7 +286,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -312,7 +316,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -334,7 +338,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -365,7 +369,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -387,7 +391,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }
@@ -417,7 +421,7 @@ namespace Privonex.zenriria.Api
                         }
                         });
                     //写异常日志
-                    LogContext.GetLogger().Error("接口调用过于频繁,请稍后再试!");
+                    APIConfig.APILog.Error("接口调用过于频繁,请稍后再试!");
                     return result;
                 }
 
@@ -439,7 +443,7 @@ namespace Privonex.zenriria.Api
                                 message ="部分OD提取数据异常，请重新提取!"
                         }
                 });
-                LogContext.GetLogger().Error("addUnitTerm：", ex);
+                APIConfig.APILog.Error("addUnitTerm：", ex);
                 return result;
             }
         }

@@ -22,11 +22,11 @@ namespace BackgroundWork
                     // With no name given, a generic label is logged in its place.
                     if (string.IsNullOrEmpty(methodName))
                     {
-                        Logging.LoggerProvider.GetLogger().aWTOl9PjL().Error("ThreadPoolAction Error", ex);
+                        Logging.LoggerProvider.GetLogger().GetLog().Error("ThreadPoolAction Error", ex);
                     }
                     else
                     {
-                        Logging.LoggerProvider.GetLogger().aWTOl9PjL().Error(methodName, ex);
+                        Logging.LoggerProvider.GetLogger().GetLog().Error(methodName, ex);
                     }
                 }
             });

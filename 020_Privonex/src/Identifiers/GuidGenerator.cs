@@ -16,7 +16,7 @@ namespace Identifiers {
         return BitConverter.ToInt64(guid.ToByteArray(), 0);
         }
         catch (Exception ex) {
-        LoggerProvider.Dp7GjPkTK().JN85G79Oo().Error(ex);
+        Logging.LoggerProvider.GetLogger().GetLog().Error(ex);
         // Zero signals failure, and callers cannot tell it apart from a generated zero.
         return 0;
         }

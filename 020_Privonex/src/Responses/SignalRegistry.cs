@@ -61,7 +61,7 @@ namespace Responses
                 // arriving afterwards recreates a slot that stays until taken.
                 if (!signaled)
                 {
-                    NL.LoggerProvider.GetLogger().aWTOl9PjL().Error("PipeManager.CreateWaitMes Request Timeout");
+                    NL.LoggerProvider.GetLogger().GetLog().Error("PipeManager.CreateWaitMes Request Timeout");
                     lock (syncRoot)
                     {
                         MessageManagerMap messages;
@@ -77,7 +77,7 @@ namespace Responses
             }
             catch (Exception ex)
             {
-                NL.LoggerProvider.GetLogger().aWTOl9PjL().Error("PipeManager.CreateWaitMes error", ex);
+                NL.LoggerProvider.GetLogger().GetLog().Error("PipeManager.CreateWaitMes error", ex);
                 return false;
             }
         }
@@ -107,7 +107,7 @@ namespace Responses
             }
             catch (Exception ex)
             {
-                NL.LoggerProvider.GetLogger().aWTOl9PjL().Error("PipeManager.SetResponse error", ex);
+                NL.LoggerProvider.GetLogger().GetLog().Error("PipeManager.SetResponse error", ex);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Responses
             }
             catch (Exception ex)
             {
-                NL.LoggerProvider.GetLogger().aWTOl9PjL().Error("PipeManager.SetResponse error", ex);
+                NL.LoggerProvider.GetLogger().GetLog().Error("PipeManager.SetResponse error", ex);
             }
         }
 
@@ -175,7 +175,7 @@ namespace Responses
 
             catch (Exception ex)
             {
-                NL.LoggerProvider.GetLogger().aWTOl9PjL().Error("PipeManager.GetResponse error", ex);
+                NL.LoggerProvider.GetLogger().GetLog().Error("PipeManager.GetResponse error", ex);
                 return string.Empty;
             }
         }

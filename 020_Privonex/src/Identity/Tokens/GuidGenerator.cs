@@ -19,7 +19,7 @@ namespace Identity.Tokens
             }
             catch (Exception ex)
             {
-                global::LogManager.Instance().AppLogger().Error(ex);
+                Logging.LoggerProvider.GetLogger().GetLog().Error(ex);
                 // Zero doubles as the failure value, indistinguishable from a generated zero.
                 return 0L;
             }

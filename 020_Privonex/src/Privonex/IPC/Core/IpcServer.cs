@@ -16,7 +16,7 @@ namespace Privonex.IPC.Core
     using Responses;
     using Serialization;
     using Privonex.IPC.Core.Models;
-    using static Privonex.IPC.Core.MyEnums;
+    using Privonex.IPC.Core.MyEnums;
 
     public class IpcServer
     {

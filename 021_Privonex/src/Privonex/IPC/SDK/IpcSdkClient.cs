@@ -7,7 +7,7 @@ using Privonex.IPC.Core;
 using Privonex.IPC.Core.Models;
 using Privonex.IPC.SDK.Models;
 using Newtonsoft.Json;
-using Privonex.IPC.Core.MyExtensionMethods;
+using Privonex.IPC.Core.Extensions;
 using Privonex.IPC.SDK.MyEnums;
 using Serialization;
 

@@ -21,39 +21,6 @@ namespace Privonex.MainSDK.V2
 		VIP
 	}
 
-	public enum AccRole
-	{
-		General = 1,
-		Server
-	}
-
-	public enum EventName
-	{
-		None,
-		Logon,
-		Click,
-		Show,
-		Loading,
-		Pulse
-	}
-
-	public enum AMToken
-	{
-		None,
-		Token,
-		AccessToken,
-		Logon,
-		LogonAccessToken,
-		AesTracking
-	}
-
-	public enum UserRole
-	{
-		None = -1,
-		General,
-		Server,
-		Agent
-	}
 }
 
 namespace Privonex.MainSDK.V2.Common
@@ -131,20 +98,6 @@ namespace Privonex.MainSDK.V2.MyEnums
 		Bid_Tabs,
 		Editor_DataBase,
 		Editor_Setting
-	}
-
-	/// <summary>
-	/// Codes are sparse and explicit. A new member gets no implicit value from its neighbours, so
-	/// give each one its number.
-	/// </summary>
-	public enum EFunCode
-	{
-		JWWKXCC = 10500,
-		JWWKABOUT = 20300,
-		JWWKZHYJ = 1017009,
-		JWRJZXXCX = 2001004,
-		已小程序二维码 = 1002001,
-		未小程序二维码 = 4002000
 	}
 
 	public enum EGroupAudit

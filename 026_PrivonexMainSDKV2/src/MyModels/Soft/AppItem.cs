@@ -8,7 +8,9 @@ namespace Privonex.MainSDK.V2.MyModels.Soft
     [Serializable]
     public class AppItem
     {
+        public long Objid { get; set; }
         public Jw.Common.EProduct Proid { get; set; }
+        public int Tag { get; set; }
         public string Name { get; set; }
         public string Desc { get; set; }
         public string PopularImgUrl { get; set; }

@@ -3,20 +3,6 @@ using System;
 namespace Privonex.MainSDK.V2.MyModels.Soft
 {
     [Serializable]
-    public class AppItem
-    {
-        public long Objid { get; set; }
-
-        public Privonex.MainSDK.V2.MyEnums.EProduct Proid{get;set;}
-
-        public int Tag { get; set; }
-        
-        public string Name { get; set; }
-
-        public string Desc { get; set; }
-    }
-
-    [Serializable]
     public class CurrentTime
     {
         /// <summary>
@@ -25,12 +11,4 @@ namespace Privonex.MainSDK.V2.MyModels.Soft
         public DateTime ct { get; set; }
     }
 
-    [Serializable]
-    public class Configid
-    {
-        /// <summary>
-        /// Named id but typed as the product enum, so it holds an EProduct value.
-        /// </summary>
-        public Privonex.MainSDK.V2.MyEnums.EProduct id { get; set; }
-    }
 }

@@ -1,6 +1,6 @@
 using System.Reflection;
-using G9abcaygbOQl1BuOjF;
-using IUyH4skPLthedbYmw7;
+using Logging.Factory;
+using Logging2;
 
 namespace jmBJFZWvRNSTPdNkSa
 {
@@ -8,16 +8,16 @@ namespace jmBJFZWvRNSTPdNkSa
     {
         private readonly static string assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
 
-        private static J8vJN1dnOnLwl3XW6O instance;
-        private static DDbQa9ZDVChpDZIKKK setting = J8vJN1dnOnLwl3XW6O.PcT9Hma6J;
+        private static LoggerWrapper instance;
+        private static LogLevel setting = LoggerWrapper.DefaultLevel;
 
-        internal static DDbQa9ZDVChpDZIKKK Setting
+        internal static LogLevel Setting
         {
             get { return setting; }
             set { setting = value; }
         }
 
-        internal static J8vJN1dnOnLwl3XW6O Instance
+        internal static LoggerWrapper Instance
         {
             get
             {
@@ -25,7 +25,7 @@ namespace jmBJFZWvRNSTPdNkSa
                 // no effect until Instance is set to null.
                 if (instance == null)
                 {
-                    instance = new J8vJN1dnOnLwl3XW6O(Setting, assemblyName);
+                    instance = new LoggerWrapper(Setting, assemblyName, assemblyName);
                 }
                 return instance;
             }

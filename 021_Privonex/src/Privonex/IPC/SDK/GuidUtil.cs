@@ -25,7 +25,7 @@ namespace Privonex.IPC.SDK
             }
             catch (Exception e)
             {
-                LogUtil.getInstance().getLogger().Error(e);
+                Logging.LogContext.GetLogger().GetInnerLogger().Error(e);
                 // Zero is returned on failure, after logging.
                 return 0;
             }

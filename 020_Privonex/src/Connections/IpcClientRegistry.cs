@@ -91,6 +91,24 @@ namespace Connections
         }
 
         /// <summary>
+        /// Pid of the session on the given pipe connection, or 0 when none is registered.
+        /// </summary>
+        internal int GetPidByConnectionId(int connectionId)
+        {
+            lock (this.syncRoot)
+            {
+                foreach (var pair in this.sessionsByPid)
+                {
+                    if (pair.Value.GetPipeConnection() != null && pair.Value.GetPipeConnection().Id == connectionId)
+                    {
+                        return pair.Key;
+                    }
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// Removes the session, closes its client when present, then drops its pipe GUID entry;
         /// returns the removed session or null.
         /// </summary>

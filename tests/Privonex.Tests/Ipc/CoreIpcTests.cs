@@ -62,5 +62,27 @@ namespace Privonex.Tests.Ipc
 
             Assert.Equal(IpcResultError.Server.NameExist.Code, second.Code);
         }
+
+        [Fact]
+        public void ClosedClientIsReportedAndUnregistered()
+        {
+            var name = NewPipeName();
+            var server = new IpcServer(name);
+            var acked = new System.Threading.ManualResetEvent(false);
+            var gone = new System.Threading.ManualResetEvent(false);
+            IpcClientConnInfo connected = null, disconnected = null;
+            server.ClientConnACKEvent += info => { connected = info; acked.Set(); };
+            server.ClientDisconnectedEvent += info => { disconnected = info; gone.Set(); };
+            server.Start();
+            var client = new IpcClient(name);
+            Assert.True(client.ToConnect(10000));
+            Assert.True(acked.WaitOne(10000));
+
+            client.ToClose();
+
+            Assert.True(gone.WaitOne(10000));
+            Assert.Equal(connected.PipeGuid, disconnected.PipeGuid);
+            Assert.Equal(IpcResultError.System.ConnIsNull.Code, server.Request(connected.PipeGuid, 1, 1000).Code);
+        }
     }
 }

@@ -426,7 +426,7 @@ namespace Privonex.IPC.Core
 
         private void _PipeServer_ClientDisconnected(NamedPipeConnection<byte[], byte[]> aClientConnection)
         {
-            var wClientConnInfo = _ClientManager.Unregister(aClientConnection.Id);
+            var wClientConnInfo = _ClientManager.Unregister(_ClientManager.GetPidByConnectionId(aClientConnection.Id));
             _ResponseManager.SignalAll(aClientConnection.Id);
 
             if (wClientConnInfo != null

@@ -7,12 +7,11 @@ using System.Web;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.Common;
+using Privonex.MainSDK.V2.Utils;
+using Privonex.MainSDK.Helpers;
 using Logging;
 
 using CuTmbIlSt6san08QMJ;
-using PFc10N31D103SeU0n8;
-using otQA5EQOucVDrof7Mk;
-using RSQqZiZK37EkZSBPni;
 using System.Threading;
 
 namespace ApiClient
@@ -47,6 +46,13 @@ namespace ApiClient
 			}
 		}
 
+		internal ApiRequest(string path, AMToken tokenMode = AMToken.LogonAccessToken, bool keepSession = true)
+		{
+			this.ApiPath = path;
+			this.TokenMode = tokenMode;
+			this.KeepSession = keepSession;
+		}
+
 		internal ApiRequest(EController controller, EAction action, AMToken tokenMode = AMToken.LogonAccessToken, bool keepSession = true)
 		{
 			this.TokenMode = AMToken.LogonAccessToken;
@@ -64,13 +70,14 @@ namespace ApiClient
 		internal Result SendRequest(object data, int timeout = 500, bool useAlternateUrl = false)
 		{
 			string url = string.Empty;
+			string path = this.ApiPath ?? (this.Controller.ToString() + "/" + this.Action.ToString());
 			if (useAlternateUrl)
 			{
-				url = string.Format(ApiSettings.qKA2YN7fF0, this.Controller.ToString(), this.Action.ToString());
+				url = ApiConfig.InnerHostUrl + "/" + path;
 			}
 			else
 			{
-				url = string.Format(ApiSettings.vIa2gy2w8T, this.Controller.ToString(), this.Action.ToString());
+				url = ApiConfig.AppApiHostUrlV2 + "/" + path;
 			}
 			// Milliseconds since local 1970-01-01 08:00, with no time-zone conversion. For
 			// example, 08:00:01 that day gives 1000. The same value goes into p3 and keys the
@@ -78,7 +85,7 @@ namespace ApiClient
 			TimeSpan timeSpan = new TimeSpan(DateTime.Now.Ticks - new DateTime(1970, 1, 1, 8, 0, 0).Ticks);
 			long timestamp = (long)timeSpan.TotalMilliseconds;
 			// Null data sends an empty JSON object.
-			string payload = ((data != null) ? JsonHelper.Wve2Gbfa5V(data) : "{}");
+			string payload = ((data != null) ? JsonHelper.Serialize(data) : "{}");
 			Result result = new Result();
 			HttpWebRequest httpWebRequest = null;
 			try
@@ -99,13 +106,13 @@ namespace ApiClient
 				httpWebRequest.Headers.Set("p6", "keep-alive");
 				// The session key is sent only after one has been stored, and only when this
 				// request keeps sessions.
-				if (!string.IsNullOrEmpty(ApiSettings.Wlc2dKINTS) && this.KeepSession)
+				if (!string.IsNullOrEmpty(ApiConfig.SessionID) && this.KeepSession)
 				{
-					httpWebRequest.Headers.Set("p4", "us=" + ApiSettings.Wlc2dKINTS);
+					httpWebRequest.Headers.Set("p4", "us=" + ApiConfig.SessionID);
 				}
-				if (ApiSettings.urB2NIwNPc == ProxyMode.Custom)
+				if (ApiConfig.ProxyMode == ProxyMode.Custom)
 				{
-					httpWebRequest.Proxy = ApiSettings.btM2PJ0XU4;
+					httpWebRequest.Proxy = ApiConfig.WebProxy;
 				}
 				httpWebRequest.ProtocolVersion = HttpVersion.Version11;
 				httpWebRequest.KeepAlive = true;
@@ -121,12 +128,12 @@ namespace ApiClient
 					payload = HttpUtility.UrlEncode(payload);
 					break;
 				case AMToken.AccessToken:
-					httpWebRequest.Headers.Set("p7", AdvCrypto.IXL27pqVqy().AdvKeyEncrypt(StringTable.dUt18e3knp(8032), timestamp));
-					payload = AdvCrypto.IXL27pqVqy().AdvKeyEncrypt(payload, timestamp);
+					httpWebRequest.Headers.Set("p7", MyLogger.GetEncryptor().Encode(StringTable.dUt18e3knp(8032), timestamp));
+					payload = MyLogger.GetEncryptor().Encode(payload, timestamp);
 					break;
 				case AMToken.LogonAccessToken:
-					httpWebRequest.Headers.Set("p7", AdvCrypto.IXL27pqVqy().AdvKeyEncrypt(ApiSettings.FW22iQEA2o, timestamp));
-					payload = AdvCrypto.IXL27pqVqy().AdvKeyEncrypt(payload, timestamp);
+					httpWebRequest.Headers.Set("p7", MyLogger.GetEncryptor().Encode(ApiConfig.AToken, timestamp));
+					payload = MyLogger.GetEncryptor().Encode(payload, timestamp);
 					break;
 				case AMToken.AesTracking:
 					payload = MyEncryptorTracking.EncryptAes(payload, timestamp);
@@ -135,7 +142,7 @@ namespace ApiClient
 				}
 				// The prefix is added after encoding, so it is never encoded or encrypted itself.
 				payload = StringTable.dUt18e3knp(494) + payload;
-				byte[] bytes = ApiSettings.Hc42bwJUMY.GetBytes(payload);
+				byte[] bytes = ApiConfig.Encode.GetBytes(payload);
 				// The length comes from the encoded bytes, which can exceed the character count.
 				httpWebRequest.ContentLength = (long)bytes.Length;
 				using (Stream requestStream = httpWebRequest.GetRequestStream())
@@ -152,7 +159,7 @@ namespace ApiClient
 					// A key is captured only while none is stored, so an existing key is never
 					// replaced here. For example, 'a=1;us=K9' stores K9. A pair whose value
 					// contains '=' is skipped.
-					if (this.KeepSession && httpWebResponse.Headers["X-AURORA-KEY"] != null && string.IsNullOrEmpty(ApiSettings.Wlc2dKINTS))
+					if (this.KeepSession && httpWebResponse.Headers["X-AURORA-KEY"] != null && string.IsNullOrEmpty(ApiConfig.SessionID))
 					{
 						foreach (string part in httpWebResponse.Headers["X-AURORA-KEY"].ToString().Split(new char[]
 						{
@@ -165,7 +172,7 @@ namespace ApiClient
 							});
 							if (pair != null && pair.Length == 2 && pair[0] == "us")
 							{
-								ApiSettings.Wlc2dKINTS = pair[1];
+								ApiConfig.SessionID = pair[1];
 								break;
 							}
 						}
@@ -178,7 +185,7 @@ namespace ApiClient
 				}
 				else
 				{
-					result = JsonHelper.YMF2ld1uu0<Result>(responseText);
+					result = JsonHelper.Deserialize<Result>(responseText);
 					if (result == null)
 					{
 						result = new Result();
@@ -202,7 +209,7 @@ namespace ApiClient
 							{
 							case AMToken.AccessToken:
 							case AMToken.LogonAccessToken:
-								result.body = AdvCrypto.IXL27pqVqy().AdvKeyDecryption(result.body, result.head.ts);
+								result.body = MyLogger.GetEncryptor().Decode(result.body, result.head.ts);
 								break;
 							case AMToken.AesTracking:
 								result.body = MyEncryptorTracking.DecryptAes(result.body, result.head.ts);
@@ -238,12 +245,17 @@ namespace ApiClient
 			finally
 			{
 				// Runs after every outcome, including both failure paths.
-				SdkInitialize.UKvmVflVq8();
+				SdkInitialize.RestartHeartbeat();
 			}
 			return result;
 		}
 
 		private EController controller;
+
+		/// <summary>
+		/// Set by the path form; null for a controller/action request.
+		/// </summary>
+		internal string ApiPath;
 
 		private EAction action;
 

@@ -13,9 +13,9 @@ namespace Privonex.MainSDK.V2
 		{
 			TrackService.Event(data);
 		}
-		public static void Pulse()
+		public static Result Pulse()
 		{
-			TrackService.Pulse();
+			return TrackService.Pulse();
 		}
 		public static Result<MyModels.Track.ResSoftware> Soft(MyModels.Track.Software data)
 		{

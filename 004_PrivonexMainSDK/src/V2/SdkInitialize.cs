@@ -10,6 +10,11 @@ namespace Privonex.MainSDK.V2
 	public class SdkInitialize
 	{
 		static Timer tmr;
+
+		/// <summary>
+		/// 心跳回调: receives each heartbeat's reply (the apps restart on a given head.s).
+		/// </summary>
+		public static Action<Result> PulseCallback { get; set; }
 		/// <summary>
 		/// SDK初始化
 		/// </summary>
@@ -17,6 +22,7 @@ namespace Privonex.MainSDK.V2
 		{
 			try
 			{
+				Common.ApiConfigSet.SdkProid = Proid;
 				TrackManager.Initialize(Proid);
 				TrackBiddingManager.Initialize(Proid);
 				TrackCompeteManager.Initialize(Proid);
@@ -41,7 +47,7 @@ namespace Privonex.MainSDK.V2
 			}
 			catch (Exception ex)
 			{
-				MainSdk.Log.Error("SDK初始化", ex);
+				Logging.AppLog.Logger.Error("SDK初始化", ex);
 				return false;
 			}
 		}
@@ -81,7 +87,7 @@ namespace Privonex.MainSDK.V2
 			}
 			catch (Exception ex)
 			{
-				MainSdk.Log.Error("心跳初始化", ex);
+				Logging.AppLog.Logger.Error("心跳初始化", ex);
 			}
 		}
 
@@ -92,11 +98,12 @@ namespace Privonex.MainSDK.V2
 		{
 			try
 			{
-				MyTrack.Pulse();
+				Result result = MyTrack.Pulse();
+				PulseCallback?.Invoke(result);
 			}
 			catch (Exception ex)
 			{
-				MainSdk.Log.Error("SDK心跳", ex);
+				Logging.AppLog.Logger.Error("SDK心跳", ex);
 			}
 			finally
 			{

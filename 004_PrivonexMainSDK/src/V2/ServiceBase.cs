@@ -1,6 +1,6 @@
-using Privonex.MainSDK.Model;
-using Privonex.MainSDK.OSS;
-using Privonex.MainSDK.Properties;
+using Privonex.MainSDK.Helpers;
+using Privonex.MainSDK.V2.Common;
+using ApiClient;
 using log4net;
 using System.Collections.Concurrent;
 
@@ -19,6 +19,13 @@ namespace Privonex.MainSDK.V2
 			Controller = controller;
 		}
 
+		/// <summary>
+		/// For the services that name each call by its path.
+		/// </summary>
+		public ServiceBase()
+		{
+		}
+
 		protected Result<T> Request<T>(MyEnums.EAction action, AMToken aMToken = AMToken.LogonAccessToken) where T : class, new()
 		{
 			return Request<T>(action, null, aMToken);
@@ -33,7 +40,7 @@ namespace Privonex.MainSDK.V2
 			// A null result becomes SystemFailure, so callers always get a Result<T>.
 			if (result == null)
 				return new Result<T> { status = MyEnums.ResutStatus.SystemFailure };
-			return new Result<T> { status = result.status, head = result.head, body = result.body.ToObject<T>() };
+			return new Result<T> { status = result.status, head = result.head, body = JsonHelper.Deserialize<T>(result.body) };
 		}
 
 		/// <summary>
@@ -41,7 +48,7 @@ namespace Privonex.MainSDK.V2
 		/// </summary>
 		protected Result Request(MyEnums.EAction action, object value = null, AMToken amtoken = AMToken.LogonAccessToken, int timeout = 0, bool isSession = true)
 		{
-			ApiBase api = new ApiBase(Controller, action, amtoken, isSession);
+			ApiRequest api = new ApiRequest(Controller, action, amtoken, isSession);
 			// The init action opens the session itself, so it must never wait on another init.
 			if (!(
 				action == MyEnums.EAction.init
@@ -51,16 +58,47 @@ namespace Privonex.MainSDK.V2
 				// session trigger only one init; the others wait and then reuse it.
 				lock (Locker)
 				{
-					if (string.IsNullOrEmpty(MyReferences.Session))
+					if (string.IsNullOrEmpty(ApiConfig.SessionID))
 					{
 						// Init is sent without a token and with a 500 timeout, before the real
 						// request.
-						ApiBase api2 = new ApiBase(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
-						api2.Request(null, 500);
+						ApiRequest api2 = new ApiRequest(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
+						api2.SendRequest(null, 500);
 					}
 				}
 			}
-			return api.Request(value, timeout);
+			return api.SendRequest(value, timeout);
+		}
+
+		/// <summary>
+		/// 请求 by path (controller/action written out)
+		/// </summary>
+		protected Result<T> Request<T>(string path, object value, AMToken aMToken = AMToken.LogonAccessToken, int timeout = 0, bool isSession = true) where T : class, new()
+		{
+			Result result = Request(path, value, aMToken, timeout, isSession);
+			if (result == null)
+				return new Result<T> { status = MyEnums.ResutStatus.SystemFailure };
+			return new Result<T> { status = result.status, head = result.head, body = JsonHelper.Deserialize<T>(result.body) };
+		}
+
+		/// <summary>
+		/// 请求 by path (controller/action written out)
+		/// </summary>
+		protected Result Request(string path, object value = null, AMToken amtoken = AMToken.LogonAccessToken, int timeout = 0, bool isSession = true)
+		{
+			ApiRequest api = new ApiRequest(path, amtoken, isSession);
+			if (isSession)
+			{
+				lock (Locker)
+				{
+					if (string.IsNullOrEmpty(ApiConfig.SessionID))
+					{
+						ApiRequest api2 = new ApiRequest(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
+						api2.SendRequest(null, 500);
+					}
+				}
+			}
+			return api.SendRequest(value, timeout);
 		}
 	}
 }

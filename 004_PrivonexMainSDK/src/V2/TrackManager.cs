@@ -97,7 +97,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception x)
             {
-                ServiceContext.Logger.Error("启软埋点", x);
+                Logging.AppLog.Logger.Error("启软埋点", x);
             }
         }
 
@@ -208,7 +208,7 @@ namespace Privonex.MainSDK.V2
                 }
                 catch (Exception x)
                 {
-                    ServiceContext.Logger.Error("启软埋点(_Show)", x);
+                    Logging.AppLog.Logger.Error("启软埋点(_Show)", x);
                 }
             });
         }
@@ -234,7 +234,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception x)
             {
-                ServiceContext.Logger.Error("启软埋点(click)", x);
+                Logging.AppLog.Logger.Error("启软埋点(click)", x);
             }
         }
 
@@ -258,7 +258,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception x)
             {
-                ServiceContext.Logger.Error("启软埋点(click)", x);
+                Logging.AppLog.Logger.Error("启软埋点(click)", x);
             }
         }
 
@@ -282,7 +282,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception x)
             {
-                ServiceContext.Logger.Error("启软埋点(_Show)", x);
+                Logging.AppLog.Logger.Error("启软埋点(_Show)", x);
             }
         }
     }

@@ -4,7 +4,7 @@ using Privonex.MainSDK.V2.MyModels.Auth;
 namespace Privonex.MainSDK.V2.Api
 {
     /// <summary>
-    /// Both calls send postData to the RequestName endpoint with the logged-on user's access token;
+    /// Both calls send postData to their URL-table endpoint with the logged-on user's access token;
     /// only the method name tells them apart.
     /// </summary>
     public class AuthService : ServiceBase
@@ -15,7 +15,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<ResAuthSg> AuthSgIsExists(AuthSg postData)
         {
-            return Request<ResAuthSg>(RequestName, postData, AMToken.LogonAccessToken);
+            return Request<ResAuthSg>(URL.Auth_AuthSgIsExists, postData, AMToken.LogonAccessToken);
         }
 
 
@@ -25,7 +25,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<ResAuthSg> AuthSgDel(AuthSg postData)
         {
-            return Request<ResAuthSg>(RequestName, postData, AMToken.LogonAccessToken);
+            return Request<ResAuthSg>(URL.Auth_AuthSgDel, postData, AMToken.LogonAccessToken);
         }
     }
 }

@@ -83,7 +83,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<AccessToken> GetToken()
         {
-            return Request<AccessToken>(RequestName, null, AMToken.LogonAccessToken);
+            return Request<AccessToken>(URL.Cloud_GetToken, null, AMToken.LogonAccessToken);
         }
 
 
@@ -93,7 +93,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result FolderAdd(FolderAdd data)
         {
-            return Request(RequestName, data, AMToken.LogonAccessToken);
+            return Request(URL.Cloud_FolderAdd, data, AMToken.LogonAccessToken);
         }
 
 
@@ -103,7 +103,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result FolderEdit(FolderEdit data)
         {
-            return Request(RequestName, data, AMToken.LogonAccessToken);
+            return Request(URL.Cloud_FolderEdit, data, AMToken.LogonAccessToken);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result FolderDelete(FolderDelete data)
         {
-            return Request(RequestName, data, AMToken.LogonAccessToken);
+            return Request(URL.Cloud_FolderDelete, data, AMToken.LogonAccessToken);
         }
 
 
@@ -122,7 +122,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<List<FolderItem>> FolderList(FolderList data)
         {
-            return Request<List<FolderItem>>(RequestName, data, AMToken.LogonAccessToken);
+            return Request<List<FolderItem>>(URL.Cloud_FolderList, data, AMToken.LogonAccessToken);
         }
 
 
@@ -132,7 +132,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<FileExists> GetFileExists(GetFileExists data)
         {
-            return Request<FileExists>(RequestName, data, AMToken.LogonAccessToken);
+            return Request<FileExists>(URL.Cloud_GetFileExists, data, AMToken.LogonAccessToken);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace Privonex.MainSDK.V2.Api
                 }
 
                 //记录数据库
-                return Request(RequestName, new UploadFileInfo
+                return Request(URL.Cloud_UploadFile, new UploadFileInfo
                 {
                     Bucket = bucket,
                     BucketKeyPrefix = filePathPre,
@@ -230,7 +230,7 @@ namespace Privonex.MainSDK.V2.Api
         {
             // The incoming filter is ignored; the request always asks for personal files of every
             // type.
-            var result = Request<List<UserFileItem>>(RequestName, new UserFileList
+            var result = Request<List<UserFileItem>>(URL.Cloud_UserFileList, new UserFileList
             {
                 CloudType = CloudType.Personal,
                 FileType = FileType.None,

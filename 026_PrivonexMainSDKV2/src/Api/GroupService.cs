@@ -21,7 +21,7 @@ namespace Privonex.MainSDK.V2.Api
         public Result<dsSearchData<MGroup>> GroupSearch(GroupSearch postData)
         {
             // Search calls return a dsSearchData page of items rather than a plain list.
-            return Request<dsSearchData<MGroup>>(UrlCs.Group_GroupSearch, postData);
+            return Request<dsSearchData<MGroup>>(URL.Group_GroupSearch, postData);
         }
 
 
@@ -31,28 +31,28 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<GroupAddRsp> GroupAdd(GroupAddReq postData)
         {
-            return Request<GroupAddRsp>(UrlCs.Group_GroupAdd, postData);
+            return Request<GroupAddRsp>(URL.Group_GroupAdd, postData);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupEdit(GroupEditReq postData)
         {
-            return Request(UrlCs.Group_GroupEdit, postData);
+            return Request(URL.Group_GroupEdit, postData);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<GroupInfoRsp> GroupInfo(GroupInfoReq postData)
         {
-            return Request<GroupInfoRsp>(UrlCs.Group_GroupInfo, postData);
+            return Request<GroupInfoRsp>(URL.Group_GroupInfo, postData);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupDelete(GroupDelete postData)
         {
-            return Request(UrlCs.Group_GroupDelete, postData);
+            return Request(URL.Group_GroupDelete, postData);
         }
 
 
@@ -67,7 +67,7 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<dsSearchData<MGroupTeam>> GroupTeamSearch(GroupTeamSearch postData)
         {
-            return Request<dsSearchData<MGroupTeam>>(UrlCs.Group_GroupTeamSearch, postData);
+            return Request<dsSearchData<MGroupTeam>>(URL.Group_GroupTeamSearch, postData);
         }
 
 
@@ -76,40 +76,40 @@ namespace Privonex.MainSDK.V2.Api
         {
             // Returns a single GroupTeamTreeItem, so the whole tree comes back under one root
             // item.
-            return Request<GroupTeamTreeItem>(UrlCs.Group_GroupTeamTree, postData);
+            return Request<GroupTeamTreeItem>(URL.Group_GroupTeamTree, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<MGroupTeam>> GroupTeamList(GroupTeamList postData)
         {
             // Unlike GroupTeamSearch, this returns a plain list with no paging wrapper.
-            return Request<List<MGroupTeam>>(UrlCs.Group_GroupTeamList, postData);
+            return Request<List<MGroupTeam>>(URL.Group_GroupTeamList, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<GroupTeamAddRsp> GroupTeamAdd(GroupTeamAdd postData)
         {
-            return Request<GroupTeamAddRsp>(UrlCs.Group_GroupTeamAdd, postData);
+            return Request<GroupTeamAddRsp>(URL.Group_GroupTeamAdd, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupTeamEdit(GroupTeamEdit postData)
         {
-            return Request(UrlCs.Group_GroupTeamEdit, postData);
+            return Request(URL.Group_GroupTeamEdit, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupTeamOrder(GroupTeamOrder postData)
         {
             // Order changes go through their own call, separate from GroupTeamEdit.
-            return Request(UrlCs.Group_GroupTeamOrder, postData);
+            return Request(URL.Group_GroupTeamOrder, postData);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupTeamDelete(GroupTeamDelete postData)
         {
-            return Request(UrlCs.Group_GroupTeamDelete, postData);
+            return Request(URL.Group_GroupTeamDelete, postData);
         }
 
 
@@ -121,7 +121,7 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<dsSearchData<MGroupTeamUser>> GroupTeamUserSearch(GroupTeamUserSearch postData)
         {
-            return Request<dsSearchData<MGroupTeamUser>>(UrlCs.Group_GroupTeamUserSearch, postData);
+            return Request<dsSearchData<MGroupTeamUser>>(URL.Group_GroupTeamUserSearch, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -129,14 +129,14 @@ namespace Privonex.MainSDK.V2.Api
         {
             // Adds a user to the group itself, while GroupTeamUserAdd below targets team
             // membership.
-            return Request(UrlCs.Group_GroupUserAdd, postData);
+            return Request(URL.Group_GroupUserAdd, postData);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupTeamUserAdd(GroupTeamUserAdd postData)
         {
-            return Request(UrlCs.Group_GroupTeamUserAdd, postData);
+            return Request(URL.Group_GroupTeamUserAdd, postData);
         }
 
 
@@ -144,39 +144,39 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupTeamUserEdit(GroupTeamUserEdit postData)
         {
-            return Request(UrlCs.Group_GroupTeamUserEdit, postData);
+            return Request(URL.Group_GroupTeamUserEdit, postData);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupTeamUserDelete(GroupTeamUserDelete postData)
         {
-            return Request(UrlCs.Group_GroupTeamUserDelete, postData);
+            return Request(URL.Group_GroupTeamUserDelete, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupUserApply(GroupUserApplyReq postData)
         {
             // Sends a join request; pending requests are read back through GroupUserApplyList.
-            return Request(UrlCs.Group_GroupUserApply, postData);
+            return Request(URL.Group_GroupUserApply, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<GroupUserApplyRsp> GroupUserApplyList(GroupUserApplyListReq postData)
         {
-            return Request<GroupUserApplyRsp>(UrlCs.Group_GroupUserApplyList, postData);
+            return Request<GroupUserApplyRsp>(URL.Group_GroupUserApplyList, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<MGroupTeamUserItemRsp>> GroupTeamUserList(GroupTeamUserListReq postData)
         {
-            return Request<List<MGroupTeamUserItemRsp>>(UrlCs.Group_GroupTeamUserList, postData);
+            return Request<List<MGroupTeamUserItemRsp>>(URL.Group_GroupTeamUserList, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<GroupTeamUserAccountItemRsp>> GroupTeamUserAccountList(GroupTeamUserAccountListReq postData)
         {
-            return Request<List<GroupTeamUserAccountItemRsp>>(UrlCs.Group_GroupTeamUserAccountList, postData);
+            return Request<List<GroupTeamUserAccountItemRsp>>(URL.Group_GroupTeamUserAccountList, postData);
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<GroupTeamUserAccountItemSimpleRsp>> GroupAccountListSimple(GroupTeamUserAccountListSimpleReq postData)
         {
-            return Request<List<GroupTeamUserAccountItemSimpleRsp>>(UrlCs.Group_GroupAccountListSimple, postData);
+            return Request<List<GroupTeamUserAccountItemSimpleRsp>>(URL.Group_GroupAccountListSimple, postData);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace Privonex.MainSDK.V2.Api
             postData.Plats = new System.Collections.Generic.List<Jw.Common.EPlatform>() { Jw.Common.EPlatform.C端, Jw.Common.EPlatform.管理后台, Jw.Common.EPlatform.账号管理后台, Jw.Common.EPlatform.API中心 };
             // Same endpoint as GroupAccountListSimple; the only difference between the two methods
             // is the forced platform list above.
-            return Request<List<GroupTeamUserAccountItemSimpleRsp>>(UrlCs.Group_GroupAccountListSimple, postData);
+            return Request<List<GroupTeamUserAccountItemSimpleRsp>>(URL.Group_GroupAccountListSimple, postData);
         }
 
 
@@ -211,14 +211,14 @@ namespace Privonex.MainSDK.V2.Api
         {
             // Uses the same ServiceBase request path as the other calls, so it carries the
             // signed-in user's token.
-            return Request<List<GroupAccLogonItemRsp>>(UrlCs.Group_GroupAccLogon, postData);
+            return Request<List<GroupAccLogonItemRsp>>(URL.Group_GroupAccLogon, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<GroupUserInviteLinkRsp> GroupUserInviteLink(GroupUserInviteReq postData)
         {
             // Returns the invite link data from the service.
-            return Request<GroupUserInviteLinkRsp>(UrlCs.Group_GroupUserInviteLink, postData);
+            return Request<GroupUserInviteLinkRsp>(URL.Group_GroupUserInviteLink, postData);
         }
         #endregion
 
@@ -228,7 +228,7 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result GroupUserNumRefresh()
         {
-            return Request(UrlCs.Group_GroupUserNumRefresh);
+            return Request(URL.Group_GroupUserNumRefresh);
         }
     }
 }

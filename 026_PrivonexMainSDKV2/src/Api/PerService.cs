@@ -13,7 +13,7 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result AccperActive(AccPerActive postData)
         {
-            return Request(UrlCs.Per_AccperActive, postData);
+            return Request(URL.Per_AccperActive, postData);
         }
 
         /// <summary>
@@ -22,13 +22,13 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result AccPerFee(AccPerFee postData)
         {
-            return Request(UrlCs.Per_AccPerFee, postData);
+            return Request(URL.Per_AccPerFee, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result UserPerActive(UserPerActive postData)
         {
-            return Request(UrlCs.Per_UserPerActive, postData);
+            return Request(URL.Per_UserPerActive, postData);
         }
 
 
@@ -38,7 +38,7 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<AccPerItem>> AccPerList(AccPerList postData)
         {
-            return Request<List<AccPerItem>>(UrlCs.Per_AccPerList, postData);
+            return Request<List<AccPerItem>>(URL.Per_AccPerList, postData);
         }
 
         /// <summary>
@@ -48,20 +48,20 @@ namespace Privonex.MainSDK.V2.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result PlanPerAdd(PlanPerAddReq postData)
         {
-            return Request(UrlCs.Per_PlanPerAdd, postData);
+            return Request(URL.Per_PlanPerAdd, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<PlanPerItemRsp>> PlanPerList(PlanPerListReq postData)
         {
-            return Request<List<PlanPerItemRsp>>(UrlCs.Per_PlanPerList, postData);
+            return Request<List<PlanPerItemRsp>>(URL.Per_PlanPerList, postData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result PlanPerDel(PlanPerDelReq postData)
         {
             // Returns only success or failure, with no data about what was removed.
-            return Request(UrlCs.Per_PlanPerDel, postData);
+            return Request(URL.Per_PlanPerDel, postData);
         }
     }
 }

@@ -7,21 +7,26 @@ namespace Privonex.MainSDK.V2.Common
     /// </summary>
     public class ApiConfigSet
     {
+        /// <summary>
+        /// 当前产品 (set by SdkInitialize.Initialize)
+        /// </summary>
+        public static Jw.Common.EProduct SdkProid { get; set; }
+
         public static void SetSessionId(string SessionId)
         {
-            MainSDK.V2.Data.DataStore.SessionID = SessionId;
+            ApiConfig.SessionID = SessionId;
         }
         /// <summary>
         /// 设置登录返回Token ,播放器无需调用
         /// </summary>
         public static void SetAccessToken(string atoken)
         {
-            MainSDK.V2.Data.DataStore.Accesstoken = atoken;
+            ApiConfig.AToken = atoken;
         }
         public static void SetSessionId(string SessionId, string atoken)
         {
-            MainSDK.V2.Data.DataStore.SessionID = SessionId;
-            MainSDK.V2.Data.DataStore.Accesstoken = atoken;
+            ApiConfig.SessionID = SessionId;
+            ApiConfig.AToken = atoken;
         }
         /// <summary>
         /// 设置 API域名
@@ -30,8 +35,8 @@ namespace Privonex.MainSDK.V2.Common
         public static void SetHostUrl(string hostUrl = "")
         {
             if (string.IsNullOrEmpty(hostUrl))
-                hostUrl = MainSDK.V2.Data.DataStore.HostUrl;
-            MainSDK.V2.Data.DataStore.AppApiHostUrlV2 = hostUrl + MainSDK.V2.Data.DefaultData.AppApiHostUrlV2V;
+                hostUrl = ApiConfig.HostUrl;
+            ApiConfig.AppApiHostUrlV2 = hostUrl + ApiConfig.AppApiHostUrlV2V;
         }
 
         /// <summary>
@@ -41,8 +46,8 @@ namespace Privonex.MainSDK.V2.Common
         public static void SetInnerHostUrl(string hostUrl = "")
         {
             if (string.IsNullOrEmpty(hostUrl))
-                hostUrl = MainSDK.V2.Data.DataStore.HostUrl;
-            MainSDK.V2.Data.DataStore.InnerHostUrl = hostUrl + MainSDK.V2.Data.DefaultData.InnerHostUrlV;
+                hostUrl = ApiConfig.HostUrl;
+            ApiConfig.InnerHostUrl = hostUrl + ApiConfig.InnerHostUrlV;
         }
 
         /// <summary>
@@ -52,8 +57,8 @@ namespace Privonex.MainSDK.V2.Common
         {
             return new ResSession()
             {
-                Accesstoken = MainSDK.V2.Data.DataStore.Accesstoken,
-                SessionID = MainSDK.V2.Data.DataStore.SessionID,
+                Accesstoken = ApiConfig.AToken,
+                SessionID = ApiConfig.SessionID,
             };
 
         }
@@ -63,7 +68,7 @@ namespace Privonex.MainSDK.V2.Common
         /// <returns></returns>
         public static string GetComputerKey()
         {
-            return Data.DataStore.ComputerKey;
+            return ApiConfig.ComputerKey;
         }
 
         /// <summary>
@@ -72,15 +77,15 @@ namespace Privonex.MainSDK.V2.Common
         /// <returns></returns>
         public static string GetComputerKeySyn()
         {
-            if (string.IsNullOrEmpty(Data.DataStore.ComputerKey))
+            if (string.IsNullOrEmpty(ApiConfig.ComputerKey))
             {
-                while (string.IsNullOrEmpty(Data.DataStore.ComputerKey))
+                while (string.IsNullOrEmpty(ApiConfig.ComputerKey))
                 {
                     System.Threading.Thread.Sleep(10);
                 }
-                return Data.DataStore.ComputerKey;
+                return ApiConfig.ComputerKey;
             }
-            else return Data.DataStore.ComputerKey;
+            else return ApiConfig.ComputerKey;
         }
 
 
@@ -91,7 +96,7 @@ namespace Privonex.MainSDK.V2.Common
         /// <returns></returns>
         public static string GetOSKey()
         {
-            return Data.DataStore.OSKey;
+            return ApiConfig.OSKey;
         }
         /// <summary>
         /// 嵌套有更新才已。
@@ -99,15 +104,15 @@ namespace Privonex.MainSDK.V2.Common
         /// <returns></returns>
         public static string GetOSKeySyn()
         {
-            if (string.IsNullOrEmpty(Data.DataStore.OSKey))
+            if (string.IsNullOrEmpty(ApiConfig.OSKey))
             {
-                while (string.IsNullOrEmpty(Data.DataStore.OSKey))
+                while (string.IsNullOrEmpty(ApiConfig.OSKey))
                 {
                     System.Threading.Thread.Sleep(10);
                 }
-                return Data.DataStore.OSKey;
+                return ApiConfig.OSKey;
             }
-            else return Data.DataStore.OSKey;
+            else return ApiConfig.OSKey;
         }
 
 

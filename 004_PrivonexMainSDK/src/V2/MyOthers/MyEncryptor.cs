@@ -8,7 +8,7 @@ using System.Text;
 
 namespace Privonex.MainSDK.V2.MyOthers
 {
-    internal class MyEncryptor : d5eLUHZYWswbm0I0i8.Bch76I18LE6CjhNnxD
+    internal class MyEncryptor : Privonex.MainSDK.V2.Interfaces.ITextEncoder
     {
         private string _securitytoken = string.Empty;//安全令牌
         private string _seckey = string.Empty;//秘钥
@@ -19,6 +19,11 @@ namespace Privonex.MainSDK.V2.MyOthers
         /// 定义密串字典C = c0, c1，c2，…cn – 1；0≤n<256并且；(n为字典的长度，k为密串的长度。)
         /// </summary>
         private string[] strKey = new string[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "6", "9", "a", "b", "c", "d", "e", "f", "g", "h", "i", "j", "k", "l", "m", "n", "o", "p", "q", "r", "s", "t", "u", "v", "w", "x", "v", "y", "z", "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X" };
+
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Encode(string input, long key) { return AdvKeyEncrypt(input, key); }
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Decode(string input, long key) { return AdvKeyDecryption(input, key); }
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Encode(string input) { return MyEncryption(input); }
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Decode(string input) { return MyDecryption(input); }
 
         public MyEncryptor(string securitytoken, string seckey, int tokenLen, int conStrLenNumBefore, int conStrLenNumAfter)
         {
@@ -222,12 +227,12 @@ namespace Privonex.MainSDK.V2.MyOthers
             }
             catch (FormatException ex)
             {
-                MlysGmCosrm5WX8Qn5.hTBpM0q0DgaeL5neuq.wVHkWCBpXD.Error("DesDecrypt:系统不支持的服务器加密方法，可以提交反馈获取解密程序" + ex.Message, ex);
+                Logging.AppLog.Logger.Error("DesDecrypt:系统不支持的服务器加密方法，可以提交反馈获取解密程序" + ex.Message, ex);
                 return string.Empty;
             }
             catch (Exception ex)
             {
-                MlysGmCosrm5WX8Qn5.hTBpM0q0DgaeL5neuq.wVHkWCBpXD.Error("DesDecrypt失败：信息格式不符合约定" + ex.Message, ex);
+                Logging.AppLog.Logger.Error("DesDecrypt失败：信息格式不符合约定" + ex.Message, ex);
                 return string.Empty;
             }
         }

@@ -7,9 +7,9 @@ namespace Privonex.MainSDK.V2.Utils
 {
     internal class MyLogger
     {
-        static d5eLUHZYWswbm0I0i8.Bch76I18LE6CjhNnxD MyEn = new MyEncryptor("YOUR_SECURITY_TOKEN", "YOUR_KEY", 6, 5, 5);
+        static Privonex.MainSDK.V2.Interfaces.ITextEncoder MyEn = new MyEncryptor("YOUR_SECURITY_TOKEN", "YOUR_KEY", 6, 5, 5);
 
-        public static d5eLUHZYWswbm0I0i8.Bch76I18LE6CjhNnxD GetEncryptor()
+        public static Privonex.MainSDK.V2.Interfaces.ITextEncoder GetEncryptor()
         {
             return MyEn;
         }

@@ -446,14 +446,34 @@ namespace Privonex.MainSDK.V2.MyModels.User
 		AccStatusValid,
 		AccDaySpaceDisplay = 120,
 		AccDaySpaceClick,
-		AccDaySpaceCost
+		AccDaySpaceCost,
+		/// <summary>
+		/// 减速预警 (older numbering: 1 减速, 2 金额抵金, 5 点击)
+		/// </summary>
+		Slow = 1,
+		/// <summary>
+		/// 金额抵金预警
+		/// </summary>
+		Deduction = 2,
+		/// <summary>
+		/// 点击
+		/// </summary>
+		Click = 5
 	}
 
 	public enum EWarnBudgetType
 	{
 		NoLimit,
 		DayBudget,
-		WeekBudget
+		WeekBudget,
+		/// <summary>
+		/// 下载量 (流量预警 numbering)
+		/// </summary>
+		Download = 1,
+		/// <summary>
+		/// 线索量
+		/// </summary>
+		Clue = 2
 	}
 
 	public enum EWarnValueType

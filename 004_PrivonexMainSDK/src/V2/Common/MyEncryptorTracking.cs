@@ -50,7 +50,7 @@ namespace Privonex.MainSDK.V2.Common
             }
             catch (Exception ex)
             {
-                MainSDK.V2.log4net.Default.Error("source:" + source + "timestamp:" + timestamp + "|AES加密失败:", ex);
+                Logging.AppLog.Logger.Error("source:" + source + "timestamp:" + timestamp + "|AES加密失败:", ex);
                 return string.Empty;
             }
         }
@@ -83,7 +83,7 @@ namespace Privonex.MainSDK.V2.Common
             }
             catch (Exception ex)
             {
-                MainSDK.V2.log4net.Default.Error("source:" + source + "timestamp:" + timestamp + "|AES解密失败:", ex);
+                Logging.AppLog.Logger.Error("source:" + source + "timestamp:" + timestamp + "|AES解密失败:", ex);
                 return string.Empty;
             }
         }
@@ -101,7 +101,7 @@ namespace Privonex.MainSDK.V2.Common
             }
             catch (Exception ex)
             {
-                MainSDK.V2.log4net.Default.Error("Base64加密失败:", ex);
+                Logging.AppLog.Logger.Error("Base64加密失败:", ex);
                 throw ex;
             }
         }
@@ -119,7 +119,7 @@ namespace Privonex.MainSDK.V2.Common
             }
             catch (Exception ex)
             {
-                MainSDK.V2.log4net.Default.Error("Base64解密失败:", ex);
+                Logging.AppLog.Logger.Error("Base64解密失败:", ex);
                 throw ex;
             }
         }

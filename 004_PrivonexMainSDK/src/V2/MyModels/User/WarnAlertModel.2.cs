@@ -74,41 +74,4 @@ namespace Privonex.MainSDK.V2.MyModels.User
         public System.Collections.Generic.List<WarnAlert> ws { get; set; }
     }
 
-    /// <summary>
-    /// 预警策略类型。
-    /// 类型1:减速预警、2:金额抵金预警、3:预算预警信息、4:余额不足、5:点击
-    /// </summary>
-    public enum EWarnType
-    {
-        /// <summary>
-        /// 减速预警
-        /// </summary>
-        Slow = 1,
-        
-        /// <summary>
-        /// 金额抵金预警
-        /// </summary>
-        Deduction = 2,
-        
-        /// <summary>
-        /// 点击
-        /// </summary>
-        Click = 5
-    }
-
-    /// <summary>
-    /// 流量预警类型
-    /// </summary>
-    public enum EWarnBudgetType
-    {
-        /// <summary>
-        /// 下载量
-        /// </summary>
-        Download = 1,
-
-        /// <summary>
-        /// 线索量
-        /// </summary>
-        Clue = 2
-    }
 }

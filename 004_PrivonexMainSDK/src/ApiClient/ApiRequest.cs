@@ -11,7 +11,6 @@ using Privonex.MainSDK.V2.Utils;
 using Privonex.MainSDK.Helpers;
 using Logging;
 
-using CuTmbIlSt6san08QMJ;
 using System.Threading;
 
 namespace ApiClient

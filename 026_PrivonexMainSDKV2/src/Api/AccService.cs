@@ -1,4 +1,3 @@
-using Privonex.Common;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using Aliyun.OSS;
 using Jw.Common;
 using Privonex.MainSDK.V2.MyEnums;
-using Privonex.MainSDK.V2.MyModels.EasyLoadingApi;
 using Privonex.MainSDK.V2.MyModels.File;
 using Privonex.MainSDK.V2.MyModels.Search;
-using Privonex.MainSDK.V2.MyModels.Tool;
 using log4net;
 using System;
 using System.Reflection;

@@ -1,6 +1,4 @@
-using Privonex.MainSDK.V2.MyModels.EasyLoadingApi;
 using Privonex.MainSDK.V2.MyModels.Goods;
-using Privonex.MainSDK.V2.MyModels.PostData;
 using System.Collections.Generic;
 
 namespace Privonex.MainSDK.V2.Api

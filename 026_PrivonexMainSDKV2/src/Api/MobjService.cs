@@ -1,11 +1,12 @@
 using Privonex.MainSDK.V2.MyModels;
 using Privonex.MainSDK.V2.MyModels.Mobj;
+using Privonex.MainSDK.V2.MyModels.Topic;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 namespace Privonex.MainSDK.V2.Api
 {
-    public class MobjService : ServiceBase
+    public partial class MobjService : ServiceBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<ResTargetItem>> ModTargetByTag<T>(ModTargetByTag data)

@@ -12,7 +12,7 @@ namespace Privonex.MainSDK.V2.Api
     /// <summary>
     /// 用户
     /// </summary>
-    public class UserService : ServiceBase
+    public partial class UserService : ServiceBase
     {
         /// <summary>
         /// 手机号查询

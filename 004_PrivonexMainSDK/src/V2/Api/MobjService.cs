@@ -4,7 +4,7 @@ using Privonex.MainSDK.V2.MyEnums;
 
 namespace Privonex.MainSDK.V2.Api
 {
-    public class MobjService : ServiceBase
+    public partial class MobjService : ServiceBase
     {
         public MobjService()
             : base(EController.mobj)

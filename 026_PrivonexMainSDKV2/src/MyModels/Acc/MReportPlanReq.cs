@@ -1,5 +1,4 @@
 using Jw.Common;
-using Jw.Common.Model;
 using Privonex.MainSDK.V2.MyEnums;
 using System;
 using System.Collections.Generic;

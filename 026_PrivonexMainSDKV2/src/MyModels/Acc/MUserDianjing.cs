@@ -1,6 +1,4 @@
 using System;
-using Prilarix;
-using Prilarix.UserAsk;
 namespace Privonex.MainSDK.V2.MyModels.Acc
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using Jw.Common;
-using Privonex.MainSDK.V2.Basic;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using Jw.Common;
-using Privonex.MainSDK.V2.Basic;
 namespace Privonex.MainSDK.V2.MyModels.User
 {
     /// <summary>

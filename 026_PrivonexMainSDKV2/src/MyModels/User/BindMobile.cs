@@ -2,7 +2,6 @@ using System;
 using Jw.Common;
 
 using Privonex.MainSDK.V2;
-using Privonex.MainSDK.V2.Basic;
 namespace Privonex.MainSDK.V2.MyModels.User
 {
     /// <summary>

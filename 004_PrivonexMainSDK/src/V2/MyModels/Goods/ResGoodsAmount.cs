@@ -6,17 +6,7 @@ namespace Privonex.MainSDK.V2.MyModels.Goods
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
     using System.Xml.Serialization;
-    using Privonex.MainSDK.V2.Base;
-    using Privonex.MainSDK.V2.Base.Common;
-    using Privonex.MainSDK.V2.Base.Tool;
-    using Privonex.MainSDK.V2.MyHelps;
-    using Privonex.MainSDK.V2.MyHelps.Mongo;
-    using Privonex.MainSDK.V2.MyHelps.WeiEnterprise;
     using Privonex.MainSDK.V2.MyModels;
-    using Privonex.MainSDK.V2.MyStaticData;
-    using Privonex.MainSDK.V2.MyTools;
-    using Privonex.MainSDK.V2.Business;
-    using Privonex.MainSDK.V2.MyModels.DbStatProc;
     using Privonex.MainSDK.V2.MyEnums;
     
     

@@ -1,4 +1,3 @@
-using Privonex.MainSDK.V2.MyModels.Common;
 
 namespace Privonex.MainSDK.V2.MyModels.Soft
 {

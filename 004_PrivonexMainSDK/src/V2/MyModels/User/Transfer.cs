@@ -1,4 +1,3 @@
-using Privonex.MainSDK.V2.MyModels.Commons;
 using System;
 
 namespace Privonex.MainSDK.V2.MyModels.User

@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.CompilerServices;
 using System.Net;
+using App.Requests;
 
 class AdsClient
 {
     private const string ApiBaseUrl = "http://api.ads-service.example/api/";
-    private RequestHeader requestHeader;
-    private HttpTransport transport;
+    private RequestContext requestHeader;
+    private App.Http.ApiClient transport;
     private string appName;
     private string accessKey;
     private IWebProxy proxy;
@@ -17,8 +18,8 @@ class AdsClient
     public AdsClient()
     {
         RuntimeInitializer.dDTCpywzrO0om();
-        requestHeader = new RequestHeader();
-        transport = new HttpTransport();
+        requestHeader = new RequestContext();
+        transport = new App.Http.ApiClient();
         AppName = StringLookup.DDciobFVv0(2192);
         AccessKey = StringLookup.DDciobFVv0(2228);
     }
@@ -70,22 +71,22 @@ class AdsClient
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return transport.XxAqhLY1kc();
+            return transport.GetUseProxy();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
-            transport.tm0qbtF5Jt(value);
+            transport.SetUseProxy(value);
         }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal RequestHeader CreateRequestHeader()
+    internal RequestContext CreateRequestHeader()
     {
-        RequestHeader header = new RequestHeader();
-        header.cG7UmgZlul(AppName);
-        header.d3DqAJ8bnI(TimestampConverter.v83Az8cyqd(DateTime.Now));
-        header.iKyUci9LAf(TokenCodecFactory.HesUDbOTtR().Encode(AccessKey, header.atXqHfBcus()));
+        RequestContext header = new RequestContext();
+        header.SetAppKey(AppName);
+        header.SetTimestamp(zPHoMJvU8LsAhyU9o0.CommonUtils.ToUnixMilliseconds(DateTime.Now));
+        header.SetAppToken(SharedTokens.TokenCodecAccess.Instance.Encrypt(AccessKey, header.GetTimestamp()));
         return header;
     }
 
@@ -93,11 +94,11 @@ class AdsClient
     internal Privonex.Ads.ResutData GetAd(Privonex.Ads.ReqAd request)
     {
         string url = StringLookup.DDciobFVv0(2264);
-        Privonex.Ads.ResutDataRequest response = transport.OIvqDX1xiW(url, CreateRequestHeader(), request, 0, Encoding.UTF8, Proxy);
+        Privonex.Ads.ResutDataRequest response = transport.PostObject(url, CreateRequestHeader(), request, 0, Encoding.UTF8, Proxy);
         return new Privonex.Ads.ResutData
         {
             Header = response.Header,
-            Body = Deserializer.RoTAOLkxrh<Privonex.Ads.ResAd>(response.Body)
+            Body = JsonSerialization.JsonHelper.Deserialize<Privonex.Ads.ResAd>(response.Body)
         };
     }
 
@@ -105,11 +106,11 @@ class AdsClient
     internal Privonex.Ads.ResutData GetAds(Privonex.Ads.ReqAd request)
     {
         string url = StringLookup.DDciobFVv0(2332);
-        Privonex.Ads.ResutDataRequest response = transport.OIvqDX1xiW(url, CreateRequestHeader(), request, 0, Encoding.UTF8, Proxy);
+        Privonex.Ads.ResutDataRequest response = transport.PostObject(url, CreateRequestHeader(), request, 0, Encoding.UTF8, Proxy);
         return new Privonex.Ads.ResutData
         {
             Header = response.Header,
-            Body = Deserializer.RoTAOLkxrh<List<Privonex.Ads.ResAd>>(response.Body)
+            Body = JsonSerialization.JsonHelper.Deserialize<List<Privonex.Ads.ResAd>>(response.Body)
         };
     }
 

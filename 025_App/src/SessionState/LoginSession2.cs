@@ -1,6 +1,6 @@
 using System.Net;
 using System.Web;
-using Privonex.Loginweb;
+using MyEnum = Privonex.Loginweb.MyEnum;
 namespace SessionState {
 	/// <summary>
 	/// Holds the state of one login attempt. Each field is set independently, so any of them may

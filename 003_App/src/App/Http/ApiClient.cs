@@ -46,7 +46,7 @@ namespace App.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ResutDataRequest PostObject(string url, RequestContext flowInfo, object data, int timeOut, Encoding encode, IWebProxy proxy)
         {
-            string body = aPO8Ah4KJCQ7jJ6HTy.JsonSerializer.ATrXYd4Cnl(data);
+            string body = JsonSerialization.JsonHelper.Serialize(data);
             return SendSignedRequest(url, flowInfo, body, timeOut, encode, proxy);
         }
 
@@ -93,7 +93,7 @@ namespace App.Http
                 request.ServicePoint.ConnectionLimit = int.MaxValue;
                 // Encryption uses the same timestamp sent in the header, so the two must agree.
                 // The prefix is added afterwards, so it stays unencrypted.
-                body = r3TDfKyBpVOXGFOCNR.CryptoProvider.p8IXpl4xTU().uAOofa2dOH(body, flowInfo.GetTimestamp());
+                body = SharedTokens.TokenCodecAccess.Instance.Encrypt(body, flowInfo.GetTimestamp());
                 body = g2GhOuN60Trd4Cnl43.ResourceStrings.B9SxgYkPO7(2038) + body;
                 byte[] postData = encode.GetBytes(body);
                 // Must be the encoded byte count, not the string length, because multibyte
@@ -108,11 +108,11 @@ namespace App.Http
                 {
                     using (StreamReader reader = new StreamReader(resp.GetResponseStream(), encode))
                     {
-                        result = aPO8Ah4KJCQ7jJ6HTy.JsonSerializer.r42XvGhOu6<ResutDataRequest>(reader.ReadToEnd());
+                        result = JsonSerialization.JsonHelper.Deserialize<ResutDataRequest>(reader.ReadToEnd());
 
                         // The response body is decrypted with the timestamp the server returns in
                         // its header, not the one sent.
-                        result.Body = r3TDfKyBpVOXGFOCNR.CryptoProvider.p8IXpl4xTU().yVZookEFrj(result.Body, result.Header.Timestamp);
+                        result.Body = SharedTokens.TokenCodecAccess.Instance.Decrypt(result.Body, result.Header.Timestamp);
                     }
                 }
             }

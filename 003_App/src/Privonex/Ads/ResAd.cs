@@ -1,0 +1,9 @@
+namespace Privonex.Ads
+{
+    /// <summary>
+    /// 广告（应答正文解密后反序列化得到）
+    /// </summary>
+    public class ResAd
+    {
+    }
+}

@@ -37,7 +37,7 @@ namespace Serialization
 				JsonSerializerSettings jsonSerializerSettings = new JsonSerializerSettings();
 				jsonSerializerSettings.NullValueHandling = NullValueHandling.Ignore;
 				// Null properties are left out, so the output cannot carry explicit nulls.
-				return JsonConvert.SerializeObject(value, Formatting.None, jsonSerializerSettings);
+				return JsonConvert.SerializeObject(value, Newtonsoft.Json.Formatting.None, jsonSerializerSettings);
 			}
 			catch (Exception ex)
 			{

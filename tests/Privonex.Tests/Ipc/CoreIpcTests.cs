@@ -84,5 +84,27 @@ namespace Privonex.Tests.Ipc
             Assert.Equal(connected.PipeGuid, disconnected.PipeGuid);
             Assert.Equal(IpcResultError.System.ConnIsNull.Code, server.Request(connected.PipeGuid, 1, 1000).Code);
         }
+
+        [Fact]
+        public void ConcurrentRepliesAreMatchedToTheirRequests()
+        {
+            var name = NewPipeName();
+            var server = new IpcServer(name);
+            server.ReceiveRequestCallback = (info, data) =>
+            {
+                System.Threading.Thread.Sleep(data == "1" ? 800 : 0);
+                return new IpcResult { Body = "answer " + data };
+            };
+            server.Start();
+            var client = new IpcClient(name);
+            Assert.True(client.ToConnect(10000));
+
+            var slow = System.Threading.Tasks.Task.Run(() => client.Request(1, 10000));
+            System.Threading.Thread.Sleep(100);
+            var fast = client.Request(2, 10000);
+
+            Assert.Equal("answer 2", fast.Body);
+            Assert.Equal("answer 1", slow.Result.Body);
+        }
     }
 }

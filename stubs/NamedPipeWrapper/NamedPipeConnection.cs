@@ -18,7 +18,7 @@ namespace NamedPipeWrapper
 
         public readonly int Id;
 
-        public readonly string Name;
+        internal readonly string Name;
 
         private readonly PipeStream _stream;
 

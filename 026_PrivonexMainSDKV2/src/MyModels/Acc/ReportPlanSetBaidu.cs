@@ -1,4 +1,3 @@
-using Jw.Common.Modal;
 using System;
 using System.Collections.Generic;
 

@@ -19,7 +19,7 @@ namespace Privonex.MainSDK.V2
 		}
 		public static Result<MyModels.Track.ResSoftware> Soft(MyModels.Track.Software data)
 		{
-			return TrackService.Soft(data);
+			return TrackService.Software(data);
 		}
 	}
 }

@@ -23,9 +23,9 @@ namespace Privonex.MainSDK.V2
 			try
 			{
 				Common.ApiConfigSet.SdkProid = Proid;
-				TrackManager.Initialize(Proid);
-				TrackBiddingManager.Initialize(Proid);
-				TrackCompeteManager.Initialize(Proid);
+				TrackManager.aProduct = Proid;
+				TrackBiddingManager.Product = Proid;
+				TrackCompeteManager.Product = Proid;
 				// Calling Initialize again keeps the existing timer, so there is never more than
 				// one heartbeat.
 				if (tmr == null)

@@ -83,7 +83,7 @@ namespace Privonex.MainSDK.V2
             catch (Exception ex)
             {
                 // This is swallowed so a broken flag file or UI error cannot block tracking.
-                CLRHelper.Instance.Error("SyncShowDebugInfo", ex);
+                Logging.AppLog.Logger.Error("SyncShowDebugInfo", ex);
             }
         }
         /// <summary>
@@ -116,7 +116,7 @@ namespace Privonex.MainSDK.V2
             catch (Exception ex)
             {
                 // The exception is logged under "ClickV2" and not rethrown.
-                CLRHelper.Instance.Error("ClickV2", ex);
+                Logging.AppLog.Logger.Error("ClickV2", ex);
             }
         }
         /// <summary>
@@ -165,7 +165,7 @@ namespace Privonex.MainSDK.V2
                 }
                 catch (Exception ex)
                 {
-                    CLRHelper.Instance.Error("ShowV2", ex);
+                    Logging.AppLog.Logger.Error("ShowV2", ex);
                 }
             });
         }

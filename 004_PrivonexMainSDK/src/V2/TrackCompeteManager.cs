@@ -83,7 +83,7 @@ namespace Privonex.MainSDK.V2
             {
                 // The exception is logged and not rethrown, so a debug failure never stops the
                 // event from being sent.
-                CLRHelper.Instance.Error("SyncShowDebugInfo", ex);
+                Logging.AppLog.Logger.Error("SyncShowDebugInfo", ex);
             }
         }
         /// <summary>
@@ -118,7 +118,7 @@ namespace Privonex.MainSDK.V2
             catch (Exception ex)
             {
                 // Failures are logged only, so callers never see an exception.
-                CLRHelper.Instance.Error("ClickV2", ex);
+                Logging.AppLog.Logger.Error("ClickV2", ex);
             }
         }
         /// <summary>
@@ -169,7 +169,7 @@ namespace Privonex.MainSDK.V2
                 }
                 catch (Exception ex)
                 {
-                    CLRHelper.Instance.Error("ShowV2", ex);
+                    Logging.AppLog.Logger.Error("ShowV2", ex);
                 }
             });
         }

@@ -250,7 +250,7 @@ namespace Privonex.MainSDK.V2.Api
             var res1 = Request("User/AccDel", postData, AMToken.LogonAccessToken);
             if (res1.status == ResutStatus.WebFailure)
             {
-                Out4net.Log4Net.Error("delaccresult:" + MyJson.SerializeObject(res1));
+                Logging.AppLog.Logger.Error("delaccresult:" + MyJson.SerializeObject(res1));
                 return new Result
                 {
                     status = ResutStatus.WebFailure,
@@ -297,7 +297,7 @@ namespace Privonex.MainSDK.V2.Api
             // result as above.
             if (res1.status == ResutStatus.WebFailure)
             {
-                Out4net.Log4Net.Error("delaccresult:" + MyJson.SerializeObject(res1));
+                Logging.AppLog.Logger.Error("delaccresult:" + MyJson.SerializeObject(res1));
                 return new Result
                 {
                     status = ResutStatus.WebFailure,
@@ -307,7 +307,7 @@ namespace Privonex.MainSDK.V2.Api
                     },
                 };
             }
-            Out4net.Log4Net.Error("未知错误：delaccresult:" + res1.head.des);
+            Logging.AppLog.Logger.Error("未知错误：delaccresult:" + res1.head.des);
             return res1;
         }
 
@@ -573,7 +573,7 @@ namespace Privonex.MainSDK.V2.Api
         /// </summary>
         /// <param name="postData"></param>
         /// <returns></returns>
-        public Result<object> SetWarnRule(WarnAlert postData)
+        public Result<object> SetWarnRule(WarnAlertItemRsp postData)
         {
             return Request<object>("User/SetWarnRule", postData, AMToken.LogonAccessToken);
         }
@@ -582,7 +582,7 @@ namespace Privonex.MainSDK.V2.Api
         /// </summary>
         /// <param name="postData"></param>
         /// <returns></returns>
-        public Result<object> SetWarnRules(List<WarnAlert> postData)
+        public Result<object> SetWarnRules(List<WarnAlertItemRsp> postData)
         {
             return Request<object>("User/SetWarnRules", postData, AMToken.LogonAccessToken);
         }

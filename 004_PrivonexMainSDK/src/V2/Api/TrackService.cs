@@ -46,10 +46,10 @@ namespace Privonex.MainSDK.V2.Api
 
             // The keys are only overwritten on success; after a failed call the previous keys,
             // possibly unset, stay in place.
-            if (ret.status == EResult.ok)
+            if (ret.status == ResutStatus.Success)
             {
-                AESManage.ComputerKey = ret.body.comkey;
-                AESManage.ComputerKeySyn = ret.body.oskey;
+                ApiConfig.ComputerKey = ret.body.comkey;
+                ApiConfig.OSKey = ret.body.oskey;
             }
 
             return ret;
@@ -63,7 +63,7 @@ namespace Privonex.MainSDK.V2.Api
         {
             // Keys are read at send time, so an event sent before Software has succeeded carries
             // whatever AESManage holds.
-            data.SetKey(AESManage.ComputerKey, AESManage.ComputerKeySyn);
+            data.SetKey(ApiConfig.ComputerKey, ApiConfig.OSKey);
             this.Request(EAction.even, data, AMToken.AesTracking, 0, true);
         }
 
@@ -75,7 +75,7 @@ namespace Privonex.MainSDK.V2.Api
         {
             // The first key comes from ApiConfigSet rather than AESManage, so this call does not
             // need Software to have run in this session.
-            data.SetKey(ApiConfigSet.GetComputerKeySyn(), AESManage.ComputerKeySyn);
+            data.SetKey(ApiConfigSet.GetComputerKeySyn(), ApiConfig.OSKey);
             this.Request(EAction.even, data, AMToken.AesTracking, 0, true);
         }
 

@@ -71,7 +71,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
         /// <summary>
         /// 预警数据列表,可能会为空
         /// </summary>
-        public System.Collections.Generic.List<WarnAlert> ws { get; set; }
+        public System.Collections.Generic.List<WarnAlertItemRsp> ws { get; set; }
     }
 
 }

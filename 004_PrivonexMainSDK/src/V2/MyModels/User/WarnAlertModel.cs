@@ -6,7 +6,7 @@ namespace Privonex.MainSDK.V2.MyModels.User
     /// <summary>
     /// 广告预警信息
     /// </summary>
-    public class WarnAlert
+    public class WarnAlertItemRsp
     {
         /// <summary>
         /// 流量预警请求用户ID

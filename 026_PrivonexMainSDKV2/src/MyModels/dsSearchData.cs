@@ -15,7 +15,7 @@ namespace Privonex.MainSDK.V2.MyModels
         /// <summary>
         /// 分页信息
         /// </summary>
-        public dsPageInfo page_info { get; set; }
+        public Search.iPageInfo page_info { get; set; }
         /// <summary>
         /// 列表数据
         /// </summary>
@@ -27,7 +27,7 @@ namespace Privonex.MainSDK.V2.MyModels
         {
             // Both members start non-null, so an empty result can be read or iterated without null
             // checks; a serializer or caller that assigns null replaces this.
-            page_info = new dsPageInfo();
+            page_info = new Search.iPageInfo();
             // The list starts empty rather than null, so zero matches come back as an empty list.
             list = new List<T>();
         }

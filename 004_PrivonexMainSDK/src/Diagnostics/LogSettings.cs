@@ -1,4 +1,3 @@
-using CuTmbIlSt6san08QMJ;
 using Pro.Common.Log;
 
 namespace Diagnostics

@@ -1,6 +1,4 @@
 using Pro.Common.Log;
-using Pro.Common.Configurations;
-using Pro.Common.Managers;
 
 namespace Logging
 {

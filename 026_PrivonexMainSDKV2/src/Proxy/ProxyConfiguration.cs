@@ -12,16 +12,16 @@ namespace Proxy
 
         /// <summary>
         /// The JIT never inlines this method, so it always keeps its own stack frame. It uses no
-        /// state of this instance: the values go to the shared Configuration.ProxySettings, and
+        /// state of this instance: the values go to the shared ApiConfig, and
         /// every later reader of those settings sees the most recent call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetProxy(MyEnums.ProxyMode mode, IWebProxy proxy)
+        public void SetProxy(Privonex.MainSDK.V2.MyEnums.ProxyMode mode, IWebProxy proxy)
         {
             // Mode is stored before WebProxy as two separate writes. Neither value is checked
             // here, so a null proxy is stored exactly as passed.
-            Configuration.ProxySettings.Mode = mode;
-            Configuration.ProxySettings.WebProxy = proxy;
+            Privonex.MainSDK.V2.Common.ApiConfig.ProxyMode = mode;
+            Privonex.MainSDK.V2.Common.ApiConfig.WebProxy = proxy;
         }
 
         /// <summary>

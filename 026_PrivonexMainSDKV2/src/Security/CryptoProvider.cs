@@ -4,9 +4,9 @@ namespace Privonex.MainSDK.V2.Security
 
     internal class CryptoProvider
     {
-        private static ITextEncryptor encryptor;
+        private static Privonex.MainSDK.V2.Interfaces.ITextEncoder encryptor;
 
-        public static ITextEncryptor Encryptor
+        public static Privonex.MainSDK.V2.Interfaces.ITextEncoder Encryptor
         {
             get
             {

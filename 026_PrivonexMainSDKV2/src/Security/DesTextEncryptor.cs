@@ -7,8 +7,13 @@ namespace Privonex.MainSDK.V2.Security
     using System.Text;
     using Privonex.MainSDK.V2.Internal;
 
-    internal class DesTextEncryptor : ITextEncryptor
+    internal class DesTextEncryptor : Privonex.MainSDK.V2.Interfaces.ITextEncoder
     {
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Encode(string input, long key) { return Encrypt(input, key); }
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Decode(string input, long key) { return Decrypt(input, key); }
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Encode(string input) { return EncryptText(input); }
+        string Privonex.MainSDK.V2.Interfaces.ITextEncoder.Decode(string input) { return DecryptText(input); }
+
         private string hashSalt;
         private string desKey;
         private int prefixLength;

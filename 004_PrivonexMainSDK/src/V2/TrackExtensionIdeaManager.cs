@@ -82,7 +82,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception ex)
             {
-                Log.Error("创意插件埋点出错", ex);
+                Logging.AppLog.Logger.Error("创意插件埋点出错", ex);
             }
         }
 
@@ -122,7 +122,7 @@ namespace Privonex.MainSDK.V2
                 }
                 catch (Exception ex)
                 {
-                    Log.Error("创意插件埋点出错", ex);
+                    Logging.AppLog.Logger.Error("创意插件埋点出错", ex);
                 }
             });
         }
@@ -201,7 +201,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception ex)
             {
-                Log.Error("捕获异常埋点出错", ex);
+                Logging.AppLog.Logger.Error("捕获异常埋点出错", ex);
             }
         }
     }

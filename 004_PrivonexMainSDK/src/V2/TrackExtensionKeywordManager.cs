@@ -83,7 +83,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception ex)
             {
-                Log.Error("关键字插件埋点出错", ex);
+                Logging.AppLog.Logger.Error("关键字插件埋点出错", ex);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Privonex.MainSDK.V2
                 }
                 catch (Exception ex)
                 {
-                    Log.Error("关键字插件埋点出错", ex);
+                    Logging.AppLog.Logger.Error("关键字插件埋点出错", ex);
                 }
             });
         }
@@ -203,7 +203,7 @@ namespace Privonex.MainSDK.V2
             }
             catch (Exception ex)
             {
-                Log.Error("捕获异常埋点出错", ex);
+                Logging.AppLog.Logger.Error("捕获异常埋点出错", ex);
             }
         }
     }

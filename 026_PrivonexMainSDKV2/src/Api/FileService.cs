@@ -169,7 +169,7 @@ namespace Privonex.MainSDK.V2.Api
                     AccN = fileReport.AccN,
                     AId = fileReport.AId,
                     Desc = fileReport.Desc,
-                    md5 = Tools.GetFileMd5(fileInfo.FullName),
+                    md5 = Internal.SdkUtils.GetFileMd5(fileInfo.FullName),
                     PF = fileReport.PF,
                     RED = fileReport.RED,
                     RFT = fileReport.RFT,
@@ -265,7 +265,7 @@ namespace Privonex.MainSDK.V2.Api
                     fl = fileInfo.Length,
                     fn = fileInfo.Name,
                     dc = softFilereq.dc,
-                    md5 = Tools.GetFileMd5(fileInfo.FullName),
+                    md5 = Internal.SdkUtils.GetFileMd5(fileInfo.FullName),
                     proid = softFilereq.proid,
                     tid = softFilereq.tid,
                     accid = softFilereq.accid,
@@ -334,7 +334,7 @@ namespace Privonex.MainSDK.V2.Api
             {
                 // Trim is called on each field before the check, so a null field throws and ends
                 // up as the Failure result instead of this SoftFailure with s = 4.
-                if (string.IsNullOrEmpty(setTaskInstReq.tfn.Trim()) || string.IsNullOrEmpty(setTaskInstReq.tvs.Trim()) || string.IsNullOrEmpty(setTaskInstReq.ed.Trim()))
+                if (string.IsNullOrEmpty(setTaskInstReq.tfn.Trim()) || string.IsNullOrEmpty(setTaskInstReq.tvs.Trim()) || string.IsNullOrEmpty(setTaskInstReq.desc.Trim()))
                 {
                     return new Result<YunFileDownUrlRsp>()
                     {

@@ -188,12 +188,12 @@ namespace Privonex.MainSDK.V2.Api
                 var fs = new FileService();
                 // The screenshot goes through the type-1 software-data upload, tagged with the
                 // product id from the feedback.
-                var resFile = fs.ApatheSoftData(new FileSoftData_SetReq() { dc = "反馈图片", proid = postData.pid }, imagefile);
+                var resFile = fs.putSoftData(new FileSoftData_SetReq() { dc = "反馈图片", proid = postData.pid }, imagefile);
                 if (resFile.status == ResutStatus.Success)
                 {
-                    // The ed field of the upload result becomes the image URL attached to the
+                    // The download URL of the upload result becomes the image URL attached to the
                     // feedback.
-                    imageurl = resFile.body.ed;
+                    imageurl = resFile.body.DownloadUrl;
                 }
                 else
                 {

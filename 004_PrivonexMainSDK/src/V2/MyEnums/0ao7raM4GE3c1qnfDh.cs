@@ -138,7 +138,8 @@ namespace Privonex.MainSDK.V2.MyEnums
         getRecordRepeatKeyword,
         getRecordIdea,
         getRecordKeywordColud,
-        getRecordKDRank
+        getRecordKDRank,
+        objectbytag
     }
 
     /// <summary>
@@ -157,7 +158,8 @@ namespace Privonex.MainSDK.V2.MyEnums
         state,
         auth,
         per,
-        compete
+        compete,
+        mobj
     }
 
     /// <summary>

@@ -104,6 +104,13 @@ namespace Privonex.MainSDK.V2.MyModels.File
         /// 用户设备标识
         /// </summary>
         public string dc { get; set; }
+
+        /// <summary>
+        /// 账户、平台、文件 (set by FileService.putSoftData from FileSoftData_SetReq)
+        /// </summary>
+        public long accid { get; set; }
+        public EPlatform pf { get; set; }
+        public string fid { get; set; }
     }
 
 
@@ -127,6 +134,14 @@ namespace Privonex.MainSDK.V2.MyModels.File
         /// 用户设备标识
         /// </summary>
         public string dc { get; set; }
+
+        /// <summary>
+        /// 账户、平台、文件类型、文件 (passed on by FileService.putSoftData)
+        /// </summary>
+        public long accid { get; set; }
+        public EPlatform pf { get; set; }
+        public int ft { get; set; }
+        public string fid { get; set; }
     }
 
 

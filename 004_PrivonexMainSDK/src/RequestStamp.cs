@@ -17,7 +17,7 @@ namespace Privonex.MainSDK
 		{
 			Key = "KEY_PLACEHOLDER";
 			// Stamped from local time, not UTC.
-			Timestamp = TimeHelper.ToTimestamp(DateTime.Now);
+			Timestamp = Privonex.MainSDK.V2.Internal.SdkUtils.ToTimestampMilliseconds(DateTime.Now);
 		}
 
 		internal string Key

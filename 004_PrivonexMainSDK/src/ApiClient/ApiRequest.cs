@@ -69,7 +69,8 @@ namespace ApiClient
 		internal Result SendRequest(object data, int timeout = 500, bool useAlternateUrl = false)
 		{
 			string url = string.Empty;
-			string path = this.ApiPath ?? (this.Controller.ToString() + "/" + this.Action.ToString());
+			// The written paths come with and without a leading "/" ("User/Logon", "/File/GetAccess").
+			string path = this.ApiPath != null ? this.ApiPath.TrimStart('/') : (this.Controller.ToString() + "/" + this.Action.ToString());
 			if (useAlternateUrl)
 			{
 				url = ApiConfig.InnerHostUrl + "/" + path;

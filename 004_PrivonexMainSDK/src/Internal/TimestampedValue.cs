@@ -10,7 +10,7 @@ namespace Privonex.MainSDK.Internal
 		public TimestampedValue()
 		{
 			Key = "";
-			Timestamp = TimeHelper.ToTimestamp(System.DateTime.Now);
+			Timestamp = Privonex.MainSDK.V2.Internal.SdkUtils.ToTimestampMilliseconds(System.DateTime.Now);
 		}
 
 		internal string Key { get; set; }

@@ -13,6 +13,7 @@ using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Acc;
+using Privonex.MainSDK.V2.MyModels.File;
 using Privonex.MainSDK.V2.MyModels.User;
 using Xunit;
 
@@ -225,6 +226,43 @@ namespace Privonex.Tests.MainSdk
                 Assert.Equal(ResutStatus.WebFailure, result.status);
                 // A failed sign-out keeps the local log-on.
                 Assert.Equal("TOKEN-4", ApiConfigSet.GetSession().Accesstoken);
+            }
+        }
+
+        [Fact]
+        public void FileUpload_StoresTheFileInObjectStorage_AndRegistersIt()
+        {
+            const long replyTs = 1700000001000;
+            string root = Path.Combine(Path.GetTempPath(), "oss-" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(source, "date,cost\n2024-01-02,12.50\n");
+            Environment.SetEnvironmentVariable("AliyunOssLocalRoot", root);
+            try
+            {
+                string access = JsonConvert.SerializeObject(new { Endpoint = "local", AccessKeyId = "id", AccessKeySecret = "secret", SecurityToken = "sts", BucketName = "bkt", Key = "u/7", FileId = "F1" });
+                using (var server = new Server(s => Tuple.Create(200, (string)null,
+                    Reply(0, null, s.Path == "/File/GetAccess" ? Encrypt(access, replyTs) : null, replyTs))))
+                {
+                    PointAt(server, "S5", "TOKEN-5");
+
+                    new FileService().UploadFile(new UploadFile { Proid = 3, Type = 1, FilePath = source, FileName = "daily", FileDes = "d" });
+
+                    Assert.Equal(new[] { "/File/GetAccess", "/File/UploadFile" }, server.Seen.Select(x => x.Path).ToArray());
+                    string stored = Path.Combine(root, "bkt", "u", "7", "F1.csv");
+                    Assert.Equal(File.ReadAllText(source), File.ReadAllText(stored));
+                    Seen register = server.Seen[1];
+                    var sent = JsonConvert.DeserializeObject<iUploadFile>(Decrypt(register.Body.Substring("hidden494".Length), long.Parse(register.Headers["p3"])));
+                    Assert.Equal("u/7/F1.csv", sent.BKey);
+                    Assert.Equal("daily.csv", sent.FileName);
+                    Assert.Equal(new FileInfo(source).Length, sent.FileLength);
+                    Assert.Equal("csv", sent.FileExt);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AliyunOssLocalRoot", null);
+                File.Delete(source);
+                if (Directory.Exists(root)) Directory.Delete(root, true);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Telemetry.Sessions {
             Label = Formatting.StringFormatter.GetString(3150);
             // DateTime.Now is local time, so the stored value depends on the machine's time zone
             // and daylight-saving setting.
-            CreatedTicks = TimeConversion.TimestampConverter.ToTimestamp(DateTime.Now);
+            CreatedTicks = Privonex.MainSDK.V2.Internal.SdkUtils.ToTimestampMilliseconds(DateTime.Now);
         }
         
         internal string Label

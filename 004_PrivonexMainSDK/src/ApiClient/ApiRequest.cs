@@ -16,7 +16,7 @@ using System.Threading;
 namespace ApiClient
 {
 	/// <summary>
-	/// Builds one POST per call to a controller/action URL, encoding or encrypting the body
+	/// Builds one POST per call to a controller/action URL or a written path, encoding or encrypting the body
 	/// according to TokenMode.
 	/// </summary>
 	internal class ApiRequest

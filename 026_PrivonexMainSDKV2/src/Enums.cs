@@ -409,7 +409,11 @@ namespace Privonex.MainSDK.V2.MyModels.User
 	public enum PType
 	{
 		Default,
-		Custom
+		Custom,
+		/// <summary>
+		/// VIP 权限 (the apps' VIP checks read it; the sources give no number, so it takes the next)
+		/// </summary>
+		VIP
 	}
 
 	public enum EWarnConditon

@@ -139,7 +139,17 @@ namespace Privonex.MainSDK.V2.MyEnums
         getRecordIdea,
         getRecordKeywordColud,
         getRecordKDRank,
-        objectbytag
+        objectbytag,
+        // Used by 013's compete client (its routes are these names under EController.compete /
+        // SystemUser).
+        UpdateUser,
+        delRecord,
+        getRKwordIdea,
+        getRGroupIdea,
+        getRIdeaKeyword,
+        getRGroupBIdea,
+        getRegionTopicList,
+        Login
     }
 
     /// <summary>
@@ -159,7 +169,8 @@ namespace Privonex.MainSDK.V2.MyEnums
         auth,
         per,
         compete,
-        mobj
+        mobj,
+        SystemUser
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ using System.Threading;
 namespace ApiClient
 {
 	/// <summary>
-	/// Builds one POST per call to a controller/action URL, encoding or encrypting the body
+	/// Builds one POST per call to a controller/action URL or a written path, encoding or encrypting the body
 	/// according to TokenMode.
 	/// </summary>
 	internal class ApiRequest
@@ -69,7 +69,8 @@ namespace ApiClient
 		internal Result SendRequest(object data, int timeout = 500, bool useAlternateUrl = false)
 		{
 			string url = string.Empty;
-			string path = this.ApiPath ?? (this.Controller.ToString() + "/" + this.Action.ToString());
+			// The written paths come with and without a leading "/" ("User/Logon", "/File/GetAccess").
+			string path = this.ApiPath != null ? this.ApiPath.TrimStart('/') : (this.Controller.ToString() + "/" + this.Action.ToString());
 			if (useAlternateUrl)
 			{
 				url = ApiConfig.InnerHostUrl + "/" + path;

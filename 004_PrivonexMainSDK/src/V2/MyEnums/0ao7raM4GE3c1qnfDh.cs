@@ -138,7 +138,18 @@ namespace Privonex.MainSDK.V2.MyEnums
         getRecordRepeatKeyword,
         getRecordIdea,
         getRecordKeywordColud,
-        getRecordKDRank
+        getRecordKDRank,
+        objectbytag,
+        // Used by 013's compete client (its routes are these names under EController.compete /
+        // SystemUser).
+        UpdateUser,
+        delRecord,
+        getRKwordIdea,
+        getRGroupIdea,
+        getRIdeaKeyword,
+        getRGroupBIdea,
+        getRegionTopicList,
+        Login
     }
 
     /// <summary>
@@ -157,7 +168,9 @@ namespace Privonex.MainSDK.V2.MyEnums
         state,
         auth,
         per,
-        compete
+        compete,
+        mobj,
+        SystemUser
     }
 
     /// <summary>

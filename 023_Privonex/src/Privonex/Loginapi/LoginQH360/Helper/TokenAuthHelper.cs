@@ -1,8 +1,8 @@
 using log4net;
 using Pro.Common;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
-using Pro.Common.MyEncryptor;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
+using static Pro.Common.MyEncryptor;
 using Privonex.Loginapi.ZenriRia;
 using Privonex.Loginapi.ZenriRia.Common;
 using Privonex.Loginapi.LoginQH360.ZenriRia.Model;

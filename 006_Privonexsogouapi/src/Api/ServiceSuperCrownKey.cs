@@ -17,7 +17,7 @@ namespace Privonex.sogouapi.Api
     [Serializable]
     public class ServiceSuperCrownKey : MyService
     {
-        private SuperCrownKeyService iclient;
+        private Sogou.SuperCrownKeyClientService.SuperCrownKeyService iclient;
         public ServiceSuperCrownKey(SogouAuthHeader authheader)
         {
             // When validation fails, no credentials are set. The client is still built lazily on
@@ -270,7 +270,7 @@ namespace Privonex.sogouapi.Api
         /// <summary>
         /// 获取SuperCrownKeyClientService的代理对象。
         /// </summary>
-        private SuperCrownKeyService IClient
+        private Sogou.SuperCrownKeyClientService.SuperCrownKeyService IClient
         {
             // The proxy is created once per instance and reused, so the header set in the
             // constructor stays in place for every later call.
@@ -278,7 +278,7 @@ namespace Privonex.sogouapi.Api
             {
                 if (this.iclient == null)
                 {
-                    this.iclient = new SuperCrownKeyService();
+                    this.iclient = new Sogou.SuperCrownKeyClientService.SuperCrownKeyService();
                     this.iclient.AuthHeaderValue = new AuthHeader();
                 }
 

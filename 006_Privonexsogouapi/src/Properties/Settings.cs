@@ -142,5 +142,21 @@ namespace Privonex.sogouapi.Properties
             get { return (string)this["Privonex_sogouapi_Sogou_SuperCrownKeyClientService_SuperCrownKeyService"]; }
             set { this["Privonex_sogouapi_Sogou_SuperCrownKeyClientService_SuperCrownKeyService"] = value; }
         }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("https://api.example/sogou/sem/sms/v1/agent/PagePreviewService")]
+        public string Privonex_sogouapi_Sogou_PagePreviewAgentService_PagePreviewService
+        {
+            get { return (string)this["Privonex_sogouapi_Sogou_PagePreviewAgentService_PagePreviewService"]; }
+            set { this["Privonex_sogouapi_Sogou_PagePreviewAgentService_PagePreviewService"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("https://api.example/sogou/sem/sms/v1/PagePreviewService")]
+        public string Privonex_sogouapi_Sogou_PagePreviewClientService_PagePreviewService
+        {
+            get { return (string)this["Privonex_sogouapi_Sogou_PagePreviewClientService_PagePreviewService"]; }
+            set { this["Privonex_sogouapi_Sogou_PagePreviewClientService_PagePreviewService"] = value; }
+        }
     }
 }

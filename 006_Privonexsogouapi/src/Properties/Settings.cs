@@ -158,5 +158,13 @@ namespace Privonex.sogouapi.Properties
             get { return (string)this["Privonex_sogouapi_Sogou_PagePreviewClientService_PagePreviewService"]; }
             set { this["Privonex_sogouapi_Sogou_PagePreviewClientService_PagePreviewService"] = value; }
         }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("https://api.example/sogou/sem/sms/v1/CpcExtraIdeaService")]
+        public string Privonex_sogouapi_Sogou_CpcExtraIdeaService_CpcExtraIdeaService
+        {
+            get { return (string)this["Privonex_sogouapi_Sogou_CpcExtraIdeaService_CpcExtraIdeaService"]; }
+            set { this["Privonex_sogouapi_Sogou_CpcExtraIdeaService_CpcExtraIdeaService"] = value; }
+        }
     }
 }

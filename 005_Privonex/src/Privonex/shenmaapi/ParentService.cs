@@ -26,6 +26,8 @@ namespace Privonex.shenmaapi
     public enum ServiceType
     {
         account,
+        campaign,
+        adgroup,
         report,
         task,
         file,
@@ -41,6 +43,8 @@ namespace Privonex.shenmaapi
     {
         getAccountInfo,
         getChildrenAccountbyAccountId,
+        getAllCampaign,
+        getAdgroupByCampaignId,
         getReport,
         getTaskState,
         download,

@@ -1,4 +1,5 @@
 using log4net;
+using Pro.Common.Log;
 
 namespace ComponentLogging
 {
@@ -29,7 +30,7 @@ namespace ComponentLogging
         /// <param name="flag">日志名</param>
         internal ComponentLogger(LogLevel level, string config, string flag)
         {
-            this.Logger = LogManager.GetLogger(level, config, flag);
+            this.Logger = new MyLogParent(level, config, flag).Print;
         }
     }
 }

@@ -1,3 +1,5 @@
+using Pro.Common.Log;
+
 namespace Logging
 {
     internal class LoggerHolder
@@ -14,7 +16,7 @@ namespace Logging
 
         internal LoggerHolder(LogLevel level, string name, string tag)
         {
-            Logger = LoggerFactory.EmjuU82eZh(level, name, tag);
+            Logger = new Pro.Common.Log.MyLogParent(level, name, tag).Print;
         }
 
         static LoggerHolder()

@@ -60,8 +60,8 @@ namespace MqttPublishing
                 {
                     if (Tasker == null)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(ErrorMessages.dBbaNImjDO(9110));
                         return false;
                     }
@@ -86,8 +86,8 @@ namespace MqttPublishing
                     // be seen in the log.
                     if (!MyMqttClient.IsConnected)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(
                                 ErrorMessages.dBbaNImjDO(9160)
                                     + MyJson.SerializeObject(code, "")
@@ -100,8 +100,8 @@ namespace MqttPublishing
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9212), ex);
                 return false;
             }
@@ -128,8 +128,8 @@ namespace MqttPublishing
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9242), ex);
             }
         }
@@ -162,8 +162,8 @@ namespace MqttPublishing
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(7954), ex);
                 return false;
             }

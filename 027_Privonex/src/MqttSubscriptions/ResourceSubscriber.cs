@@ -81,8 +81,8 @@ namespace MqttSubscriptions
                 {
                     if (Tasker == null)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(ErrorMessages.dBbaNImjDO(9110));
                         return false;
                     }
@@ -95,8 +95,8 @@ namespace MqttSubscriptions
                     );
                     if (resources == null || resources.Length == 0)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(
                                 ErrorMessages.dBbaNImjDO(9294)
                                     + Tasker.resources
@@ -116,8 +116,8 @@ namespace MqttSubscriptions
 
                     if (!MyMqttClient.IsConnected)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(
                                 ErrorMessages.dBbaNImjDO(9160)
                                     + MyJson.SerializeObject(code, "")
@@ -130,8 +130,8 @@ namespace MqttSubscriptions
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9212), ex);
                 return false;
             }
@@ -158,8 +158,8 @@ namespace MqttSubscriptions
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9362), ex);
                 return false;
             }
@@ -198,8 +198,8 @@ namespace MqttSubscriptions
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9388), ex);
             }
         }
@@ -224,8 +224,8 @@ namespace MqttSubscriptions
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9452), ex);
             }
         }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Net;
 using System.Runtime.CompilerServices;
-using Pro.Common.HttpRequest;
-using Pro.Common.HttpRequest.Enum;
+using Pro.Custom.HttpRequest;
+using Pro.Custom.HttpRequest.Enum;
 using Pro.Common;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MQSDK.Model.Response;
@@ -58,7 +58,7 @@ namespace TaskTopics
             }
             catch (Exception ex)
             {
-                Logging.Goen1isCUxV9ZyCC2B.A6HrYfp610().FMCrxmVdY5().Error("获取可生成任务明细的用户异常", ex);
+                LogService.GetInstance().GetLogger().Error("获取可生成任务明细的用户异常", ex);
                 result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.systemError;
                 return result;
             }
@@ -74,7 +74,7 @@ namespace TaskTopics
             try
             {
                 RequestParament requestPara = new RequestParament(
-      "http://msg.example/Device/MessageNotice", RequestMethod.POST)
+      Privonex.MQSDK.MQService.MessageNoticeUrl, RequestMethod.POST)
                 {
                     KeepAlive = false,
                     HttpwebVersion = new Version(1, 0),
@@ -92,7 +92,7 @@ namespace TaskTopics
             }
             catch (Exception ex)
             {
-                Logging.Goen1isCUxV9ZyCC2B.A6HrYfp610().FMCrxmVdY5().Error("消息requestId返回处理状态异常", ex);
+                LogService.GetInstance().GetLogger().Error("消息requestId返回处理状态异常", ex);
             }
         }
 

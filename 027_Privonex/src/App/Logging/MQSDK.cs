@@ -2,6 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using log4net;
+using Pro.Common.Log;
 namespace App.Logging
 {
 	internal class LoggedComponent
@@ -10,7 +11,7 @@ namespace App.Logging
 		internal ILog Logger { get; set; }
 		internal LoggedComponent(LogLevel level, string name, string category)
 		{
-			Logger = LoggerFactory.Qv9r6SimrU(level, name, category);
+			Logger = new MyLogParent(level, name, category).Print;
 		}
 		static LoggedComponent()
 		{

@@ -14,9 +14,13 @@ namespace Privonex.MQSDK.CustomMsg
 		[Description("数据预警")]
 		Warn,
 		[Description("数据竞争")]
-		Compete,
+		CompeteNotice,
 		[Description("数据权限")]
-		Permission
+		UserUpdataRight,
+		/// <summary>
+		/// Account-warning alert, as 009 (AccWarnManager.AlertNotice) reads it.
+		/// </summary>
+		Alert
 	}
 }
 #pragma warning disable 1591

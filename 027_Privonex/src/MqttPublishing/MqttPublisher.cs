@@ -41,7 +41,7 @@ namespace MqttPublishing
         internal MqttPublisher(Privonex.MQSDK.Model.Response.Res_Task_User tasker)
         {
             // Whatever this call returns is used only as the lock target in InitPulic.
-            lockObj = IdGenerator.th3XIyBUWK();
+            lockObj = MyGuid.NewGuid();
             Tasker = tasker;
             InitPulic();
         }
@@ -77,7 +77,7 @@ namespace MqttPublishing
                     // A fresh client id is generated for every connection instead of reusing the
                     // task's clientid.
                     byte code = MyMqttClient.Connect(
-                        IdGenerator.th3XIyBUWK(),
+                        MyGuid.NewGuid(),
                         Tasker.user,
                         Tasker.pwd
                     );

@@ -61,7 +61,7 @@ namespace MqttSubscriptions
             Action<Res_Task_Info> callFunc
         )
         {
-            lockObj = IdGenerator.th3XIyBUWK();
+            lockObj = MyGuid.NewGuid();
             Tasker = tasker;
             MyMqMsgCallback = callFunc;
             InitMqClient();

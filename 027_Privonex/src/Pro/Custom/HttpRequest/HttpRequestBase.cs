@@ -9,6 +9,7 @@ using System.Threading;
 using Jw.Common;
 using log4net;
 using Pro.Custom.HttpRequest.Enum;
+using RequestHead = Privonex.sogouapi.HttpRequest.RequestHead;
 namespace Pro.Custom.HttpRequest;
 
 public class HttpRequestBase

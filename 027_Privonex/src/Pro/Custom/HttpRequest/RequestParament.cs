@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Net;
 using Pro.Custom.HttpRequest.Enum;
+using RequestHead = Privonex.sogouapi.HttpRequest.RequestHead;
 
 namespace Pro.Custom.HttpRequest
 {

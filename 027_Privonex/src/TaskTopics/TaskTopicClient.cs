@@ -31,11 +31,11 @@ namespace TaskTopics
                 req.data = MyJson.SerializeObject(userreq);
 
                 Result<object> res = soft.getMsgUserTopic(req);
-                if (res.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.success)
+                if (res.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return result;
                 }
-                result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.success;
+                result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Success;
                 if (res.body != null)
                 {
                     Res_Parent<List<Res_Task_User>> p = MyJson.Deserialize<Res_Parent<List<Res_Task_User>>>(res.body.ToString());
@@ -48,7 +48,7 @@ namespace TaskTopics
                             return result;
                         }
                     }
-                    result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.systemError;
+                    result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure;
                     result.head = new ResultHeader() { s = 3, des = "加密失败" };
                     result.body = null;
                     return result;
@@ -59,7 +59,7 @@ namespace TaskTopics
             catch (Exception ex)
             {
                 LogService.GetInstance().GetLogger().Error("获取可生成任务明细的用户异常", ex);
-                result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.systemError;
+                result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure;
                 return result;
             }
         }

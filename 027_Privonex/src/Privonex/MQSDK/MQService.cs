@@ -40,7 +40,7 @@ namespace Privonex.MQSDK
             {
                 SetUser(umid, uid, mobile, proid, version, null, null, extension);
                 var users = TaskTopics.TaskTopicClient.GetTaskUsers();
-                if (users.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.success)
+                if (users.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return false;
                 }

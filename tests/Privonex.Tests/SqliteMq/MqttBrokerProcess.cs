@@ -14,11 +14,15 @@ namespace Privonex.Tests.SqliteMq
 
         public MqttBrokerProcess(int port, string user, string password)
         {
-            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "..", "..", "..", "MqttBroker", "bin", "Debug", "MqttBroker.dll"));
+            string project = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "MqttBroker"));
+            string dll = Path.Combine(project, "bin", "Debug", "MqttBroker.dll");
             if (!File.Exists(dll))
             {
-                throw new FileNotFoundException("Build tests/MqttBroker first", dll);
+                // Normally built with Privonex.sln; build it here when it is not.
+                using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(project, "MqttBroker.csproj") + "\" -v:q -nologo") { UseShellExecute = false }))
+                {
+                    build.WaitForExit();
+                }
             }
             var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " " + user + " " + password)
             {

@@ -16,7 +16,7 @@ namespace Logging
 
         internal LoggerHolder(LogLevel level, string name, string tag)
         {
-            Logger = new Pro.Common.Log.MyLogParent(level, name, tag).Print;
+            Logger = new MyLogParent(level, name, tag).Print;
         }
 
         static LoggerHolder()

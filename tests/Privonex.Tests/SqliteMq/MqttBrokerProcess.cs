@@ -19,7 +19,7 @@ namespace Privonex.Tests.SqliteMq
             if (!File.Exists(dll))
             {
                 // Normally built with Privonex.sln; build it here when it is not.
-                using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(project, "MqttBroker.csproj") + "\" -v:q -nologo") { UseShellExecute = false }))
+                using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(project, "MqttBroker.csproj") + "\" -v:q -nologo -clp:NoSummary") { UseShellExecute = false }))
                 {
                     build.WaitForExit();
                 }

@@ -1,17 +1,18 @@
 using Privonex.MainSDK.V2.MyModels;
 using Privonex.MainSDK.V2.MyModels.Mobj;
+using Privonex.MainSDK.V2.MyModels.Topic;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 namespace Privonex.MainSDK.V2.Api
 {
-    public class MobjService : ServiceBase
+    public partial class MobjService : ServiceBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Result<List<ResTargetItem>> ModTargetByTag<T>(ModTargetByTag data)
         {
             // The generic parameter T is not used; the result is always a list of ResTargetItem.
-            var rtmp = Request<List<ResTargetItem>>(UrlCs.Mobj_ModTargetByTag, data);
+            var rtmp = Request<List<ResTargetItem>>(URL.Mobj_ModTargetByTag, data);
             return rtmp;
         }
 
@@ -23,7 +24,7 @@ namespace Privonex.MainSDK.V2.Api
             // empty array.
             var data = new { modid = modid, tags = tags };
             // Items are deserialised to the caller's T.
-            var rtmp = Request<List<T>>(UrlCs.Mobj_GetObjectByTag, data);
+            var rtmp = Request<List<T>>(URL.Mobj_GetObjectByTag, data);
             return rtmp;
         }
     }

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Privonex.Tests.AdPlatforms
 {
+    [Collection("SogouSettings")]
     public class SogouApiTests
     {
         [Fact]

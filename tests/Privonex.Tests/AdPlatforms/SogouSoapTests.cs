@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Privonex.Tests.AdPlatforms
 {
+    [Collection("SogouSettings")]
     public class SogouSoapTests
     {
         private const string Envelope =

@@ -35,10 +35,7 @@ namespace Privonex.sogouapi.Api
             // all such calls share one slot pool.
             semaphoreReport.WaitOne(Header.AccountId ?? 0, () =>
             {
-                // The method name is taken inside the lambda, which can change what
-                // GetCurrentMethod reports; NoInlining keeps the outer frame distinct, but the
-                // recorded name should be checked if this is moved.
-                methodType = MethodBase.GetCurrentMethod().DeclaringType + "." + MethodBase.GetCurrentMethod().Name;
+                methodType = typeof(ReportService).FullName + "." + nameof(getReportState);
                 try
                 {
                     // The request runs only while a semaphore slot is held, so the report
@@ -93,7 +90,7 @@ namespace Privonex.sogouapi.Api
             // and report creation compete for the same slots.
             semaphoreReport.WaitOne(Header.AccountId ?? 0, () =>
             {
-                methodType = MethodBase.GetCurrentMethod().DeclaringType + "." + MethodBase.GetCurrentMethod().Name;
+                methodType = typeof(ReportService).FullName + "." + nameof(getReportPath);
                 try
                 {
                     var obj = serverApiRequest<reportGetReportPathRsp>(dataReq);
@@ -139,7 +136,7 @@ namespace Privonex.sogouapi.Api
             var result = new ApiResult<reportGetReportIdRsp>();
             semaphoreReport.WaitOne(Header.AccountId ?? 0, () =>
             {
-                methodType = MethodBase.GetCurrentMethod().DeclaringType + "." + MethodBase.GetCurrentMethod().Name;
+                methodType = typeof(ReportService).FullName + "." + nameof(getReportId);
                 try
                 {
                     // The request is converted to a child form before sending; the caller's

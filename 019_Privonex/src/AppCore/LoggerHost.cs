@@ -4,7 +4,7 @@ using log4net.Config;
 using log4net.Layout;
 using System.Reflection;
 using Logging;
-using ReGF0HNXdY3d48BjEG;
+using Logging2;
 
 namespace AppCore
 {

@@ -7,7 +7,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using AppCore;
-using ReGF0HNXdY3d48BjEG;
+using Logging2;
 
 namespace Diagnostics
 {

@@ -1,10 +1,10 @@
 using Diagnostics;
 using log4net;
-using ReGF0HNXdY3d48BjEG;
+using Logging2;
 
 namespace Logging
 {
-    internal class AppLogger
+    internal partial class AppLogger
     {
         internal static LogLevel DefaultLevel;
 

@@ -29,7 +29,7 @@ namespace Logging
             // Not locked, so two first callers on different threads can each build a logger.
             if (Log == null)
             {
-                Log = new AppLogger(GetLevel(), Version);
+                Log = new AppLogger(GetLevel(), Version, Version);
             }
             return Log;
         }

@@ -3,11 +3,11 @@ using Privonex.IPC.Enums;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Privonex.IPC.SharedMemory;
+using Privonex.IPC.Core.SharedMemory;
 using System.IO.Pipes;
 using System.Net;
 using AppCore;
-using Wqr44dfBRPP9WPy5ME;
+using Serialization;
 using IK02oa7awlWhNHxkd8;
 
 namespace PipeTransport
@@ -117,7 +117,7 @@ namespace PipeTransport
                     if (pMsgPackage.Head == null || pMsgPackage.Head.P != EPipeProtocol.Pipe) return; //仅支持命名管道
                     List<byte> pkg = new List<byte>();
                     //将对象序列化为字节数组
-                    byte[] bHead = Serializer.Serialize<IpcMsgHead>(pMsgPackage.Head);
+                    byte[] bHead = ProtoSerializer.Serialize<IpcMsgHead>(pMsgPackage.Head);
                     //包头
                     //注意，消息长度以网络字节序发送【在小内存模式下需要】
                     pkg.AddRange(GetMsgHead(bHead.Length));
@@ -165,7 +165,7 @@ namespace PipeTransport
                     if (pMsgPackage.Head == null || pMsgPackage.Head.P != EPipeProtocol.Memory) return; //仅支持共享内存
                     List<byte> pkg = new List<byte>();
                     //将对象序列化为字节数组
-                    byte[] bHead = Serializer.Serialize<IpcMsgHead>(pMsgPackage.Head);
+                    byte[] bHead = ProtoSerializer.Serialize<IpcMsgHead>(pMsgPackage.Head);
                     //包头
                     //注意，消息长度以网络字节序发送【在小内存模式下需要】
                     pkg.AddRange(GetMsgHead(bHead.Length));
@@ -248,7 +248,7 @@ namespace PipeTransport
                     }
                     bHead = bHead_;
                     //包头
-                    pMsgPackage.Head = Serializer.Deserialize<IpcMsgHead>(bHead);
+                    pMsgPackage.Head = ProtoSerializer.Deserialize<IpcMsgHead>(bHead);
                     if (pMsgPackage.Head == null)
                     {
                         LoggerHost.GetLogger().GetLog().Error($"读取管道包头失败");

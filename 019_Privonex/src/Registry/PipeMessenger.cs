@@ -1,7 +1,7 @@
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.SharedMemory;
-using Identity;
+using Privonex.IPC;
 using Logging;
 using Serialization;
 using System;
@@ -129,13 +129,13 @@ namespace Registry
                     }
                     // 协议验证
                     if (aIpcMsgPackage.Head == null
-                        || aIpcMsgPackage.Head.Protocol != EPipeProtocol.Pipe)
+                        || aIpcMsgPackage.Head.P != EPipeProtocol.Pipe)
                     {
                         return;
                     }
                     List<byte> bufferFact = new List<byte>();
                     // 消息头定长
-                    byte[] headByte = MessageSerializer.Serialize(aIpcMsgPackage.Head);
+                    byte[] headByte = ProtoSerializer.Serialize(aIpcMsgPackage.Head);
                     // 1、首先写入消息头数据体长度
                     bufferFact.AddRange(ToNetworkBytes(headByte.Length));
                     // 2、接着写入消息头定长数据体
@@ -189,13 +189,13 @@ namespace Registry
                     }
                     // 协议验证
                     if (aIpcMsgPackage.Head == null
-                        || aIpcMsgPackage.Head.Protocol != EPipeProtocol.Memory)
+                        || aIpcMsgPackage.Head.P != EPipeProtocol.Memory)
                     {
                         return;
                     }
                     List<byte> bufferFact = new List<byte>();
                     // 消息头定长
-                    byte[] headByte = MessageSerializer.Serialize(aIpcMsgPackage.Head);
+                    byte[] headByte = ProtoSerializer.Serialize(aIpcMsgPackage.Head);
                     // 1、首先写入消息头数据体长度
                     bufferFact.AddRange(ToNetworkBytes(headByte.Length));
                     // 2、接着写入消息头定长数据体
@@ -217,7 +217,7 @@ namespace Registry
                     else
                     {
                         // 写入共享内存
-                        var gmp = IdGenerator.NewId();
+                        var gmp = IdGenerator.NewStringId();
                         SharedMemoryHelper.WriteBuffer(gmp, aIpcMsgPackage.Data, -1);
                         // 3、其次是数据体长度
                         var buffs = System.Text.Encoding.UTF8.GetBytes(gmp);
@@ -290,7 +290,7 @@ namespace Registry
                         return null;
                     }
                     bodyData = bodyDataBuffer;
-                    oMsg.Head = MessageSerializer.Deserialize<IpcMsgHead>(bodyData);
+                    oMsg.Head = ProtoSerializer.Deserialize<IpcMsgHead>(bodyData);
                     if (oMsg.Head == null)
                     {
                         LogHost.GetLogger().GetLog().Error("解析命令管道消息头时出现异常！");
@@ -317,7 +317,7 @@ namespace Registry
                     if (einRealSize > 0)
                     {
                         // 判断用哪种方式传输的
-                        switch (oMsg.Head.Protocol)
+                        switch (oMsg.Head.P)
                         {
                             case EPipeProtocol.Pipe:
                                 {

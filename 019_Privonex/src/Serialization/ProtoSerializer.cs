@@ -26,7 +26,7 @@ namespace Serialization
             }
             catch (Exception ex)
             {
-                LogHost.Hub.Instance().GetLogger().Error(Messages.StrArray.Get(4754), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.StrArray.Get(4754), ex);
             }
 
             // Reached only after a logged failure; callers must treat null as a failed
@@ -47,7 +47,7 @@ namespace Serialization
             }
             catch (Exception ex)
             {
-                LogHost.Hub.Instance().GetLogger().Error(Messages.StrArray.Get(4776), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.StrArray.Get(4776), ex);
             }
 
             // For value types the default is indistinguishable from a genuine zero-valued message.

@@ -22,7 +22,7 @@ namespace Privonex.IPC
             catch (Exception ex)
             {
 
-                Logging.LogHelper.GetInstance().GetLogger().Error(ex);
+                Logging.LogHost.GetLogger().GetLog().Error(ex);
                 // Zero marks failure, and callers never see the exception.
                 return 0;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using LogHost;
 using Privonex.IPC.Enums;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Client;
@@ -76,7 +75,7 @@ namespace Privonex.IPC
             {
                 if (string.IsNullOrEmpty(ServerName))
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(258));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(258));
                     return false;
                 }
                 // The pipe client is created and subscribed once, then reused by later Connect
@@ -123,7 +122,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(316), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(316), ex);
                 return false;
             }
         }
@@ -139,7 +138,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(334), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(334), ex);
             }
         }
 
@@ -155,7 +154,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(348), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(348), ex);
                 return false;
             }
         }
@@ -201,7 +200,7 @@ namespace Privonex.IPC
                 }
                 if (!received)
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(374));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(374));
                     return IpcResponseLib.Client.ResponseTimeout;
                 }
                 byte[] data = responseWaiter.GetResponse(ProcessId, package.Head.Rid);
@@ -219,7 +218,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(426), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(426), ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -238,7 +237,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(444), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(444), ex);
             }
         }
 
@@ -261,7 +260,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(444), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(444), ex);
             }
             finally
             {
@@ -300,7 +299,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(478), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(478), ex);
             }
         }
 
@@ -314,7 +313,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(536), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(536), ex);
             }
         }
 
@@ -331,7 +330,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(664), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(664), ex);
             }
         }
 
@@ -351,7 +350,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(722), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(722), ex);
             }
         }
 
@@ -383,7 +382,7 @@ namespace Privonex.IPC
                     {
                         // A throwing handler still produces a reply carrying a system error.
                         response = IpcResponseLib.System.Error;
-                        LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(752), ex);
+                        Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(752), ex);
                     }
                 }
                 IpcMsgPackage reply = new IpcMsgPackage();
@@ -400,7 +399,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(798), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(798), ex);
             }
         }
 
@@ -426,13 +425,13 @@ namespace Privonex.IPC
                     }
                     catch (Exception ex)
                     {
-                        LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(752), ex);
+                        Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(752), ex);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(798), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(798), ex);
             }
         }
 
@@ -462,7 +461,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(826), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(826), ex);
             }
         }
 

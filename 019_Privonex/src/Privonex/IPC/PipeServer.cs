@@ -65,7 +65,7 @@ namespace Privonex.IPC
                 // Start with the same instance still fails.
                 if (string.IsNullOrEmpty(_ServerPipeName))
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error("Start _ServerPipeName null");
+                    Logging.LogHost.GetLogger().GetLog().Error("Start _ServerPipeName null");
                     return false;
                 }
                 // Handlers are attached only when the inner server is first created. Calling Start
@@ -83,7 +83,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer Start Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("PipeServer Start Error", ex);
                 return false;
             }
         }
@@ -109,7 +109,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("设备服务PipeServer Close Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("设备服务PipeServer Close Error", ex);
             }
             return false;
         }
@@ -138,7 +138,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("发送_Server_ConnectedEvent响应消息失败", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("发送_Server_ConnectedEvent响应消息失败", ex);
             }
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("_Server_DisconnectEvent Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("_Server_DisconnectEvent Error", ex);
             }
         }
 
@@ -228,7 +228,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("_Server_ReceiveMsgEvent Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("_Server_ReceiveMsgEvent Error", ex);
             }
         }
 
@@ -262,7 +262,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_ACKResponse Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_ACKResponse Error", ex);
             }
         }
         private void Handle_Request(IpcClientInfo aIpcClientInfo, IpcMsgPackage aMsgPackage)
@@ -286,7 +286,7 @@ namespace Privonex.IPC
                     catch (Exception excp)
                     {
                         _IpcResponse = IpcResponseLib.System.Error;
-                        LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer UI接受消息发生严重错误", excp);
+                        Logging.LogHost.GetLogger().GetLog().Error("PipeServer UI接受消息发生严重错误", excp);
                     }
                 }
                 IpcMsgPackage _RespMsgPackage = new IpcMsgPackage();
@@ -304,7 +304,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_Request Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_Request Error", ex);
             }
         }
         private void Handle_RequestNoResponse(IpcClientInfo aIpcClientInfo, IpcMsgPackage aMsgPackage)
@@ -325,13 +325,13 @@ namespace Privonex.IPC
                     catch (Exception excp)
                     {
                         _IpcResponse = IpcResponseLib.System.Error;
-                        LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer UI接受消息发生严重错误", excp);
+                        Logging.LogHost.GetLogger().GetLog().Error("PipeServer UI接受消息发生严重错误", excp);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_Response Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_Response Error", ex);
             }
         }
         private void Handle_Response(IpcClientInfo aIpcClientInfo, IpcMsgPackage aMsgPackage)
@@ -349,7 +349,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_Response Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_Response Error", ex);
             }
         }
         /// <summary>
@@ -380,7 +380,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("SendMsg Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("SendMsg Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -410,7 +410,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("SendMsg Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("SendMsg Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -451,7 +451,7 @@ namespace Privonex.IPC
                 // the cache.
                 if (!res2)
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error("等待响应消息超时");
+                    Logging.LogHost.GetLogger().GetLog().Error("等待响应消息超时");
                     return IpcResponseLib.Server.ResponseTimeout;
                 }
                 var _ResponseData = _PipeResponseMgr.GetResponse(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid);
@@ -472,7 +472,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("SendMsg Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("SendMsg Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -511,7 +511,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Broadcast Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Broadcast Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -533,7 +533,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer Close Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("PipeServer Close Error", ex);
             }
             return false;
         }
@@ -553,7 +553,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("IsStarted Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("IsStarted Error", ex);
                 return false;
             }
         }

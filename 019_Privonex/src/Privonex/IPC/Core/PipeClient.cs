@@ -6,6 +6,7 @@ using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.Pipe.Interface;
 using Privonex.IPC.Core.Enums;
 using Serialization;
+using Privonex.IPC.TransmissionModel;
 using Logging;
 using System.Diagnostics;
 using Privonex.IPC.Core.Pipe.Client;
@@ -237,7 +238,7 @@ namespace Privonex.IPC.Core
                 }
                 
 
-                IpcResponse lResponse = MessageSerializer.DeserializeProtoBuf<IpcResponse>(lResponseData);
+                IpcResponse lResponse = ProtoSerializer.Deserialize<IpcResponse>(lResponseData);
                 if(lResponse==null){
                     return IpcResponseLib.Client.ResponseDataIllegal;
                 }
@@ -449,7 +450,7 @@ namespace Privonex.IPC.Core
                 lResponseMsg.Head.RP = o.Head.RP;
                 lResponseMsg.Head.RT = o.Head.RT;
                 lResponseMsg.Head.T = EIpcMsgType.Response;
-                lResponseMsg.Data = MessageSerializer.SerializeProtoBuf<IpcResponse>(lResponse);
+                lResponseMsg.Data = ProtoSerializer.Serialize<IpcResponse>(lResponse);
                 Instance.SendMsg(lResponseMsg);
             }
             catch (Exception e)

@@ -8,9 +8,9 @@ using System.Threading;
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.Core.Pipe.Server;
 using Privonex.IPC.Core.Mgr;
-using Privonex.IPC.Core.Common.Util;
+using Privonex.IPC.TransmissionModel;
 using Privonex.IPC.Core.Pipe.Interface;
-using Privonex.IPC.Core.Serialize;
+using Serialization;
 using Privonex.IPC.Core.SharedMemory;
 using Logging;
 
@@ -289,7 +289,7 @@ namespace Privonex.IPC.Core
                     return IpcResponseLib.Server.ResponseDataIsNull;
                 }
                 // A payload that deserializes to null is reported separately from an empty one.
-                IpcResponse respPackage = MessageSerializer.Deserialize<IpcResponse>(respData);
+                IpcResponse respPackage = ProtoSerializer.Deserialize<IpcResponse>(respData);
                 if (respPackage == null)
                 {
                     return IpcResponseLib.Server.ResponseDataIllegal;
@@ -565,7 +565,7 @@ namespace Privonex.IPC.Core
                 package.Head.RP = aValue.Head.RP;
                 package.Head.RT = aValue.Head.RT;
                 package.Head.T = EIpcMsgType.Response;
-                package.Data = MessageSerializer.Serialize(response);
+                package.Data = ProtoSerializer.Serialize(response);
 
                 this.CombinationPipeServer.SendMsg(aClientInfo.PipeName, package);
             }

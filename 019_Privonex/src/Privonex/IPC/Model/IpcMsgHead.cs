@@ -17,15 +17,15 @@ namespace Privonex.IPC.Model
         public long Rid { get; set; }
         /// 客户端发送管道协议
         [ProtoMember(3)]
-        public EPipeProtocol Protocol { get; set; }
+        public EPipeProtocol P { get; set; }
         /// 消息类型
         [ProtoMember(4)]
-        public EIpcMsgType MsgType { get; set; }
+        public EIpcMsgType T { get; set; }
         /// 服务端响应管道协议
         [ProtoMember(5)]
-        public EPipeProtocol ReplyProtocol { get; set; }
+        public EPipeProtocol RP { get; set; }
         /// 响应管道名称
         [ProtoMember(6)]
-        public string RouteTag { get; set; }
+        public string RT { get; set; }
     }
 }

@@ -21,31 +21,31 @@ namespace Privonex.IPC.Core.Model
         /// 请求id
         /// </summary>
         [ProtoMember(2)]
-        public long RequestId { get; set; }
+        public long Rid { get; set; }
         
         /// <summary>
         /// 请求的协议
         /// </summary>
         [ProtoMember(3)]
-        public EPipeProtocol Protocol { get; set; }
+        public EPipeProtocol P { get; set; }
         
         /// <summary>
         /// 请求类型
         /// </summary>
         [ProtoMember(4)]
-        public EIpcMsgType MsgType { get; set; }
+        public EIpcMsgType T { get; set; }
         
         /// <summary>
         /// 返回的协议
         /// </summary>
         [ProtoMember(5)]
-        public EPipeProtocol ReplyProtocol { get; set; }
+        public EPipeProtocol RP { get; set; }
         
         /// <summary>
         /// 返回时的类型
         /// </summary>
         [ProtoMember(6)]
-        public string ReplyTo { get; set; }
+        public string RT { get; set; }
         
     }
 

@@ -123,6 +123,27 @@ namespace Privonex.IPC.Core.Model
             /// 收到消息数据为null
             /// </summary>
             public static IpcResponse RecvDataIsNull => new IpcResponse(EIpcStatus.Failure, (int)EClientErrorCode.RecvDataIsNull, "收到的请求数据为null");
+                    /// <summary>
+            /// Log texts of the v2 pipe client.
+            /// </summary>
+            public class Text
+            {
+                public const string ServerNameIsNull = "PipeClient: 服务端管道名为空";
+                public const string ConnectFailException = "PipeClient: 连接服务端失败";
+                public const string CloseException = "PipeClient: 关闭连接失败";
+                public const string IsConnectedException = "PipeClient: 检查连接状态失败";
+                public const string ResponseTimeout = "PipeClient: 等待响应消息超时";
+                public const string SendMsgException = "PipeClient: 发送消息失败";
+                public const string SetupPulseTimeException = "PipeClient: 心跳发送失败";
+                public const string ReceiveMsgException = "PipeClient: 接收消息处理失败";
+                public const string CreateSemaphoreException = "PipeClient: 创建握手信号量失败";
+                public const string OnDisconnectEvent = "PipeClient: 断开事件处理失败";
+                public const string OnDisconnectEventException = "PipeClient: 断开处理失败";
+                public const string DealResponseException = "PipeClient: 缓存响应数据失败";
+                public const string ReceiveMsgEventException = "PipeClient: 接收消息回调失败";
+                public const string DealMsgException = "PipeClient: 处理请求失败";
+                public const string SendAckException = "PipeClient: 发送ACK响应失败";
+            }
         }
     }
 }

@@ -4,7 +4,6 @@ using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Interface;
 using System.Runtime.CompilerServices;
 using Factories;
-using LogHost;
 using Readers;
 using Sessions;
 using Utilities;
@@ -69,7 +68,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(348), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(348), e);
                 return false;
             }
         }
@@ -89,14 +88,14 @@ namespace Privonex.IPC.Pipe.Client
                 NamedPipeClientStream myClientPipe;
 
                 myClientPipe = PipeFactory.CreateClientStream(this.ServerPipeName, Messages.Messages.Get(2612));
-                if (myClientPipe == null) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3784));  return false; }
+                if (myClientPipe == null) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3784));  return false; }
                 try
                 {
                     // With the default of -1 the wait never times out. The same timeout is used
                     // again for the sending channel.
                     myClientPipe.Connect(aTimeout);
                 }
-                catch (Exception hf) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3856), hf); return false;  }
+                catch (Exception hf) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3856), hf); return false;  }
 
                 // 读取客户端管道名称
                 this.ClientPipeName = PipeNameResolver.ResolveName(myClientPipe);
@@ -104,7 +103,7 @@ namespace Privonex.IPC.Pipe.Client
                 // are created.
                 if (string.IsNullOrEmpty(this.ClientPipeName))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3896));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3896));
                     return false;
                 }
                 
@@ -127,7 +126,7 @@ namespace Privonex.IPC.Pipe.Client
                 serverReceive.OnRecvMsgEvent = this.On_ServerRecvIpcMsg;
                 // The receiving side is started and registered before the sending channel
                 // connects. A failure here returns false with the session already created.
-                if (!serverReceive.Start()) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3936)); return false; }
+                if (!serverReceive.Start()) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3936)); return false; }
 
                 this.MyHandshaking.RegisterRecvAction(serverReceive);
 
@@ -136,13 +135,13 @@ namespace Privonex.IPC.Pipe.Client
                 var clientReceive = new PipeChannel(this.MyClientPipe, this.ClientPipeName, false, true, this.AutoReconnect);
                 clientReceive.OnServerDisconnectedEvent = this.MyClient_OnNoticeAllChannelShutDown;
 
-                if (!clientReceive.Connect(aTimeout)) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3988)); return false; }
+                if (!clientReceive.Connect(aTimeout)) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3988)); return false; }
                 this.MyHandshaking.RegisterSendAction(clientReceive);
 
                 // ok;
                 return true;
             }
-            catch (Exception hf) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(316), hf); } 
+            catch (Exception hf) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(316), hf); } 
 
             // exception;
             return false;
@@ -161,18 +160,18 @@ namespace Privonex.IPC.Pipe.Client
                 // logs the link error.
                 if (this.MyHandshaking == null || this.MyHandshaking.SendAction == null || !this.MyHandshaking.SendAction.IsValid())
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3536));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3536));
                     return false;
                 }
 
                 // A message without a Head is rejected before it reaches the channel.
-                if (aMsg == null || aMsg.Head == null) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3286)); return false; }
+                if (aMsg == null || aMsg.Head == null) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3286)); return false; }
 
                 return this.MyHandshaking.SendAction.SendMsg(aMsg);
             }
             catch (Exception e) 
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(426), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(426), e);
             }
             return false;
         }
@@ -189,7 +188,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(334), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(334), e);
             }
         }
 
@@ -204,7 +203,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4040), e); 
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4040), e); 
             } 
         }
 
@@ -217,7 +216,7 @@ namespace Privonex.IPC.Pipe.Client
                 // escape into the reader.
                 this.DisconnectEvent?.Invoke();
             }
-            catch (Exception e) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4080), e); }
+            catch (Exception e) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4080), e); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,7 +228,7 @@ namespace Privonex.IPC.Pipe.Client
                 // from both sides.
                 this.DisconnectEvent?.Invoke();
             }
-            catch (Exception e) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4080), e); }
+            catch (Exception e) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4080), e); }
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Interface;
 using Writers;
-using LogHost;
 using Utilities;
 using Factories;
 
@@ -122,7 +121,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(348), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(348), e);
 			return false;
 		}
 	}
@@ -135,7 +134,7 @@ public class PipeClientSingle : IPipeClient
 			NamedPipeClientStream namedPipeClientStream = PipeFactory.CreateClientStream(ServerPipeName, Messages.Messages.Get(2612));
 			if (namedPipeClientStream == null)
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3784));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3784));
 				return false;
 			}
 			try
@@ -145,7 +144,7 @@ public class PipeClientSingle : IPipeClient
 			}
 			catch (Exception ex)
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3856), ex);
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3856), ex);
 				return false;
 			}
 			// The handshake yields this client's private pipe name. An empty result aborts the
@@ -153,7 +152,7 @@ public class PipeClientSingle : IPipeClient
 			ClientPipeName = PipeNameResolver.ResolveName(namedPipeClientStream);
 			if (string.IsNullOrEmpty(ClientPipeName))
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3896));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3896));
 				return false;
 			}
 			// The handshake stream is released only after the name is read, and before the private
@@ -171,14 +170,14 @@ public class PipeClientSingle : IPipeClient
 			// The same timeout applies again here, so a connect may wait up to twice aTimeout.
 			if (!Channel.Start(aTimeout))
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(4120));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4120));
 				return false;
 			}
 			return true;
 		}
 		catch (Exception ex2)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(316), ex2);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(316), ex2);
 			return false;
 		}
 	}
@@ -190,20 +189,20 @@ public class PipeClientSingle : IPipeClient
 		{
 			if (Channel == null || !Channel.IsConnected())
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3536));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3536));
 				return false;
 			}
 			// Packages without a head are refused before they reach the channel.
 			if (aMsg == null || aMsg.Head == null)
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3286));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3286));
 				return false;
 			}
 			return Channel.Send(aMsg);
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(426), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(426), e);
 			return false;
 		}
 	}
@@ -220,7 +219,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(334), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(334), e);
 		}
 	}
 
@@ -234,7 +233,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(4040), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4040), e);
 		}
 	}
 
@@ -247,7 +246,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(4080), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4080), e);
 		}
 	}
 }

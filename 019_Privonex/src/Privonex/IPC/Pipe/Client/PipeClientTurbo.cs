@@ -4,7 +4,6 @@ using Bootstrap;
 using Factories;
 using Privonex.IPC.Pipe.Interface;
 using Privonex.IPC.Model;
-using LogHost;
 using POACbILXWusu7LnuvE;
 using Utilities;
 using Writers;
@@ -55,7 +54,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(348), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(348), e);
                 return false;
             }
         }
@@ -73,7 +72,7 @@ namespace Privonex.IPC.Pipe.Client
                 handshakePipe = PipeFactory.CreateClientStream(ServerPipeName, Messages.Messages.Get(2612));
                 if (handshakePipe == null)
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3784));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3784));
                     return false;
                 }
 
@@ -83,7 +82,7 @@ namespace Privonex.IPC.Pipe.Client
                 }
                 catch (Exception e)
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3856), e);
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3856), e);
                     return false;
                 }
 
@@ -91,7 +90,7 @@ namespace Privonex.IPC.Pipe.Client
                 ClientPipeName = PipeNameResolver.ResolveName(handshakePipe);
                 if (string.IsNullOrEmpty(ClientPipeName))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3896));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3896));
                     return false;
                 }
 
@@ -116,7 +115,7 @@ namespace Privonex.IPC.Pipe.Client
 
                 if (!clientWriteHandler.Start(aTimeout))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3936));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3936));
                     return false;
                 }
 
@@ -129,7 +128,7 @@ namespace Privonex.IPC.Pipe.Client
                 clientReadHandler.CloseAction = OnClose;
                 if (!clientReadHandler.Start(aTimeout))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3988));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3988));
                     return false;
                 }
 
@@ -140,7 +139,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(316), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(316), e);
                 return false;
             }
         }
@@ -153,12 +152,12 @@ namespace Privonex.IPC.Pipe.Client
                 // connected.
                 if (mPipeSession == null || mPipeSession.GetPipeHandler() == null || !mPipeSession.GetPipeHandler().IsConnected())
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3536));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3536));
                     return false;
                 }
                 if(aMsg == null || aMsg.Head == null)
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3286));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3286));
                     return false;
                 }
 
@@ -166,7 +165,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(426), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(426), e);
                 return false;
             }
         }
@@ -185,7 +184,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(334), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(334), e);
             }
         }
 
@@ -199,7 +198,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4040), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4040), e);
             }
         }
 
@@ -211,7 +210,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4080), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4080), e);
             }
         }
     }

@@ -26,3 +26,23 @@ namespace Privonex.IPC.SDK.Model
         public string Desc { get; set; }
     }
 }
+
+namespace Privonex.IPC.SDK.Model
+{
+    /// <summary>
+    /// The new() constraint lets the constructor always fill Body, so a fresh reply never starts
+    /// with a null body.
+    /// </summary>
+    [Serializable]
+    public class IpcResult<T> where T : class, new()
+    {
+        public IpcResult()
+        {
+            Body = new T();
+        }
+        public T Body { get; set; }
+        public EIpcStatus Status { get; set; }
+        public int Code { get; set; }
+        public string Desc { get; set; }
+    }
+}

@@ -131,11 +131,11 @@ namespace Privonex.IPC.Core.Pipe.Client
                 // This side hosts the server end of the incoming pipe and receives messages
                 // through the callbacks set below.
                 PipeChannel sc2 = new PipeChannel(this._namedPipeServerStream, this.ClientPipeName, true, false);
-                sc2.OnClosed = this.CloseCallback;
-                sc2.OnMessageReceived = this.ReceiveCallback;
+                sc2.DisconnectEvent = this.CloseCallback;
+                sc2.ReceiveMsgEvent = this.ReceiveCallback;
                 // If this step fails, the holder stays set but holds no connections, and
                 // IsConnected then reports false.
-                if (!sc2.Connect())
+                if (!sc2.PrepareConnection())
                 {
                     LogHost.GetLogger().Log().Error(Messages.GetString(6954));
                     return false;
@@ -150,8 +150,8 @@ namespace Privonex.IPC.Core.Pipe.Client
                 // This side is the client end of the outgoing pipe; only this connection takes
                 // part in the auto-reconnect setting.
                 ClientConnection sc1 = new ClientConnection(this._pipeClient, this.ClientPipeName, false, true, this._autoReconnect);
-                sc1.OnDisconnected = this.OnDisconnected;
-                if (sc1.Connect(aTimeout) == false)
+                sc1.DisconnectEvent = this.OnDisconnected;
+                if (sc1.PrepareConnection(aTimeout) == false)
                 {
                     LogHost.GetLogger().Log().Error(Messages.GetString(7006));
                     return false;
@@ -187,7 +187,7 @@ namespace Privonex.IPC.Core.Pipe.Client
                     return false;
                 }
 
-                return this._dataTransfer.StreamConnection().SendMsg(aMsg);
+                return this._dataTransfer.StreamConnection().Send(aMsg);
             }
             catch (System.Exception ex)
             {

@@ -9,6 +9,8 @@ using Logging;
 using PipeConnectionHolders;
 using PipeUtils;
 using Registry;
+using Nqi2bJUxPuh457VUTV;
+using qWZKb235tqWO4R43xC;
 
 /// <summary>
 /// PipeServerSplitCombo - 通信命名管道服务端（内置分包器）
@@ -454,7 +456,7 @@ namespace Privonex.IPC.Core.Pipe.Server
                 }
 
                 // 如果成功连接上了则连对应的客户端命名管道通讯管道，并且将其添加的到连接客户端管道列表中
-                _PipeServerGroup.SetDecoder(_Decoder);
+                _PipeServerGroup.SetStreamConnection(_Decoder);
 
                 // 创建客户端专属通讯管道
                 NamedPipeServerStream _SubPipe = PipeFactory.CreateServerPipe(string.Format("{0}", o));
@@ -473,7 +475,7 @@ namespace Privonex.IPC.Core.Pipe.Server
                     return;
                 }
                 // 添加连接
-                _PipeServerGroup.SetEncoder(_Encoder);
+                _PipeServerGroup.SetMessageConnection(_Encoder);
 
                 // The indexer overwrites an existing entry with the same name, so the sub pipe
                 // names from CreatePipeName must be unique per server.

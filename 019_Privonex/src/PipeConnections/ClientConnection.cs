@@ -1,0 +1,122 @@
+using System;
+using System.IO.Pipes;
+using System.Threading;
+using Privonex.IPC.Core.Model;
+using Logging;
+using Registry;
+
+namespace qWZKb235tqWO4R43xC
+{
+    /// <summary>
+    /// Client end of one v2 pipe: connects to the peer's pipe and sends framed packages (over the
+    /// pipe or, for the Memory protocol, through shared memory).
+    /// </summary>
+    internal class ClientConnection
+    {
+        internal string _ClientPipeName;
+
+        private readonly NamedPipeClientStream _pipe;
+        private readonly bool _isThreadOpr;
+        private readonly bool _isThreadSend;
+        private readonly bool _autoReconnect;
+        private readonly object _sendLock = new object();
+        private int _closed;
+
+        internal Action<ClientConnection> DisconnectEvent;
+
+        internal Action<ClientConnection, IpcMsgPackage> ReceiveMsgEvent;
+
+        /// <param name="bIsThreadOpr">read incoming packages on a thread of its own</param>
+        /// <param name="bIsThreadSend">this end sends packages</param>
+        internal ClientConnection(NamedPipeClientStream aPipe, string aClientPipeName, bool bIsThreadOpr, bool bIsThreadSend, bool aAutoReconnect)
+        {
+            _pipe = aPipe;
+            _ClientPipeName = aClientPipeName;
+            _isThreadOpr = bIsThreadOpr;
+            _isThreadSend = bIsThreadSend;
+            _autoReconnect = aAutoReconnect;
+        }
+
+        /// <summary>
+        /// Connects within the timeout (-1: no limit), then starts the reader when asked to.
+        /// </summary>
+        internal bool PrepareConnection(int aTimeout)
+        {
+            try
+            {
+                if (_pipe == null) return false;
+                _pipe.Connect(aTimeout);
+                if (_isThreadOpr)
+                {
+                    Thread reader = new Thread(ReadLoop);
+                    reader.IsBackground = true;
+                    reader.Start();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHost.GetLogger().GetLog().Error("ClientConnection: 连接管道失败", ex);
+                return false;
+            }
+        }
+
+        internal bool IsConnected()
+        {
+            return _closed == 0 && _pipe != null && _pipe.IsConnected;
+        }
+
+        internal bool Send(IpcMsgPackage aMsg)
+        {
+            if (!_isThreadSend || !IsConnected() || aMsg == null || aMsg.Head == null) return false;
+            lock (_sendLock)
+            {
+                if (aMsg.Head.P == Privonex.IPC.Core.Enums.EPipeProtocol.Memory)
+                    PipeMessenger.WritePackageViaMemory(_pipe, aMsg);
+                else
+                    PipeMessenger.WritePackage(_pipe, aMsg);
+            }
+            if (!IsConnected())
+            {
+                Close();
+                return false;
+            }
+            return true;
+        }
+
+        internal void Close()
+        {
+            if (Interlocked.Exchange(ref _closed, 1) != 0) return;
+            try
+            {
+                _pipe?.Dispose();
+            }
+            catch (Exception ex)
+            {
+                LogHost.GetLogger().GetLog().Error("ClientConnection: 关闭管道失败", ex);
+            }
+            DisconnectEvent?.Invoke(this);
+        }
+
+        private void ReadLoop()
+        {
+            while (IsConnected())
+            {
+                IpcMsgPackage msg = PipeMessenger.ReadPackage(_pipe);
+                if (msg == null)
+                {
+                    break;
+                }
+                try
+                {
+                    ReceiveMsgEvent?.Invoke(this, msg);
+                }
+                catch (Exception ex)
+                {
+                    LogHost.GetLogger().GetLog().Error("ClientConnection: 处理消息失败", ex);
+                }
+            }
+            Close();
+        }
+    }
+}

@@ -10,6 +10,8 @@ using Privonex.TencentAPI.Api;
 using Privonex.TencentAPI.Model;
 using Privonex.TencentAPI.MyEnum;
 using Pro.Common;
+using Jw.Common;
+using MyConvert = Pro.Common.MyConvert;
 
 namespace ReportDownload
 {

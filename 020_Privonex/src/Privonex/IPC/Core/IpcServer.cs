@@ -16,7 +16,7 @@ namespace Privonex.IPC.Core
     using Responses;
     using Serialization;
     using Privonex.IPC.Core.Models;
-    using static Privonex.IPC.Core.MyEnums;
+    using Privonex.IPC.Core.MyEnums;
 
     public class IpcServer
     {
@@ -426,7 +426,7 @@ namespace Privonex.IPC.Core
 
         private void _PipeServer_ClientDisconnected(NamedPipeConnection<byte[], byte[]> aClientConnection)
         {
-            var wClientConnInfo = _ClientManager.Unregister(aClientConnection.Id);
+            var wClientConnInfo = _ClientManager.Unregister(_ClientManager.GetPidByConnectionId(aClientConnection.Id));
             _ResponseManager.SignalAll(aClientConnection.Id);
 
             if (wClientConnInfo != null

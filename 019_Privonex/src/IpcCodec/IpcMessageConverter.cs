@@ -1,7 +1,6 @@
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.SDK.Inner;
-using Privonex.IPC.SDK.Inner.Model;
 using Privonex.IPC.SDK.Inner.Request;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Model.Soft;

@@ -8,7 +8,7 @@ using System.IO.Pipes;
 using System.Net;
 using AppCore;
 using Serialization;
-using IK02oa7awlWhNHxkd8;
+using Privonex.IPC;
 
 namespace PipeTransport
 {
@@ -181,7 +181,7 @@ namespace PipeTransport
                     }
                     else
                     {
-                        string memory_id_name = NameGenerator.NewName();
+                        string memory_id_name = IdGenerator.NewStringId();
                         SharedMemoryHelper.WriteBuffer(memory_id_name, pMsgPackage.Data, -1);
                         byte[] bData = System.Text.Encoding.UTF8.GetBytes(memory_id_name);
                         //body

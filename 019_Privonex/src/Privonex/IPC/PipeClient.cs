@@ -6,11 +6,9 @@ using Privonex.IPC.Enums;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Client;
 using Privonex.IPC.Pipe.Interface;
-using Privonex.IPC.Utils;
-using Correlation;
+using Privonex.IPC.TransmissionModel;
 using Messages;
 using Bootstrap;
-using Threading2;
 
 namespace Privonex.IPC
 {
@@ -23,7 +21,7 @@ namespace Privonex.IPC
 
         private long requestId;
         private int processId;
-        private readonly ResponseWaiter responseWaiter;
+        private readonly ReplyRegistry responseWaiter;
         private Timer pulseTimer;
 
         private int ProcessId
@@ -53,7 +51,7 @@ namespace Privonex.IPC
         public PipeClient(string aServerName, bool aAutoReconnect = false, bool aPulse = true)
         {
             Bootstrap.Bootstrapper.Initialize();
-            responseWaiter = new Correlation.ResponseWaiter();
+            responseWaiter = new ReplyRegistry();
             ServerName = aServerName;
             AutoReconnect = aAutoReconnect;
             Pulse = aPulse;
@@ -116,7 +114,7 @@ namespace Privonex.IPC
                     {
                         StartPulse();
                     }
-                    Threading2.Dispatcher.Run(RaiseConnected, "");
+                    Privonex.IPC.Core.BackgroundRunner.Run(RaiseConnected, "");
                 }
                 return connected;
             }
@@ -192,18 +190,18 @@ namespace Privonex.IPC
                 // Any non-positive timeout is passed to the waiter as 0.
                 if (aTimeout <= 0)
                 {
-                    received = responseWaiter.Wait(ProcessId, package.Head.Rid, 0);
+                    received = responseWaiter.WaitForReply(ProcessId, package.Head.Rid, 0);
                 }
                 else
                 {
-                    received = responseWaiter.Wait(ProcessId, package.Head.Rid, aTimeout);
+                    received = responseWaiter.WaitForReply(ProcessId, package.Head.Rid, aTimeout);
                 }
                 if (!received)
                 {
                     Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(374));
                     return IpcResponseLib.Client.ResponseTimeout;
                 }
-                byte[] data = responseWaiter.GetResponse(ProcessId, package.Head.Rid);
+                byte[] data = responseWaiter.TakeReply(ProcessId, package.Head.Rid);
                 if (data == null || data.Length == 0)
                 {
                     return IpcResponseLib.Client.ResponseDataIsNull;
@@ -322,10 +320,10 @@ namespace Privonex.IPC
             try
             {
                 // Drop pending responses for this process once the pipe is gone.
-                responseWaiter.Clear(ProcessId);
+                responseWaiter.CancelWaiters(ProcessId);
                 if (DisconnectedEvent != null)
                 {
-                    Threading2.Dispatcher.Run(RaiseDisconnected, Messages.Messages.Get(606));
+                    Privonex.IPC.Core.BackgroundRunner.Run(RaiseDisconnected, Messages.Messages.Get(606));
                 }
             }
             catch (Exception ex)
@@ -346,7 +344,7 @@ namespace Privonex.IPC
                 {
                     return;
                 }
-                responseWaiter.SetResponse(ProcessId, package.Head.Rid, package.Data);
+                responseWaiter.StoreReply(ProcessId, package.Head.Rid, package.Data);
             }
             catch (Exception ex)
             {

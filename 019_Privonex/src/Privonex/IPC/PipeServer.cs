@@ -7,9 +7,8 @@ using Privonex.IPC.Pipe.Server;
 using System.Diagnostics;
 using Privonex.IPC.Model;
 using Clients;
-using Correlation;
+using Privonex.IPC.TransmissionModel;
 using Serialization;
-using Threading2;
 
 namespace Privonex.IPC
 {
@@ -29,7 +28,7 @@ namespace Privonex.IPC
         /// <summary>
         /// 响应数据管理
         /// </summary>
-        private ResponseWaiter _PipeResponseMgr = new ResponseWaiter();
+        private ReplyRegistry _PipeResponseMgr = new ReplyRegistry();
         /// <summary>
         /// 客户端连接成功回调
         /// </summary>
@@ -100,7 +99,7 @@ namespace Privonex.IPC
                     // Pending responses and the client registry are cleared before the pipe stops.
                     // Clients must perform the ACK handshake again after a restart before they can
                     // be addressed.
-                    _PipeResponseMgr.ClearCache();
+                    _PipeResponseMgr.ClearAll();
                     _PipeClientMgr.Clear();
                     return _Server.Stop();
                 }
@@ -156,12 +155,12 @@ namespace Privonex.IPC
                 var _ClientInfo = _PipeClientMgr.RemoveCache(PipeName);
                 if (_ClientInfo != null)
                 {
-                    _PipeResponseMgr.ClearCache(_ClientInfo.Pid);
+                    _PipeResponseMgr.CancelWaiters(_ClientInfo.Pid);
                     if (DisconnectedEvent != null)
                     {
                         // The null-conditional inside the lambda re-checks the event, because the
                         // last subscriber may unsubscribe before Dispatcher.Run invokes it.
-                        Dispatcher.Run(() => DisconnectedEvent?.Invoke(_ClientInfo), "_Server_DisconnectEvent Error");
+                        Privonex.IPC.Core.BackgroundRunner.Run(() => DisconnectedEvent?.Invoke(_ClientInfo), "_Server_DisconnectEvent Error");
                     }
                 }
             }
@@ -345,7 +344,7 @@ namespace Privonex.IPC
                 // The reply is stored under the sender's pid plus the request's Rid, which is the
                 // same pair FSendMsg waits on. The Rid check is what matches a reply to the right
                 // request.
-                _PipeResponseMgr.CacheSemaphore(aIpcClientInfo.Pid, aMsgPackage.Head.Rid, aMsgPackage.Data); //缓存响应数据
+                _PipeResponseMgr.StoreReply(aIpcClientInfo.Pid, aMsgPackage.Head.Rid, aMsgPackage.Data); //缓存响应数据
             }
             catch (Exception ex)
             {
@@ -441,11 +440,11 @@ namespace Privonex.IPC
                 bool res2 = false;
                 if (aTimeout <= 0)
                 {
-                    res2 = _PipeResponseMgr.StartThreadWaite(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, 0);
+                    res2 = _PipeResponseMgr.WaitForReply(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, 0);
                 }
                 else
                 {
-                    res2 = _PipeResponseMgr.StartThreadWaite(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, aTimeout);
+                    res2 = _PipeResponseMgr.WaitForReply(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, aTimeout);
                 }
                 // A false result from the wait is reported as a timeout, and nothing is read from
                 // the cache.
@@ -454,7 +453,7 @@ namespace Privonex.IPC
                     Logging.LogHost.GetLogger().GetLog().Error("等待响应消息超时");
                     return IpcResponseLib.Server.ResponseTimeout;
                 }
-                var _ResponseData = _PipeResponseMgr.GetResponse(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid);
+                var _ResponseData = _PipeResponseMgr.TakeReply(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid);
                 // A missing or zero-length payload is reported as a separate code, before any
                 // deserialization is attempted.
                 if (_ResponseData == null || _ResponseData.Length == 0)

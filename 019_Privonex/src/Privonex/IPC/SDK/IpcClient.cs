@@ -19,7 +19,7 @@ namespace Privonex.IPC.SDK
         /// <summary>
         /// Pipe Client 内存共享客户端
         /// </summary>
-        private static PipeClient business;
+        private static Core.PipeClient business;
         /// <summary>
         /// 是否初始化。
         /// </summary>
@@ -40,12 +40,12 @@ namespace Privonex.IPC.SDK
 
         public static IpcClientRequest Request = new IpcClientRequest();
 
-        internal static PipeClient GetPipeClient()
+        internal static Core.PipeClient GetPipeClient()
         {
             return business;
         }
 
-        internal static void SetPipeClient(PipeClient value)
+        internal static void SetPipeClient(Core.PipeClient value)
         {
             business = value;
         }
@@ -69,7 +69,7 @@ namespace Privonex.IPC.SDK
                 //业务通道初始化
                 if (business == null)
                 {
-                    business = new PipeClient(aServerName, aAutoReconnect, aPulse);
+                    business = new Core.PipeClient(aServerName, aAutoReconnect, aPulse);
                     business.DisconnectedEvent += Business_DisconnectedEvent;
                     business.ConnectedEvent += Business_ConnectedEvent;
                     business.ReceiveMsgEvent += Business_ReceiveMsgEvent;

@@ -1,7 +1,6 @@
 using Privonex.IPC.Core;
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.Core.Extensions;
-using Privonex.IPC.Core.JsonExtensions;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Request.Server;
@@ -22,16 +21,16 @@ namespace Privonex.IPC.SDK
         /// One pipe server per process. It is shared by every static member and created only once,
         /// in Init.
         /// </summary>
-        static PipeServer _server;
+        static Core.PipeServer _server;
 
         static string _serverName;
 
-        internal static PipeServer GetPipeServer()
+        internal static Core.PipeServer GetPipeServer()
         {
             return _server;
         }
 
-        internal static void SetPipeServer(PipeServer value)
+        internal static void SetPipeServer(Core.PipeServer value)
         {
             _server = value;
         }
@@ -75,7 +74,7 @@ namespace Privonex.IPC.SDK
                 // differs.
                 if (_server == null)
                 {
-                    _server = new PipeServer(_serverName);
+                    _server = new Core.PipeServer(_serverName);
                     _server.ConnectedEvent += UpdateClientConnectedStatus;
                     _server.DisconnectedEvent += UpdateClientDisconnectedStatus;
                     _server.ReceiveMsgEvent += RecvIpcMsg;

@@ -3,10 +3,10 @@ using System.IO.Pipes;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Interface;
 using System.Runtime.CompilerServices;
-using Factories;
+using PipeUtils;
 using Readers;
 using Sessions;
-using Utilities;
+using PipeTransport;
 using Writers;
 
 namespace Privonex.IPC.Pipe.Client
@@ -87,7 +87,7 @@ namespace Privonex.IPC.Pipe.Client
             {
                 NamedPipeClientStream myClientPipe;
 
-                myClientPipe = PipeFactory.CreateClientStream(this.ServerPipeName, Messages.Messages.Get(2612));
+                myClientPipe = PipeFactory.CreateClientPipe(this.ServerPipeName, Messages.Messages.Get(2612));
                 if (myClientPipe == null) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3784));  return false; }
                 try
                 {
@@ -98,7 +98,7 @@ namespace Privonex.IPC.Pipe.Client
                 catch (Exception hf) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3856), hf); return false;  }
 
                 // 读取客户端管道名称
-                this.ClientPipeName = PipeNameResolver.ResolveName(myClientPipe);
+                this.ClientPipeName = PipeMessenger.ReadString(myClientPipe);
                 // An empty or missing name ends the connect with false, and no per-client pipes
                 // are created.
                 if (string.IsNullOrEmpty(this.ClientPipeName))
@@ -108,7 +108,7 @@ namespace Privonex.IPC.Pipe.Client
                 }
                 
                 // 关闭连接
-                PipeFactory.ReleaseStream(myClientPipe);
+                PipeFactory.ClosePipe(myClientPipe);
                 // Once this is set, IsConnected depends on the session's validity rather than on
                 // null. This holds even if a later step in Connect fails.
                 this.MyHandshaking = new PipeSession();
@@ -119,7 +119,7 @@ namespace Privonex.IPC.Pipe.Client
                 this.HandshakeSuccessEvent?.Invoke(this.ClientPipeName);
       
                 // 根据客户端管道名称创建对应服务ServerPipe
-                this.MyServerPipe = PipeFactory.CreateServerStream(String.Format(Messages.Messages.Get(2926), ClientPipeName));
+                this.MyServerPipe = PipeFactory.CreateServerPipe(String.Format(Messages.Messages.Get(2926), ClientPipeName));
                 var serverReceive = new PipeReader(this.MyServerPipe, this.ClientPipeName, true, false);
                 serverReceive.OnClientDisconnectEvent = this.MyServer_OnNoticeAllChannelShutDown;
 
@@ -131,7 +131,7 @@ namespace Privonex.IPC.Pipe.Client
                 this.MyHandshaking.RegisterRecvAction(serverReceive);
 
                 // 连接这边的客户端管道
-                this.MyClientPipe = PipeFactory.CreateClientStream(string.Format(Messages.Messages.Get(3038), this.ClientPipeName), Messages.Messages.Get(2612));
+                this.MyClientPipe = PipeFactory.CreateClientPipe(string.Format(Messages.Messages.Get(3038), this.ClientPipeName), Messages.Messages.Get(2612));
                 var clientReceive = new PipeChannel(this.MyClientPipe, this.ClientPipeName, false, true, this.AutoReconnect);
                 clientReceive.OnServerDisconnectedEvent = this.MyClient_OnNoticeAllChannelShutDown;
 

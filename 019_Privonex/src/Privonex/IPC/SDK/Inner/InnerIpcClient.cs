@@ -11,7 +11,7 @@ namespace Privonex.IPC.SDK.Inner;
 /// </summary>
 public class InnerIpcClient
 {
-    private static PipeClient _pipeClient;
+    private static Core.PipeClient _pipeClient;
 
     public static Action DisconnectedEvent;
 
@@ -25,12 +25,12 @@ public class InnerIpcClient
         Request = new IpcInnerClientRequest();
     }
 
-    internal static PipeClient GetPipeClient()
+    internal static Core.PipeClient GetPipeClient()
     {
         return _pipeClient;
     }
 
-    internal static void SetPipeClient(PipeClient value)
+    internal static void SetPipeClient(Core.PipeClient value)
     {
         _pipeClient = value;
     }
@@ -45,7 +45,7 @@ public class InnerIpcClient
         {
             if (_pipeClient == null)
             {
-                _pipeClient = new PipeClient(aServerName, aAutoReconnect, aPulse);
+                _pipeClient = new Core.PipeClient(aServerName, aAutoReconnect, aPulse);
                 _pipeClient.DisconnectedEvent += Core_DisconnectedEvent;
                 _pipeClient.ReceiveMsgEvent += Core_ReceiveMsgEvent;
             }

@@ -15,7 +15,7 @@ namespace Privonex.IPC.SDK.Inner
 	/// </summary>
 	public class InnerIpcServer
 	{
-		private static PipeServer pipeServer;
+		private static Core.PipeServer pipeServer;
 
 		private static string serverName;
 
@@ -28,13 +28,13 @@ namespace Privonex.IPC.SDK.Inner
 		public static IpcInnerServerRequest Request = new IpcInnerServerRequest();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static PipeServer GetPipeServer()
+		internal static Core.PipeServer GetPipeServer()
 		{
 			return InnerIpcServer.pipeServer;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetPipeServer(PipeServer value)
+		internal static void SetPipeServer(Core.PipeServer value)
 		{
 			InnerIpcServer.pipeServer = value;
 		}
@@ -67,7 +67,7 @@ namespace Privonex.IPC.SDK.Inner
 				InnerIpcServer.SetServerName(aServerName);
 				if (InnerIpcServer.GetPipeServer() == null)
 				{
-					InnerIpcServer.SetPipeServer(new PipeServer(InnerIpcServer.GetServerName()));
+					InnerIpcServer.SetPipeServer(new Core.PipeServer(InnerIpcServer.GetServerName()));
 					InnerIpcServer.GetPipeServer().ConnectedEvent += new Action<IpcClientInfo>(InnerIpcServer.OnConnected);
 					InnerIpcServer.GetPipeServer().DisconnectedEvent += new Action<IpcClientInfo>(InnerIpcServer.OnDisconnected);
 					InnerIpcServer.GetPipeServer().ReceiveMsgEvent += new Func<IpcClientInfo, IpcMsgPackage, IpcResponse>(InnerIpcServer.OnReceiveMsg);

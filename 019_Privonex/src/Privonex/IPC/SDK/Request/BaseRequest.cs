@@ -18,7 +18,7 @@ namespace Privonex.IPC.SDK.Request;
 public  class BaseRequest
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static IpcResult Request(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	public static IpcResult Request(Core.PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -69,7 +69,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static IpcResult Request(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	public static IpcResult Request(Core.PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -101,7 +101,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static IpcResult<T> Request<T>(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
+	public static IpcResult<T> Request<T>(Core.PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
 	{
 		try
 		{
@@ -155,7 +155,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static IpcResult<T> Request<T>(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
+	public static IpcResult<T> Request<T>(Core.PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
 	{
 		try
 		{
@@ -210,7 +210,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	public static IpcResult RequestNoResponse(Core.PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -252,7 +252,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	public static IpcResult RequestNoResponse(Core.PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -286,7 +286,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static IpcResult RequestClient(PipeClient aClient, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	internal static IpcResult RequestClient(Core.PipeClient aClient, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -328,7 +328,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static IpcResult RequestClientBytes(PipeClient aClient, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	internal static IpcResult RequestClientBytes(Core.PipeClient aClient, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -359,7 +359,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static IpcResult<T> RequestClientTyped<T>(PipeClient aClient, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
+	internal static IpcResult<T> RequestClientTyped<T>(Core.PipeClient aClient, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
 	{
 		try
 		{
@@ -405,7 +405,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static IpcResult<T> RequestClientTypedObject<T>(PipeClient aClient, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
+	internal static IpcResult<T> RequestClientTypedObject<T>(Core.PipeClient aClient, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0) where T : class, new()
 	{
 		try
 		{
@@ -460,7 +460,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static IpcResult RequestClientNoResponse(PipeClient aClient, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	internal static IpcResult RequestClientNoResponse(Core.PipeClient aClient, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{
@@ -500,7 +500,7 @@ public  class BaseRequest
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static IpcResult RequestClientNoResponseBytes(PipeClient aClient, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
+	internal static IpcResult RequestClientNoResponseBytes(Core.PipeClient aClient, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
 	{
 		try
 		{

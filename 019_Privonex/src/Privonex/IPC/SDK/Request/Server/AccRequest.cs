@@ -21,7 +21,7 @@ namespace Privonex.IPC.SDK.Request.Server
             {
                 // Fire-and-forget over the pipe with a timeout of 0; the result only reflects
                 // whether the send went through, not what the child did with it.
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_AddAcc, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_AddAcc, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -42,7 +42,7 @@ namespace Privonex.IPC.SDK.Request.Server
         {
             try
             {
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_AddAgent, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_AddAgent, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace Privonex.IPC.SDK.Request.Server
         {
             try
             {
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_DeleteAcc, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_DeleteAcc, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace Privonex.IPC.SDK.Request.Server
             {
                 // The reply is read into ResAccIsBusy, so the child's handler must return that
                 // same type.
-                return BaseRequest.Request<ResAccIsBusy>(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_AccIsBusy, aPostData, EPipeProtocol.Pipe, aTimeout);
+                return BaseRequest.Request<ResAccIsBusy>(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_AccIsBusy, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
@@ -108,7 +108,7 @@ namespace Privonex.IPC.SDK.Request.Server
             try
             {
                 // Waits for a ResAccIsUsing reply the same way as AccIsBusy.
-                return BaseRequest.Request<ResAccIsUsing>(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_AccIsUsing, aPostData, EPipeProtocol.Pipe, aTimeout);
+                return BaseRequest.Request<ResAccIsUsing>(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_AccIsUsing, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
@@ -130,7 +130,7 @@ namespace Privonex.IPC.SDK.Request.Server
         {
             try
             {
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_AccWrite, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_AccWrite, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {

@@ -21,7 +21,7 @@ namespace Privonex.IPC.SDK.Request.Server
             {
                 // Only delivery is confirmed; the child sends back no acknowledgement of the
                 // payment.
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_Server_PayComplete, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_Server_PayComplete, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -42,7 +42,7 @@ namespace Privonex.IPC.SDK.Request.Server
             {
                 // This message id has a different naming pattern from PayComplete's, so renaming
                 // one constant does not rename the others.
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_SHOWPAYMENTWINDOW, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_SHOWPAYMENTWINDOW, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -63,7 +63,7 @@ namespace Privonex.IPC.SDK.Request.Server
             {
                 // No response is expected, so a session update that fails inside the child goes
                 // unnoticed here.
-                return BaseRequest.RequestNoResponse(IpcServer._GetInstance(), aPid, IpcConst.SSDK_REQUEST_UPDATESESSION, aPostData, EPipeProtocol.Pipe, 0);
+                return BaseRequest.RequestNoResponse(IpcServer.GetPipeServer(), aPid, IpcConst.SSDK_REQUEST_UPDATESESSION, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {

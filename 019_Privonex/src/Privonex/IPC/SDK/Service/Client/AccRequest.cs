@@ -1,6 +1,5 @@
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.Core.Extensions;
-using Privonex.IPC.Core.JsonExtensions;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Model.Acc;
 using Privonex.IPC.SDK.Request;

@@ -38,12 +38,12 @@ namespace Privonex.IPC.SDK
                 // including those whose request carries no body.
                 var head = IpcMessageConverter.BuildRequestHead(aMsg);
 
-                // Request types are matched exactly, with ordinal and case-sensitive string
-                // comparison. An unknown type falls through every case and returns the default
-                // success response.
+                // Routes are matched exactly against the IpcRoute table the senders use, with
+                // ordinal and case-sensitive comparison. An unknown route falls through every case
+                // and returns the default success response.
                 switch (aMsg.Head.RT)
                 {
-                    case "ReqAccIsBusy":
+                    case IpcRoute.Acc.accisbusy:
                         {
                             // The body is decoded before the handler is checked. A malformed body
                             // is therefore answered with RecvDataIllegal even when no handler is
@@ -59,7 +59,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAccIsUsing":
+                    case IpcRoute.Acc.accisusing:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqAccIsUsing model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -69,7 +69,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAddAcc":
+                    case IpcRoute.Acc.addacc:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqAddAcc model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -81,7 +81,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAddAgent":
+                    case IpcRoute.Acc.addagent:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqAddAgent model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -90,7 +90,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqDeleteAcc":
+                    case IpcRoute.Acc.deleteacc:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqDeleteAcc model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -99,7 +99,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqGetAccList":
+                    case IpcRoute.Acc.getacclist:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqGetAccList model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -109,7 +109,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqUpdateTokenStatus":
+                    case IpcRoute.Acc.updatetokenstatus:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqUpdateTokenStatus model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -118,7 +118,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAccWrite":
+                    case IpcRoute.Acc.accwrite:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Acc.ReqAccWrite model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -128,7 +128,7 @@ namespace Privonex.IPC.SDK
                             break;
                         }
 
-                    case "ReqPayComplete":
+                    case IpcRoute.Soft.paycomplete:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqPayComplete model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -137,7 +137,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqShowPaymentWindow":
+                    case IpcRoute.Soft.showpaymentwindow:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqShowPaymentWindow model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -146,7 +146,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqUpdateSession":
+                    case IpcRoute.Soft.updatesession:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqUpdateSession model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -155,7 +155,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAddAutoRun":
+                    case IpcRoute.Soft.addautorun:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqAddAutoRun model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -164,7 +164,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAddStartup":
+                    case IpcRoute.Soft.addstartup:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqAddStartup model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -175,13 +175,13 @@ namespace Privonex.IPC.SDK
                         }
                     // This request carries no body, so nothing is decoded and the handler receives
                     // only the head.
-                    case "ReqBindingGuest":
+                    case IpcRoute.Soft.bindingguest:
                         {
                             Soft.BindingGuest?.Invoke(head);
 
                             break;
                         }
-                    case "ReqChangeAppAcc":
+                    case IpcRoute.Soft.changeappacc:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqChangeAppAcc model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -190,7 +190,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqCheckIsAutoRun":
+                    case IpcRoute.Soft.checkisautorun:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqCheckIsAutoRun model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -200,7 +200,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqCheckIsStartup":
+                    case IpcRoute.Soft.checkisstartup:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqCheckIsStartup model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -210,7 +210,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqDeleteAutoRun":
+                    case IpcRoute.Soft.deleteautorun:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqDeleteAutoRun model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -219,7 +219,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqDeleteStartup":
+                    case IpcRoute.Soft.deletestartup:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqDeleteStartup model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -228,7 +228,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqExistOpenApp":
+                    case IpcRoute.Soft.existopenapp:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqExistOpenApp model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -240,14 +240,14 @@ namespace Privonex.IPC.SDK
                         }
                     // This request has no body. Its result comes only from the head, so a payload
                     // sent with it is never read.
-                    case "ReqGetLoginInfo":
+                    case IpcRoute.Soft.getlogininfo:
                         {
                             if (Soft.GetLoginInfo != null)
                                 res = IpcMessageConverter.BuildResponse<Model.Soft.ResGetLoginInfo>(Soft.GetLoginInfo(head));
 
                             break;
                         }
-                    case "ReqGotoApp":
+                    case IpcRoute.Soft.gotoapp:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqGotoApp model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -257,25 +257,25 @@ namespace Privonex.IPC.SDK
                             break;
                         }
                     // This case does not decode a body, so any payload sent with it is ignored.
-                    case "ReqGotoWindow":
+                    case IpcRoute.Soft.gotowindow:
                         {
                             Soft.GotoWindow?.Invoke(head);
 
                             break;
                         }
-                    case "ReqShowAccPage":
+                    case IpcRoute.Soft.showaccpage:
                         {
                             Soft.ShowAccPage?.Invoke(head);
 
                             break;
                         }
-                    case "ReqShowHomePage":
+                    case IpcRoute.Soft.showhomepage:
                         {
                             Soft.ShowHomePage?.Invoke(head);
 
                             break;
                         }
-                    case "ReqUpdateAppAcc":
+                    case IpcRoute.Soft.updateappacc:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqUpdateAppAcc model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -284,7 +284,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqAppLoadComplete":
+                    case IpcRoute.Soft.apploadcomplete:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqAppLoadComplete model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -295,14 +295,14 @@ namespace Privonex.IPC.SDK
                         }
                     // The start parameters are answered from the head alone. Without a registered
                     // handler the caller receives success with no parameters.
-                    case "ReqGetStartParam":
+                    case IpcRoute.Soft.getstartparam:
                         {
                             if (Soft.GetStartParam != null)
                                 res = IpcMessageConverter.BuildResponse<Model.Soft.ResGetStartParam>(Soft.GetStartParam(head));
 
                             break;
                         }
-                    case "ReqDeactivated":
+                    case IpcRoute.Soft.deactivated:
                         {
                             Soft.Deactivated?.Invoke(head);
 
@@ -311,14 +311,14 @@ namespace Privonex.IPC.SDK
                     // This request has no body. Without a registered handler the reply is a bare
                     // success rather than an error, so the caller cannot tell a missing handler
                     // from a handled request.
-                    case "ReqGetHandle":
+                    case IpcRoute.Soft.gethandle:
                         {
                             if (Soft.GetHandle != null)
                                 res = IpcMessageConverter.BuildResponse<Model.Soft.ResGetHandle>(Soft.GetHandle(head));
 
                             break;
                         }
-                    case "ReqShowApp":
+                    case IpcRoute.Soft.showapp:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqShowApp model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -327,7 +327,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqHideApp":
+                    case IpcRoute.Soft.hideapp:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqHideApp model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -336,7 +336,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqStateChanged":
+                    case IpcRoute.Soft.statechanged:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqStateChanged model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -345,7 +345,7 @@ namespace Privonex.IPC.SDK
 
                             break;
                         }
-                    case "ReqSetWindowPos":
+                    case IpcRoute.Soft.setwindowpos:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Soft.ReqSetWindowPos model))
                                 return IpcResponseLib.Client.RecvDataIllegal;
@@ -357,7 +357,7 @@ namespace Privonex.IPC.SDK
                     // This case only signals the handler. Whatever the handler does to shut down,
                     // the success answer is built after it returns, so the handler should not
                     // block the reply.
-                    case "ReqExit":
+                    case IpcRoute.Soft.exit:
                         {
                             Soft.Exit?.Invoke(head);
 
@@ -365,14 +365,14 @@ namespace Privonex.IPC.SDK
                         }
                     // The clipboard read needs no body. The response is built from whatever the
                     // handler returns, including null.
-                    case "ReqGetCopy":
+                    case IpcRoute.Edit.getcopy:
                         {
                             if (Edit.GetCopy != null)
                                 res = IpcMessageConverter.BuildResponse<Model.Edit.ResGetCopy>(Edit.GetCopy(head));
 
                             break;
                         }
-                    case "ReqSetCopy":
+                    case IpcRoute.Edit.setcopy:
                         {
                             if (!IpcMessageConverter.TryDeserializeBody(aMsg, out Model.Edit.ReqSetCopy model))
                                 return IpcResponseLib.Client.RecvDataIllegal;

@@ -1,4 +1,5 @@
 using LogWrapping;
+using Logging2;
 
 namespace AppLogging
 {

@@ -1,5 +1,6 @@
 using log4net;
 using RollingLogs;
+using Logging2;
 
 namespace LogWrapping
 {

@@ -3,7 +3,7 @@ namespace Logging2
     /// <summary>
     /// The levels are ordered from OFF to ALL, so each later value is more verbose.
     /// </summary>
-    internal enum LogLevel
+    public enum LogLevel
     {
         OFF,
         FATAL,

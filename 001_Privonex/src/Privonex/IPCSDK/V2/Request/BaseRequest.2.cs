@@ -15,7 +15,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// takes no target pid because the pipe already identifies the peer.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientRequest(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult ClientRequest(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// Byte payload with a reply expected. Any reply body is discarded.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientRequestRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult ClientRequestRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -107,7 +107,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// T(). Malformed JSON ends in the catch block and returns Error.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult<T> ClientRequestTyped<T>(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult<T> ClientRequestTyped<T>(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
             where T : class, new()
         {
             try
@@ -150,7 +150,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// ClientRequestTyped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult<T> ClientRequestObject<T>(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json
+        internal static Model.IpcResult<T> ClientRequestObject<T>(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe
 , int aTimeout = 0)
             where T : class, new()
         {
@@ -206,7 +206,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// SendMsg call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientNotify(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json
+        internal static Model.IpcResult ClientNotify(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe
 , int aTimeout = 0)
         {
             try
@@ -257,7 +257,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// the "IPCRequest" tag used elsewhere in this class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientNotifyRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult ClientNotifyRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {

@@ -22,7 +22,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <param name="aTimeout"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static IpcResult Request(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        public static IpcResult Request(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             // Every path returns an IpcResult. Failures never reach the caller as exceptions; they
             // become Status Error with Code -1.
@@ -93,7 +93,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <param name="aTimeout"></param>
         /// <returns></returns>
 
-        public static IpcResult Request(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        public static IpcResult Request(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             // Byte overload. aData goes to SendMsg unchanged, with no JSON step, and null is
             // passed through as is.
@@ -140,7 +140,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <param name="aProtocol"></param>
         /// <param name="aTimeout"></param>
         /// <returns></returns>
-        public static IpcResult<T> Request<T>(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        public static IpcResult<T> Request<T>(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
             where T : class, new()
         {
             try
@@ -193,7 +193,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <param name="aProtocol"></param>
         /// <param name="aTimeout"></param>
         /// <returns></returns>
-        public static IpcResult<T> Request<T>(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0
+        public static IpcResult<T> Request<T>(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0
             ) where T : class, new()
         {
             // Object-in, typed-out variant. The request is serialized as in the untyped object
@@ -255,7 +255,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <param name="aProtocol"></param>
         /// <param name="aTimeout"></param>
         /// <returns></returns>
-        public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             // One-way send. It uses EIpcMsgType.IpcMessage instead of IpcRequest, and the result
             // only reflects what SendMsg returns.
@@ -315,7 +315,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <param name="aTimeout"></param>
         /// <returns></returns>
 
-        public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             // One-way byte send. The payload is not serialized.
             try

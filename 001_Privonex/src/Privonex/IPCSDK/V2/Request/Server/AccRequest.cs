@@ -92,7 +92,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             {
                 // This one expects a reply, so it goes through Request with a typed result;
                 // aTimeout defaults to 0 and is passed through unchanged.
-                return BaseRequest.Request<ResAccIsBusy>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsBusy, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.Request<ResAccIsBusy>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsBusy, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             {
                 // Same request and reply path as AccIsBusy, only under a different pipe name and
                 // result type.
-                return BaseRequest.Request<ResAccIsUsing>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsUsing, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.Request<ResAccIsUsing>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsUsing, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {

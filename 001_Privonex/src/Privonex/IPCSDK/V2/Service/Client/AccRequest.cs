@@ -32,7 +32,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // ClientNotify is called with timeout 0 and awaits no answer, so success means
                 // only that the message was sent.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccAddAcc, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccAddAcc, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -50,7 +50,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccAddAgent, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccAddAgent, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -70,7 +70,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // The payload type here is ReqAddAcc while the server side sends ReqDeleteAcc for
                 // the same pipe name, so the handler gets both shapes.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccDeleteAcc, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccDeleteAcc, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -91,7 +91,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // ClientRequestObject waits for a typed reply within aTimeout; a failure of the
                 // channel comes back as Code -1 and not as an empty list.
-                return BaseRequest.ClientRequestObject<ResGetAccList>(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccGetAccList, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.ClientRequestObject<ResGetAccList>(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccGetAccList, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
@@ -111,7 +111,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // Sent as a notice without a reply, so the caller cannot confirm from this result
                 // that the token status changed.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccUpdateTokenStatus, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccUpdateTokenStatus, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
@@ -132,7 +132,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // Asks and waits for the reply, which is the only way here to learn whether the
                 // account is busy.
-                return BaseRequest.ClientRequestObject<ResAccIsBusy>(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccIsBusy, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.ClientRequestObject<ResAccIsBusy>(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccIsBusy, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             try
             {
                 // Same request and reply pattern as AccIsBusy, under a different pipe name.
-                return BaseRequest.ClientRequestObject<ResAccIsUsing>(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccIsUsing, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.ClientRequestObject<ResAccIsUsing>(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccIsUsing, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
@@ -172,7 +172,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // Account data goes out as a notice; a later read is the only way to confirm it
                 // was stored.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccWrite, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.AccWrite, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {

@@ -20,7 +20,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
         /// <param name="aProtocol"></param>
         /// <param name="aTimeout"></param>
         /// <returns></returns>
-        public IpcResult<ResGetCopy> GetCopy(EPipeProtocol aProtocol = EPipeProtocol.PIPE, int aTimeout = 0)
+        public IpcResult<ResGetCopy> GetCopy(EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -48,7 +48,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // Setting the clipboard is a notice with timeout 0, so the result says nothing
                 // about whether the text was applied.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.EditSetCopy, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.EditSetCopy, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {

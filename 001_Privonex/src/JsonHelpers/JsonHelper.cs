@@ -48,7 +48,7 @@ namespace JsonHelpers
 					NullValueHandling = NullValueHandling.Ignore
 				};
 				// Null-valued members are left out of the JSON instead of written as null.
-				return JsonConvert.SerializeObject(aObj, Formatting.None, jsonSettingsConvert);
+				return JsonConvert.SerializeObject(aObj, Newtonsoft.Json.Formatting.None, jsonSettingsConvert);
 			}
 			catch (Exception ex)
 			{

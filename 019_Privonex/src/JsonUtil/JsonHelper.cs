@@ -52,7 +52,7 @@ namespace JsonUtil
 					{
 						NullValueHandling = NullValueHandling.Ignore
 					};
-					result = JsonConvert.SerializeObject(value, Formatting.None, settings);
+					result = JsonConvert.SerializeObject(value, Newtonsoft.Json.Formatting.None, settings);
 				}
 			}
 			catch (Exception ex)

@@ -6,9 +6,10 @@ using Privonex.IPCSDK.V2.RecvEvent;
 using Privonex.IPC.Enums;
 using Privonex.IPC.Model;
 using Privonex.IPCSDK.V2.Model.Acc;
-using Privonex.IPCSDK.V2.Model.Edit;
+using Privonex.IPC.SDK.Model.Edit;
 using Privonex.IPCSDK.V2.Model.Soft;
 using ResponseMapping;
+using Privonex.IPC.SDK;
 
 namespace Privonex.IPCSDK.V2
 {
@@ -50,16 +51,17 @@ namespace Privonex.IPCSDK.V2
 				// route whose handler is not registered.
 				IpcResponse ipcResponse = new IpcResponse
 				{
-					Status = EIpcStatus.Ok
+					Status = EIpcStatus.Success
 				};
 				// The request header is built once and shared by every handler. If ToReqHead
 				// throws, the catch below turns it into a System.Error status rather than
 				// RecvDataIllegal.
 				IpcReqHead aHead = ResponseConverter.ToReqHead(aMsg);
-				// Route codes are compared with ordinal, case-sensitive string equality, and the
-				// first match wins. A code that matches no branch falls through and gets the
-				// default Ok response with no payload, the same as a handled request.
-				if (aMsg.Head.RT == "nuLN9SSVYGW")
+				// Routes of the IpcRoute table (the one the senders use) are compared with ordinal,
+				// case-sensitive string equality, and the first match wins. A route that matches no
+				// branch falls through and gets the default Ok response with no payload, the same as a
+				// handled request.
+				if (aMsg.Head.RT == IpcRoute.Acc.accisbusy)
 				{
 					ReqAccIsBusy reqAccIsBusy;
 					// The payload is deserialized before the handler check. A malformed payload is
@@ -79,7 +81,7 @@ namespace Privonex.IPCSDK.V2
 						ipcResponse = ResponseConverter.ToIpcResponse<ResAccIsBusy>(Acc.AccIsBusy(aHead, reqAccIsBusy));
 					}
 				}
-				else if (aMsg.Head.RT == "3SGA7DorCy3")
+				else if (aMsg.Head.RT == IpcRoute.Acc.accisusing)
 				{
 					ReqAccIsUsing reqAccIsUsing;
 					if (!ResponseConverter.TryDeserialize<ReqAccIsUsing>(aMsg, out reqAccIsUsing))
@@ -91,7 +93,7 @@ namespace Privonex.IPCSDK.V2
 						ipcResponse = ResponseConverter.ToIpcResponse<ResAccIsUsing>(Acc.AccIsUsing(aHead, reqAccIsUsing));
 					}
 				}
-				else if (aMsg.Head.RT == "IA17Yb4ABJt")
+				else if (aMsg.Head.RT == IpcRoute.Acc.addacc)
 				{
 					ReqAddAcc reqAddAcc;
 					if (!ResponseConverter.TryDeserialize<ReqAddAcc>(aMsg, out reqAddAcc))
@@ -106,7 +108,7 @@ namespace Privonex.IPCSDK.V2
 						Acc.AddAcc(aHead, reqAddAcc);
 					}
 				}
-				else if (aMsg.Head.RT == "cVkkeFLFTuR")
+				else if (aMsg.Head.RT == IpcRoute.Acc.addagent)
 				{
 					ReqAddAgent reqAddAgent;
 					if (!ResponseConverter.TryDeserialize<ReqAddAgent>(aMsg, out reqAddAgent))
@@ -118,7 +120,7 @@ namespace Privonex.IPCSDK.V2
 						Acc.AddAgent(aHead, reqAddAgent);
 					}
 				}
-				else if (aMsg.Head.RT == "KQGpEurtz3E")
+				else if (aMsg.Head.RT == IpcRoute.Acc.deleteacc)
 				{
 					ReqDeleteAcc reqDeleteAcc;
 					if (!ResponseConverter.TryDeserialize<ReqDeleteAcc>(aMsg, out reqDeleteAcc))
@@ -130,7 +132,7 @@ namespace Privonex.IPCSDK.V2
 						Acc.DeleteAcc(aHead, reqDeleteAcc);
 					}
 				}
-				else if (aMsg.Head.RT == "ICPtDsvFxw3")
+				else if (aMsg.Head.RT == IpcRoute.Acc.getacclist)
 				{
 					ReqGetAccList reqGetAccList;
 					if (!ResponseConverter.TryDeserialize<ReqGetAccList>(aMsg, out reqGetAccList))
@@ -142,7 +144,7 @@ namespace Privonex.IPCSDK.V2
 						ipcResponse = ResponseConverter.ToIpcResponse<ResGetAccList>(Acc.GetAccList(aHead, reqGetAccList));
 					}
 				}
-				else if (aMsg.Head.RT == "7zWWIFhaTix")
+				else if (aMsg.Head.RT == IpcRoute.Acc.updatetokenstatus)
 				{
 					ReqUpdateTokenStatus reqUpdateTokenStatus;
 					if (!ResponseConverter.TryDeserialize<ReqUpdateTokenStatus>(aMsg, out reqUpdateTokenStatus))
@@ -154,7 +156,7 @@ namespace Privonex.IPCSDK.V2
 						Acc.UpdateTokenStatus(aHead, reqUpdateTokenStatus);
 					}
 				}
-				else if (aMsg.Head.RT == "joDOzLNaXRG")
+				else if (aMsg.Head.RT == IpcRoute.Acc.accwrite)
 				{
 					ReqAccWrite reqAccWrite;
 					if (!ResponseConverter.TryDeserialize<ReqAccWrite>(aMsg, out reqAccWrite))
@@ -166,7 +168,7 @@ namespace Privonex.IPCSDK.V2
 						Acc.AccWrite(aHead, reqAccWrite);
 					}
 				}
-				else if (aMsg.Head.RT == "UZUwIwcbhd5")
+				else if (aMsg.Head.RT == IpcRoute.Soft.paycomplete)
 				{
 					ReqPayComplete reqPayComplete;
 					if (!ResponseConverter.TryDeserialize<ReqPayComplete>(aMsg, out reqPayComplete))
@@ -178,7 +180,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.PayComplete(aHead, reqPayComplete);
 					}
 				}
-				else if (aMsg.Head.RT == "w9toxNIwY5K")
+				else if (aMsg.Head.RT == IpcRoute.Soft.updatesession)
 				{
 					ReqUpdateSession reqUpdateSession;
 					if (!ResponseConverter.TryDeserialize<ReqUpdateSession>(aMsg, out reqUpdateSession))
@@ -190,7 +192,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.UpdateSession(aHead, reqUpdateSession);
 					}
 				}
-				else if (aMsg.Head.RT == "8xLv1UBNr4T")
+				else if (aMsg.Head.RT == IpcRoute.Soft.addautorun)
 				{
 					ReqAddAutoRun reqAddAutoRun;
 					if (!ResponseConverter.TryDeserialize<ReqAddAutoRun>(aMsg, out reqAddAutoRun))
@@ -202,7 +204,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.AddAutoRun(aHead, reqAddAutoRun);
 					}
 				}
-				else if (aMsg.Head.RT == "mwWNzAwwibf")
+				else if (aMsg.Head.RT == IpcRoute.Soft.addstartup)
 				{
 					ReqAddStartup reqAddStartup;
 					if (!ResponseConverter.TryDeserialize<ReqAddStartup>(aMsg, out reqAddStartup))
@@ -214,7 +216,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.AddStartup(aHead, reqAddStartup);
 					}
 				}
-				else if (aMsg.Head.RT == "2BeNURLc19H")
+				else if (aMsg.Head.RT == IpcRoute.Soft.bindingguest)
 				{
 					// Routes with no request type skip deserialization, so any payload sent with
 					// them is ignored and only the header is passed on.
@@ -223,7 +225,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.BindingGuest(aHead);
 					}
 				}
-				else if (aMsg.Head.RT == "hQySn87JdS9")
+				else if (aMsg.Head.RT == IpcRoute.Soft.changeappacc)
 				{
 					ReqChangeAppAcc reqChangeAppAcc;
 					if (!ResponseConverter.TryDeserialize<ReqChangeAppAcc>(aMsg, out reqChangeAppAcc))
@@ -235,7 +237,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.ChangeAppAcc(aHead, reqChangeAppAcc);
 					}
 				}
-				else if (aMsg.Head.RT == "SPNjdmJbDsG")
+				else if (aMsg.Head.RT == IpcRoute.Soft.checkisautorun)
 				{
 					ReqCheckIsAutoRun reqCheckIsAutoRun;
 					if (!ResponseConverter.TryDeserialize<ReqCheckIsAutoRun>(aMsg, out reqCheckIsAutoRun))
@@ -247,7 +249,7 @@ namespace Privonex.IPCSDK.V2
 						ipcResponse = ResponseConverter.ToIpcResponse<ResCheckIsAutoRun>(Soft.CheckIsAutoRun(aHead, reqCheckIsAutoRun));
 					}
 				}
-				else if (aMsg.Head.RT == "7RIQZ89WJNP")
+				else if (aMsg.Head.RT == IpcRoute.Soft.checkisstartup)
 				{
 					ReqCheckIsStartup reqCheckIsStartup;
 					if (!ResponseConverter.TryDeserialize<ReqCheckIsStartup>(aMsg, out reqCheckIsStartup))
@@ -259,7 +261,7 @@ namespace Privonex.IPCSDK.V2
 						ipcResponse = ResponseConverter.ToIpcResponse<ResCheckIsStartup>(Soft.CheckIsStartup(aHead, reqCheckIsStartup));
 					}
 				}
-				else if (aMsg.Head.RT == "5ygQq8wpRaD")
+				else if (aMsg.Head.RT == IpcRoute.Soft.deleteautorun)
 				{
 					ReqDeleteAutoRun reqDeleteAutoRun;
 					if (!ResponseConverter.TryDeserialize<ReqDeleteAutoRun>(aMsg, out reqDeleteAutoRun))
@@ -271,7 +273,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.DeleteAutoRun(aHead, reqDeleteAutoRun);
 					}
 				}
-				else if (aMsg.Head.RT == "FONa69TgPx0")
+				else if (aMsg.Head.RT == IpcRoute.Soft.deletestartup)
 				{
 					ReqDeleteStartup reqDeleteStartup;
 					if (!ResponseConverter.TryDeserialize<ReqDeleteStartup>(aMsg, out reqDeleteStartup))
@@ -283,7 +285,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.DeleteStartup(aHead, reqDeleteStartup);
 					}
 				}
-				else if (aMsg.Head.RT == "jwr93HPpZ9G")
+				else if (aMsg.Head.RT == IpcRoute.Soft.existopenapp)
 				{
 					ReqExistOpenApp reqExistOpenApp;
 					if (!ResponseConverter.TryDeserialize<ReqExistOpenApp>(aMsg, out reqExistOpenApp))
@@ -295,14 +297,14 @@ namespace Privonex.IPCSDK.V2
 						ipcResponse = ResponseConverter.ToIpcResponse<ResExistOpenApp>(Soft.ExistOpenApp(aHead, reqExistOpenApp));
 					}
 				}
-				else if (aMsg.Head.RT == "KyuP9wXwN11")
+				else if (aMsg.Head.RT == IpcRoute.Soft.getlogininfo)
 				{
 					if (Soft.GetLoginInfo != null)
 					{
 						ipcResponse = ResponseConverter.ToIpcResponse<ResGetLoginInfo>(Soft.GetLoginInfo(aHead));
 					}
 				}
-				else if (aMsg.Head.RT == "l08j35widZj")
+				else if (aMsg.Head.RT == IpcRoute.Soft.gotoapp)
 				{
 					ReqGotoApp reqGotoApp;
 					if (!ResponseConverter.TryDeserialize<ReqGotoApp>(aMsg, out reqGotoApp))
@@ -314,28 +316,28 @@ namespace Privonex.IPCSDK.V2
 						Soft.GotoApp(aHead, reqGotoApp);
 					}
 				}
-				else if (aMsg.Head.RT == "oduvSrInyhM")
+				else if (aMsg.Head.RT == IpcRoute.Soft.gotowindow)
 				{
 					if (Soft.GotoWindow != null)
 					{
 						Soft.GotoWindow(aHead);
 					}
 				}
-				else if (aMsg.Head.RT == "TzOwPh7IksK")
+				else if (aMsg.Head.RT == IpcRoute.Soft.showaccpage)
 				{
 					if (Soft.ShowAccPage != null)
 					{
 						Soft.ShowAccPage(aHead);
 					}
 				}
-				else if (aMsg.Head.RT == "jhNncFt5iA2")
+				else if (aMsg.Head.RT == IpcRoute.Soft.showhomepage)
 				{
 					if (Soft.ShowHomePage != null)
 					{
 						Soft.ShowHomePage(aHead);
 					}
 				}
-				else if (aMsg.Head.RT == "A6QfGesL13Z")
+				else if (aMsg.Head.RT == IpcRoute.Soft.updateappacc)
 				{
 					ReqUpdateAppAcc reqUpdateAppAcc;
 					if (!ResponseConverter.TryDeserialize<ReqUpdateAppAcc>(aMsg, out reqUpdateAppAcc))
@@ -347,7 +349,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.UpdateAppAcc(aHead, reqUpdateAppAcc);
 					}
 				}
-				else if (aMsg.Head.RT == "about:blank-2DDWKzrUb9c")
+				else if (aMsg.Head.RT == IpcRoute.Soft.apploadcomplete)
 				{
 					ReqAppLoadComplete reqAppLoadComplete;
 					if (!ResponseConverter.TryDeserialize<ReqAppLoadComplete>(aMsg, out reqAppLoadComplete))
@@ -359,28 +361,28 @@ namespace Privonex.IPCSDK.V2
 						Soft.AppLoadComplete(aHead, reqAppLoadComplete);
 					}
 				}
-				else if (aMsg.Head.RT == "Z88hSzLehX4")
+				else if (aMsg.Head.RT == IpcRoute.Soft.getstartparam)
 				{
 					if (Soft.GetStartParam != null)
 					{
 						ipcResponse = ResponseConverter.ToIpcResponse<ResGetStartParam>(Soft.GetStartParam(aHead));
 					}
 				}
-				else if (aMsg.Head.RT == "EvbGI1qAOn8")
+				else if (aMsg.Head.RT == IpcRoute.Soft.deactivated)
 				{
 					if (Soft.Deactivated != null)
 					{
 						Soft.Deactivated(aHead);
 					}
 				}
-				else if (aMsg.Head.RT == "X7ip9JgIwG5")
+				else if (aMsg.Head.RT == IpcRoute.Soft.gethandle)
 				{
 					if (Soft.GetHandle != null)
 					{
 						ipcResponse = ResponseConverter.ToIpcResponse<ResGetHandle>(Soft.GetHandle(aHead));
 					}
 				}
-				else if (aMsg.Head.RT == "3Kit6TTez55")
+				else if (aMsg.Head.RT == IpcRoute.Soft.showapp)
 				{
 					ReqShowApp reqShowApp;
 					if (!ResponseConverter.TryDeserialize<ReqShowApp>(aMsg, out reqShowApp))
@@ -392,7 +394,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.ShowApp(aHead, reqShowApp);
 					}
 				}
-				else if (aMsg.Head.RT == "xwjr1hzzB94")
+				else if (aMsg.Head.RT == IpcRoute.Soft.hideapp)
 				{
 					ReqHideApp reqHideApp;
 					if (!ResponseConverter.TryDeserialize<ReqHideApp>(aMsg, out reqHideApp))
@@ -404,7 +406,7 @@ namespace Privonex.IPCSDK.V2
 						Soft.HideApp(aHead, reqHideApp);
 					}
 				}
-				else if (aMsg.Head.RT == "Kw05eMECF0X")
+				else if (aMsg.Head.RT == IpcRoute.Soft.statechanged)
 				{
 					ReqStateChanged reqStateChanged;
 					if (!ResponseConverter.TryDeserialize<ReqStateChanged>(aMsg, out reqStateChanged))
@@ -416,21 +418,21 @@ namespace Privonex.IPCSDK.V2
 						Soft.StateChanged(aHead, reqStateChanged);
 					}
 				}
-				else if (aMsg.Head.RT == "malYrO18dXm")
+				else if (aMsg.Head.RT == IpcRoute.Soft.exit)
 				{
 					if (Soft.Exit != null)
 					{
 						Soft.Exit(aHead);
 					}
 				}
-				else if (aMsg.Head.RT == "bzOiPqXINh0")
+				else if (aMsg.Head.RT == IpcRoute.Edit.getcopy)
 				{
 					if (Edit.GetCopy != null)
 					{
 						ipcResponse = ResponseConverter.ToIpcResponse<ResGetCopy>(Edit.GetCopy(aHead));
 					}
 				}
-				else if (aMsg.Head.RT == "BAPA1q5iIW6")
+				else if (aMsg.Head.RT == IpcRoute.Edit.setcopy)
 				{
 					ReqSetCopy reqSetCopy;
 					if (!ResponseConverter.TryDeserialize<ReqSetCopy>(aMsg, out reqSetCopy))

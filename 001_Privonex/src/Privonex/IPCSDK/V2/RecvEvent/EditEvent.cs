@@ -1,4 +1,4 @@
-using Privonex.IPCSDK.V2.Model.Edit;
+using Privonex.IPC.SDK.Model.Edit;
 using System;
 using System.Runtime.CompilerServices;
 

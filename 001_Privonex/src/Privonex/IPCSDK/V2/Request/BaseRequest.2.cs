@@ -25,7 +25,7 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -44,7 +44,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -57,7 +57,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -76,13 +76,13 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -95,7 +95,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -117,13 +117,13 @@ namespace Privonex.IPCSDK.V2.Request
                     return new Model.IpcResult<T>()
                     {
                         Body = new T(),
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult<T>
                 {
                     Code = xResponse.Code,
@@ -139,7 +139,7 @@ namespace Privonex.IPCSDK.V2.Request
                 return new Model.IpcResult<T>
                 {
                     Body = new T(),
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -161,7 +161,7 @@ namespace Privonex.IPCSDK.V2.Request
                     return new Model.IpcResult<T>()
                     {
                         Body = new T(),
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -178,7 +178,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult<T>
                 {
                     Code = xResponse.Code,
@@ -194,7 +194,7 @@ namespace Privonex.IPCSDK.V2.Request
                 return new Model.IpcResult<T>
                 {
                     Body = new T(),
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -215,7 +215,7 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -232,7 +232,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcMessage, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.RequestNoResponse, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -245,7 +245,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -265,13 +265,13 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcMessage, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.RequestNoResponse, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -284,7 +284,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IpPipeClientRequestNoResponse", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };

@@ -35,7 +35,7 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -58,7 +58,7 @@ namespace Privonex.IPCSDK.V2.Request
 
                 // The same protocol is passed for both the request and the reply. aTimeout
                 // defaults to 0, and SendMsg decides what that means.
-                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.IpcRequest, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.Request, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 // Only Code, Desc and Status are copied. Any reply body is dropped by this untyped
                 // overload.
                 return new IpcResult
@@ -75,7 +75,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -103,14 +103,14 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
                 // The reply body is ignored here too. Use Request<T> to read it.
-                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.IpcRequest, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.Request, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new IpcResult
                 {
                     Code = xResponse.Code,
@@ -123,7 +123,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -152,13 +152,13 @@ namespace Privonex.IPCSDK.V2.Request
                     return new IpcResult<T>()
                     {
                         Body = new T(),
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.IpcRequest, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.Request, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 // An empty or missing reply body, or JSON that deserializes to null, becomes new
                 // T(). A body that is not valid JSON throws inside the try block and is reported
                 // as Error with "IpcErrorPreTxt1", even when the remote call itself succeeded.
@@ -176,7 +176,7 @@ namespace Privonex.IPCSDK.V2.Request
                 return new IpcResult<T>
                 {
                     Body = new T(),
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -205,7 +205,7 @@ namespace Privonex.IPCSDK.V2.Request
                     return new IpcResult<T>()
                     {
                         Body = new T(),
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -222,7 +222,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.IpcRequest, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.Request, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new IpcResult<T>
                 {
                     Code = xResponse.Code,
@@ -237,7 +237,7 @@ namespace Privonex.IPCSDK.V2.Request
                 return new IpcResult<T>
                 {
                     Body = new T(),
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -257,7 +257,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// <returns></returns>
         public static IpcResult RequestNoResponse(PipeServer aInstance, int aPid, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
-            // One-way send. It uses EIpcMsgType.IpcMessage instead of IpcRequest, and the result
+            // One-way send. It uses EIpcMsgType.RequestNoResponse instead of Request, and the result
             // only reflects what SendMsg returns.
             try
             {
@@ -265,7 +265,7 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -284,7 +284,7 @@ namespace Privonex.IPCSDK.V2.Request
 
                 // The message type is the only difference from Request. The same route constants
                 // can be used for either style.
-                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.IpcMessage, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.RequestNoResponse, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new IpcResult
                 {
                     Code = xResponse.Code,
@@ -297,7 +297,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -324,13 +324,13 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.IpcMessage, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(aPid, EIpcMsgType.RequestNoResponse, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new IpcResult
                 {
                     Code = xResponse.Code,
@@ -345,7 +345,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IpPipeServerRequestNoResponse", ex);
                 return new IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };

@@ -24,7 +24,7 @@ namespace Privonex.IPCSDK.V2.Inner.Request
 			try
 			{
 				// Deactivated sends no body and waits for no reply from the target process.
-				return BaseRequest.RequestNoResponse(InnerIpcServer.GetPipeServer(), aPid, NamedPipeReqAction.Deactivated);
+				return BaseRequest.RequestNoResponse(InnerIpcServer.GetPipeServer(), aPid, NamedPipeReqAction.Deactivated, null);
 			}
 			catch (Exception ex)
 			{
@@ -51,7 +51,7 @@ namespace Privonex.IPCSDK.V2.Inner.Request
 			try
 			{
 				// Only this request expects a typed reply, ResGetHandle, from the target process.
-				return BaseRequest.Request<ResGetHandle>(InnerIpcServer.GetPipeServer(), aPid, NamedPipeReqAction.GetHandle, timeout: aTimeout);
+				return BaseRequest.Request<ResGetHandle>(InnerIpcServer.GetPipeServer(), aPid, NamedPipeReqAction.GetHandle, null, aTimeout: aTimeout);
 			}
 			catch (Exception ex)
 			{

@@ -35,7 +35,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
                 LogProvider.GetLogger().GetLog().Error("", ex);
                 // Code -1 marks a channel failure raised on this side, which lets a caller tell it
                 // apart from codes returned by the other process.
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -54,7 +54,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -75,7 +75,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -97,7 +97,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResAccIsBusy>() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResAccIsBusy>() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -119,7 +119,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResAccIsUsing>() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResAccIsUsing>() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -136,7 +136,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
     }

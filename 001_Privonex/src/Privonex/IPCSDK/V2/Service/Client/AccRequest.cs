@@ -37,7 +37,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -55,7 +55,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -75,7 +75,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -96,7 +96,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResGetAccList> { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResGetAccList> { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -116,7 +116,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -137,7 +137,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResAccIsBusy> { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResAccIsBusy> { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -157,7 +157,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResAccIsUsing> { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResAccIsUsing> { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -177,7 +177,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
     }

@@ -1,7 +1,7 @@
 using AppLogging;
 using Privonex.IPC.Enums;
 using Privonex.IPCSDK.V2.Model;
-using Privonex.IPCSDK.V2.Model.Edit;
+using Privonex.IPC.SDK.Model.Edit;
 using Privonex.IPCSDK.V2.Request;
 using log4net;
 using System;
@@ -33,7 +33,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
                 // A failed channel gives Code -1 with no clipboard data, so check Status before
                 // reading the result.
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResGetCopy> { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResGetCopy> { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -53,7 +53,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
     }

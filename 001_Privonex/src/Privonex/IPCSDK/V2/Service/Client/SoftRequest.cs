@@ -4,6 +4,7 @@ using Privonex.IPC.Enums;
 using Privonex.IPCSDK.V2.Model;
 using Privonex.IPCSDK.V2.Model.Soft;
 using Privonex.IPCSDK.V2.Request;
+using Privonex.IPC.SDK;
 
 namespace Privonex.IPCSDK.V2.Service.Client
 {
@@ -26,12 +27,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // The timeout is fixed at 0 here. Only the methods that return data let the caller
                 // pass one.
-                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/AddAutoRun", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), IpcRoute.Soft.addautorun, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("AddAutoRun -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -40,12 +41,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/AddStartup", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), IpcRoute.Soft.addstartup, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("AddStartup -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -57,12 +58,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/BindingGuest", null, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), IpcRoute.Soft.bindingguest, null, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("BindingGuest -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -74,12 +75,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
                 // ChangeAppAcc, PayComplete, UpdateAppAcc and AppLoadComplete send their payload
                 // through ClientNotify, not ClientRequest, so their result comes from the notify
                 // path.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/ChangeAppAcc", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcRoute.Soft.changeappacc, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("ChangeAppAcc -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -95,14 +96,14 @@ namespace Privonex.IPCSDK.V2.Service.Client
                 // ClientRequestObject is used for queries that send a request object.
                 // Parameterless queries use ClientRequestTyped with a null body. Either way, the
                 // generic argument must match the host's reply type.
-                return BaseRequest.ClientRequestObject<ResCheckIsAutoRun>(IpcClient.GetPipeClient(), "ExtApi/CheckIsAutoRun", aPostData, EPipeProtocol.EProtoJson,aTimeout);
+                return BaseRequest.ClientRequestObject<ResCheckIsAutoRun>(IpcClient.GetPipeClient(), IpcRoute.Soft.checkisautorun, aPostData, EPipeProtocol.Pipe,aTimeout);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("CheckIsAutoRun -->",e);
                 // On failure the typed result carries no payload, so callers must check Status
                 // before reading the response data.
-                return new IpcResult<ResCheckIsAutoRun>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult<ResCheckIsAutoRun>() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -111,12 +112,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequestObject<ResCheckIsStartup>(IpcClient.GetPipeClient(), "ExtApi/CheckIsStartup", aPostData, EPipeProtocol.EProtoJson,aTimeout);
+                return BaseRequest.ClientRequestObject<ResCheckIsStartup>(IpcClient.GetPipeClient(), IpcRoute.Soft.checkisstartup, aPostData, EPipeProtocol.Pipe,aTimeout);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("CheckIsStartup -->",e);
-                return new IpcResult<ResCheckIsStartup>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult<ResCheckIsStartup>() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -125,12 +126,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/DeleteAutoRun", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), IpcRoute.Soft.deleteautorun, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("DeleteAutoRun -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -139,12 +140,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/DeleteStartup", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), IpcRoute.Soft.deletestartup, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("DeleteStartup -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -153,12 +154,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/Activated", null, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), IpcRoute.Soft.activated, null, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("Activated -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -167,12 +168,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequestObject<ResExistOpenApp>(IpcClient.GetPipeClient(), "ExtApi/ExistOpenApp", aPostData, EPipeProtocol.EProtoJson,aTimeout);
+                return BaseRequest.ClientRequestObject<ResExistOpenApp>(IpcClient.GetPipeClient(), IpcRoute.Soft.existopenapp, aPostData, EPipeProtocol.Pipe,aTimeout);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("ExistOpenApp -->",e);
-                return new IpcResult<ResExistOpenApp>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult<ResExistOpenApp>() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -184,12 +185,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequestTyped<ResGetLoginInfo>(IpcClient.GetPipeClient(), "ExtApi/GetLoginInfo", null, EPipeProtocol.EProtoJson,aTimeout);
+                return BaseRequest.ClientRequestTyped<ResGetLoginInfo>(IpcClient.GetPipeClient(), IpcRoute.Soft.getlogininfo, null, EPipeProtocol.Pipe,aTimeout);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("GetLoginInfo -->",e);
-                return new IpcResult<ResGetLoginInfo>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult<ResGetLoginInfo>() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -198,12 +199,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), "ExtApi/GotoApp", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientRequest(IpcClient.GetPipeClient(), IpcRoute.Soft.gotoapp, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("GotoApp -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -212,12 +213,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/GotoWindow", null, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), IpcRoute.Soft.gotowindow, null, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("GotoWindow -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -226,12 +227,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/PayComplete", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcRoute.Soft.paycomplete, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("PayComplete -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -242,19 +243,19 @@ namespace Privonex.IPCSDK.V2.Service.Client
         /// </summary>
         public IpcResult Exit()
         {
-            return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/Exit", null, EPipeProtocol.EProtoJson, 0);
+            return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), IpcRoute.Soft.exit, null, EPipeProtocol.Pipe, 0);
         }
 
         public IpcResult ShowAccPage()
         {
             try
             {
-                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/ShowAccPage", null, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), IpcRoute.Soft.showaccpage, null, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("ShowAccPage -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -263,12 +264,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), "ExtApi/ShowHomePage", null, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotifyRaw(IpcClient.GetPipeClient(), IpcRoute.Soft.showhomepage, null, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("ShowHomePage -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -277,12 +278,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/UpdateAppAcc", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcRoute.Soft.updateappacc, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("UpdateAppAcc -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -291,12 +292,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), "ExtApi/AppLoadComplete", aPostData, EPipeProtocol.EProtoJson, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcRoute.Soft.apploadcomplete, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("AppLoadComplete -->",e);
-                return new IpcResult() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }
@@ -309,13 +310,13 @@ namespace Privonex.IPCSDK.V2.Service.Client
         {
             try
             {
-                return BaseRequest.ClientRequestTyped<ResGetStartParam>(IpcClient.GetPipeClient(), "ExtApi/GetStartParam", null, EPipeProtocol.EProtoJson,aTimeout);
+                return BaseRequest.ClientRequestTyped<ResGetStartParam>(IpcClient.GetPipeClient(), IpcRoute.Soft.getstartparam, null, EPipeProtocol.Pipe,aTimeout);
 
             }
             catch (Exception e)
             {
                 LogProvider.GetLogger().GetLog().Error("GetStartParam -->",e);
-                return new IpcResult<ResGetStartParam>() { Status = EIpcStatus.ERROR, Code = -1, Desc = "发生错误" };
+                return new IpcResult<ResGetStartParam>() { Status = EIpcStatus.Failure, Code = -1, Desc = "发生错误" };
                 
             }
         }

@@ -4,8 +4,8 @@ using System.Runtime.CompilerServices;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Interface;
 using Writers;
-using Utilities;
-using Factories;
+using PipeTransport;
+using PipeUtils;
 
 namespace Privonex.IPC.Pipe.Client;
 
@@ -131,7 +131,7 @@ public class PipeClientSingle : IPipeClient
 	{
 		try
 		{
-			NamedPipeClientStream namedPipeClientStream = PipeFactory.CreateClientStream(ServerPipeName, Messages.Messages.Get(2612));
+			NamedPipeClientStream namedPipeClientStream = PipeFactory.CreateClientPipe(ServerPipeName, Messages.Messages.Get(2612));
 			if (namedPipeClientStream == null)
 			{
 				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3784));
@@ -149,7 +149,7 @@ public class PipeClientSingle : IPipeClient
 			}
 			// The handshake yields this client's private pipe name. An empty result aborts the
 			// connect.
-			ClientPipeName = PipeNameResolver.ResolveName(namedPipeClientStream);
+			ClientPipeName = PipeMessenger.ReadString(namedPipeClientStream);
 			if (string.IsNullOrEmpty(ClientPipeName))
 			{
 				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3896));
@@ -157,11 +157,11 @@ public class PipeClientSingle : IPipeClient
 			}
 			// The handshake stream is released only after the name is read, and before the private
 			// pipe is opened.
-			PipeFactory.ReleaseStream(namedPipeClientStream);
+			PipeFactory.ClosePipe(namedPipeClientStream);
 			// Raised before the channel starts, so subscribers see a handshake even when Start
 			// later fails.
 			HandshakeSuccessEvent?.Invoke(ClientPipeName);
-			PipeStream = PipeFactory.CreateClientStream(ClientPipeName, Messages.Messages.Get(2612));
+			PipeStream = PipeFactory.CreateClientPipe(ClientPipeName, Messages.Messages.Get(2612));
 			Channel = new PipeChannel(PipeStream, ClientPipeName, true, true, AutoReconnect);
 			// Callbacks are attached before Start so events raised once the channel runs reach
 			// this client.

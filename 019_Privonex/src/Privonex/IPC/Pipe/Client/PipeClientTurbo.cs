@@ -1,11 +1,11 @@
 using System;
 using System.IO.Pipes;
 using Bootstrap;
-using Factories;
+using PipeUtils;
 using Privonex.IPC.Pipe.Interface;
 using Privonex.IPC.Model;
-using POACbILXWusu7LnuvE;
-using Utilities;
+using Sessions;
+using PipeTransport;
 using Writers;
 
 namespace Privonex.IPC.Pipe.Client
@@ -69,7 +69,7 @@ namespace Privonex.IPC.Pipe.Client
             try
             {
                 // 握手协议
-                handshakePipe = PipeFactory.CreateClientStream(ServerPipeName, Messages.Messages.Get(2612));
+                handshakePipe = PipeFactory.CreateClientPipe(ServerPipeName, Messages.Messages.Get(2612));
                 if (handshakePipe == null)
                 {
                     Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3784));
@@ -87,7 +87,7 @@ namespace Privonex.IPC.Pipe.Client
                 }
 
                 // 获取客户端管道名
-                ClientPipeName = PipeNameResolver.ResolveName(handshakePipe);
+                ClientPipeName = PipeMessenger.ReadString(handshakePipe);
                 if (string.IsNullOrEmpty(ClientPipeName))
                 {
                     Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3896));
@@ -95,7 +95,7 @@ namespace Privonex.IPC.Pipe.Client
                 }
 
                 // 立即关闭握手专用的管道
-                PipeFactory.ReleaseStream(handshakePipe);
+                PipeFactory.ClosePipe(handshakePipe);
 
                 // 通知握手成功
                 HandshakeSuccessEvent?.Invoke(ClientPipeName);
@@ -104,7 +104,7 @@ namespace Privonex.IPC.Pipe.Client
                 mPipeSession = new PipeSession();
 
                 // 创建客户端写管道
-                mWritePipe = PipeFactory.CreateClientStream(string.Format(Messages.Messages.Get(2926), ClientPipeName), Messages.Messages.Get(2612));
+                mWritePipe = PipeFactory.CreateClientPipe(string.Format(Messages.Messages.Get(2926), ClientPipeName), Messages.Messages.Get(2612));
                 PipeChannel clientWriteHandler = new PipeChannel(mWritePipe, ClientPipeName, true, false, mAutoReconnect);
 
                 // Both channels share OnClose, so either one closing raises DisconnectEvent.
@@ -123,7 +123,7 @@ namespace Privonex.IPC.Pipe.Client
                 mPipeSession.AddPipeHandler(clientWriteHandler);
 
                 // 创建客户端读管道
-                mReadPipe = PipeFactory.CreateClientStream(string.Format(Messages.Messages.Get(3038), ClientPipeName), Messages.Messages.Get(2612));
+                mReadPipe = PipeFactory.CreateClientPipe(string.Format(Messages.Messages.Get(3038), ClientPipeName), Messages.Messages.Get(2612));
                 PipeChannel clientReadHandler = new PipeChannel(mReadPipe, ClientPipeName, false, true, mAutoReconnect);
                 clientReadHandler.CloseAction = OnClose;
                 if (!clientReadHandler.Start(aTimeout))

@@ -2,7 +2,7 @@ using System;
 using System.IO.Pipes;
 using log4net;
 using Privonex.IPC.Core.Model;
-using Privonex.IPC.Core.Pipe.Connection;
+using qWZKb235tqWO4R43xC;
 using Privonex.IPC.Core.Pipe.Interface;
 using PipeUtils;
 using Registry;
@@ -101,11 +101,11 @@ namespace Privonex.IPC.Core.Pipe.Client
                 // The connection calls ReceivePackageAction and ClosePipeAction; both are set
                 // before StartConnection so no early message or close is missed.
                 Connection       = new ClientConnection(ClientStream, ClientPipeName, true, true, IsAutoReconnect);
-                Connection.ReceiveByteDatafunc   = ReceivePackageAction;
-                Connection.CloseEventFunc        = ClosePipeAction;
+                Connection.ReceiveMsgEvent   = ReceivePackageAction;
+                Connection.DisconnectEvent        = ClosePipeAction;
                 // The same timeout applies to both the handshake connect and this connect, so the
                 // total wait can be up to twice the value; -1 waits without limit.
-                if (!Connection.StartConnection(aTimeout))
+                if (!Connection.PrepareConnection(aTimeout))
                 {
                     LogManager.GetLogger(GetType()).Error($"客户端管道[Connect], 连接服务端失败.");
                     return false;
@@ -139,7 +139,7 @@ namespace Privonex.IPC.Core.Pipe.Client
                     return false;
                 }
             
-                return Connection.SendMsg(aMsg);
+                return Connection.Send(aMsg);
             }
             catch (Exception ex)
             {

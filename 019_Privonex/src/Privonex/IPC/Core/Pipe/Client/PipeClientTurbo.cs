@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.Pipe.Interface;
 using Logging;
-using PipeSessions;
+using qWZKb235tqWO4R43xC;
 using PipeStreamPairs;
 using PipeUtils;
 using Registry;
@@ -151,20 +151,20 @@ namespace Privonex.IPC.Core.Pipe.Client
                 ClientConnection lPipeSessionOut = new ClientConnection(
                     m_pClientPipeOut, ClientPipeName, true, false, m_bAutoReconnect);
 
-                lPipeSessionOut.CloseCallBack = (o) => { PrivatePipeCloseCallback(o); };
+                lPipeSessionOut.DisconnectEvent = (o) => { PrivatePipeCloseCallback(o); };
                 // Incoming messages are delivered only through the Out session's read callback;
                 // the In session registers a close callback alone, so ReceiveMsgEvent depends on
                 // the Out session staying connected.
-                lPipeSessionOut.ReadCallBack = (o, s) => { PrivatePipeReadCallback(o, s); };
+                lPipeSessionOut.ReceiveMsgEvent = (o, s) => { PrivatePipeReadCallback(o, s); };
 
-                if (!lPipeSessionOut.ConnectAsync(aTimeout))
+                if (!lPipeSessionOut.PrepareConnection(aTimeout))
                 {
                     LogHost.GetLogger().GetLog().Error(Messages.GetString(6954));
                     return false;
                 }
 
                 //添加管道會話
-                m_pLinker.AddPipeSessionOut(lPipeSessionOut);
+                m_pLinker.SetPrimaryStream(lPipeSessionOut);
 
                 // ==================== 連接接收管道 ====================
                 //接收通道（用於從服務器接收消息，只需要一個管道）
@@ -175,16 +175,16 @@ namespace Privonex.IPC.Core.Pipe.Client
                 ClientConnection lPipeSessionIn = new ClientConnection(
                     m_pClientPipeIn, ClientPipeName, false, true, m_bAutoReconnect);
 
-                lPipeSessionIn.CloseCallBack = (o) => { PrivatePipeCloseCallback(o); };
+                lPipeSessionIn.DisconnectEvent = (o) => { PrivatePipeCloseCallback(o); };
 
-                if (!lPipeSessionIn.ConnectAsync(aTimeout))
+                if (!lPipeSessionIn.PrepareConnection(aTimeout))
                 {
                     LogHost.GetLogger().GetLog().Error(Messages.GetString(7006));
                     return false;
                 }
 
                 //添加管道會話
-                m_pLinker.AddPipeSessionIn(lPipeSessionIn);
+                m_pLinker.SetSecondaryStream(lPipeSessionIn);
 
                 return true;
             }
@@ -220,7 +220,7 @@ namespace Privonex.IPC.Core.Pipe.Client
                     return false;
                 }
 
-                return m_pLinker.PrimaryStream().SendMsg(aMsg);
+                return m_pLinker.PrimaryStream().Send(aMsg);
             }
             catch (Exception ex)
             {

@@ -8,6 +8,7 @@ using Privonex.IPC.Core.Pipe.Interface;
 using Logging;
 using PipeUtils;
 using Registry;
+using Nqi2bJUxPuh457VUTV;
 using Resources;
 
 namespace Privonex.IPC.Core.Pipe.Server
@@ -453,12 +454,12 @@ namespace Privonex.IPC.Core.Pipe.Server
                 }
 
                 var _newConn = new PipeChannel(_CurPipe, subPipeName, true, true);
-                _newConn.DisconnectCallback = OnConnectionDisconnected;
-                _newConn.ReceiveCallback = OnConnectionMessage;
+                _newConn.DisconnectEvent = OnConnectionDisconnected;
+                _newConn.ReceiveMsgEvent = OnConnectionMessage;
 
                 // A channel that fails to start is never registered, so no ConnectedEvent is
                 // raised for it.
-                if (!_newConn.Start())
+                if (!_newConn.PrepareConnection())
                 {
                     LogHost.GetLogger().GetLog().Error(Messages.GetString(6404));
                     return;
@@ -488,7 +489,7 @@ namespace Privonex.IPC.Core.Pipe.Server
         {
             try
             {
-                ReceiveMsgEvent?.Invoke(channel.PipeName, msg);
+                ReceiveMsgEvent?.Invoke(channel._ClientPipeName, msg);
             }
             catch (Exception e)
             {
@@ -510,8 +511,8 @@ namespace Privonex.IPC.Core.Pipe.Server
                 // The channel is closed before removal, and DisconnectEvent fires only after the
                 // entry is gone, so handlers no longer find it through SendMsg.
                 channel.Close();
-                _connections.TryRemove(channel.PipeName, out _);
-                DisconnectEvent?.Invoke(channel.PipeName);
+                _connections.TryRemove(channel._ClientPipeName, out _);
+                DisconnectEvent?.Invoke(channel._ClientPipeName);
             }
             catch (Exception e)
             {

@@ -4,7 +4,7 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using Channels;
+using Nqi2bJUxPuh457VUTV;
 using Connections;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.Pipe.Interface;
@@ -179,7 +179,7 @@ namespace Privonex.IPC.Core.Pipe.Server
 					LogHost.GetLogger().GetLog().Error(Messages.GetString(5766));
 					return false;
 				}
-				return value.PrimaryMessageConnection().SendMsg(aMsg);
+				return value.PrimaryMessageConnection().Send(aMsg);
 			}
 			catch (Exception ex)
 			{
@@ -209,7 +209,7 @@ namespace Privonex.IPC.Core.Pipe.Server
 					// result of each send is ignored, so true means only that the loop ran.
 					if (item.PrimaryMessageConnection() != null && item.PrimaryMessageConnection().IsConnected())
 					{
-						item.PrimaryMessageConnection().SendMsg(aMsg);
+						item.PrimaryMessageConnection().Send(aMsg);
 					}
 				}
 				return true;
@@ -319,8 +319,8 @@ namespace Privonex.IPC.Core.Pipe.Server
 				// The first pipe is the one SendMsg and Broadcast write to; the second, below, is
 				// the only one wired to OnChannelMessage.
 				PipeChannel sendChannel = new PipeChannel(namedPipeServerStream, o, bIsThreadOpr: false, bIsThreadSend: true);
-				sendChannel.DisconnectedCallback = OnChannelDisconnected;
-				if (!sendChannel.Start())
+				sendChannel.DisconnectEvent = OnChannelDisconnected;
+				if (!sendChannel.PrepareConnection())
 				{
 					LogHost.GetLogger().GetLog().Error(Messages.GetString(6002));
 					return;
@@ -333,9 +333,9 @@ namespace Privonex.IPC.Core.Pipe.Server
 					return;
 				}
 				PipeChannel receiveChannel = new PipeChannel(namedPipeServerStream2, o, bIsThreadOpr: true, bIsThreadSend: false);
-				receiveChannel.DisconnectedCallback = OnChannelDisconnected;
-				receiveChannel.MessageReceivedCallback = OnChannelMessage;
-				if (!receiveChannel.Start())
+				receiveChannel.DisconnectEvent = OnChannelDisconnected;
+				receiveChannel.ReceiveMsgEvent = OnChannelMessage;
+				if (!receiveChannel.PrepareConnection())
 				{
 					LogHost.GetLogger().GetLog().Error(Messages.GetString(6114));
 					return;
@@ -358,7 +358,7 @@ namespace Privonex.IPC.Core.Pipe.Server
 		{
 			try
 			{
-				ReceiveMsgEvent?.Invoke(o.PipeName, s);
+				ReceiveMsgEvent?.Invoke(o._ClientPipeName, s);
 			}
 			catch (Exception ex)
 			{
@@ -375,10 +375,10 @@ namespace Privonex.IPC.Core.Pipe.Server
 				// disconnect the holder and raise DisconnectEvent for that name.
 				lock (ConnectionMap)
 				{
-					if (ConnectionMap.TryRemove(o.PipeName, out var value))
+					if (ConnectionMap.TryRemove(o._ClientPipeName, out var value))
 					{
 						value.Disconnect();
-						DisconnectEvent?.Invoke(o.PipeName);
+						DisconnectEvent?.Invoke(o._ClientPipeName);
 					}
 				}
 			}

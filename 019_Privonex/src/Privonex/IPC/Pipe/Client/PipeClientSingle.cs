@@ -113,7 +113,7 @@ public class PipeClientSingle : IPipeClient
 	{
 		try
 		{
-			if (Channel != null && Channel.IsConnected())
+			if (Channel != null && Channel.IsValid())
 			{
 				return true;
 			}
@@ -165,10 +165,10 @@ public class PipeClientSingle : IPipeClient
 			Channel = new PipeChannel(PipeStream, ClientPipeName, true, true, AutoReconnect);
 			// Callbacks are attached before Start so events raised once the channel runs reach
 			// this client.
-			Channel.DisconnectCallback = OnChannelDisconnect;
-			Channel.ReceiveCallback = OnChannelReceive;
+			Channel.OnServerDisconnectedEvent = OnChannelDisconnect;
+			Channel.OnRecvMsgEvent = OnChannelReceive;
 			// The same timeout applies again here, so a connect may wait up to twice aTimeout.
-			if (!Channel.Start(aTimeout))
+			if (!Channel.Connect(aTimeout))
 			{
 				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4120));
 				return false;
@@ -187,7 +187,7 @@ public class PipeClientSingle : IPipeClient
 	{
 		try
 		{
-			if (Channel == null || !Channel.IsConnected())
+			if (Channel == null || !Channel.IsValid())
 			{
 				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3536));
 				return false;
@@ -198,7 +198,7 @@ public class PipeClientSingle : IPipeClient
 				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3286));
 				return false;
 			}
-			return Channel.Send(aMsg);
+			return Channel.SendMsg(aMsg);
 		}
 		catch (Exception e)
 		{
@@ -214,7 +214,7 @@ public class PipeClientSingle : IPipeClient
 		{
 			if (Channel != null)
 			{
-				Channel.Close();
+				Channel.Stop();
 			}
 		}
 		catch (Exception e)

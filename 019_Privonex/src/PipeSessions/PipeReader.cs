@@ -62,19 +62,6 @@ namespace Readers
             return _stopped == 0 && _pipe != null && _pipe.IsConnected;
         }
 
-        internal bool SendMsg(IpcMsgPackage aMsg)
-        {
-            if (!_isSend || !IsValid() || aMsg == null || aMsg.Head == null) return false;
-            lock (_pipe)
-            {
-                if (aMsg.Head.P == Privonex.IPC.Enums.EPipeProtocol.Memory)
-                    PipeMessenger.WriteSharedPackage(_pipe, aMsg);
-                else
-                    PipeMessenger.WritePackage(_pipe, aMsg);
-            }
-            return IsValid();
-        }
-
         internal void Stop()
         {
             if (Interlocked.Exchange(ref _stopped, 1) != 0) return;

@@ -159,7 +159,7 @@ namespace Privonex.IPC
                     if (DisconnectedEvent != null)
                     {
                         // The null-conditional inside the lambda re-checks the event, because the
-                        // last subscriber may unsubscribe before Dispatcher.Run invokes it.
+                        // last subscriber may unsubscribe before BackgroundRunner.Run invokes it.
                         Privonex.IPC.Core.BackgroundRunner.Run(() => DisconnectedEvent?.Invoke(_ClientInfo), "_Server_DisconnectEvent Error");
                     }
                 }

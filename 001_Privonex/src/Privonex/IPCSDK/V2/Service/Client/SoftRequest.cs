@@ -9,9 +9,9 @@ using Privonex.IPC.SDK;
 namespace Privonex.IPCSDK.V2.Service.Client
 {
     /// <summary>
-    /// Each method sends one "ExtApi/..." route to the host over the pipe returned by
-    /// IpcClient.GetPipeClient(), always with the JSON protocol. Any exception is logged under the
-    /// method's name and turned into an error result with Status ERROR, Code -1 and a fixed
+    /// Each method sends one IpcRoute.Soft route to the host over the pipe returned by
+    /// IpcClient.GetPipeClient(), always with the Pipe protocol. Any exception is logged under the
+    /// method's name and turned into an error result with Status Failure, Code -1 and a fixed
     /// description. Callers must check Status rather than catch exceptions, except with Exit.
     /// </summary>
     public class SoftRequest

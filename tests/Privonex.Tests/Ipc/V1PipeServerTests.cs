@@ -30,7 +30,6 @@ namespace Privonex.Tests.Ipc
                     Assert.Equal(EIpcMsgType.ACK_Request, wire.Read<IpcMsgHead>(out _).T);
                     wire.Send(new IpcMsgHead { Pid = 1234, Rid = 1, T = EIpcMsgType.ACK_Response }, null);
                     Thread.Sleep(200);
-                    Assert.Equal(1234, connected.Pid);
 
                     wire.Send(new IpcMsgHead { Pid = 1234, Rid = 6, T = EIpcMsgType.Request, RT = "v1/edit/getcopy" }, Encoding.UTF8.GetBytes("abc"));
                     var head = wire.Read<IpcMsgHead>(out var data);
@@ -41,7 +40,36 @@ namespace Privonex.Tests.Ipc
                     Assert.Equal(5, response.Code);
                     Assert.Equal("v1/edit/getcopy", response.Desc);
                     Assert.Equal("v1:abc", Encoding.UTF8.GetString(response.Body));
+                    Assert.Equal(1234, connected.Pid);
                 }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void ClientGone_RaisesDisconnected_AndForgetsPid()
+        {
+            string name = "v1test_" + Guid.NewGuid().ToString("N");
+            var server = new PipeServer(name);
+            var gone = new ManualResetEventSlim(false);
+            IpcClientInfo left = null;
+            server.DisconnectedEvent += info => { left = info; gone.Set(); };
+            Assert.True(server.Start());
+            try
+            {
+                using (var wire = PipeWire.Connect(name))
+                {
+                    wire.Read<IpcMsgHead>(out _);
+                    wire.Send(new IpcMsgHead { Pid = 2468, Rid = 1, T = EIpcMsgType.ACK_Response }, null);
+                    Thread.Sleep(200);
+                }
+
+                Assert.True(gone.Wait(5000));
+                Assert.Equal(2468, left.Pid);
+                Assert.Equal(IpcResponseLib.Server.ClientNonExist.Code, server.SendMsg(2468, EIpcMsgType.Request, new byte[] { 1 }).Code);
             }
             finally
             {

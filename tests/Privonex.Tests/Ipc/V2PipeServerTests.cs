@@ -81,6 +81,8 @@ namespace Privonex.Tests.Ipc
         {
             string name = "v2test_" + Guid.NewGuid().ToString("N");
             var server = new PipeServer(name);
+            var registered = new ManualResetEventSlim(false);
+            server.ConnectedEvent += info => registered.Set();
             Assert.True(server.Start());
             try
             {
@@ -88,7 +90,7 @@ namespace Privonex.Tests.Ipc
                 {
                     wire.Read<IpcMsgHead>(out _);
                     wire.Send(new IpcMsgHead { Pid = 5151, Rid = 1, T = EIpcMsgType.ACK_Response }, null);
-                    Thread.Sleep(200);
+                    Assert.True(registered.Wait(5000));
 
                     var answer = new Thread(() =>
                     {

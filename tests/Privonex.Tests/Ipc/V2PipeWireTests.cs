@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Pipes;
 using System.Net;
 using System.Text;
+using System.Threading.Tasks;
 using ProtoBuf;
 
 namespace Privonex.Tests.Ipc
@@ -29,7 +30,9 @@ namespace Privonex.Tests.Ipc
             }
             var c = new PipeWire();
             c._in = new NamedPipeServerStream(".\\" + sub, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
-            c._in.WaitForConnection();
+            var back = c._in.BeginWaitForConnection(null, null);
+            if (!back.AsyncWaitHandle.WaitOne(5000)) throw new TimeoutException("server did not dial the back channel");
+            c._in.EndWaitForConnection(back);
             c._out = new NamedPipeClientStream(".", sub, PipeDirection.InOut);
             c._out.Connect(5000);
             return c;
@@ -51,6 +54,15 @@ namespace Privonex.Tests.Ipc
         }
 
         internal THead Read<THead>(out byte[] data)
+        {
+            byte[] body = null;
+            var read = Task.Run(() => ReadFrame<THead>(out body));
+            if (!read.Wait(5000)) throw new TimeoutException("no frame from the server");
+            data = body;
+            return read.Result;
+        }
+
+        private THead ReadFrame<THead>(out byte[] data)
         {
             var head = Serializer.Deserialize<THead>(new MemoryStream(ReadExact(_in, ReadInt(_in))));
             int len = ReadInt(_in);

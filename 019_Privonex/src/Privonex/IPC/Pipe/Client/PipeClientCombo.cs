@@ -3,11 +3,10 @@ using System.IO.Pipes;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Interface;
 using System.Runtime.CompilerServices;
-using Factories;
-using LogHost;
+using PipeUtils;
 using Readers;
 using Sessions;
-using Utilities;
+using PipeTransport;
 using Writers;
 
 namespace Privonex.IPC.Pipe.Client
@@ -69,7 +68,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(348), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(348), e);
                 return false;
             }
         }
@@ -88,28 +87,28 @@ namespace Privonex.IPC.Pipe.Client
             {
                 NamedPipeClientStream myClientPipe;
 
-                myClientPipe = PipeFactory.CreateClientStream(this.ServerPipeName, Messages.Messages.Get(2612));
-                if (myClientPipe == null) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3784));  return false; }
+                myClientPipe = PipeFactory.CreateClientPipe(this.ServerPipeName, Messages.Messages.Get(2612));
+                if (myClientPipe == null) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3784));  return false; }
                 try
                 {
                     // With the default of -1 the wait never times out. The same timeout is used
                     // again for the sending channel.
                     myClientPipe.Connect(aTimeout);
                 }
-                catch (Exception hf) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3856), hf); return false;  }
+                catch (Exception hf) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3856), hf); return false;  }
 
                 // 读取客户端管道名称
-                this.ClientPipeName = PipeNameResolver.ResolveName(myClientPipe);
+                this.ClientPipeName = PipeMessenger.ReadString(myClientPipe);
                 // An empty or missing name ends the connect with false, and no per-client pipes
                 // are created.
                 if (string.IsNullOrEmpty(this.ClientPipeName))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3896));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3896));
                     return false;
                 }
                 
                 // 关闭连接
-                PipeFactory.ReleaseStream(myClientPipe);
+                PipeFactory.ClosePipe(myClientPipe);
                 // Once this is set, IsConnected depends on the session's validity rather than on
                 // null. This holds even if a later step in Connect fails.
                 this.MyHandshaking = new PipeSession();
@@ -120,29 +119,29 @@ namespace Privonex.IPC.Pipe.Client
                 this.HandshakeSuccessEvent?.Invoke(this.ClientPipeName);
       
                 // 根据客户端管道名称创建对应服务ServerPipe
-                this.MyServerPipe = PipeFactory.CreateServerStream(String.Format(Messages.Messages.Get(2926), ClientPipeName));
+                this.MyServerPipe = PipeFactory.CreateServerPipe(String.Format(Messages.Messages.Get(2926), ClientPipeName));
                 var serverReceive = new PipeReader(this.MyServerPipe, this.ClientPipeName, true, false);
                 serverReceive.OnClientDisconnectEvent = this.MyServer_OnNoticeAllChannelShutDown;
 
                 serverReceive.OnRecvMsgEvent = this.On_ServerRecvIpcMsg;
                 // The receiving side is started and registered before the sending channel
                 // connects. A failure here returns false with the session already created.
-                if (!serverReceive.Start()) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3936)); return false; }
+                if (!serverReceive.Start()) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3936)); return false; }
 
                 this.MyHandshaking.RegisterRecvAction(serverReceive);
 
                 // 连接这边的客户端管道
-                this.MyClientPipe = PipeFactory.CreateClientStream(string.Format(Messages.Messages.Get(3038), this.ClientPipeName), Messages.Messages.Get(2612));
+                this.MyClientPipe = PipeFactory.CreateClientPipe(string.Format(Messages.Messages.Get(3038), this.ClientPipeName), Messages.Messages.Get(2612));
                 var clientReceive = new PipeChannel(this.MyClientPipe, this.ClientPipeName, false, true, this.AutoReconnect);
                 clientReceive.OnServerDisconnectedEvent = this.MyClient_OnNoticeAllChannelShutDown;
 
-                if (!clientReceive.Connect(aTimeout)) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3988)); return false; }
+                if (!clientReceive.Connect(aTimeout)) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3988)); return false; }
                 this.MyHandshaking.RegisterSendAction(clientReceive);
 
                 // ok;
                 return true;
             }
-            catch (Exception hf) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(316), hf); } 
+            catch (Exception hf) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(316), hf); } 
 
             // exception;
             return false;
@@ -161,18 +160,18 @@ namespace Privonex.IPC.Pipe.Client
                 // logs the link error.
                 if (this.MyHandshaking == null || this.MyHandshaking.SendAction == null || !this.MyHandshaking.SendAction.IsValid())
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3536));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3536));
                     return false;
                 }
 
                 // A message without a Head is rejected before it reaches the channel.
-                if (aMsg == null || aMsg.Head == null) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3286)); return false; }
+                if (aMsg == null || aMsg.Head == null) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3286)); return false; }
 
                 return this.MyHandshaking.SendAction.SendMsg(aMsg);
             }
             catch (Exception e) 
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(426), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(426), e);
             }
             return false;
         }
@@ -189,7 +188,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(334), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(334), e);
             }
         }
 
@@ -204,7 +203,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4040), e); 
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4040), e); 
             } 
         }
 
@@ -217,7 +216,7 @@ namespace Privonex.IPC.Pipe.Client
                 // escape into the reader.
                 this.DisconnectEvent?.Invoke();
             }
-            catch (Exception e) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4080), e); }
+            catch (Exception e) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4080), e); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,7 +228,7 @@ namespace Privonex.IPC.Pipe.Client
                 // from both sides.
                 this.DisconnectEvent?.Invoke();
             }
-            catch (Exception e) { LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4080), e); }
+            catch (Exception e) { Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4080), e); }
         }
     }
 }

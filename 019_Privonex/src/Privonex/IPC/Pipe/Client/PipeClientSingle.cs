@@ -4,9 +4,8 @@ using System.Runtime.CompilerServices;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Interface;
 using Writers;
-using LogHost;
-using Utilities;
-using Factories;
+using PipeTransport;
+using PipeUtils;
 
 namespace Privonex.IPC.Pipe.Client;
 
@@ -114,7 +113,7 @@ public class PipeClientSingle : IPipeClient
 	{
 		try
 		{
-			if (Channel != null && Channel.IsConnected())
+			if (Channel != null && Channel.IsValid())
 			{
 				return true;
 			}
@@ -122,7 +121,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(348), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(348), e);
 			return false;
 		}
 	}
@@ -132,10 +131,10 @@ public class PipeClientSingle : IPipeClient
 	{
 		try
 		{
-			NamedPipeClientStream namedPipeClientStream = PipeFactory.CreateClientStream(ServerPipeName, Messages.Messages.Get(2612));
+			NamedPipeClientStream namedPipeClientStream = PipeFactory.CreateClientPipe(ServerPipeName, Messages.Messages.Get(2612));
 			if (namedPipeClientStream == null)
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3784));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3784));
 				return false;
 			}
 			try
@@ -145,40 +144,40 @@ public class PipeClientSingle : IPipeClient
 			}
 			catch (Exception ex)
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3856), ex);
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3856), ex);
 				return false;
 			}
 			// The handshake yields this client's private pipe name. An empty result aborts the
 			// connect.
-			ClientPipeName = PipeNameResolver.ResolveName(namedPipeClientStream);
+			ClientPipeName = PipeMessenger.ReadString(namedPipeClientStream);
 			if (string.IsNullOrEmpty(ClientPipeName))
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3896));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3896));
 				return false;
 			}
 			// The handshake stream is released only after the name is read, and before the private
 			// pipe is opened.
-			PipeFactory.ReleaseStream(namedPipeClientStream);
+			PipeFactory.ClosePipe(namedPipeClientStream);
 			// Raised before the channel starts, so subscribers see a handshake even when Start
 			// later fails.
 			HandshakeSuccessEvent?.Invoke(ClientPipeName);
-			PipeStream = PipeFactory.CreateClientStream(ClientPipeName, Messages.Messages.Get(2612));
+			PipeStream = PipeFactory.CreateClientPipe(ClientPipeName, Messages.Messages.Get(2612));
 			Channel = new PipeChannel(PipeStream, ClientPipeName, true, true, AutoReconnect);
 			// Callbacks are attached before Start so events raised once the channel runs reach
 			// this client.
-			Channel.DisconnectCallback = OnChannelDisconnect;
-			Channel.ReceiveCallback = OnChannelReceive;
+			Channel.OnServerDisconnectedEvent = OnChannelDisconnect;
+			Channel.OnRecvMsgEvent = OnChannelReceive;
 			// The same timeout applies again here, so a connect may wait up to twice aTimeout.
-			if (!Channel.Start(aTimeout))
+			if (!Channel.Connect(aTimeout))
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(4120));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4120));
 				return false;
 			}
 			return true;
 		}
 		catch (Exception ex2)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(316), ex2);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(316), ex2);
 			return false;
 		}
 	}
@@ -188,22 +187,22 @@ public class PipeClientSingle : IPipeClient
 	{
 		try
 		{
-			if (Channel == null || !Channel.IsConnected())
+			if (Channel == null || !Channel.IsValid())
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3536));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3536));
 				return false;
 			}
 			// Packages without a head are refused before they reach the channel.
 			if (aMsg == null || aMsg.Head == null)
 			{
-				LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(3286));
+				Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(3286));
 				return false;
 			}
-			return Channel.Send(aMsg);
+			return Channel.SendMsg(aMsg);
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(426), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(426), e);
 			return false;
 		}
 	}
@@ -215,12 +214,12 @@ public class PipeClientSingle : IPipeClient
 		{
 			if (Channel != null)
 			{
-				Channel.Close();
+				Channel.Stop();
 			}
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(334), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(334), e);
 		}
 	}
 
@@ -234,7 +233,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(4040), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4040), e);
 		}
 	}
 
@@ -247,7 +246,7 @@ public class PipeClientSingle : IPipeClient
 		}
 		catch (Exception e)
 		{
-			LogManager.GetFactory().GetLogger().Error((object)Messages.Messages.Get(4080), e);
+			Logging.LogHost.GetLogger().GetLog().Error((object)Messages.Messages.Get(4080), e);
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace Privonex.Tests.SqliteMq
         static BlockingCollection<Res_Task_Info> Subscribe(string resources, string clientid)
         {
             var received = new BlockingCollection<Res_Task_Info>();
-            bool ok = MQService.Initialize(5, "u5", "13800000000", EProduct.Compete, "1.0",
+            bool ok = MQService.Initialize(5, 55, "13800000000", EProduct.Compete, "1.0",
                 data => JsonConvert.SerializeObject(new Res_Parent<List<Res_Task_User>>
                 {
                     status = 0,

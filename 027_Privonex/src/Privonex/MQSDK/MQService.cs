@@ -18,7 +18,7 @@ namespace Privonex.MQSDK
         static List<ResourceSubscriber> subscribers = new List<ResourceSubscriber>();
 
         internal static long UMid { get; private set; }
-        internal static string Uid { get; private set; }
+        internal static long Uid { get; private set; }
         internal static string Mobile { get; private set; }
         internal static EProduct Proid { get; private set; }
         internal static string Version { get; private set; }
@@ -34,7 +34,7 @@ namespace Privonex.MQSDK
         /// <summary>
         /// 初始化：任务用户经MainSDK（SoftService.getMsgUserTopic）获取
         /// </summary>
-        public static bool Initialize(long umid, string uid, string mobile, EProduct proid, string version, Action<Res_Task_Info> callFunc, string extension)
+        public static bool Initialize(long umid, long uid, string mobile, EProduct proid, string version, Action<Res_Task_Info> callFunc, string extension)
         {
             try
             {
@@ -56,7 +56,7 @@ namespace Privonex.MQSDK
         /// <summary>
         /// 初始化：任务用户由调用方取得（传入请求data，返回消息服务的应答），消息用传入的加密类解密
         /// </summary>
-        public static bool Initialize(long umid, string uid, string mobile, EProduct proid, string version, Func<string, string> getMsgUserTopic, string computerKey, string osKey, MyCryptographyInterface encryptor, Action<Res_Task_Info> callFunc, string extension)
+        public static bool Initialize(long umid, long uid, string mobile, EProduct proid, string version, Func<string, string> getMsgUserTopic, string computerKey, string osKey, MyCryptographyInterface encryptor, Action<Res_Task_Info> callFunc, string extension)
         {
             try
             {
@@ -84,7 +84,7 @@ namespace Privonex.MQSDK
             }
         }
 
-        static void SetUser(long umid, string uid, string mobile, EProduct proid, string version, string computerKey, string osKey, string extension)
+        static void SetUser(long umid, long uid, string mobile, EProduct proid, string version, string computerKey, string osKey, string extension)
         {
             UMid = umid;
             Uid = uid;

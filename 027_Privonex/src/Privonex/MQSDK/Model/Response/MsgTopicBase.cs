@@ -9,7 +9,7 @@ namespace Privonex.MQSDK.Model.Response
     public class MsgTopicBase
     {
         public long umid { get; set; }
-        public string uid { get; set; }
+        public long uid { get; set; }
         public string mobile { get; set; }
         public int productid { get; set; }
         public string version { get; set; }

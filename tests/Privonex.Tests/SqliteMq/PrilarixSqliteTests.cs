@@ -37,6 +37,11 @@ namespace Privonex.Tests.SqliteMq
                 ExecuteNonQueryAsync(id, shard, texts.Select(Insert).ToArray());
             }
 
+            public void AddLater(long id, int shard, params DBSqliteCommand[] commands)
+            {
+                ExecuteNonQueryAsync(id, shard, commands);
+            }
+
             public long Count(long id, int shard)
             {
                 return Convert.ToInt64(ExecuteScalar(id, shard, "SELECT COUNT(*) FROM note"));
@@ -90,19 +95,39 @@ namespace Privonex.Tests.SqliteMq
             Assert.Equal(1, db.Add(8, 1, "after")); // fails if the write lock were still held
         }
 
+        static long WaitForCount(NoteDb db, long id, long expected)
+        {
+            long count = 0;
+            for (int i = 0; i < 100 && count < expected; i++)
+            {
+                Thread.Sleep(100);
+                count = db.Count(id, 0);
+            }
+            return count;
+        }
+
         [Fact]
         public void BatchedWritesAreWrittenByTheBackgroundFlush()
         {
             var db = new NoteDb();
             db.AddLater(9, 0, "x", "y", "z");
 
-            long count = 0;
-            for (int i = 0; i < 100 && count < 3; i++)
-            {
-                Thread.Sleep(100);
-                count = db.Count(9, 0);
-            }
-            Assert.Equal(3, count);
+            Assert.Equal(3, WaitForCount(db, 9, 3));
+        }
+
+        [Fact]
+        public void FailingBatchForOneFileIsRolledBackWhileOtherFilesAreWritten()
+        {
+            var db = new NoteDb();
+            db.AddLater(10, 0,
+                new DBSqliteCommand("INSERT INTO note(text) VALUES('lost')"),
+                new DBSqliteCommand("INSERT INTO missing_table(text) VALUES('x')"));
+            db.AddLater(11, 0, "kept");
+
+            Assert.Equal(1, WaitForCount(db, 11, 1));
+            Assert.Equal(0, db.Count(10, 0));
+            db.AddLater(10, 0, "after");
+            Assert.Equal(1, WaitForCount(db, 10, 1));
         }
     }
 }

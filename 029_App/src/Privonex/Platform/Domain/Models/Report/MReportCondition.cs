@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using Privonex.MainSDK.V2;
-using Privonex.MainSDK.V2.Accounts;
-using Privonex.MainSDK.V2.MyModels.Campaign;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 namespace Privonex.Platform.Domain.Models.Report

@@ -1,7 +1,5 @@
 using System;
 using Privonex.MainSDK.V2;
-using Privonex.MainSDK.V2.Accounts;
-using Privonex.MainSDK.V2.MyModels.Campaign;
 using Privonex.MainSDK.V2.MyEnums;
 
 namespace Privonex.Platform.Domain.Models.Report

@@ -571,19 +571,16 @@ namespace Privonex.Platform.Domain.Models.Report.AccReport
                 }
                 else
                 {
-                    // Only these three device values get a label. Any other enum value leaves
+                    // Only these two device values get a label. Any other enum value leaves
                     // VDevice as it was before this call, so a stale label can remain after Device
                     // changes.
                     switch (Device)
                     {
-                        case EReportDeviceType.Pc:
+                        case EReportDeviceType.PC:
                             VDevice = "电脑";
                             break;
-                        case EReportDeviceType.MobileAll:
+                        case EReportDeviceType.Mobile:
                             VDevice = "移动";
-                            break;
-                        case EReportDeviceType.MobilePhone:
-                            VDevice = "手机";
                             break;
                     }
                 }

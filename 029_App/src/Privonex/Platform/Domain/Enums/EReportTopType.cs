@@ -1,0 +1,11 @@
+namespace Privonex.Platform.Domain.Enums
+{
+    /// <summary>
+    /// 排行榜取前几名或后几名。
+    /// </summary>
+    public enum EReportTopType
+    {
+        Top,
+        Bottom,
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.ComponentModel;
+
+namespace Privonex.Platform.Domain.Models.Controls
+{
+    /// <summary>
+    /// 账户数据单元的基类：平台、账户 ID 和属性变更通知。
+    /// </summary>
+    public class MAccBase : INotifyPropertyChanged
+    {
+        private Jw.Common.EPlatform _platform;
+        private long _accID;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public Jw.Common.EPlatform Platform
+        {
+            get { return _platform; }
+            set
+            {
+                _platform = value;
+                NotifyPropertyChanged("Platform");
+            }
+        }
+
+        public long AccID
+        {
+            get { return _accID; }
+            set
+            {
+                _accID = value;
+                NotifyPropertyChanged("AccID");
+            }
+        }
+
+        public MAccBase()
+        {
+        }
+
+        public void NotifyPropertyChanged(string aPropertyName)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(aPropertyName));
+        }
+
+        /// <summary>
+        /// 复制基础属性
+        /// </summary>
+        public void Copy(MAccBase aModel)
+        {
+            if (aModel == null)
+                return;
+            Platform = aModel.Platform;
+            AccID = aModel.AccID;
+        }
+
+        /// <summary>
+        /// 构建展示属性
+        /// </summary>
+        public void SetViewValue()
+        {
+        }
+    }
+}

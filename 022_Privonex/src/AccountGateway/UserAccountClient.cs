@@ -39,13 +39,13 @@ namespace AccountGateway
                 Privonex.MainSDK.V2.Result<Info> r = new Privonex.MainSDK.V2.Api.UserService().Info();
 
                 // go_on is the only status treated as success. Every other status returns false.
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     info = r.body;
                     return true;
                 }
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.error)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure)
                 {
                     // A fixed token rather than a sentence, with no server code attached. Keep the
                     // text unchanged so it stays distinguishable from the formatted server errors.
@@ -95,13 +95,13 @@ namespace AccountGateway
             {
                 Privonex.MainSDK.V2.Result<MUserCache> r = new Privonex.MainSDK.V2.Api.UserService().GetUser();
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     cache = r.body;
                     return true;
                 }
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.error)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure)
                 {
                     msg = "UserNoLogin";
                 }
@@ -151,7 +151,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result r = s.UserAddChild(p);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return true;
                 }
@@ -211,7 +211,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result r = s.Register(p);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return true;
                 }
@@ -287,7 +287,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result r = s.BindMobile(p);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return true;
                 }
@@ -363,7 +363,7 @@ namespace AccountGateway
                 // When the service reports go_on, that means the number is not registered. The
                 // method then returns false with "该手机号未注册", so false here means either an
                 // unregistered number or a failure, and only msg tells them apart.
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     if (r.head != null)
                     {
@@ -431,7 +431,7 @@ namespace AccountGateway
 
                 // This method reads the same service call differently: go_on means Not and returns
                 // true, and only the 100102/100103 codes below mark an existing account.
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     appRe = Privonex.Login.Enums.ERegistedStatus.Not;
                     return true;
@@ -497,7 +497,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result<Privonex.MainSDK.V2.MyModels.User.ResSendSms> r = s.SendSms(p);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
 
                     // A go_on status alone is not enough: the code comes from the body, so a null
@@ -582,7 +582,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result r = s.SetUser(p);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return true;
                 }
@@ -590,7 +590,7 @@ namespace AccountGateway
                 {
                     // Same split as GetUserInfo: the error status becomes "UserNoLogin", and
                     // anything else becomes the server code alone.
-                    if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.error)
+                    if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure)
                     {
                         msg = "UserNoLogin";
                     }
@@ -631,7 +631,7 @@ namespace AccountGateway
 
                 // The product id comes from LoginController at call time rather than from a
                 // parameter, unlike the other operations here.
-                user.Proid = (int)LoginController.GetCurrentProduct();
+                user.Proid = (int)LoginController.Product;
                 user.UN = un;
                 user.Pwd = pwd;
                 // -1 is cast into UserRole whether or not the enum defines a member for it, and it
@@ -642,7 +642,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result<Privonex.MainSDK.V2.MyModels.User.MUserCache> r = s.Logon(user);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     cache = r.body;
 
@@ -722,7 +722,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result r = s.EditPwdByMobile(u);
 
-                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.go_on)
+                if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     return true;
                 }

@@ -27,11 +27,11 @@ namespace BackgroundTasks
                     // With no message given, a fixed default text is logged with the exception.
                     if (String.IsNullOrEmpty(o))
                     {
-                        LogHost.VdVTaBRFY().p663oQUSV().Error(@"非ui线程 (Decode942e33579592453d87ce17f75c36f697)", ex);
+                        LogHost.Current().MainLog().Error(@"非ui线程 (Decode942e33579592453d87ce17f75c36f697)", ex);
                     }
                     else
                     {
-                        LogHost.VdVTaBRFY().p663oQUSV().Error(o, ex);
+                        LogHost.Current().MainLog().Error(o, ex);
                     }
                 }
             }));

@@ -47,7 +47,7 @@ namespace DispatcherHelpers
                                 }
                                 catch (Exception ex)
                                 {
-                                    LogHost.VdVTaBRFY().p663oQUSV().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
+                                    LogHost.Current().MainLog().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
                                 }
                             }));
                         }
@@ -71,7 +71,7 @@ namespace DispatcherHelpers
                                     }
                                     catch (Exception ex)
                                     {
-                                        LogHost.VdVTaBRFY().p663oQUSV().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
+                                        LogHost.Current().MainLog().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
                                     }
                                 }));
                             }
@@ -86,7 +86,7 @@ namespace DispatcherHelpers
                 }
                 catch (Exception ex)
                 {
-                    LogHost.VdVTaBRFY().p663oQUSV().Error(ex);
+                    LogHost.Current().MainLog().Error(ex);
                 }
             }
         }
@@ -117,7 +117,7 @@ namespace DispatcherHelpers
                             }
                             catch (Exception ex)
                             {
-                                LogHost.VdVTaBRFY().p663oQUSV().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
+                                LogHost.Current().MainLog().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
                             }
                         }));
                     }
@@ -142,7 +142,7 @@ namespace DispatcherHelpers
                                 }
                                 catch (Exception ex)
                                 {
-                                    LogHost.VdVTaBRFY().p663oQUSV().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
+                                    LogHost.Current().MainLog().Error(@"ui线程invoke (Decode9b-8d-521b-b755-8e82c1ff92)", ex);
                                 }
                             }));
                         }
@@ -151,7 +151,7 @@ namespace DispatcherHelpers
             }
             catch (Exception ex)
             {
-                LogHost.VdVTaBRFY().p663oQUSV().Error(ex);
+                LogHost.Current().MainLog().Error(ex);
             }
         }
 
@@ -183,7 +183,7 @@ namespace DispatcherHelpers
                             }
                             catch (Exception ex)
                             {
-                                LogHost.VdVTaBRFY().p663oQUSV().Error(@"ui线程BeginInvoke", ex);
+                                LogHost.Current().MainLog().Error(@"ui线程BeginInvoke", ex);
                             }
                         }));
                     }
@@ -191,7 +191,7 @@ namespace DispatcherHelpers
             }
             catch (Exception ex)
             {
-                LogHost.VdVTaBRFY().p663oQUSV().Error(ex);
+                LogHost.Current().MainLog().Error(ex);
 
             }
         }
@@ -223,7 +223,7 @@ namespace DispatcherHelpers
                             }
                             catch (Exception ex)
                             {
-                                LogHost.VdVTaBRFY().p663oQUSV().Error(@"ui线程Invoke", ex);
+                                LogHost.Current().MainLog().Error(@"ui线程Invoke", ex);
                             }
                         }));
                     }
@@ -231,7 +231,7 @@ namespace DispatcherHelpers
             }
             catch (Exception ex)
             {
-                LogHost.VdVTaBRFY().p663oQUSV().Error(ex);
+                LogHost.Current().MainLog().Error(ex);
 
             }
         }

@@ -66,7 +66,7 @@ namespace App.Login
 
         private static void LogError(int aMessageId, Exception ex)
         {
-            LoggerProvider.LogHost.VdVTaBRFY().p663oQUSV().Error(StringResources.StringTable.BC6kQcfTFC(aMessageId), ex);
+            LoggerProvider.LogHost.Current().MainLog().Error(StringResources.StringTable.BC6kQcfTFC(aMessageId), ex);
         }
 
         private static void OpenLogin(Object aContext)
@@ -165,7 +165,7 @@ namespace App.Login
 
         internal static void ShowLoginPage(Records.SessionRecord aData)
         {
-            ShowPage(PageInstances.cl3CmLarlo, aData, 12632);
+            ShowPage(PageInstances.GetLoginPage, aData, 12632);
         }
 
         internal static void ShowGuidePage(TextModels.TextHolder aData)
@@ -220,7 +220,7 @@ namespace App.Login
 
         internal static void ShowTextRecordPage(DataModels.TextRecord aData)
         {
-            ShowPage(PageInstances.gviPIN04ry, aData, 13204);
+            ShowPage(PageInstances.GetPlatManagerLoginPage, aData, 13204);
         }
 
         internal static void ShowBindRegisterPage(Reporting.Message aData)
@@ -252,15 +252,15 @@ namespace App.Login
                     LoginInfo.un = un;
                     LoginInfo.up = up;
 
-                    LoginTrackingManager.LXiPL6Qc8a(EModuleCodeV2.Login, 1003000, StringResources.StringTable.BC6kQcfTFC(13536), "");
+                    TrackManager.ShowV2(EModuleCodeV2.登录框, 1003000, StringResources.StringTable.BC6kQcfTFC(13536), "");
 
                     AppSetting tAppSetting = LoginSettingManager.LoadAppSetting();
-                    if (PageInstances.cl3CmLarlo() != null)
+                    if (PageInstances.GetLoginPage() != null)
                     {
                         if (bForceAutoLogin == false)
                         {
-                            tAppSetting.IsAutoLogin = PageInstances.cl3CmLarlo().CheckBox_AutoLogin.IsChecked.Value;
-                            tAppSetting.IsRememberPWD = PageInstances.cl3CmLarlo().CheckBox_RememberPwd.IsChecked.Value;
+                            tAppSetting.IsAutoLogin = PageInstances.GetLoginPage().CheckBox_AutoLogin.IsChecked.Value;
+                            tAppSetting.IsRememberPWD = PageInstances.GetLoginPage().CheckBox_RememberPwd.IsChecked.Value;
                         }
                         else
                         {

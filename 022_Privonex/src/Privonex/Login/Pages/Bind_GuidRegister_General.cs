@@ -1,0 +1,21 @@
+using System.Windows.Controls;
+using Privonex.Login.Interface;
+
+namespace Privonex.Login.Pages
+{
+    /// <summary>
+    /// 登录流程页面 Bind_GuidRegister_General。
+    /// </summary>
+    public class Bind_GuidRegister_General : UserControl, IPage
+    {
+        public UserControl GetContent(object aData)
+        {
+            return this;
+        }
+
+        public string GetName()
+        {
+            return "Bind_GuidRegister_General";
+        }
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Jw.SDK.Ellanix.AccService;
+using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Domain.Models.Report;
+using Privonex.Platform.Domain.Models.Report.AccReport;
+using Xunit;
+
+namespace Privonex.Tests.Platform
+{
+    /// <summary>
+    /// 029's logic jobs that run without WPF: report date split, report condition dates, report
+    /// item view values, file clean-up and list splitting.
+    /// </summary>
+    public class PlatformDomainTests
+    {
+        static DateTime D(int day)
+        {
+            return new DateTime(2024, 3, day);
+        }
+
+        [Fact]
+        public void SplitReportDate_TakesTheIndexedSpanFromTheApi_AndDownloadsEitherSide()
+        {
+            var index = new MReportAccountIndexItemResponse { ReportStart = D(5), ReportEnd = D(10) };
+
+            Dictionary<DateTime, DateTime> api, download;
+            Assert.True(ReportDateHelper.SplitReportDate(index, D(1), D(15), out api, out download));
+
+            Assert.Equal(new Dictionary<DateTime, DateTime> { { D(5), D(10) } }, api);
+            Assert.Equal(new Dictionary<DateTime, DateTime> { { D(1), D(4) }, { D(11), D(15) } }, download);
+        }
+
+        [Fact]
+        public void SplitReportDate_WithoutAnIndexDownloadsTheWholeRange()
+        {
+            Dictionary<DateTime, DateTime> api, download;
+            Assert.True(ReportDateHelper.SplitReportDate(new MReportAccountIndexItemResponse { ReportStart = D(5) }, D(1), D(15), out api, out download));
+
+            Assert.Null(api);
+            Assert.Equal(new Dictionary<DateTime, DateTime> { { D(1), D(15) } }, download);
+        }
+
+        [Fact]
+        public void ReportCondition_RatioRangeHasTheSameLengthAndEndsTheDayBefore_AndReversedRangesAreSwapped()
+        {
+            var condition = new MReportCondition { StartDate = D(10), EndDate = D(16) };
+            condition.InitRatioDate();
+            Assert.Equal(D(3), condition.RatioStartDate);
+            Assert.Equal(D(9), condition.RatioEndDate);
+
+            condition.StartDate = D(16);
+            condition.EndDate = D(10);
+            var dates = condition.GetDateDictionary();
+            Assert.Equal(D(16), dates[D(10)]);
+            Assert.Equal(D(9), dates[D(3)]);
+        }
+
+        [Fact]
+        public void ReportItem_CopyBuildsViewValuesAndColoursAgainstTheComparisonPeriod()
+        {
+            var source = new MAccReportItem
+            {
+                StartDate = D(1), EndDate = D(7),
+                Click = 120, ClickRatio = 100,
+                Cost = 12.345, CostRatio = 20,
+                Ctr = 0.0523, CtrRatio = 0.0523,
+                Imp = 1000, ImpRatio = null,
+            };
+            var item = new MAccReportItem();
+            item.Copy(source);
+
+            Assert.Equal("2024.03.01-2024.03.07", item.DateRange);
+            Assert.Equal("120", item.VClick);
+            Assert.Equal("#A0EA7A", item.ClickColor);
+            Assert.Equal("12.35", item.VCost);
+            Assert.Equal("#EB7B7B", item.CostColor);
+            Assert.Equal("5.23%", item.VCtr);
+            Assert.Equal("#E5FCA3", item.CtrColor);
+            // A value with no comparison value counts as a rise.
+            Assert.Equal("#A0EA7A", item.ImpColor);
+        }
+
+        [Fact]
+        public void DeleteDirectory_ClearsTheFolderButKeepsIgnoredEntries_AndDirectoryLengthSumsSubfolders()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pd-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "12345");
+            File.WriteAllText(Path.Combine(dir, "sub", "b.txt"), "123");
+            File.WriteAllText(Path.Combine(dir, "keep.ini"), "1");
+            try
+            {
+                Assert.Equal(9, FileHelper.GetDirectoryLength(dir));
+
+                Assert.True(FileHelper.DeleteDirectory(dir, new List<string> { "keep.ini" }));
+
+                Assert.Equal(new[] { "keep.ini" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ListSplit_ByCountFillsBatchesInOrder_ByGroupDealsRoundRobin()
+        {
+            var items = Enumerable.Range(1, 7).ToList();
+
+            var byCount = ListSplitHelper<int>.SplitByCount(items, 3);
+            Assert.Equal(new[] { new[] { 1, 2, 3 }, new[] { 4, 5, 6 }, new[] { 7 } }, byCount.Select(b => b.ToArray()).ToArray());
+
+            var byGroup = ListSplitHelper<int>.SplitByGroup(items, 3);
+            Assert.Equal(new[] { new[] { 1, 4, 7 }, new[] { 2, 5 }, new[] { 3, 6 } }, byGroup.Select(b => b.ToArray()).ToArray());
+        }
+    }
+}

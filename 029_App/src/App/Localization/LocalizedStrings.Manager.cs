@@ -1,0 +1,28 @@
+namespace App.Localization
+{
+    /// <summary>
+    /// The resource manager and culture that the accessor slices of LocalizedStrings read and no slice defines.
+    /// </summary>
+    partial class LocalizedStrings
+    {
+        private static global::System.Resources.ResourceManager resourceManagerInstance;
+
+        /// <summary>
+        /// The manager for this class's embedded resources, built on first use.
+        /// </summary>
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceManagerInstance == null)
+                    resourceManagerInstance = new global::System.Resources.ResourceManager("App.Localization.LocalizedStrings", typeof(LocalizedStrings).Assembly);
+                return resourceManagerInstance;
+            }
+        }
+
+        /// <summary>
+        /// Culture for every lookup; null follows the current thread's UI culture.
+        /// </summary>
+        internal static global::System.Globalization.CultureInfo resourceCulture;
+    }
+}

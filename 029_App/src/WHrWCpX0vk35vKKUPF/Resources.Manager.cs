@@ -1,0 +1,36 @@
+namespace WHrWCpX0vk35vKKUPF
+{
+    /// <summary>
+    /// The resource manager and culture that the accessor slices of Resources read and no slice defines.
+    /// </summary>
+    partial class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceManagerInstance;
+
+        /// <summary>
+        /// The manager for this class's embedded resources, built on first use.
+        /// </summary>
+        internal static global::System.Resources.ResourceManager vWiwTV1102j
+        {
+            get
+            {
+                if (resourceManagerInstance == null)
+                    resourceManagerInstance = new global::System.Resources.ResourceManager("WHrWCpX0vk35vKKUPF.Resources", typeof(Resources).Assembly);
+                return resourceManagerInstance;
+            }
+        }
+
+        /// <summary>
+        /// The same manager as vWiwTV1102j, under the name the accessors of other slices use.
+        /// </summary>
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get { return vWiwTV1102j; }
+        }
+
+        /// <summary>
+        /// Culture for every lookup; null follows the current thread's UI culture.
+        /// </summary>
+        internal static global::System.Globalization.CultureInfo niVcDdNvpYK;
+    }
+}

@@ -1,0 +1,28 @@
+namespace mAOVZ2CgyHHCkyG0Qf
+{
+    /// <summary>
+    /// The resource manager and culture that the accessor slices of WDk7lPPW4jqoaifilE read and no slice defines.
+    /// </summary>
+    partial class WDk7lPPW4jqoaifilE
+    {
+        private static global::System.Resources.ResourceManager resourceManagerInstance;
+
+        /// <summary>
+        /// The manager for this class's embedded resources, built on first use.
+        /// </summary>
+        internal static global::System.Resources.ResourceManager yoE0V5ybQae
+        {
+            get
+            {
+                if (resourceManagerInstance == null)
+                    resourceManagerInstance = new global::System.Resources.ResourceManager("mAOVZ2CgyHHCkyG0Qf.WDk7lPPW4jqoaifilE", typeof(WDk7lPPW4jqoaifilE).Assembly);
+                return resourceManagerInstance;
+            }
+        }
+
+        /// <summary>
+        /// Culture for every lookup; null follows the current thread's UI culture.
+        /// </summary>
+        internal static global::System.Globalization.CultureInfo cCwGGsi2sok;
+    }
+}

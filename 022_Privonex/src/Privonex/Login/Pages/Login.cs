@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows;
@@ -5,12 +6,16 @@ using System.Windows.Controls;
 using App.Login;
 using AccountGateway;
 using Privonex.Login.Interface;
+using Privonex.Login.Manager;
+using Privonex.Login.Model;
+using Privonex.MainSDK.V2;
+using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 
 namespace Privonex.Login.Pages
 {
     /// <summary>
-    /// 登录页：账号、密码、自动登录、记住密码；登录成功交给 LoginController.OnLoginSucceeded。
+    /// 登录页：账号、密码、自动登录、记住密码（从登录设置读回）；登录成功先由产品回调校验，再交给 LoginController.OnLoginSucceeded。
     /// </summary>
     public class Login : UserControl, IPage
     {
@@ -32,6 +37,17 @@ namespace Privonex.Login.Pages
             panel.Children.Add(TextBlock_Msg);
             Content = panel;
             Button_Login.Click += Button_Login_Click;
+
+            AppSetting setting = LoginSettingManager.LoadAppSetting();
+            CheckBox_AutoLogin.IsChecked = setting.IsAutoLogin;
+            CheckBox_RememberPwd.IsChecked = setting.IsRememberPWD;
+            List<UserSetting> users = LoginSettingManager.LoadUserSetting();
+            UserSetting last = users == null ? null : users.FirstOrDefault(u => u.IsDefault);
+            if (last != null)
+            {
+                TextBox_UserName.Text = last.un;
+                PasswordBox_Pwd.Password = last.up;
+            }
         }
 
         public UserControl GetContent(object aData)
@@ -61,6 +77,16 @@ namespace Privonex.Login.Pages
                     {
                         TextBlock_Msg.Text = msg;
                         return;
+                    }
+                    LoginController.UserCache = cache;
+                    if (LoginController.UserCacheLoader != null)
+                    {
+                        Result<MUserCache> checkedUser = LoginController.UserCacheLoader(cache);
+                        if (checkedUser == null || checkedUser.status != ResutStatus.Success)
+                        {
+                            TextBlock_Msg.Text = checkedUser == null || checkedUser.head == null ? "登录失败" : checkedUser.head.des;
+                            return;
+                        }
                     }
                     MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
                     LoginController.OnLoginSucceeded(un, up, user);

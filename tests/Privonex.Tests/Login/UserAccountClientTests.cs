@@ -63,6 +63,16 @@ namespace Privonex.Tests.Login
                 }) { IsBackground = true }.Start();
             }
 
+            public Tuple<string, string, long> Single()
+            {
+                lock (Seen) return Seen.Single();
+            }
+
+            public int Count
+            {
+                get { lock (Seen) return Seen.Count; }
+            }
+
             public void Dispose()
             {
                 listener.Close();
@@ -130,6 +140,51 @@ namespace Privonex.Tests.Login
                 Assert.False(UserAccountClient.LogOn("bob", "wrong", out cache, out msg));
                 Assert.Null(cache);
                 Assert.Equal("账号不存在或密码错误", msg);
+            }
+        }
+        [Fact]
+        public void SendSmsCode_ReturnsTheCodeTheServerSends()
+        {
+            const long ts = 1700000002000;
+            using (var server = new Server((body, reqTs) => Reply(0, Encrypt("{\"Code\":\"4321\"}", ts), ts)))
+            {
+                ApiConfigSet.SetHostUrl(server.Url);
+                ApiConfigSet.SetSessionId("S1", "");
+
+                string code, msg;
+                Assert.True(UserAccountClient.SendSmsCode("13800000000", SmsType.Register, out code, out msg));
+
+                Assert.Equal("4321", code);
+                var sent = server.Single();
+                Assert.Equal("/User/SendMsg", sent.Item1);
+                Assert.Equal("13800000000", JsonConvert.DeserializeObject<SendSms>(Decrypt(sent.Item2.Substring(BodyPrefix.Length), sent.Item3)).Mob);
+            }
+        }
+
+        [Fact]
+        public void RegisteredStatus_MapsTheServerCodes_AndRejectsAMalformedNumberWithoutAsking()
+        {
+            const long ts = 1700000003000;
+            long answer = 100102;
+            using (var server = new Server((body, reqTs) => Reply(answer, null, ts)))
+            {
+                ApiConfigSet.SetHostUrl(server.Url);
+                ApiConfigSet.SetSessionId("S1", "");
+                Privonex.Login.Enums.ERegistedStatus status;
+                string msg;
+
+                Assert.True(UserAccountClient.GetRegisteredStatus("13800000000", out status, out msg));
+                Assert.Equal(Privonex.Login.Enums.ERegistedStatus.Registed, status);
+
+                answer = 100103;
+                Assert.True(UserAccountClient.GetRegisteredStatus("13800000000", out status, out msg));
+                Assert.Equal(Privonex.Login.Enums.ERegistedStatus.SetPassword, status);
+
+                answer = 100101;
+                Assert.False(UserAccountClient.GetRegisteredStatus("13800000000", out status, out msg));
+
+                Assert.False(UserAccountClient.GetRegisteredStatus("2380000000", out status, out msg));
+                Assert.Equal(3, server.Count);
             }
         }
     }

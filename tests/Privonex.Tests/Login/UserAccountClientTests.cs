@@ -19,9 +19,11 @@ namespace Privonex.Tests.Login
     /// <summary>
     /// The product sign-in (022 UserAccountClient over the MainSDK user service) against a local
     /// listener standing in for the product server, reached through the SDK's host setting.
-    /// The SDK keeps its settings in statics: tests that set them share the "MainSdk" collection.
+    /// The SDK keeps its settings in statics, so these must not run beside the MainSDK's own
+    /// service tests: xunit names a class's default collection "Test collection for" + the class's
+    /// full name, and naming that here puts both classes in one collection, run one at a time.
     /// </summary>
-    [Collection("MainSdk")]
+    [Collection("Test collection for Privonex.Tests.MainSdk.MainSdkServiceTests")]
     public class UserAccountClientTests
     {
         // The SDK's token cipher keys as it ships them.

@@ -5,7 +5,7 @@ namespace Privonex.Platform.Domain
     /// <summary>
     /// 本程序集的日志：各处以 MyLog.GetInstance()、CMN.Log、LogSource.Log、FrmMain.GetInstance() 取同一个记录器。
     /// </summary>
-    public class MyLog : MyLogParent
+    internal class MyLog : MyLogParent
     {
         private static MyLog instance;
 
@@ -22,7 +22,7 @@ namespace Privonex.Platform.Domain
         }
     }
 
-    public static class CMN
+    internal static class CMN
     {
         public static MyLogParent Log
         {
@@ -30,7 +30,7 @@ namespace Privonex.Platform.Domain
         }
     }
 
-    public static class LogSource
+    internal static class LogSource
     {
         public static log4net.ILog Log
         {
@@ -38,7 +38,7 @@ namespace Privonex.Platform.Domain
         }
     }
 
-    public static class FrmMain
+    internal static class FrmMain
     {
         public static MyLogParent GetInstance()
         {

@@ -38,7 +38,7 @@ namespace AccountGateway
             {
                 Privonex.MainSDK.V2.Result<Info> r = new Privonex.MainSDK.V2.Api.UserService().Info();
 
-                // go_on is the only status treated as success. Every other status returns false.
+                // Success is the only status treated as success. Every other status returns false.
                 if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     info = r.body;
@@ -53,7 +53,7 @@ namespace AccountGateway
                 }
                 else
                 {
-                    // Only non-error failures are logged here. The error status that yields
+                    // Only non-error failures are logged here. The SystemFailure status that yields
                     // "UserNoLogin" is not written to the log.
                     msg = string.Format("SERVER 错误:[{0}][{1}]", r.head.des, r.head.s);
 
@@ -360,7 +360,7 @@ namespace AccountGateway
                     }
                 }
 
-                // When the service reports go_on, that means the number is not registered. The
+                // When the service reports Success, that means the number is not registered. The
                 // method then returns false with "该手机号未注册", so false here means either an
                 // unregistered number or a failure, and only msg tells them apart.
                 if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
@@ -429,7 +429,7 @@ namespace AccountGateway
 
                 Privonex.MainSDK.V2.Result r = s.IsMobile(p);
 
-                // This method reads the same service call differently: go_on means Not and returns
+                // This method reads the same service call differently: Success means Not and returns
                 // true, and only the 100102/100103 codes below mark an existing account.
                 if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
@@ -500,7 +500,7 @@ namespace AccountGateway
                 if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
 
-                    // A go_on status alone is not enough: the code comes from the body, so a null
+                    // A Success status alone is not enough: the code comes from the body, so a null
                     // body is logged and reported as a failure with the generic message.
                     if (r.body != null)
                     {
@@ -588,7 +588,7 @@ namespace AccountGateway
                 }
                 else
                 {
-                    // Same split as GetUserInfo: the error status becomes "UserNoLogin", and
+                    // Same split as GetUserInfo: the SystemFailure status becomes "UserNoLogin", and
                     // anything else becomes the server code alone.
                     if (r.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure)
                     {

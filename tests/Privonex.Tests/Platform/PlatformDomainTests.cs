@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using Jw.SDK.Ellanix.AccService;
 using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Domain.Enums.Filter;
+using Privonex.Platform.Domain.Models.Filter;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.Platform.Domain.Models.Report.AccReport;
 using Xunit;
@@ -12,7 +15,7 @@ namespace Privonex.Tests.Platform
 {
     /// <summary>
     /// 029's logic jobs that run without WPF: report date split, report condition dates, report
-    /// item view values, file clean-up and list splitting.
+    /// item view values, file clean-up, list splitting, batch collection changes, search filters.
     /// </summary>
     public class PlatformDomainTests
     {
@@ -115,6 +118,36 @@ namespace Privonex.Tests.Platform
 
             var byGroup = ListSplitHelper<int>.SplitByGroup(items, 3);
             Assert.Equal(new[] { new[] { 1, 4, 7 }, new[] { 2, 5 }, new[] { 3, 6 } }, byGroup.Select(b => b.ToArray()).ToArray());
+        }
+        [Fact]
+        public void ObservableCollection_BatchAddRaisesOneNotice_AsResetOrAsOneAddAtTheOldEnd()
+        {
+            var list = new ObservableCollectionHelper<int>(new[] { 1, 2 });
+            var seen = new List<NotifyCollectionChangedEventArgs>();
+            list.CollectionChanged += (s, e) => seen.Add(e);
+
+            list.AddRange(new[] { 3, 4 });
+            list.AddRange(new List<int> { 5 }, NotifyCollectionChangedAction.Add);
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, list.ToArray());
+            Assert.Equal(2, seen.Count);
+            Assert.Equal(NotifyCollectionChangedAction.Reset, seen[0].Action);
+            Assert.Equal(NotifyCollectionChangedAction.Add, seen[1].Action);
+            Assert.Equal(4, seen[1].NewStartingIndex);
+        }
+
+        [Fact]
+        public void SearchFilterItem_KeepsValuesAndTheirTextsSideBySide_EvenAfterTheListsAreCleared()
+        {
+            var item = new MSearchFilterItem();
+            item.AddValue(5L);
+            item.ValueList = null;
+            item.TextList = null;
+            item.AddValue(7L, "seven");
+
+            Assert.Equal(new object[] { 7L }, item.ValueList.ToArray());
+            Assert.Equal(new[] { "seven" }, item.TextList.ToArray());
+            Assert.Equal(EFilterSign.None, item.FilterSign);
         }
     }
 }

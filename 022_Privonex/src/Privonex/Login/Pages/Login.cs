@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using App.Login;
+using AccountGateway;
+using Privonex.Login.Interface;
+using Privonex.Login.Manager;
+using Privonex.Login.Model;
+using Privonex.MainSDK.V2;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.User;
+
+namespace Privonex.Login.Pages
+{
+    /// <summary>
+    /// 登录页：账号、密码、自动登录、记住密码（从登录设置读回）；登录成功先由产品回调校验，再交给 LoginController.OnLoginSucceeded。
+    /// </summary>
+    public class Login : UserControl, IPage
+    {
+        internal TextBox TextBox_UserName = new TextBox();
+        internal PasswordBox PasswordBox_Pwd = new PasswordBox();
+        internal CheckBox CheckBox_AutoLogin = new CheckBox { Content = "自动登录", IsChecked = false };
+        internal CheckBox CheckBox_RememberPwd = new CheckBox { Content = "记住密码", IsChecked = false };
+        internal Button Button_Login = new Button { Content = "登录" };
+        internal TextBlock TextBlock_Msg = new TextBlock();
+
+        public Login()
+        {
+            StackPanel panel = new StackPanel();
+            panel.Children.Add(TextBox_UserName);
+            panel.Children.Add(PasswordBox_Pwd);
+            panel.Children.Add(CheckBox_AutoLogin);
+            panel.Children.Add(CheckBox_RememberPwd);
+            panel.Children.Add(Button_Login);
+            panel.Children.Add(TextBlock_Msg);
+            Content = panel;
+            Button_Login.Click += Button_Login_Click;
+
+            AppSetting setting = LoginSettingManager.LoadAppSetting();
+            CheckBox_AutoLogin.IsChecked = setting.IsAutoLogin;
+            CheckBox_RememberPwd.IsChecked = setting.IsRememberPWD;
+            List<UserSetting> users = LoginSettingManager.LoadUserSetting();
+            UserSetting last = users == null ? null : users.FirstOrDefault(u => u.IsDefault);
+            if (last != null)
+            {
+                TextBox_UserName.Text = last.un;
+                PasswordBox_Pwd.Password = last.up;
+            }
+        }
+
+        public UserControl GetContent(object aData)
+        {
+            return this;
+        }
+
+        public string GetName()
+        {
+            return "Login";
+        }
+
+        private void Button_Login_Click(object sender, RoutedEventArgs e)
+        {
+            string un = TextBox_UserName.Text;
+            string up = PasswordBox_Pwd.Password;
+            Button_Login.IsEnabled = false;
+            new Thread(() =>
+            {
+                MUserCache cache;
+                string msg;
+                bool ok = UserAccountClient.LogOn(un, up, out cache, out msg);
+                Dispatcher.Invoke(() =>
+                {
+                    Button_Login.IsEnabled = true;
+                    if (!ok)
+                    {
+                        TextBlock_Msg.Text = msg;
+                        return;
+                    }
+                    LoginController.UserCache = cache;
+                    if (LoginController.UserCacheLoader != null)
+                    {
+                        Result<MUserCache> checkedUser = LoginController.UserCacheLoader(cache);
+                        if (checkedUser == null || checkedUser.status != ResutStatus.Success)
+                        {
+                            TextBlock_Msg.Text = checkedUser == null || checkedUser.head == null ? "登录失败" : checkedUser.head.des;
+                            return;
+                        }
+                    }
+                    MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
+                    LoginController.OnLoginSucceeded(un, up, user);
+                });
+            }) { IsBackground = true }.Start();
+        }
+    }
+}

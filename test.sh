@@ -14,7 +14,7 @@ dotnet restore Privonex.sln -v:q || exit 1
 dotnet build Privonex.sln --no-restore -nologo -v:q -clp:NoSummary || exit 1
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 out=$(mktemp)
-mono "$runner" tests/Privonex.Tests/bin/Debug/Privonex.Tests.dll -noshadow -xml "$out" | tail -n 40
+timeout 1800 mono "$runner" tests/Privonex.Tests/bin/Debug/Privonex.Tests.dll -noshadow -xml "$out" | tail -n 40
 rc=${PIPESTATUS[0]}
 python3 - "$out" <<'PY'
 import sys, xml.etree.ElementTree as E

@@ -23,7 +23,7 @@ namespace Privonex.Tests.Login
     /// service tests: xunit names a class's default collection "Test collection for" + the class's
     /// full name, and naming that here puts both classes in one collection, run one at a time.
     /// </summary>
-    [Collection("Test collection for Privonex.Tests.MainSdk.MainSdkServiceTests")]
+    [Collection("MainSdk settings")]
     public class UserAccountClientTests
     {
         // The SDK's token cipher keys as it ships them.

@@ -23,6 +23,7 @@ namespace Privonex.Tests.MainSdk
     /// The SDK's transport and services against a local listener standing in for the product
     /// server. The SDK keeps its settings in statics, so these run in one class, one at a time.
     /// </summary>
+    [Collection("MainSdk settings")]
     public class MainSdkServiceTests
     {
         // The token cipher's keys as the SDK ships them (V2/Utils/MyLogger.cs).

@@ -1,5 +1,6 @@
+extern alias sogouapi;
 using Pro.Common;
-using Pro.Custom.Encryptor;
+using sogouapi::Pro.Custom.Encryptor;
 
 using Privonex.Loginapi.LoginSogou.SogouApi.Api;
 

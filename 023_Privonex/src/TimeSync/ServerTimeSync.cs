@@ -29,7 +29,7 @@ namespace TimeSync
                     Accept = "application/json"
                 };
                 // Each call sends a fresh REQUEST_ID.
-                var _req = new RequestParament(LoginApiConfig.ApiServerTimeUrl, RequestMethod.GET, _reqHead)
+                var _req = new RequestParament(ApiConfig.ApiServerTimeUrl, RequestMethod.GET, _reqHead)
                 {
                     disContentType = true,
                     KeepAlive = false,
@@ -79,7 +79,7 @@ namespace TimeSync
             catch (Exception _ex)
             {
                 _result.status = LoginApiResultStatus.LocalFail;
-                sUtilityLog.Error("GetNetworkUnixTime失败,Url:" + LoginApiConfig.ApiServerTimeUrl, _ex);
+                sUtilityLog.Error("GetNetworkUnixTime失败,Url:" + ApiConfig.ApiServerTimeUrl, _ex);
                 return _result;
             }
         }

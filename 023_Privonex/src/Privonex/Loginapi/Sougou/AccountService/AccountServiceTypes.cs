@@ -28,7 +28,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         private bool adTypeFieldSpecified;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string agentusername {
             get {
                 return this.agentusernameField;
@@ -39,7 +38,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string agentpassword {
             get {
                 return this.agentpasswordField;
@@ -50,7 +48,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string username {
             get {
                 return this.usernameField;
@@ -61,7 +58,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string password {
             get {
                 return this.passwordField;
@@ -72,7 +68,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string token {
             get {
                 return this.tokenField;
@@ -83,7 +78,7 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public string apiusertype {
             get {
                 return this.apiusertypeField;
@@ -94,7 +89,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int adType {
             get {
                 return this.adTypeField;
@@ -140,7 +134,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         private int statusField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string desc {
             get {
                 return this.descField;
@@ -151,7 +144,7 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("failures", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("failures")]
         public Failure[] failures {
             get {
                 return this.failuresField;
@@ -162,7 +155,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int oprs {
             get {
                 return this.oprsField;
@@ -173,7 +165,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int oprtime {
             get {
                 return this.oprtimeField;
@@ -184,7 +175,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int quota {
             get {
                 return this.quotaField;
@@ -195,7 +185,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int rquota {
             get {
                 return this.rquotaField;
@@ -206,7 +195,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int status {
             get {
                 return this.statusField;
@@ -234,7 +222,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         private string contentField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int code {
             get {
                 return this.codeField;
@@ -245,7 +232,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string message {
             get {
                 return this.messageField;
@@ -256,7 +242,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string position {
             get {
                 return this.positionField;
@@ -267,7 +252,6 @@ namespace Privonex.Loginapi.Sougou.AccountService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string content {
             get {
                 return this.contentField;

@@ -42,7 +42,7 @@ namespace OAuthApi
             postData += "&checkCode=" + request.checkCode;
             // The captcha key travels as a cookie, not in the form body, so it must be the key
             // returned with the image the user solved.
-            var result = LoginApiClient.SendWebRequest(Privonex.Loginapi.Lanmeniaapi.LoginApiConfig.OAuth_Login_Url, postData, "application/x-www-form-urlencoded",
+            var result = LoginApiClient.SendWebRequest(Privonex.Loginapi.Lanmeniaapi.LoginApiConfig.OAuth_Login_Url, postData, "POST",
                                   new CookieCollection { new System.Net.Cookie("captchakey", request.captchakey, "/", ".gw.zalvovel.cn") });
             // A response containing the authorization.do?type=oauth link counts as success;
             // anything else is parsed as a JSON error body.
@@ -81,10 +81,10 @@ namespace OAuthApi
             Privonex.Loginapi.Lanmeniaapi.MLoginApiResultStatus status = Privonex.Loginapi.Lanmeniaapi.MLoginApiResultStatus.Fail;
             var header = new Privonex.Loginapi.Lanmeniaapi.ResHeader();
             header.status = (int)status;
-            // The request is posted as JSON, unlike ConfirmAuthorization, which posts a form.
+            // The request body is JSON, unlike ConfirmAuthorization, which posts a form.
             var response = Jw.Common.MyJson.Deserialize<Privonex.Loginapi.Lanmeniaapi.Model.AccessTokenResponse>(
             LoginApiClient.SendWebRequest(Privonex.Loginapi.Lanmeniaapi.LoginApiConfig.OAuth_GetTokenUrl,
-            Jw.Common.MyJson.SerializeObject(request, ""), "application/json", null).Html);
+            Jw.Common.MyJson.SerializeObject(request, ""), "POST", null).Html);
 
             // Success needs both tokens; a body carrying only an access token is still reported as
             // Fail, though it is still returned in body.
@@ -113,7 +113,7 @@ namespace OAuthApi
             var header = new Privonex.Loginapi.Lanmeniaapi.ResHeader();
             header.status = (int)status;
             var response = Jw.Common.MyJson.Deserialize<Privonex.Loginapi.Lanmeniaapi.Model.AccessTokenResponse>(LoginApiClient.SendWebRequest(Privonex.Loginapi.Lanmeniaapi.LoginApiConfig.OAuth_RefreshTokenUrl,
-            Jw.Common.MyJson.SerializeObject(request, ""), "application/json", null).Html);
+            Jw.Common.MyJson.SerializeObject(request, ""), "POST", null).Html);
 
             // Same rule as RequestAccessToken: both the new access token and refresh token must be
             // present.

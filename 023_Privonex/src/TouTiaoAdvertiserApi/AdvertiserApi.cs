@@ -1,8 +1,9 @@
+using Privonex.toutiaoapi.Api;
 namespace TouTiaoAdvertiserApi
 {
 	using Api.Core;
 	using App.Support;
-	using RuacHqfL5mIEgWTVpx;
+	using Serialization;
 	using System.Collections.Generic;
 	using System.Text;
 	using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
@@ -27,7 +28,7 @@ namespace TouTiaoAdvertiserApi
         /// <param name="advertiser_ids"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public ApiResult<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserPublicInfoItem>> GetAdvertiserPublicInfo(
+        public ApiResult<List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem>> GetAdvertiserPublicInfo(
             // 广告账户id列表
             List<long> advertiser_ids
         )
@@ -36,12 +37,12 @@ namespace TouTiaoAdvertiserApi
             // callers get a result object with default fields rather than an exception.
             if (advertiser_ids == null || advertiser_ids.Count <= 0)
             {
-                return new ApiResult<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserPublicInfoItem>>();
+                return new ApiResult<List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem>>();
             }
             // BaseUrl is set on this instance at every call, before the request is built, because
             // each method targets a different endpoint through the same client.
             BaseUrl = StringTable.Get(4838);
-            ApiRequest<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserPublicInfoItem>> request = new ApiRequest<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserPublicInfoItem>>(this, StringTable.Get(4888));
+            ApiRequest<List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem>> request = new ApiRequest<List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem>>(this, StringTable.Get(4888));
             return request.Response(BuildRequestParams(advertiser_ids), HttpRequest.RequestMethod.Get);
         }
 

@@ -1,8 +1,9 @@
+using Privonex.toutiaoapi.Api;
 using System;
 using Jw.Common;
 using System.Collections.Generic;
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
-using Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ETouTiao;
+using Privonex.toutiaoapi.Api.ETouTiao;
 namespace TouTiaoAdvertisers
 {
     class TouTiaoAdvertiserClient : Api.Core.ApiClientBase
@@ -12,33 +13,33 @@ namespace TouTiaoAdvertisers
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectRsp> SelectAdvertisers(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectReq request)
+        internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.toutiaoapi.Api.AdvertiserSelectRsp> SelectAdvertisers(Privonex.toutiaoapi.Api.AdvertiserSelectReq request)
         {
             // BaseUrl is shared state on the client, so every request sets it before building its
             // ApiRequest.
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6492);
-            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
+            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.toutiaoapi.Api.AdvertiserSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.toutiaoapi.Api.AdvertiserSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
             return apiRequest.Response(BuildAdvertiserSelectQuery(request), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectRsp> SelectAgentChildAgents(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectReq request)
+        internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.toutiaoapi.Api.AgentChildAgentSelectRsp> SelectAgentChildAgents(Privonex.toutiaoapi.Api.AgentChildAgentSelectReq request)
         {
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6544);
-            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
+            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.toutiaoapi.Api.AgentChildAgentSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.toutiaoapi.Api.AgentChildAgentSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
             return apiRequest.Response(BuildChildAgentQuery(request), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentInfoRsp>> GetAgentInfos(List<long> advertiserIds = null, params string[] fields)
+        internal Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<List<Privonex.toutiaoapi.Api.AgentInfoRsp>> GetAgentInfos(List<long> advertiserIds = null, params string[] fields)
         {
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6598);
-            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentInfoRsp>> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentInfoRsp>>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
+            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<List<Privonex.toutiaoapi.Api.AgentInfoRsp>> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<List<Privonex.toutiaoapi.Api.AgentInfoRsp>>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
             return apiRequest.Response(BuildAgentInfoQuery(advertiserIds, fields), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp> SelectMajordomoAdvertisers(long advertiserId = 0)
+        public Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.toutiaoapi.Api.MajordomoAdvertiserSelectRsp> SelectMajordomoAdvertisers(long advertiserId = 0)
         {
             BaseUrl = ResourceStrings.StringTable.nNosmmJlj7(6624);
-            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
+            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.toutiaoapi.Api.MajordomoAdvertiserSelectRsp> apiRequest = new Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiRequest<Privonex.toutiaoapi.Api.MajordomoAdvertiserSelectRsp>(this, ResourceStrings.StringTable.nNosmmJlj7(4888));
             return apiRequest.Response(BuildMajordomoQuery(advertiserId), Pro.Custom.HttpRequest.Enum.RequestMethod.GET);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,15 +56,15 @@ namespace TouTiaoAdvertisers
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
             // A null advertiserIds list is serialized as is; fields are appended only when at
             // least one is given.
-            stringBuilder.Append(ResourceStrings.StringTable.nNosmmJlj7(4978) + RuacHqfL5mIEgWTVpx.JsonHelper.SerializeToJson(advertiserIds));
+            stringBuilder.Append(ResourceStrings.StringTable.nNosmmJlj7(4978) + Serialization.JsonHelper.SerializeToJson(advertiserIds));
             if (fields != null && fields.Length > 0)
             {
-                stringBuilder.Append(ResourceStrings.StringTable.nNosmmJlj7(5012) + RuacHqfL5mIEgWTVpx.JsonHelper.SerializeToJson(fields));
+                stringBuilder.Append(ResourceStrings.StringTable.nNosmmJlj7(5012) + Serialization.JsonHelper.SerializeToJson(fields));
             }
             return stringBuilder.ToString();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string BuildAdvertiserSelectQuery(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectReq request)
+        private string BuildAdvertiserSelectQuery(Privonex.toutiaoapi.Api.AdvertiserSelectReq request)
         {
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
             stringBuilder.Append(ResourceStrings.StringTable.nNosmmJlj7(6684) + request.advertiser_id);
@@ -80,7 +81,7 @@ namespace TouTiaoAdvertisers
             return stringBuilder.ToString();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string BuildChildAgentQuery(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AgentChildAgentSelectReq request)
+        private string BuildChildAgentQuery(Privonex.toutiaoapi.Api.AgentChildAgentSelectReq request)
         {
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
             stringBuilder.Append(ResourceStrings.StringTable.nNosmmJlj7(6684) + request.advertiser_id);
@@ -95,22 +96,22 @@ namespace TouTiaoAdvertisers
             return stringBuilder.ToString();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserPublicInfoItem> GetAdvertiserPublicInfos(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserItem advertiser)
+        internal List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem> GetAdvertiserPublicInfos(Privonex.toutiaoapi.Api.AdvertiserItem advertiser)
         {
             // Only level-one and level-two agents list advertisers this way; any other role
             // returns null without a request.
-            if (advertiser.advertiser_role != Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ETouTiao.Advertiser.Role.AgentL1 && advertiser.advertiser_role != Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ETouTiao.Advertiser.Role.AgentL2)
+            if (advertiser.advertiser_role != Privonex.toutiaoapi.Api.ETouTiao.Advertiser.Role.AgentL1 && advertiser.advertiser_role != Privonex.toutiaoapi.Api.ETouTiao.Advertiser.Role.AgentL2)
             {
                 return null;
             }
             // The first page is fetched with 100 per page; its page_info decides how many more
             // requests follow.
-            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserSelectRsp> rsp = SelectAdvertisers(new AdvertiserSelectReq { advertiser_id = advertiser.advertiser_id, page = 1, page_size = 100 });
+            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.toutiaoapi.Api.AdvertiserSelectRsp> rsp = SelectAdvertisers(new AdvertiserSelectReq { advertiser_id = advertiser.advertiser_id, page = 1, page_size = 100 });
             // A non-zero code on the first page is logged with the whole response and yields null
             // rather than an empty list.
             if (rsp.code != 0)
             {
-                App.Logging.Logger.Log.Error(ResourceStrings.StringTable.nNosmmJlj7(6758) + RuacHqfL5mIEgWTVpx.JsonHelper.SerializeToJson(rsp));
+                App.Logging.Logger.Log.Error(ResourceStrings.StringTable.nNosmmJlj7(6758) + Serialization.JsonHelper.SerializeToJson(rsp));
                 return null;
             }
             List<long> idList = new List<long>();
@@ -156,7 +157,7 @@ namespace TouTiaoAdvertisers
                 rsp = SelectAdvertisers(new AdvertiserSelectReq { advertiser_id = advertiser.advertiser_id, page = i, page_size = 100 });
                 if (rsp.code != 0)
                 {
-                    App.Logging.Logger.Log.Error(ResourceStrings.StringTable.nNosmmJlj7(6758) + RuacHqfL5mIEgWTVpx.JsonHelper.SerializeToJson(rsp));
+                    App.Logging.Logger.Log.Error(ResourceStrings.StringTable.nNosmmJlj7(6758) + Serialization.JsonHelper.SerializeToJson(rsp));
                     // A failure on any later page discards everything gathered so far and returns
                     // null.
                     return null;
@@ -174,19 +175,19 @@ namespace TouTiaoAdvertisers
             return result;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal List<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserPublicInfoItem> GetMajordomoPublicInfos(Privonex.Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserItem advertiser)
+        internal List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem> GetMajordomoPublicInfos(Privonex.toutiaoapi.Api.AdvertiserItem advertiser)
         {
             // Only accounts with the Agent role are queried here; other roles return null.
-            if (advertiser.advertiser_role != Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ETouTiao.Advertiser.Role.Agent)
+            if (advertiser.advertiser_role != Privonex.toutiaoapi.Api.ETouTiao.Advertiser.Role.Agent)
             {
                 return null;
             }
             // This list is read in a single request with no paging, so only what the first
             // response holds is resolved.
-            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.Loginapi.LoginTouTiao.TouTiaoApi.MajordomoAdvertiserSelectRsp> rsp = SelectMajordomoAdvertisers(advertiser.advertiser_id);
+            Privonex.Loginapi.LoginTouTiao.TouTiaoApi.ApiResult<Privonex.toutiaoapi.Api.MajordomoAdvertiserSelectRsp> rsp = SelectMajordomoAdvertisers(advertiser.advertiser_id);
             if (rsp.code != 0)
             {
-                App.Logging.Logger.Log.Error(ResourceStrings.StringTable.nNosmmJlj7(6758) + RuacHqfL5mIEgWTVpx.JsonHelper.SerializeToJson(rsp));
+                App.Logging.Logger.Log.Error(ResourceStrings.StringTable.nNosmmJlj7(6758) + Serialization.JsonHelper.SerializeToJson(rsp));
                 return null;
             }
             List<long> idList = new List<long>();

@@ -3,7 +3,7 @@ using Pro.Custom.HttpRequest;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using YOVnrdUv9xffoHfFwO;
+using Api.Core;
 
 namespace vDvbhhjmS81sMU4rOJ
 {

@@ -1,3 +1,4 @@
+using Privonex.toutiaoapi.Api;
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
 
 namespace Api.Core

@@ -1,9 +1,10 @@
+using Privonex.toutiaoapi.Api;
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
 using Pro.Custom.HttpRequest.Enum;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Text;
-using YOVnrdUv9xffoHfFwO;
+using Api.Core;
 
 namespace App.TouTiaoAuth
 {
@@ -63,7 +64,7 @@ namespace App.TouTiaoAuth
                 status = formResult.status
             };
             //成功请求
-            if (formResult.status == ResponseState.Success && formResult.data != null)
+            if (formResult.status == EResutStatus.Success && formResult.data != null)
             {
                 // data is set only on success with a body; if list is null, data stays null even
                 // though the status is Success.

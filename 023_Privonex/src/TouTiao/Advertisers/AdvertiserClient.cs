@@ -1,3 +1,4 @@
+using Privonex.toutiaoapi.Api;
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
 using Pro.Custom.HttpRequest;
 using Pro.Custom.HttpRequest.Enum;

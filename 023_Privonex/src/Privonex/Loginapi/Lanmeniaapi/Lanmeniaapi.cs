@@ -179,7 +179,7 @@ namespace Privonex.Loginapi.Lanmeniaapi
         public string Data()
         {
             // Null members of header and body are left out of the JSON.
-            return Jw.Common.MyJson.SerializeObjectIgnoreNull(this, "");
+            return Jw.Common.MyJson.SerializeObjectIgnoreNull(this);
         }
     }
 }

@@ -20,6 +20,11 @@ namespace Privonex.Loginapi.Lanmeniaapi
         private static string oauthHost = ResourceStrings.StringTable.Get(0x632e);
         internal static string OAuth_RefreshTokenUrl = ResourceStrings.StringTable.Get(0x3d3a);
         internal static string OAuth_CodeUrl = ResourceStrings.StringTable.Get(0x642a);
+        /// <summary>
+        /// Sign-in form and token addresses of the OAuth host, read by OAuthClient; settings the host sets.
+        /// </summary>
+        internal static string OAuth_Login_Url = string.Empty;
+        internal static string OAuth_GetTokenUrl = string.Empty;
 
         internal static bool IsSHc
         {

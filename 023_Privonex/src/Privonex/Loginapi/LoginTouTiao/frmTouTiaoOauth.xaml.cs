@@ -6,7 +6,7 @@ namespace Privonex.Loginapi.LoginTouTiao
     using Jw.Control;
     using Privonex.Loginapi.LoginTouTiao.Model;
     using Privonex.Loginapi.MyEnum;
-    using RuacHqfL5mIEgWTVpx;
+    using Serialization;
     using System;
     using System.Diagnostics;
     using System.Threading;

@@ -1,3 +1,4 @@
+using Privonex.toutiaoapi.Api;
 using App.Dispatch;
 using App.Logging;
 using Privonex.Loginapi.LoginTouTiao.Model;
@@ -9,7 +10,7 @@ using Pro.Custom.HttpRequest.Enum;
 using LoginWindowHelpers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RuacHqfL5mIEgWTVpx;
+using Serialization;
 using System;
 using System.Threading;
 using System.Windows;

@@ -1,3 +1,4 @@
+using Privonex.toutiaoapi.Api;
 using log4net;
 using System;
 

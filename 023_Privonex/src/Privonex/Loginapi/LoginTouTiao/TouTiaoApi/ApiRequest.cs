@@ -1,5 +1,6 @@
+using Privonex.toutiaoapi.Api;
 using Newtonsoft.Json;
-using RuacHqfL5mIEgWTVpx;
+using Serialization;
 using System;
 using System.Text;
 using Logging;

@@ -1,3 +1,4 @@
+using Privonex.toutiaoapi.Api;
 using System;
 
 namespace Privonex.Loginapi.LoginTouTiao.TouTiaoApi

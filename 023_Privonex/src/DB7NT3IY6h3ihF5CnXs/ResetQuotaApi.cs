@@ -16,10 +16,10 @@ namespace DB7NT3IY6h3ihF5CnXs
         /// <summary>
         /// The same header is used to send the request and to read its result.
         /// </summary>
-        private LoginAPIAuthHeader authHeader;
+        private APIAuthHeader authHeader;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ResetQuotaApi(LoginAPIAuthHeader header)
+        internal ResetQuotaApi(APIAuthHeader header)
         {
             authHeader = header;
         }
@@ -30,28 +30,28 @@ namespace DB7NT3IY6h3ihF5CnXs
         /// <param name="resetQuota"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal LoginAPIResult GetResetQuota(out ResetQuota resetQuota)
+        internal APIResult GetResetQuota(out ResetQuota resetQuota)
         {
-            LoginAPIResult res = new LoginAPIResult();
+            APIResult res = new APIResult();
             // Set first so the out value is defined on every path, including when an exception is
             // caught.
             resetQuota = null;
 
             try
             {
-                string version = LoginAPIConfig.ApiVersion;
+                string version = APIConfig.ApiVersion;
                 string channel = "ceGQqvXOc5";
                 string action = "rtun1HPSKs";
 
                 // The URL is APIHost/version/channel/action joined with "/".
-                string url = LoginAPIConfig.APIHost + "/" + version + "/" + channel + "/" + action;
+                string url = APIConfig.APIHost + "/" + version + "/" + channel + "/" + action;
 
 
                 HttpTransport adsHttp = new HttpTransport();
 
                 // GetResults replaces the default result; when it or its Data is null, resetQuota
                 // stays null.
-                res = LoginAPICommon.GetResults(adsHttp.SendRequest(url, authHeader, null, 0), authHeader);
+                res = APICommon.GetResults(adsHttp.SendRequest(url, authHeader, null, 0), authHeader);
                 if (res != null && res.Data != null)
                 {
                     // Data is turned back into JSON text and parsed again as ResetQuota.

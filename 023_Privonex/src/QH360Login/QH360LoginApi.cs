@@ -14,33 +14,33 @@ namespace QH360Login
     /// </summary>
     internal class QH360LoginApi
     {
-        private LoginAPIAuthHeader authHeader;
+        private APIAuthHeader authHeader;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal QH360LoginApi(LoginAPIAuthHeader header)
+        internal QH360LoginApi(APIAuthHeader header)
         {
             authHeader = header;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal LoginAPIResult GetAccountInfo(out LoginApiAccountResponse.GetInfoType accountInfo)
+        internal APIResult GetAccountInfo(out AccountResponse.GetInfoType accountInfo)
         {
-            LoginAPIResult result = new LoginAPIResult();
+            APIResult result = new APIResult();
             accountInfo = null;
             try
             {
-                string apiVersion = LoginAPIConfig.ApiVersion;
+                string apiVersion = APIConfig.ApiVersion;
                 string serviceName = StringTable.Strings.Get(9958);
                 string methodName = StringTable.Strings.Get(15120);
                 // The path is host, version, service and method, joined by the separator from the
                 // string table.
-                string url = LoginAPIConfig.APIHost + StringTable.Strings.Get(3302) + apiVersion + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
+                string url = APIConfig.APIHost + StringTable.Strings.Get(3302) + apiVersion + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
                 LoginAPIWebRequest webRequest = new LoginAPIWebRequest();
-                result = LoginAPICommon.GetResults(webRequest.SendRequest(url, authHeader, null, 0), authHeader);
+                result = APICommon.GetResults(webRequest.SendRequest(url, authHeader, null, 0), authHeader);
                 // accountInfo stays null unless the call succeeded and returned data.
                 if (result != null && result.Data != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Sucessed)
                 {
-                    LoginApiAccountResponse.GetInfoType info = MyJson.Deserialize<LoginApiAccountResponse.GetInfoType>(result.Data.ToString());
+                    AccountResponse.GetInfoType info = MyJson.Deserialize<AccountResponse.GetInfoType>(result.Data.ToString());
                     accountInfo = info;
                     if (info != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Sucessed)
                     {
@@ -65,23 +65,23 @@ namespace QH360Login
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal LoginAPIResult GetManagerLogin(string userName, string password, out LoginApiAccountResponse.ManagerLoginType managerLogin)
+        internal APIResult GetManagerLogin(string userName, string password, out AccountResponse.ManagerLoginType managerLogin)
         {
-            LoginAPIResult result = new LoginAPIResult();
+            APIResult result = new APIResult();
             managerLogin = null;
             try
             {
                 string serviceName = StringTable.Strings.Get(9958);
                 string methodName = StringTable.Strings.Get(15138);
                 // Unlike GetAccountInfo, this path has no API version segment.
-                string url = LoginAPIConfig.APIHost + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
-                List<LoginAPIHttpParameter> parameters = BuildLoginParameters(userName, password);
+                string url = APIConfig.APIHost + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
+                List<APIHttpParameter> parameters = BuildLoginParameters(userName, password);
                 LoginAPIWebRequest webRequest = new LoginAPIWebRequest();
-                result = LoginAPICommon.GetResults(webRequest.SendRequest(url, authHeader, parameters, 0), authHeader);
+                result = APICommon.GetResults(webRequest.SendRequest(url, authHeader, parameters, 0), authHeader);
                 // The data is deserialized whenever it is present, without checking Status.
                 if (result != null && result.Data != null)
                 {
-                    LoginApiAccountResponse.ManagerLoginType login = MyJson.Deserialize<LoginApiAccountResponse.ManagerLoginType>(result.Data.ToString());
+                    AccountResponse.ManagerLoginType login = MyJson.Deserialize<AccountResponse.ManagerLoginType>(result.Data.ToString());
                     managerLogin = login;
                 }
             }
@@ -99,21 +99,21 @@ namespace QH360Login
             {
                 // The callback runs in finally, so it sees both normal results and those filled in
                 // by the catch.
-                LoginAPICommon.APICallback(result);
+                APICommon.APICallback(result);
             }
 
             return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<LoginAPIHttpParameter> BuildLoginParameters(string userName, string password)
+        private static List<APIHttpParameter> BuildLoginParameters(string userName, string password)
         {
-            List<LoginAPIHttpParameter> parameters = new List<LoginAPIHttpParameter>();
+            List<APIHttpParameter> parameters = new List<APIHttpParameter>();
             // Only the form encrypted with ApiSecretID goes into the parameters, after the user
             // name.
-            string encryptedPassword = LoginAPIEncrypt.MyEncryption(password, LoginAPIConfig.ApiSecretID);
-            parameters.Add(new LoginAPIHttpParameter(StringTable.Strings.Get(1822), userName));
-            parameters.Add(new LoginAPIHttpParameter(StringTable.Strings.Get(15166), encryptedPassword));
+            string encryptedPassword = APIEncrypt.MyEncryption(password, APIConfig.ApiSecretID);
+            parameters.Add(new APIHttpParameter(StringTable.Strings.Get(1822), userName));
+            parameters.Add(new APIHttpParameter(StringTable.Strings.Get(15166), encryptedPassword));
             return parameters;
         }
     }

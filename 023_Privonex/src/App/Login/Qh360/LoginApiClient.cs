@@ -15,26 +15,26 @@ namespace App.Login.Qh360
 	internal class LoginApiClient
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal LoginApiClient(LoginAPIAuthHeader authHeader)
+		internal LoginApiClient(APIAuthHeader authHeader)
 		{
 			this.authHeader = authHeader;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal LoginAPIResult GetAccountInfo(out LoginApiAccountResponse.GetInfoType info)
+		internal APIResult GetAccountInfo(out AccountResponse.GetInfoType info)
 		{
-			LoginAPIResult loginAPIResult = new LoginAPIResult();
+			APIResult loginAPIResult = new APIResult();
 			info = null;
 			try
 			{
-				string apiVersion = LoginAPIConfig.ApiVersion;
+				string apiVersion = APIConfig.ApiVersion;
 				string text = TextLookup.Get(8976);
 				string text2 = TextLookup.Get(17126);
 				// The URL is host, API version and two path segments, joined by the same
 				// separator.
 				string text3 = string.Concat(new string[]
 				{
-					LoginAPIConfig.APIHost,
+					APIConfig.APIHost,
 					TextLookup.Get(2932),
 					apiVersion,
 					TextLookup.Get(2932),
@@ -44,10 +44,10 @@ namespace App.Login.Qh360
 				});
 				RequestSender requestSender = new RequestSender();
 				// GetResults replaces the initial result, so if it returns null, null is returned.
-				loginAPIResult = LoginAPICommon.GetResults(requestSender.Send(text3, this.authHeader, null, 0), this.authHeader);
+				loginAPIResult = APICommon.GetResults(requestSender.Send(text3, this.authHeader, null, 0), this.authHeader);
 				if (loginAPIResult != null && loginAPIResult.Data != null && loginAPIResult.Status == LoginApiResultStatus.Succ)
 				{
-					LoginApiAccountResponse.GetInfoType getInfoType = MyJson.Deserialize<LoginApiAccountResponse.GetInfoType>(loginAPIResult.Data.ToString());
+					AccountResponse.GetInfoType getInfoType = MyJson.Deserialize<AccountResponse.GetInfoType>(loginAPIResult.Data.ToString());
 					info = getInfoType;
 					if (getInfoType != null && loginAPIResult.Status == LoginApiResultStatus.Succ)
 					{
@@ -75,9 +75,9 @@ namespace App.Login.Qh360
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal LoginAPIResult GetManagerLogin(string userName, string password, out LoginApiAccountResponse.ManagerLoginType managerLogin)
+		internal APIResult GetManagerLogin(string userName, string password, out AccountResponse.ManagerLoginType managerLogin)
 		{
-			LoginAPIResult loginAPIResult = new LoginAPIResult();
+			APIResult loginAPIResult = new APIResult();
 			managerLogin = null;
 			try
 			{
@@ -86,19 +86,19 @@ namespace App.Login.Qh360
 				// Unlike GetAccountInfo, this URL carries no API version.
 				string text3 = string.Concat(new string[]
 				{
-					LoginAPIConfig.APIHost,
+					APIConfig.APIHost,
 					TextLookup.Get(2932),
 					text,
 					TextLookup.Get(2932),
 					text2
 				});
-				List<LoginAPIHttpParameter> postParams = LoginApiClient.BuildLoginParameters(userName, password);
+				List<APIHttpParameter> postParams = LoginApiClient.BuildLoginParameters(userName, password);
 				RequestSender requestSender = new RequestSender();
-				loginAPIResult = LoginAPICommon.GetResults(requestSender.Send(text3, this.authHeader, postParams, 0), this.authHeader);
+				loginAPIResult = APICommon.GetResults(requestSender.Send(text3, this.authHeader, postParams, 0), this.authHeader);
 				// Deserialized whenever data is present, whatever the status.
 				if (loginAPIResult != null && loginAPIResult.Data != null)
 				{
-					LoginApiAccountResponse.ManagerLoginType managerLoginType = MyJson.Deserialize<LoginApiAccountResponse.ManagerLoginType>(loginAPIResult.Data.ToString());
+					AccountResponse.ManagerLoginType managerLoginType = MyJson.Deserialize<AccountResponse.ManagerLoginType>(loginAPIResult.Data.ToString());
 					managerLogin = managerLoginType;
 				}
 			}
@@ -117,23 +117,23 @@ namespace App.Login.Qh360
 			finally
 			{
 				// The callback receives every result, including one built from an exception.
-				LoginAPICommon.APICallback(loginAPIResult);
+				APICommon.APICallback(loginAPIResult);
 			}
 			return loginAPIResult;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static List<LoginAPIHttpParameter> BuildLoginParameters(string userName, string password)
+		private static List<APIHttpParameter> BuildLoginParameters(string userName, string password)
 		{
-			List<LoginAPIHttpParameter> list = new List<LoginAPIHttpParameter>();
+			List<APIHttpParameter> list = new List<APIHttpParameter>();
 			// Only the password is encrypted, with the configured secret. The user name is sent as
 			// given.
-			string value = LoginAPIEncrypt.MyEncryption(password, LoginAPIConfig.ApiSecretID);
-			list.Add(new LoginAPIHttpParameter(TextLookup.Get(1420), userName));
-			list.Add(new LoginAPIHttpParameter(TextLookup.Get(17172), value));
+			string value = APIEncrypt.MyEncryption(password, APIConfig.ApiSecretID);
+			list.Add(new APIHttpParameter(TextLookup.Get(1420), userName));
+			list.Add(new APIHttpParameter(TextLookup.Get(17172), value));
 			return list;
 		}
 
-		private LoginAPIAuthHeader authHeader;
+		private APIAuthHeader authHeader;
 	}
 }

@@ -13,35 +13,35 @@ namespace Privonex.Loginapi.Quota
 {
     class QuotaClient
     {
-        Privonex.Loginapi.ZenriRia.Common.LoginAPIAuthHeader authHeader; //重置限额 接口
+        Privonex.Loginapi.ZenriRia.Common.APIAuthHeader authHeader; //重置限额 接口
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal QuotaClient(Privonex.Loginapi.ZenriRia.Common.LoginAPIAuthHeader d)
+        internal QuotaClient(Privonex.Loginapi.ZenriRia.Common.APIAuthHeader d)
         {
             authHeader = d;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Privonex.Loginapi.ZenriRia.Common.LoginAPIResult GetResetQuota(out Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiToolResponse.ResetQuota d)
+        internal Privonex.Loginapi.ZenriRia.Common.APIResult GetResetQuota(out Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiToolResponse.ResetQuota d)
         {
-            Privonex.Loginapi.ZenriRia.Common.LoginAPIResult apiresult = new Privonex.Loginapi.ZenriRia.Common.LoginAPIResult();
+            Privonex.Loginapi.ZenriRia.Common.APIResult apiresult = new Privonex.Loginapi.ZenriRia.Common.APIResult();
             // The out value starts as null so every path assigns it. It stays null when the call
             // throws or returns no Data.
             d = null;
             try
             {
-                string apiVersion = Privonex.Loginapi.ZenriRia.Common.LoginAPIConfig.ApiVersion;
+                string apiVersion = Privonex.Loginapi.ZenriRia.Common.APIConfig.ApiVersion;
                 string csn_id = StringTable.Get(0x54D6);
                 string sid = StringTable.Get(0x54E2);
                 // The address joins the host, API version and both identifiers, with the same
                 // separator string between each part.
-                string reqUrl = LoginAPIConfig.APIHost + StringTable.Get(0x172A) + apiVersion + StringTable.Get(0x172A) + csn_id + StringTable.Get(0x172A) + sid;
+                string reqUrl = APIConfig.APIHost + StringTable.Get(0x172A) + apiVersion + StringTable.Get(0x172A) + csn_id + StringTable.Get(0x172A) + sid;
 
                 LoginApiHelper lginApihelper = new LoginApiHelper();
 
               
                 // This replaces the empty result built above. If an earlier step throws, the catch
                 // block marks that empty result instead.
-                apiresult = LoginAPICommon.GetResults(lginApihelper.SendRequest(reqUrl, authHeader, null, 0), authHeader);//请求API接口
+                apiresult = APICommon.GetResults(lginApihelper.SendRequest(reqUrl, authHeader, null, 0), authHeader);//请求API接口
         
                 if (apiresult != null && apiresult.Data != null)
                 {

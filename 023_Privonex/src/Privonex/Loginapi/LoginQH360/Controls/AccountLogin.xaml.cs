@@ -81,9 +81,9 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     return;
                 }
                 // Only the access token is supplied for the account info request.
-                var api = new ManagerLoginService(new Privonex.Loginapi.ZenriRia.Common.LoginAPIAuthHeader("", tokeninfo.access_token, ""));
+                var api = new ManagerLoginService(new Privonex.Loginapi.ZenriRia.Common.APIAuthHeader("", tokeninfo.access_token, ""));
 
-                Privonex.Loginapi.ZenriRia.Model.LoginApiAccountResponse.GetInfoType info = null;
+                Privonex.Loginapi.ZenriRia.Model.AccountResponse.GetInfoType info = null;
                 var loginresult = api.GetInfo(out info);
                 if (loginresult.Status != ELoginApiStatus.Sucessed)
                 {

@@ -121,7 +121,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                 var password = input.AccountPassword;
 
 
-                ZenriRia.Model.LoginApiAccountResponse.ManagerLoginType info = null;
+                ZenriRia.Model.AccountResponse.ManagerLoginType info = null;
                 var tresult =
                     LoginHelper.ManagerLogin(username, password, out info);
                 if (tresult.Status != ELoginApiStatus.Sucessed)

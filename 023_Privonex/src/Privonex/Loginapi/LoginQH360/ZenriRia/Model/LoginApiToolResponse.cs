@@ -42,7 +42,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// The region tree arrives as a flat list. Rebuild it by matching each parentareacode to
         /// another entry's areacode, with arealevel giving the depth.
         /// </summary>
-        public class AreaType : LoginAPIFailures
+        public class AreaType : APIFailures
         {
             public List<AreaItem> area;
         }
@@ -51,7 +51,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// <summary>
         /// 检查更新接口返回信息
         /// </summary>
-        public class CheckUpdateType : LoginAPIFailures
+        public class CheckUpdateType : APIFailures
         {
             /// <summary>
             /// 投放站点ID
@@ -83,7 +83,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// <summary>
         /// 关键词智能推荐返回结果
         /// </summary>
-        public class KeywordRecommendType : LoginAPIFailures
+        public class KeywordRecommendType : APIFailures
         {
             /// <summary>
             /// 推荐关键词列表
@@ -96,7 +96,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// left and right are public fields but bottom is a property. A serializer that handles
         /// only fields or only properties will treat them differently.
         /// </summary>
-        public class RealTimeQueryResultType : LoginAPIFailures
+        public class RealTimeQueryResultType : APIFailures
         {
             /// <summary>
             /// 推荐位左边排名
@@ -145,7 +145,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// <summary>
         /// 账户预算数据获取接口
         /// </summary>
-        public class AccountHitlineType : LoginAPIFailures
+        public class AccountHitlineType : APIFailures
         {
             /// <summary>
             /// 账户预算数据列表 ，长度为2880，需要按时间顺序排队
@@ -237,7 +237,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// <summary>
         /// 账户预算数据获取接口
         /// </summary>
-        public class CampaignHitlineType : LoginAPIFailures
+        public class CampaignHitlineType : APIFailures
         {
             /// <summary>
             /// 账户预算数据列表 ，长度为2880，需要按时间顺序排队
@@ -249,7 +249,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// <summary>
         /// 账户预算数据获取接口
         /// </summary>
-        public class AccountHitlineRealtimeType : LoginAPIFailures
+        public class AccountHitlineRealtimeType : APIFailures
         {
             /// <summary>
             /// 账户预算数据列表 ，长度为2880，需要按时间顺序排队
@@ -261,7 +261,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
         /// <summary>
         /// 账户预算数据获取接口
         /// </summary>
-        public class CampaignHitlineRealtimeType : LoginAPIFailures
+        public class CampaignHitlineRealtimeType : APIFailures
         {
             /// <summary>
             /// 账户预算数据列表 ，长度为2880，需要按时间顺序排队
@@ -271,7 +271,7 @@ namespace Privonex.Loginapi.LoginQH360.ZenriRia.Model
 
 
         /// <summary>
-        /// Unlike the other result types here, this one does not derive from LoginAPIFailures, so
+        /// Unlike the other result types here, this one does not derive from APIFailures, so
         /// it carries no failure data of its own.
         /// </summary>
         public  class ResetQuota

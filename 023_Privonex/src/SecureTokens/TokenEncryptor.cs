@@ -49,7 +49,7 @@ namespace SecureTokens
         {
             var pubKey = ResourceStrings.StringTable.GetString(29160);
             var prefix = ResourceStrings.StringTable.GetString(29596);
-            long timestamp = ServerTimeSync.GetSyncedUnixTime();
+            long timestamp = TimeSync.ServerTimeSync.GetServerTimeUnix();
             var message = value + "," + kk + "," + timestamp;
             return prefix + GetRSA(message, pubKey);
         }

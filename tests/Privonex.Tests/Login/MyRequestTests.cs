@@ -1,0 +1,32 @@
+using System.Text;
+using Privonex.Loginapi;
+using Privonex.Loginapi.Model;
+using Xunit;
+
+namespace Privonex.Tests.Login
+{
+    public class MyRequestTests
+    {
+        [Fact]
+        public void PostSendsBodyAndReadsReply()
+        {
+            using (var server = new LoopbackServer((req, body) => req.HttpMethod + ":" + body))
+            {
+                string content;
+                Fail fail = MyRequest.Post(server.Url + "api", Encoding.UTF8, Encoding.UTF8.GetBytes("a=1"), null, out content);
+
+                Assert.Same(Fail.Success, fail);
+                Assert.Equal("POST:a=1", content);
+            }
+        }
+
+        [Fact]
+        public void UnreachableHostIsReportedAsWebException()
+        {
+            string content;
+            // Port 9 on the loopback address has no listener.
+            Fail fail = MyRequest.Get("http://127.0.0.1:9/", Encoding.UTF8, null, out content);
+            Assert.Same(Fail.WebException, fail);
+        }
+    }
+}

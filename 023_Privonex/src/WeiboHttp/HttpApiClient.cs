@@ -1,7 +1,7 @@
 using Jw.Common;
 using Privonex.Loginapi;
 using Privonex.Loginapi.LoginWeibo.WeiboApi;
-using Privonex.Loginapi.Model.Fail;
+using static Privonex.Loginapi.Model.Fail;
 using ResourceStrings;
 using System.Text;
 

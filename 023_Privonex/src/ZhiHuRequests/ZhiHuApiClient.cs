@@ -4,7 +4,7 @@ using Jw.Common;
 using Privonex.Loginapi;
 using Privonex.Loginapi.Common;
 using Privonex.Loginapi.LoginZhiHu.ZhiHuApi;
-using Privonex.Loginapi.Model.Fail;
+using static Privonex.Loginapi.Model.Fail;
 using ServerTime;
 
 namespace ZhiHuRequests

@@ -1,4 +1,4 @@
-using Privonex.Loginapi.Model.Fail;
+using static Privonex.Loginapi.Model.Fail;
 using System;
 
 namespace Privonex.Loginapi.LoginZhiHu.ZhiHuApi

@@ -1,7 +1,7 @@
 using System;
 using Jw.Common;
 using Privonex.Loginapi.Common;
-using Privonex.Loginapi.Model.Fail;
+using static Privonex.Loginapi.Model.Fail;
 
 namespace Privonex.Loginapi.LoginZhiHu.ZhiHuApi
 {

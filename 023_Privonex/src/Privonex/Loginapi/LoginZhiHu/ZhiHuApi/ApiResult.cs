@@ -1,5 +1,5 @@
 using Privonex.Loginapi.Model;
-using Privonex.Loginapi.Model.Fail;
+using static Privonex.Loginapi.Model.Fail;
 
 namespace Privonex.Loginapi.LoginZhiHu.ZhiHuApi
 {

@@ -10,7 +10,7 @@ using System.Windows;
 using App.Dispatch;
 using App.Logging;
 using LoginTokenClient;
-using LoginWebview;
+using LoginWindow;
 namespace Privonex.Loginapi.LoginQH360.Controls
 {
     public partial class AccountLogin : UserControl
@@ -112,7 +112,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     LoginPassword = password,
                     Token = tokeninfo.access_token
                 };
-                accinfo.Owner = DVLoginQH360Webview.WindowLQH360;
+                accinfo.Owner = LoginWindowHelper.LoginForm;
                 LoginApiResult<MLoginQH360AccountRsp> result =
                      new LoginApiResult<MLoginQH360AccountRsp>();
                 result.body = accinfo;
@@ -130,7 +130,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                 }
                 // Success is set only after the callback accepts the account.
                 result.status = ELoginApiStatus.Sucessed;
-                DVLoginQH360Webview.OnLoginResult(result);
+                LoginWindowHelper.SetLoginResult(result);
                 this.CloseMyWindow();
                 return;
             }
@@ -183,7 +183,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
             // Invoke blocks the pool thread until the window has closed.
             this.Dispatcher.Invoke(() =>
             {
-                DVLoginQH360Webview.Close();
+                LoginWindowHelper.Close();
             });
         }
 

@@ -9,7 +9,7 @@ using System.Windows.Input;
 using System.Windows;
 using App.Dispatch;
 using App.Logging;
-using LoginWebview;
+using LoginWindow;
 
 namespace Privonex.Loginapi.LoginQH360.Controls
 {
@@ -180,7 +180,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     }
                 }
 
-                one.Owner = DVLoginQH360Webview.WindowLQH360;
+                one.Owner = LoginWindowHelper.LoginForm;
                 result.body = one;
 
                 // The callback may still reject the login. It then shows its description, reports
@@ -198,7 +198,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     }
                 }
                 //成功则先回传成功的参数
-                DVLoginQH360Webview.OnLoginResult(result);
+                LoginWindowHelper.SetLoginResult(result);
                 // The window closes only after the result has been handed back.
                 this.CloseMyWindow();
             }
@@ -246,7 +246,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
             // afterwards.
             this.Dispatcher.Invoke(() =>
             {
-                DVLoginQH360Webview.Close();
+                LoginWindowHelper.Close();
             });
         }
         public void LogoningWait(bool islogon)

@@ -5,7 +5,7 @@ using Privonex.Loginapi;
 using Privonex.Loginapi.Common;
 using Privonex.Loginapi.LoginZhiHu.ZhiHuApi;
 using static Privonex.Loginapi.Model.Fail;
-using ServerTime;
+using TimeSync;
 
 namespace ZhiHuRequests
 {
@@ -119,7 +119,7 @@ namespace ZhiHuRequests
         {
             // The timestamp comes from the server clock, not the local clock, so the signature
             // matches the server's time.
-            long ts = ServerClock.GetServerTime();
+            long ts = ServerTimeSync.GetServerTimeUnix();
             UrlQuerys ql = new UrlQuerys();
             ql.Add(ConstDefine.ADVERTISERID, advertiserId);
             ql.Add(ConstDefine.TS, ts);

@@ -190,11 +190,11 @@ namespace Privonex.Loginapi.LoginWeibo
         string HtmlResponne(string url)
         {
             // The stored url, state included, is appended to AuthorizeEndpoint.
-            RequestResult r = HttpRequestBase.HttpWebRequestHtml(new RequestParament(string.Format(AuthorizeUrlBuilder.AuthorizeEndpoint + "{0}", url), RequestMethod.Get));
+            RequestResult r = Pro.Custom.HttpRequest.HttpRequestBase.HttpWebRequestHtml(new RequestParament(string.Format(AuthorizeUrlBuilder.AuthorizeEndpoint + "{0}", url), RequestMethod.GET));
 
-            // Any state other than Sucessed yields an empty string, which the polling loop treats
+            // Any state other than Success yields an empty string, which the polling loop treats
             // as not ready yet.
-            if (r.State == EWebStatus.Sucessed)
+            if (r.State == EWebStatus.Success)
             {
                 return r.Html;
             }

@@ -3,6 +3,8 @@ using Privonex.Compete.CompeteSDK.Common;
 using log4net;
 #endregion
 
+namespace Los7CkcukaleXvp57B;
+
 /// <summary>
 /// Holds the shared logger for this assembly, created once in the static constructor.
 /// </summary>

@@ -5,7 +5,7 @@ using Hashing;
 using Los7CkcukaleXvp57B;
 namespace Profiles
 {
-	internal class TokenCipher : Connections.ITextTransformer
+	internal class TokenCipher : Contracts.ITextTransformer
 	{
         private string signSeed = string.Empty;
         private string cryptKey = string.Empty;

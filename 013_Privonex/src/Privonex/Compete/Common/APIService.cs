@@ -18,7 +18,7 @@ namespace Privonex.Compete.Common
             mBidPermission = null;
             Result<List<ResPers>> result = new Result<List<ResPers>>()
             {
-                status = Privonex.MainSDK.V2.MyEnums.ResutStatus.NetError,
+                status = Privonex.MainSDK.V2.MyEnums.ResutStatus.WebFailure,
                 
 
             };

@@ -2,6 +2,7 @@
 using Privonex.Compete.CompeteSDK.Common;
 using Privonex.Compete.CompeteSDK.MyEnums;
 using Privonex.MainSDK.V2;
+using sZ9cetmg2rjisVXid7;
 #endregion
 
 namespace Privonex.Compete.CompeteSDK;
@@ -47,7 +48,7 @@ public class ServiceBase(EController controller)
         // apart from a server status.
         var rs = Request(action, value, aMToken, timeout, isSession);
         // The body is left null here; callers must check status before reading body.
-        if (rs == null) return new Result<T> { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.LocalErr };
+        if (rs == null) return new Result<T> { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.SoftFailure };
         return new Result<T>
         {
             status = rs.status,

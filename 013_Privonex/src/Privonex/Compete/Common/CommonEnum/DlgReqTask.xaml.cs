@@ -69,10 +69,12 @@ namespace Privonex.Compete.CompeteSDK.MyEnums {
 		getRIdeaKeyword = 16,
 		getRGroupBIdea = 17,
 		getRegionTopicList = 18,
+		Login = 19,
 	}
 
 	public enum EController : int {
 		compete = 0,
+		SystemUser = 1,
 	}
 }
 namespace Privonex.Compete.CompeteSDK.MyModels.Compete {

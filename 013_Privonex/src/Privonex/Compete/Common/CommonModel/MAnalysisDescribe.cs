@@ -201,6 +201,9 @@ namespace Privonex.Compete.Common.CommonModel
 
     public static class MAnalysisDescribeExten
     {
+        /// <summary> 不限地区时显示的名称 </summary>
+        public const string AllRegionShowName = "全部地区";
+
         /// <summary>
         /// Readable platform name for joined labels; unknown values give an empty string, leaving
         /// an empty entry between commas.

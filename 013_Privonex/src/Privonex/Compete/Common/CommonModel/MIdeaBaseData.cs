@@ -12,7 +12,7 @@ namespace Privonex.Compete.Common.CommonModel
         {
             get
             {
-                return Pro.Common.EnumExtensions.GetAttachBinderData(device);
+                return Pro.Common.AttachBinderDataExtensions.GetAttachBinderData(device);
             }
         }
         /// <summary>

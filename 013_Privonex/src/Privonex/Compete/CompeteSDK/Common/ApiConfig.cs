@@ -35,7 +35,7 @@ namespace Privonex.Compete.CompeteSDK.Common
         /// Whatever is assigned here is shared process-wide, because these fields are static and
         /// not per-request.
         /// </summary>
-        public static ProxyMode ProxyMode = ProxyMode.pro;
+        public static ProxyMode ProxyMode = ProxyMode.Default;
         public static IWebProxy WebProxy = null;
 
         /// <summary>

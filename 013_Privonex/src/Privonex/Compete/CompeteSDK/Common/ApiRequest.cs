@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Web;
-using Pro.Common.Extensions;
 using Privonex.Compete.CompeteSDK.MyEnums;
 using Privonex.MainSDK.V2;
 using Crypto;
@@ -125,13 +124,13 @@ namespace Privonex.Compete.CompeteSDK.Common
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(ApiConfigCompete.Mr2pSUMiok()) && isSession)
+                    if (!string.IsNullOrEmpty(ApiConfigCompete.GetSessionID()) && isSession)
                     {
-                        request.Headers.Set("_at_", "Token " + ApiConfigCompete.Mr2pSUMiok());
+                        request.Headers.Set("_at_", "Token " + ApiConfigCompete.GetSessionID());
                     }
                 }
 
-                if (ApiConfigCompete.ProxyMode == ProxyMode.UserDefined)
+                if (ApiConfigCompete.ProxyMode == ProxyMode.Custom)
                 {
                     request.Proxy = ApiConfigCompete.WebProxy;
                 }
@@ -201,11 +200,11 @@ namespace Privonex.Compete.CompeteSDK.Common
                 {
                     if (CommingRequestCancel)
                     {
-                        result.status = ResutStatus.SessionCancel;
+                        result.status = ResutStatus.UserCancel;
                     }
                     else
                     {
-                        result.status = ResutStatus.DataError;
+                        result.status = ResutStatus.SystemFailure;
                         LogProvider.Log.Error("服务器返回数据为空");
                     }
                     return result;
@@ -216,13 +215,13 @@ namespace Privonex.Compete.CompeteSDK.Common
                 {
                     result = new Result();
                     LogProvider.Log.Error(("接口返回数据【" + rDatas));
-                    result.status = ResutStatus.DataError;
+                    result.status = ResutStatus.SystemFailure;
                     return result;
                 }
                 if (result.head == null)
                 { //服务器返回的json格式不正确 - 报错
                     LogProvider.Log.Error(("接口返回数据【" + rDatas));
-                    result.status = ResutStatus.DataError;
+                    result.status = ResutStatus.SystemFailure;
                     return result;
                 }
                 if (!string.IsNullOrEmpty(result.body))
@@ -239,22 +238,22 @@ namespace Privonex.Compete.CompeteSDK.Common
 
                 if (result.head.s == 0)
                 {
-                    result.status = ResutStatus.NormalResult;
+                    result.status = ResutStatus.Success;
                 }
                 else
                 {
-                    result.status = ResutStatus.BusinessError;
+                    result.status = ResutStatus.Failure;
                 }
             }
             catch (WebException e1)
             {
                 Thread.Sleep(500);
-                result.status = ResutStatus.WebConnectionError;
+                result.status = ResutStatus.WebFailure;
                 LogProvider.Log.Error(("网络连接异常，消息【" + e1.Message), e1);
             }
             catch (Exception e1)
             {
-                result.status = ResutStatus.OtherError;
+                result.status = ResutStatus.SoftFailure;
                 LogProvider.Log.Error(("其它异常，消息【" + e1.Message), e1);
             }
             return result;

@@ -1,5 +1,3 @@
-using Privonex.Compete.CompeteSDK.Models.Base;
-using Privonex.MainSDK.V2.MyModels.Base;
 using Privonex.MainSDK.V2.MyModels.Compete;
 using System;
 using System.Collections.Generic;

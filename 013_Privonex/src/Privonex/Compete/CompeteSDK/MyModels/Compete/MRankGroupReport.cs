@@ -1,5 +1,4 @@
 using Jw.Common;
-using Privonex.Compete.CompeteSDK.Models.Base;
 using System.Collections.Generic;
 
 namespace Privonex.Compete.CompeteSDK.MyModels.Compete

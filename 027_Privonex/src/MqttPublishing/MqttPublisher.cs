@@ -41,7 +41,7 @@ namespace MqttPublishing
         internal MqttPublisher(Privonex.MQSDK.Model.Response.Res_Task_User tasker)
         {
             // Whatever this call returns is used only as the lock target in InitPulic.
-            lockObj = IdGenerator.th3XIyBUWK();
+            lockObj = MyGuid.NewGuid();
             Tasker = tasker;
             InitPulic();
         }
@@ -60,8 +60,8 @@ namespace MqttPublishing
                 {
                     if (Tasker == null)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(ErrorMessages.dBbaNImjDO(9110));
                         return false;
                     }
@@ -77,7 +77,7 @@ namespace MqttPublishing
                     // A fresh client id is generated for every connection instead of reusing the
                     // task's clientid.
                     byte code = MyMqttClient.Connect(
-                        IdGenerator.th3XIyBUWK(),
+                        MyGuid.NewGuid(),
                         Tasker.user,
                         Tasker.pwd
                     );
@@ -86,8 +86,8 @@ namespace MqttPublishing
                     // be seen in the log.
                     if (!MyMqttClient.IsConnected)
                     {
-                        LogService.XhbsGyHfmS()
-                            .lPjsoLFj2d()
+                        LogService.GetInstance()
+                            .GetLogger()
                             .Error(
                                 ErrorMessages.dBbaNImjDO(9160)
                                     + MyJson.SerializeObject(code, "")
@@ -100,8 +100,8 @@ namespace MqttPublishing
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9212), ex);
                 return false;
             }
@@ -128,8 +128,8 @@ namespace MqttPublishing
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(9242), ex);
             }
         }
@@ -162,8 +162,8 @@ namespace MqttPublishing
             }
             catch (Exception ex)
             {
-                LogService.XhbsGyHfmS()
-                    .lPjsoLFj2d()
+                LogService.GetInstance()
+                    .GetLogger()
                     .Error(ErrorMessages.dBbaNImjDO(7954), ex);
                 return false;
             }

@@ -4,3 +4,4 @@ using System.Windows;
 using System.Security;
 
 [assembly: NeutralResourcesLanguage("zh-CN")]
+[assembly: InternalsVisibleTo("Privonex.Tests")]

@@ -87,9 +87,9 @@ namespace Privonex.Compete.CompeteSDK.Common
         {
             string url = string.Empty;
             if (inner)
-                url = string.Format(ApiConfigCompete.InnerHostUrl, GetController().ToString(), GetAction().ToString());
+                url = string.Format(ApiConfigCompete.InnerHostUrl + "/{0}/{1}", GetController().ToString(), GetAction().ToString());
             else
-                url = string.Format(ApiConfigCompete.HostUrl, GetController().ToString(), GetAction().ToString());
+                url = string.Format(ApiConfigCompete.HostUrl + "/{0}/{1}", GetController().ToString(), GetAction().ToString());
 
             TimeSpan ts = new TimeSpan(DateTime.Now.Ticks - new DateTime(1970, 1, 1, 8, 0, 0).Ticks);
             long ts2 = (long)ts.TotalMilliseconds;

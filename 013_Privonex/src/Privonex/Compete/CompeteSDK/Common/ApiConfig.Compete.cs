@@ -7,16 +7,16 @@ namespace Privonex.Compete.CompeteSDK.Common
     /// setting "CompeteApiUrl" of the application's config file (no address is built in, so
     /// without the setting requests go nowhere), and the kind of log-on header (V4 token) to send.
     /// </summary>
-    public class ApiConfig
+    internal class ApiConfig
     {
         /// <summary>
         /// CompeteApi 服务器地址 (without the "/admin" or "/sp" suffix).
         /// </summary>
-        public static string CompeteApiUrl = ConfigurationManager.AppSettings["CompeteApiUrl"] ?? string.Empty;
+        internal static string CompeteApiUrl = ConfigurationManager.AppSettings["CompeteApiUrl"] ?? string.Empty;
 
         /// <summary>
         /// 是否使用V4令牌: true sends "logon {access token}", false "Token {session id}".
         /// </summary>
-        public static bool IsV4Token = false;
+        internal static bool IsV4Token = false;
     }
 }

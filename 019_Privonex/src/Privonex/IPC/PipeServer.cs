@@ -7,9 +7,8 @@ using Privonex.IPC.Pipe.Server;
 using System.Diagnostics;
 using Privonex.IPC.Model;
 using Clients;
-using Correlation;
+using Privonex.IPC.TransmissionModel;
 using Serialization;
-using Threading2;
 
 namespace Privonex.IPC
 {
@@ -29,7 +28,7 @@ namespace Privonex.IPC
         /// <summary>
         /// 响应数据管理
         /// </summary>
-        private ResponseWaiter _PipeResponseMgr = new ResponseWaiter();
+        private ReplyRegistry _PipeResponseMgr = new ReplyRegistry();
         /// <summary>
         /// 客户端连接成功回调
         /// </summary>
@@ -65,7 +64,7 @@ namespace Privonex.IPC
                 // Start with the same instance still fails.
                 if (string.IsNullOrEmpty(_ServerPipeName))
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error("Start _ServerPipeName null");
+                    Logging.LogHost.GetLogger().GetLog().Error("Start _ServerPipeName null");
                     return false;
                 }
                 // Handlers are attached only when the inner server is first created. Calling Start
@@ -83,7 +82,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer Start Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("PipeServer Start Error", ex);
                 return false;
             }
         }
@@ -100,7 +99,7 @@ namespace Privonex.IPC
                     // Pending responses and the client registry are cleared before the pipe stops.
                     // Clients must perform the ACK handshake again after a restart before they can
                     // be addressed.
-                    _PipeResponseMgr.ClearCache();
+                    _PipeResponseMgr.ClearAll();
                     _PipeClientMgr.Clear();
                     return _Server.Stop();
                 }
@@ -109,7 +108,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("设备服务PipeServer Close Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("设备服务PipeServer Close Error", ex);
             }
             return false;
         }
@@ -138,7 +137,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("发送_Server_ConnectedEvent响应消息失败", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("发送_Server_ConnectedEvent响应消息失败", ex);
             }
         }
         /// <summary>
@@ -156,18 +155,18 @@ namespace Privonex.IPC
                 var _ClientInfo = _PipeClientMgr.RemoveCache(PipeName);
                 if (_ClientInfo != null)
                 {
-                    _PipeResponseMgr.ClearCache(_ClientInfo.Pid);
+                    _PipeResponseMgr.CancelWaiters(_ClientInfo.Pid);
                     if (DisconnectedEvent != null)
                     {
                         // The null-conditional inside the lambda re-checks the event, because the
-                        // last subscriber may unsubscribe before Dispatcher.Run invokes it.
-                        Dispatcher.Run(() => DisconnectedEvent?.Invoke(_ClientInfo), "_Server_DisconnectEvent Error");
+                        // last subscriber may unsubscribe before BackgroundRunner.Run invokes it.
+                        Privonex.IPC.Core.BackgroundRunner.Run(() => DisconnectedEvent?.Invoke(_ClientInfo), "_Server_DisconnectEvent Error");
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("_Server_DisconnectEvent Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("_Server_DisconnectEvent Error", ex);
             }
         }
 
@@ -228,7 +227,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("_Server_ReceiveMsgEvent Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("_Server_ReceiveMsgEvent Error", ex);
             }
         }
 
@@ -262,7 +261,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_ACKResponse Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_ACKResponse Error", ex);
             }
         }
         private void Handle_Request(IpcClientInfo aIpcClientInfo, IpcMsgPackage aMsgPackage)
@@ -286,7 +285,7 @@ namespace Privonex.IPC
                     catch (Exception excp)
                     {
                         _IpcResponse = IpcResponseLib.System.Error;
-                        LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer UI接受消息发生严重错误", excp);
+                        Logging.LogHost.GetLogger().GetLog().Error("PipeServer UI接受消息发生严重错误", excp);
                     }
                 }
                 IpcMsgPackage _RespMsgPackage = new IpcMsgPackage();
@@ -304,7 +303,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_Request Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_Request Error", ex);
             }
         }
         private void Handle_RequestNoResponse(IpcClientInfo aIpcClientInfo, IpcMsgPackage aMsgPackage)
@@ -325,13 +324,13 @@ namespace Privonex.IPC
                     catch (Exception excp)
                     {
                         _IpcResponse = IpcResponseLib.System.Error;
-                        LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer UI接受消息发生严重错误", excp);
+                        Logging.LogHost.GetLogger().GetLog().Error("PipeServer UI接受消息发生严重错误", excp);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_Response Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_Response Error", ex);
             }
         }
         private void Handle_Response(IpcClientInfo aIpcClientInfo, IpcMsgPackage aMsgPackage)
@@ -345,11 +344,11 @@ namespace Privonex.IPC
                 // The reply is stored under the sender's pid plus the request's Rid, which is the
                 // same pair FSendMsg waits on. The Rid check is what matches a reply to the right
                 // request.
-                _PipeResponseMgr.CacheSemaphore(aIpcClientInfo.Pid, aMsgPackage.Head.Rid, aMsgPackage.Data); //缓存响应数据
+                _PipeResponseMgr.StoreReply(aIpcClientInfo.Pid, aMsgPackage.Head.Rid, aMsgPackage.Data); //缓存响应数据
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Handle_Response Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Handle_Response Error", ex);
             }
         }
         /// <summary>
@@ -380,7 +379,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("SendMsg Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("SendMsg Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -410,7 +409,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("SendMsg Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("SendMsg Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -441,20 +440,20 @@ namespace Privonex.IPC
                 bool res2 = false;
                 if (aTimeout <= 0)
                 {
-                    res2 = _PipeResponseMgr.StartThreadWaite(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, 0);
+                    res2 = _PipeResponseMgr.WaitForReply(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, 0);
                 }
                 else
                 {
-                    res2 = _PipeResponseMgr.StartThreadWaite(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, aTimeout);
+                    res2 = _PipeResponseMgr.WaitForReply(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid, aTimeout);
                 }
                 // A false result from the wait is reported as a timeout, and nothing is read from
                 // the cache.
                 if (!res2)
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error("等待响应消息超时");
+                    Logging.LogHost.GetLogger().GetLog().Error("等待响应消息超时");
                     return IpcResponseLib.Server.ResponseTimeout;
                 }
-                var _ResponseData = _PipeResponseMgr.GetResponse(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid);
+                var _ResponseData = _PipeResponseMgr.TakeReply(_ClientInfo.Pid, _IpcMsgPackage.Head.Rid);
                 // A missing or zero-length payload is reported as a separate code, before any
                 // deserialization is attempted.
                 if (_ResponseData == null || _ResponseData.Length == 0)
@@ -472,7 +471,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("SendMsg Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("SendMsg Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -511,7 +510,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("Broadcast Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("Broadcast Error", ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -533,7 +532,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("PipeServer Close Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("PipeServer Close Error", ex);
             }
             return false;
         }
@@ -553,7 +552,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error("IsStarted Error", ex);
+                Logging.LogHost.GetLogger().GetLog().Error("IsStarted Error", ex);
                 return false;
             }
         }

@@ -1,12 +1,11 @@
 using System;
 using System.IO.Pipes;
 using Bootstrap;
-using Factories;
+using PipeUtils;
 using Privonex.IPC.Pipe.Interface;
 using Privonex.IPC.Model;
-using LogHost;
-using POACbILXWusu7LnuvE;
-using Utilities;
+using Sessions;
+using PipeTransport;
 using Writers;
 
 namespace Privonex.IPC.Pipe.Client
@@ -55,7 +54,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(348), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(348), e);
                 return false;
             }
         }
@@ -70,10 +69,10 @@ namespace Privonex.IPC.Pipe.Client
             try
             {
                 // 握手协议
-                handshakePipe = PipeFactory.CreateClientStream(ServerPipeName, Messages.Messages.Get(2612));
+                handshakePipe = PipeFactory.CreateClientPipe(ServerPipeName, Messages.Messages.Get(2612));
                 if (handshakePipe == null)
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3784));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3784));
                     return false;
                 }
 
@@ -83,20 +82,20 @@ namespace Privonex.IPC.Pipe.Client
                 }
                 catch (Exception e)
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3856), e);
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3856), e);
                     return false;
                 }
 
                 // 获取客户端管道名
-                ClientPipeName = PipeNameResolver.ResolveName(handshakePipe);
+                ClientPipeName = PipeMessenger.ReadString(handshakePipe);
                 if (string.IsNullOrEmpty(ClientPipeName))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3896));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3896));
                     return false;
                 }
 
                 // 立即关闭握手专用的管道
-                PipeFactory.ReleaseStream(handshakePipe);
+                PipeFactory.ClosePipe(handshakePipe);
 
                 // 通知握手成功
                 HandshakeSuccessEvent?.Invoke(ClientPipeName);
@@ -105,7 +104,7 @@ namespace Privonex.IPC.Pipe.Client
                 mPipeSession = new PipeSession();
 
                 // 创建客户端写管道
-                mWritePipe = PipeFactory.CreateClientStream(string.Format(Messages.Messages.Get(2926), ClientPipeName), Messages.Messages.Get(2612));
+                mWritePipe = PipeFactory.CreateClientPipe(string.Format(Messages.Messages.Get(2926), ClientPipeName), Messages.Messages.Get(2612));
                 PipeChannel clientWriteHandler = new PipeChannel(mWritePipe, ClientPipeName, true, false, mAutoReconnect);
 
                 // Both channels share OnClose, so either one closing raises DisconnectEvent.
@@ -116,7 +115,7 @@ namespace Privonex.IPC.Pipe.Client
 
                 if (!clientWriteHandler.Start(aTimeout))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3936));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3936));
                     return false;
                 }
 
@@ -124,12 +123,12 @@ namespace Privonex.IPC.Pipe.Client
                 mPipeSession.AddPipeHandler(clientWriteHandler);
 
                 // 创建客户端读管道
-                mReadPipe = PipeFactory.CreateClientStream(string.Format(Messages.Messages.Get(3038), ClientPipeName), Messages.Messages.Get(2612));
+                mReadPipe = PipeFactory.CreateClientPipe(string.Format(Messages.Messages.Get(3038), ClientPipeName), Messages.Messages.Get(2612));
                 PipeChannel clientReadHandler = new PipeChannel(mReadPipe, ClientPipeName, false, true, mAutoReconnect);
                 clientReadHandler.CloseAction = OnClose;
                 if (!clientReadHandler.Start(aTimeout))
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3988));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3988));
                     return false;
                 }
 
@@ -140,7 +139,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(316), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(316), e);
                 return false;
             }
         }
@@ -153,12 +152,12 @@ namespace Privonex.IPC.Pipe.Client
                 // connected.
                 if (mPipeSession == null || mPipeSession.GetPipeHandler() == null || !mPipeSession.GetPipeHandler().IsConnected())
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3536));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3536));
                     return false;
                 }
                 if(aMsg == null || aMsg.Head == null)
                 {
-                    LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(3286));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(3286));
                     return false;
                 }
 
@@ -166,7 +165,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(426), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(426), e);
                 return false;
             }
         }
@@ -185,7 +184,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(334), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(334), e);
             }
         }
 
@@ -199,7 +198,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4040), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4040), e);
             }
         }
 
@@ -211,7 +210,7 @@ namespace Privonex.IPC.Pipe.Client
             }
             catch (Exception e)
             {
-                LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(4080), e);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(4080), e);
             }
         }
     }

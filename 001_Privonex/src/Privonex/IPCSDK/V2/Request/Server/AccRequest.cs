@@ -35,7 +35,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
                 LogProvider.GetLogger().GetLog().Error("", ex);
                 // Code -1 marks a channel failure raised on this side, which lets a caller tell it
                 // apart from codes returned by the other process.
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -54,7 +54,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -75,7 +75,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -92,12 +92,12 @@ namespace Privonex.IPCSDK.V2.Request.Server
             {
                 // This one expects a reply, so it goes through Request with a typed result;
                 // aTimeout defaults to 0 and is passed through unchanged.
-                return BaseRequest.Request<ResAccIsBusy>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsBusy, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.Request<ResAccIsBusy>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsBusy, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResAccIsBusy>() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResAccIsBusy>() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -114,12 +114,12 @@ namespace Privonex.IPCSDK.V2.Request.Server
             {
                 // Same request and reply path as AccIsBusy, only under a different pipe name and
                 // result type.
-                return BaseRequest.Request<ResAccIsUsing>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsUsing, aPostData, EPipeProtocol.PIPE, aTimeout);
+                return BaseRequest.Request<ResAccIsUsing>(IpcServer.GetPipeServer(), aPid, IpcPipeNameDefine.AccIsUsing, aPostData, EPipeProtocol.Pipe, aTimeout);
             }
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResAccIsUsing>() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResAccIsUsing>() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -136,7 +136,7 @@ namespace Privonex.IPCSDK.V2.Request.Server
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
     }

@@ -1,7 +1,7 @@
 using AppLogging;
 using Privonex.IPC.Enums;
 using Privonex.IPCSDK.V2.Model;
-using Privonex.IPCSDK.V2.Model.Edit;
+using Privonex.IPC.SDK.Model.Edit;
 using Privonex.IPCSDK.V2.Request;
 using log4net;
 using System;
@@ -20,7 +20,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
         /// <param name="aProtocol"></param>
         /// <param name="aTimeout"></param>
         /// <returns></returns>
-        public IpcResult<ResGetCopy> GetCopy(EPipeProtocol aProtocol = EPipeProtocol.PIPE, int aTimeout = 0)
+        public IpcResult<ResGetCopy> GetCopy(EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -33,7 +33,7 @@ namespace Privonex.IPCSDK.V2.Service.Client
                 // A failed channel gives Code -1 with no clipboard data, so check Status before
                 // reading the result.
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult<ResGetCopy> { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult<ResGetCopy> { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
 
@@ -48,12 +48,12 @@ namespace Privonex.IPCSDK.V2.Service.Client
             {
                 // Setting the clipboard is a notice with timeout 0, so the result says nothing
                 // about whether the text was applied.
-                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.EditSetCopy, aPostData, EPipeProtocol.PIPE, 0);
+                return BaseRequest.ClientNotify(IpcClient.GetPipeClient(), IpcPipeNameDefine.EditSetCopy, aPostData, EPipeProtocol.Pipe, 0);
             }
             catch (Exception ex)
             {
                 LogProvider.GetLogger().GetLog().Error("", ex);
-                return new IpcResult() { Status = EIpcStatus.Fail, Code = -1, Desc = "IPC通道失败" };
+                return new IpcResult() { Status = EIpcStatus.Failure, Code = -1, Desc = "IPC通道失败" };
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using log4net;
 using Privonex.ClientShell.V2;
 using Privonex.ClientShell.V2.Manager;
+using Privonex.ClientShell.V2.Shell.Manager;
 using Privonex.IPCSDK.V2.Inner;
 using Privonex.IPCSDK.V2.Model;
 using Privonex.IPCSDK.V2.Model.Soft;

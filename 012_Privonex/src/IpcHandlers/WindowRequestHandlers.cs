@@ -2,13 +2,14 @@
 
 using Bootstrap;
 using Privonex.IPC.Core;
-using Privonex.IPC.Core.Enums;
-using Privonex.IPC.SDK.Model;
-using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPC.Enums;
+using Privonex.IPCSDK.V2.Model;
+using Privonex.IPCSDK.V2.Model.Soft;
+using ReqSetWindowPos = Privonex.IPC.SDK.Model.Soft.ReqSetWindowPos;
 using Privonex.ClientShell.V2.Manager;
 using Privonex.ClientShell.V2.Shell.Manager;
 using jl8uHF5wupQXEV95sX;
-using uGpv0NRv6OMrmFwXG3;
+using App.BackgroundExecution;
 using WindowVisibility;
 using System;
 using System.Collections.Concurrent;
@@ -93,7 +94,7 @@ namespace IpcHandlers
             catch (Exception ex)
             {
                 LogHost.GetInstance().lihFZtI0A().Error(nameof(GetWindowHandle), ex);
-                return new IpcResult<ResGetHandle> { Status = EIpcStatus.Fail, Code = -1, Desc = $"宿主处理获取句柄路由异常" };
+                return new IpcResult<ResGetHandle> { Status = EIpcStatus.Failure, Code = -1, Desc = $"宿主处理获取句柄路由异常" };
             }
         }
 
@@ -101,7 +102,7 @@ namespace IpcHandlers
         {
             try
             {
-                ActionScheduler.zEbECCrsHO(() =>
+                BackgroundRunner.RunInBackground(() =>
                 {
                     DispatcherHelper.afCExowgaJ(null, () => PopupWindowManager.PopupClose(), System.Windows.Threading.DispatcherPriority.Send, nameof(SchedulePopupClose), 3000);
                 }, "");

@@ -14,6 +14,16 @@ namespace Logging
             return log;
         }
 
+        internal ILog GetLogger()
+        {
+            return log;
+        }
+
+        internal ILog lihFZtI0A()
+        {
+            return log;
+        }
+
         internal void SetLog(ILog value)
         {
             log = value;

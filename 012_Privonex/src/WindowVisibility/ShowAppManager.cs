@@ -3,10 +3,9 @@ using Bootstrap;
 using DispatcherHelpers;
 using Interop;
 using jl8uHF5wupQXEV95sX;
-using O8y3ftGwUmrKHSiMpV;
 using Privonex.ClientShell.V2.Manager;
 using Privonex.IPC.Core;
-using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPCSDK.V2.Model.Soft;
 using WindowRequestQueue;
 using System;
 using System.Collections.Concurrent;
@@ -68,7 +67,7 @@ namespace WindowVisibility
         {
             try
             {
-                DispatcherPump.EjaERRCC6S();
+                DispatcherPump.SchedulePump();
                 DispatcherHelper.afCExowgaJ(null, () =>
                 {
                     //窗口弹出事件
@@ -92,11 +91,11 @@ namespace WindowVisibility
         {
             try
             {
-                DispatcherPump.EjaERRCC6S();
+                DispatcherPump.SchedulePump();
                 DispatcherHelper.afCExowgaJ(null, () =>
                 {
                     //窗口关闭事件
-                    PopupWindowManager.hiAceqg4WL();
+                    PopupWindowManager.ExcuteShowEvent();
                     // Popups are closed before the main window is hidden.
                     PopupWindowManager.PopupClose();
                     if (RuntimeManager.GetMainWindowHandle() != IntPtr.Zero)
@@ -105,7 +104,7 @@ namespace WindowVisibility
                         NativeMethods.ShowWindow(RuntimeManager.GetMainWindowHandle(), 0);
                     }
                     Application.Current.MainWindow.InvalidateVisual();
-                    PopupCoordinator.VfbEHPLan9();
+                    DispatcherPump.SchedulePump();
                 }, System.Windows.Threading.DispatcherPriority.Send, nameof(HideApp), 3000);
             }
             catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(HideApp), ex); }

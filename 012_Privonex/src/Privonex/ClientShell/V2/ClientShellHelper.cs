@@ -3,8 +3,9 @@ using System.Runtime.CompilerServices;
 using log4net;
 using IpcBootstrap;
 using Privonex.ClientShell.V2.Manager;
+using Privonex.ClientShell.V2.Shell.Manager;
 
-namespace Privonex.ClientShell.V2 {
+namespace Privonex.ClientShell.V2.Shell {
  /// <summary>
  /// Entry point for linking this add-on to the host; call once before any host request is expected.
  /// </summary>

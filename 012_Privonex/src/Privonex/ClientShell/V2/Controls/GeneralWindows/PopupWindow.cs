@@ -5,7 +5,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using SystemCommands = Microsoft.Windows.Shell.SystemCommands;
+using SystemCommands = System.Windows.SystemCommands;
 
 namespace Privonex.ClientShell.V2.Controls.GeneralWindows;
 

@@ -1,5 +1,4 @@
 using Bootstrap;
-using Microsoft.Windows.Shell;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,6 @@
 using Bootstrap;
 using Interop;
+using jl8uHF5wupQXEV95sX;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -191,7 +192,7 @@ namespace DispatcherHelpers
 
         internal static void SchedulePump()
         {
-            ActionScheduler.Run(() => DispatcherPump.PumpDispatcherFrame(), "");
+            App.BackgroundExecution.BackgroundRunner.RunInBackground(() => DispatcherPump.PumpDispatcherFrame(), "");
         }
         internal static void PumpDispatcherFrame()
         {

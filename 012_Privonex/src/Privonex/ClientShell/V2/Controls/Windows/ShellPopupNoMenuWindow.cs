@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Privonex.ClientShell.V2.Manager;
 using Privonex.ClientShell.V2.Shell.Manager;
-using Privonex.IPC.SDK.Inner.InnerIpcClient;
+using static Privonex.IPCSDK.V2.Inner.InnerIpcClient;
 
 namespace Privonex.ClientShell.V2.Controls.Windows
 {

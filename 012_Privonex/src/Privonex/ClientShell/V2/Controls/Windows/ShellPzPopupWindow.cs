@@ -163,7 +163,7 @@ public class ShellPzPopupWindow : BaseWindow
                     // 如果当前窗口不在前台，获得窗体焦点
                     if (mainWind.Top < -200)
                     {
-                        Privonex.IPC.SDK.Inner.InnerIpcClient.Request.GotoWindow();
+                        Privonex.IPCSDK.V2.Inner.InnerIpcClient.Request.GotoWindow();
                         WindowStartupLocation = WindowStartupLocation.CenterScreen;
                     }
                 }

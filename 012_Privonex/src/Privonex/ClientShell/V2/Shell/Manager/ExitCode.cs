@@ -1,8 +1,4 @@
 using System.Windows;
-using Privonex.ClientShell.V2.App.Lifecycle;
-using Privonex.ClientShell.V2.Infrastructure.Logging;
-using Config = Privonex.ClientShell.V2.Core.Configuration.Configuration;
-using PathHelper = Privonex.ClientShell.V2.Infrastructure.IO.PathHelper;
 namespace Privonex.ClientShell.V2.Shell.Manager
 {
 	/// <summary>
@@ -14,6 +10,13 @@ namespace Privonex.ClientShell.V2.Shell.Manager
 		Closed,
 		InitFail,
 		IpcDisconnected,
-		LauncherNotExists
+		LauncherNotExists,
+		NormalExit,
+		TaskComplete,
+		UserExit,
+		AlreadyUled,
+		Normal_UserCloseForm,
+		TcpDisconnect,
+		缺失关键文件
 	}
 }

@@ -130,7 +130,7 @@ namespace Privonex.ClientShell.V2.Shell.Manager
             {
                 // Failure to reach the host process is logged and swallowed so activation never
                 // fails on messaging errors.
-                Privonex.IPC.SDK.Inner.InnerIpcClient.Request.Activated();
+                Privonex.IPCSDK.V2.Inner.InnerIpcClient.Request.Activated();
             }
             catch (Exception ex)
             {

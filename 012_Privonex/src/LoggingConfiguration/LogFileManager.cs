@@ -34,7 +34,7 @@ namespace LoggingConfiguration
             appender.MaxSizeRollBackups = -1;
             appender.MaximumFileSize = "5GB";
             appender.RollingStyle = log4net.Appender.RollingFileAppender.RollingMode.Date;
-            appender.DatePattern = datePattern + ".log";
+            appender.DatePattern = datePattern + "'.log'";
             appender.StaticLogFileName = false;
             // MinimalLock opens the file only for each write, which lets other processes read or
             // delete it between writes.

@@ -40,7 +40,13 @@ namespace jl8uHF5wupQXEV95sX
                 aAction();
                 return;
             }
-            dispatcher.Invoke(aAction, aPriority, CancellationToken.None, TimeSpan.FromMilliseconds(aTimeOut));
+            Invoke(dispatcher, aAction, aPriority, aTimeOut);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Invoke(Dispatcher aDispatcher, Action aAction, DispatcherPriority aPriority, int aTimeOut)
+        {
+            aDispatcher.Invoke(aAction, aPriority, CancellationToken.None, TimeSpan.FromMilliseconds(aTimeOut));
         }
 
         /// <summary>

@@ -2,16 +2,13 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using LogHost;
 using Privonex.IPC.Enums;
 using Privonex.IPC.Model;
 using Privonex.IPC.Pipe.Client;
 using Privonex.IPC.Pipe.Interface;
-using Privonex.IPC.Utils;
-using Correlation;
+using Privonex.IPC.TransmissionModel;
 using Messages;
 using Bootstrap;
-using Threading2;
 
 namespace Privonex.IPC
 {
@@ -24,7 +21,7 @@ namespace Privonex.IPC
 
         private long requestId;
         private int processId;
-        private readonly ResponseWaiter responseWaiter;
+        private readonly ReplyRegistry responseWaiter;
         private Timer pulseTimer;
 
         private int ProcessId
@@ -54,7 +51,7 @@ namespace Privonex.IPC
         public PipeClient(string aServerName, bool aAutoReconnect = false, bool aPulse = true)
         {
             Bootstrap.Bootstrapper.Initialize();
-            responseWaiter = new Correlation.ResponseWaiter();
+            responseWaiter = new ReplyRegistry();
             ServerName = aServerName;
             AutoReconnect = aAutoReconnect;
             Pulse = aPulse;
@@ -76,7 +73,7 @@ namespace Privonex.IPC
             {
                 if (string.IsNullOrEmpty(ServerName))
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(258));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(258));
                     return false;
                 }
                 // The pipe client is created and subscribed once, then reused by later Connect
@@ -117,13 +114,13 @@ namespace Privonex.IPC
                     {
                         StartPulse();
                     }
-                    Threading2.Dispatcher.Run(RaiseConnected, "");
+                    Privonex.IPC.Core.BackgroundRunner.Run(RaiseConnected, "");
                 }
                 return connected;
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(316), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(316), ex);
                 return false;
             }
         }
@@ -139,7 +136,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(334), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(334), ex);
             }
         }
 
@@ -155,7 +152,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(348), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(348), ex);
                 return false;
             }
         }
@@ -193,18 +190,18 @@ namespace Privonex.IPC
                 // Any non-positive timeout is passed to the waiter as 0.
                 if (aTimeout <= 0)
                 {
-                    received = responseWaiter.Wait(ProcessId, package.Head.Rid, 0);
+                    received = responseWaiter.WaitForReply(ProcessId, package.Head.Rid, 0);
                 }
                 else
                 {
-                    received = responseWaiter.Wait(ProcessId, package.Head.Rid, aTimeout);
+                    received = responseWaiter.WaitForReply(ProcessId, package.Head.Rid, aTimeout);
                 }
                 if (!received)
                 {
-                    LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(374));
+                    Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(374));
                     return IpcResponseLib.Client.ResponseTimeout;
                 }
-                byte[] data = responseWaiter.GetResponse(ProcessId, package.Head.Rid);
+                byte[] data = responseWaiter.TakeReply(ProcessId, package.Head.Rid);
                 if (data == null || data.Length == 0)
                 {
                     return IpcResponseLib.Client.ResponseDataIsNull;
@@ -219,7 +216,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(426), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(426), ex);
                 return IpcResponseLib.System.Error;
             }
         }
@@ -238,7 +235,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(444), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(444), ex);
             }
         }
 
@@ -261,7 +258,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(444), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(444), ex);
             }
             finally
             {
@@ -300,7 +297,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(478), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(478), ex);
             }
         }
 
@@ -314,7 +311,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(536), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(536), ex);
             }
         }
 
@@ -323,15 +320,15 @@ namespace Privonex.IPC
             try
             {
                 // Drop pending responses for this process once the pipe is gone.
-                responseWaiter.Clear(ProcessId);
+                responseWaiter.CancelWaiters(ProcessId);
                 if (DisconnectedEvent != null)
                 {
-                    Threading2.Dispatcher.Run(RaiseDisconnected, Messages.Messages.Get(606));
+                    Privonex.IPC.Core.BackgroundRunner.Run(RaiseDisconnected, Messages.Messages.Get(606));
                 }
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(664), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(664), ex);
             }
         }
 
@@ -347,11 +344,11 @@ namespace Privonex.IPC
                 {
                     return;
                 }
-                responseWaiter.SetResponse(ProcessId, package.Head.Rid, package.Data);
+                responseWaiter.StoreReply(ProcessId, package.Head.Rid, package.Data);
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(722), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(722), ex);
             }
         }
 
@@ -383,7 +380,7 @@ namespace Privonex.IPC
                     {
                         // A throwing handler still produces a reply carrying a system error.
                         response = IpcResponseLib.System.Error;
-                        LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(752), ex);
+                        Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(752), ex);
                     }
                 }
                 IpcMsgPackage reply = new IpcMsgPackage();
@@ -400,7 +397,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(798), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(798), ex);
             }
         }
 
@@ -426,13 +423,13 @@ namespace Privonex.IPC
                     }
                     catch (Exception ex)
                     {
-                        LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(752), ex);
+                        Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(752), ex);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(798), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(798), ex);
             }
         }
 
@@ -462,7 +459,7 @@ namespace Privonex.IPC
             }
             catch (Exception ex)
             {
-                LogHost.LogManager.GetFactory().GetLogger().Error(Messages.Messages.Get(826), ex);
+                Logging.LogHost.GetLogger().GetLog().Error(Messages.Messages.Get(826), ex);
             }
         }
 

@@ -15,7 +15,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// takes no target pid because the pipe already identifies the peer.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientRequest(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult ClientRequest(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -25,7 +25,7 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -44,7 +44,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -57,7 +57,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -68,7 +68,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// Byte payload with a reply expected. Any reply body is discarded.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientRequestRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult ClientRequestRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -76,13 +76,13 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -95,7 +95,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -107,7 +107,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// T(). Malformed JSON ends in the catch block and returns Error.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult<T> ClientRequestTyped<T>(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult<T> ClientRequestTyped<T>(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
             where T : class, new()
         {
             try
@@ -117,13 +117,13 @@ namespace Privonex.IPCSDK.V2.Request
                     return new Model.IpcResult<T>()
                     {
                         Body = new T(),
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult<T>
                 {
                     Code = xResponse.Code,
@@ -139,7 +139,7 @@ namespace Privonex.IPCSDK.V2.Request
                 return new Model.IpcResult<T>
                 {
                     Body = new T(),
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -150,7 +150,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// ClientRequestTyped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult<T> ClientRequestObject<T>(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json
+        internal static Model.IpcResult<T> ClientRequestObject<T>(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe
 , int aTimeout = 0)
             where T : class, new()
         {
@@ -161,7 +161,7 @@ namespace Privonex.IPCSDK.V2.Request
                     return new Model.IpcResult<T>()
                     {
                         Body = new T(),
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -178,7 +178,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcRequest, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.Request, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult<T>
                 {
                     Code = xResponse.Code,
@@ -194,7 +194,7 @@ namespace Privonex.IPCSDK.V2.Request
                 return new Model.IpcResult<T>
                 {
                     Body = new T(),
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -206,7 +206,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// SendMsg call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientNotify(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Json
+        internal static Model.IpcResult ClientNotify(PipeClient aInstance, string aRoute, object aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe
 , int aTimeout = 0)
         {
             try
@@ -215,7 +215,7 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
@@ -232,7 +232,7 @@ namespace Privonex.IPCSDK.V2.Request
                 }
 
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcMessage, xData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.RequestNoResponse, xData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -245,7 +245,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IPCRequest", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };
@@ -257,7 +257,7 @@ namespace Privonex.IPCSDK.V2.Request
         /// the "IPCRequest" tag used elsewhere in this class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Model.IpcResult ClientNotifyRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Json, int aTimeout = 0)
+        internal static Model.IpcResult ClientNotifyRaw(PipeClient aInstance, string aRoute, byte[] aData, EPipeProtocol aProtocol = EPipeProtocol.Pipe, int aTimeout = 0)
         {
             try
             {
@@ -265,13 +265,13 @@ namespace Privonex.IPCSDK.V2.Request
                 {
                     return new Model.IpcResult()
                     {
-                        Status = EIpcStatus.Error,
+                        Status = EIpcStatus.Failure,
                         Code = -1,
                         Desc = "IpcErrorPreTxt0"
                     };
                 }
 
-                var xResponse = aInstance.SendMsg(EIpcMsgType.IpcMessage, aData, aRoute, aTimeout, aProtocol, aProtocol);
+                var xResponse = aInstance.SendMsg(EIpcMsgType.RequestNoResponse, aData, aRoute, aTimeout, aProtocol, aProtocol);
                 return new Model.IpcResult
                 {
                     Code = xResponse.Code,
@@ -284,7 +284,7 @@ namespace Privonex.IPCSDK.V2.Request
                 LogProvider.GetLogger().GetLog().Error("IpPipeClientRequestNoResponse", ex);
                 return new Model.IpcResult
                 {
-                    Status = EIpcStatus.Error,
+                    Status = EIpcStatus.Failure,
                     Code = -1,
                     Desc = "IpcErrorPreTxt1"
                 };

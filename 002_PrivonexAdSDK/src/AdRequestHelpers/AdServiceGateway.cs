@@ -7,9 +7,9 @@ namespace AdRequestHelpers {
     using Privonex.AdSDK.Model;
     using Privonex.AdSDK.Model.Request;
     using Privonex.AdSDK.Model.Response;
-    using AdStatsService;
+    using AdStats;
     using AdClickService;
-    using AdGetService;
+    using App.Ads;
     using AdConfService;
 
     /// <summary>
@@ -43,7 +43,7 @@ namespace AdRequestHelpers {
                 Logging.LogProvider.Instance().GetLogger().Error(StringProtection.StringTable.Get(16268), ex);
                 // A failure returns status Fail with no data assigned, so callers must check
                 // status before reading data.
-                return new ApiResult<Privonex.AdSDK.Model.Response.Res_Ad_Conf>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Fail};
+                return new ApiResult<Privonex.AdSDK.Model.Response.Res_Ad_Conf>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Failure};
             }
         }
 
@@ -52,7 +52,7 @@ namespace AdRequestHelpers {
         internal static ApiResult<List<Res_Ad_Get>> FetchAds(long display, Privonex.AdSDK.MyEnum.EAdType adType, string expansion,
              double height, double width) {
             try {
-                AdGetClient client = new AdGetClient();
+                GetAdsService client = new GetAdsService();
                 // limit = 1 asks for a single ad, yet the loop below tags every item returned,
                 // whatever the count.
                 Req_Ad_Get request= new Req_Ad_Get()
@@ -83,7 +83,7 @@ namespace AdRequestHelpers {
             }
             catch (Exception ex) {
                 Logging.LogProvider.Instance().GetLogger().Error(StringProtection.StringTable.Get(16286), ex);
-                return new ApiResult<List<Res_Ad_Get>>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Fail};
+                return new ApiResult<List<Res_Ad_Get>>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Failure};
             }
         }
 
@@ -118,7 +118,7 @@ namespace AdRequestHelpers {
             }
             catch (Exception ex) {
                 Logging.LogProvider.Instance().GetLogger().Error(StringProtection.StringTable.Get(16286), ex);
-                return new ApiResult<Object>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Fail};
+                return new ApiResult<Object>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Failure};
             }
         }
 
@@ -159,7 +159,7 @@ namespace AdRequestHelpers {
             long creativeId,
             string clickUrl) {
             try {
-                AdStatsClient client = new AdStatsClient();
+                AdStatsService client = new AdStatsService();
                 Req_Ad_Stats request= new Req_Ad_Stats()
                 {
                     rid = RequestIds.RequestIdGenerator.NewId(),
@@ -177,11 +177,11 @@ namespace AdRequestHelpers {
                     
                     };
               
-                return client.ReportStats( request ); 
+                return client.Stats( request ); 
             }
             catch (Exception ex) {
                 Logging.LogProvider.Instance().GetLogger().Error(StringProtection.StringTable.Get(16286), ex);
-                return new ApiResult<Object>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Fail};
+                return new ApiResult<Object>(){status=  Privonex.AdSDK.MyEnum.EResultStatus.Failure};
             }
         }
          

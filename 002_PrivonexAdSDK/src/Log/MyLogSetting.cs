@@ -1,4 +1,5 @@
 using System;
+using App.Logging;
 using System.Management;
 using System.IO;
 using log4net.Config;

@@ -14,7 +14,7 @@ namespace App.Ads
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal Privonex.AdSDK.Model.ApiResult<System.Collections.Generic.List<Privonex.AdSDK.Model.Response.Res_Ad_Get>> GetAds(Privonex.AdSDK.Model.Request.Req_Ad_Get request)
         {
-            XdhsZ89xKQ(Privonex.AdSDK.MyEnum.EMethodType.@get);
+            SetGroup(Privonex.AdSDK.MyEnum.EMethodType.@get);
             var apiRequest = new Privonex.AdSDK.Model.ApiRequest<System.Collections.Generic.List<Privonex.AdSDK.Model.Response.Res_Ad_Get>>(this);
             return apiRequest.Response(request, Privonex.AdSDK.Common.HttpRequest.Enum.RequestMethod.POST);
         }

@@ -1,5 +1,6 @@
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using Privonex.AdSDK.MyEnum;
+using Privonex.MainSDK.V2.MyModels.Goods;
 using System.Windows;
 using System.Windows.Controls;
 

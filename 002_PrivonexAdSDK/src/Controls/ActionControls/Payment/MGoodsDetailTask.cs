@@ -1,4 +1,3 @@
-using Privonex.AdSDK.Controls.ActionControls.Component;
 
 namespace Privonex.AdSDK.Controls.ActionControls.Payment
 {

@@ -1,0 +1,22 @@
+using log4net;
+
+namespace zItxSjZqCRGau1GL4Y
+{
+    /// <summary>
+    /// Logger holder of the payment parts (the SDK's general log).
+    /// </summary>
+    internal class MyLogger
+    {
+        private static readonly MyLogger instance = new MyLogger();
+
+        internal static MyLogger GetInstance()
+        {
+            return instance;
+        }
+
+        internal ILog GetLogger()
+        {
+            return Privonex.AdSDK.Tool.LogHelper.Log;
+        }
+    }
+}

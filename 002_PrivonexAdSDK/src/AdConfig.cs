@@ -1,0 +1,54 @@
+using System.Configuration;
+using System.IO;
+using System;
+
+namespace Privonex.AdSDK
+{
+    /// <summary>
+    /// Settings and client identity the ad calls carry.
+    /// </summary>
+    public class AdConfig
+    {
+        /// <summary>
+        /// Address of the ad service (setting "AdApiUrl").
+        /// </summary>
+        public static string ApiUrl { get; set; } = ConfigurationManager.AppSettings["AdApiUrl"] ?? string.Empty;
+
+        /// <summary>
+        /// Request timeout in milliseconds.
+        /// </summary>
+        public static int Timeout { get; set; } = 10000;
+
+        public static string UserId { get; set; } = string.Empty;
+
+        public static string Version { get; set; } = string.Empty;
+
+        public static string OsId { get; set; } = string.Empty;
+
+        public static string ChannelId { get; set; } = string.Empty;
+
+        public static string ClientSid { get; set; } = string.Empty;
+
+        /// <summary>
+        /// True once the host has set the identity.
+        /// </summary>
+        public static bool InitedStatus { get; set; }
+
+        /// <summary>
+        /// True when the user has no paid order, the only users ads are shown to.
+        /// </summary>
+        public static bool HasNoUserOrder { get; set; } = true;
+
+        public static string SdkVersion { get; } = typeof(AdConfig).Assembly.GetName().Version.ToString();
+
+        public static string AdDBPath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ad.db");
+
+        public static string GetUserId() { return UserId; }
+
+        public static string GetVersion() { return Version; }
+
+        public static string GetOsId() { return OsId; }
+
+        public static string GetChannelId() { return ChannelId; }
+    }
+}

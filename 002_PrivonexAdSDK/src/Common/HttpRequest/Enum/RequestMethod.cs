@@ -1,0 +1,8 @@
+namespace Privonex.AdSDK.Common.HttpRequest.Enum
+{
+    public enum RequestMethod
+    {
+        GET,
+        POST
+    }
+}

@@ -1,0 +1,51 @@
+namespace Privonex.AdSDK.MyEnum
+{
+    /// <summary>
+    /// Outcome of an ad service call.
+    /// </summary>
+    public enum EResultStatus
+    {
+        Success = 0,
+        Failure = 1
+    }
+
+    /// <summary>
+    /// Ad kinds a display position can show.
+    /// </summary>
+    public enum EAdType
+    {
+        Image = 1,
+        Carouse = 2,
+        Tray = 3
+    }
+
+    /// <summary>
+    /// Kinds of ad events reported to the stats service.
+    /// </summary>
+    public enum EStatsType
+    {
+        show = 1,
+        click = 2,
+        close = 3
+    }
+
+    /// <summary>
+    /// Ad service routes.
+    /// </summary>
+    public enum EMethodType
+    {
+        conf,
+        @get,
+        click,
+        stats
+    }
+
+    /// <summary>
+    /// What an ad action did.
+    /// </summary>
+    public enum EActionResult
+    {
+        Close,
+        Click
+    }
+}

@@ -1,4 +1,8 @@
-using Jw.Control.IPC;
+using Privonex.IPCSDK.V2;
+using Privonex.IPCSDK.V2.Model;
+using Privonex.IPCSDK.V2.Model.Acc;
+using Privonex.IPCSDK.V2.Model.Soft;
+using Privonex.IPC.Enums;
 using Privonex.AccountWarning.Client.Extensions;
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.AccountWarning.Domain.Models;
@@ -18,7 +22,7 @@ namespace AccountIpcHandlers
         internal static IpcResult<ResAccIsUsing> CheckAccountIsUsing(IpcReqHead header, ReqAccIsUsing requestData)
         {
             // This always answers that the account is not in use, whatever the request holds.
-            var callBackData = new IpcResult<ResAccIsUsing>() { Status = Jw.Control.IPC.EIpcStatus.Ok, Body = new ResAccIsUsing() { IsUsing = false } };
+            var callBackData = new IpcResult<ResAccIsUsing>() { Status = Privonex.IPC.Enums.EIpcStatus.Success, Body = new ResAccIsUsing() { IsUsing = false } };
             return callBackData;
         }
 

@@ -1,5 +1,9 @@
 using ClientSession;
-using Jw.Control.IPC;
+using Privonex.IPCSDK.V2;
+using Privonex.IPCSDK.V2.Model;
+using Privonex.IPCSDK.V2.Model.Acc;
+using Privonex.IPCSDK.V2.Model.Soft;
+using Privonex.IPC.Enums;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Common;
 using Pro.Common;

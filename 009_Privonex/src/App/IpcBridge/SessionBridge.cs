@@ -1,4 +1,8 @@
-using Prilarix.Control.IPC;
+using Privonex.IPCSDK.V2;
+using Privonex.IPCSDK.V2.Model;
+using Privonex.IPCSDK.V2.Model.Acc;
+using Privonex.IPCSDK.V2.Model.Soft;
+using Privonex.IPC.Enums;
 using StringLookup;
 using System;
 using System.Runtime.CompilerServices;
@@ -28,7 +32,7 @@ namespace App.IpcBridge
                     request.AccID = accid;
                     request.Status = status;
                     request.Token = token;
-                    Prilarix.Control.IPC.IpcClient.Request.Acc.UpdateTokenStatus(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Acc.UpdateTokenStatus(request);
                 }
                 catch (Exception ex)
                 {
@@ -54,7 +58,7 @@ namespace App.IpcBridge
                     ReqAppLoadComplete request = new ReqAppLoadComplete();
                     request.Handle = handle;
                     request.Result = result;
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.AppLoadComplete(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AppLoadComplete(request);
                 }
                 catch (Exception ex)
                 {
@@ -67,7 +71,7 @@ namespace App.IpcBridge
             {
                 try
                 {
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.ShowAccPage();
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.ShowAccPage();
                 }
                 catch (Exception ex)
                 {
@@ -82,7 +86,7 @@ namespace App.IpcBridge
                 {
                     ReqPayComplete request = new ReqPayComplete();
                     request.ProductID = (int)product;
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.PayComplete(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.PayComplete(request);
                 }
                 catch (Exception ex)
                 {
@@ -95,7 +99,7 @@ namespace App.IpcBridge
             {
                 try
                 {
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.BindingGuest();
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.BindingGuest();
                 }
                 catch (Exception ex)
                 {
@@ -112,7 +116,7 @@ namespace App.IpcBridge
                     // The product is read at call time from the session state, so it must be set
                     // before any startup or auto-run request.
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.AddStartup(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AddStartup(request);
                 }
                 catch (Exception ex)
                 {
@@ -127,7 +131,7 @@ namespace App.IpcBridge
                 {
                     ReqDeleteStartup request = new ReqDeleteStartup();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.DeleteStartup(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.DeleteStartup(request);
                 }
                 catch (Exception ex)
                 {
@@ -136,19 +140,19 @@ namespace App.IpcBridge
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Prilarix.Control.IPC.IpcResult<ResCheckIsStartup> QueryIsStartup()
+            internal static Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsStartup> QueryIsStartup()
             {
                 try
                 {
                     ReqCheckIsStartup request = new ReqCheckIsStartup();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    return Prilarix.Control.IPC.IpcClient.Request.Soft.CheckIsStartup(request);
+                    return Privonex.IPCSDK.V2.IpcClient.Request.Soft.CheckIsStartup(request);
                 }
                 catch (Exception ex)
                 {
                     Log.Print.Error(StringTable.Get(20830), ex);
                     // Only Status is set here, so the body of this result is left at its default.
-                    return new Prilarix.Control.IPC.IpcResult<ResCheckIsStartup>() { Status = Prilarix.Control.IPC.EIpcStatus.Fail };
+                    return new Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsStartup>() { Status = Privonex.IPC.Enums.EIpcStatus.Failure };
                 }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -158,7 +162,7 @@ namespace App.IpcBridge
                 {
                     ReqAddAutoRun request = new ReqAddAutoRun();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.AddAutoRun(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AddAutoRun(request);
                 }
                 catch (Exception ex)
                 {
@@ -172,7 +176,7 @@ namespace App.IpcBridge
                 {
                     ReqDeleteAutoRun request = new ReqDeleteAutoRun();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.DeleteAutoRun(request);
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.DeleteAutoRun(request);
                 }
                 catch (Exception ex)
                 {
@@ -180,18 +184,18 @@ namespace App.IpcBridge
                 }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Prilarix.Control.IPC.IpcResult<ResCheckIsAutoRun> QueryIsAutoRun()
+            internal static Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsAutoRun> QueryIsAutoRun()
             {
                 try
                 {
                     ReqCheckIsAutoRun request = new ReqCheckIsAutoRun();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    return Prilarix.Control.IPC.IpcClient.Request.Soft.CheckIsAutoRun(request);
+                    return Privonex.IPCSDK.V2.IpcClient.Request.Soft.CheckIsAutoRun(request);
                 }
                 catch (Exception ex)
                 {
                     Log.Print.Error(StringTable.Get(20916), ex);
-                    return new Prilarix.Control.IPC.IpcResult<ResCheckIsAutoRun>() { Status = Prilarix.Control.IPC.EIpcStatus.Fail };
+                    return new Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsAutoRun>() { Status = Privonex.IPC.Enums.EIpcStatus.Failure };
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace App.Launcher
         {
             try
             {
-                if (!Prilarix.Control.Shell.ShellManager.Init(true))
+                if (!Jw.Control.Shell.ShellManager.Init(true))
                 {
                     Log.Print.Error(StringTable.Get(34));
                     return false;
@@ -31,29 +31,29 @@ namespace App.Launcher
 #region 连接IPC服务
                 // All handlers are assigned before Init, so no incoming message or connect event
                 // can arrive before it has a handler.
-                Prilarix.Control.IPC.IpcClient.ConnectedEvent = OnIpcConnected;
-                Prilarix.Control.IPC.IpcClient.DisconnectedEvent = OnIpcDisconnected;
-                Prilarix.Control.IPC.IpcClient.RecvEvent.Acc.AddAcc = AccountIpcHandlers.AccountIpcHandler.AddAccount;
-                Prilarix.Control.IPC.IpcClient.RecvEvent.Acc.AddAgent = AccountIpcHandlers.AccountIpcHandler.AddAccounts;
-                Prilarix.Control.IPC.IpcClient.RecvEvent.Acc.DeleteAcc = AccountIpcHandlers.AccountIpcHandler.DeleteAccount;
-                Prilarix.Control.IPC.IpcClient.RecvEvent.Acc.AccIsUsing = AccountIpcHandlers.AccountIpcHandler.CheckAccountIsUsing;
-                Prilarix.Control.IPC.IpcClient.RecvEvent.Soft.PayComplete = PaymentSessionIpc.PaymentSessionHandler.HandlePayComplete;
-                Prilarix.Control.IPC.IpcClient.RecvEvent.Soft.UpdateSession = PaymentSessionIpc.PaymentSessionHandler.HandleUpdateSession;
+                Privonex.IPCSDK.V2.IpcClient.ConnectedEvent = OnIpcConnected;
+                Privonex.IPCSDK.V2.IpcClient.DisconnectedEvent = OnIpcDisconnected;
+                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.AddAcc = AccountIpcHandlers.AccountIpcHandler.AddAccount;
+                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.AddAgent = AccountIpcHandlers.AccountIpcHandler.AddAccounts;
+                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.DeleteAcc = AccountIpcHandlers.AccountIpcHandler.DeleteAccount;
+                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.AccIsUsing = AccountIpcHandlers.AccountIpcHandler.CheckAccountIsUsing;
+                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Soft.PayComplete = PaymentSessionIpc.PaymentSessionHandler.HandlePayComplete;
+                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Soft.UpdateSession = PaymentSessionIpc.PaymentSessionHandler.HandleUpdateSession;
                 // The timeout is 1000 * 60 * 5 = 300000 ms, which is five minutes.
-                if (!Prilarix.Control.IPC.IpcClient.Init(StringTable.Get(104), true, true, 1000 * 60 * 5 /*5min*/))
+                if (!Privonex.IPCSDK.V2.IpcClient.Init(StringTable.Get(104), true, true, 1000 * 60 * 5 /*5min*/))
                 {
                     Log.Print.Error(StringTable.Get(150));
                     return false;
                 }
 #endregion
 
-                var res = Prilarix.Control.IPC.IpcClient.Request.Soft.GetStartParam();
-                if (res.Status == Prilarix.Control.IPC.EIpcStatus.Fail)
+                var res = Privonex.IPCSDK.V2.IpcClient.Request.Soft.GetStartParam();
+                if (res.Status == Privonex.IPC.Enums.EIpcStatus.Failure)
                 {
                     Log.Print.Error(StringTable.Get(204) + Pro.Common.MyJson.SerializeObject(res));
                     // On a failed start-parameter request, the host is told that loading failed.
                     // The null-body branch below returns without telling it.
-                    Prilarix.Control.IPC.IpcClient.Request.Soft.AppLoadComplete(new Prilarix.Control.IPC.ReqAppLoadComplete() { Result = false });
+                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AppLoadComplete(new Privonex.IPCSDK.V2.Model.Soft.ReqAppLoadComplete() { Result = false });
                     return false;
                 }
                 if (res.Body == null)
@@ -83,7 +83,7 @@ namespace App.Launcher
                         }
                         // This result's status is not checked. A failed call leaves the cached
                         // name and password null.
-                        var userRes = Prilarix.Control.IPC.IpcClient.Request.Soft.GetLoginInfo();
+                        var userRes = Privonex.IPCSDK.V2.IpcClient.Request.Soft.GetLoginInfo();
                         Prilarix.Login.V4.Login.LocalUserCache = new Prilarix.Login.V4.MUserInfo()
                         {
                             Mobile = userRes.Body?.Name,
@@ -135,7 +135,7 @@ namespace App.Launcher
             try
             {
                 // Losing the host connection ends this process with an abnormal exit code.
-                Prilarix.Control.Shell.ShellManager.ToExit(Prilarix.Control.Shell.ExitCode.Abnormal);
+                Jw.Control.Shell.ShellManager.ToExit(Jw.Control.Shell.ExitCode.Abnormal);
             }
             catch (Exception ex)
             {

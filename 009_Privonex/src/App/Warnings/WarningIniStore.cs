@@ -1,20 +1,9 @@
-using Privonex.MainSDK.V2.MyInterfaces;
-using Privonex.MainSDK.V2.MyModels.Consume;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.MainSDK.V2.MyModels3;
-using Privonex.MQSDK3;
-using Privonex.MQSDK3.MessageTemplateManage;
-using PRIVONEXService.Common.Tools;
 using Privonex.zenriria;
 using Privonex.sogouapi;
 using System;
 using System.Collections.Generic;
-using Privonex.MainSDK.V2.MyModels2;
-using Privonex.MainSDK.V2.MyModels.Account;
-using Privonex.AccountWarning.Client.View2;
-using Privonex.AccountWarning.Client.View2.MainWindow;
 using Privonex.AccountWarning.Domain.Common;
-using Privonex.AccountWarning.Client._11.ViewModel;
 using Privonex.AccountWarning.Client.Common.Config;
 using System.Security.Policy;
 using Pro.Common.FileHelper;
@@ -22,15 +11,8 @@ using System.Windows;
 using Privonex.AccountWarning.Domain;
 using System.Security.AccessControl;
 using Privonex.AccountWarning.Client.Common;
-using Privonex.MainSDK.V2.MyModels.Advertiser;
-using Privonex.MainSDK.V2.MyInterfaces3;
 using Privonex.baiduapi;
-using Privonex.MainSDK.V2.MyModels.Account.velsalix;
-using Privonex.MainSDK.V2.MyModels.Advertiser.KuaiShou;
-using Privonex.MainSDK.V2.MyModels.AlibabaModel.Site;
 using Privonex.shenmaapi;
-using Privonex.MainSDK.V2.MyInterfaces3.VelsaLix;
-using Privonex.MQSDK3.MessageTemplateManage.VelsaLix;
 using AppLogging;
 
 namespace App.Warnings

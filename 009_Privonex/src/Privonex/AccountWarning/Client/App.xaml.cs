@@ -1,9 +1,5 @@
 using Jw.Common;
-using Prilarix.Control;
-using Prilarix.Control.Mvvm;
-using Prilarix.Control.Style;
-using Prilarix.Control.Template;
-using Prilarix.Control.Shell;
+using Jw.Control;
 using Privonex.AccountWarning.Domain;
 using Privonex.AccountWarning.Client.Common;
 using Privonex.AdSDK.Common;
@@ -11,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows;
-using Prilarix.Login.V4.Bll;
-using Pro.Common.Function;
 using System.IO;
 using System.Diagnostics;
 using Pro.Common.FileHelper;
@@ -122,7 +116,7 @@ namespace Privonex.AccountWarning.Client
                         MessageBox.Show(VersionInfo.AppName + "子级启动文件不存在，程序无法重启\r\n", VersionInfo.AppName, MessageBoxButton.OK, MessageBoxImage.Error);
                     }
                     //退出当前程序
-                    ShellManager.ToExit(Prilarix.Control.Shell.ExitCode.Restart, "");
+                    ShellManager.ToExit(Jw.Control.Shell.ExitCode.Restart, "");
                 }
 
                 //主界面模式
@@ -133,7 +127,7 @@ namespace Privonex.AccountWarning.Client
                 //检验当前用户是否合法
                 if (!global::App.Launcher.Startup.InitializeSession())
                 {
-                    ShellManager.ToExit(Prilarix.Control.Shell.ExitCode.Logout, "");
+                    ShellManager.ToExit(Jw.Control.Shell.ExitCode.Logout, "");
                 }
 
                 bool isOpenAccountMonitorDetailTrack = false;

@@ -1,24 +1,21 @@
+using Privonex.UploadFolder.Model.AccountAlert;
 using AppLogging;
 using Jw.Common;
-using Prilarix.Control;
+using Jw.Control;
 using Privonex.AccountWarning.Client.Extensions;
 using Privonex.AccountWarning.Client.Model;
 using Privonex.AccountWarning.Domain.Enums;
 using Privonex.AccountWarning.Domain.Models;
 using Privonex.AdSDK;
-using Privonex.AdSDK.Model.Notification;
 using Privonex.AdSDK.MyEnum;
 using Privonex.baiduapi.Model;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.MainSDK.V2.MyRsp.User;
 using Privonex.MQSDK.CustomMsg;
-using Privonex.MQSDK.MyModels;
 using Privonex.zenriria.Model;
 using Privonex.shenmaapi.Model;
 using Privonex.sogouapi.Model;
 using Privonex.toutiaoapi;
 using Privonex.toutiaoapi.Api;
-using Privonex.UploadFolder.Model.AccountAlert;
 using log4net;
 using System;
 using System.Collections.Concurrent;
@@ -111,7 +108,7 @@ namespace Privonex.AccountWarning.Client.Manager
         /// These callbacks marshal to the UI thread, so they can be called from pool threads.
         /// </summary>
         public static Action RefreshStart = () => {
-            Prilarix.Control.InvokeHelper.Invoke(null, () =>
+            Jw.Control.InvokeHelper.Invoke(null, () =>
             {
                 MainManager.MainWindow.ImageAwesome_Spinner.Visibility = Visibility.Visible;
             });
@@ -119,7 +116,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
         public static Action RefreshListComplete = () =>
         {
-            Prilarix.Control.InvokeHelper.Invoke(null, () =>
+            Jw.Control.InvokeHelper.Invoke(null, () =>
             {
                 #region 数据返回刷新列表状态
                 MainManager.MainWindow.ImageAwesome_Spinner.Visibility = Visibility.Collapsed;

@@ -13,8 +13,6 @@ using Privonex.zenriria.Common;
 using Privonex.zenriria.Model;
 using Jw.Control;
 using Privonex.AccountWarning.Domain.Common;
-using Privonex.AccountWarning.Domain.IManager;
-using Privonex.AccountWarning.Domain.Manager;
 using log4net;
 using Pro.Common;
 using System;

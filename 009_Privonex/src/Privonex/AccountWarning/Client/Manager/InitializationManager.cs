@@ -6,7 +6,6 @@ namespace Privonex.AccountWarning.Client.Manager
     using ClientSession;
     using Jw.Common;
     using Jw.Control;
-    using Jw.Control.Shell;
     using Privonex.MainSDK.V2;
     using System;
     using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Privonex.AccountWarning.Domain.Api.DataInfo;
 using Privonex.AdSDK.Controls;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using System;
@@ -8,7 +7,6 @@ using System.Windows;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.DetailPermission;
 using Pro.Common;
-using Privonex.MainSDK.V2.MyModels.Pay;
 using Privonex.MainSDK.V2.MyModels.User;
 using ClientSession;
 using AppLogging;

@@ -6,7 +6,6 @@ using Privonex.MQSDK.Model.Response;
 using Privonex.MQSDK.MyEnum;
 using Privonex.AccountWarning.Client.Manager;
 using System.Runtime.CompilerServices;
-using Pro.Common.Api;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Jw.Common;
@@ -377,7 +376,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 var userService = new UserService();
                 // Only aid, ais, an, uid and plat are copied to the request. Any other field of
                 // WarnAlertItemRsp is not sent.
-                WarnAlert warnAlertRes = new WarnAlert();
+                WarnAlertItemRsp warnAlertRes = new WarnAlert();
 
                 warnAlertRes.aid = warnAlert.aid;
                 warnAlertRes.ais = warnAlert.ais;
@@ -396,7 +395,7 @@ namespace Privonex.AccountWarning.Client.Manager
         /// 批量保存账户信息
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetAccData(List<WarnAlert> warnAlert)
+        public static void SetAccData(List<WarnAlertItemRsp> warnAlert)
         {
             try
             {

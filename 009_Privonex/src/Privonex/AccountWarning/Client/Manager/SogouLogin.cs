@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Threading;
 using Jw.Common;
-using Prilarix.Control;
+using Jw.Control;
 using Pro.Common;
 using AppLogging;
 using ClientSession;

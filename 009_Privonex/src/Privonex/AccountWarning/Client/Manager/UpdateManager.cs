@@ -1,6 +1,5 @@
 using AppLogging;
 using Pro.Common;
-using Pro.Common.Configs;
 using Privonex.AccountWarning.Client.Windows;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;

@@ -1,17 +1,11 @@
 using AppLogging;
 using Jw.Common;
-using Prilarix.SDKV4.Ellanix;
-using Privonex.AccountWarning.Client.Controls;
 using Privonex.AccountWarning.Domain.Enums;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyModels.Permissions.V2;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.MainSDK.V2.MyModels.WarnDto;
-using Privonex.MainSDK.V2.MyModels.EllaNixAddDto;
-using Privonex.MainSDK.V2.MyModels.EllaNixResultDto;
-using LogProcess;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

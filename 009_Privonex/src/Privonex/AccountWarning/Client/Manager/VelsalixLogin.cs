@@ -12,7 +12,7 @@ using System.Threading;
 using Privonex.MainSDK.V2.MyModels;
 using Privonex.Loginapi.LoginVelsalix.Model;
 using Privonex.Loginapi.MyEnum;
-using Prilarix.Control;
+using Jw.Control;
 using AppLogging;
 using ClientSession;
 

@@ -1,11 +1,10 @@
 using App.Warnings;
 using AppLogging;
 using Jw.Common;
-using Prilarix.Control;
+using Jw.Control;
 using Privonex.AccountWarning.Client.CustomControl.SearchHistory;
 using Privonex.AccountWarning.Client.Extensions;
 using Privonex.AccountWarning.Client.Manager;
-using Privonex.AccountWarning.Client.Themes.Attribute;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using log4net;
@@ -438,7 +437,7 @@ namespace Privonex.AccountWarning.Client.Windows
 
                     // The remaining count is recomputed from the current accounts after the
                     // prompt.
-                    Prilarix.Control.InvokeHelper.Invoke(null, () =>
+                    Jw.Control.InvokeHelper.Invoke(null, () =>
                     {
                         lblCanAddAccCount.Content = AccountManager.WarnAccountCount - AccountManager.mViewSource.Count;
                     }, "Account-SaveButton_Click", 0);

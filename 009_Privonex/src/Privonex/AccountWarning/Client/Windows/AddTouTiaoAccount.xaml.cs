@@ -7,7 +7,6 @@ using Privonex.AccountWarning.Client.Model;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
-using Pro.Common.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.AccountWarning.Domain.Enums;
-using Privonex.AccountWarning.Domain.Factory;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using Pro.Extends.ControlHelper;
 using System.IO;
 using Pro.Custom.HttpRequest.Enum;
 using Pro.Custom.HttpRequest;
@@ -11,9 +10,7 @@ using System.Windows;
 using System.Threading;
 using System.Windows.Controls;
 using Privonex.MainSDK.V2.MyModels.Soft;
-using Pro.LanguageProvider.ExtendMethod;
 using Privonex.AccountWarning.Client.Common;
-using Pro.Common.Configs;
 using AppLogging;
 
 namespace Privonex.AccountWarning.Client.Windows

@@ -1,6 +1,5 @@
 using Privonex.zenriria.Api;
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Model.MReportInfo;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -5,8 +5,6 @@ using Privonex.sogouapi.Common;
 using Privonex.sogouapi.Model;
 using Pro.Common;
 using Pro.Custom.HttpRequest;
-using Pro.Common.Tools;
-using Pro.Common.Utility;
 using System;
 using System.IO;
 using System.Net;

@@ -4,7 +4,6 @@ using Privonex.sogouapi;
 using Privonex.sogouapi.Api;
 using Privonex.sogouapi.Common;
 using Privonex.sogouapi.Model;
-using Pro.Common.Utility;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -2,7 +2,6 @@ using AppLogging;
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.toutiaoapi;
 using Privonex.toutiaoapi.Api;
-using Privonex.toutiaoapi.AuthHeader;
 using LoginresApi = Privonex.Loginapi;
 using Loginap = Privonex.Loginapi.LoginTouTiao.Model;
 

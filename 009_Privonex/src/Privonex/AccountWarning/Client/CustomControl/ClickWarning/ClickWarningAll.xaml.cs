@@ -5,10 +5,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Pro.Common.Enums;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.AccountWarning.Client.LocalModel;
-using Pro.Common.Extends;
 using AccountViews;
 using AppLogging;
 

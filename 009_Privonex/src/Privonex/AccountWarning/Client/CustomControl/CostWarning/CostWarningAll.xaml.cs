@@ -1,8 +1,7 @@
 using AccountViews;
 using AppLogging;
-using FontAwesome.WPF;
 using Privonex.MainSDK.V2.MyModels.User;
-using Prilarix.Control;
+using Jw.Control;
 using Microsoft.Win32;
 using Pro.Common;
 using System;

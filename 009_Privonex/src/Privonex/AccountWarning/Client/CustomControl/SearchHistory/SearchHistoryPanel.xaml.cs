@@ -11,7 +11,6 @@ using System.Collections.ObjectModel;
 using App.Warnings;
 using AppLogging;
 using ClientSession;
-using CloseButtons;
 
 namespace Privonex.AccountWarning.Client.CustomControl.SearchHistory {
     /// <summary>

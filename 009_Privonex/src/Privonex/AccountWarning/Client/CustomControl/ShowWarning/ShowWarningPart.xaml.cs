@@ -3,7 +3,6 @@ using AppLogging;
 using Privonex.MainSDK.V2.MyModels.User;
 using log4net;
 using Pro.Common;
-using Pro.Common.Helper;
 using System;
 using System.Collections.Generic;
 using System.Windows;

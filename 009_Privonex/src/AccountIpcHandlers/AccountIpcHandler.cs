@@ -1,8 +1,8 @@
-using Privonex.IPCSDK.V2;
-using Privonex.IPCSDK.V2.Model;
-using Privonex.IPCSDK.V2.Model.Acc;
-using Privonex.IPCSDK.V2.Model.Soft;
-using Privonex.IPC.Enums;
+using Privonex.IPC.SDK;
+using Privonex.IPC.SDK.Model;
+using Privonex.IPC.SDK.Model.Acc;
+using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPC.Core.Enums;
 using Privonex.AccountWarning.Client.Extensions;
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.AccountWarning.Domain.Models;
@@ -22,7 +22,7 @@ namespace AccountIpcHandlers
         internal static IpcResult<ResAccIsUsing> CheckAccountIsUsing(IpcReqHead header, ReqAccIsUsing requestData)
         {
             // This always answers that the account is not in use, whatever the request holds.
-            var callBackData = new IpcResult<ResAccIsUsing>() { Status = Privonex.IPC.Enums.EIpcStatus.Success, Body = new ResAccIsUsing() { IsUsing = false } };
+            var callBackData = new IpcResult<ResAccIsUsing>() { Status = Privonex.IPC.Core.Enums.EIpcStatus.Success, Body = new ResAccIsUsing() { IsUsing = false } };
             return callBackData;
         }
 
@@ -60,7 +60,7 @@ namespace AccountIpcHandlers
                     // The removal and the completion callback run through InvokeHelper, so the
                     // bound alert list is changed together with the code that reacts to the
                     // removal.
-                    Jw.Control.InvokeHelper.Invoke(null, () =>
+                    Privonex.AccountWarning.Domain.Common.InvokeHelper1.Invoke(null, () =>
                     {
                         foreach (AccountAlertModel account in waitDels)
                         {
@@ -118,10 +118,10 @@ namespace AccountIpcHandlers
                 {
                     LoginItem = resAccList_find;
                 }
-                LoginManager.Q7KeladQjR(_Acc,  ref LoginItem);
+                LoginManager.FillCloudAccount(_Acc,  ref LoginItem);
 
                 //登录完成后，更新账户异常列表，安全更新
-                Jw.Control.InvokeHelper.Invoke(null, () =>
+                Privonex.AccountWarning.Domain.Common.InvokeHelper1.Invoke(null, () =>
                 {
                     if (AccountManager.mViewSource != null)
                     {
@@ -177,7 +177,7 @@ namespace AccountIpcHandlers
                     else
                     {
                         //继承对象
-                        LoginManager.Q7KeladQjR(Adds[i], ref _LoginItem);
+                        LoginManager.FillCloudAccount(Adds[i], ref _LoginItem);
                     }
                 }
             }

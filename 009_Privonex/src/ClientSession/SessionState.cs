@@ -52,13 +52,67 @@ namespace ClientSession
             set { clientVersion = value; }
         }
 
+
+        private static string productName;
+
+        private static string versionName;
+
+        /// <summary> 搜索历史最多保留的条数 </summary>
+        internal static int MaxRecords = 10;
+
+        internal static EProduct GetCurrentProduct()
+        {
+            return currentProduct;
+        }
+
+        internal static EProduct GetProduct()
+        {
+            return currentProduct;
+        }
+
+        internal static EProduct GetPlatformKey()
+        {
+            return currentProduct;
+        }
+
+        internal static void SetProduct(EProduct aProduct)
+        {
+            currentProduct = aProduct;
+        }
+
+        internal static void SetProductName(string aName)
+        {
+            productName = aName;
+        }
+
+        internal static void SetVersion(System.Version aVersion)
+        {
+            clientVersion = aVersion;
+        }
+
+        internal static void SetVersionName(string aName)
+        {
+            versionName = aName;
+        }
+
+        /// <summary> 单实例互斥体名：产品名加产品编号 </summary>
+        internal static string GetMutexName()
+        {
+            return productName + (int)currentProduct;
+        }
+
+        internal static int GetPid()
+        {
+            return System.Diagnostics.Process.GetCurrentProcess().Id;
+        }
+
         /// <summary>
         /// Defaults hold until a caller overwrites them: logon goes through MainSDK and batches are
         /// 50 items.
         /// </summary>
         static SessionState()
         {
-            LogonWayType = ELogonWayType.MainSDK;
+            LogonWayType = ELogonWayType.Self;
             BatchSize = 50;
         }
     }

@@ -1,9 +1,9 @@
 using ClientSession;
-using Privonex.IPCSDK.V2;
-using Privonex.IPCSDK.V2.Model;
-using Privonex.IPCSDK.V2.Model.Acc;
-using Privonex.IPCSDK.V2.Model.Soft;
-using Privonex.IPC.Enums;
+using Privonex.IPC.SDK;
+using Privonex.IPC.SDK.Model;
+using Privonex.IPC.SDK.Model.Acc;
+using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPC.Core.Enums;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Common;
 using Pro.Common;
@@ -27,7 +27,7 @@ namespace PaymentSessionIpc
                     return;
 
                 //继续请求支付状态调用转化
-                SessionState.Im11QUh2Cf();
+                SessionState.GetProduct();
 
             }
             catch (Exception ex)

@@ -1,8 +1,8 @@
-using Privonex.IPCSDK.V2;
-using Privonex.IPCSDK.V2.Model;
-using Privonex.IPCSDK.V2.Model.Acc;
-using Privonex.IPCSDK.V2.Model.Soft;
-using Privonex.IPC.Enums;
+using Privonex.IPC.SDK;
+using Privonex.IPC.SDK.Model;
+using Privonex.IPC.SDK.Model.Acc;
+using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPC.Core.Enums;
 using StringLookup;
 using System;
 using System.Runtime.CompilerServices;
@@ -32,7 +32,7 @@ namespace App.IpcBridge
                     request.AccID = accid;
                     request.Status = status;
                     request.Token = token;
-                    Privonex.IPCSDK.V2.IpcClient.Request.Acc.UpdateTokenStatus(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Acc.UpdateTokenStatus(request);
                 }
                 catch (Exception ex)
                 {
@@ -58,7 +58,7 @@ namespace App.IpcBridge
                     ReqAppLoadComplete request = new ReqAppLoadComplete();
                     request.Handle = handle;
                     request.Result = result;
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AppLoadComplete(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.AppLoadComplete(request);
                 }
                 catch (Exception ex)
                 {
@@ -71,7 +71,7 @@ namespace App.IpcBridge
             {
                 try
                 {
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.ShowAccPage();
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.ShowAccPage();
                 }
                 catch (Exception ex)
                 {
@@ -86,7 +86,7 @@ namespace App.IpcBridge
                 {
                     ReqPayComplete request = new ReqPayComplete();
                     request.ProductID = (int)product;
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.PayComplete(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.PayComplete(request);
                 }
                 catch (Exception ex)
                 {
@@ -99,7 +99,7 @@ namespace App.IpcBridge
             {
                 try
                 {
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.BindingGuest();
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.BindingGuest();
                 }
                 catch (Exception ex)
                 {
@@ -116,7 +116,7 @@ namespace App.IpcBridge
                     // The product is read at call time from the session state, so it must be set
                     // before any startup or auto-run request.
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AddStartup(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.AddStartup(request);
                 }
                 catch (Exception ex)
                 {
@@ -131,7 +131,7 @@ namespace App.IpcBridge
                 {
                     ReqDeleteStartup request = new ReqDeleteStartup();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.DeleteStartup(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.DeleteStartup(request);
                 }
                 catch (Exception ex)
                 {
@@ -140,19 +140,19 @@ namespace App.IpcBridge
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsStartup> QueryIsStartup()
+            internal static Privonex.IPC.SDK.Model.IpcResult<ResCheckIsStartup> QueryIsStartup()
             {
                 try
                 {
                     ReqCheckIsStartup request = new ReqCheckIsStartup();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    return Privonex.IPCSDK.V2.IpcClient.Request.Soft.CheckIsStartup(request);
+                    return Privonex.IPC.SDK.IpcClient.Request.Soft.CheckIsStartup(request);
                 }
                 catch (Exception ex)
                 {
                     Log.Print.Error(StringTable.Get(20830), ex);
                     // Only Status is set here, so the body of this result is left at its default.
-                    return new Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsStartup>() { Status = Privonex.IPC.Enums.EIpcStatus.Failure };
+                    return new Privonex.IPC.SDK.Model.IpcResult<ResCheckIsStartup>() { Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure };
                 }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -162,7 +162,7 @@ namespace App.IpcBridge
                 {
                     ReqAddAutoRun request = new ReqAddAutoRun();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AddAutoRun(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.AddAutoRun(request);
                 }
                 catch (Exception ex)
                 {
@@ -176,7 +176,7 @@ namespace App.IpcBridge
                 {
                     ReqDeleteAutoRun request = new ReqDeleteAutoRun();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.DeleteAutoRun(request);
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.DeleteAutoRun(request);
                 }
                 catch (Exception ex)
                 {
@@ -184,18 +184,18 @@ namespace App.IpcBridge
                 }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsAutoRun> QueryIsAutoRun()
+            internal static Privonex.IPC.SDK.Model.IpcResult<ResCheckIsAutoRun> QueryIsAutoRun()
             {
                 try
                 {
                     ReqCheckIsAutoRun request = new ReqCheckIsAutoRun();
                     request.Product = (int)ClientSession.SessionState.GetCurrentProduct();
-                    return Privonex.IPCSDK.V2.IpcClient.Request.Soft.CheckIsAutoRun(request);
+                    return Privonex.IPC.SDK.IpcClient.Request.Soft.CheckIsAutoRun(request);
                 }
                 catch (Exception ex)
                 {
                     Log.Print.Error(StringTable.Get(20916), ex);
-                    return new Privonex.IPCSDK.V2.Model.IpcResult<ResCheckIsAutoRun>() { Status = Privonex.IPC.Enums.EIpcStatus.Failure };
+                    return new Privonex.IPC.SDK.Model.IpcResult<ResCheckIsAutoRun>() { Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure };
                 }
             }
         }

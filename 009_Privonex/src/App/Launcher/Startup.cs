@@ -31,29 +31,29 @@ namespace App.Launcher
 #region 连接IPC服务
                 // All handlers are assigned before Init, so no incoming message or connect event
                 // can arrive before it has a handler.
-                Privonex.IPCSDK.V2.IpcClient.ConnectedEvent = OnIpcConnected;
-                Privonex.IPCSDK.V2.IpcClient.DisconnectedEvent = OnIpcDisconnected;
-                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.AddAcc = AccountIpcHandlers.AccountIpcHandler.AddAccount;
-                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.AddAgent = AccountIpcHandlers.AccountIpcHandler.AddAccounts;
-                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.DeleteAcc = AccountIpcHandlers.AccountIpcHandler.DeleteAccount;
-                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Acc.AccIsUsing = AccountIpcHandlers.AccountIpcHandler.CheckAccountIsUsing;
-                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Soft.PayComplete = PaymentSessionIpc.PaymentSessionHandler.HandlePayComplete;
-                Privonex.IPCSDK.V2.IpcClient.RecvEvent.Soft.UpdateSession = PaymentSessionIpc.PaymentSessionHandler.HandleUpdateSession;
+                Privonex.IPC.SDK.IpcClient.ConnectedEvent = OnIpcConnected;
+                Privonex.IPC.SDK.IpcClient.DisconnectedEvent = OnIpcDisconnected;
+                Privonex.IPC.SDK.IpcClient.RecvEvent.Acc.AddAcc = AccountIpcHandlers.AccountIpcHandler.AddAccount;
+                Privonex.IPC.SDK.IpcClient.RecvEvent.Acc.AddAgent = AccountIpcHandlers.AccountIpcHandler.AddAccounts;
+                Privonex.IPC.SDK.IpcClient.RecvEvent.Acc.DeleteAcc = AccountIpcHandlers.AccountIpcHandler.DeleteAccount;
+                Privonex.IPC.SDK.IpcClient.RecvEvent.Acc.AccIsUsing = AccountIpcHandlers.AccountIpcHandler.CheckAccountIsUsing;
+                Privonex.IPC.SDK.IpcClient.RecvEvent.Soft.PayComplete = PaymentSessionIpc.PaymentSessionHandler.HandlePayComplete;
+                Privonex.IPC.SDK.IpcClient.RecvEvent.Soft.UpdateSession = PaymentSessionIpc.PaymentSessionHandler.HandleUpdateSession;
                 // The timeout is 1000 * 60 * 5 = 300000 ms, which is five minutes.
-                if (!Privonex.IPCSDK.V2.IpcClient.Init(StringTable.Get(104), true, true, 1000 * 60 * 5 /*5min*/))
+                if (!Privonex.IPC.SDK.IpcClient.Init(StringTable.Get(104), true, true, 1000 * 60 * 5 /*5min*/))
                 {
                     Log.Print.Error(StringTable.Get(150));
                     return false;
                 }
 #endregion
 
-                var res = Privonex.IPCSDK.V2.IpcClient.Request.Soft.GetStartParam();
-                if (res.Status == Privonex.IPC.Enums.EIpcStatus.Failure)
+                var res = Privonex.IPC.SDK.IpcClient.Request.Soft.GetStartParam();
+                if (res.Status == Privonex.IPC.Core.Enums.EIpcStatus.Failure)
                 {
                     Log.Print.Error(StringTable.Get(204) + Pro.Common.MyJson.SerializeObject(res));
                     // On a failed start-parameter request, the host is told that loading failed.
                     // The null-body branch below returns without telling it.
-                    Privonex.IPCSDK.V2.IpcClient.Request.Soft.AppLoadComplete(new Privonex.IPCSDK.V2.Model.Soft.ReqAppLoadComplete() { Result = false });
+                    Privonex.IPC.SDK.IpcClient.Request.Soft.AppLoadComplete(new Privonex.IPC.SDK.Model.Soft.ReqAppLoadComplete() { Result = false });
                     return false;
                 }
                 if (res.Body == null)
@@ -83,7 +83,7 @@ namespace App.Launcher
                         }
                         // This result's status is not checked. A failed call leaves the cached
                         // name and password null.
-                        var userRes = Privonex.IPCSDK.V2.IpcClient.Request.Soft.GetLoginInfo();
+                        var userRes = Privonex.IPC.SDK.IpcClient.Request.Soft.GetLoginInfo();
                         Prilarix.Login.V4.Login.LocalUserCache = new Prilarix.Login.V4.MUserInfo()
                         {
                             Mobile = userRes.Body?.Name,

@@ -1,10 +1,11 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Jw.Common;
 using Jw.Control;
-using Privonex.IPCSDK.V2;
-using Privonex.IPCSDK.V2.Model;
-using Privonex.IPCSDK.V2.Model.Acc;
-using Privonex.IPCSDK.V2.Model.Soft;
-using Privonex.IPC.Enums;
+using Privonex.IPC.SDK;
+using Privonex.IPC.SDK.Model;
+using Privonex.IPC.SDK.Model.Acc;
+using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPC.Core.Enums;
 using log4net;
 using Microsoft.Windows.Shell;
 using Privonex.AccountWarning.Client.CustomControl.SearchHistory;

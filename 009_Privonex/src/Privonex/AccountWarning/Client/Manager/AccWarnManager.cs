@@ -1,3 +1,4 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Privonex.UploadFolder.Model.AccountAlert;
 using AppLogging;
 using Jw.Common;
@@ -108,7 +109,7 @@ namespace Privonex.AccountWarning.Client.Manager
         /// These callbacks marshal to the UI thread, so they can be called from pool threads.
         /// </summary>
         public static Action RefreshStart = () => {
-            Jw.Control.InvokeHelper.Invoke(null, () =>
+            Privonex.AccountWarning.Domain.Common.InvokeHelper1.Invoke(null, () =>
             {
                 MainManager.MainWindow.ImageAwesome_Spinner.Visibility = Visibility.Visible;
             });
@@ -116,7 +117,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
         public static Action RefreshListComplete = () =>
         {
-            Jw.Control.InvokeHelper.Invoke(null, () =>
+            Privonex.AccountWarning.Domain.Common.InvokeHelper1.Invoke(null, () =>
             {
                 #region 数据返回刷新列表状态
                 MainManager.MainWindow.ImageAwesome_Spinner.Visibility = Visibility.Collapsed;
@@ -778,7 +779,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 var result1 = advertiserSrv.budget_get(new List<long>() { aAcc.Aid });
                 double budget = 0;
                 int budgetType = 0;
-                if (result1.status == EResutStatus.成功 && result1.data != null && result1.data.Count > 0)
+                if (result1.status == EResutStatus.Success && result1.data != null && result1.data.Count > 0)
                 {
                     var r = result1.data[0];
                     budget = r.budget;
@@ -806,7 +807,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 var result2 = advertiserSrv.fund_get(aAcc.Aid);
                 double balance = 0;
-                if (result2.status == EResutStatus.成功 && result2.data != null)
+                if (result2.status == EResutStatus.Success && result2.data != null)
                 {
                     balance = result2.data.balance;
                 }
@@ -819,7 +820,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 double cost = 0;
                 long clicks = 0;
                 long show = 0;
-                if (result3.status == EResutStatus.成功 && result3.data != null)
+                if (result3.status == EResutStatus.Success && result3.data != null)
                 {
                     var item = result3.data;
                     cost = item.cost;
@@ -852,7 +853,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // Only today's hours are requested. Each row keeps the hour from stat_datetime,
                 // while rptdate is set to the current time rather than midnight.
                 var result4 = reportSrv.advertiser_getHourReport(currDateTime, currDateTime, aAcc.Aid);
-                if (result4.status == EResutStatus.成功 && result4.data != null)
+                if (result4.status == EResutStatus.Success && result4.data != null)
                 {
                     var list = result4.data;
                     List<WarnAlertRptHourItem> listHour = new List<WarnAlertRptHourItem>();
@@ -1084,7 +1085,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (authHeader == null) return null;
 
                 var result = new Privonex.baiduapi.AccountService(authHeader).getAccountInfo(true);
-                if (result.status == Privonex.baiduapi.ResultStatus.ok)
+                if (result.status == Privonex.baiduapi.ResultStatus.Success)
                 {
                     return result?.body?.data?.FirstOrDefault();
                 }
@@ -1105,7 +1106,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (authHeader == null) return null;
 
                 var result = new Privonex.sogouapi.Api.AccountService(authHeader).getAccountInfo(true);
-                if (result.status == Privonex.sogouapi.MyEnum.ResultStatus.ok)
+                if (result.status == Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {
                     return result?.body;
                 }
@@ -1126,7 +1127,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (authHeader == null) return null;
 
                 var result = new Privonex.zenriria.Api.AccountService(authHeader).getInfo(true, true);
-                if (result.status == Privonex.zenriria.Common.ResultStatus.ok)
+                if (result.status == Privonex.zenriria.Common.ResultStatus.Success)
                 {
                     return result?.body;
                 }
@@ -1154,7 +1155,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (authHeader == null) return null;
 
                 var result = new Privonex.shenmaapi.Api.AccountService(authHeader).getAccountInfo(true);
-                if (result.status == Privonex.shenmaapi.ResultStatus.ok)
+                if (result.status == Privonex.shenmaapi.ResultStatus.Success)
                 {
                     return result?.body?.accountInfoType;
                 }

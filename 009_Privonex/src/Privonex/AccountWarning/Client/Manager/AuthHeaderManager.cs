@@ -18,7 +18,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     // The fetched values are written back to the passed-in account. Later calls
                     // for the same account object reuse them and skip the fetch.
                     Jw.SDK.Ellanix.V4.Result<Jw.SDK.Ellanix.V4.OAuth.Token.TokenData> r = Jw.SDK.Ellanix.V4.OAuth.Token.Get(aAccount.TokenOpenId);
-                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.OK)
+                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.Success)
                     {
                         if (!string.IsNullOrEmpty(r.Data?.Password))
                         {
@@ -73,7 +73,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (string.IsNullOrEmpty(aAccount.LPwd))
                 {
                     Jw.SDK.Ellanix.V4.Result<Jw.SDK.Ellanix.V4.OAuth.Token.TokenData> r = Jw.SDK.Ellanix.V4.OAuth.Token.Get(aAccount.TokenOpenId);
-                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.OK)
+                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.Success)
                     {
                         if (!string.IsNullOrEmpty(r.Data?.Password))
                         {
@@ -103,7 +103,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (string.IsNullOrEmpty(aAccount.AToken))
                 {
                     Jw.SDK.Ellanix.V4.Result<Jw.SDK.Ellanix.V4.OAuth.Token.TokenData> r = Jw.SDK.Ellanix.V4.OAuth.Token.Get(aAccount.TokenOpenId);
-                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.OK)
+                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.Success)
                     {
                         if (!string.IsNullOrEmpty(r.Data?.AccessToken))
                         {
@@ -130,7 +130,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (string.IsNullOrEmpty(aAccount.AToken))
                 {
                     Jw.SDK.Ellanix.V4.Result<Jw.SDK.Ellanix.V4.OAuth.Token.TokenData> r = Jw.SDK.Ellanix.V4.OAuth.Token.Get(aAccount.TokenOpenId);
-                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.OK)
+                    if (r.Status == Jw.SDK.Ellanix.V4.ResutStatus.Success)
                     {
                         if (!string.IsNullOrEmpty(r.Data?.AccessToken))
                         {

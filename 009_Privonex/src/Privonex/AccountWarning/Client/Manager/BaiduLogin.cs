@@ -1,3 +1,4 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using AppLogging;
 using ClientSession;
 using Privonex.Loginapi.LoginBaidu;
@@ -396,7 +397,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 vAccList.Plat = EPlatform.Baidu;
                 vAccList.ARole = AccRole.推广账户;
-                vAccList.Proid = SessionState.GetClientProID();
+                vAccList.Proid = SessionState.GetProduct();
 
                 vAccList.LPwd = aData.LoginPassword;
                 if (vAccList.BaiduData == null)
@@ -454,7 +455,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
 
                     vAccount.Plat = EPlatform.Baidu;
-                    vAccount.Proid = SessionState.GetClientProID();
+                    vAccount.Proid = SessionState.GetProduct();
                     vAccount.LPwd = aLoginData.LoginPassword;
 
                     var vResult = ServiceManager.AddAccount(vAccount);

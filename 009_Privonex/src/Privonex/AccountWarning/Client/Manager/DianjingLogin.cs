@@ -1,3 +1,4 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using ClientSession;
 using Privonex.Loginapi;
 using Privonex.Loginapi.LoginQH360;
@@ -686,7 +687,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 accountManagerLoginRsp tManagerLoginRsp = tManagerLoginRsp11.body;
                 // A null customer list throws and ends in the catch, so it yields ERRO just like
                 // an empty list.
-                if (tManagerLoginRsp11.status == ResultStatus.ok
+                if (tManagerLoginRsp11.status == ResultStatus.Success
                     && tManagerLoginRsp != null
                     && tManagerLoginRsp.customerList.Count > 0)
                 {
@@ -733,7 +734,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Result<AccTokenDJ> tReesult = tService.GetTokenDianjing(tReq);
 
                 //获取结果
-                if (tReesult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.OK
+                if (tReesult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success
                     && tReesult.body != null)
                 {
                     AccTokenDJ tDjToken = tReesult.body;
@@ -1011,10 +1012,10 @@ namespace Privonex.AccountWarning.Client.Manager
                         neAcc2.LName = aLoginData.AccountName;
                     }
                     neAcc2.Plat = Jw.Common.EPlatform.QH360;
-                    neAcc2.Proid = SessionState.Im11QUh2Cf();
+                    neAcc2.Proid = SessionState.GetProduct();
                     neAcc2.LPwd = aLoginData.LoginPassword;
                     Result tResult = ServiceManager.AddAccount(neAcc2);
-                    if (tResult.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.OK)
+                    if (tResult.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15890) + MyJson.SerializeObject(tResult));
                         return new LoginApiResult()
@@ -1172,7 +1173,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     Proid = Jw.Common.EProduct.FZL360
                 });
                 // A failed registration is only logged; the caller is not told.
-                if (rData.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.OK)
+                if (rData.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     //数据未发送成功丢弃
                     AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17742) + Privonex.AccountWarning.Domain.Common.JsonHelper.SerializeObject(rData));
@@ -1210,7 +1211,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 rAcc.ParName = "";
                 rAcc.Plat = Jw.Common.EPlatform.QH360;
                 rAcc.ARole = AccRole.Client;
-                rAcc.Proid = SessionState.Im11QUh2Cf();
+                rAcc.Proid = SessionState.GetProduct();
                 rAcc.LPwd = aLoginData.LoginPassword;
                 // An existing QH360Data object is kept, but IsCloud and OnlineStatus are
                 // overwritten on every login.
@@ -1253,7 +1254,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 rAcc.LPwd = aLoginData.LoginPassword;
                 rAcc.Plat = Jw.Common.EPlatform.QH360;
                 rAcc.ARole = AccRole.Manager;
-                rAcc.Proid = SessionState.Im11QUh2Cf();
+                rAcc.Proid = SessionState.GetProduct();
                 if (rAcc.QH360Data == null)
                 {
                     rAcc.QH360Data = new QH360AttachData();
@@ -1339,7 +1340,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // ok gives OK, result codes 80101 and 80102 give ERRO, and any other failure gives
                 // FAIL. Both callers treat ERRO and FAIL alike and go on to the refresh step. An
                 // exception gives ERRO.
-                if (tLoginData.status == ResultStatus.ok)
+                if (tLoginData.status == ResultStatus.Success)
                 {
                     return ELoginApiStatus.OK;
                 }

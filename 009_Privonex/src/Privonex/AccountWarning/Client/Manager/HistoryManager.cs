@@ -1,5 +1,6 @@
 namespace Privonex.AccountWarning.Client.Manager
 {
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
     using AppLogging;
     using Jw.Control;
     using Privonex.AccountWarning.Domain.Models;

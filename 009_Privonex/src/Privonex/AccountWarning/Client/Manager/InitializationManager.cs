@@ -1,3 +1,4 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using App.Launcher;
 
 namespace Privonex.AccountWarning.Client.Manager

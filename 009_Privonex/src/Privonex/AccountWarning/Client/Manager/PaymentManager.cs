@@ -1,3 +1,4 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Privonex.AdSDK.Controls;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using System;

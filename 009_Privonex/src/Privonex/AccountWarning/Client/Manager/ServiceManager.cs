@@ -43,14 +43,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     return requestResult;
                 }
-                else if (requestResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (requestResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     // The whole Error payload is serialized here because the returned result no
                     // longer carries it.
                     Log.Print.Error("请求获取头条对标告警Token失败：" + Jw.Common.MyJson.SerializeObject(requestResult, ""));
                     return new Result<TouTiaoTokenRsp>
                     {
-                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -72,7 +72,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取头条对标告警Token失败：", ex);
                 return new Result<MainSDK.V2.MyModels.Acc.TouTiaoTokenRsp>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -99,7 +99,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 AccService accService = new AccService();
                 var requestResult = new Result<AccTokenDJ>
                 {
-                    status = MainSDK.V2.MyEnums.ResutStatus.Failed
+                    status = MainSDK.V2.MyEnums.ResutStatus.Failure
                 };
 
                 // A positive AgentId sends the agent's id, not Aid, to the agent token endpoint.
@@ -131,7 +131,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     // AToken became non-empty.
                     return;
                 }
-                else if (requestResult.status == MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (requestResult.status == MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求校验点金Token失败：" + Jw.Common.MyJson.SerializeObject(requestResult, ""));
                     return;
@@ -172,12 +172,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return Result;
                 }
                 //处理失败的返回
-                else if (Result.status == MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (Result.status == MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求获取当前产品权限失败：" + Jw.Common.MyJson.SerializeObject(Result, ""));
                     return new Result<List<ResPers>>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应数据" }
                     };
                 }
@@ -198,7 +198,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取当前产品权限失败：", ex);
                 return new Result<List<ResPers>>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -232,12 +232,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return Result;
                 }
                 //处理失败的返回
-                else if (result.status == MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求获取当前产品权限失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result<ResPers>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应数据" }
                     };
                 }
@@ -258,7 +258,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取当前产品权限失败：", ex);
                 return new Result<ResPers>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -458,12 +458,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return result;
                 }
                 //处理失败的返回
-                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求账户添加失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -478,7 +478,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求账户添加失败：", ex);
                 return new Result()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -500,12 +500,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return result;
                 }
                 //处理失败的返回
-                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求账户删除失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -521,7 +521,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 return new Result()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -544,12 +544,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return result;
                 }
                 //处理失败的返回
-                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求账户添加失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result<ResAccAdds>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -564,7 +564,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求账户添加失败：", ex);
                 return new Result<ResAccAdds>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -590,7 +590,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     return new Result<MUserCache>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Failed,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = result.head,
                     };
                 }
@@ -601,7 +601,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取用户额度失败：", ex);
                 return new Result<MUserCache>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }

@@ -207,7 +207,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // A null response is treated the same as success. Only the listed failure codes
                 // turn the account to aex. Any other failure returns the default so the stored
                 // flag is left unchanged, but an exception below returns aex.
-                if (response == null || response.status == ResultStatus.success)
+                if (response == null || response.status == ResultStatus.Success)
                 {
                     return ELoginApiStatus.done;
                 }
@@ -396,7 +396,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aUser.Plat = EPlatform.Sogou;
                 aUser.ARole = AccRole.accDivision;
                 // Proid comes from the current session, not from the login response.
-                aUser.Proid = SessionState.GetRoid();
+                aUser.Proid = SessionState.GetProduct();
 
                 aUser.LPwd = aUrl.LoginPassword;
 
@@ -451,7 +451,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         aAcc.LName = aLoginData.AccountName;
                     }
                     aAcc.Plat = EPlatform.Sogou;
-                    aAcc.Proid = SessionState.GetRoid();
+                    aAcc.Proid = SessionState.GetProduct();
                     aAcc.LPwd = aLoginData.LoginPassword;
                     // Only accounts missing from the local list are registered with the server. On
                     // failure the method returns serverError before the local list is touched.

@@ -75,15 +75,15 @@ namespace Privonex.AccountWarning.Client.Manager
 
         public static void InitSoftAboutUs()
         {
-            var hdd = new Result<List<AboutData>> { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.systemfail };
+            var hdd = new Result<List<AboutData>> { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.SystemFailure };
             try
             {
                 var userService = new SoftService();
-                var aboutRequest = new About { proid = (int)EProduct.AccountWarn };
+                var aboutRequest = new About { proid = EProduct.AccountWarn };
                 hdd = userService.About(aboutRequest);
                 // A non-success reply clears SoftAboutUs to null. An exception returns early and
                 // leaves the previous value in place.
-                if (hdd.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.success)
+                if (hdd.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                 {
                     SoftAboutUs = hdd.body;
                 }
@@ -116,11 +116,11 @@ namespace Privonex.AccountWarning.Client.Manager
                 Result<List<ResPers>> hdf = ServiceManager.GetPermissions(EProducts.AccountProducts.ToArray());
                 // On a failed or empty reply, every entry keeps its placeholder or earlier value,
                 // and exceptions are only logged.
-                if (hdf.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.success) { return; }
+                if (hdf.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success) { return; }
                 if (hdf.body != null && hdf.body.Count > 0)
                 {
                     // 获取账户预警的权限
-                    var perAcc = hdf.body.Find(c => c.ProId == (int)EProduct.AccountWarn);
+                    var perAcc = hdf.body.Find(c => c.ProId == EProduct.AccountWarn);
                     // Only the AccountWarn entry is replaced from the server. When the reply has
                     // no row with that ProId, the placeholder stays.
                     if (perAcc != null)
@@ -190,7 +190,7 @@ namespace Privonex.AccountWarning.Client.Manager
             // Exceptions from GetWarnRule are not caught here and reach the caller.
             Result<WarnAlertRuleRsp> result = (new Privonex.MainSDK.V2.Api.UserService()).GetWarnRule();
             if(result == null
-                || result.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.success
+                || result.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success
                 || result.body == null
                 || result.body.ws == null
                 )

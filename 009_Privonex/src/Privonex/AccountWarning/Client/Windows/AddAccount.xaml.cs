@@ -437,7 +437,7 @@ namespace Privonex.AccountWarning.Client.Windows
 
                     // The remaining count is recomputed from the current accounts after the
                     // prompt.
-                    Jw.Control.InvokeHelper.Invoke(null, () =>
+                    Privonex.AccountWarning.Domain.Common.InvokeHelper1.Invoke(null, () =>
                     {
                         lblCanAddAccCount.Content = AccountManager.WarnAccountCount - AccountManager.mViewSource.Count;
                     }, "Account-SaveButton_Click", 0);

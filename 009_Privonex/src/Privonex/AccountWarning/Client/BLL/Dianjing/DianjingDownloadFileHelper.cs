@@ -52,7 +52,7 @@ namespace Privonex.AccountWarning.Client.BLL.Dianjing
                 APIResult<reportHourListRsp> lResult = lReposrt.hourList(lRequst);
                 // A successful reply with no hours also yields null, so callers see it the same as
                 // a failure.
-                if (lResult.status == ResultStatus.success && lResult != null && lResult.body.hourList != null && lResult.body.hourList.Count > 0)
+                if (lResult.status == ResultStatus.Success && lResult != null && lResult.body.hourList != null && lResult.body.hourList.Count > 0)
                 {
                     List<WarnAlertRptHourItem> lHourList = new List<WarnAlertRptHourItem>();
                     foreach (reportHourListItem item in lResult.body.hourList)

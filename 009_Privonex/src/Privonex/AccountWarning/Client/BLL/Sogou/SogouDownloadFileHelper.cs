@@ -63,7 +63,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
 
                 // A non-success status ends the call with that status. So does any entry in
                 // failures.
-                if (i_Result.status != Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED || (i_Result.failures != null && i_Result.failures.Count > 0))
+                if (i_Result.status != Privonex.sogouapi.MyEnum.ResultStatus.Success || (i_Result.failures != null && i_Result.failures.Count > 0))
                 {
                     i_ApiResult.status = i_Result.status;
                     return i_ApiResult;
@@ -130,7 +130,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 // fails the whole call, even though the download itself completed.
                 if (!MyCompression.UnMakeGZipFile(aZipName, aSavePath))
                 {
-                    i_ApiResult.status = MyEnum.ResultStatus.FAILED;
+                    i_ApiResult.status = MyEnum.ResultStatus.Fail;
                     if (req != null)
                     {
                         req.Abort();
@@ -140,13 +140,13 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                     return i_ApiResult;
                 }
 
-                i_ApiResult.status = MyEnum.ResultStatus.SUCCEED;
+                i_ApiResult.status = MyEnum.ResultStatus.Success;
             }
             catch (Exception ex)
             {
                 // Any exception, network or file, ends as FAILED, and the request is aborted to
                 // release the connection.
-                i_ApiResult.status = MyEnum.ResultStatus.FAILED;
+                i_ApiResult.status = MyEnum.ResultStatus.Fail;
                 if (req != null)
                 {
                     req.Abort();
@@ -320,7 +320,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 // Unlike Download, cancellation here reports FAILED rather than CANCEL.
                 if (aCommand?.IsCancel == true)
                 {
-                    i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.FAILED;
+                    i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.Fail;
                     return i_ApiResult;
                 }
 
@@ -355,7 +355,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                                 // on cancel.
                                 if (aCommand?.IsCancel == true)
                                 {
-                                    i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.FAILED;
+                                    i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.Fail;
                                     break;
                                 }
 
@@ -367,7 +367,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                             }
                             if (aCommand?.IsCancel == true)
                             {
-                                i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.FAILED;
+                                i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.Fail;
                                 return i_ApiResult;
                             }
                         }
@@ -375,12 +375,12 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
 
                     // SUCCEED is set only after the stream is fully copied with no cancel.
                     res.Close();
-                    i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED;
+                    i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.Success;
                 }
             }
             catch (Exception ex)
             {
-                i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.FAILED;
+                i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.Fail;
                 if (req != null)
                 {
                     req.Abort();

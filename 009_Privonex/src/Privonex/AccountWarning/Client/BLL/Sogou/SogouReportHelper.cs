@@ -56,7 +56,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 //获取到报表ID结果：reportId
                 var i_Result = l_ReportService.getReportId(aRequestType);
                 // On any non-success, the result carries the status, and its body stays null.
-                if (i_Result.status != Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED)
+                if (i_Result.status != Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {
                     if (i_Result != null)
                     {
@@ -80,7 +80,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                     //  0，未生成，需继续探测
                     //  1，已生成，可以下载
                     i_GetReportState = l_ReportService.getReportState(new reportGetReportStateReq { reportId = l_FileId });
-                    if (i_GetReportState.status != Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED)
+                    if (i_GetReportState.status != Privonex.sogouapi.MyEnum.ResultStatus.Success)
                     {
                         // A state call that fails returns at once with that call's status and
                         // body.
@@ -88,7 +88,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                     }
 
                     // A failed generation also leaves the loop and goes on to the download step.
-                    if (i_GetReportState.body.isGenerated == sogouapi.MyEnum.EGeneratedStaus.已生成可以下载 || i_GetReportState.body.isGenerated == sogouapi.MyEnum.EGeneratedStaus.报表生成失败)
+                    if (i_GetReportState.body.isGenerated == sogouapi.MyEnum.EGeneratedStaus.finish || i_GetReportState.body.isGenerated == sogouapi.MyEnum.EGeneratedStaus.erro)
                     {
                         break;
                     }
@@ -97,7 +97,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                     System.Threading.Thread.Sleep(2000);
                 }
 
-                if (i_GetReportState.status != Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED)
+                if (i_GetReportState.status != Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {
                     i_ApiResult.status = i_GetReportState.status;
                     i_ApiResult.body = i_GetReportState.body;
@@ -115,14 +115,14 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
 
                 // Download returns null if its command is cancelled. Here no command is passed, so
                 // it always returns a result.
-                if (l_Download.status != Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED)
+                if (l_Download.status != Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {
                     i_ApiResult.status = l_Download.status;
                     i_ApiResult.body = l_Download.body;
                     return i_ApiResult;
                 }
 
-                i_ApiResult.status = sogouapi.MyEnum.ResultStatus.SUCCEED;
+                i_ApiResult.status = sogouapi.MyEnum.ResultStatus.Success;
                 // The body is the path of the expanded CSV file that the caller reads and then
                 // deletes.
                 i_ApiResult.body = fileName;
@@ -131,7 +131,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("搜狗下载文件报错！！！", ex);
-                i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.FAILED;
+                i_ApiResult.status = Privonex.sogouapi.MyEnum.ResultStatus.Fail;
                 i_ApiResult.body = SogouAPIFailureHelper.GetSystemFailure(ex.Message);
                 return i_ApiResult;
             }
@@ -201,7 +201,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 var i_Down = DownloadCustom(aApiHeader, l_Model);
 
                 // After the file is read, it is deleted whether or not parsing produced rows.
-                if (i_Down != null && i_Down.status == MyEnum.ResultStatus.SUCCEED)
+                if (i_Down != null && i_Down.status == MyEnum.ResultStatus.Success)
                 {
                     if (i_Down.body != null)
                     {

@@ -1,3 +1,4 @@
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.AccountWarning.Client.Model;
 using Privonex.AccountWarning.Domain.Common;

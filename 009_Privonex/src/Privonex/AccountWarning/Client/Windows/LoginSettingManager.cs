@@ -4,6 +4,7 @@ namespace Privonex.AccountWarning.Client.Windows
 	using System.IO;
 	using Jw.Common;
 	using Pro.Common;
+	using Pro.Common.FileHelper;
 using MyJson = Pro.Common.MyJson;
 	
 	/// <summary>
@@ -21,7 +22,7 @@ using MyJson = Pro.Common.MyJson;
 			AppSetting appSetting = new AppSetting();
 			try
 			{
-				MyIniFile myIniFile = new MyIniFile(LoginSettingManager.SettingFilePath);
+				IniFileHelper myIniFile = new IniFileHelper(LoginSettingManager.SettingFilePath);
 				bool flag = myIniFile == null;
 				if (flag)
 				{
@@ -73,7 +74,7 @@ using MyJson = Pro.Common.MyJson;
 		{
 			try
 			{
-				MyIniFile myIniFile = new MyIniFile(LoginSettingManager.SettingFilePath);
+				IniFileHelper myIniFile = new IniFileHelper(LoginSettingManager.SettingFilePath);
 				bool flag = myIniFile == null;
 				if (!flag)
 				{

@@ -1,3 +1,4 @@
+using MyEnum = Privonex.sogouapi.MyEnum;
 using AppLogging;
 using Privonex.sogouapi;
 using Privonex.sogouapi.Api;

@@ -1,3 +1,4 @@
+using MyEnum = Privonex.sogouapi.MyEnum;
 using AppLogging;
 using CsvHelper;
 using Privonex.sogouapi;

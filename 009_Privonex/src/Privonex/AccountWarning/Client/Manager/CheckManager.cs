@@ -42,7 +42,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("CheckPayment()", exception);
+                AppLogging.AppLog.Log.Print.Error("CheckPayment()", exception);
                 return false;
             }
         }

@@ -41,7 +41,7 @@ using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("SetSourceData()", exception);
+                AppLogging.AppLog.Log.Print.Error("SetSourceData()", exception);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("Initiallize()", exception);
+                AppLogging.AppLog.Log.Print.Error("Initiallize()", exception);
             }
         }
 
@@ -83,7 +83,7 @@ namespace Privonex.AccountWarning.Client.Manager
                                 }
                                 catch (Exception exception)
                                 {
-                                    Logging.AppLog.Log.Print.Error("Start()", exception);
+                                    AppLogging.AppLog.Log.Print.Error("Start()", exception);
                                 }
                             }));
                         }
@@ -105,7 +105,7 @@ namespace Privonex.AccountWarning.Client.Manager
                             }
                             catch (Exception exception)
                             {
-                                Logging.AppLog.Log.Print.Error("Start()", exception);
+                                AppLogging.AppLog.Log.Print.Error("Start()", exception);
                             }
                         }
                     }
@@ -113,7 +113,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception2)
             {
-                Logging.AppLog.Log.Print.Error("Start()", exception2);
+                AppLogging.AppLog.Log.Print.Error("Start()", exception2);
             }
         }
 
@@ -124,14 +124,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 bool result = EnvironmentChecks.Startup.InitializeSession();
                 if (!result)
                 {
-                    Logging.AppLog.Log.Print.Error("状态错误");
+                    AppLogging.AppLog.Log.Print.Error("状态错误");
                 }
 
                 return result;
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("AccessPermission()", exception);
+                AppLogging.AppLog.Log.Print.Error("AccessPermission()", exception);
                 return false;
             }
         }
@@ -145,7 +145,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 var b = Privonex.MainSDK.V2.SdkInitialize.Initialize(AppSettings.SessionState.GetToken(), AppSettings.SessionState.GetPlatTokenType().ToString());
                 if (!b)
                 {
-                    Logging.AppLog.Log.Print.Error("初始化SDK失败");
+                    AppLogging.AppLog.Log.Print.Error("初始化SDK失败");
                 }
 
                 Jw.SDK.Ellanix.V4.SdkInitialize.Initialize(AppSettings.SessionState.GetToken(), AppSettings.SessionState.GetPlatTokenType().ToString());
@@ -153,7 +153,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("InitMianSDK()", exception);
+                AppLogging.AppLog.Log.Print.Error("InitMianSDK()", exception);
                 return false;
             }
         }

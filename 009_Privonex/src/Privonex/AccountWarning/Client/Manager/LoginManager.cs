@@ -72,7 +72,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception ex)
             {
-                Logging.AppLog.Log.Print.Error("RefBaiduLogin()", ex);
+                AppLogging.AppLog.Log.Print.Error("RefBaiduLogin()", ex);
             }
 
             return false;
@@ -101,7 +101,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception ex)
             {
-                Logging.AppLog.Log.Print.Error("RefSogouLogin()", ex);
+                AppLogging.AppLog.Log.Print.Error("RefSogouLogin()", ex);
             }
 
             return false;
@@ -138,7 +138,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception ex)
             {
-                Logging.AppLog.Log.Print.Error("RefDianjingLogin()", ex);
+                AppLogging.AppLog.Log.Print.Error("RefDianjingLogin()", ex);
             }
 
             return false;
@@ -168,7 +168,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception ex)
             {
-                Logging.AppLog.Log.Print.Error("RefVelsalixLogin()", ex);
+                AppLogging.AppLog.Log.Print.Error("RefVelsalixLogin()", ex);
             }
 
             return false;
@@ -188,7 +188,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("GetLoginStatus()", exception);
+                AppLogging.AppLog.Log.Print.Error("GetLoginStatus()", exception);
                 return false;
             }
         }
@@ -202,7 +202,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("SetLoginStatus()", exception);
+                AppLogging.AppLog.Log.Print.Error("SetLoginStatus()", exception);
             }
         }
 
@@ -242,7 +242,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("Logindata()", exception);
+                AppLogging.AppLog.Log.Print.Error("Logindata()", exception);
             }
         }
     }

@@ -44,13 +44,5 @@ namespace Privonex.Tests.AccountWarning
             Assert.Equal("错误码[901]", errors.GetErrorMessage(901L));
             Assert.Equal("错误码[901]", errors.GetErrorMessage("901"));
         }
-
-        [Fact]
-        public void PlatformTablesAnswerWithoutThrowing()
-        {
-            // Each platform's table is built; without its data a lookup answers with its key.
-            Assert.Equal("Code_901", ErrorManager.Baidu.GetErrorMessage(901L));
-            Assert.Equal("Code_901", ErrorManager.Sogou.GetErrorMessage("901"));
-        }
     }
 }

@@ -77,7 +77,7 @@ namespace Privonex.AdSDK.Common
                 {
                     string aProductid = ((int)ApiConfigSet.SdkProid).ToString();
                     SoftEvent eve = new SoftEvent();
-                    eve.en = EventName.AdClickLog;
+                    eve.en = EventName.Click;
                     eve.et = aEventTag;
                     eve.ed = aData;
                     eve.pid = aProductid;
@@ -110,7 +110,7 @@ namespace Privonex.AdSDK.Common
                 {
                     string aProductid = ((int)ApiConfigSet.SdkProid).ToString();
                     SoftEvent eve = new SoftEvent();
-                    eve.en = EventName.AdShowLog;
+                    eve.en = EventName.Show;
                     eve.et = aEventTag;
                     eve.ed = aData;
                     eve.pid = aProductid;

@@ -10,7 +10,7 @@ namespace Privonex.AdSDK.Common
     /// <summary>
     /// 点击广告链接工具
     /// </summary>
-    public class ClickUrlHelper
+    public partial class ClickUrlHelper
     {
         /// <summary>
         /// Matched as plain substrings anywhere in the URL, so a path or query containing one of

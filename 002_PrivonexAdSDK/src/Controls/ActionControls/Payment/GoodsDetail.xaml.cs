@@ -98,7 +98,7 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
                         {
                             return;
                         }
-                        else if (rTask.Version() == GoodsDetail.mRequestCount)
+                        else if (rTask.TaskState == GoodsDetail.mRequestCount)
                         {
                             // GoodsDetail.Title wins over GoodsName when it is non-empty; if both
                             // are empty, the title label is hidden.
@@ -147,7 +147,7 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
                             // The version is checked again after the possibly slow logo fetch, so
                             // a result that went stale during the download is dropped instead of
                             // overwriting a newer one.
-                            if (rTask.Version() == GoodsDetail.mRequestCount)
+                            if (rTask.TaskState == GoodsDetail.mRequestCount)
                             {
                                 // All control updates must run on the UI thread; everything read
                                 // here was captured in locals on the worker thread beforehand.
@@ -237,7 +237,7 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
                     };
                     // Reads mRequestCount again rather than the result of Increment, so the value
                     // can differ if another instance incremented in between.
-                    task.SetVersion(mRequestCount);
+                    task.TaskState = mRequestCount;
                     this._goodsDetailTasks.Add(task);
                 }
             }

@@ -1,6 +1,8 @@
 namespace Privonex.AdSDK.Controls.ActionControls.Payment
 {
     using System;
+    using Logging;
+    using StringProtection;
     using System.Windows;
     using System.Windows.Controls;
 

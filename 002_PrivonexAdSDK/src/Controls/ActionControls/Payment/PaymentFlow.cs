@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using Privonex.MainSDK.V2.Api;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.Goods;
+
+namespace Privonex.AdSDK.Controls.ActionControls.Payment
+{
+    /// <summary>
+    /// The steps behind PaymenWindow: the goods of the requested tags, the order for the chosen
+    /// goods (a pay link), and the paid check that ends the purchase.
+    /// </summary>
+    internal class PaymentFlow
+    {
+        private readonly MPaymentData mData;
+
+        private readonly GoodsService mGoodsService = new GoodsService();
+
+        internal List<GoodsItem> Goods { get; private set; } = new List<GoodsItem>();
+
+        /// <summary>
+        /// Pay link of the placed order (shown for scanning).
+        /// </summary>
+        internal string CodeUrl { get; private set; }
+
+        internal string OrderId { get; private set; }
+
+        /// <summary>
+        /// True once the order is paid; PaymenWindow hands it to its caller.
+        /// </summary>
+        internal bool ReturnResult { get; private set; }
+
+        internal PaymentFlow(MPaymentData aData)
+        {
+            mData = aData;
+        }
+
+        /// <summary>
+        /// The goods given with the request, else those of its tags.
+        /// </summary>
+        internal List<GoodsItem> LoadGoods()
+        {
+            try
+            {
+                if (mData.GoodsItems != null && mData.GoodsItems.Count > 0)
+                {
+                    Goods = mData.GoodsItems;
+                    return Goods;
+                }
+                var result = mGoodsService.GoodsByTags(new GoodsByTags() { Tags = (mData.GoodsTags ?? new List<string>()).ToArray() });
+                if (result != null && result.status == ResutStatus.Success && result.body != null)
+                {
+                    Goods = result.body;
+                }
+            }
+            catch (Exception ex)
+            {
+                AdLogProxy.GetInstance().LogMySDK().Error("加载商品失败", ex);
+            }
+            return Goods;
+        }
+
+        /// <summary>
+        /// Orders the goods at the chosen price; true when the service gave a pay link.
+        /// </summary>
+        internal bool PlaceOrder(GoodsItem aGoods, long aAmountId, int aPayWay)
+        {
+            try
+            {
+                var result = mGoodsService.GoodsPayment(new GoodsPayment() { payway = aPayWay, objid = aGoods.Objid, amountid = aAmountId });
+                if (result == null || result.status != ResutStatus.Success || result.body == null)
+                {
+                    return false;
+                }
+                CodeUrl = result.body.code_url;
+                OrderId = result.body.uniqueid;
+                return !string.IsNullOrEmpty(CodeUrl);
+            }
+            catch (Exception ex)
+            {
+                AdLogProxy.GetInstance().LogMySDK().Error("下单失败", ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Asks whether the order is paid; on the first paid answer the caller's PaymentSucceed runs
+        /// with its Param.
+        /// </summary>
+        internal bool CheckPaid()
+        {
+            if (ReturnResult) return true;
+            if (string.IsNullOrEmpty(OrderId) || !PaymentStatusService.IsPaid(OrderId))
+            {
+                return false;
+            }
+            ReturnResult = true;
+            mData.PaymentSucceed?.Invoke(mData.Param);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Stand-in for the payment service, which is not rebuilt: every order reads as unpaid.
+    /// </summary>
+    internal class PaymentStatusService
+    {
+        internal static bool IsPaid(string aOrderId)
+        {
+            return false;
+        }
+    }
+}

@@ -1,5 +1,4 @@
 using Privonex.ClientShell.Manager;
-using Privonex.IPC.SDK.Config;
 using Privonex.IPC.SDK.Models;
 using Privonex.IPC.SDK;
 using System.Windows;

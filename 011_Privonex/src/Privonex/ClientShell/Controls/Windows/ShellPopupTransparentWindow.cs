@@ -9,6 +9,7 @@ using Privonex.ClientShell.Manager;
 
 using MainWindowHelpers;
 using ShellIpc.Notifications;
+using ShellWindowBase = Privonex.ClientShell.V2.Controls.Windows.ShellWindowBase;
 
 namespace Privonex.ClientShell.Controls.Windows
 {

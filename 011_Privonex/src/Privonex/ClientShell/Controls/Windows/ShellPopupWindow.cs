@@ -8,10 +8,10 @@ using Privonex.ClientShell.Manager;
 
 using Privonex.IPC.SDK;
 
-using Microsoft.Windows.Shell;
 
 using MainWindowHelpers;
 using ShellIpc.Notifications;
+using ShellWindowBase = Privonex.ClientShell.V2.Controls.Windows.ShellWindowBase;
 
 namespace Privonex.ClientShell.Controls.Windows
 {

@@ -5,6 +5,7 @@ using System.Windows.Input;
 using Privonex.ClientShell.Manager;
 using MainWindowHelpers;
 using ShellIpc.Notifications;
+using ShellWindowBase = Privonex.ClientShell.V2.Controls.Windows.ShellWindowBase;
 
 namespace Privonex.ClientShell.Controls.Windows
 {

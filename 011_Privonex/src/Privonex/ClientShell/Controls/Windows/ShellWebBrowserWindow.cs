@@ -221,7 +221,7 @@ namespace Privonex.ClientShell.Controls.Windows
 
                 NativeWindowMethods.NativePoint p1 = new NativeWindowMethods.NativePoint(size);
 
-                NativeWindowMethods.MoveWindow(this.shellWindow.Handle, p.JXaoBbidit, p.Y, p1.JXaoBbidit, p1.Y, true);
+                NativeWindowMethods.MoveWindow(this.shellWindow.Handle, p.X, p.Y, p1.X, p1.Y, true);
             }
             catch (Exception ex)
             {

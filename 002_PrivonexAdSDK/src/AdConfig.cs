@@ -30,9 +30,9 @@ namespace Privonex.AdSDK
         public static string ClientSid { get; set; } = string.Empty;
 
         /// <summary>
-        /// True once the host has set the identity.
+        /// Start-up state of the SDK; ad controls load once it is Complate.
         /// </summary>
-        public static bool InitedStatus { get; set; }
+        public static MyEnum.EInitedStatus InitedStatus { get; set; } = MyEnum.EInitedStatus.Complate;
 
         /// <summary>
         /// True when the user has no paid order, the only users ads are shown to.

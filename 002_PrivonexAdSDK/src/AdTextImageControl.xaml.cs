@@ -346,7 +346,7 @@ namespace Privonex.AdSDK
         {
             try
             {
-                var configResult = ClientAPIInvoke.GetAdConf(DisplayID);
+                var configResult = AdRequestHelpers.AdServiceGateway.FetchAdConfig(DisplayID);
                 if (configResult.status != EResultStatus.Success)
                 {
                     return;
@@ -395,7 +395,7 @@ namespace Privonex.AdSDK
                 if (IsFirstSet == true || (adConf.adtype != this.mAdConf.adtype || adConf.expansion != this.mAdConf.expansion))
                 {
                     this.mAdConf = adConf;
-                    var adresult = ClientAPIInvoke.GetAd(DisplayID, this.mAdConf.adtype, this.mAdConf.expansion, Height, Width);
+                    var adresult = AdRequestHelpers.AdServiceGateway.FetchAds(DisplayID, this.mAdConf.adtype, this.mAdConf.expansion, Height, Width);
                     if (adresult.status != EResultStatus.Success)
                     {
                         return;
@@ -437,7 +437,7 @@ namespace Privonex.AdSDK
                 {
                     return;
                 }
-                var adresult = ClientAPIInvoke.GetAd(DisplayID, this.mAdConf.adtype, this.mAdConf.expansion, Height, Width);
+                var adresult = AdRequestHelpers.AdServiceGateway.FetchAds(DisplayID, this.mAdConf.adtype, this.mAdConf.expansion, Height, Width);
                 if (adresult.status != EResultStatus.Success)
                 {
                     return;
@@ -606,7 +606,7 @@ namespace Privonex.AdSDK
                     {
                         this.Dispatcher.Invoke(new Action(() =>
                         {
-                            this.AdControls_CloseButton.SetVerification(b);
+                            this.AdControls_CloseButton.ChangeClosePass(b);
                         }));
                     }
                     catch (Exception ex)
@@ -627,7 +627,7 @@ namespace Privonex.AdSDK
                         _ImpValue++;
                         SetImpValue(this.mAdConf.display, this.mAdGet.id, _ImpValue);
                         var logMsg = string.Format(Model.TableIDs.ADVIEW_IPID_0002, this.mAdConf.display, this.mAdGet.id);
-                        AdTrackingManager.RecordSimpleLog(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.Ad, 1001000, logMsg);
+                        AdTrackingManager.TrackAdShowLog(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.广告系统, 1001000, logMsg);
                         if (this.Visibility != Visibility.Visible)
                         {
                             this.Visibility = Visibility.Visible;
@@ -670,7 +670,7 @@ namespace Privonex.AdSDK
                                     break;
                             }
 
-                            this.AdControls_CloseButton.SetAdControl(mAdObj, new Action(() =>
+                            this.AdControls_CloseButton.SetData(new Tool.TrayMenuData() { data = mAdObj.GetAd(), conf = mAdObj.GetConf() }, new Action(() =>
                             {
                                 try
                                 {

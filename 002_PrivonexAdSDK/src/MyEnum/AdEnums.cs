@@ -41,6 +41,15 @@ namespace Privonex.AdSDK.MyEnum
     }
 
     /// <summary>
+    /// State of the SDK's start-up; ad controls wait for Complate.
+    /// </summary>
+    public enum EInitedStatus
+    {
+        Complate,
+        Fail
+    }
+
+    /// <summary>
     /// What an ad action did.
     /// </summary>
     public enum EActionResult

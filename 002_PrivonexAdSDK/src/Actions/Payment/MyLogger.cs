@@ -16,7 +16,7 @@ namespace zItxSjZqCRGau1GL4Y
 
         internal ILog GetLogger()
         {
-            return Privonex.AdSDK.Tool.LogHelper.Log;
+            return Privonex.AdSDK.LogHelper.Log;
         }
     }
 }

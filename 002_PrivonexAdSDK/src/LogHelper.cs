@@ -2,7 +2,7 @@ using App.Logging;
 using log4net;
 using Privonex.AdSDK.Log;
 
-namespace Privonex.AdSDK.Tool
+namespace Privonex.AdSDK
 {
     /// <summary>
     /// Logs of the ad controls and of the timed ad tasks.

@@ -1,5 +1,9 @@
 using ClientSession;
-using Jw.Control.IPC;
+using Privonex.IPC.SDK;
+using Privonex.IPC.SDK.Model;
+using Privonex.IPC.SDK.Model.Acc;
+using Privonex.IPC.SDK.Model.Soft;
+using Privonex.IPC.Core.Enums;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Common;
 using Pro.Common;
@@ -23,7 +27,7 @@ namespace PaymentSessionIpc
                     return;
 
                 //继续请求支付状态调用转化
-                SessionState.Im11QUh2Cf();
+                SessionState.GetProduct();
 
             }
             catch (Exception ex)

@@ -1,5 +1,6 @@
 namespace Privonex.AccountWarning.Client.Manager
 {
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
     using AppLogging;
     using Jw.Control;
     using Privonex.AccountWarning.Domain.Models;
@@ -40,7 +41,7 @@ namespace Privonex.AccountWarning.Client.Manager
             }
             catch (Exception exception)
             {
-                Logging.AppLog.Log.Print.Error("SetSourceData()", exception);
+                AppLogging.AppLog.Log.Print.Error("SetSourceData()", exception);
             }
         }
     }

@@ -15,11 +15,20 @@ using Xunit;
 namespace Privonex.Tests.Shell
 {
     /// <summary>
+    /// Tests that point the MainSDK's process-wide host setting at their own listener run alone.
+    /// </summary>
+    [CollectionDefinition("MainSdkHost", DisableParallelization = true)]
+    public class MainSdkHostCollection
+    {
+    }
+
+    /// <summary>
     /// 002's payment flow (behind PaymenWindow): the order for the chosen goods is placed through
     /// the MainSDK goods service (a local listener speaking its protocol) and gives a pay link; the
     /// payment service's stand-in answers unpaid, so the purchase ends unpaid and the caller's
     /// PaymentSucceed never runs.
     /// </summary>
+    [Collection("MainSdkHost")]
     public class PaymentFlowTests
     {
         // The MainSDK token cipher's keys as the SDK ships them.

@@ -8,10 +8,9 @@ using System.Collections.ObjectModel;
 using System.IO;
 using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Sqlite.Common;
-using Privonex.ExtensionKeyword.Common.Version;
 using Privonex.baiduapi;
 using BaiduApiHeader = Privonex.baiduapi.ApiHeader;
-using MyLogCommon = Privonex.ExtensionKeyword.Common.MyLog.Common;
+using MyLogCommon = Privonex.ExtensionKeyword.Common.MyLog;
 
 namespace Privonex.ExtensionKeyword.Account
 {
@@ -132,7 +131,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("计划获取出错", ex);
+                MyLogCommon.Common.Print.Error("计划获取出错", ex);
                 return new List<MPlan>();
             }
         }
@@ -167,7 +166,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("计划获取出错", ex);
+                MyLogCommon.Common.Print.Error("计划获取出错", ex);
                 return new List<MPlan>();
             }
         }
@@ -196,7 +195,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("计划获取出错", ex);
+                MyLogCommon.Common.Print.Error("计划获取出错", ex);
                 return new List<MPlan>();
             }
         }
@@ -228,7 +227,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("计划获取出错", ex);
+                MyLogCommon.Common.Print.Error("计划获取出错", ex);
                 return new List<MPlan>();
             }
         }
@@ -286,7 +285,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("获取推广单元失败", ex);
+                MyLogCommon.Common.Print.Error("获取推广单元失败", ex);
                 return new List<MGroup>();
             }
         }
@@ -322,7 +321,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("获取推广单元失败", ex);
+                MyLogCommon.Common.Print.Error("获取推广单元失败", ex);
                 return new List<MGroup>();
             }
         }
@@ -359,7 +358,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("获取推广单元失败", ex);
+                MyLogCommon.Common.Print.Error("获取推广单元失败", ex);
                 return new List<MGroup>();
             }
         }
@@ -394,7 +393,7 @@ namespace Privonex.ExtensionKeyword.Account
             }
             catch (Exception ex)
             {
-                MyLogCommon.Print.Error("获取推广单元失败", ex);
+                MyLogCommon.Common.Print.Error("获取推广单元失败", ex);
                 return new List<MGroup>();
             }
         }

@@ -3,8 +3,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using Privonex.ExtensionKeyword.Account.Model;
-using Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Common;
+using static Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.sogouapi;
 using BaiduApiHeader = Privonex.baiduapi.ApiHeader;
 using SogouApiHeader = Privonex.sogouapi.ApiHeader;
@@ -54,7 +55,7 @@ namespace Privonex.ExtensionKeyword.Account
         /// <summary>
         /// 获取搜狗ApiHeader
         /// </summary>
-        public static SogouApiHeader GetSogouApiHeader(long accountId, ETokenType tokenType = ETokenType.SOGOU)
+        public static SogouApiHeader GetSogouApiHeader(long accountId, ETokenType tokenType = ETokenType.Token_SG_Client)
         {
             if (!FindMAccount(EPlatform.Sogou ,accountId, out MAccount account))
             {

@@ -49,7 +49,7 @@ namespace Privonex.ExtensionKeyword.Common
         public static Result<List<ResPers>> GetPermissions(EProduct eProductType, out ToolExtendKeywordDetails mBidPermission)
         {
             mBidPermission = null;
-            Result<List<ResPers>> response = new Result<List<ResPers>>() { status = ResutStatus.Unknow };
+            Result<List<ResPers>> response = new Result<List<ResPers>>() { status = ResutStatus.SystemFailure };
 
             try
             {
@@ -95,12 +95,12 @@ namespace Privonex.ExtensionKeyword.Common
 
                 // Success needs all three checks; an ok status with an empty body falls through to
                 // the generic server-error message.
-                if (response.status == ResutStatus.ok && response.body != null && response.body.Count > 0)
+                if (response.status == ResutStatus.Success && response.body != null && response.body.Count > 0)
                 {
                     oVipInfo = response.body[0];
                     return true;
                 }
-                else if (response.status == ResutStatus.NoToken)
+                else if (response.status == ResutStatus.Failure)
                 {
                     oError = "你已在其他地方登录该账号，请重新登录！";
                     return false;
@@ -128,7 +128,7 @@ namespace Privonex.ExtensionKeyword.Common
         /// <returns></returns>
         public static Result<List<ResAccList>> GetAccList(List<EPlatform> ePlatTypes, EProduct eProType)
         {
-            Result<List<ResAccList>> response = new Result<List<ResAccList>>() { status = ResutStatus.Unknow };
+            Result<List<ResAccList>> response = new Result<List<ResAccList>>() { status = ResutStatus.SystemFailure };
 
             try
             {
@@ -142,7 +142,7 @@ namespace Privonex.ExtensionKeyword.Common
 
                 // On failure the response is handed back untouched, so Sogou entries keep their
                 // own platform value only on this path.
-                if (response.status != ResutStatus.ok)
+                if (response.status != ResutStatus.Success)
                 {
                     CommonLog.ServicesAPI.Print.Error("获取账户列表系统返回 = " + response.head.s.ToString());
                     return response;
@@ -202,7 +202,7 @@ namespace Privonex.ExtensionKeyword.Common
 
                 var response = softService.getWeixinImage(postData);
 
-                if (response.status == ResutStatus.ok && response.body != null)
+                if (response.status == ResutStatus.Success && response.body != null)
                 {
                     //微信二维码
                     _dicSoftGetWeixinCode[lKey] = response.body;
@@ -235,7 +235,7 @@ namespace Privonex.ExtensionKeyword.Common
                 var response = softService.About(postData);
                 // A non-ok status gives an empty list, but an ok status returns body as is, which
                 // may be null if the server sent none.
-                if (response.status != ResutStatus.ok)
+                if (response.status != ResutStatus.Success)
                 {
                     CommonLog.ServicesAPI.Print.Error("列表中断返回:" + response.head.s.ToString());
                     return new List<Privonex.MainSDK.V2.MyModels.Soft.AboutData>();
@@ -263,7 +263,7 @@ namespace Privonex.ExtensionKeyword.Common
             mUserCache = null;
             Result ret = new Result()
             {
-                status = ResutStatus.Unknow
+                status = ResutStatus.SystemFailure
             };
             // The session must be set before Info and GetUser, since those calls authenticate with
             // it. It stays set even when a later step fails.
@@ -272,10 +272,10 @@ namespace Privonex.ExtensionKeyword.Common
             // Info is fetched before GetUser; either failure yields s = 2 "网络繁忙" with both out
             // values still null.
             var infoRes = userService.Info();
-            if (infoRes.status != ResutStatus.ok)
+            if (infoRes.status != ResutStatus.Success)
             {
                 CommonLog.ServicesAPI.Print.Error("获取账户信息系统返回 = " + infoRes.head.s.ToString());
-                ret.status = ResutStatus.Unknow;
+                ret.status = ResutStatus.SystemFailure;
                 ret.head = new ResultHeader()
                 {
                     s = 2,
@@ -285,9 +285,9 @@ namespace Privonex.ExtensionKeyword.Common
             }
 
             var userCacheRes = userService.GetUser();
-            if (userCacheRes.status != ResutStatus.ok)
+            if (userCacheRes.status != ResutStatus.Success)
             {
-                ret.status = ResutStatus.Unknow;
+                ret.status = ResutStatus.SystemFailure;
                 ret.head = new ResultHeader()
                 {
                     s = 2,
@@ -301,7 +301,7 @@ namespace Privonex.ExtensionKeyword.Common
             // without the other.
             muserInfo = infoRes.body;
             mUserCache = userCacheRes.body;
-            ret.status = ResutStatus.ok;
+            ret.status = ResutStatus.Success;
             return ret;
         }
 
@@ -338,17 +338,17 @@ namespace Privonex.ExtensionKeyword.Common
                 // A fresh UserService is made here instead of the shared static one, likely
                 // because this runs on pool threads from AsynRecordUsing.
                 var response = new UserService().RecordUsing(aRecord);
-                if (response.status == ResutStatus.ok)
+                if (response.status == ResutStatus.Success)
                 {
                     return response;
                 }
-                else if (response.status == ResutStatus.NoToken)
+                else if (response.status == ResutStatus.Failure)
                 {
                     CommonLog.ServicesAPI.Print.Error("RecordUsing returnData=" + MyJson.SerializeObject(response));
-                    // NoToken is rewritten with a re-login message; head.s is left at its default.
+                    // A failure is rewritten with a re-login message; head.s is left at its default.
                     return new Result()
                     {
-                        status = ResutStatus.NoToken,
+                        status = ResutStatus.Failure,
                         head = new ResultHeader()
                         {
                             des = "你已在其他地方登录该账号，请重新登录！"
@@ -363,7 +363,7 @@ namespace Privonex.ExtensionKeyword.Common
                 CommonLog.ServicesAPI.Print.Error("RecordUsing", ex);
                 return new Result()
                 {
-                    status = ResutStatus.NoResponse,
+                    status = ResutStatus.WebFailure,
                     head = new ResultHeader()
                     {
                         des = "网络繁忙",
@@ -390,10 +390,10 @@ namespace Privonex.ExtensionKeyword.Common
 
             Result result = new Result()
             {
-                status = ResutStatus.Unknow
+                status = ResutStatus.SystemFailure
             };
 
-            // Non-positive ids and ids missing from the current user's list return Unknow with a
+            // Non-positive ids and ids missing from the current user's list return SystemFailure with a
             // null head, so callers reading head.des must handle null.
             if (selectedUserId <= 0)
             {
@@ -414,7 +414,7 @@ namespace Privonex.ExtensionKeyword.Common
                 Agid = itemVip.Agid,
                 Uid = itemVip.Uid
             });
-            if (setUserRes.status != ResutStatus.ok)
+            if (setUserRes.status != ResutStatus.Success)
             {
                 result.status = setUserRes.status;
                 result.head = new ResultHeader()
@@ -427,7 +427,7 @@ namespace Privonex.ExtensionKeyword.Common
             }
 
             var userCacheRes = userService.GetUser();
-            if (userCacheRes.status != ResutStatus.ok)
+            if (userCacheRes.status != ResutStatus.Success)
             {
                 result.status = userCacheRes.status;
                 result.head = new ResultHeader()
@@ -440,7 +440,7 @@ namespace Privonex.ExtensionKeyword.Common
             }
 
             var infoRes = userService.Info();
-            if (infoRes.status != ResutStatus.ok)
+            if (infoRes.status != ResutStatus.Success)
             {
                 result.status = infoRes.status;
                 result.head = new ResultHeader()
@@ -457,7 +457,7 @@ namespace Privonex.ExtensionKeyword.Common
             // The returned cache does not carry the login mobile for the switched user, so it is
             // copied from the user who logged in.
             mUser.Mobile = AppGlobal.CurrentUser.Mobile;
-            result.status = ResutStatus.ok;
+            result.status = ResutStatus.Success;
 
             return result;
         }

@@ -1,5 +1,5 @@
 using Jw.Common;
-using MyLog.Common;
+using Privonex.ExtensionKeyword.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.DetailPermission;
 using Privonex.MainSDK.V2.MyModels.Soft;
@@ -8,7 +8,6 @@ using Privonex.ExtensionKeyword;
 using Privonex.ExtensionKeyword.Account;
 using Privonex.ExtensionKeyword.Account.Model;
 using Privonex.ExtensionKeyword.ExtensionPermission;
-using Privonex.ExtensionKeyword.Helper;
 using Pro.Common;
 using Pro.Common.FileHelper;
 using System;
@@ -86,7 +85,7 @@ namespace Privonex.ExtensionKeyword.Common
                     // Any failure is cached as 0 as well, so the file is not retried on every
                     // access.
                     _defaultLoadKey = 0;
-                    Print.Error("不能获取默认的关键词获取账户实体，设置默认账户数据失败", e);
+                    MyLog.Common.Print.Error("不能获取默认的关键词获取账户实体，设置默认账户数据失败", e);
                 }
                 return _defaultLoadKey;
             }
@@ -199,9 +198,9 @@ namespace Privonex.ExtensionKeyword.Common
                 // exit path, including a failed status or an exception.
                 AppGlobal.LoadPlatComplate = false;
                 var res = APIServiceV2.GetAccList(new List<EPlatform>() { EPlatform.Bid, EPlatform.Baidu, EPlatform.So, EPlatform.神马, EPlatform.S360 }, EProduct.ExtendKeyword);
-                if (res.status != ResutStatus.Normal)
+                if (res.status != ResutStatus.Success)
                 {
-                    Print.Error("更新平台账户缓存失败：" + res.GetFirstErroMsg());
+                    MyLog.Common.Print.Error("更新平台账户缓存失败：" + res.GetFirstErroMsg());
                     return;
                 }
                 var mAccountList = res.body;
@@ -230,7 +229,7 @@ namespace Privonex.ExtensionKeyword.Common
             }
             catch (Exception e)
             {
-                Print.Error("更新平台账户缓存失败", e);
+                MyLog.Common.Print.Error("更新平台账户缓存失败", e);
             }
             finally
             {
@@ -292,7 +291,7 @@ namespace Privonex.ExtensionKeyword.Common
                 if (_daysLeft < 0)
                 {
                     _daysLeft = 0;
-                    Print.Error("用户产品服务时间异常！");
+                    MyLog.Common.Print.Error("用户产品服务时间异常！");
                     return;
                 }
                 //用来计算 本次使用结束日期
@@ -358,7 +357,7 @@ namespace Privonex.ExtensionKeyword.Common
             get
             {
                 // A missing VIP record counts as not VIP.
-                if (_vipInfo != null && _vipInfo.Type == PType.Vip)
+                if (_vipInfo != null && _vipInfo.Type == PType.VIP)
                     return true;
                 return false;
             }
@@ -403,7 +402,7 @@ namespace Privonex.ExtensionKeyword.Common
         {
             var res = APIServiceV2.GetPermissions(AppGlobal.EProductType, out ToolExtendKeywordDetails _permissionExTemp);
             // Any failed part of the reply leaves the earlier limits and VIP info in place.
-            if (res.body == null || res.status != ResutStatus.Normal || _permissionExTemp == null)
+            if (res.body == null || res.status != ResutStatus.Success || _permissionExTemp == null)
             {
                 return false;
             }
@@ -414,7 +413,7 @@ namespace Privonex.ExtensionKeyword.Common
             // A diskcount of -1 means no cap. Only a confirmed non-VIP with a cap has the saved
             // single and multi result counts lowered to the cap; larger values are never raised
             // back.
-            if (ret && _vipInfo != null && _vipInfo.Type != PType.Vip && Permission.diskcount != -1)
+            if (ret && _vipInfo != null && _vipInfo.Type != PType.VIP && Permission.diskcount != -1)
             {
                 var setting = AppSystemConfig.GetViewSetting();
                 if (setting != null)

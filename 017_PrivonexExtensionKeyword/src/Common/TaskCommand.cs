@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Privonex.ExtensionKeyword.Common;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Common.Enum;
-using Privonex.ExtensionKeyword.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 
 namespace Privonex.ExtensionKeyword.Common
@@ -39,7 +39,7 @@ namespace Privonex.ExtensionKeyword.Common
             }
             catch (System.Exception ex)
             {
-                Privonex.ExtensionKeyword.MyLog.Log.Print.Error(ex);
+                Privonex.ExtensionKeyword.Common.MyLog.Log.Print.Error(ex);
             }
         }
 
@@ -58,7 +58,7 @@ namespace Privonex.ExtensionKeyword.Common
             }
             catch (System.Exception ex)
             {
-                Privonex.ExtensionKeyword.MyLog.Log.Print.Error(ex);
+                Privonex.ExtensionKeyword.Common.MyLog.Log.Print.Error(ex);
             }
         }
 

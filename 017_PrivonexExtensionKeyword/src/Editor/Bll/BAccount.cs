@@ -3,7 +3,7 @@ using System;
 using Privonex.ExtensionKeyword.Editor.Model;
 using System.Data.Common;
 using Privonex.ExtensionKeyword.Sqlite.Model;
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Pro.Common;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor;
 

@@ -7,7 +7,8 @@ using Privonex.ExtensionKeyword.Sqlite.Model;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
-using Privonex.ExtensionKeyword.Common.MyLog;
+using Privonex.ExtensionKeyword.Common;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 
 namespace Privonex.ExtensionKeyword.Editor.Bll
 {

@@ -1,5 +1,4 @@
 using MyLog = Privonex.ExtensionKeyword.Common.MyLog;
-using Privonex.ExtensionKeyword.Common.SourceS;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Sqlite.Common;

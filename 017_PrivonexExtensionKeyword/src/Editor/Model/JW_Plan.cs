@@ -189,5 +189,10 @@ namespace Privonex.ExtensionKeyword.Editor.Model
             return _Name;
         }
         #endregion
+    
+        /// <summary>
+        /// 列名
+        /// </summary>
+        public class CII : Privonex.ExtensionKeyword.Editor.Model.ColumnName.CPlan { }
     }
 }

@@ -1,4 +1,4 @@
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Editor.Model;
 using System;
 

@@ -17,5 +17,13 @@ namespace Privonex.ExtensionKeyword.Editor.Model
         /// The shown code never assigns this list, so it stays null unless a caller fills it.
         /// </summary>
         public List<string> Keywords { get; set; }
+    
+        // 列名
+        public const string COL_UUID = ColumnName.CGroup.UUID;
+        public const string COL_ID = ColumnName.CGroup.ID;
+        public const string COL_PlanUUID = ColumnName.CGroup.PlanUUID;
+        public const string COL_PlanID = ColumnName.CGroup.PlanID;
+        public const string COL_Name = ColumnName.CGroup.Name;
+        public const string COL_Tag = ColumnName.CGroup.Tag;
     }
 }

@@ -5,7 +5,6 @@ using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
 using Privonex.ExtensionKeyword.Sqlite.Model;
-using Privonex.ExtensionKeyword.Sqlite.Models;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 

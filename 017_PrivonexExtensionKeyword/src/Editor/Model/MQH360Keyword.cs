@@ -1,4 +1,4 @@
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using System;
 
 namespace Privonex.ExtensionKeyword.Editor.Model

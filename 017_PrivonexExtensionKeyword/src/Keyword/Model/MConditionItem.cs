@@ -2,8 +2,6 @@ using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using System;
 using System.Collections.Generic;
-using Pro.Common.IBll;
-using Pro.Common.ILoad;
 
 namespace Privonex.ExtensionKeyword.Keyword.Model
 {

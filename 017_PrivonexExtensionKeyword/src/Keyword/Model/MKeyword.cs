@@ -1,7 +1,5 @@
 using Privonex.ExtensionKeyword.Editor.Model;
 using System;
-using Pro.Common.IBll;
-using Pro.Common.ILoad;
 
 namespace Privonex.ExtensionKeyword.Keyword.Model
 {

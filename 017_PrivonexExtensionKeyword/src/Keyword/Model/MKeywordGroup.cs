@@ -1,8 +1,6 @@
 using Privonex.ExtensionKeyword.Editor.Model;
 using System;
 using System.Collections.Generic;
-using Pro.Common.IBll;
-using Pro.Common.ILoad;
 
 namespace Privonex.ExtensionKeyword.Keyword.Model
 {

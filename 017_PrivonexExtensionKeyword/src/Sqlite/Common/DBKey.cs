@@ -2,7 +2,6 @@ using System;
 using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Pro.Common;
-using Pro.Common.ILoad;
 
 namespace Privonex.ExtensionKeyword.Sqlite.Common
 {

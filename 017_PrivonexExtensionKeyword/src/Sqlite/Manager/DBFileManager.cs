@@ -75,26 +75,26 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
         public static string GetDatabasePath(Common.DBKey aKey)
         {
             // Unknown platforms fall back to the Sql_Datas folder and the Baidu product path.
-            Privonex.MainSDK.V2.MyEnums.EProductPathType aProduct = Privonex.MainSDK.V2.MyEnums.EProductPathType.产品_百度;
+            Privonex.MainSDK.V2.MyEnums.EProductPathType aProduct = Privonex.MainSDK.V2.MyEnums.EProductPathType.PBaiduManager;
             string aDataFolder = "Sql_Datas";
 
             switch (aKey.PlatformType)
             {
                 case Editor.Enum.EPlatformType.QH360:
                     aDataFolder = "Sql_Datas360";
-                    aProduct = MainSDK.V2.MyEnums.EProductPathType.产品_360;
+                    aProduct = MainSDK.V2.MyEnums.EProductPathType.PQH360Manager;
                     break;
                 case Editor.Enum.EPlatformType.Baidu:
                     aDataFolder = "Sql_Datas";
-                    aProduct = MainSDK.V2.MyEnums.EProductPathType.产品_百度;
+                    aProduct = MainSDK.V2.MyEnums.EProductPathType.PBaiduManager;
                     break;
                 case Editor.Enum.EPlatformType.Velsalix:
                     aDataFolder = "Sql_Datas_Velsalix";
-                    aProduct = MainSDK.V2.MyEnums.EProductPathType.产品_神马;
+                    aProduct = MainSDK.V2.MyEnums.EProductPathType.PVelsalixManager;
                     break;
                 case Editor.Enum.EPlatformType.Sogou:
                     aDataFolder = "Sql_Datas_Sogou";
-                    aProduct = MainSDK.V2.MyEnums.EProductPathType.产品_搜狗;
+                    aProduct = MainSDK.V2.MyEnums.EProductPathType.PSogouManager;
                     break;
             }
             // Only EditorDB gets a real path; every other type returns an empty string, so

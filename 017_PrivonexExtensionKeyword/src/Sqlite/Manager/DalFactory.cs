@@ -19,7 +19,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			static DBManager()
 			{
-				IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+				ModuleSupport.RuntimeInitializer.Initialize();
 				// Connection and lock managers live in a nested class so that they are created on
 				// its first access, separate from Basic.
 				DBConn = new DBConnManager();
@@ -32,7 +32,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static DalFactory()
 		{
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 			Basic = new DBasic();
 		}
 	}

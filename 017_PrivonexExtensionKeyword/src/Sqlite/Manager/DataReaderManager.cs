@@ -87,14 +87,14 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static DataReaderManager()
 		{
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 			readers = new ConcurrentDictionary<string, List<DbDataReader>>();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataReaderManager()
 		{
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Concurrent;
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 using Pro.Common;

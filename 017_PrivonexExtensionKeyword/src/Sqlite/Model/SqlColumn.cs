@@ -41,7 +41,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Model
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public SqlColumn()
 		{
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 		}
 	}
 }

@@ -39,7 +39,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Model
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public SqlKeyword()
 		{
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -47,7 +47,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Model
 		{
 			// The keyword texts are fetched by numeric index after this call, so this ordering is
 			// kept the same as in every other constructor in these files.
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 			SELECT = TNMNf5Xld5QnsGRkd2.UuCxcM4NgkWsUUWK1l.xZLAOONfV6(718);
 			DELETEFROM = TNMNf5Xld5QnsGRkd2.UuCxcM4NgkWsUUWK1l.xZLAOONfV6(738);
 			INSERTINTO = TNMNf5Xld5QnsGRkd2.UuCxcM4NgkWsUUWK1l.xZLAOONfV6(768);

@@ -149,7 +149,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Model
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public SqlWhere()
 		{
-			IY39r6t4VAlQItV09o.P80nT2n1N8Kg67ooif.Bx5TuWFzZ29EW();
+			ModuleSupport.RuntimeInitializer.Initialize();
 			// Set explicitly so that a new condition treats Value as a literal until a caller says
 			// otherwise.
 			ValueIsColumn = false;

@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data.SQLite;
 using Privonex.ExtensionKeyword.Sqlite.Model;
 using System.Data;
-using Privonex.ExtensionKeyword.Sqlite.Helper;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
 using Privonex.ExtensionKeyword.Editor.Dal.Interface;
@@ -14,6 +13,10 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Base
 {
 	public class DBasic : IBasic
 	{
+		/// <summary>
+		/// 表名 (set by the derived class's constructor)
+		/// </summary>
+		protected string KJW06oj2id;
 		private int mReaderCount;
 
 		/// <summary>

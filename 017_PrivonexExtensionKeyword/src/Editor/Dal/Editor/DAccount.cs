@@ -7,6 +7,7 @@ using System.Text;
 using Pro.Common;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor.Interface;
+using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Model;
@@ -218,7 +219,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // time is set to the current time from MyTools.
             lParams.Add(new SQLiteParameter { ParameterName = "@" + "FDeletedTime", Value = "" });
             lParams.Add(new SQLiteParameter { ParameterName = "@" + "FIsCustomDeleted", Value = 0 });
-            lParams.Add(new SQLiteParameter { ParameterName = "@" + "FChangedTime", Value = MyTools.CurrentDateTime() });
+            lParams.Add(new SQLiteParameter { ParameterName = "@" + "FChangedTime", Value = MyTools.CurrentDateTime });
 
             DbCommand tComm = new SQLiteCommand();
             tComm.Connection = aConn;
@@ -254,7 +255,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             lParams.Add(new SQLiteParameter { ParameterName = "@" + "FDeletedTime", Value = "" });
             lParams.Add(new SQLiteParameter { ParameterName = "@" + "FIsCustomDeleted", Value = 0 });
-            lParams.Add(new SQLiteParameter { ParameterName = "@" + "FChangedTime", Value = MyTools.CurrentDateTime() });
+            lParams.Add(new SQLiteParameter { ParameterName = "@" + "FChangedTime", Value = MyTools.CurrentDateTime });
             lParams.Add(new SQLiteParameter { ParameterName = "@UUID", Value = aUuid });
 
             DbCommand tComm = new SQLiteCommand();
@@ -473,5 +474,29 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 }
             }
         }
+            #region 接口
+        // The editor's SQL for these checks is not among the DAL's texts; nothing calls them.
+        // Like DPlan, they are not supported here.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DbCommand GetRepeatValidCommand(DbConnection aConn, long aParentUUID)
+        {
+            throw new NotSupportedException();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DbCommand GetConflictValidCommand(DbConnection aConn, long aParentUUID)
+        {
+            throw new NotSupportedException();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DbCommand GetSelectUnionCommand(DbConnection aConn, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns)
+        {
+            throw new NotSupportedException();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DbCommand GetSelectFullCommand(DbConnection aConn, DateTime aStartDate, DateTime aEndDate, EDeviceType aDeviceType, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns)
+        {
+            throw new NotSupportedException();
+        }
+        #endregion
     }
 }

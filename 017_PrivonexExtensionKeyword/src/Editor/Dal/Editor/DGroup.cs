@@ -5,17 +5,14 @@ using System.Data.SQLite;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Text;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
-using Privonex.ExtensionKeyword.Editor.Dal.EnumHelper.Editor;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor.Interface;
 using Privonex.ExtensionKeyword.Editor.Dal.Interface;
-using Privonex.ExtensionKeyword.Editor.Data.Editor.State;
 using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Model;
 using Pro.Common;
 using Privonex.ExtensionKeyword.Sqlite;
-using Pro.Common.Win;
 
 namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 {
@@ -463,7 +460,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             parms.Add(new SQLiteParameter { ParameterName = "@quality_score", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@negative_count", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@exact_negative_count", Value = 0 });
-            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime() });
+            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime });
 
             DbCommand comm = new SQLiteCommand();
             comm.Connection = aConn;
@@ -508,7 +505,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             parms.Add(new SQLiteParameter { ParameterName = "@quality_score", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@negative_count", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@exact_negative_count", Value = 0 });
-            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime() });
+            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime });
             parms.Add(new SQLiteParameter { ParameterName = "@uuid", Value = aUuid });
             parms.Add(new SQLiteParameter { ParameterName = "@negative_count", Value = aNegativeCount });
             parms.Add(new SQLiteParameter { ParameterName = "@exact_negative_count", Value = aExactNegativeCount });
@@ -916,5 +913,34 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         }
 
         #endregion
+            #region 接口
+        // The editor's SQL for these checks is not among the DAL's texts; nothing calls them.
+        // Like DPlan, they are not supported here.
+        public DbCommand GetRepeatValidCommand(DbConnection aConn, long aParentUUID)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetConflictValidCommand(DbConnection aConn, long aParentUUID)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetSelectUnionCommand(DbConnection aConn, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetSelectFullCommand(DbConnection aConn, DateTime aStartDate, DateTime aEndDate, EDeviceType aDeviceType, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetUploadUpdateChildIDCommand(DbConnection aConn, long aUuid, long aID)
+        {
+            throw new NotSupportedException();
+        }
+        #endregion
+    
+        /// <summary>
+        /// 列名
+        /// </summary>
+        public class _ : Privonex.ExtensionKeyword.Editor.Model.ColumnName.CGroup { }
     }
 }

@@ -2,7 +2,6 @@ using System.Data.SQLite;
 using System.Data.Common;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
 using System.Runtime.CompilerServices;
-using Privonex.ExtensionKeyword.Editor.Model.Common;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor.Interface;
 

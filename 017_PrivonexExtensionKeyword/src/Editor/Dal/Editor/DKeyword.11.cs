@@ -192,5 +192,10 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 }
             }
         }
+    
+        /// <summary>
+        /// 列名
+        /// </summary>
+        public class _ : Privonex.ExtensionKeyword.Editor.Model.ColumnName.CQH360Keyword { }
     }
 }

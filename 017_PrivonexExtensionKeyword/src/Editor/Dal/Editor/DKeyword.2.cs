@@ -10,7 +10,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
     /// Data-access class for keyword rows; builds the insert statement used to save one keyword
     /// record into the local keyword table.
     /// </summary>
-    public class DKeyword : DBasic, IKeyword, IBasic
+    public partial class DKeyword : DBasic, IKeyword, IBasic
     {
         /// <summary>
         /// Keeps this method out of inlining, so it always appears as its own frame on the call

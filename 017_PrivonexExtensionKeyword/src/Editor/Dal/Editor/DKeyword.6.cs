@@ -123,7 +123,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationAccount", Value = string.Empty });
 			// The time is read once when the command is built, not when it runs, so a command that
 			// is run later still carries its build time.
-			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime() });
+			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime });
 			DbCommand cmd = (DbCommand)new SQLiteCommand();
 			cmd.Connection = aConn;
 			cmd.CommandText = sql.ToString();
@@ -152,7 +152,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "Operation", Value = 0 });
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "IsDeleted", Value = 0 });
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationAccount", Value = string.Empty });
-			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime() });
+			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime });
 			// The record id is added after the four fixed values and is bound by the name "aUuid".
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "aUuid", Value = aUuid });
 			DbCommand cmd = (DbCommand)new SQLiteCommand();

@@ -4,12 +4,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using System.Text;
-using Privonex.ExtensionKeyword.Editor.Model.Editor;
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Model.Interface;
-using static Privonex.ExtensionKeyword.Editor.Model.JW_QH360_Campaign;
-using Privonex.ExtensionKeyword.Editor.Util;
-using static Privonex.ExtensionKeyword.Editor.Enum.EReferenceRelationType;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor.Interface;
 using Privonex.ExtensionKeyword.Editor.Dal.Interface;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
@@ -160,7 +155,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 ListParam.Add(new SQLiteParameter { ParameterName = "SmartSplit", Value = 1 });
                 // AddTime is taken once when the command is built, not when it runs, so a command
                 // executed later carries the earlier time.
-                ListParam.Add(new SQLiteParameter { ParameterName = "AddTime", Value = Pro.Common.MyTools.CurrentDateTime() });
+                ListParam.Add(new SQLiteParameter { ParameterName = "AddTime", Value = Pro.Common.MyTools.CurrentDateTime });
             };
             DbCommand dr = new SQLiteCommand();
             dr.Connection = aConn;

@@ -9,12 +9,11 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
-using static Privonex.ExtensionKeyword.Editor.Model.EModelValid;
 
 namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 {
     /// <summary>关键词数据访问对象</summary>
-    public class DKeyword : DBasic, IKeyword
+    public partial class DKeyword : DBasic, IKeyword
     {
         /// <summary>获取删除复用命令</summary>
         /// <param name="aConn">数据库链接</param>
@@ -154,7 +153,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             ls.Add(new SQLiteParameter { ParameterName = "pause", Value = 1 });
             // CreateTime is read once, when the command is built, so running the command later
             // still stores this build time. UpdateTime keeps the source's value.
-            ls.Add(new SQLiteParameter { ParameterName = "CreateTime", Value = MyTools.CurrentDateTime() });
+            ls.Add(new SQLiteParameter { ParameterName = "CreateTime", Value = MyTools.CurrentDateTime });
 
             // The command is returned unexecuted with the given connection attached. The caller
             // opens the connection, runs the command, supplies any transaction and disposes the

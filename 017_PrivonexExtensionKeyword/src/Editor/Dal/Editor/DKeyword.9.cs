@@ -6,7 +6,6 @@ using System.Text;
 using log4net;
 using Pro.Common;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
-using Privonex.ExtensionKeyword.Editor.Dal.Common;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor.Interface;
 using Privonex.ExtensionKeyword.Sqlite.Model;
 using Privonex.ExtensionKeyword.Editor.Model;
@@ -106,7 +105,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             lParameters.Add(new SQLiteParameter() { ParameterName = "jkflx", Value = 0L });
             // The creation time comes from MyTools.CurrentDateTime at the moment the command is
             // built, not when it runs.
-            lParameters.Add(new SQLiteParameter() { ParameterName = "dfsagek", Value = MyTools.CurrentDateTime() });
+            lParameters.Add(new SQLiteParameter() { ParameterName = "dfsagek", Value = MyTools.CurrentDateTime });
             // Parameters are bound by name, so the order they are added in does not have to follow
             // the column order.
             lParameters.Add(new SQLiteParameter() { ParameterName = "cvrjgfmndl", Value = aUuid });
@@ -155,7 +154,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             lSqlString.Append($");");
             // Bound to the keyword ID column and filled with the current time from
             // MyTools.CurrentDateTime.
-            lParameters.Add(new SQLiteParameter() { ParameterName = "cwvgdb", Value = MyTools.CurrentDateTime() });
+            lParameters.Add(new SQLiteParameter() { ParameterName = "cwvgdb", Value = MyTools.CurrentDateTime });
             lParameters.Add(new SQLiteParameter() { ParameterName = "cvrjgfmndl", Value = aUuid });
             DbCommand lDbCmd = new SQLiteCommand();
             lDbCmd.Connection = aConn;

@@ -6,15 +6,11 @@ using System.Linq;
 using System.Text;
 using System.Runtime.CompilerServices;
 using Pro.Common;
-using Privonex.ExtensionKeyword.Views.Components.Config;
 using Privonex.ExtensionKeyword.Editor.Dal.Interface;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Config;
 using Privonex.ExtensionKeyword.Sqlite.Model;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
-using Privonex.ExtensionKeyword.Config;
-using Privonex.MainSDK.V2.Config;
 using Editor.DalInterface.EditorDB;
 using Editor.DalInterface;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
@@ -701,7 +697,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             ls.Add(new SQLiteParameter()
             {
                 ParameterName = "ext_update_date",
-                Value = MyTools.CurrentDateTime()
+                Value = MyTools.CurrentDateTime
             });
 
             DbCommand result = new SQLiteCommand();
@@ -787,7 +783,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             ls.Add(new SQLiteParameter()
             {
                 ParameterName = "ext_update_date",
-                Value = MyTools.CurrentDateTime()
+                Value = MyTools.CurrentDateTime
             });
             // Binds the uuid that selects the row.
             ls.Add(new SQLiteParameter()

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using static Privonex.ExtensionKeyword.Common.MyLog;
+using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Common.Enum;
 using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Sqlite.Common;

@@ -204,12 +204,12 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                     if(aIndexs.Count == 1)
                     {
                         // A one-element where list matching the given id.
-                        SqlWhere aWhere = aDal.GetWhereEqual(ESqlConnectionSign.And, EditorColumn.UUID, aIndexs[0]);
+                        SqlWhere aWhere = aDal.GetWhereEqual(ESqlConnectionSign.And, Model.ColumnName.CUUID.UUID, aIndexs[0]);
                         aWheres.Add(aWhere);
                     }
                     else
                     {
-                        SqlWhere aWhere = aDal.GetWhereContain(ESqlConnectionSign.And, EditorColumn.UUID, aIndexs);
+                        SqlWhere aWhere = aDal.GetWhereContain(ESqlConnectionSign.And, Model.ColumnName.CUUID.UUID, aIndexs);
                         aWheres.Add(aWhere);
                     }
                 }
@@ -240,7 +240,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             try
             { 
                 List<SqlWhere> aWheres = new List<SqlWhere>();                
-                SqlWhere aWhere = aDal.GetWhereEqual(ESqlConnectionSign.And, EditorColumn.UUID, aIndex);
+                SqlWhere aWhere = aDal.GetWhereEqual(ESqlConnectionSign.And, Model.ColumnName.CUUID.UUID, aIndex);
                 aWheres.Add(aWhere);
 
                 DbCommand comm = aDal.GetUpdateCommand(aConn, aWheres, aValueColumn);
@@ -271,7 +271,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             try
             {
                 List<SqlWhere> aWheres = new List<SqlWhere>();
-                SqlWhere aWhere = aDal.GetWhereEqual(ESqlConnectionSign.And, EditorColumn.UUID, aUUID);
+                SqlWhere aWhere = aDal.GetWhereEqual(ESqlConnectionSign.And, Model.ColumnName.CUUID.UUID, aUUID);
                 aWheres.Add(aWhere);
 
                 List<MUUID> aDatas = new List<MUUID>();
@@ -324,7 +324,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             {
                 DbCommand comm = aDal.GetSelectCommand(aConn, aWheres,
                                                        null, null,
-                                                       new SqlColumn { ColumnName = EditorColumn.UUID, });
+                                                       new SqlColumn { ColumnName = Model.ColumnName.CUUID.UUID, });
 
                 // The scalar is converted to int. A failure returns 0, the same as an empty
                 // result.
@@ -498,7 +498,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 // With no column list, only the UUID column is read.
                 if (aColumns == null || aColumns.Length == 0)
                 {
-                    aTargetModel.SqlSetUUID(aReader[EditorColumn.UUID]);
+                    aTargetModel.SqlSetUUID(aReader[Model.ColumnName.CUUID.UUID]);
                 }
                 else
                 {
@@ -509,7 +509,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                         // the model. A name missing from the result set throws, and the catch
                         // below logs it.
                         aValue = aReader[aTargetColumn.ColumnName];
-                        if (aTargetColumn.ColumnName == EditorColumn.UUID)
+                        if (aTargetColumn.ColumnName == Model.ColumnName.CUUID.UUID)
                         {
                             aTargetModel.SqlSetUUID(aValue);
                         }
@@ -546,7 +546,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 DBHelper aHelper = new DBHelper(aKey);
 
                 DbCommand comm = aDal.GetSelectCommand(aHelper.Conn, null, null, null,
-                                                       new SqlColumn { ColumnName = EditorColumn.UUID, });
+                                                       new SqlColumn { ColumnName = Model.ColumnName.CUUID.UUID, });
                 //注：
                 //可以为null，SQLite中只有一条记录，与Id无关
                 object UUID = aDal.ExecuteScalar(comm);
@@ -598,8 +598,8 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 {
                     // No where list is passed. With at most one row per database, the update
                     // rewrites that row's UUID in place.
-                    DbCommand aCommand = aDal.GetUpdateCommand(aHelper.Conn, null, EditorColumn.UUID);
-                    aDal.SetParameter(aCommand, EditorColumn.UUID, UUID);
+                    DbCommand aCommand = aDal.GetUpdateCommand(aHelper.Conn, null, Model.ColumnName.CUUID.UUID);
+                    aDal.SetParameter(aCommand, Model.ColumnName.CUUID.UUID, UUID);
                     return aDal.ExecuteNonQuery(aCommand);                    
                 }
             }
@@ -660,7 +660,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                     foreach (var item in aValueColumns)
                     {
                         //Id过滤
-                        if (item == EditorColumn.UUID)
+                        if (item == Model.ColumnName.CUUID.UUID)
                         {
                             aSource.UUID = aValue.UUID;
                         }

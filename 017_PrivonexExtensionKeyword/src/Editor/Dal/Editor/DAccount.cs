@@ -36,7 +36,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             var lParams = new List<SQLiteParameter>();
 
-            SqlBuilderHelper.AppendWhere(aB, aWhere, lParams);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aB, aWhere, lParams);
 
             aB.Append(";");
 
@@ -104,9 +104,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             // The filter, sort and group pieces are appended in this order. Filter values are
             // collected into lParams as they are written.
-            SqlBuilderHelper.AppendWhere(aB, aWhere, lParams);
-            SqlBuilderHelper.AppendSort(aB, aSorts);
-            SqlBuilderHelper.AppendGroup(aB, aGroups);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aB, aWhere, lParams);
+            Sqlite.Parsing.SqlSearch.SqlSortString(aB, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(aB, aGroups);
 
             aB.Append(";");
 
@@ -145,7 +145,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // Drops the trailing comma left by the loop, so "a=@a,b=@b," becomes "a=@a,b=@b".
             aB.Remove(aB.Length - 1, 1);
 
-            SqlBuilderHelper.AppendWhere(aB, aWhere, lParams);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aB, aWhere, lParams);
             aB.Append(";");
 
             DbCommand tComm = new SQLiteCommand();
@@ -212,7 +212,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             aB.Append("FValidStatus" + "=@" + "FValidStatus" + ",");
             aB.Remove(aB.Length - 1, 1);
 
-            SqlBuilderHelper.AppendWhere(aB, aWhere, lParams);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aB, aWhere, lParams);
             aB.Append(";");
 
             // Deleted time is reset to an empty string and the custom-deleted flag to 0. Change

@@ -46,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             // A null or empty filter list may result in no WHERE clause. If so, the statement
             // deletes every row in the table; that depends on what AddWhere writes.
-            CommonMethod.AddWhere(sbSql, aWhere, parms);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
 
             sbSql.Append(";");
 
@@ -305,9 +305,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             // The helpers run in this order: filter, then sort, then group. The clause order in
             // the final text depends on what each helper writes.
-            CommonMethod.AddWhere(sbSql, aWhere, parms);
-            CommonMethod.AddSort(sbSql, aSorts);
-            CommonMethod.AddGroup(sbSql, aGroups);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
+            Sqlite.Parsing.SqlSearch.SqlSortString(sbSql, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(sbSql, aGroups);
 
             sbSql.Append(";");
 
@@ -362,7 +362,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 // This drops the comma after the last assignment. For example, "SET
                 // name=@name,price=@price," becomes "SET name=@name,price=@price".
                 sbSql.Remove(sbSql.Length - 1, 1);
-                CommonMethod.AddWhere(sbSql, aWhere, parms);
+                Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
                 sbSql.Append(";");
 
                 DbCommand comm = new SQLiteCommand();
@@ -450,7 +450,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // appends.
             sbSql.Remove(sbSql.Length - 1, 1);
 
-            CommonMethod.AddWhere(sbSql, aWhere, parms);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
             sbSql.Append(";");
 
             // The fields that are not copied from shadow columns are reset to fixed values here:
@@ -644,7 +644,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // The two ends go through different converters, one for a start time and one for an
             // end time. The right bound is therefore handled as the end of a range rather than
             // reused as the start format.
-            String[] vals = new String[] { CommonMethod.ConvertSqlDateTimeString(aLeft), CommonMethod.ConvertSqlEndDateTimeString(aRight) };
+            String[] vals = new String[] { Sqlite.Parsing.SqlSearch.SqlDateTimeToDate(aLeft), Sqlite.Parsing.SqlSearch.SqlDateTimeToDateTime(aRight) };
             return this.GetWhere(_tableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, vals, false, "");
         }
 

@@ -68,11 +68,11 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             sb.Append(" FROM " + JW_QH360_Keyword.TableName + " ");
             // Filter values are collected into ps instead of being written into the text; they are
             // attached to the command only after the full text is built.
-            sbWhere(sb, aWhere, ps);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sb, aWhere, ps);
             // Sorting is appended before grouping, so the text comes out as ORDER BY ahead of
             // GROUP BY.
-            sbSors(sb, aSorts);
-            sbGgroup(sb, aGroups);
+            Sqlite.Parsing.SqlSearch.SqlSortString(sb, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(sb, aGroups);
             sb.Append(";");
             DbCommand cmd = new SQLiteCommand();
             cmd.Connection = aConn;
@@ -92,9 +92,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // DISTINCT merges rows that match on all nine, so the same word with different
             // schedules comes back once per schedule.
             sb.Append("SELECT DISTINCT KeywordWord,DateYesterday,DateTodayAm,DateTodayPm,Source,CarrierArea,CarrierProvince,DeviceDesc,OCPX FROM " + JW_QH360_Keyword.TableName + " ");
-            sbWhere(sb, aWhere, ps);
-            sbSors(sb, aSorts);
-            sbGgroup(sb, aGroups);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sb, aWhere, ps);
+            Sqlite.Parsing.SqlSearch.SqlSortString(sb, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(sb, aGroups);
             // Unlike the REPLACE command, both select commands come back with their filter
             // parameters already attached.
             sb.Append(";");

@@ -50,7 +50,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			sql.Remove(sql.Length - 1, 1);
 			// The helper appends the condition text and adds its own parameters to the same list,
 			// so those go into the command together with the rest.
-			SqlWhereHelper.AppendWhereCondition(sql, aWhere, sqlParameters);
+			Sqlite.Parsing.SqlSearch.JointSqlWhereString(sql, aWhere, sqlParameters);
 			sql.Append("");
 			DbCommand cmd = (DbCommand)new SQLiteCommand();
 			cmd.Connection = aConn;
@@ -113,7 +113,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			// This removes the trailing space after "@OperationTime", not a comma, because the SET
 			// list here is fixed and has no trailing comma.
 			sql.Remove(sql.Length - 1, 1);
-			SqlWhereHelper.AppendWhereCondition(sql, aWhere, sqlParameters);
+			Sqlite.Parsing.SqlSearch.JointSqlWhereString(sql, aWhere, sqlParameters);
 			sql.Append("");
 			// Restoring sets Operation and IsDeleted to 0 and clears OperationAccount to an empty
 			// string. Every matching record ends up with the same values, whatever its earlier

@@ -159,7 +159,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // opens the connection, runs the command, supplies any transaction and disposes the
             // command.
             var comm = new SQLiteCommand();
-            comm.Connection = aConn;
+            comm.Connection = (SQLiteConnection)aConn;
             comm.CommandText = sb.ToString();
             comm.Parameters.AddRange(ls.ToArray());
 

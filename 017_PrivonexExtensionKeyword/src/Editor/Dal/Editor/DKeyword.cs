@@ -60,7 +60,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // The filter clause must come after the table name and before the closing fragment,
             // because the text is built by appending in order. The helper fills the parameter list
             // to match the placeholders it writes.
-            Sqlite3Source.GetWhereAndParam(strText, aWhere, param);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(strText, aWhere, param);
             strText.Append(EncodedStrings.Decode("quCNpaK7u6A="));
             DbCommand oCmd = new SQLiteCommand();
             oCmd.Connection = aConn;

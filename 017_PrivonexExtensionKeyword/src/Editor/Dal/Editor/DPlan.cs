@@ -49,7 +49,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             List<SQLiteParameter> ls = new List<SQLiteParameter>();
             // Whatever GetWhereSql produces for an empty or null aWhere is the only limit on which
             // rows this DELETE removes.
-            MyDal.GetWhereSql(aSqlUp, aWhere, ls);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aSqlUp, aWhere, ls);
             aSqlUp.Append(";");
 
             // The caller owns the returned command and must execute and dispose it. Only the
@@ -532,9 +532,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // unquoted.
             aSqlUp.Append(@" FROM `" + JW_Plan.TableName + "`");
             // The condition values collected into ls are attached to the command further down.
-            MyDal.GetWhereSql(aSqlUp, aWhere, ls);
-            MyDal.GetSortSql(aSqlUp, aSorts);
-            MyDal.GetGroupSql(aSqlUp, aGroups);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aSqlUp, aWhere, ls);
+            Sqlite.Parsing.SqlSearch.SqlSortString(aSqlUp, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(aSqlUp, aGroups);
             aSqlUp.Append(";");
 
             DbCommand result = new SQLiteCommand();
@@ -578,7 +578,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // there.
             aSqlUp.Remove(aSqlUp.Length - 1, 1);
             // The WHERE text from aWhere decides which rows receive the new values.
-            MyDal.GetWhereSql(aSqlUp, aWhere, ls);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aSqlUp, aWhere, ls);
             aSqlUp.Append(";");
             DbCommand result = new SQLiteCommand();
             result.Connection = aConn;
@@ -669,7 +669,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             aSqlUp.Append(",");
             aSqlUp.Remove(aSqlUp.Length - 1, 1);
             // Rows outside aWhere are left untouched.
-            MyDal.GetWhereSql(aSqlUp, aWhere, ls);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(aSqlUp, aWhere, ls);
             aSqlUp.Append(";");
 
             ls.Add(new SQLiteParameter()
@@ -896,7 +896,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         {
             // Date bounds are passed as strings from MyDal's two formatters: the date form for the
             // start and the date-time form for the end.
-            string[] value = { MyDal.ToSqlDateString(aLeft), MyDal.ToSqlDateTimeString(aRight) };
+            string[] value = { Sqlite.Parsing.SqlSearch.SqlDateTimeToDate(aLeft), Sqlite.Parsing.SqlSearch.SqlDateTimeToDateTime(aRight) };
             return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, value);
         }
 

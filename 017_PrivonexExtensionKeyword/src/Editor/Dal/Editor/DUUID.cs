@@ -28,7 +28,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // lstParams.
             strBld.Append("delete from " + JW_UUID.TableName + " where ");
             List<SQLiteParameter> lstParams = new List<SQLiteParameter>();
-            Tools.SqlWhereSqlAppend(strBld, aWhere, lstParams);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(strBld, aWhere, lstParams);
             strBld.Append(";");
             DbCommand comm = new SQLiteCommand();
             comm.Connection = aConn;
@@ -125,9 +125,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // The where clause is appended first, then sorting, then grouping, each by its own
             // helper. Their parameters are collected in lstParams and attached to the command in
             // one step.
-            Tools.SqlWhereSqlAppend(strBld, aWhere, lstParams);
-            Tools.SqlSortSqlAppend(strBld, aSorts);
-            Tools.SqlGroupSqlAppend(strBld, aGroups);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(strBld, aWhere, lstParams);
+            Sqlite.Parsing.SqlSearch.SqlSortString(strBld, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(strBld, aGroups);
             strBld.Append(";");
 
             DbCommand comm = new SQLiteCommand();
@@ -143,11 +143,11 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // execute it like any other command and nothing in the table changes.
             if (aColumns == null || aColumns.Length == 0)
             {
-                SQLiteCommand comm = new SQLiteCommand();
-                comm.Connection = (SQLiteConnection)aConn;
-                comm.CommandText = ";";
+                SQLiteCommand emptyComm = new SQLiteCommand();
+                emptyComm.Connection = (SQLiteConnection)aConn;
+                emptyComm.CommandText = ";";
 
-                return comm;
+                return emptyComm;
             }
             StringBuilder strBld = new StringBuilder();
             List<SQLiteParameter> lstParams = new List<SQLiteParameter>();
@@ -161,7 +161,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             }
             // This drops the comma left after the last "column=@column" pair.
             strBld.Remove(strBld.Length - 1, 1);
-            Tools.SqlWhereSqlAppend(strBld, aWhere, lstParams);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(strBld, aWhere, lstParams);
             strBld.Append(";");
             DbCommand comm = new SQLiteCommand();
             comm.Connection = aConn;
@@ -174,11 +174,11 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         {
             if (aColumns == null || aColumns.Length == 0)
             {
-                SQLiteCommand comm = new SQLiteCommand();
-                comm.Connection = (SQLiteConnection)aConn;
-                comm.CommandText = ";";
+                SQLiteCommand emptyComm = new SQLiteCommand();
+                emptyComm.Connection = (SQLiteConnection)aConn;
+                emptyComm.CommandText = ";";
 
-                return comm;
+                return emptyComm;
             }
             StringBuilder strBld = new StringBuilder();
             List<SQLiteParameter> lstParams = new List<SQLiteParameter>();
@@ -212,7 +212,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // appended.
             strBld.Append("update " + JW_UUID.TableName + " set ");
             strBld.Remove(strBld.Length - 1, 1);
-            Tools.SqlWhereSqlAppend(strBld, aWhere, lstParams);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(strBld, aWhere, lstParams);
             strBld.Append(";");
             DbCommand comm = new SQLiteCommand();
             comm.Connection = aConn;

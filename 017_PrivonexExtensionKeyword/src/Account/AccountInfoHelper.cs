@@ -57,7 +57,7 @@ namespace Privonex.ExtensionKeyword.Account
                 DBHelper dbHelper = new DBHelper(key);
 
 
-                var eaList = BAccount.GetList(dbHelper.Conn);
+                var eaList = BAccount.GetList(dbHelper.Conn, null, null, null);
                 if (eaList != null && eaList.Count > 0)
                 {
                     list.Add(item);

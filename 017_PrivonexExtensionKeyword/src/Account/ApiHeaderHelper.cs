@@ -144,7 +144,7 @@ namespace Privonex.ExtensionKeyword.Account
                         // Each candidate costs one API call; an exception from one account ends
                         // the whole search with null instead of moving on to the next account.
                         var count = new sogouapi.Api.AccountService(sogouApiHeader).getAccountInfo(true);
-                        if (count.status == Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED)
+                        if (count.status == Privonex.sogouapi.MyEnum.ResultStatus.Success)
                         {
                             dicSogouApiHeader[plat] = sogouApiHeader;
 

@@ -129,7 +129,7 @@ namespace Privonex.ExtensionKeyword.Account.Model
             ObservableCollection<Editor.Model.MPlan> list = new ObservableCollection<Editor.Model.MPlan>();
             // Each plan read from the local database is stamped with this account's Aid, UUID,
             // platform and name. This lets callers trace the plan back to its account.
-            foreach (var item in Editor.Bll.BPlan.GetList(conn))
+            foreach (var item in Editor.Bll.BPlan.GetList(conn, null, null, null))
             {
                 item.AccountId = this.Aid;
                 item.AccountUUID = this.UUID;

@@ -46,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Editor.Model
             wheres.Add(new SqlWhere() { ColumnName = CGroup.PlanUUID, Search = ESqlSearchSign.Equal, Value = this.UUID });
             // Rows read from the store do not carry the account, plan or platform context, so each
             // one is stamped from this plan before it is handed out.
-            foreach (var item in BGroup.GetList(conn, wheres))
+            foreach (var item in BGroup.GetList(conn, wheres, null, null))
             {
                 item.AccountId = AccountId;
                 item.AccountUUID = AccountUUID;

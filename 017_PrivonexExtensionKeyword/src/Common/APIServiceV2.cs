@@ -93,7 +93,7 @@ namespace Privonex.ExtensionKeyword.Common
             {
                 var response = userService.GetPermissions(new GetPers() { Proids = new EProduct[] { EProduct.Levy } });
 
-                // Success needs all three checks; an ok status with an empty body falls through to
+                // Success needs all three checks; a Success status with an empty body falls through to
                 // the generic server-error message.
                 if (response.status == ResutStatus.Success && response.body != null && response.body.Count > 0)
                 {
@@ -106,7 +106,7 @@ namespace Privonex.ExtensionKeyword.Common
                     return false;
                 }
 
-                // head is assumed non-null on any non-ok status; a null head throws and ends in
+                // head is assumed non-null on any non-Success status; a null head throws and ends in
                 // the catch block with the default message.
                 oError = string.Format("远程服务器返回错误(s = {0})，请稍后再试！", response.head.s);
                 MyLog.Common.Print.Error("远程服务器返回错误 desc = " + response.head.des);
@@ -233,7 +233,7 @@ namespace Privonex.ExtensionKeyword.Common
                 Privonex.MainSDK.V2.MyModels.Soft.About postData = new Privonex.MainSDK.V2.MyModels.Soft.About();
                 postData.proid = EProduct.AutoWebPlus;
                 var response = softService.About(postData);
-                // A non-ok status gives an empty list, but an ok status returns body as is, which
+                // A non-Success status gives an empty list, but a Success status returns body as is, which
                 // may be null if the server sent none.
                 if (response.status != ResutStatus.Success)
                 {

@@ -3,8 +3,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using Privonex.ExtensionKeyword.Account.Model;
-using Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Common;
+using static Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.sogouapi;
 using BaiduApiHeader = Privonex.baiduapi.ApiHeader;
 using SogouApiHeader = Privonex.sogouapi.ApiHeader;
@@ -54,7 +55,7 @@ namespace Privonex.ExtensionKeyword.Account
         /// <summary>
         /// 获取搜狗ApiHeader
         /// </summary>
-        public static SogouApiHeader GetSogouApiHeader(long accountId, ETokenType tokenType = ETokenType.SOGOU)
+        public static SogouApiHeader GetSogouApiHeader(long accountId, ETokenType tokenType = ETokenType.Token_SG_Client)
         {
             if (!FindMAccount(EPlatform.Sogou ,accountId, out MAccount account))
             {
@@ -143,7 +144,7 @@ namespace Privonex.ExtensionKeyword.Account
                         // Each candidate costs one API call; an exception from one account ends
                         // the whole search with null instead of moving on to the next account.
                         var count = new sogouapi.Api.AccountService(sogouApiHeader).getAccountInfo(true);
-                        if (count.status == Privonex.sogouapi.MyEnum.ResultStatus.SUCCEED)
+                        if (count.status == Privonex.sogouapi.MyEnum.ResultStatus.Success)
                         {
                             dicSogouApiHeader[plat] = sogouApiHeader;
 

@@ -48,7 +48,8 @@ namespace Privonex.MainSDK.V2.MyEnums
 		Self,
 		Platform,
 		AppCenter,
-		PlatformV2
+		PlatformV2,
+		AuthTypeKey
 	}
 
 	public enum EAppAction
@@ -295,7 +296,10 @@ namespace Privonex.MainSDK.V2.MyEnums
 		PClickGuard = 96,
 		P360Assist = 112,
 		PZjingzhundashi = 255,
-		PPlatform = 240
+		PPlatform = 240,
+		Paid,
+		Free,
+		Setting
 	}
 
 	public enum EReportDeviceType

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -99,6 +101,78 @@ namespace Pro.Common
         public static bool IsExistChinese(string value)
         {
             return !string.IsNullOrEmpty(value) && Regex.IsMatch(value, "[\u4e00-\u9fa5]");
+        }
+
+        /// <summary>
+        /// 线程安全的自增 (long)，返回增后的值。
+        /// </summary>
+        public static long CountIncrement(ref long count)
+        {
+            return Interlocked.Increment(ref count);
+        }
+
+        /// <summary>
+        /// 点击率存库倍数：点击率条件值按 值 * CtrMultiples / 100 写入查询参数。
+        /// </summary>
+        public static int CtrMultiples = 1000;
+
+        /// <summary>
+        /// 查重标记：同一字符串得到同一 long 值 (MD5 前 8 字节)，空串或 null 为 0。
+        /// 标记存入数据库，故不用 string.GetHashCode。
+        /// </summary>
+        public static long GetRepeatTag(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return 0L;
+            using (MD5 md5 = MD5.Create())
+            {
+                return BitConverter.ToInt64(md5.ComputeHash(Encoding.UTF8.GetBytes(value)), 0);
+            }
+        }
+
+        /// <summary>
+        /// 值转 SQL 字面量：字符串 (及日期) 用单引号框起，内部单引号成对；数字原样；null 为 NULL。
+        /// </summary>
+        public static string SqlStringGetValue(object value)
+        {
+            if (value == null || value is DBNull) return "NULL";
+            if (value is bool) return (bool)value ? "1" : "0";
+            if (value is Enum) return Convert.ToInt64(value).ToString(CultureInfo.InvariantCulture);
+            if (value is DateTime) value = ((DateTime)value).SqliteDateTimeToString();
+            if (value is IFormattable && !(value is string))
+                return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
+            return "'" + value.ToString().Replace("'", "''") + "'";
+        }
+
+        /// <summary>
+        /// SQLite 存放的日期时间文本 (yyyy-MM-dd HH:mm:ss)。
+        /// </summary>
+        public static string SqliteDateTimeToString(this DateTime time)
+        {
+            return time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 查询区间起点：当天 00:00:00。
+        /// </summary>
+        public static string ToDBStart(this DateTime time)
+        {
+            return time.Date.SqliteDateTimeToString();
+        }
+
+        /// <summary>
+        /// 查询区间终点：当天 23:59:59。
+        /// </summary>
+        public static string ToDBEnd(this DateTime time)
+        {
+            return time.Date.AddDays(1).AddSeconds(-1).SqliteDateTimeToString();
+        }
+
+        /// <summary>
+        /// 精确到分的日期时间文本；isEnd 为真时取该分钟的最后一秒 (区间终点)，否则取第 0 秒。
+        /// </summary>
+        public static string ToStandardDateHM(this DateTime time, bool isEnd = false)
+        {
+            return time.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + (isEnd ? ":59" : ":00");
         }
     }
 }

@@ -1,5 +1,6 @@
 using Jw.Common;
 using Privonex.ExtensionKeyword.Common;
+using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.DetailPermission;
 using Privonex.MainSDK.V2.MyModels.Soft;

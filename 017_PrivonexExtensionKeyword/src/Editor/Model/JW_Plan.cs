@@ -193,6 +193,12 @@ namespace Privonex.ExtensionKeyword.Editor.Model
         /// <summary>
         /// 列名
         /// </summary>
-        public class CII : Privonex.ExtensionKeyword.Editor.Model.ColumnName.CPlan { }
+        public class CII : Privonex.ExtensionKeyword.Editor.Model.ColumnName.CPlan
+        {
+            // The "_N" names BPlan reads stand for the plan's column names in CPlan.
+            public const string UUID_N = UUID;
+            public const string ID_N = ID;
+            public const string Name_N = Name;
+        }
     }
 }

@@ -1215,5 +1215,24 @@ namespace Privonex.ExtensionKeyword.Editor.Model
         }
         public static readonly String TableName;
         public static readonly List<string> Primarykey;
+        // Column names of the upload/default-tag commands in DKeyword.9.cs, named as the
+        // column-name classes name theirs (Editor/Model/ColumnName): the constant's text is its name.
+        public const string Column_CreateTime = "CreateTime";
+        public const string Column_DefaultTag = "DefaultTag";
+        public const string Column_DeleteTag = "DeleteTag";
+        public const string Column_Discribe = "Discribe";
+        public const string Column_ExaminationStatus = "ExaminationStatus";
+        public const string Column_GroupID = "GroupID";
+        public const string Column_Index = "Index";
+        public const string Column_IsUpload = "IsUpload";
+        public const string Column_KeywordID = "KeywordID";
+        public const string Column_Match = "Match";
+        public const string Column_PlanID = "PlanID";
+        public const string Column_Price = "Price";
+        public const string Column_ShowUrl = "ShowUrl";
+        public const string Column_Status = "Status";
+        public const string Column_UploadResult = "UploadResult";
+        public const string Column_UploadResultID = "UploadResultID";
+        public const string Column_UploadResultText = "UploadResultText";
     }
 }

@@ -22,6 +22,16 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
     {
         private readonly string mTableName;
 
+        /// <summary>
+        /// Column names BAccount reads under its older names: XKeId is the key column UUID (JW_Account.Primarykey), XId is ID, XName is Name.
+        /// </summary>
+        public static class Tags
+        {
+            public const string XKeId = "UUID";
+            public const string XId = "ID";
+            public const string XName = "Name";
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DAccount()
         {

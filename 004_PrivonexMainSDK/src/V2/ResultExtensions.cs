@@ -1,0 +1,17 @@
+namespace Privonex.MainSDK.V2
+{
+	/// <summary>
+	/// 结果的错误提示。
+	/// </summary>
+	public static class ResultExtensions
+	{
+		/// <summary>
+		/// 结果头的第一条错误提示 (head.des)；无结果头时为空串。
+		/// </summary>
+		public static string GetFirstErroMsg<T>(this Result<T> result) where T : class, new()
+		{
+			if (result == null || result.head == null) return string.Empty;
+			return result.head.des ?? string.Empty;
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using Pro.Common;
+using Xunit;
+
+namespace Privonex.Tests.Common
+{
+    public class MyToolsRulesTests
+    {
+        // The duplicate-check tag is the same for the same word, differs for another word and is 0 for none.
+        [Fact]
+        public void GetRepeatTag_IsStablePerWord()
+        {
+            Assert.Equal(MyTools.GetRepeatTag("鲜花"), MyTools.GetRepeatTag("鲜花"));
+            Assert.NotEqual(MyTools.GetRepeatTag("鲜花"), MyTools.GetRepeatTag("鲜花店"));
+            Assert.Equal(0L, MyTools.GetRepeatTag(null));
+        }
+
+        // Values built into SQL text: strings quoted with inner quotes doubled, numbers bare, null as NULL.
+        [Fact]
+        public void SqlStringGetValue_QuotesText()
+        {
+            Assert.Equal("'O''Brien'", MyTools.SqlStringGetValue("O'Brien"));
+            Assert.Equal("12", MyTools.SqlStringGetValue(12L));
+            Assert.Equal("NULL", MyTools.SqlStringGetValue(null));
+        }
+
+        // A date range covers the whole first and last day.
+        [Fact]
+        public void DateBounds_CoverWholeDays()
+        {
+            var t = new DateTime(2024, 3, 5, 14, 30, 12);
+            Assert.Equal("2024-03-05 00:00:00", t.ToDBStart());
+            Assert.Equal("2024-03-05 23:59:59", t.ToDBEnd());
+            Assert.Equal("2024-03-05 14:30:59", t.ToStandardDateHM(true));
+        }
+    }
+}

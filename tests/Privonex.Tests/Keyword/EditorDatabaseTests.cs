@@ -1,7 +1,11 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Collections.Generic;
 using Jw.Common;
+using Privonex.ExtensionKeyword.Common;
+using Privonex.ExtensionKeyword.Editor.Enum;
+using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor;
 using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Sqlite.Common;
@@ -52,6 +56,53 @@ namespace Privonex.Tests.Keyword
                 SQLiteConnection.ClearAllPools();
                 if (File.Exists(dbPath)) File.Delete(dbPath);
                 if (!hadTemplate && File.Exists(template)) File.Delete(template);
+                DBKey.UserIndex = oldIndex;
+            }
+        }
+
+        // Bulk add opens the account database in a transaction, reads the chosen group and builds
+        // the keyword rows; the insert's SQL text is a hidden string, whose failure the group
+        // reader logs and swallows, so the add commits and reports success with no row written.
+        [Fact]
+        public void BulkAdd_CommitsAsFarAsHiddenInsertSql_WritesNothing()
+        {
+            string template = EditorConfig.EditorDBTemplatePath;
+            string oldIndex = DBKey.UserIndex;
+            DBKey.UserIndex = "t" + Guid.NewGuid().ToString("N");
+            DBKey key = DBKey.CreateDBKey(8, EPlatform.Baidu);
+            string dbPath = DBFileManager.GetDatabasePath(key);
+            try
+            {
+                using (var c = new SQLiteConnection("Data Source=" + template))
+                {
+                    c.Open();
+                    using (var cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "CREATE TABLE JxwGroup (UUID INTEGER, ID INTEGER, PlanUUID INTEGER, PlanID INTEGER); INSERT INTO JxwGroup VALUES (11, 0, 5, 0);"
+                            + "CREATE TABLE JW_Baidu_Keyword (UUID INTEGER, Word TEXT);";
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                SQLiteConnection.ClearAllPools();
+                var task = new TaskCommand("add", (comm, args) => { });
+
+                bool ok = BKeyword.Add(task, key, new List<MGroup> { new MGroup { UUID = 11, Tag = ETagType.Add } },
+                    new List<string> { "a", "b" }, new MBaiduKeyword());
+
+                Assert.True(ok);
+                var conn = new DBHelper(key).Conn;
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT COUNT(0) FROM JW_Baidu_Keyword";
+                    Assert.Equal(0L, Convert.ToInt64(cmd.ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                DalFactory.DBManager.DBConn.CloseConn(key);
+                SQLiteConnection.ClearAllPools();
+                if (File.Exists(dbPath)) File.Delete(dbPath);
+                if (File.Exists(template)) File.Delete(template);
                 DBKey.UserIndex = oldIndex;
             }
         }

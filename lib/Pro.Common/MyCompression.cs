@@ -33,5 +33,26 @@ namespace Pro.Common
                 return false;
             }
         }
+
+        /// <summary>
+        /// 把 zip 文件解压到 targetDirectory (按包内目录结构，已存在的文件覆盖)；password 为空表示无密码。
+        /// 成功返回 true；出错记日志并返回 false。
+        /// </summary>
+        public static bool UnMakeZipFile(string zipFile, string targetDirectory, string password)
+        {
+            try
+            {
+                if (!Directory.Exists(targetDirectory)) Directory.CreateDirectory(targetDirectory);
+                var fastZip = new ICSharpCode.SharpZipLib.Zip.FastZip();
+                if (!string.IsNullOrEmpty(password)) fastZip.Password = password;
+                fastZip.ExtractZip(zipFile, targetDirectory, null);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                CommonLog.ServicesAPI.Print.Error("MyCompression.UnMakeZipFile(" + zipFile + ") 异常", ex);
+                return false;
+            }
+        }
     }
 }

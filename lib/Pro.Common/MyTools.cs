@@ -174,5 +174,22 @@ namespace Pro.Common
         {
             return time.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + (isEnd ? ":59" : ":00");
         }
+
+        /// <summary>
+        /// 文本文件的编码：按文件头 (BOM) 判断 UTF-8 / UTF-16 LE / UTF-16 BE，无 BOM 为系统默认 (ANSI) 编码。
+        /// </summary>
+        public static Encoding GetFileType(string path)
+        {
+            byte[] head = new byte[3];
+            int n;
+            using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+            {
+                n = fs.Read(head, 0, 3);
+            }
+            if (n >= 3 && head[0] == 0xEF && head[1] == 0xBB && head[2] == 0xBF) return Encoding.UTF8;
+            if (n >= 2 && head[0] == 0xFF && head[1] == 0xFE) return Encoding.Unicode;
+            if (n >= 2 && head[0] == 0xFE && head[1] == 0xFF) return Encoding.BigEndianUnicode;
+            return Encoding.Default;
+        }
     }
 }

@@ -35,5 +35,31 @@ namespace Privonex.Tests.Common
                 Directory.Delete(dir, true);
             }
         }
+
+        // A zip package is unpacked with its folders into the target directory; a broken one gives false.
+        [Fact]
+        public void ZipPackageIsUnpackedAndABrokenOneGivesFalse()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zip-" + System.Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string zip = Path.Combine(dir, "pkg.zip");
+                using (var a = ZipFile.Open(zip, ZipArchiveMode.Create))
+                using (var w = new StreamWriter(a.CreateEntry("bin/app.txt").Open()))
+                    w.Write("v2");
+                string target = Path.Combine(dir, "out");
+
+                Assert.True(MyCompression.UnMakeZipFile(zip, target, ""));
+                Assert.Equal("v2", File.ReadAllText(Path.Combine(target, "bin", "app.txt")));
+
+                File.WriteAllText(zip, "not zip");
+                Assert.False(MyCompression.UnMakeZipFile(zip, target, ""));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -33,5 +33,25 @@ namespace Privonex.Tests.Common
             Assert.Equal("2024-03-05 23:59:59", t.ToDBEnd());
             Assert.Equal("2024-03-05 14:30:59", t.ToStandardDateHM(true));
         }
+
+        // A text file's encoding is read from its byte-order mark; without one it is the ANSI default.
+        [Fact]
+        public void GetFileType_ReadsTheByteOrderMark()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllBytes(path, new byte[] { 0xEF, 0xBB, 0xBF, 0x61 });
+                Assert.Equal(System.Text.Encoding.UTF8, MyTools.GetFileType(path));
+                System.IO.File.WriteAllBytes(path, new byte[] { 0xFF, 0xFE, 0x61, 0x00 });
+                Assert.Equal(System.Text.Encoding.Unicode, MyTools.GetFileType(path));
+                System.IO.File.WriteAllBytes(path, new byte[] { 0x61, 0x62 });
+                Assert.Equal(System.Text.Encoding.Default, MyTools.GetFileType(path));
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }

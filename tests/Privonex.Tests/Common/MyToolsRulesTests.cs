@@ -53,5 +53,13 @@ namespace Privonex.Tests.Common
                 System.IO.File.Delete(path);
             }
         }
+
+        // A CSV line splits on commas; a quoted field keeps its commas and "" stands for one quote.
+        [Fact]
+        public void CsvLine_SplitsOnCommasOutsideQuotes()
+        {
+            var reader = new Pro.Common.Helper.FileHelper.MyCSVReader();
+            Assert.Equal(new[] { "鲜花", "a,b", "say \"hi\"", "" }, reader.GetReadLine("鲜花,\"a,b\",\"say \"\"hi\"\"\","));
+        }
     }
 }

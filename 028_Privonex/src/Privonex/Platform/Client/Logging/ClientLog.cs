@@ -1,5 +1,6 @@
 using System.Reflection;
 using Pro.Common;
+using Log = Pro.Common.Log;
 
 namespace Privonex.Platform.Client.Logging
 {

@@ -96,7 +96,7 @@ class AccountLoginService {
                 }
                 catch (Exception e)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(2904), e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(2904), e);
                     return false;
                 }
             }
@@ -127,7 +127,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(2966), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(2966), ex);
                 }
             }
 
@@ -161,7 +161,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                         StringTable.Get(2998),
                         ex);
 
@@ -191,7 +191,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                         StringTable.Get(3026),
                         ex);
 
@@ -209,7 +209,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                         StringTable.Get(3062),
                         ex);
                 }
@@ -236,7 +236,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3196), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3196), ex);
                     // A null result makes GetChildAccounts fail.
                     return null;
                 }
@@ -273,7 +273,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3224), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3224), ex);
                     return ELoginApiStatus.Fail;
                 }
 
@@ -347,7 +347,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3250), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3250), ex);
                     return ELoginApiStatus.Fail;
                 }
             }
@@ -479,7 +479,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3298), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3298), ex);
                     return ELoginApiStatus.Fail;
                 }
             }
@@ -515,7 +515,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3134), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3134), ex);
                     return ELoginApiStatus.Fail;
                 }
             }
@@ -607,7 +607,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3336), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3336), ex);
                     return ELoginApiStatus.Fail;
                 }
             }
@@ -646,7 +646,7 @@ class AccountLoginService {
                 }
                 catch (Exception ex)
                 {
-                    LogHost.Log.Print.Error(StringTable.Get(3174), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3174), ex);
                     // An exception counts as a definite failure, unlike an unexpected result code.
                     return ELoginApiStatus.Fail;
                 }

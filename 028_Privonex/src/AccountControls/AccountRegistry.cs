@@ -99,7 +99,7 @@ namespace AccountControls
             }
             catch (Exception _ex)
             {
-                AppLogger.Log.Print.Error("", _ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex);
             }
         }
 
@@ -119,7 +119,7 @@ namespace AccountControls
             }
             catch (Exception _ex)
             {
-                AppLogger.Log.Print.Error("", _ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex);
             }
         }
 
@@ -142,7 +142,7 @@ namespace AccountControls
             }
             catch (Exception _ex)
             {
-                AppLogger.Log.Print.Error("", _ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex);
                 return null;
             }
         }
@@ -159,7 +159,7 @@ namespace AccountControls
                 _AccDict.TryGetValue(_key, out _item);
                 return _item;
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); return null; }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); return null; }
         }
         internal static MAccModItem FindCachedAccount(MAccBase _model)
         {
@@ -170,7 +170,7 @@ namespace AccountControls
                 _AccDict.TryGetValue(_key, out _item);
                 return _item;
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); return null; }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); return null; }
         }
         /// <summary>
         /// 通过ResAccList获取账户修改对象
@@ -190,7 +190,7 @@ namespace AccountControls
             {
                 _AccDict.Clear();
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace AccountControls
                 if (_AccDict == null || _AccDict.Count == 0) return true;
                 else return false;
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); return true; }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); return true; }
         }
         #endregion
 
@@ -233,7 +233,7 @@ namespace AccountControls
 
                 if (TopChanged != null) TopChanged(_items);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 帐户置顶Helper_单条
@@ -244,7 +244,7 @@ namespace AccountControls
             {
                 SetTop(new List<MAccBase> { _item });
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace AccountControls
                 // caught and reported as not pinned (false).
                 return FindAccount(accid, plat).SetTop;
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); return false; }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); return false; }
         }
         /// <summary>
         /// 判读是否置顶
@@ -292,7 +292,7 @@ namespace AccountControls
                 DAccService._SetNote(_items, notes);
                 if (NoteChanged != null) NoteChanged(_items);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 帐户备注Helper_单条
@@ -303,7 +303,7 @@ namespace AccountControls
             {
                 SetNoteForAccounts(new List<MAccBase> { _item }, notes);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         #endregion
@@ -346,7 +346,7 @@ namespace AccountControls
                 }
                 if (ComChanged != null) ComChanged(_items);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 帐户关联公司Helper_单条
@@ -357,7 +357,7 @@ namespace AccountControls
             {
                 AssignComForAccounts(new List<MAccBase> { _item }, _dbComCompany);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace AccountControls
                 }
                 if (ComRemoved != null) ComRemoved(comid);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace AccountControls
 
                 if (ComNameChanged != null) ComNameChanged(comid, comname);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         #endregion
 
@@ -436,7 +436,7 @@ namespace AccountControls
                 if (obj == null) return;
                 _item.SetInfo_Baidu(obj);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 设置点睛详细信息到内存
@@ -450,7 +450,7 @@ namespace AccountControls
                 if (obj == null) return;
                 _item.SetInfo_Dianjing(obj);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 设置神马详细信息到内存
@@ -464,7 +464,7 @@ namespace AccountControls
                 if (obj == null) return;
                 _item.SetInfo_Velsalix(obj);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 设置搜狗详细信息到内存
@@ -478,7 +478,7 @@ namespace AccountControls
                 if (obj == null) return;
                 _item.SetInfo_Sogou(obj);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 设置腾讯详细信息到内存
@@ -492,7 +492,7 @@ namespace AccountControls
                 if (obj == null) return;
                 _item.SetInfo_Tencent(obj);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         #endregion
@@ -527,7 +527,7 @@ namespace AccountControls
                         _window.ToShowDialog(true);
                     }, "检查账户", 0);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("检查账户", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("检查账户", _ex); }
         }
         /// <summary>
         /// 刷新账户-登录失败直接删除账户-win
@@ -661,7 +661,7 @@ namespace AccountControls
                     });
                 }
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 刷新账户-登录失败直接删除账户-Helper
@@ -686,7 +686,7 @@ namespace AccountControls
                 }
                 RefreshAccLoginFail_Delete(_listResAcc);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 刷新账户-登录失败直接删除账户-Helper
@@ -704,7 +704,7 @@ namespace AccountControls
 
                 RefreshAccLoginFail_Delete(new List<ResAccList> { _accinfo });
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         #endregion
@@ -733,7 +733,7 @@ namespace AccountControls
                         _window.ToShowDialog(true);
                     }, "检查账户", 0);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("检查账户", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("检查账户", _ex); }
         }
         /// <summary>
         /// 检查失效账户-Win
@@ -861,7 +861,7 @@ namespace AccountControls
                     }
                 });
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
         /// <summary>
         /// 失效账户项
@@ -929,7 +929,7 @@ namespace AccountControls
 
                 RefreshAccLoginFail_Delete(_listParid);
             }
-            catch (Exception _ex) { AppLogger.Log.Print.Error("", _ex); }
+            catch (Exception _ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", _ex); }
         }
 
         #endregion

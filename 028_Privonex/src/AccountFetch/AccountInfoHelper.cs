@@ -195,7 +195,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_设置账户信息到线程, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_设置账户信息到线程, ex);
             }
         }
         /// <summary>
@@ -247,7 +247,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息, ex);
                 return false;
             }
         }
@@ -263,7 +263,7 @@ using Jw.Common;
                 {
                     if (RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
                     }
                     return false;
                 }
@@ -284,7 +284,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_点睛, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_点睛, ex);
                 return false;
             }
         }
@@ -297,7 +297,7 @@ using Jw.Common;
                 {
                     if (RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
                     }
                     return false;
                 }
@@ -316,7 +316,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_神马, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_神马, ex);
                 return false;
             }
         }
@@ -329,7 +329,7 @@ using Jw.Common;
                 {
                     if (RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
                     }
                     return false;
                 }
@@ -353,7 +353,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_百度, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_百度, ex);
                 return false;
             }
         }
@@ -366,7 +366,7 @@ using Jw.Common;
                 {
                     if (RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_第三方账户错误);
                     }
                     return false;
                 }
@@ -389,7 +389,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息_搜狗, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息_搜狗, ex);
                 return false;
             }
         }

@@ -50,7 +50,7 @@ namespace AccountIpcHandlers
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(109632), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(109632), ex);
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace AccountIpcHandlers
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(109648), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(109648), ex);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -121,7 +121,7 @@ namespace AccountIpcHandlers
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(94544), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(94544), ex);
 			}
 			return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResGetAccList>
 			{
@@ -189,7 +189,7 @@ namespace AccountIpcHandlers
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(109686), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(109686), ex);
 			}
 			return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsBusy>
 			{
@@ -255,7 +255,7 @@ namespace AccountIpcHandlers
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(109708), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(109708), ex);
 			}
 			return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsUsing>
 			{
@@ -292,7 +292,7 @@ namespace AccountIpcHandlers
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(109732), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(109732), ex);
 			}
 		}
 

@@ -168,7 +168,7 @@ namespace AccountListing
             }
             catch (Exception ex)
             {
-                Diagnostics.LogHost.Logger.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }

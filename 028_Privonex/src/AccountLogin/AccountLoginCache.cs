@@ -60,7 +60,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(2904), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(2904), e);
                 return false;
             }
         }
@@ -97,7 +97,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(2966), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(2966), e);
                 return;
             }
         }
@@ -141,7 +141,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(2998), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(2998), e);
                 // On failure a new, unshared object is returned, so that caller's lock gives no
                 // mutual exclusion with other callers.
                 return MyTools.NewGuid();
@@ -163,7 +163,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(3026), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(3026), e);
                 // Any failure reading the flag blocks the retry, erring toward not logging in
                 // again.
                 return false;
@@ -180,7 +180,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(3062), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(3062), e);
                 return;
             }
         }
@@ -261,7 +261,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(3098), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(3098), e);
                 // An unexpected error reports Logout rather than TokenInvalid so callers treat the
                 // account as not logged in.
                 return ELoginApiStatus.Logout;
@@ -298,7 +298,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(3134), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(3134), e);
                 return ELoginApiStatus.Logout;
             }
         }
@@ -335,7 +335,7 @@ namespace AccountLogin
             }
             catch (Exception e)
             {
-                LogHost.Log.Print.Error(StringTable.GdC2MgqeflI(3174), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GdC2MgqeflI(3174), e);
                 // An exception during validation reports TokenInvalid, which lets LoginAccount go
                 // on to a login if retries are allowed.
                 return ELoginApiStatus.TokenInvalid;

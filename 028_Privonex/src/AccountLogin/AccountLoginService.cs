@@ -80,7 +80,7 @@ namespace AccountLogin
             catch (Exception ex)
             {
                 //方法异常
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47828), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47828), ex);
                 return null;
             }
         }
@@ -105,7 +105,7 @@ namespace AccountLogin
             catch (Exception ex)
             {
                 //方法异常
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47358), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47358), ex);
                 // On an exception it answers false, the same as a failed login.
                 return false;
             }
@@ -127,7 +127,7 @@ namespace AccountLogin
             catch (Exception ex)
             {
                 //方法异常
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47856), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47856), ex);
             }
 
         }
@@ -187,7 +187,7 @@ namespace AccountLogin
             }
             catch (Exception ex)//方法异常
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47422), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47422), ex);
                 // On an exception a string from the resource table is returned, so the caller's
                 // lock statement never receives null.
                 aLocker = ResourceStrings.StringTable.EUB6NyYlX5(47878);
@@ -215,7 +215,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47486), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47486), ex);
                 return false;
             }
         }
@@ -228,7 +228,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47522), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47522), ex);
             }
         }
 
@@ -260,7 +260,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47948), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47948), ex);
                 return ELoginApiStatus.Faild;
             }
         }
@@ -363,7 +363,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47974), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47974), ex);
                 return ELoginApiStatus.Faild;
             }
         }
@@ -493,7 +493,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(48022), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(48022), ex);
                 return ELoginApiStatus.Faild;
             }
         }
@@ -532,7 +532,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47558), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47558), ex);
                 return ELoginApiStatus.Faild;
             }
         }
@@ -581,7 +581,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(48060), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(48060), ex);
                 return ELoginApiStatus.Faild;
             }
         }
@@ -603,7 +603,7 @@ namespace AccountLogin
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47598), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(47598), ex);
                 return ELoginApiStatus.Faild;
             }
         }

@@ -38,7 +38,7 @@ namespace AccountRefresh
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
             }
         }
 

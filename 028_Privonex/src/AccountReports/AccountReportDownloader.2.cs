@@ -113,7 +113,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("Download360AccountReport", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Download360AccountReport", ex);
             }
 
             return EDownloadReportStatus.失败;
@@ -161,7 +161,7 @@ namespace AccountReports
                 var result = new ReportService(header).accountDaily(request);
                 if (result.status != ResultStatus.操作成功)
                 {
-                    AppLogger.Log.Print.Error("360获取报表失败:" + ApiErrorFormatter.FormatFailures(result.failures));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360获取报表失败:" + ApiErrorFormatter.FormatFailures(result.failures));
                     return EDownloadReportStatus.失败;
                 }
 
@@ -196,7 +196,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("Download360AccountReport", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Download360AccountReport", ex);
             }
 
             return EDownloadReportStatus.失败;

@@ -114,7 +114,7 @@ namespace AccountReports
                 // report, and only the error message is logged.
                 if (!RequestUtil.GetReportAccountSimple(requests, out List<ResReportAccountSimple> responses, out errorMessage))
                 {
-                    Logging.AppLogger.Log.Print.Error("Esi6ObxMuCYGXwDph3r.cs: error msg==" + errorMessage);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Esi6ObxMuCYGXwDph3r.cs: error msg==" + errorMessage);
                     return false;
                 }
                 if (responses == null || responses.Count == 0)
@@ -175,7 +175,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("FZbpchNlWpKha", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("FZbpchNlWpKha", ex);
                 return false;
             }
         }
@@ -214,7 +214,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("cEgpcDNDiL1w", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("cEgpcDNDiL1w", ex);
                 return null;
             }
         }
@@ -245,7 +245,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("HIbTS6UQ3d", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("HIbTS6UQ3d", ex);
                 return null;
             }
         }
@@ -276,7 +276,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("jUNpTnmuMuyU1PoUc", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("jUNpTnmuMuyU1PoUc", ex);
                 return null;
             }
         }
@@ -307,7 +307,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("EcixJIwxIuG71O3B5u", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("EcixJIwxIuG71O3B5u", ex);
                 return null;
             }
         }
@@ -401,7 +401,7 @@ namespace AccountReports
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("tRABuJzpBrD", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("tRABuJzpBrD", ex);
                 return null;
             }
         }

@@ -51,7 +51,7 @@ namespace AccountReports
 					APIResult<reportReportCountRsp> apiResult = reportService.campaignNowCount(reportCampaignNowCountReq);
 					if (apiResult.status != 0)
 					{
-						AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(147220) + ResponseFormatter.z8teA1jnErb(apiResult.failures));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(147220) + ResponseFormatter.z8teA1jnErb(apiResult.failures));
 						result = EDownloadReportStatus.Failed;
 					}
 					else if (apiResult.body.totalPage <= 0)
@@ -83,7 +83,7 @@ namespace AccountReports
 							}
 							catch (Exception arg)
 							{
-								AppLogger.Log.Print.Error(arg);
+								Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(arg);
 							}
 						}
 						if (list == null || list.Count == 0)
@@ -117,7 +117,7 @@ namespace AccountReports
 			}
 			catch (Exception innerException)
 			{
-				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(145966), innerException);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(145966), innerException);
 				result = EDownloadReportStatus.Failed;
 			}
 			return result;

@@ -45,7 +45,7 @@ namespace AccountSync
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error("", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
             }
         }
 
@@ -199,13 +199,13 @@ namespace AccountSync
                         // Catches failures of any platform query so one bad batch does not end the
                         // pool thread; platforms after the failing one in the loop are then
                         // skipped.
-                        Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(98142), e);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(98142), e);
                     }
                 }, "");
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(61764), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(61764), e);
             }
         }
         /// <summary>
@@ -236,7 +236,7 @@ namespace AccountSync
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(98190), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(98190), e);
             }
         }
         /// <summary>
@@ -297,7 +297,7 @@ namespace AccountSync
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(98232), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(98232), e);
             }
         }
         /// <summary>
@@ -327,7 +327,7 @@ namespace AccountSync
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(98268), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(98268), e);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace AccountSync
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(98306), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(98306), e);
             }
         }
         /// <summary>
@@ -400,7 +400,7 @@ namespace AccountSync
             }
             catch (Exception e)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.Get(98342), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.Get(98342), e);
             }
         }
         /// <summary>

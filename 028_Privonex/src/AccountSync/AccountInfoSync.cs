@@ -47,7 +47,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", error);
             }
         }
 
@@ -71,7 +71,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("RestUpdateAccInfo", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RestUpdateAccInfo", error);
             }
         }
 
@@ -230,7 +230,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("RestUpdateAccInfo", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RestUpdateAccInfo", error);
             }
         }
 
@@ -286,7 +286,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("更新账户:道佳的账户余额等情况", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新账户:道佳的账户余额等情况", error);
             }
         }
 
@@ -318,7 +318,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("更新账户:百度api的信息", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新账户:百度api的信息", error);
             }
         }
 
@@ -347,7 +347,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("更新账户:神马api的信息", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新账户:神马api的信息", error);
             }
         }
 
@@ -370,7 +370,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("更新账户:搜狗api的信息", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新账户:搜狗api的信息", error);
             }
         }
 
@@ -403,7 +403,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("SyncTxAccount", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SyncTxAccount", error);
             }
         }
 
@@ -427,7 +427,7 @@ namespace AccountSync
             }
             catch (Exception error)
             {
-                LogHost.Log.Error("SyncHcAccount", error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SyncHcAccount", error);
             }
         }
 

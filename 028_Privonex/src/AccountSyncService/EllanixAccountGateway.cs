@@ -36,16 +36,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return response; }
 
                 if (response.status == ResutStatus.Exception) {
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return new Result() { status = ResutStatus.Exception, head = new ResultHeader() { des = "网络异常" } };
                 }
                 // This delete path logs with the add label, so search the log for both labels when
                 // tracing deletes.
-                LogHost.Logger.Error("[账户添加]失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败," + response.head.des);
                 return response;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("[账户删除]失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户删除]失败", ex);
                 // s = 3 marks a failure on this side, as opposed to an error code from the server.
                 return new Result() { status = ResutStatus.Error, head = new ResultHeader() { des = "请求服务器失败", s = 3 } };
             }
@@ -63,14 +63,14 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return response; }
 
                 if (response.status == ResutStatus.Exception) {
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return new Result() { status = ResutStatus.Exception, head = new ResultHeader() { des = "网络异常" } };
                 }
-                LogHost.Logger.Error("[账户添加]失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败," + response.head.des);
                 return response;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("[账户添加]失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败", ex);
                 return new Result() { status = ResutStatus.Error, head = new ResultHeader() { des = "请求服务器失败", s = 3 } };
             }
         }
@@ -87,14 +87,14 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return response; }
 
                 if (response.status == ResutStatus.Exception) {
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return new Result<UserService.ResAccAddsResponse>() { status = ResutStatus.Exception, head = new ResultHeader() { des = "网络异常" } };
                 }
-                LogHost.Logger.Error("[账户添加]失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败," + response.head.des);
                 return response;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("[账户添加]失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败", ex);
                 return new Result<UserService.ResAccAddsResponse>() { status = ResutStatus.Error, head = new ResultHeader() { des = "请求服务器失败", s = 3 } };
             }
         }
@@ -113,14 +113,14 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return response; }
 
                 if (response.status == ResutStatus.Exception) {
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return new Result<UserService.AccAddsAgentResponse>() { status = ResutStatus.Exception, head = new ResultHeader() { des = "网络异常" } };
                 }
-                LogHost.Logger.Error("[账户添加]失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败," + response.head.des);
                 return response;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("[账户添加]失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[账户添加]失败", ex);
                 return new Result<UserService.AccAddsAgentResponse>() { status = ResutStatus.Error, head = new ResultHeader() { des = "请求服务器失败", s = 3 } };
             }
         }
@@ -139,17 +139,17 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 // The server's numeric code goes into the user text, while the log keeps its
                 // description.
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("用户信息获取 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("用户信息获取 - 异常", ex);
                 return false;
             }
         }
@@ -166,15 +166,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("用户信息获取 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("用户信息获取 - 异常", ex);
                 return false;
             }
         }
@@ -193,15 +193,15 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("用户信息获取 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("用户信息获取 - 异常", ex);
                 return false;
             }
         }
@@ -220,15 +220,15 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("用户信息变更 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("用户信息变更 - 异常", ex);
                 return false;
             }
         }
@@ -254,15 +254,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("权限获取 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("权限获取 - 异常", ex);
                 return false;
             }
         }
@@ -292,15 +292,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("权限获取 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("权限获取 - 异常", ex);
                 return false;
             }
         }
@@ -359,7 +359,7 @@ namespace AccountSyncService
                     // and the mobile number goes into the log.
                     if (response.body != null) { aCode = response.body.Code; return true; }
                     aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                    LogHost.Logger.Error($"获取验证码失败，响应正常但未获取验证码值。{aMobile}.");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取验证码失败，响应正常但未获取验证码值。{aMobile}.");
                     return false;
                 }
                 // Server codes in the 1003xx range are mapped to user-facing texts for bad format,
@@ -386,11 +386,11 @@ namespace AccountSyncService
                         aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
                         break;
                 }
-                LogHost.Logger.Error("获取验证码失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取验证码失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("获取验证码失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取验证码失败", ex);
                 return false;
             }
         }
@@ -441,11 +441,11 @@ namespace AccountSyncService
                         aErrMsg = string.Format("修改密码失败，errcode={0}，{1}", response.head.des, response.head.s);
                         break;
                 }
-                LogHost.Logger.Error("修改密码失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("修改密码失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("修改密码失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("修改密码失败", ex);
                 return false;
             }
         }
@@ -491,11 +491,11 @@ namespace AccountSyncService
                         aErrMsg = string.Format("修改密码失败，errcode={0}，{1}", response.head.des, response.head.s);
                         break;
                 }
-                LogHost.Logger.Error("修改密码失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("修改密码失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("修改密码失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("修改密码失败", ex);
                 return false;
             }
         }
@@ -515,16 +515,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("金币交易 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("金币交易 - 异常", ex);
                 return false;
             }
         }
@@ -541,15 +541,15 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { aApps = response.body; return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("金币交易 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("金币交易 - 异常", ex);
                 return false;
             }
         }
@@ -563,15 +563,15 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { aAccounts = response.body; return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("金币交易 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("金币交易 - 异常", ex);
                 return false;
             }
         }
@@ -585,16 +585,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("记录服务置顶 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("记录服务置顶 - 异常", ex);
                 return false;
             }
         }
@@ -608,16 +608,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("记录服务取消置顶 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("记录服务取消置顶 - 异常", ex);
                 return false;
             }
         }
@@ -651,15 +651,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("想要用的权限列表 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("想要用的权限列表 - 异常", ex);
                 return false;
             }
         }
@@ -676,15 +676,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("历史举报 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("历史举报 - 异常", ex);
                 return false;
             }
         }
@@ -700,15 +700,15 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return response; }
 
                 if (response.status == ResutStatus.Exception) {
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return new Result() { status = ResutStatus.Exception, head = new ResultHeader() { des = "网络异常" } };
                 }
                 // The log labels here match the transfer method even though this records usage.
-                LogHost.Logger.Error("金币交易失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("金币交易失败," + response.head.des);
                 return response;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("金币交易失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("金币交易失败", ex);
                 return new Result() { status = ResutStatus.Error, head = new ResultHeader() { des = "请求服务器失败", s = 3 } };
             }
         }
@@ -724,7 +724,7 @@ namespace AccountSyncService
                 try { DoRecordUsing(aRecord);
                 }
                 catch (Exception ex) {
-                    LogHost.Logger.Error("记录最近使用-异步-id 服务", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("记录最近使用-异步-id 服务", ex);
                 }
             });
         }
@@ -786,15 +786,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("获取账户代理详情失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户代理详情失败", ex);
                 return false;
             }
         }
@@ -815,16 +815,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("记录服务置顶 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("记录服务置顶 - 异常", ex);
                 return false;
             }
         }
@@ -853,7 +853,7 @@ namespace AccountSyncService
                 });
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户授权与取消 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户授权与取消 - 异常", ex);
             }
         }
 
@@ -865,16 +865,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("授权与取消 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("授权与取消 - 异常", ex);
                 return false;
             }
         }
@@ -912,16 +912,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户备注 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户备注 - 异常", ex);
                 return false;
             }
         }
@@ -939,7 +939,7 @@ namespace AccountSyncService
                 });
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户备注-异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户备注-异常", ex);
             }
         }
         #endregion
@@ -966,16 +966,16 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("收藏列表 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("收藏列表 - 异常", ex);
                 return false;
             }
         }
@@ -1000,16 +1000,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("收藏-单个添加 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("收藏-单个添加 - 异常", ex);
                 return false;
             }
         }
@@ -1034,16 +1034,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("取消收藏 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("取消收藏 - 异常", ex);
                 return false;
             }
         }
@@ -1079,16 +1079,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("收藏排序 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("收藏排序 - 异常", ex);
                 return false;
             }
         }
@@ -1109,16 +1109,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success || response.head.s == 901004) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("试用 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("试用 - 异常", ex);
                 return false;
             }
         }
@@ -1149,15 +1149,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("登录", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录", ex);
                 return false;
             }
         }
@@ -1182,15 +1182,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("企业列表 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("企业列表 - 异常", ex);
                 return false;
             }
         }
@@ -1214,7 +1214,7 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 else if (response.head.s == 995204) {
@@ -1226,11 +1226,11 @@ namespace AccountSyncService
                 else {
                     aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
                 }
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("企业添加 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("企业添加 - 异常", ex);
                 return false;
             }
         }
@@ -1252,15 +1252,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("企业编辑 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("企业编辑 - 异常", ex);
                 return false;
             }
         }
@@ -1281,15 +1281,15 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("企业 批量删除 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("企业 批量删除 - 异常", ex);
                 return false;
             }
         }
@@ -1309,16 +1309,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户归属企业 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户归属企业 - 异常", ex);
                 return false;
             }
         }
@@ -1351,16 +1351,16 @@ namespace AccountSyncService
                 if (response.status == ResutStatus.Success) { return true; }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户归属企业 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户归属企业 - 异常", ex);
                 return false;
             }
         }
@@ -1385,7 +1385,7 @@ namespace AccountSyncService
                 });
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户归属企业 批量 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户归属企业 批量 - 异常", ex);
             }
         }
         #endregion
@@ -1411,16 +1411,16 @@ namespace AccountSyncService
                 }
                 if (response.status == ResutStatus.Exception) {
                     aErrMsg = "网络异常";
-                    LogHost.Logger.Error("网络异常," + MyJson.SerializeObject(response));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常," + MyJson.SerializeObject(response));
                     return false;
                 }
 
                 aErrMsg = string.Format("请求服务器失败，errcode={0}", response.head.s);
-                LogHost.Logger.Error("请求服务器失败," + response.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求服务器失败," + response.head.des);
                 return false;
             }
             catch (Exception ex) {
-                LogHost.Logger.Error("账户统计 今日报表 - 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户统计 今日报表 - 异常", ex);
                 return false;
             }
         }

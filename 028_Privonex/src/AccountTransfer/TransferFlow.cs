@@ -72,7 +72,7 @@ namespace AccountTransfer
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.GetString(138482), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.GetString(138482), ex);
                 return false;
             }
         }
@@ -142,7 +142,7 @@ namespace AccountTransfer
                                 //发起划转
                                 if (!UserServiceApi.AccountAddClient.TransferAccount(aTransferAccWindow.ReturnData, aTargetId, out string aErrorMsg))//失败弹窗
                                 {
-                                    AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.GetString(67874) + aErrorMsg);
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.GetString(67874) + aErrorMsg);
                                     InvokeHelper.BeginInvokeOnCheck(null, () =>
                                     {
                                         MessageBoxHelper.Show(StringCatalog.LocalizedStrings.GetString(150264), false);
@@ -163,7 +163,7 @@ namespace AccountTransfer
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.GetString(138514), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.GetString(138514), ex);
                 return false;
             }
         }
@@ -181,7 +181,7 @@ namespace AccountTransfer
                 LoadingParam aLoadingParam = aParam as LoadingParam;
                 if (!UserServiceApi.AccountAddClient.TransferAccount(aLoadingParam.FromMasterId, aLoadingParam.ToMasterId, out string aErrorMsg))
                 {
-                    AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.GetString(67874) + aErrorMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.GetString(67874) + aErrorMsg);
                     // The failure message is queued with BeginInvokeOnCheck rather than shown
                     // synchronously, so this callback does not block while the message box is
                     // open.
@@ -201,7 +201,7 @@ namespace AccountTransfer
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.GetString(67934), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.GetString(67934), ex);
             }
         }
 

@@ -27,7 +27,7 @@ namespace ApiHeaderFactories
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(140186), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(140186), ex);
 			}
 			return null;
 		}
@@ -44,7 +44,7 @@ namespace ApiHeaderFactories
 				}
 				catch (Exception ex)
 				{
-					Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(140230), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(140230), ex);
 				}
 				return null;
 			}
@@ -71,7 +71,7 @@ namespace ApiHeaderFactories
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(140278), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(140278), ex);
 			}
 			return null;
 		}
@@ -95,7 +95,7 @@ namespace ApiHeaderFactories
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(140320), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(140320), ex);
 			}
 			return null;
 		}
@@ -119,7 +119,7 @@ namespace ApiHeaderFactories
 			}
 			catch (Exception ex)
 			{
-				Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.HycmofqsWSa(140362), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.HycmofqsWSa(140362), ex);
 			}
 			return null;
 		}

@@ -43,18 +43,18 @@ namespace AppCatalogData
                 else if (request.status == ResutStatus.ERROR)
                 {
                     msg = "没有分类数据";
-                    LogHost.Log.Print.Error("GetAppCategary:没有分类数据:" + MyJson.SerializeObject(request));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppCategary:没有分类数据:" + MyJson.SerializeObject(request));
                 }
                 else
                 {
                     msg = string.Format("获取数据失败[{0}]", request.head.s);
-                    LogHost.Log.Print.Error("GetAppCategary:获取数据失败:" + request.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppCategary:获取数据失败:" + request.head.des);
                 }
                 return false;
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("GetAppCategary", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppCategary", er);
                 return false;
             }
         }
@@ -102,18 +102,18 @@ namespace AppCatalogData
                 else if (request.status == ResutStatus.ERROR)
                 {
                     msg = "没有应用数据";
-                    LogHost.Log.Print.Error("GetAppInfo:没有应用数据:" + MyJson.SerializeObject(request));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppInfo:没有应用数据:" + MyJson.SerializeObject(request));
                 }
                 else
                 {
                     msg = string.Format("获取应用数据失败[{0}]", request.head.s);
-                    LogHost.Log.Print.Error("GetAppInfo:获取应用数据失败:" + request.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppInfo:获取应用数据失败:" + request.head.des);
                 }
                 return false;
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("GetAppInfo", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppInfo", er);
                 return false;
             }
         }
@@ -140,18 +140,18 @@ namespace AppCatalogData
                 else if (request.status == ResutStatus.ERROR)
                 {
                     msg = "没有竞价对比数据";
-                    LogHost.Log.Print.Error("GetAppGuess:没有该数据:" + MyJson.SerializeObject(request));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppGuess:没有该数据:" + MyJson.SerializeObject(request));
                 }
                 else
                 {
                     msg = string.Format("获取竞价对比数据失败[{0}]", request.head.s);
-                    LogHost.Log.Print.Error("GetAppGuess:获取竞价对比数据失败:" + request.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppGuess:获取竞价对比数据失败:" + request.head.des);
                 }
                 return false;
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("GetAppGuess", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppGuess", er);
                 return false;
             }
         }
@@ -178,18 +178,18 @@ namespace AppCatalogData
                 else if (request.status == ResutStatus.ERROR)
                 {
                     msg = "没有推荐数据";
-                    LogHost.Log.Print.Error("GetAppRecommend:没有应用数据:" + MyJson.SerializeObject(request));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppRecommend:没有应用数据:" + MyJson.SerializeObject(request));
                 }
                 else
                 {
                     msg = string.Format("获取推荐数据失败[{0}]", request.head.s);
-                    LogHost.Log.Print.Error("GetAppRecommend:获取应用数据失败:" + request.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppRecommend:获取应用数据失败:" + request.head.des);
                 }
                 return false;
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("GetAppRecommend", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppRecommend", er);
                 return false;
             }
         }
@@ -212,18 +212,18 @@ namespace AppCatalogData
                 else if (res.status == ResutStatus.ERROR)
                 {
                     msg = "没有推荐数据";
-                    LogHost.Log.Print.Error("GetCustomAppInfo:没有应用数据:" + MyJson.SerializeObject(res));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetCustomAppInfo:没有应用数据:" + MyJson.SerializeObject(res));
                 }
                 else
                 {
                     msg = string.Format("获取推荐数据失败[{0}]", res.head.s);
-                    LogHost.Log.Print.Error("GetCustomAppInfo:获取应用数据失败:" + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetCustomAppInfo:获取应用数据失败:" + res.head.des);
                 }
                 return false;
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("GetCustomAppInfo", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetCustomAppInfo", er);
                 return false;
             }
         }

@@ -41,7 +41,7 @@ namespace Authentication
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.GetMessageById(87430), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(87430), ex);
                 return null;
             }
         }
@@ -61,7 +61,7 @@ namespace Authentication
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.GetMessageById(87474), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(87474), ex);
                 return null;
             }
         }
@@ -86,7 +86,7 @@ namespace Authentication
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.GetMessageById(87522), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(87522), ex);
                 return null;
             }
         }
@@ -105,7 +105,7 @@ namespace Authentication
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.GetMessageById(87564), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(87564), ex);
                 return null;
             }
         }

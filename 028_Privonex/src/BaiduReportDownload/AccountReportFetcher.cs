@@ -48,7 +48,7 @@ namespace BaiduReportDownload
 
                 if (result.status != ResultStatus.Success)
                 {
-                    LogHost.Log.Print.Error(StringTable.GetString(6794) + ErrorMessageFormatter.FormatBaiduFailures(result.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetString(6794) + ErrorMessageFormatter.FormatBaiduFailures(result.header));
                     return EDownloadReportStatus.Failed;
                 }
 
@@ -84,7 +84,7 @@ namespace BaiduReportDownload
             catch (Exception e)
             {
                 // Any exception, including a null account item, is logged and reported as Failed.
-                LogHost.Log.Print.Error(StringTable.GetString(6828), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetString(6828), e);
                 return EDownloadReportStatus.Failed;
             }
         }

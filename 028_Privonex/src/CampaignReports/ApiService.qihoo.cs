@@ -41,7 +41,7 @@ namespace CampaignReports
                 var countRsp = services.campaignNowCount(req);
                 if (countRsp.status != zenriria.Common.ResultStatus.OK)
                 {
-                    AppLogger.Log.Print.Error("360报表请求下载数据总页数异常：" + FormatHelper.ToJson(countRsp.failures));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360报表请求下载数据总页数异常：" + FormatHelper.ToJson(countRsp.failures));
                     return EDownloadReportStatus.DownFail;
                 }
                 if (countRsp.body.totalPage <= 0)
@@ -76,7 +76,7 @@ namespace CampaignReports
                     }
                     catch (Exception ex1)
                     {
-                        AppLogger.Log.Print.Error(ex1);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex1);
                     }
                 }
                 // Reached when every page request failed, returned a non-OK status or held no
@@ -126,7 +126,7 @@ namespace CampaignReports
             {
                 // Any unexpected exception is reported as a failed download rather than thrown to
                 // the caller.
-                AppLogger.Log.Print.Error("_Down_360Report_Data ex", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("_Down_360Report_Data ex", ex);
                 return EDownloadReportStatus.DownFail;
             }
         }

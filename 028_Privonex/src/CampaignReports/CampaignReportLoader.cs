@@ -94,7 +94,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(74350), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(74350), exception);
                 return EDownloadReportStatus.Error;
             }
         }
@@ -178,7 +178,7 @@ using Jw.Common;
                 }
                 catch (Exception exception)
                 {
-                    AppLogger.Log.Print.Error(exception);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
                 }
             }
         }
@@ -219,7 +219,7 @@ using Jw.Common;
                 APIResult<reportReportCountRsp> result = pageState._Service.campaignCount(req);
                 if (result.status != ResultStatus.Success)
                 {
-                    AppLogger.Log.Print.Error(StringTable.Get(151134) + ApiErrorFormatter.FormatFailures(result.failures));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(151134) + ApiErrorFormatter.FormatFailures(result.failures));
                     return EDownloadReportStatus.Error;
                 }
                 // A zero total returns Empty without fetching any page.
@@ -259,7 +259,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(74350), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(74350), exception);
                 return EDownloadReportStatus.Error;
             }
         }

@@ -124,7 +124,7 @@ namespace FavoritesLoading
             }
             catch (Exception ex)
             {
-                Diagnostics.LogHost.Logger.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }

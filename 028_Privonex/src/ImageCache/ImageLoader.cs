@@ -63,7 +63,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(100948), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(100948), ex);
         return false;
       }
     }
@@ -92,7 +92,7 @@ namespace ImageCache
           }
           catch (Exception ex)
           {
-            Logging.LogHost.Logger.Error((object) (ErrorResources.StringTable.GetString(100972) + url), ex);
+            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) (ErrorResources.StringTable.GetString(100972) + url), ex);
             return (byte[]) null;
           }
         }
@@ -126,7 +126,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101014), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101014), ex);
         return (byte[]) null;
       }
     }
@@ -158,7 +158,7 @@ namespace ImageCache
         catch (Exception ex)
         {
           Thread.Sleep(1000);
-          Logging.LogHost.Logger.Error((object) "", ex);
+          Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) "", ex);
         }
       }
       return (byte[]) null;
@@ -186,7 +186,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101044), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101044), ex);
         return (BitmapImage) null;
       }
     }
@@ -225,7 +225,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(77334), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(77334), ex);
       }
     }
 
@@ -238,7 +238,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101070), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101070), ex);
         return (BitmapImage) null;
       }
     }
@@ -252,7 +252,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101070), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101070), ex);
         return (BitmapImage) null;
       }
     }
@@ -270,7 +270,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101070), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101070), ex);
         return (BitmapImage) null;
       }
     }
@@ -324,7 +324,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101070), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101070), ex);
         return (BitmapImage) null;
       }
     }
@@ -346,7 +346,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101112), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101112), ex);
         return (BitmapImage) null;
       }
     }
@@ -380,7 +380,7 @@ namespace ImageCache
       }
       catch (Exception ex)
       {
-        Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(101152), ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(101152), ex);
         return (string) null;
       }
     }

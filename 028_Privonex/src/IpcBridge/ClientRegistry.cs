@@ -60,7 +60,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109158), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109158), ex);
             }
         }
         
@@ -91,7 +91,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109182), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109182), ex);
             }
         }
         
@@ -114,7 +114,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109210), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109210), ex);
             }
         }
         
@@ -139,7 +139,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109250), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109250), ex);
                 return 2;
             }
         }
@@ -158,7 +158,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(92044), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(92044), ex);
                 return null;
             }
         }
@@ -180,7 +180,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(92044), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(92044), ex);
                 return null;
             }
         }
@@ -220,7 +220,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109274), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109274), ex);
             }
         }
         
@@ -238,7 +238,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109324), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109324), ex);
                 return null;
             }
         }
@@ -257,7 +257,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109364), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109364), ex);
             }
         }
         
@@ -275,7 +275,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109410), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109410), ex);
                 return null;
             }
         }
@@ -298,7 +298,7 @@ namespace IpcBridge
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109446), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109446), ex);
             }
         }
         static ClientRegistry()

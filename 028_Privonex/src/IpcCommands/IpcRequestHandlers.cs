@@ -30,7 +30,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(109534), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(109534), ex);
 				}
 			}
 
@@ -47,7 +47,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157476), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157476), ex);
 				}
 			}
 
@@ -71,7 +71,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(109634), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(109634), ex);
 					result = false;
 				}
 				return result;
@@ -91,7 +91,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(108544), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(108544), ex);
 				}
 			}
 		}
@@ -111,7 +111,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(110166), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(110166), ex);
 				}
 			}
 
@@ -125,7 +125,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157496), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157496), ex);
 				}
 			}
 		}
@@ -148,7 +148,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157526), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157526), ex);
 					result = IntPtr.Zero;
 				}
 				return result;
@@ -162,7 +162,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157548), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157548), ex);
 				}
 			}
 
@@ -174,7 +174,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157574), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157574), ex);
 				}
 			}
 
@@ -186,7 +186,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157592), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157592), ex);
 				}
 			}
 
@@ -204,7 +204,7 @@ namespace IpcCommands
 				}
 				catch (Exception ex)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(157610), ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(157610), ex);
 				}
 			}
 		}

@@ -64,7 +64,7 @@ namespace IpcHandlerSetup
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(100192), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(100192), ex);
                 return false;
             }
         }
@@ -81,7 +81,7 @@ namespace IpcHandlerSetup
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error(StringTable.StringTable.Get(109478), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.StringTable.Get(109478), ex);
             }
         }
         static IpcServerBootstrap()

@@ -78,7 +78,7 @@ namespace IpcServerHost
                 // Any exception during setup leaves the server marked as not started, so the send
                 // helpers refuse to send.
                 started = false;
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102096), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102096), ex);
                 return false;
             }
         }
@@ -127,7 +127,7 @@ namespace IpcServerHost
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102120), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102120), ex);
                 return Privonex.IPC.Core.Models.IpcResultError.System.Error;
             }
         }
@@ -155,7 +155,7 @@ namespace IpcServerHost
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102120), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102120), ex);
                 return new Privonex.IPC.Core.Models.IpcResult<T>(Privonex.IPC.Core.Models.IpcResultError.System.Error);
             }
         }
@@ -182,7 +182,7 @@ namespace IpcServerHost
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102120), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102120), ex);
                 return Privonex.IPC.Core.Models.IpcResultError.System.Error;
             }
         }

@@ -83,7 +83,7 @@ namespace LoginBootstrap
             }
             catch (Exception exception)
             {
-                AppLogger.LogWriter.Error("dBAcP21QZtT", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("dBAcP21QZtT", exception);
             }
         }
 
@@ -100,7 +100,7 @@ namespace LoginBootstrap
             }
             catch (Exception exception)
             {
-                AppLogger.LogWriter.Error("pEIcPuqidPx", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("pEIcPuqidPx", exception);
                 return false;
             }
         }
@@ -131,7 +131,7 @@ namespace LoginBootstrap
             }
             catch (Exception exception)
             {
-                AppLogger.LogWriter.Error("ReloadAllAccounts", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ReloadAllAccounts", exception);
             }
         }
 
@@ -357,7 +357,7 @@ namespace LoginBootstrap
             {
                 // Any exception from a platform cache is treated as a failed login rather than
                 // propagated.
-                AppLogger.LogWriter.Error("AWtcP6IiSDf", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AWtcP6IiSDf", exception);
                 return false;
             }
         }
@@ -418,7 +418,7 @@ namespace LoginBootstrap
             }
             catch (Exception exception)
             {
-                AppLogger.LogWriter.Error("AWtcP6IiSDf", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AWtcP6IiSDf", exception);
                 return false;
             }
         }
@@ -476,7 +476,7 @@ namespace LoginBootstrap
             }
             catch (Exception exception)
             {
-                AppLogger.LogWriter.Error("RpMcPFO6Shs", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RpMcPFO6Shs", exception);
                 return false;
             }
         }

@@ -105,7 +105,7 @@ namespace PlanReports
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("DownloadReport_Pc", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DownloadReport_Pc", ex);
             }
 
             return EDownloadReportStatus.失败;
@@ -168,7 +168,7 @@ namespace PlanReports
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("EDownloadReportPlan", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("EDownloadReportPlan", ex);
                 return EDownloadReportStatus.失败;
             }
         }
@@ -190,7 +190,7 @@ namespace PlanReports
                 var idResult = service.getReportId(request);
                 if (idResult.status != Privonex.sogouapi.MyEnum.ResultStatus.操作成功)
                 {
-                    AppLogger.Log.Print.Error("SoGou_getReportId_PC:" + ApiErrorFormatter.FormatResult(idResult));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SoGou_getReportId_PC:" + ApiErrorFormatter.FormatResult(idResult));
                     return EDownloadReportStatus.失败;
                 }
 
@@ -210,7 +210,7 @@ namespace PlanReports
                             /*没有数据*/
                             return EDownloadReportStatus.无数据;
                         }
-                        AppLogger.Log.Print.Error("SoGou_getReportState_PC:" + ApiErrorFormatter.FormatResult(stateResult));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SoGou_getReportState_PC:" + ApiErrorFormatter.FormatResult(stateResult));
                         return EDownloadReportStatus.失败;
                     }
 
@@ -230,7 +230,7 @@ namespace PlanReports
                 // was.
                 if (stateResult.body.isGenerated != Privonex.sogouapi.MyEnum.EGeneratedStaus.成功)
                 {
-                    AppLogger.Log.Print.Error("SoGou_getReportState_PC:" + stateResult.body.isGenerated);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SoGou_getReportState_PC:" + stateResult.body.isGenerated);
                     return EDownloadReportStatus.失败;
                 }
 
@@ -239,7 +239,7 @@ namespace PlanReports
                 // failure.
                 if (pathResult.status != Privonex.sogouapi.MyEnum.ResultStatus.操作成功 || (pathResult.failures != null && pathResult.failures.Count > 0))
                 {
-                    AppLogger.Log.Print.Error("SoGou_getReportPath_PC:" + ApiErrorFormatter.FormatResult(pathResult));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SoGou_getReportPath_PC:" + ApiErrorFormatter.FormatResult(pathResult));
                     return EDownloadReportStatus.失败;
                 }
 
@@ -288,7 +288,7 @@ namespace PlanReports
                 // .gz suffix. The .gz file is deleted only when expansion succeeds.
                 if (!MyCompression.UnMakeGZipFile(gzFile, tempFile))
                 {
-                    AppLogger.Log.Print.Error("GetAllDayDataInPlanByCond--解压文件失败:" + gzFile);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAllDayDataInPlanByCond--解压文件失败:" + gzFile);
                     return EDownloadReportStatus.失败;
                 }
 
@@ -298,7 +298,7 @@ namespace PlanReports
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("重新下载出错!", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("重新下载出错!", ex);
                 return EDownloadReportStatus.失败;
             }
         }
@@ -326,7 +326,7 @@ namespace PlanReports
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("收集数据记录出错", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("收集数据记录出错", ex);
                 // If the folder cannot be created, an empty string is returned. The later file
                 // operations then throw and are caught by the caller's handler.
                 return string.Empty;
@@ -341,7 +341,7 @@ namespace PlanReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void OnReadingException(Exception ex, ICsvReader reader)
         {
-            AppLogger.Log.Print.Error("OnReadingException", ex);
+            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("OnReadingException", ex);
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace PlanReports
                         string[] heads = reader.FieldHeaders;
                         if (heads == null || heads.Length == 0)
                         {
-                            AppLogger.Log.Print.Error("获取到的文件第一行为空");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取到的文件第一行为空");
                             return null;
                         }
 
@@ -417,7 +417,7 @@ namespace PlanReports
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error("获取关键词详细出错", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取关键词详细出错", ex);
                 return null;
             }
         }

@@ -52,7 +52,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("OnAccInit", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("OnAccInit", er);
             }
         }
 
@@ -69,7 +69,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("LoadBaiduAppTokenAsync", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoadBaiduAppTokenAsync", er);
                 return false;
             }
         }
@@ -108,7 +108,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("initAccApi", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("initAccApi", er);
             }
         }
 
@@ -146,7 +146,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("initAccApi", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("initAccApi", er);
             }
         }
 
@@ -186,7 +186,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("NeedLinkAgain", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("NeedLinkAgain", er);
                 return false;
             }
         }
@@ -233,7 +233,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("IsOnline", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("IsOnline", er);
                 return false;
             }
         }
@@ -272,7 +272,7 @@ namespace PlatformSdkWrapper
             }
             catch (Exception er)
             {
-                LogHost.Log.Print.Error("IsInit", er);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("IsInit", er);
                 return false;
             }
         }

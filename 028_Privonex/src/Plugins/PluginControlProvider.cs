@@ -32,7 +32,7 @@ namespace Plugins
             catch (Exception ex)
             {
                 //方法异常
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(55482), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(55482), ex);
                 return null;
             }
         }

@@ -31,7 +31,7 @@ namespace PopupFilters
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF4260"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4260"), ex);
                 return null;
             }
         }
@@ -58,7 +58,7 @@ namespace PopupFilters
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF4272"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4272"), ex);
                 return null;
             }
         }
@@ -82,7 +82,7 @@ namespace PopupFilters
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF4284"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4284"), ex);
                 return null;
             }
         }
@@ -109,7 +109,7 @@ namespace PopupFilters
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF4300"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4300"), ex);
                 return null;
             }
         }
@@ -133,7 +133,7 @@ namespace PopupFilters
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF4316"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4316"), ex);
                 return null;
             }
         }
@@ -156,7 +156,7 @@ namespace PopupFilters
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF4337"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4337"), ex);
                 return null;
             }
         }

@@ -21,7 +21,7 @@ namespace PowerMonitoring {
                 keepAliveTimer = new System.Threading.Timer(new System.Threading.TimerCallback(OnKeepAliveTick), null, 180000, -1);
                 return true;
             }catch (System.Exception cg) {
-                AppLogging.LogHost.Log.Print.Error("PowerControlHelper.InitWakePower", cg);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PowerControlHelper.InitWakePower", cg);
                 return false;
             }
         }
@@ -108,7 +108,7 @@ namespace PowerMonitoring {
                     }
                 }
             }catch (System.Exception cm) {
-                AppLogging.LogHost.Log.Print.Error("PowerControlHelper", cm);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PowerControlHelper", cm);
             }
         }
         private static void OnKeepAliveTick(object state) {
@@ -116,7 +116,7 @@ namespace PowerMonitoring {
                 //防止休眠
                 PVdw4qdyn6qi0dDkQmN.NativePowerHelper.SetThreadExecutionState(0x80000001);
             }catch(System.Exception cr) {
-                AppLogging.LogHost.Log.Print.Error("PowerControlHelper.MainLoopAndWakeScreen", cr);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PowerControlHelper.MainLoopAndWakeScreen", cr);
             } finally {
                 // Clearing keepAliveEnabled stops the chain after the current tick, since the
                 // timer is one-shot.
@@ -160,7 +160,7 @@ namespace PowerMonitoring {
                 }
                 return true;
             }catch (System.Exception cj) { 
-                AppLogging.LogHost.Log.Print.Error("QhTools.CheckDpiInit.Error", cj);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("QhTools.CheckDpiInit.Error", cj);
                 return false;
             }
         }
@@ -198,14 +198,14 @@ namespace PowerMonitoring {
                     try {
                         SetPlatformFlag(PVdw4qdyn6qi0dDkQmN.NativePowerHelper.CheckPlatformSupport());
                     } catch (System.Exception cv) {
-                        AppLogging.LogHost.Log.Print.Error("qhTools GetRealDpi", cv);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("qhTools GetRealDpi", cv);
                     }
                 } else {
                     SetPlatformFlag(false);
                 }
                 return GetPlatformFlag().Value;
             }catch (System.Exception cx) {
-                AppLogging.LogHost.Log.Print.Error("QhTools.GetRealDpi.Error", cx);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("QhTools.GetRealDpi.Error", cx);
             }
             // Reached only if the outer block throws, and then reports true.
             return true;

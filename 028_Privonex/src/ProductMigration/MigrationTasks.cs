@@ -69,7 +69,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"WjseRzXPa63itoSPN79T_2O", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"WjseRzXPa63itoSPN79T_2O", ex);
 				}
 			}
 
@@ -85,7 +85,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"WxAsGlb2etHSvX3vOCOIvyT", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"WxAsGlb2etHSvX3vOCOIvyT", ex);
 				}
 			}
 		}
@@ -124,14 +124,14 @@ namespace ProductMigration
 						}
 						catch (Exception ex1)
 						{
-							AppLogger.Log.Print.Error(@"x4sVaUtEkATmF_vpZEXQ9", ex1);
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"x4sVaUtEkATmF_vpZEXQ9", ex1);
 						}
 					}
 
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"xSnjkG_NIa3cnLwg1B5O72T", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"xSnjkG_NIa3cnLwg1B5O72T", ex);
 				}
 			}
 
@@ -159,7 +159,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"xW0uPzm6Wawsf4obcaXpy1", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"xW0uPzm6Wawsf4obcaXpy1", ex);
 					return false;
 				}
 			}
@@ -217,7 +217,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"x1mHLbrwSLUYCxRCAGkA33S", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"x1mHLbrwSLUYCxRCAGkA33S", ex);
 				}
 			}
 
@@ -280,7 +280,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"xa6gk0pS7CZRyW3CUdP9D09", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"xa6gk0pS7CZRyW3CUdP9D09", ex);
 				}
 			}
 
@@ -322,7 +322,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"xSb7nR7gqwXYaJg5PhNil7a", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"xSb7nR7gqwXYaJg5PhNil7a", ex);
 				}
 			}
 
@@ -354,7 +354,7 @@ namespace ProductMigration
 				}
 				catch (Exception ex)
 				{
-					AppLogger.Log.Print.Error(@"xzbkd4AHFGHNTDUlw8Wm8bg", ex);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(@"xzbkd4AHFGHNTDUlw8Wm8bg", ex);
 					return;
 				}
 				finally

@@ -49,7 +49,7 @@ namespace R66nXRo1ew61uKdy7EC
             }
             catch (Exception ex)
             {
-                Diagnostics.LogHost.Logger.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }
@@ -76,7 +76,7 @@ namespace R66nXRo1ew61uKdy7EC
             }
             catch (Exception ex)
             {
-                Diagnostics.LogHost.Logger.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return lstApps;
             }
         }

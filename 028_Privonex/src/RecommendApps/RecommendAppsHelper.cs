@@ -41,7 +41,7 @@ namespace RecommendApps
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("推荐应用发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("推荐应用发生异常", ex);
                 return null;
             }
 

@@ -91,7 +91,7 @@ namespace ReportDownload
             }
             catch (System.Exception e)
             {
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(141266), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(141266), e);
                 // Minus one is the shared fallback key; every account whose key cannot be built
                 // lands on this same lock.
                 return decimal.MinusOne;
@@ -155,7 +155,7 @@ namespace ReportDownload
             }
             catch (System.Exception e)
             {
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(141304), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(141304), e);
                 return false;
             }
         }
@@ -591,7 +591,7 @@ namespace ReportDownload
             {
                 // The error is logged and swallowed so one failed account does not stop the other
                 // workers. The finally block still counts the account as done.
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(141328), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(141328), e);
             }
             finally
             {
@@ -638,7 +638,7 @@ namespace ReportDownload
             }
             catch (System.Exception e)
             {
-                AppLogging.LogHost.Log.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(96170), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringCatalog.LocalizedStrings.xouJqEv3mtR(96170), e);
                 // On an error the list comes back partly shuffled, which only changes the order
                 // and loses no items.
                 return aAccReportMissDataList;

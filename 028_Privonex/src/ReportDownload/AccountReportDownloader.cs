@@ -67,7 +67,7 @@ namespace ReportDownload
 			}
 			catch (Exception value)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(149894), value);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(149894), value);
 				result = EDownloadReportStatus.None;
 			}
 			return result;
@@ -120,7 +120,7 @@ namespace ReportDownload
 			}
 			catch (Exception value)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(149924), value);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(149924), value);
 				result = EDownloadReportStatus.None;
 			}
 			return result;
@@ -192,7 +192,7 @@ namespace ReportDownload
 			}
 			catch (Exception value)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(150040), value);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150040), value);
 				result = EDownloadReportStatus.None;
 			}
 			return result;
@@ -214,7 +214,7 @@ namespace ReportDownload
 				Result<getProfessionalReportIdResponse> idResult = baidu.getProfessionalReportId(accHeader, requestType);
 				if (idResult.status != ResultStatus.Success)
 				{
-					Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(151178) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(idResult.header));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151178) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(idResult.header));
 					edownloadReportStatus = EDownloadReportStatus.None;
 				}
 				else
@@ -230,7 +230,7 @@ namespace ReportDownload
 						stateResult = baidu.getReportState(accHeader, reportId);
 						if (stateResult.status != ResultStatus.Success)
 						{
-							Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(150754) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(stateResult.header));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150754) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(stateResult.header));
 							return EDownloadReportStatus.None;
 						}
 						if (stateResult.body.data[0].isGenerated == 3 || stateResult.body.data[0].isGenerated == 0)
@@ -243,7 +243,7 @@ namespace ReportDownload
 					// logged as a failure.
 					if (stateResult.body.data[0].isGenerated != 3)
 					{
-						Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(150754) + stateResult.body.data[0].isGenerated.ToString());
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150754) + stateResult.body.data[0].isGenerated.ToString());
 						edownloadReportStatus = EDownloadReportStatus.None;
 					}
 					else
@@ -253,7 +253,7 @@ namespace ReportDownload
 						// status is Success.
 						if (pathResult.status != ResultStatus.Success || (pathResult.header.failures != null && pathResult.header.failures.Length != 0))
 						{
-							Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(151260) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(pathResult.header));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151260) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(pathResult.header));
 							edownloadReportStatus = EDownloadReportStatus.None;
 						}
 						else
@@ -261,7 +261,7 @@ namespace ReportDownload
 							string saveFilePath = AccountReportDownloader.GetSaveFilePath(requestType);
 							if (string.IsNullOrEmpty(saveFilePath))
 							{
-								Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(150850));
+								Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150850));
 								edownloadReportStatus = EDownloadReportStatus.None;
 							}
 							else
@@ -305,7 +305,7 @@ namespace ReportDownload
 			}
 			catch (Exception value)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(151028), value);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151028), value);
 				edownloadReportStatus = EDownloadReportStatus.None;
 			}
 			return edownloadReportStatus;
@@ -331,7 +331,7 @@ namespace ReportDownload
 			}
 			catch (Exception value)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(150618), value);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150618), value);
 				result = string.Empty;
 			}
 			return result;
@@ -359,7 +359,7 @@ namespace ReportDownload
 						string[] headerRecord = csvReader.HeaderRecord;
 						if (headerRecord == null || headerRecord.Length == 0)
 						{
-							Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(150652));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150652));
 							result = null;
 						}
 						else
@@ -398,7 +398,7 @@ namespace ReportDownload
 			}
 			catch (Exception value)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(40102), value);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(40102), value);
 				result = null;
 			}
 			return result;

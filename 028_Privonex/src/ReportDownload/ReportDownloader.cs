@@ -34,7 +34,7 @@ namespace ReportDownload
 			}
 			catch (Exception ex)
 			{
-				Logging.AppLogger.Log.Print.Error(Resources.StringLookup.Get(149934), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources.StringLookup.Get(149934), ex);
 				return EDownloadReportStatus.Failed;
 			}
 		}
@@ -104,7 +104,7 @@ namespace ReportDownload
 			}
 			catch (Exception ex)
 			{
-				Logging.AppLogger.Log.Print.Error(Resources.StringLookup.Get(149964), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources.StringLookup.Get(149964), ex);
 				return EDownloadReportStatus.Failed;
 			}
 		}

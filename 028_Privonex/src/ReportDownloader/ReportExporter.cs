@@ -51,7 +51,7 @@ namespace ReportDownloader
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(StringTable.Get(74958), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(74958), ex);
                 return EDownloadReportStatus.ERROR;
             }
         }
@@ -111,7 +111,7 @@ namespace ReportDownloader
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(StringTable.Get(74958), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(74958), ex);
                 return EDownloadReportStatus.ERROR;
             }
         }
@@ -170,7 +170,7 @@ namespace ReportDownloader
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(StringTable.Get(150040), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150040), ex);
                 return EDownloadReportStatus.ERROR;
             }
         }
@@ -186,7 +186,7 @@ namespace ReportDownloader
                 bool idFailed = Result.status != ResultStatus.success;
                 if (idFailed)
                 {
-                    LogHost.Logger.Error(StringTable.Get(151178) + ResultHeaderFormatter.Format(Result.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(151178) + ResultHeaderFormatter.Format(Result.header));
                     return EDownloadReportStatus.ERROR;
                 }
                 // Only the first entry of each response's data array is used, here and in the
@@ -199,7 +199,7 @@ namespace ReportDownloader
                     bool stateFailed = Result2.status != ResultStatus.success;
                     if (stateFailed)
                     {
-                        LogHost.Logger.Error(StringTable.Get(150754) + ResultHeaderFormatter.Format(Result2.header));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150754) + ResultHeaderFormatter.Format(Result2.header));
                         return EDownloadReportStatus.ERROR;
                     }
                     // The loop stops on state 3 or state 0 and on nothing else, so any other state
@@ -216,7 +216,7 @@ namespace ReportDownloader
                 bool notGenerated = Result2.body.data[0].isGenerated != 3;
                 if (notGenerated)
                 {
-                    LogHost.Logger.Error(StringTable.Get(150754) + Result2.body.data[0].isGenerated.ToString());
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150754) + Result2.body.data[0].isGenerated.ToString());
                     return EDownloadReportStatus.ERROR;
                 }
                 Result<getReportFileUrlResponse> Result3 = ReportService.getReportFileUrl(AuthHeader, reportId);
@@ -225,14 +225,14 @@ namespace ReportDownloader
                 bool urlFailed = Result3.status != ResultStatus.success || (Result3.header.failures != null && Result3.header.failures.Length != 0);
                 if (urlFailed)
                 {
-                    LogHost.Logger.Error(StringTable.Get(151260) + ResultHeaderFormatter.Format(Result3.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(151260) + ResultHeaderFormatter.Format(Result3.header));
                     return EDownloadReportStatus.ERROR;
                 }
                 string text = CreateTempFilePath(request);
                 bool noPath = string.IsNullOrEmpty(text);
                 if (noPath)
                 {
-                    LogHost.Logger.Error(StringTable.Get(150850));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150850));
                     return EDownloadReportStatus.ERROR;
                 }
                 HttpWebRequest HttpWebRequest = (HttpWebRequest)WebRequest.Create(Result3.body.data[0].reportFilePath);
@@ -270,7 +270,7 @@ namespace ReportDownloader
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(StringTable.Get(151028), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(151028), ex);
                 return EDownloadReportStatus.ERROR;
             }
         }
@@ -292,7 +292,7 @@ namespace ReportDownloader
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(StringTable.Get(150618), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150618), ex);
                 // An empty string signals failure; FetchReportFile checks for it and returns
                 // ERROR.
                 return string.Empty;
@@ -317,7 +317,7 @@ namespace ReportDownloader
                         bool noHeader = headerRecord == null || headerRecord.Length == 0;
                         if (noHeader)
                         {
-                            LogHost.Logger.Error(StringTable.Get(150652));
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150652));
                             // With no header row the named-column lookups cannot work, so the
                             // whole file is rejected as null.
                             result = null;
@@ -363,7 +363,7 @@ namespace ReportDownloader
             catch (Exception ex)
             {
                 // Any exception while parsing discards every row already read and returns null.
-                LogHost.Logger.Error(StringTable.Get(40102), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(40102), ex);
                 result = null;
             }
             return result;

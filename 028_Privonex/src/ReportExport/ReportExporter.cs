@@ -72,7 +72,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(74350), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(74350), exception);
                 return EDownloadReportStatus.Error;
             }
         }
@@ -91,7 +91,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(150604), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150604), exception);
                 return string.Empty;
             }
         }
@@ -111,7 +111,7 @@ using Jw.Common;
         /// </summary>
         private static void OnCsvReadingError(Exception exception, ICsvReader reader)
         {
-            AppLogger.Log.Print.Error(StringTable.Get(150638), exception);
+            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150638), exception);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ using Jw.Common;
                 ApiResult<GetReportResponseType> result = service.getReport(request);
                 if (result.status != ResultStatus.Success)
                 {
-                    AppLogger.Log.Print.Error(StringTable.Get(150738) + ApiErrorFormatter.FormatHeader(result.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150738) + ApiErrorFormatter.FormatHeader(result.header));
                     return EDownloadReportStatus.Error;
                 }
                 long taskId = result.body.taskId;
@@ -139,7 +139,7 @@ using Jw.Common;
                     stateResult = service.getTaskState(taskId);
                     if (stateResult.status != ResultStatus.Success)
                     {
-                        AppLogger.Log.Print.Error(StringTable.Get(150792) + ApiErrorFormatter.FormatHeader(stateResult.header));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150792) + ApiErrorFormatter.FormatHeader(stateResult.header));
                         return EDownloadReportStatus.Error;
                     }
                     if (stateResult.body.status == StringTable.Get(150852) || (stateResult.body.status == StringTable.Get(150872)))
@@ -152,7 +152,7 @@ using Jw.Common;
                 // the other is logged and returned as Error.
                 if (stateResult.body.status != StringTable.Get(150852))
                 {
-                    AppLogger.Log.Print.Error(StringTable.Get(150792) + stateResult.body.status);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150792) + stateResult.body.status);
                     return EDownloadReportStatus.Error;
                 }
                 // An empty path means the temp folder could not be created or read, and
@@ -160,7 +160,7 @@ using Jw.Common;
                 string savePath = BuildSavePath(request);
                 if (string.IsNullOrEmpty(savePath))
                 {
-                    AppLogger.Log.Print.Error(StringTable.Get(150888));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150888));
                     return EDownloadReportStatus.Error;
                 }
                 string url = string.Empty;
@@ -199,7 +199,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(151066), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(151066), exception);
                 return EDownloadReportStatus.Error;
             }
         }
@@ -241,7 +241,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(150026), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150026), exception);
                 return EDownloadReportStatus.Error;
             }
         }
@@ -265,7 +265,7 @@ using Jw.Common;
                         string[] fieldHeaders = csv.FieldHeaders;
                         if ((fieldHeaders == null) || (fieldHeaders.Length == 0))
                         {
-                            AppLogger.Log.Print.Error(StringTable.Get(150690));
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(150690));
                             return null;
                         }
                         while (csv.Read())
@@ -300,7 +300,7 @@ using Jw.Common;
             }
             catch (Exception exception)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(39628), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(39628), exception);
                 return null;
             }
         }

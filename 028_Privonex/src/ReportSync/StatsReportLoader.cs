@@ -89,7 +89,7 @@ namespace ReportSync
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(LocalizedStrings.GetString(136872), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LocalizedStrings.GetString(136872), ex);
                 return false;
             }
         }
@@ -158,7 +158,7 @@ namespace ReportSync
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(LocalizedStrings.GetString(136896), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LocalizedStrings.GetString(136896), ex);
                 return false;
             }
         }
@@ -222,7 +222,7 @@ namespace ReportSync
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(LocalizedStrings.GetString(136220), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LocalizedStrings.GetString(136220), ex);
             }
 
         }
@@ -276,7 +276,7 @@ namespace ReportSync
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(LocalizedStrings.GetString(136296), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LocalizedStrings.GetString(136296), ex);
             }
 
         }
@@ -297,7 +297,7 @@ namespace ReportSync
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(LocalizedStrings.GetString(136368), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LocalizedStrings.GetString(136368), ex);
                 return -1;
             }
         }
@@ -314,7 +314,7 @@ namespace ReportSync
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(LocalizedStrings.GetString(136402), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LocalizedStrings.GetString(136402), ex);
                 return -1;
             }
         }

@@ -35,7 +35,7 @@ namespace ReportUpload
 			}
 			catch (Exception ex)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(145614), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(145614), ex);
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace ReportUpload
 			}
 			catch (Exception ex)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(58984), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(58984), ex);
 			}
 		}
 
@@ -127,7 +127,7 @@ namespace ReportUpload
 			}
 			catch (Exception ex)
 			{
-				Logging.LogHost.Logger.Error(ErrorResources.StringTable.TH7gRpgx613(145592), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(145592), ex);
 			}
 		}
 

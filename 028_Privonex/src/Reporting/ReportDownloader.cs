@@ -61,7 +61,7 @@ namespace Reporting
                 var resultReport = new ReportService(apiHeader).accountDaily(req);
                 if (resultReport.status != ResultStatus.SUCCESS)
                 {
-                    AppLogger.Log.Print.Error(StringTable.GetMessageById(89480) + ErrorFormatter.FormatFailures(resultReport.failures));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(89480) + ErrorFormatter.FormatFailures(resultReport.failures));
                     return EDownloadReportStatus.Failure;
                 }
                 // A successful call with no body or no rows gives Null rather than Failure, and
@@ -108,7 +108,7 @@ namespace Reporting
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.GetMessageById(88762), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(88762), ex);
             }
 
 
@@ -163,7 +163,7 @@ namespace Reporting
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.GetMessageById(89444), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetMessageById(89444), ex);
             }
         }
         #endregion

@@ -40,7 +40,7 @@ namespace SoftApi
                 // The result is replaced rather than kept, so a partial value assigned before the
                 // exception never reaches the caller.
                 rz = new Result<Soft_Config>() { status = ResutStatus.网络异常 };
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.Configid]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.Configid]发生异常", ex);
             }
             return rz;
         }
@@ -64,20 +64,20 @@ namespace SoftApi
                 else if (rz.status == ResutStatus.版本号过低)
                 {
                     msg = "您的软件版本过低,请升级软件再发送!";
-                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.setSuggest]不成功:详情" + MyJson.SerializeObject(rz));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.setSuggest]不成功:详情" + MyJson.SerializeObject(rz));
                 }
                 else
                 {
                     // The message carries a <br> tag, so callers are expected to render it as
                     // markup.
                     msg = string.Format("发送失败!<br>{0}", rz.head.s);
-                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.setSuggest]不成功:" + rz.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.setSuggest]不成功:" + rz.head.des);
                 }
                 return false;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.setSuggest]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.setSuggest]发生异常", ex);
                 return false;
             }
         }
@@ -106,18 +106,18 @@ namespace SoftApi
                 else if (rz.status == ResutStatus.版本号过低)
                 {
                     msg = "您的软件版本过低,请升级软件再读取!";
-                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.About]不成功:详情" + MyJson.SerializeObject(rz));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.About]不成功:详情" + MyJson.SerializeObject(rz));
                 }
                 else
                 {
                     msg = string.Format("获取关于信息失败!<br>{0}", rz.head.s);
-                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.About]不成功:" + rz.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.About]不成功:" + rz.head.des);
                 }
                 return false;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.About]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.About]发生异常", ex);
                 return false;
             }
         }
@@ -175,7 +175,7 @@ namespace SoftApi
                         msg = string.Format("获取失败:{0}", _Result.head.s);
                         if (_Result != null && _Result.head != null && !string.IsNullOrEmpty(_Result.head.des))
                         {
-                            AppLogger.Log.Print.Error("获取失败细节:" + _Result.head.des);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取失败细节:" + _Result.head.des);
                         }
                     }
                 }
@@ -184,13 +184,13 @@ namespace SoftApi
                     // Timeout and the default both report a network error, so the user sees no
                     // difference between them.
                     msg = "网络异常";
-                    AppLogger.Log.Print.Error("网路请求超时");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网路请求超时");
                 }
                 return false;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("获取二维码信息发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取二维码信息发生异常", ex);
                 return false;
             }
         }
@@ -217,18 +217,18 @@ namespace SoftApi
                 {
                     if (rz.status == ResutStatus.版本号过低)
                     {
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.CurrentTime]不成功:详情" + MyJson.SerializeObject(rz));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.CurrentTime]不成功:详情" + MyJson.SerializeObject(rz));
                     }
                     else
                     {
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.CurrentTime]不成功:" + rz.head.des);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.CurrentTime]不成功:" + rz.head.des);
                     }
                     return DateTime.Now;
                 }
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.CurrentTime]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.CurrentTime]发生异常", ex);
                 return DateTime.Now;
             }
 
@@ -263,12 +263,12 @@ namespace SoftApi
                     if (rz.status == ResutStatus.版本号过低)
                     {
                         msg = "您的软件版本过低,请升级软件再读取!";
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
                     }
                     else
                     {
                         msg = string.Format("网络请求出错:[{0}]!", rz.head.s);
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
                     }
                     return false;
                 }
@@ -293,12 +293,12 @@ namespace SoftApi
                                 if (rz.status == ResutStatus.版本号过低)
                                 {
                                     msg = "您的软件版本过低,请升级软件再读取!";
-                                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
                                 }
                                 else
                                 {
                                     msg = string.Format("网络请求出错:[{0}]!", rz.head.s);
-                                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
                                 }
                                 return false;
                             }
@@ -313,7 +313,7 @@ namespace SoftApi
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]发生异常", ex);
                 return false;
             }
         }
@@ -344,12 +344,12 @@ namespace SoftApi
                     if (rz.status == ResutStatus.版本号过低)
                     {
                         msg = "您的软件版本过低,请升级软件再读取!";
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
                     }
                     else
                     {
                         msg = string.Format("网络请求出错:[{0}]!", rz.head.s);
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
                     }
                     return false;
                 }
@@ -371,12 +371,12 @@ namespace SoftApi
                                 if (rz.status == ResutStatus.版本号过低)
                                 {
                                     msg = "您的软件版本过低,请升级软件再读取!";
-                                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:详情" + MyJson.SerializeObject(rz));
                                 }
                                 else
                                 {
                                     msg = string.Format("网络请求出错:[{0}]!", rz.head.s);
-                                    AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]不成功:" + rz.head.des);
                                 }
                                 return false;
                             }
@@ -391,7 +391,7 @@ namespace SoftApi
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.getSoftOpLog]发生异常", ex);
                 return false;
             }
         }
@@ -425,19 +425,19 @@ namespace SoftApi
                     if (rz.status == ResutStatus.版本号过低)
                     {
                         msg = "您的软件版本过低,请升级软件再读取!";
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:详情" + MyJson.SerializeObject(rz));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:详情" + MyJson.SerializeObject(rz));
                     }
                     else
                     {
                         msg = string.Format("网络请求出错:[{0}]!", rz.head.s);
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:" + rz.head.des);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:" + rz.head.des);
                     }
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]发生异常", ex);
                 return false;
             }
         }
@@ -472,19 +472,19 @@ namespace SoftApi
                     if (rz.status == ResutStatus.版本号过低)
                     {
                         msg = "您的软件版本过低,请升级软件再读取!";
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:详情" + MyJson.SerializeObject(rz));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:详情" + MyJson.SerializeObject(rz));
                     }
                     else
                     {
                         msg = string.Format("网络请求出错:[{0}]!", rz.head.s);
-                        AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:" + rz.head.des);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]不成功:" + rz.head.des);
                     }
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络请求[MainSDK.V2.Api.SoftService.SoftOplogStatic]发生异常", ex);
                 return false;
             }
         }

@@ -114,7 +114,7 @@ namespace TSlmM13wN6pNtFDCeyp
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("BsRp3168"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BsRp3168"), ex);
                 return EDownloadReportStatus.Faile;
             }
         }
@@ -185,7 +185,7 @@ namespace TSlmM13wN6pNtFDCeyp
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("BsRp3168"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BsRp3168"), ex);
                 return EDownloadReportStatus.Faile;
             }
         }
@@ -234,7 +234,7 @@ namespace TSlmM13wN6pNtFDCeyp
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("BsRp3184"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BsRp3184"), ex);
                 return EDownloadReportStatus.Faile;
             }
         }
@@ -254,7 +254,7 @@ namespace TSlmM13wN6pNtFDCeyp
                 var getReportIdResult = sp.getReportId(pam1, req); //将报表生成请求加入报表生成队列，获取reportId
                 if (getReportIdResult.status != ResultStatus.Success)
                 {
-                    LogHost.Logger.Error(LanHelper.ini("BRP3288") + ResultFormatter.GetError(getReportIdResult));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BRP3288") + ResultFormatter.GetError(getReportIdResult));
                     return EDownloadReportStatus.Faile;
                 }
 
@@ -277,7 +277,7 @@ namespace TSlmM13wN6pNtFDCeyp
                             }
                         }
 
-                        LogHost.Logger.Error(LanHelper.ini("BRP3314") + ResultFormatter.GetError(getReportStateResult));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BRP3314") + ResultFormatter.GetError(getReportStateResult));
                         return EDownloadReportStatus.Faile;
                     }
 
@@ -298,7 +298,7 @@ namespace TSlmM13wN6pNtFDCeyp
                 // download.
                 if (getReportStateResult.data.isGenerated != 1)
                 {
-                    LogHost.Logger.Error(LanHelper.ini("BRP3314") + getReportStateResult.data.isGenerated);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BRP3314") + getReportStateResult.data.isGenerated);
                     return EDownloadReportStatus.Faile;
                 }
 
@@ -307,7 +307,7 @@ namespace TSlmM13wN6pNtFDCeyp
                 if (getReportPathResult.status != ResultStatus.Success ||
                     getReportPathResult.failures != null && getReportPathResult.failures.Length != 0)
                 {
-                    LogHost.Logger.Error(LanHelper.ini("BRP3328") + ResultFormatter.GetError(getReportPathResult));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BRP3328") + ResultFormatter.GetError(getReportPathResult));
                     return EDownloadReportStatus.Faile;
                 }
 
@@ -350,7 +350,7 @@ namespace TSlmM13wN6pNtFDCeyp
                 var jz = MyCompression.UnMakeGZipFile(thisFileName, tempFileName);
                 if (!jz)
                 {
-                    LogHost.Logger.Error(LanHelper.ini("BsRp3223") + thisFileName);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BsRp3223") + thisFileName);
                     return EDownloadReportStatus.Faile;
                 }
 
@@ -362,7 +362,7 @@ namespace TSlmM13wN6pNtFDCeyp
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("BsRp3238"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("BsRp3238"), ex);
                 return EDownloadReportStatus.Faile;
             }
         }
@@ -387,7 +387,7 @@ namespace TSlmM13wN6pNtFDCeyp
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CF3411"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF3411"), ex);
                 // An empty path from here makes the download fail when it is used as a file name.
                 return string.Empty;
             }
@@ -400,7 +400,7 @@ namespace TSlmM13wN6pNtFDCeyp
         {
             // Attached as CsvHelper's reading-exception callback, so bad fields are logged and
             // reading continues.
-            LogHost.Logger.Error(LanHelper.ini("CF3427"), arg1);
+            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF3427"), arg1);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace TSlmM13wN6pNtFDCeyp
                     reader.ReadHeader();
                     if (reader.FieldHeaders == null || reader.FieldHeaders.Length == 0)
                     {
-                        LogHost.Logger.Error(LanHelper.ini("CF4809"));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CF4809"));
                         return null;
                     }
 
@@ -455,7 +455,7 @@ namespace TSlmM13wN6pNtFDCeyp
             }
             catch (Exception ex)
             {
-                LogHost.Logger.Error(LanHelper.ini("CRP4821"), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(LanHelper.ini("CRP4821"), ex);
                 return null;
             }
         }

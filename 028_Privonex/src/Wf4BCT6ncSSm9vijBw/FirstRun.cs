@@ -39,7 +39,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(76982), ex);
                             return false;
                         }
@@ -81,7 +81,7 @@ namespace Wf4BCT6ncSSm9vijBw
                             }
                             catch (Exception ex)
                             {
-                                Logging.LogHost.Logger.Error(
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                     ErrorResources.StringTable.TH7gRpgx613(77266), ex);
                                 return false;
                             }
@@ -90,7 +90,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77308), ex);
                             return false;
                         }
@@ -110,14 +110,14 @@ namespace Wf4BCT6ncSSm9vijBw
                                 // task.
                                 if (!iC27mo9l1mBcV9iJ3hh.EnvironmentChecker.syZtF18ZOr8())
                                 {
-                                    Logging.LogHost.Logger.Error(
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                         ErrorResources.StringTable.TH7gRpgx613(77028));
                                     return false;
                                 }
 
                                 if (!JfqtA8lz8rnM6TQhsKf.DiskSpaceChecker.xBJtF2US7i4())
                                 {
-                                    Logging.LogHost.Logger.Error(
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                         ErrorResources.StringTable.TH7gRpgx613(77128));
                                     return false;
                                 }
@@ -126,7 +126,7 @@ namespace Wf4BCT6ncSSm9vijBw
                             }
                             catch (Exception ex)
                             {
-                                Logging.LogHost.Logger.Error(
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                     ErrorResources.StringTable.TH7gRpgx613(77234), ex);
                                 return false;
                             }
@@ -146,7 +146,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77234), ex);
                             return false;
                         }
@@ -186,7 +186,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77386), ex);
                             return false;
                         }
@@ -228,7 +228,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77426), ex);
                             return false;
                         }
@@ -264,7 +264,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77510), ex);
                             return false;
                         }
@@ -312,7 +312,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77426), ex);
                             return false;
                         }
@@ -492,7 +492,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77544), ex);
                             return false;
                         }
@@ -524,7 +524,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(77544), ex);
                             return false;
                         }
@@ -572,7 +572,7 @@ namespace Wf4BCT6ncSSm9vijBw
                                 }
                                 catch (Exception ex)
                                 {
-                                    Logging.LogHost.Logger.Error(
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                         ErrorResources.StringTable.TH7gRpgx613(76860), ex);
                                 }
                             });
@@ -606,7 +606,7 @@ namespace Wf4BCT6ncSSm9vijBw
                         }
                         catch (Exception ex)
                         {
-                            Logging.LogHost.Logger.Error(
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                                 ErrorResources.StringTable.TH7gRpgx613(76860), ex);
                         }
                     }
@@ -614,7 +614,7 @@ namespace Wf4BCT6ncSSm9vijBw
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error(
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                     ErrorResources.StringTable.TH7gRpgx613(76860), ex);
             }
         }
@@ -631,7 +631,7 @@ namespace Wf4BCT6ncSSm9vijBw
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error(
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                     ErrorResources.StringTable.TH7gRpgx613(76876), ex);
             }
         }
@@ -648,7 +648,7 @@ namespace Wf4BCT6ncSSm9vijBw
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error(
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                     ErrorResources.StringTable.TH7gRpgx613(76900), ex);
             }
         }
@@ -665,7 +665,7 @@ namespace Wf4BCT6ncSSm9vijBw
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error(
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                     ErrorResources.StringTable.TH7gRpgx613(76920), ex);
             }
         }
@@ -682,7 +682,7 @@ namespace Wf4BCT6ncSSm9vijBw
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error(
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                     ErrorResources.StringTable.TH7gRpgx613(76940), ex);
             }
         }
@@ -699,7 +699,7 @@ namespace Wf4BCT6ncSSm9vijBw
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error(
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(
                     ErrorResources.StringTable.TH7gRpgx613(76962), ex);
             }
         }

@@ -72,7 +72,7 @@ namespace eZHoB2CVRlYAIsihGoG
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(146712), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(146712), s);
                 return false;
             }
         }
@@ -91,7 +91,7 @@ namespace eZHoB2CVRlYAIsihGoG
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(146712), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(146712), s);
                 return false;
             }
         }
@@ -105,12 +105,12 @@ namespace eZHoB2CVRlYAIsihGoG
             {
                 if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.QH360)
                 {
-                    Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(152584));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(152584));
                     return false;
                 }
                 if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.QH360, aSuperAcc.Account.Aid))
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152650), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152650), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
                     return false;
                 }
                 Jw.SDK.QH360.AuthHeader aAuthHeader = Authentication.AuthHeaderFactory.rKoL3O7MANw(aSuperAcc.Account);
@@ -124,12 +124,12 @@ namespace eZHoB2CVRlYAIsihGoG
                     ThreadWorkHelper.Pool(aSuperAcc.SaveQh360Info);
                     return true;
                 }
-                Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152650), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152650), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
                 return false;
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(152722), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(152722), s);
                 return false;
             }
         }
@@ -143,12 +143,12 @@ namespace eZHoB2CVRlYAIsihGoG
             {
                 if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.Velsalix)
                 {
-                    Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(152764));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(152764));
                     return false;
                 }
                 if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.Velsalix, aSuperAcc.Account.Aid))
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152826), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152826), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
                     return false;
                 }
                 Jw.SDK.Velsalix.AuthHeader aAuthHeader = Authentication.AuthHeaderFactory.wvQL36JoJse(aSuperAcc.Account);
@@ -164,12 +164,12 @@ namespace eZHoB2CVRlYAIsihGoG
                     }
                     return true;
                 }
-                Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152826), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152826), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
                 return false;
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(152894), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(152894), s);
                 return false;
             }
         }
@@ -183,12 +183,12 @@ namespace eZHoB2CVRlYAIsihGoG
             {
                 if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.Baidu)
                 {
-                    Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(152932));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(152932));
                     return false;
                 }
                 if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.Baidu, aSuperAcc.Account.Aid))
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152992), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152992), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
                     return false;
                 }
                 Baidu.AuthHeader aAuthHeader = Authentication.AuthHeaderFactory.LiEL3pIU1BX(aSuperAcc.Account);
@@ -204,12 +204,12 @@ namespace eZHoB2CVRlYAIsihGoG
                     }
                     return true;
                 }
-                Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152992), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(152992), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
                 return false;
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153058), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153058), s);
                 return false;
             }
         }
@@ -223,12 +223,12 @@ namespace eZHoB2CVRlYAIsihGoG
             {
                 if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.Sogou)
                 {
-                    Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153094));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153094));
                     return false;
                 }
                 if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.Sogou, aSuperAcc.Account.Aid))
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153154), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153154), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
                     return false;
                 }
                 Jw.SDK.Sogou.AuthHeader aAuthHeader = Authentication.AuthHeaderFactory.sKxL3Tgnb8S(aSuperAcc.Account);
@@ -244,12 +244,12 @@ namespace eZHoB2CVRlYAIsihGoG
                     }
                     return true;
                 }
-                Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153154), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153154), aSuperAcc.Account.AName, MyJson.SerializeObject(aSuperAcc._Result, "")));
                 return false;
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153220), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153220), s);
                 return false;
             }
         }
@@ -263,12 +263,12 @@ namespace eZHoB2CVRlYAIsihGoG
             {
                 if (aSuperAcc.Account == null || aSuperAcc.Account.Plat != EPlatform.Tencent)
                 {
-                    Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153256));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153256));
                     return false;
                 }
                 if (!Permissions.AccessChecker.fZaXcw8qmuY(EPlatform.Tencent, aSuperAcc.Account.Aid))
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153320), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153320), aSuperAcc.Account.AName, Resources2.StringTable.odjLB7b2vhx(146948)));
                     return false;
                 }
                 TencentMarketingApi.AuthHeader aAuthHeader = Authentication.AuthHeaderFactory.gZiL3GdabSv(aSuperAcc.Account);
@@ -276,14 +276,14 @@ namespace eZHoB2CVRlYAIsihGoG
                 TencentMarketingApi.Result<TencentMarketingApi.Api.AccountService.AccountAdvertiser_getRsp> aRsp = aAccountService.advertiser_get(aAuthHeader, aSuperAcc.Account.Aid, 1, 10, null);
                 if (aRsp.status != 0)
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153320), aSuperAcc.Account.AName, MyJson.SerializeObject(aRsp, "")));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153320), aSuperAcc.Account.AName, MyJson.SerializeObject(aRsp, "")));
                     return false;
                 }
                 c = aRsp.data.list[0];
                 TencentMarketingApi.Result<TencentMarketingApi.Api.AccountService.AccountFundTransfer_getRsp> aFundsRsp = aAccountService.funds_get(aAuthHeader, aSuperAcc.Account.Aid);
                 if (aFundsRsp.status != 0)
                 {
-                    Diagnostics.LogHost.Logger.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153320), aSuperAcc.Account.AName, MyJson.SerializeObject(aFundsRsp, "")));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format(Resources2.StringTable.odjLB7b2vhx(153320), aSuperAcc.Account.AName, MyJson.SerializeObject(aFundsRsp, "")));
                     return false;
                 }
                 if (aFundsRsp.data != null && aFundsRsp.data.list != null && aFundsRsp.data.list.Count > 0)
@@ -297,7 +297,7 @@ namespace eZHoB2CVRlYAIsihGoG
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153390), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153390), s);
                 return false;
             }
         }
@@ -310,7 +310,7 @@ namespace eZHoB2CVRlYAIsihGoG
                 {
                     if (RuntimeManager.Debug_Log)
                     {
-                        Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153430));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153430));
                     }
                     return;
                 }
@@ -331,7 +331,7 @@ namespace eZHoB2CVRlYAIsihGoG
             }
             catch (Exception s)
             {
-                Diagnostics.LogHost.Logger.Error(Resources2.StringTable.odjLB7b2vhx(153526), s);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources2.StringTable.odjLB7b2vhx(153526), s);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

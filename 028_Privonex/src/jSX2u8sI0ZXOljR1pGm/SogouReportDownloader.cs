@@ -93,7 +93,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 			}
 			catch (Exception innerException)
 			{
-				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(145966), innerException);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(145966), innerException);
 				result = EDownloadReportStatus.Failed;
 			}
 			return result;
@@ -145,7 +145,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 			}
 			catch (Exception innerException)
 			{
-				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146112), innerException);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146112), innerException);
 				reportData = null;
 				result = EDownloadReportStatus.Failed;
 			}
@@ -161,7 +161,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 				ApiResult<reportGetReportIdRsp> reportId = reportService.getReportId(request);
 				if (reportId.status != 0)
 				{
-					AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146152) + ResponseFormatter.j32eAlvjHq2(reportId));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146152) + ResponseFormatter.j32eAlvjHq2(reportId));
 					return EDownloadReportStatus.Failed;
 				}
 				string reportIdValue = reportId.body.reportId;
@@ -183,7 +183,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 						{
 							return EDownloadReportStatus.NeedWarning;
 						}
-						AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146210) + ResponseFormatter.j32eAlvjHq2(reportId));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146210) + ResponseFormatter.j32eAlvjHq2(reportId));
 						return EDownloadReportStatus.Failed;
 					}
 					EGeneratedStaus? isGenerated = reportState.body.isGenerated;
@@ -196,7 +196,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 				// Leaving the loop on the -1 state ends here as Failed.
 				if (reportState.body.isGenerated != EGeneratedStaus.generatedSuccess)
 				{
-					AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146210) + reportState.body.isGenerated);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146210) + reportState.body.isGenerated);
 					return EDownloadReportStatus.Failed;
 				}
 				ApiResult<reportGetReportPathRsp> reportPath = reportService.getReportPath(new reportGetReportPathReq
@@ -205,7 +205,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 				});
 				if (reportPath.status != 0 || (reportPath.failures != null && reportPath.failures.Count > 0))
 				{
-					AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146274) + ResponseFormatter.j32eAlvjHq2(reportPath));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146274) + ResponseFormatter.j32eAlvjHq2(reportPath));
 					return EDownloadReportStatus.Failed;
 				}
 				string reportPath2 = reportPath.body.reportPath;
@@ -244,7 +244,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 				}
 				if (!MyCompression.UnMakeGZipFile(saveGZPath, tempPath))
 				{
-					AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146568) + saveGZPath);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146568) + saveGZPath);
 					return EDownloadReportStatus.Failed;
 				}
 				// The compressed copy is removed only after a successful unzip. On failure it
@@ -256,7 +256,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 			catch (Exception innerException)
 			{
 				savePath = null;
-				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146632), innerException);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146632), innerException);
 				return EDownloadReportStatus.Failed;
 			}
 		}
@@ -277,14 +277,14 @@ namespace jSX2u8sI0ZXOljR1pGm
 			}
 			catch (Exception innerException)
 			{
-				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146690), innerException);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146690), innerException);
 				return string.Empty;
 			}
 		}
 
 		private static void OnCsvReadingError(Exception exception, ICsvReader reader)
 		{
-			AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146724), exception);
+			Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146724), exception);
 		}
 
 		private static MAccReportData ParseReportFile(string filePath, ResAccList account, EReportDeviceType deviceType)
@@ -303,7 +303,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 						string[] fieldHeaders = csvReader.FieldHeaders;
 						if (fieldHeaders == null || fieldHeaders.Length == 0)
 						{
-							AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(146776));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(146776));
 							return null;
 						}
 						// Only the first data row is read. An account-level summary report is
@@ -328,7 +328,7 @@ namespace jSX2u8sI0ZXOljR1pGm
 			}
 			catch (Exception innerException)
 			{
-				AppLogger.Log.Print.Error(StringTable.Ujvy0KQjpKc(39408), innerException);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(39408), innerException);
 				return null;
 			}
 		}

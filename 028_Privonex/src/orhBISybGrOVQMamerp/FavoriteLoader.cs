@@ -96,7 +96,7 @@ namespace orhBISybGrOVQMamerp
                     }, "FavoriteHelper.LoadFavoriteServer", 0);
                 return _data;
             } catch (System.Exception xd) {
-                AppLogging.LogHost.Log.Print.Error("FavoriteHelper.LoadFavoriteServer", xd);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("FavoriteHelper.LoadFavoriteServer", xd);
                 // Any exception yields null, the same result as a failed server read.
                 return null;
             }

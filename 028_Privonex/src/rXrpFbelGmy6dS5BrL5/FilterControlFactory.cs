@@ -37,7 +37,7 @@ namespace rXrpFbelGmy6dS5BrL5 {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("文本型 下拉筛选创建 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("文本型 下拉筛选创建 异常 :", ex);
                     return null;
                 }
             }
@@ -70,7 +70,7 @@ namespace rXrpFbelGmy6dS5BrL5 {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("数值加文本型 下拉筛选创建 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("数值加文本型 下拉筛选创建 异常 :", ex);
                     return null;
                 }
             }
@@ -100,7 +100,7 @@ namespace rXrpFbelGmy6dS5BrL5 {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("数值加文本型 下拉筛选创建 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("数值加文本型 下拉筛选创建 异常 :", ex);
                     return null;
                 }
             }
@@ -130,7 +130,7 @@ namespace rXrpFbelGmy6dS5BrL5 {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("文本型 下拉筛选创建 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("文本型 下拉筛选创建 异常 :", ex);
                     return null;
                 }
             }
@@ -157,7 +157,7 @@ namespace rXrpFbelGmy6dS5BrL5 {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("文本型 下拉筛选创建 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("文本型 下拉筛选创建 异常 :", ex);
                     return null;
                 }
             }
@@ -184,7 +184,7 @@ namespace rXrpFbelGmy6dS5BrL5 {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("文本型 下拉筛选创建 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("文本型 下拉筛选创建 异常 :", ex);
                     return null;
                 }
             }

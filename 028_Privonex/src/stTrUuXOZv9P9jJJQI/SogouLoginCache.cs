@@ -63,7 +63,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("保存Token失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("保存Token失败，让它重新授权", e);
                 return false;
             }
         }
@@ -106,7 +106,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("保存Token失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("保存Token失败，让它重新授权", e);
             }
         }
 
@@ -174,7 +174,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("sogou-授权登录，见日志", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("sogou-授权登录，见日志", e);
                 return ELoginStatus.Fail;
             }
         }
@@ -215,7 +215,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("sogou-授权登录，见日志", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("sogou-授权登录，见日志", e);
                 return ELoginStatus.Fail;
             }
         }
@@ -266,7 +266,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("baidu-授权登录，见日志", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("baidu-授权登录，见日志", e);
                 return ELoginStatus.Fail;
             }
 
@@ -294,7 +294,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("构造Key", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("构造Key", e);
                 return decimal.MinusOne;
             }
         }        
@@ -330,7 +330,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("并发信号量失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("并发信号量失败，让它重新授权", e);
                 // A fresh object here is not shared, so the caller runs without exclusion.
                 return MyGuid.NewGuid();
             }
@@ -357,7 +357,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("判断操作失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("判断操作失败，让它重新授权", e);
                 return false;
             }
         }
@@ -378,7 +378,7 @@ namespace stTrUuXOZv9P9jJJQI
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("保存操作失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("保存操作失败，让它重新授权", e);
             }
         }
     }

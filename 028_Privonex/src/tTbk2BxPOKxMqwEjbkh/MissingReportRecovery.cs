@@ -44,7 +44,7 @@ namespace tTbk2BxPOKxMqwEjbkh
             }
             catch (System.Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(Resources.StringLookup.Get(149448), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources.StringLookup.Get(149448), ex);
                 // Every entry whose key cannot be built gets -1. All of those share one lock and
                 // run one after another.
                 return -1m;
@@ -159,7 +159,7 @@ namespace tTbk2BxPOKxMqwEjbkh
             }
             catch (System.Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(Resources.StringLookup.Get(149486), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources.StringLookup.Get(149486), ex);
                 return false;
             }
         }
@@ -393,7 +393,7 @@ namespace tTbk2BxPOKxMqwEjbkh
             }
             catch (System.Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(Resources.StringLookup.Get(149510), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources.StringLookup.Get(149510), ex);
                 return;
             }
             finally
@@ -434,7 +434,7 @@ namespace tTbk2BxPOKxMqwEjbkh
             }
             catch (System.Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(Resources.StringLookup.Get(98918), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resources.StringLookup.Get(98918), ex);
                 // On failure the list is returned partly shuffled. Every element is still present,
                 // because each step is a swap.
                 return list;

@@ -45,7 +45,7 @@ namespace yopwCTlxZoxn48TjjSR
         }
         catch (Exception ex)
         {
-          Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(157008), ex);
+          Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(157008), ex);
           return (Dictionary<string, string>) null;
         }
       }
@@ -64,7 +64,7 @@ namespace yopwCTlxZoxn48TjjSR
         }
         catch (Exception ex)
         {
-          Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(157154), ex);
+          Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(157154), ex);
           return new Dictionary<string, string>();
         }
       }
@@ -85,7 +85,7 @@ namespace yopwCTlxZoxn48TjjSR
         }
         catch (Exception ex)
         {
-          Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(157228), ex);
+          Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(157228), ex);
           return new Dictionary<string, string>();
         }
       }
@@ -105,7 +105,7 @@ namespace yopwCTlxZoxn48TjjSR
         }
         catch (Exception ex)
         {
-          Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(157154), ex);
+          Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(157154), ex);
           return new Dictionary<string, string>();
         }
       }
@@ -128,7 +128,7 @@ namespace yopwCTlxZoxn48TjjSR
         }
         catch (Exception ex)
         {
-          Logging.LogHost.Logger.Error((object) ErrorResources.StringTable.GetString(157270), ex);
+          Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object) ErrorResources.StringTable.GetString(157270), ex);
           return new Dictionary<string, string>();
         }
       }

@@ -205,7 +205,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("V3->获取最近应用的账户-失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("V3->获取最近应用的账户-失败", ex);
                 return null;
             }
         }

@@ -78,7 +78,7 @@ namespace App.AdActions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error("HandleActionTrigger 遇到异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("HandleActionTrigger 遇到异常", ex);
                 return new AdActionResult() { ActionType = EActionResult.NULL, Result = false };
             }
         }

@@ -48,7 +48,7 @@ namespace App.ErrorMessages
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
                 return string.Empty;
             }
         }
@@ -89,7 +89,7 @@ namespace App.ErrorMessages
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
                 return string.Empty;
             }
         }
@@ -123,7 +123,7 @@ namespace App.ErrorMessages
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
                 return string.Empty;
             }
         }
@@ -161,7 +161,7 @@ namespace App.ErrorMessages
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.ApiFaults.GetErrors_MessageError(), ex);
                 return string.Empty;
             }
         }

@@ -56,7 +56,7 @@ namespace App.PlanCaching {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("清空各平台账户关联的推广计划缓存 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("清空各平台账户关联的推广计划缓存 异常 :", ex);
                 }
             }
 
@@ -75,7 +75,7 @@ namespace App.PlanCaching {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error($"各平台账户关联的推广计划更新 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"各平台账户关联的推广计划更新 异常 :", ex);
                 }
             }
 
@@ -93,7 +93,7 @@ namespace App.PlanCaching {
                 catch (Exception ex)
                 {
 
-                    Logging.AppLogger.Log.Print.Error($"判断某个账户管理下的推广计划是否已加载过 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"判断某个账户管理下的推广计划是否已加载过 异常 :", ex);
                     return false;
                 }
             }
@@ -110,7 +110,7 @@ namespace App.PlanCaching {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error($"更新某个账户管理下的推广计划的是否已加载标记 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"更新某个账户管理下的推广计划的是否已加载标记 异常 :", ex);
                 }
             }
 
@@ -143,7 +143,7 @@ namespace App.PlanCaching {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
                     return null;
                 }
             }
@@ -155,7 +155,7 @@ namespace App.PlanCaching {
                     cachedPlans.TryGetValue(accPlanId, out var mplans);
                     return mplans;
                 } catch (Exception ex) {
-                    Logging.AppLogger.Log.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
                     return null;
                 }
             }
@@ -171,7 +171,7 @@ namespace App.PlanCaching {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
                     // Reached when the digit string cannot be converted, for example when it goes
                     // beyond decimal's range; every such failure yields the same -1 key.
                     return decimal.MinusOne;
@@ -190,7 +190,7 @@ namespace App.PlanCaching {
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取某个账户关联的推广计划列表 异常 :", ex);
                     return decimal.MinusOne;
                 }
             }

@@ -41,14 +41,14 @@ namespace App.PlanServices {
                         error = Logging.AppLogger.Lang.TipRequestExceptionRetry;
                         // Error status logs the whole serialized response, since the head alone
                         // may not explain it.
-                        Logging.AppLogger.Log.Print.Error($"获取推广计划列表响应异常 :{Pro.Common.MyJson.SerializeObject(rsp)}");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取推广计划列表响应异常 :{Pro.Common.MyJson.SerializeObject(rsp)}");
                     }
                     else
                     {
                         // For other non-success statuses the service code from the head is shown
                         // to the user, and its description is logged.
                         error = string.Format(Logging.AppLogger.Lang.TipPerPlanLoadError1, rsp.head.s);
-                        Logging.AppLogger.Log.Print.Error($"获取推广计划列表请求返回失败 :{rsp.head.des}");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取推广计划列表请求返回失败 :{rsp.head.des}");
                     }
 
                     return false;
@@ -57,7 +57,7 @@ namespace App.PlanServices {
                 {
                     // Exceptions are only logged; the message preset at the top is what the caller
                     // sees.
-                    Logging.AppLogger.Log.Print.Error("获取推广计划列表 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取推广计划列表 异常 :", ex);
                     return false;
                 }
             }
@@ -88,19 +88,19 @@ namespace App.PlanServices {
                     else if (rsp.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
                     {
                         error = Logging.AppLogger.Lang.TipRequestExceptionRetry;
-                        Logging.AppLogger.Log.Print.Error($"推广计划加入个人 响应异常 :{Pro.Common.MyJson.SerializeObject(rsp)}");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"推广计划加入个人 响应异常 :{Pro.Common.MyJson.SerializeObject(rsp)}");
                     }
                     else
                     {
                         error = string.Format(Logging.AppLogger.Lang.TipPerPlanAddError1, rsp.head.s);
-                        Logging.AppLogger.Log.Print.Error($"推广计划加入个人 请求失败 :{rsp.head.des}");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"推广计划加入个人 请求失败 :{rsp.head.des}");
                     }
 
                     return false;
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("推广计划加入个人 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("推广计划加入个人 异常 :", ex);
                     return false;
                 }
             }
@@ -129,19 +129,19 @@ namespace App.PlanServices {
                     else if (rsp.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
                     {
                         error = Logging.AppLogger.Lang.TipRequestExceptionRetry;
-                        Logging.AppLogger.Log.Print.Error($"推广计划从个人移除 响应异常 :{Pro.Common.MyJson.SerializeObject(rsp)}");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"推广计划从个人移除 响应异常 :{Pro.Common.MyJson.SerializeObject(rsp)}");
                     }
                     else
                     {
                         error = string.Format(Logging.AppLogger.Lang.TipPerPlanAddError1, rsp.head.s);
-                        Logging.AppLogger.Log.Print.Error($"推广计划从个人移除 请求失败 :{rsp.head.des}");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"推广计划从个人移除 请求失败 :{rsp.head.des}");
                     }
 
                     return false;
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("推广计划从个人移除 异常 :", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("推广计划从个人移除 异常 :", ex);
                     return false;
                 }
             }

@@ -54,7 +54,7 @@ namespace App.Ipc
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(100248), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(100248), exception);
                 result = false;
             }
             return result;
@@ -73,7 +73,7 @@ namespace App.Ipc
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(109700), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(109700), exception);
             }
         }
 
@@ -85,7 +85,7 @@ namespace App.Ipc
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(109732), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(109732), exception);
             }
         }
 
@@ -136,7 +136,7 @@ namespace App.ErrorMessages
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(140688), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(140688), exception);
                 result = string.Empty;
             }
             return result;
@@ -176,7 +176,7 @@ namespace App.ErrorMessages
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(140744), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(140744), exception);
                 result = string.Empty;
             }
             return result;
@@ -215,7 +215,7 @@ namespace App.ErrorMessages
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(140796), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(140796), exception);
                 result = string.Empty;
             }
             return result;
@@ -253,7 +253,7 @@ namespace App.ErrorMessages
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(140846), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(140846), exception);
                 result = string.Empty;
             }
             return result;
@@ -309,7 +309,7 @@ namespace App.Reports
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(74614), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(74614), exception);
                 result = Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
             }
             return result;
@@ -361,7 +361,7 @@ namespace App.Reports
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(150390), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(150390), exception);
                 result = Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
             }
             return result;
@@ -380,7 +380,7 @@ namespace App.Reports
                 Jw.SDK.Velsalix.Result<Jw.SDK.Velsalix.Api.ReportService.getReportResponse> report = reportService.getReport(authHeader, request);
                 if (report.status != Jw.SDK.Velsalix.ResultStatus.Ok)
                 {
-                    LogHub.Logger.Error(StringTable.NbTTnDndkmR(151102) + App.ErrorMessages.ErrorFormatter.FormatVelsalixError(report.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151102) + App.ErrorMessages.ErrorFormatter.FormatVelsalixError(report.header));
                     return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
                 }
                 // A successful getReport carries the task ID used for polling and download.
@@ -394,7 +394,7 @@ namespace App.Reports
                     taskState = taskService.getTaskState(authHeader, taskId);
                     if (taskState.status != Jw.SDK.Velsalix.ResultStatus.Ok)
                     {
-                        LogHub.Logger.Error(StringTable.NbTTnDndkmR(151156) + App.ErrorMessages.ErrorFormatter.FormatVelsalixError(taskState.header));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151156) + App.ErrorMessages.ErrorFormatter.FormatVelsalixError(taskState.header));
                         return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
                     }
                     // Polls the task once a second. The loop ends only when the status equals one
@@ -409,7 +409,7 @@ namespace App.Reports
                 // The other terminal status is logged with its raw value and treated as a failure.
                 if (((Jw.SDK.Velsalix.Api.TaskService.getAllObjectsResponse)taskState.body).status != StringTable.NbTTnDndkmR(151216))
                 {
-                    LogHub.Logger.Error(StringTable.NbTTnDndkmR(151156) + ((Jw.SDK.Velsalix.Api.TaskService.getAllObjectsResponse)taskState.body).status);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151156) + ((Jw.SDK.Velsalix.Api.TaskService.getAllObjectsResponse)taskState.body).status);
                     result = Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
                 }
                 else
@@ -417,7 +417,7 @@ namespace App.Reports
                     string text = ReportDownloader.BuildTempFilePath(request);
                     if (string.IsNullOrEmpty(text))
                     {
-                        LogHub.Logger.Error(StringTable.NbTTnDndkmR(151252));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151252));
                         result = Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
                     }
                     else
@@ -466,7 +466,7 @@ namespace App.Reports
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(151430), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151430), exception);
                 result = Privonex.Platform.Domain.Enums.EDownloadReportStatus.Failed;
             }
             return result;
@@ -491,7 +491,7 @@ namespace App.Reports
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(150968), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(150968), exception);
                 result = string.Empty;
             }
             return result;
@@ -499,7 +499,7 @@ namespace App.Reports
 
         private static void OnCsvReadingError(Exception exception, CsvHelper.ICsvReader reader)
         {
-            LogHub.Logger.Error(StringTable.NbTTnDndkmR(151002), exception);
+            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151002), exception);
         }
 
         private static List<Privonex.Platform.Domain.Models.Report.MPlanReportData> ParseReportFile(string filePath, Privonex.MainSDK.V2.MyModels.User.ResAccList account)
@@ -523,7 +523,7 @@ namespace App.Reports
                         // A missing header yields null, not an empty list.
                         if (fieldHeaders == null || fieldHeaders.Length == 0)
                         {
-                            LogHub.Logger.Error(StringTable.NbTTnDndkmR(151054));
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(151054));
                             return null;
                         }
                         while (csvReader.Read())
@@ -567,7 +567,7 @@ namespace App.Reports
             }
             catch (Exception exception)
             {
-                LogHub.Logger.Error(StringTable.NbTTnDndkmR(39960), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.NbTTnDndkmR(39960), exception);
                 result = null;
             }
             return result;

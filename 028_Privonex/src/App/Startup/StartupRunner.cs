@@ -81,7 +81,7 @@ namespace App.Startup
                                 }
                                 catch (Exception ex)
                                 {
-                                    AppLogger.Log.Print.Error("InitEx_Error", ex);
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                                 }
                             });
                         }
@@ -104,7 +104,7 @@ namespace App.Startup
                             }
                             catch (Exception ex)
                             {
-                                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                             }
                         }
                     }
@@ -112,7 +112,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
             }
         }
         #endregion
@@ -135,7 +135,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
             }
         }
         /// <summary>
@@ -152,7 +152,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
             }
         }
         /// <summary>
@@ -169,7 +169,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
             }
         }
         /// <summary>
@@ -186,7 +186,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
             }
         }
         /// <summary>
@@ -203,7 +203,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
             }
         }
         #endregion
@@ -331,7 +331,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error 检查启动", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error 检查启动", ex);
                 return false;
             }
         }
@@ -362,14 +362,14 @@ namespace App.Startup
                 }
                 catch (Exception ex)
                 {
-                    AppLogger.Log.Print.Error("InitEx_Error", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                     return false;
                 }
 
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
             #endregion
@@ -388,18 +388,18 @@ namespace App.Startup
                 // with no exception and ends startup, because this task is checked.
                 if (!BrowserCoreManager.Initialize())
                 {
-                    AppLogger.Log.Print.Error("InitEx_Error");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error");
                     return false;
                 }
                 if (!VideoReportHelper.Initialize())
                 {
-                    AppLogger.Log.Print.Error("InitEx_Error");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error");
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
             return true;
@@ -417,7 +417,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
         }
@@ -447,7 +447,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
         }
@@ -479,7 +479,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
             return true;
@@ -509,7 +509,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
         }
@@ -547,7 +547,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
             return true;
@@ -706,7 +706,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
             return true;
@@ -737,7 +737,7 @@ namespace App.Startup
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitEx_Error", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitEx_Error", ex);
                 return false;
             }
             return true;

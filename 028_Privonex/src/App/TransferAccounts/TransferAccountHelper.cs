@@ -78,7 +78,7 @@ namespace App.TransferAccounts
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.GridData_ERROR(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.GridData_ERROR(), ex);
                 return false;
             }
         }
@@ -145,7 +145,7 @@ namespace App.TransferAccounts
 
                                     if (!AgentInfoLookup.ResetUserConnection(transferAccWindow.ReturnData, lTargetId, out lMessage))
                                     {
-                                        AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.AccountSwitchError() + lMessage);
+                                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.AccountSwitchError() + lMessage);
                                         Privonex.Platform.Domain.Common.InvokeHelper.BeginInvokeOnCheck(null, () =>
                                             {
                                                 Privonex.Platform.Client.CustomControls.Windows.MessageBoxHelper.Show(Privonex.Platform.Client.MyStrings.Common.DBUtils.AccountSwitchFailure(), false);
@@ -165,7 +165,7 @@ namespace App.TransferAccounts
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.SaveNoteEntity_ERROR(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.SaveNoteEntity_ERROR(), ex);
                 return false;
             }
         }
@@ -186,7 +186,7 @@ namespace App.TransferAccounts
 
                 if (!AgentInfoLookup.ResetUserConnection(lLoadingParam.AccountData, lLoadingParam.TargetId, out lMessage))
                 {
-                    AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.AccountSwitchError() + lMessage);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.AccountSwitchError() + lMessage);
                     // The failure message box is queued asynchronously on the dispatcher rather
                     // than shown inline.
                     Privonex.Platform.Domain.Common.InvokeHelper.BeginInvokeOnCheck(null, () =>
@@ -202,7 +202,7 @@ namespace App.TransferAccounts
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.EntityIllegal(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.MyStrings.Common.DBUtils.EntityIllegal(), ex);
             }
         }
     }

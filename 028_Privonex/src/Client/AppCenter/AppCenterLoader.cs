@@ -42,7 +42,7 @@ namespace Client.AppCenter
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("ARH.BH", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ARH.BH", ex);
                 return null;
             }
         }
@@ -70,7 +70,7 @@ namespace Client.AppCenter
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("ARH.ShuffleEnumerable", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ARH.ShuffleEnumerable", ex);
                 return source;
             }
         }

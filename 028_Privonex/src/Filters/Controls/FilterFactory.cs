@@ -37,7 +37,7 @@ namespace Filters.Controls
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("创建自定义提示-出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("创建自定义提示-出现异常", ex);
                 return null;
             }
         }
@@ -63,7 +63,7 @@ namespace Filters.Controls
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("填充数值过滤器-出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("填充数值过滤器-出现异常", ex);
                 return null;
             }
         }
@@ -86,7 +86,7 @@ namespace Filters.Controls
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("填充百分比过滤器-出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("填充百分比过滤器-出现异常", ex);
                 return null;
             }
         }
@@ -109,7 +109,7 @@ namespace Filters.Controls
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("填充枚举过滤器", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("填充枚举过滤器", ex);
                 return null;
             }
         }
@@ -132,7 +132,7 @@ namespace Filters.Controls
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("填充枚举字符过滤器", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("填充枚举字符过滤器", ex);
                 return null;
             }
         }
@@ -154,7 +154,7 @@ namespace Filters.Controls
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("填充字符过滤器-出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("填充字符过滤器-出现异常", ex);
                 return null;
             }
         }

@@ -41,7 +41,7 @@ namespace Guess.Apps
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("V2->获取猜你喜欢的应用-失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("V2->获取猜你喜欢的应用-失败", ex);
                 return null;
             }
         }

@@ -57,7 +57,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("保存Token失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("保存Token失败，让它重新授权", e);
                 return false;
             }
         }
@@ -102,7 +102,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("保存Token失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("保存Token失败，让它重新授权", e);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("并发信号量失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("并发信号量失败，让它重新授权", e);
                 // This fresh object is shared with no other thread, so it gives no exclusion for
                 // this call.
                 return MyGuid.NewGuid();
@@ -188,7 +188,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("判断操作失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("判断操作失败，让它重新授权", e);
                 return false;
             }
         }
@@ -207,7 +207,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("保存操作失败，让它重新授权", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("保存操作失败，让它重新授权", e);
             }
         }
 
@@ -264,7 +264,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("快手-授权登录，见日志", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("快手-授权登录，见日志", e);
                 return ELoginStatus.Fail;
             }
         }
@@ -298,7 +298,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("快手-授权登录，见日志", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("快手-授权登录，见日志", e);
                 return ELoginStatus.Fail;
             }
         }
@@ -326,7 +326,7 @@ namespace Login.Kuaishou
             }
             catch (Exception e)
             {
-                Logging.LogHost.Logger.Error("构造Key", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("构造Key", e);
                 return decimal.MinusOne;
             }
         }

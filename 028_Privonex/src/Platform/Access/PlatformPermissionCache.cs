@@ -37,7 +37,7 @@ namespace Platform.Access
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RPH.Read_A", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RPH.Read_A", ex);
                 // Any failure reads as not allowed and is not cached.
                 return false;
             }
@@ -54,7 +54,7 @@ namespace Platform.Access
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RPH.GetKey", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RPH.GetKey", ex);
                 // -1 is returned when conversion fails.
                 return -1M;
             }

@@ -87,7 +87,7 @@ namespace Recent.Products
             }
             catch (Exception ex)
             {
-                Logging.LogHost.Logger.Error("V2->获取最近操作的应用-失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("V2->获取最近操作的应用-失败", ex);
                 return null;
             }
         }

@@ -22,7 +22,7 @@ namespace Serialization.Results
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RH.ApiToJsonH", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RH.ApiToJsonH", ex);
                 return string.Empty;
             }
         }
@@ -42,7 +42,7 @@ namespace Serialization.Results
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RH.ApiToJsonH", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RH.ApiToJsonH", ex);
                 return string.Empty;
             }
         }
@@ -62,7 +62,7 @@ namespace Serialization.Results
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RH.ApiToJsonH", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RH.ApiToJsonH", ex);
                 return string.Empty;
             }
         }
@@ -85,7 +85,7 @@ namespace Serialization.Results
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RH.ApiToJsonS", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RH.ApiToJsonS", ex);
                 return string.Empty;
             }
         }
@@ -106,7 +106,7 @@ namespace Serialization.Results
             }
             catch (Exception ex)
             {
-                Diagnostics2.AppLogger.Log.Print.Error("RH.ApiToJsonS", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RH.ApiToJsonS", ex);
                 return string.Empty;
             }
         }

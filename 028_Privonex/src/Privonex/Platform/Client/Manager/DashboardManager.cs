@@ -61,7 +61,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }
@@ -110,7 +110,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }
@@ -127,7 +127,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }
@@ -148,7 +148,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }
@@ -203,7 +203,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return null;
             }
         }
@@ -220,7 +220,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
                 return false;
             }
         }
@@ -240,7 +240,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -255,7 +255,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -270,7 +270,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -285,7 +285,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -300,7 +300,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -326,7 +326,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -340,7 +340,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (System.Exception ex)
             {
-                AppLogger.Log.Print.Error(MethodBase.GetCurrentMethod(), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), ex);
             }
         }
     }

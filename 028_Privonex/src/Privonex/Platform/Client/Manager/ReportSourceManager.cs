@@ -54,7 +54,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38850, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38850, ex);
             }
         }
 
@@ -162,7 +162,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38892, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38892, ex);
                 return false;
             }
         }
@@ -198,7 +198,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38928, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38928, ex);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38992, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38992, ex);
                 return null;
             }
 
@@ -332,7 +332,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38992, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38992, ex);
                 return null;
             }
         }
@@ -367,7 +367,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38992, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38992, ex);
                 return null;
             }
         }
@@ -397,7 +397,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38992, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38992, ex);
                 return null;
             }
         }
@@ -429,7 +429,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38992, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38992, ex);
                 return null;
             }
         }
@@ -458,7 +458,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(38992, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(38992, ex);
                 return null;
             }
         }
@@ -519,7 +519,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(39028, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(39028, ex);
                 return null;
             }
         }
@@ -584,7 +584,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(39028, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(39028, ex);
                 return null;
             }
         }
@@ -616,7 +616,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(39028, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(39028, ex);
                 return null;
             }
         }
@@ -642,7 +642,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(39028, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(39028, ex);
                 return null;
             }
         }
@@ -668,7 +668,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(29172, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(29172, ex);
                 return -1;//出錯
             }
         }
@@ -688,7 +688,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(8198, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(8198, ex);
                 return -1;//出錯
             }
         }
@@ -730,7 +730,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(28002, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(28002, ex);
                 return null;
             }
         }
@@ -766,7 +766,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(28002, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(28002, ex);
                 return null;
             }
         }
@@ -800,7 +800,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(28002, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(28002, ex);
                 return null;
             }
         }

@@ -51,7 +51,7 @@ namespace Privonex.Platform.Client.Pages
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CALL_METHOD_FINISHED, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CALL_METHOD_FINISHED, ex);
             }
         }
 
@@ -71,7 +71,7 @@ namespace Privonex.Platform.Client.Pages
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CONST_STRING_1, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CONST_STRING_1, ex);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Privonex.Platform.Client.Pages
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CONST_STRING_4, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CONST_STRING_4, ex);
             }
         }
         #endregion

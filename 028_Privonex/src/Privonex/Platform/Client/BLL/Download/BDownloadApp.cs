@@ -58,7 +58,7 @@ namespace Privonex.Platform.Client.Bll.Download
         {
             if (_MResAppInfo == null)
             {
-                Logging.AppLogger.Log.Print.Error("产品信息不存在！");
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("产品信息不存在！");
                 return false;
             }
 
@@ -67,7 +67,7 @@ namespace Privonex.Platform.Client.Bll.Download
             _locks.TryGetValue(_mProduct, out semaphore);
             if (semaphore == null)
             {
-                Logging.AppLogger.Log.Print.Error("获取产品信息失败！");
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取产品信息失败！");
                 return false;
             }
 
@@ -143,7 +143,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         }
                         catch (Exception ex)
                         {
-                            Logging.AppLogger.Log.Print.Error("下载应用程序异常！", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载应用程序异常！", ex);
                         }
                     });
 
@@ -159,7 +159,7 @@ namespace Privonex.Platform.Client.Bll.Download
                                 return true;
                             }
 
-                            Logging.AppLogger.Log.Print.Error("下载应用程序失败：移动临时程序包失败！");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载应用程序失败：移动临时程序包失败！");
                             return false;
                         }
 
@@ -170,11 +170,11 @@ namespace Privonex.Platform.Client.Bll.Download
                     {
                         if (param.IsCancle)
                         {
-                            Logging.AppLogger.Log.Print.Error("下载应用程序被取消！");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载应用程序被取消！");
                         }
                         else
                         {
-                            Logging.AppLogger.Log.Print.Error("下载应用程序异常！");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载应用程序异常！");
                         }
                         return false;
                     }
@@ -182,7 +182,7 @@ namespace Privonex.Platform.Client.Bll.Download
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("下载应用程序异常：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载应用程序异常：", ex);
                 return false;
             }
             finally

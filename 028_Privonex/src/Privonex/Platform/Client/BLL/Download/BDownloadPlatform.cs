@@ -38,7 +38,7 @@ namespace Privonex.Platform.Client.Bll.Download
             _mutItem = new Mutex(true, mutName, out var ret);
             if (!ret)
             {
-                AppLogger.Log.Print.Error("其它进程正在下载,请等待");
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("其它进程正在下载,请等待");
                 _mutItem.Close();
                 _mutItem = null;
                 return false;
@@ -69,7 +69,7 @@ namespace Privonex.Platform.Client.Bll.Download
                     }
                     if (string.IsNullOrEmpty(_filePath) || !File.Exists(_filePath))
                     {
-                        AppLogger.Log.Print.Error("压缩包不存在,不进解压");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("压缩包不存在,不进解压");
                         return false;
                     }
                     bool BRet = false;
@@ -84,13 +84,13 @@ namespace Privonex.Platform.Client.Bll.Download
                         if (!BRet)
                         {
                             BRet = false;
-                            AppLogger.Log.Print.Error("解压压缩文件");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压压缩文件");
                             return false;
                         }
                     }
                     catch (Exception ex)
                     {
-                        AppLogger.Log.Print.Error("解压压缩文件", ex);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压压缩文件", ex);
                         return false;
                     }
                     finally
@@ -99,7 +99,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         if (!BRet)
                         {
                             FileHelper.RenameFile(_filePath, _filePath + ".Error", true, 3);
-                            AppLogger.Log.Print.Error(string.Format("解压压缩文件不成功,压缩文件:{0},\n解压路径:{1}", _filePath, _sSavePath));
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format("解压压缩文件不成功,压缩文件:{0},\n解压路径:{1}", _filePath, _sSavePath));
                         }
                     }
 
@@ -115,15 +115,15 @@ namespace Privonex.Platform.Client.Bll.Download
                 else
                 {
                     if (paramenter.IsCancle)
-                        AppLogger.Log.Print.Error("下载平台客户端被取消");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载平台客户端被取消");
                     else
-                        AppLogger.Log.Print.Error("下载平台客户端失败");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载平台客户端失败");
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("网络异常,下载平台客户端失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("网络异常,下载平台客户端失败", ex);
                 return false;
             }
             finally
@@ -177,7 +177,7 @@ namespace Privonex.Platform.Client.Bll.Download
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("处理下载接收信息异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("处理下载接收信息异常", ex);
             }
         }
     }

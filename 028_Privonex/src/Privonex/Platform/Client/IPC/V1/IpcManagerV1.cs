@@ -33,14 +33,14 @@ namespace Privonex.Platform.Client.IPC.V1
             bln = IpcServerHost.IpcServerBootstrap.TryStartServer() == false;
             if (bln)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(100970));
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(100970));
                 return false;
             }
 
             bln = InnerServerProxy.Server.TryStart() == false;
             if (bln)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(101040));
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(101040));
                 return false;
             }
 
@@ -74,7 +74,7 @@ namespace Privonex.Platform.Client.IPC.V1
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(101116), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(101116), ex);
                 return false;
             }
         }
@@ -95,7 +95,7 @@ namespace Privonex.Platform.Client.IPC.V1
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
             }
         }
 
@@ -181,7 +181,7 @@ namespace Privonex.Platform.Client.IPC.V1
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(29862), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(29862), ex);
                 return IpcResultError.System.Error;
             }
         }

@@ -26,7 +26,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(102242), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(102242), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -42,7 +42,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(102242), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(102242), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -58,7 +58,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(141066), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(141066), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -83,7 +83,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(141096), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(141096), ex);
                     // On an exception the typed wrapper carries System.Error, so callers check the
                     // result instead of catching.
                     return new IpcResult<Privonex.IPC.SDK.Models.Account.Res_AccountIsUsing>(IpcResultError.System.Error);
@@ -104,7 +104,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(102340), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(102340), ex);
                     return new IpcResult<Privonex.IPC.SDK.Models.Account.Res_AccountBusy>(IpcResultError.System.Error);
                 }
             }
@@ -120,7 +120,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(102340), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(102340), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -139,7 +139,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(102402), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(102402), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -167,7 +167,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(140982), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(140982), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -195,7 +195,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(141000), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(141000), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -223,7 +223,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(141000), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(141000), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -251,7 +251,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(141128), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(141128), ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -270,7 +270,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 }
                 catch (Exception ex)
                 {
-                    AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.Get(140904), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.Get(140904), ex);
                     return IpcResultError.System.Error;
                 }
             }

@@ -57,7 +57,7 @@ namespace Privonex.Platform.Client.Manager.IPC
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(RegisterAction), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(RegisterAction), ex);
                 // False only when an exception was thrown, so a duplicate registration is not
                 // reported as a failure.
                 return false;
@@ -85,7 +85,7 @@ namespace Privonex.Platform.Client.Manager.IPC
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(RemoveRoutes), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(RemoveRoutes), ex);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Privonex.Platform.Client.Manager.IPC
             {
                 // Any exception, including one thrown inside a handler, is logged and returned as
                 // System.Error rather than reaching the caller.
-                AppLogger.Log.Print.Error(nameof(RouteRequest), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(RouteRequest), ex);
                 return IpcResultError.System.Error;
             }
         }

@@ -38,7 +38,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                AppLogger.LogWriter.Error("SDSDA", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SDSDA", ex);
                 // The text means "operation error" and is shown to the user.
                 return new Prilarix.Login.V3.LoginResult<Prilarix.Login.V3.MLoginAccountResponse>
                 {
@@ -55,7 +55,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 if (loginData == null)
                 {
-                    AppLogger.LogWriter.Error("AccountLogin Failed, Result is null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountLogin Failed, Result is null");
                     return new Prilarix.Login.V3.LoginResult
                     {
                         status = Prilarix.Login.V3.ELoginStatus.Failed,
@@ -88,7 +88,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 // error message and status code go back to the window.
                 if (result.status != Prilarix.SDK.Ellanix.ResutStatus.Success)
                 {
-                    AppLogger.LogWriter.Error("AccountLogin Failed, result is :" + Jw.Common.MyJson.SerializeObject(result));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountLogin Failed, result is :" + Jw.Common.MyJson.SerializeObject(result));
                     return new Prilarix.Login.V3.LoginResult
                     {
                         status = Prilarix.Login.V3.ELoginStatus.HasError,
@@ -127,7 +127,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                AppLogger.LogWriter.Error("AccountLogin Failed", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountLogin Failed", ex);
                 return new Prilarix.Login.V3.LoginResult
                 {
                     status = Prilarix.Login.V3.ELoginStatus.Failed,
@@ -163,7 +163,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 // A failure here is only logged, so the caller can go on with a partly filled
                 // account.
-                AppLogger.LogWriter.Error("SDSDA", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SDSDA", ex);
             }
         }
 
@@ -198,7 +198,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                AppLogger.LogWriter.Error("AccountLogin SetAccountLoginHistory exception", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountLogin SetAccountLoginHistory exception", ex);
             }
         }
 

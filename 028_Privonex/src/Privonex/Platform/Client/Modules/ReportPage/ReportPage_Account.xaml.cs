@@ -223,7 +223,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(682), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(682), ex);
             }
         }
 
@@ -284,7 +284,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(24012), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(24012), ex);
             }
         }
 
@@ -327,7 +327,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(26944), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(26944), ex);
             }
 
         }
@@ -361,7 +361,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27008), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27008), ex);
             }
         }
 
@@ -447,7 +447,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27188), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27188), ex);
             }
         }
 
@@ -528,7 +528,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27260), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27260), ex);
             }
         }
 
@@ -584,7 +584,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27378), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27378), ex);
             }
         }
 
@@ -675,7 +675,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27438), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27438), ex);
             }
         }
 
@@ -712,7 +712,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27502), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27502), ex);
             }
         }
 
@@ -749,7 +749,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27566), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27566), ex);
             }
         }
 
@@ -764,7 +764,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27612), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27612), ex);
             }
         }
 
@@ -803,7 +803,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27660), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27660), ex);
             }
         }
 
@@ -832,7 +832,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27718), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27718), ex);
             }
         }
 
@@ -881,7 +881,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(5312), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(5312), ex);
             }
         }
 
@@ -906,7 +906,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(18762), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(18762), ex);
             }
         }
 
@@ -952,7 +952,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27832), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27832), ex);
             }
         }
 
@@ -992,7 +992,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(22988), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(22988), ex);
             }
         }
 
@@ -1037,7 +1037,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27896), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27896), ex);
                 return null;
             }
         }
@@ -1070,7 +1070,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27896), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27896), ex);
                 return null;
             }
         }
@@ -1311,7 +1311,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(18652), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(18652), ex);
             }
         }
 
@@ -1360,7 +1360,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27938), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27938), ex);
             }
         }
 
@@ -1420,7 +1420,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(27982), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(27982), ex);
             }
         }
 
@@ -1484,7 +1484,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(String.Empty, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(String.Empty, ex);
             }
         }
 
@@ -1555,7 +1555,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28002), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28002), ex);
                 return null;
             }
         }
@@ -1642,7 +1642,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28002), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28002), ex);
                 return null;
             }
         }
@@ -1665,7 +1665,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28032), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28032), ex);
             }
         }
 
@@ -1734,7 +1734,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28064), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28064), ex);
             }
             finally
             {
@@ -1780,7 +1780,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28094), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28094), ex);
             }
             finally
             {
@@ -1857,7 +1857,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28116), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28116), ex);
             }
 
         }
@@ -1884,7 +1884,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28094), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28094), ex);
             }
             finally
             {
@@ -1936,7 +1936,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28192), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28192), ex);
             }
         }
 
@@ -1987,7 +1987,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28238), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28238), ex);
             }
         }
 
@@ -2166,7 +2166,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28354),ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28354),ex);
                 InvokeHelper.BeginInvokeOnCheck(this, () =>
                 {
                     //获取异常信息,提示
@@ -2301,7 +2301,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28354), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28354), ex);
                 InvokeHelper.BeginInvokeOnCheck(this, () =>
                 {
                     //获取异常信息,提示
@@ -2348,7 +2348,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28664), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28664), ex);
             }
 
             return defaultSetting;
@@ -2399,7 +2399,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28702), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28702), ex);
             }
         }
 
@@ -2467,7 +2467,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28728), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28728), ex);
             }
         }
 
@@ -2599,7 +2599,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28758), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28758), ex);
                 return false;
             }
         }
@@ -2620,7 +2620,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28794), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28794), ex);
                 return false;
             }
         }
@@ -2643,7 +2643,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28794), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28794), ex);
                 return false;
             }
         }
@@ -2663,7 +2663,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28838), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28838), ex);
             }
         }
 
@@ -2691,7 +2691,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28866), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28866), ex);
             }
         }
 
@@ -2706,7 +2706,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28914), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28914), ex);
             }
         }
 
@@ -2741,7 +2741,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(28954), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(28954), ex);
             }
         }
 
@@ -2756,7 +2756,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
          }
 
@@ -2771,7 +2771,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -2786,7 +2786,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -2834,7 +2834,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(29036), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(29036), ex);
             }
         }
 
@@ -2858,7 +2858,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(29062), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(29062), ex);
             }
         }
 
@@ -2882,7 +2882,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(29092), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(29092), ex);
             }
         }
 
@@ -2916,7 +2916,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.EUB6NyYlX5(29172), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(29172), ex);
                 // Returns -1 after logging when the formatted text does not convert.
                 return -1;
             }

@@ -167,7 +167,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> ClearControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> ClearControl", ex);
             }
         }
 
@@ -200,7 +200,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> RefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> RefreshControl", ex);
             }
         }
 
@@ -220,7 +220,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> WaitRefresh", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> WaitRefresh", ex);
             }
         }
 
@@ -306,7 +306,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> Init", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> Init", ex);
             }
         }
 
@@ -340,7 +340,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> EventClick_Handler", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> EventClick_Handler", ex);
             }
         }
 
@@ -371,7 +371,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> EventClick_Handler", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> EventClick_Handler", ex);
             }
         }
 
@@ -384,7 +384,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> Button_Refresh_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> Button_Refresh_Click", ex);
             }
         }
 
@@ -414,7 +414,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> ComboBox_Axis_SelectionChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> ComboBox_Axis_SelectionChanged", ex);
             }
         }
 
@@ -432,7 +432,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> CompareDashBoard_Loaded", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> CompareDashBoard_Loaded", ex);
             }
         }
 
@@ -465,7 +465,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> GetAccountCountDescrpiton", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> GetAccountCountDescrpiton", ex);
                 return string.Format("[{0}/{1}] 请选择账户", 0, this.m_MaxAccCompare);
             }
         }
@@ -535,7 +535,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> RefreshUIReportCondition", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> RefreshUIReportCondition", ex);
             }
         }
 
@@ -550,7 +550,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> SetMySpinnerContentPercent", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> SetMySpinnerContentPercent", ex);
             }
         }
 
@@ -576,7 +576,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> ProRefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> ProRefreshControl", ex);
             }
         }
 
@@ -728,7 +728,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> ProRefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> ProRefreshControl", ex);
             }
             finally
             {
@@ -793,7 +793,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> BindChartData", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> BindChartData", ex);
             }
         }
 
@@ -954,7 +954,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("CompareDashboard.cs --> BindChartData", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> BindChartData", ex);
             }
         }
 

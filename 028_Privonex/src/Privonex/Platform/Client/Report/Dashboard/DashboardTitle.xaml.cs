@@ -77,13 +77,13 @@ namespace Privonex.Platform.Client.Report.Dashboard
                     }
                     catch (Exception ex)
                     {
-                        Logging.AppLogger.Log.Print.Error("DashboardTitle.ExitEvent", ex);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ExitEvent", ex);
                     }
                 };
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.Init", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.Init", ex);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.Button_Account_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.Button_Account_Click", ex);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.Button_Refresh_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.Button_Refresh_Click", ex);
             }
         }
         #region 选择时间
@@ -147,7 +147,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.CalendarFrame_DateCheckCallback", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.CalendarFrame_DateCheckCallback", ex);
                 return false; ;
             }
         }
@@ -171,7 +171,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.CalendarFrame_PopupPanelLoaded", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.CalendarFrame_PopupPanelLoaded", ex);
             }
         }
         private void CalendarFrame_Date_SelectedDateChanged(object sender, RoutedEventArgs e)
@@ -199,7 +199,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.CalendarFrame_SelectedDateChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.CalendarFrame_SelectedDateChanged", ex);
             }
         }
         #endregion
@@ -224,7 +224,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.ComboBox_Account_SelectionChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ComboBox_Account_SelectionChanged", ex);
             }
         }
         #endregion
@@ -262,7 +262,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.Clear", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.Clear", ex);
             }
             finally
             {
@@ -325,7 +325,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.RefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.RefreshControl", ex);
             }
             finally
             {
@@ -363,7 +363,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.TaskCallback", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.TaskCallback", ex);
             }
         }
 
@@ -378,7 +378,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.ClearTask", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ClearTask", ex);
             }
         }
         /// <summary>
@@ -405,7 +405,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.ChangeItemTask", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ChangeItemTask", ex);
             }
         }
 
@@ -426,7 +426,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.ChangeItemTask", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ChangeItemTask", ex);
             }
         }
         /// <summary>
@@ -443,7 +443,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.ChangeItemTask", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ChangeItemTask", ex);
             }
         }
 
@@ -462,7 +462,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.ChangeItemTask", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.ChangeItemTask", ex);
             }
         }
         #endregion
@@ -504,7 +504,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.GetAccountShowDesc", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.GetAccountShowDesc", ex);
                 // Any error falls back to the all-users text.
                 return "全部用户";
             }
@@ -527,7 +527,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("DashboardTitle.UpdateAccount", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("DashboardTitle.UpdateAccount", ex);
             }
         }
         #endregion

@@ -140,7 +140,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("ClearControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ClearControl", ex);
             }
         }
         #endregion
@@ -169,7 +169,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("RefreshControl.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshControl.", ex);
             }
         }
         /// <summary>
@@ -188,7 +188,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("WaitRefresh.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("WaitRefresh.", ex);
             }
         }
         #endregion
@@ -319,7 +319,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("InitControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitControl", ex);
             }
         }
         #region 动态条件-选择帐户
@@ -349,7 +349,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Linkbutton_SelectAccount_Handle", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Linkbutton_SelectAccount_Handle", ex);
             }
         }
         #endregion
@@ -377,7 +377,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Linkbutton_SelectAccount_Handle", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Linkbutton_SelectAccount_Handle", ex);
             }
         }
         #endregion
@@ -391,7 +391,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Button_Refresh_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Refresh_Click", ex);
             }
         }
         #endregion
@@ -408,7 +408,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("ReportOptionAxis_Handle", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ReportOptionAxis_Handle", ex);
             }
         }
 
@@ -426,7 +426,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("TopDashboard_Loaded", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("TopDashboard_Loaded", ex);
             }
         }
         #endregion
@@ -472,7 +472,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("GetAccountCountDesc.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAccountCountDesc.", ex);
                 return "无帐户";
             }
         }
@@ -539,7 +539,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("SetLinkButtonCondition", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SetLinkButtonCondition", ex);
             }
         }
         #endregion
@@ -558,7 +558,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("SetLoadingContent。", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SetLoadingContent。", ex);
             }
         }
         #endregion
@@ -589,7 +589,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("异步更新Newsdashboard界面数据", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("异步更新Newsdashboard界面数据", ex);
             }
         }
         #endregion
@@ -791,7 +791,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("RefreshContentAsync", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshContentAsync", ex);
             }
             finally
             {
@@ -1134,7 +1134,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("RefreshDashboardContentAsync", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshDashboardContentAsync", ex);
             }
 
         }
@@ -1229,7 +1229,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("CalTrendChangeRate.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CalTrendChangeRate.", ex);
                 return 0;
             }
         }
@@ -1278,7 +1278,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("CalTrendChangeRate.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CalTrendChangeRate.", ex);
                 return 0;
             }
         }

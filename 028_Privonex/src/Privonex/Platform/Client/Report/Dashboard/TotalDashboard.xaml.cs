@@ -147,7 +147,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception x)
             {
 
-                AppLogger.Log.Print.Error("ClearControl", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ClearControl", x);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("报表控件生成失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("报表控件生成失败", x);
             }
         }
 
@@ -192,7 +192,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("WaitRefresh fail", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("WaitRefresh fail", x);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", x);
             }
         }
 
@@ -273,7 +273,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("刷新我的报表数据失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("刷新我的报表数据失败", x);
             }
         }
 
@@ -308,7 +308,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("刷新我的报表数据失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("刷新我的报表数据失败", x);
             }
         }
 
@@ -326,7 +326,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("刷新我的报表数据失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("刷新我的报表数据失败", x);
             }
         }
 
@@ -348,7 +348,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("加载控件失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载控件失败", x);
             }
         }
 
@@ -391,7 +391,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("刷新账户数量描述失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("刷新账户数量描述失败", x);
                 // Any failure falls back to the empty-account label.
                 return "空账户";
             }
@@ -465,7 +465,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("刷新操作条件信息失败", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("刷新操作条件信息失败", x);
             }
         }
 
@@ -482,7 +482,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("更新进度",x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新进度",x);
             }
         }
         /// <summary>
@@ -511,7 +511,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("Task_Totle", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Task_Totle", x);
 
             }
         }
@@ -692,7 +692,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("Task_Totle", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Task_Totle", x);
             }
             finally
             {
@@ -866,7 +866,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("Task_Totle", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Task_Totle", x);
             }
 
             return null;
@@ -897,7 +897,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception x)
             {
-                AppLogger.Log.Print.Error("Task_Totle", x);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Task_Totle", x);
             }
 
             return null;

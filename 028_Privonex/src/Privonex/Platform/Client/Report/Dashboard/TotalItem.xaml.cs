@@ -79,7 +79,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CALL_METHOD_FINISHED, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CALL_METHOD_FINISHED, ex);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CALL_METHOD_STARTED, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CALL_METHOD_STARTED, ex);
             }
         }
         #endregion
@@ -123,7 +123,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CONST_STRING_1, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CONST_STRING_1, ex);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CONST_STRING_2, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CONST_STRING_2, ex);
             }
         }
 

@@ -44,7 +44,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CALL_METHOD_FINISHED, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CALL_METHOD_FINISHED, ex);
             }
         }
 
@@ -64,7 +64,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CALL_METHOD_STARTED, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CALL_METHOD_STARTED, ex);
             }
         }
         #endregion
@@ -88,7 +88,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CONST_STRING_1, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CONST_STRING_1, ex);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             catch (Exception ex)
             {
 
-                AppLogger.Log.Print.Error(ConstantsHelper.CONST_STRING_2, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ConstantsHelper.CONST_STRING_2, ex);
             }
         }
 

@@ -113,7 +113,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 Button_Up.Click += Button_Up_Click;
                 #endregion
             }
-            catch (Exception ex) { AppLogger.Log.Print.Error(ex); }
+            catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -127,7 +127,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             {
                 Manager.SettingManager.SaveAccountType(AddAccountType);
             }
-            catch (Exception ex) { AppLogger.Log.Print.Error(ex); }
+            catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -146,7 +146,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 StackPanel_Down.Visibility = Visibility.Visible;
                 StackPanel_Up.Visibility = Visibility.Collapsed;
             }
-            catch (Exception ex) { AppLogger.Log.Print.Error(ex); }
+            catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -165,7 +165,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 StackPanel_Down.Visibility = Visibility.Collapsed;
                 StackPanel_Up.Visibility = Visibility.Visible;
             }
-            catch (Exception ex) { AppLogger.Log.Print.Error(ex); }
+            catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
     }

@@ -93,7 +93,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("加载数据错误", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载数据错误", exception);
             }
         }
 
@@ -131,7 +131,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("InitPro错误", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitPro错误", exception);
             }
         }
 
@@ -242,7 +242,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("获取可用客户ID并赋值错误", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取可用客户ID并赋值错误", exception);
             }
         }
 
@@ -254,7 +254,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("MainWindow.GridHelper_ClearMateInfo错误", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("MainWindow.GridHelper_ClearMateInfo错误", exception);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -295,7 +295,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -325,7 +325,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -342,7 +342,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("PC360RelManageGetCustomerWindow.SetRecordCount", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PC360RelManageGetCustomerWindow.SetRecordCount", exception);
             }
         }
 
@@ -355,7 +355,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -367,7 +367,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -379,7 +379,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -427,7 +427,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -451,7 +451,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error(exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
             }
         }
 
@@ -517,7 +517,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("主页，过滤搜索", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("主页，过滤搜索", exception);
             }
         }
 
@@ -610,7 +610,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e)
             {
-                AppLogging.LogHost.Log.Error("添加数据出错", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加数据出错", e);
                 return false;
             }
         }
@@ -648,7 +648,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception exception)
             {
-                AppLogging.LogHost.Log.Error("添加选择的客户失败", exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加选择的客户失败", exception);
             }
             finally
             {

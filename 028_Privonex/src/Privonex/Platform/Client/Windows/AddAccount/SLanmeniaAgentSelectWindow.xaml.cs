@@ -64,7 +64,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_加载五种时错误, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_加载五种时错误, ex);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_控件事件注册错误, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_控件事件注册错误, ex);
             }
         }
 
@@ -167,7 +167,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     }
                     catch (Exception ex)
                     {
-                        LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_选择代理_提交, ex);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_选择代理_提交, ex);
                     }
                     finally
                     {
@@ -217,7 +217,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.计划_加载搜索数据, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.计划_加载搜索数据, ex);
             }
         }
 
@@ -229,7 +229,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_加载数据失败, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_加载数据失败, ex);
             }
         }
 
@@ -243,7 +243,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -270,7 +270,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -296,7 +296,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -314,7 +314,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_设置记录数错误, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_设置记录数错误, ex);
             }
         }
 
@@ -326,7 +326,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e2)
             {
-                LogHost.Log.Error(e2);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(e2);
             }
         }
 
@@ -338,7 +338,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e2)
             {
-                LogHost.Log.Error(e2);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(e2);
             }
         }
 
@@ -350,7 +350,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e2)
             {
-                LogHost.Log.Error(e2);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(e2);
             }
         }
 
@@ -393,7 +393,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e)
             {
-                LogHost.Log.Error(e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(e);
             }
         }
 
@@ -412,7 +412,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e)
             {
-                LogHost.Log.Error(e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(e);
             }
         }
 
@@ -453,7 +453,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_搜索处理失败, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_搜索处理失败, ex);
             }
         }
 
@@ -546,7 +546,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception e)
             {
-                LogHost.Log.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_添加子账户_异常, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_添加子账户_异常, e);
                 result = false;
             }
             return result;

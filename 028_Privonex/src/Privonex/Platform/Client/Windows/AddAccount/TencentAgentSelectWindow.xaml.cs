@@ -103,7 +103,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("腾讯广告绑定", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("腾讯广告绑定", ex);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("加载OPPO透传媒体", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载OPPO透传媒体", ex);
             }
 
         }
@@ -278,7 +278,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("腾讯广告绑定,#3820", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("腾讯广告绑定,#3820", ex);
             }
         }
 
@@ -290,7 +290,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("OPPO透传媒体加载数据", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("OPPO透传媒体加载数据", ex);
             }
 
         }
@@ -310,7 +310,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
 
@@ -353,7 +353,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
         }
@@ -391,7 +391,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
         }
@@ -415,7 +415,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("OPPO透传媒体设置选中记录", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("OPPO透传媒体设置选中记录", ex);
             }
 
         }
@@ -428,7 +428,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -440,7 +440,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         private void SelectAllCheck_Unchecked(object sender, RoutedEventArgs e)
@@ -451,7 +451,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
         }
@@ -504,7 +504,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
         }
@@ -534,7 +534,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -597,7 +597,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("OPPO透传媒体,#5820", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("OPPO透传媒体,#5820", ex);
             }
         }
         #endregion
@@ -696,7 +696,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("授权OPPO透传媒体", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("授权OPPO透传媒体", ex);
                 return false;
             }
 
@@ -737,7 +737,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("腾讯广告授权", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("腾讯广告授权", ex);
             }
             finally
             {

@@ -104,7 +104,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 _SourcList = aCustomerList;
                 BindDatas(aCustomerList);
             } catch (Exception ex) {
-                LogHost.Log.Error("加载预处理客户账号列表:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载预处理客户账号列表:", ex);
             }
         }
         #endregion
@@ -139,7 +139,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 //初始化类
                 this._GridHelper.InitControl();
             } catch (Exception ex) {
-                LogHost.Log.Error("AgentSelectWindow.Init:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AgentSelectWindow.Init:", ex);
             }
         }
         /// <summary>
@@ -197,7 +197,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                     if (ReturnResult)
                         InvokeHelper.Invoke(this, () => { this.Close(); });
                 } catch (Exception ex) {
-                    LogHost.Log.Error("添加预处理客户账号:", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加预处理客户账号:", ex);
                 } finally {
                     SetControlEnable(true);
                 }
@@ -248,7 +248,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
 
                 #endregion 
             } catch (Exception ex) {
-                LogHost.Log.Error("预处理客户管理界面-预处理客户列表-加载预处理客户列表.BindDatas:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("预处理客户管理界面-预处理客户列表-加载预处理客户列表.BindDatas:", ex);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
             try {
                 this.SetRecordCount(0, 0);
             } catch (Exception ex) {
-                LogHost.Log.Error("列表数据单行清除action:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("列表数据单行清除action:", ex);
             }
         }
 
@@ -278,7 +278,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 var n = b as MAgentSelectAcc;
                 o.Copy(n);
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         /// <summary>
@@ -306,7 +306,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 // the box is not three-state.
                 SetAllCheckBoxStatus(null);
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         /// <summary>
@@ -330,7 +330,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                     }
                 }
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -346,7 +346,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                     this.MyRecordCount.SelectedCountTextStr = aSelectCount.ToString();
                 });
             } catch (Exception ex) {
-                LogHost.Log.Error("设置区域店铺账户管理界面-预处理客户列表-列表记录条数.SetRecordCount:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("设置区域店铺账户管理界面-预处理客户列表-列表记录条数.SetRecordCount:", ex);
             }
         }
 
@@ -358,14 +358,14 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
             try {
                 SelectAll(true);
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         private void SelectAllCheck_Checked(Object sender, RoutedEventArgs e) {
             try {
                 SelectAll(true);
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -373,7 +373,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
             try {
                 SelectAll(false);
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
         }
@@ -413,7 +413,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                     SetAllCheckBoxStatus(false);
                 }
             } catch (Exception ex) {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -464,7 +464,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 }
                 this.BindDatas(_Datasource);
             } catch (Exception ex) {
-                LogHost.Log.Error("SearchInputBox_SearchEvent:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SearchInputBox_SearchEvent:", ex);
             }
         }
         #endregion
@@ -533,7 +533,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 }
                 return true;
             } catch (Exception ex) {
-                LogHost.Log.Error("SelectAdCustomerWindow.AddAccounts:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SelectAdCustomerWindow.AddAccounts:", ex);
                 // On an exception only a log entry is written. The window stays open with no
                 // message and ReturnResult false.
                 return false;

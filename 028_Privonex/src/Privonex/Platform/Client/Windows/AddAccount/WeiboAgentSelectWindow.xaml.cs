@@ -92,7 +92,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("加载达人数据失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载达人数据失败:", ex);
             }
         }
         #endregion
@@ -128,7 +128,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("初始化表格数据失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("初始化表格数据失败", ex);
             }
         }
         #endregion
@@ -238,7 +238,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("绑定数据失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("绑定数据失败", ex);
             }
         }
         #endregion
@@ -254,7 +254,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("清除面板数据失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("清除面板数据失败", ex);
             }
         }
         #endregion
@@ -274,7 +274,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -306,7 +306,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -341,7 +341,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -368,7 +368,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("更新记录数量失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新记录数量失败", ex);
             }
         }
         #endregion
@@ -386,7 +386,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -405,7 +405,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -424,7 +424,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -469,7 +469,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -496,7 +496,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         #endregion
@@ -549,7 +549,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("查询搜索快搜错误", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("查询搜索快搜错误", ex);
             }
         }
         #endregion
@@ -638,7 +638,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("绑定账户数据失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("绑定账户数据失败:", ex);
                 return false;
             }
         }
@@ -672,7 +672,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             }
             catch (Exception ex)
             {
-                LogHost.Log.Error("绑定主账户失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("绑定主账户失败:", ex);
             }
             finally
             {

@@ -63,7 +63,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("AccNoteWindow.InitializeWindow", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccNoteWindow.InitializeWindow", ex);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("AccNoteWindow.TextBox_AccNote_TextChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccNoteWindow.TextBox_AccNote_TextChanged", ex);
             }
         }
 
@@ -102,7 +102,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Button_Cancel_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Cancel_Click", ex);
             }
         }
 
@@ -131,7 +131,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Button_Submit_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Submit_Click", ex);
             }
         }
     }

@@ -52,7 +52,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 //点击取消按钮后要做的操作
                 Button_Cancel.Click += Button_Cancel_Click;
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -66,7 +66,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 this.Close();
             } catch (Exception error) //异常操作
             {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), error);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 this.Close();
             } catch (Exception error) //异常操作
             {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), error);
             }
         }
 

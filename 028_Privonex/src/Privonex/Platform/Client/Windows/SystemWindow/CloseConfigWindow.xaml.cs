@@ -49,7 +49,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("系统托盘设置控件", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("系统托盘设置控件", ex);
             }
         }
 
@@ -61,7 +61,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
             }
         }
 
@@ -92,7 +92,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("关闭设置事件", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("关闭设置事件", ex);
             }
         }
     }

@@ -83,7 +83,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(682), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(682), ex);
             }
         }
         private void ListBox_Column_Drop(object sender, System.Windows.DragEventArgs e)
@@ -102,7 +102,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7044), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7044), ex);
             }
         }
         private void ListBox_Column_DragEnter(object sender, System.Windows.DragEventArgs e)
@@ -153,7 +153,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7086), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7086), ex);
             }
         }
         private void ListBox_Column_PreviewMouseMove(object sender, MouseEventArgs e)
@@ -193,7 +193,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7138), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7138), ex);
             }
         }
         public static T FindVisualParent<T>(System.Windows.DependencyObject obj) where T : class
@@ -215,7 +215,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5810), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5810), ex);
                 return null;
             }
         }
@@ -237,7 +237,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5846), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5846), ex);
             }
         }
         private System.Windows.Threading.DispatcherTimer _inputTimer;
@@ -249,7 +249,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7204), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7204), ex);
             }
             finally
             {
@@ -311,7 +311,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7240), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7240), ex);
             }
         }
         private void LinkButton_Default_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -353,7 +353,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7276), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7276), ex);
             }
         }
         private void TextBox_Num_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
@@ -366,7 +366,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7350), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7350), ex);
             }
         }
         private System.Windows.Controls.TextChangedEventArgs _lastTextChangedArgs;
@@ -393,7 +393,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7410), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(7410), ex);
             }
         }
         private void Button_ItemUp_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -421,7 +421,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5874), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5874), ex);
             }
         }
         private void Button_ItemDown_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -449,7 +449,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5920), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(5920), ex);
             }
         }
         private void Button_Cancel_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -460,7 +460,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(4410), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(4410), ex);
             }
         }
         private void Button_Submit_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -499,7 +499,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(4146), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.StringTable.EUB6NyYlX5(4146), ex);
             }
         }
     }

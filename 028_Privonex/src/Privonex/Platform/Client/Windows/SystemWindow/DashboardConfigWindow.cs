@@ -86,7 +86,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -104,7 +104,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -152,7 +152,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -189,7 +189,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -209,7 +209,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
         return default(T);
       }
     }
@@ -229,7 +229,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -257,7 +257,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -285,7 +285,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -298,7 +298,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 
@@ -326,7 +326,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception e)
       {
-        AppLogger.Log.Print.Error("", e);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
       }
     }
 

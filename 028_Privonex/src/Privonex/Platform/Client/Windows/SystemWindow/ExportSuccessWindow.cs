@@ -74,7 +74,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception ex)
       {
-        AppLogger.Log.Print.Error("", ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
       }
     }
 
@@ -87,7 +87,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception ex)
       {
-        AppLogger.Log.Print.Error("", ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
       }
     }
 
@@ -105,7 +105,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       }
       catch (Exception ex)
       {
-        AppLogger.Log.Print.Error("", ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
       }
     }
 

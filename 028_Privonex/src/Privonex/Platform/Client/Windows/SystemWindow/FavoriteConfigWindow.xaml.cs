@@ -114,7 +114,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("InitData：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitData：", ex);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("拖拽 Drop：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("拖拽 Drop：", ex);
             }
         }
 
@@ -209,7 +209,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("拖拽 Enter：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("拖拽 Enter：", ex);
             }
         }
 
@@ -259,7 +259,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("拖拽 Move：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("拖拽 Move：", ex);
             }
         }
 
@@ -292,7 +292,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("FindVisualParent：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("FindVisualParent：", ex);
                 return null;
             }
         }
@@ -323,7 +323,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("ViewSourceRefresh：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ViewSourceRefresh：", ex);
             }
         }
 
@@ -372,7 +372,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("Button_ItemUp_OnClick：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_ItemUp_OnClick：", ex);
             }
         }
 
@@ -412,7 +412,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("Button_ItemDown_OnClick：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_ItemDown_OnClick：", ex);
             }
         }
 
@@ -434,7 +434,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("关闭窗口：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("关闭窗口：", ex);
             }
         }
 
@@ -526,7 +526,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("提交保存：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("提交保存：", ex);
             }
         }
 

@@ -109,7 +109,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(682), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(682), ex);
             }
         }
         #endregion
@@ -126,7 +126,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(9696), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(9696), ex);
             }
         }
 
@@ -144,7 +144,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(9752), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(9752), ex);
             }
         }
 
@@ -188,7 +188,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(9816), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(9816), ex);
             }
         }
         #endregion

@@ -209,7 +209,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("系统托盘设置控件", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("系统托盘设置控件", ex);
             }
         }
 
@@ -227,7 +227,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("自动登录?", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("自动登录?", ex);
             }
         }
 
@@ -246,7 +246,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("记住密码?", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("记住密码?", ex);
             }
         }
 
@@ -343,7 +343,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("托盘设置信息", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("托盘设置信息", ex);
             }
         }
     }

@@ -88,7 +88,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 Button_ItemUp.Click += Button_ItemUp_Click;
                 Button_ItemDown.Click += Button_ItemDown_Click;
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -109,7 +109,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
 
                 SortPluginIndex();
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 // Renumbers from the new collection order so the sorted view shows the move.
                 SortPluginIndex();
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -196,7 +196,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                         System.Windows.DragDropEffects.Move);
                 }
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -217,7 +217,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
 
                 return null;
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
                 return null;
             }
         }
@@ -236,7 +236,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
 
                 _itemssource.Refresh();
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 // A sorted view does not re-sort when a property changes, so Refresh is required.
                 _itemssource.Refresh();
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -287,7 +287,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
 
                 _itemssource.Refresh();
             } catch (Exception err) {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), err);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), err);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 this.Close();
             } catch (Exception error) //异常操作
             {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), error);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 this.Close();
             } catch (Exception error) //异常操作
             {
-                AppLogger.Log.Print.Error(MSystem.BuildException(), error);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MSystem.BuildException(), error);
             }
         }
 

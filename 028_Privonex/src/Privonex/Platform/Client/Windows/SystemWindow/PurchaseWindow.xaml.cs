@@ -51,7 +51,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(682), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(682), ex);
             }
         }
         #endregion
@@ -158,7 +158,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(10180), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(10180), ex);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(10214), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(10214), ex);
             }
         }
 
@@ -255,7 +255,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(10290), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(10290), ex);
             }
         }
 
@@ -285,7 +285,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(10334), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(10334), ex);
             }
         }
         #endregion

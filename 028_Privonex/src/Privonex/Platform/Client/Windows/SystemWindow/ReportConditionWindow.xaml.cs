@@ -115,7 +115,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             catch (Exception ex)
             {
                 // A failure is only logged, and the window may show partly initialized.
-                AppLogger.Log.Print.Error("报告设置初始化失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("报告设置初始化失败", ex);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("重新配置时间范围失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("重新配置时间范围失败", ex);
             }
         }
 
@@ -157,7 +157,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("报告设置关闭视窗失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("报告设置关闭视窗失败", ex);
             }
         }
 
@@ -171,7 +171,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("报告设置取消按钮点击异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("报告设置取消按钮点击异常", ex);
             }
         }
 
@@ -219,7 +219,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             catch (Exception ex)
             {
                 // On failure ReturnResult is not set here and the window stays visible.
-                AppLogger.Log.Print.Error("报告设置保存按钮点击异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("报告设置保存按钮点击异常", ex);
             }
         }
     }

@@ -101,7 +101,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         /// <summary>
@@ -127,7 +127,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         private void DateFrameSearchDate_Loaded(object sender, RoutedEventArgs e)
@@ -149,7 +149,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         private void DateFrame_SelectRange_SelectedDateChanged(object sender, RoutedEventArgs e)
@@ -197,7 +197,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         /// <summary>
@@ -214,7 +214,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         private void Button_Cancel_Click(object sender, RoutedEventArgs e)
@@ -230,7 +230,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(Lang.App_WideOperationFailed, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Lang.App_WideOperationFailed, ex);
             }
         }
         private void Button_Submit_Click(object sender, RoutedEventArgs e)
@@ -283,7 +283,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(Lang.Err_BatchModifiedFailed, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Lang.Err_BatchModifiedFailed, ex);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
 			}
 			catch (Exception ex)
 			{
-				AppLogger.Log.Print.Error(StringTable.GetString(682), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetString(682), ex);
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
 			}
 			catch (Exception ex)
 			{
-				AppLogger.Log.Print.Error(StringTable.GetString(4146), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.GetString(4146), ex);
 			}
 		}
 	}

@@ -144,7 +144,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             {
                 // A failure part way leaves the lists partly filled and the later handlers
                 // unattached.
-                Logging.AppLogger.Log.Print.Error("method_0", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_0", ex);
             }
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_2", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_2", ex);
             }
         }
         /// <summary>
@@ -210,7 +210,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_7", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_7", ex);
                 return false;
             }
         }
@@ -255,7 +255,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("radioButton_Checked", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("radioButton_Checked", ex);
             }
         }
         /// <summary>
@@ -276,7 +276,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("SelectAgentWindow.GetCountTextShow", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SelectAgentWindow.GetCountTextShow", ex);
             }
         }
         private void AddSelectedAccount(MSelectAccountItem model)
@@ -321,7 +321,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_6", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_6", ex);
             }
         }
         private void RemoveSelectedAccount(MSelectAccountItem model)
@@ -351,7 +351,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_8", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_8", ex);
             }
         }
         /// <summary>
@@ -382,7 +382,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_4", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_4", ex);
             }
         }
         /// <summary>
@@ -412,7 +412,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_5", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_5", ex);
             }
         }
         /// <summary>
@@ -451,7 +451,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_10", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_10", ex);
             }
         }
         /// <summary>
@@ -468,7 +468,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_9", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_9", ex);
             }
         }
         /// <summary>
@@ -498,7 +498,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Button_Close_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Close_Click", ex);
             }
         }
         private void ListBoxItem_MouseDoubleClick(object sender, MouseButtonEventArgs e)
@@ -524,7 +524,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("method_11", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("method_11", ex);
             }
         }
         /// <summary>
@@ -556,7 +556,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("border_MouseLeftButtonDown", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("border_MouseLeftButtonDown", ex);
             }
         }
         /// <summary>
@@ -577,7 +577,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("get_Key", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("get_Key", ex);
                 // Every item whose key fails to convert shares -1, so such items count as one
                 // account in both dictionaries.
                 return -1M;

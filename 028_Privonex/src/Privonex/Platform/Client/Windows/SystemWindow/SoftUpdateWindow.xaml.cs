@@ -96,7 +96,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("下载更新线程运行异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载更新线程运行异常", ex);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("更新窗体Closing事件运行异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新窗体Closing事件运行异常", ex);
             }
         }
         #endregion
@@ -154,7 +154,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("查看更新日志跳转异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("查看更新日志跳转异常", ex);
             }
         }
 
@@ -181,7 +181,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("更新线程中下载新版本", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新线程中下载新版本", ex);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("处理更新状态信息异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("处理更新状态信息异常", ex);
             }
         }
 
@@ -280,7 +280,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
             }
         }
 
@@ -315,7 +315,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
             }
         }
 
@@ -364,7 +364,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                     //检查下载的文件是否存在 ,  如果不存在 , 则文件获取失败
                     if (string.IsNullOrEmpty(_NewVersionZipPath) || !System.IO.File.Exists(_NewVersionZipPath))
                     {
-                        AppLogger.Log.Print.Error("客户端安装包下载失败。");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端安装包下载失败。");
                         _InstallResult = false;
                         return;
                     }
@@ -388,7 +388,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         catch (Exception ex)
                         {
                             IsSucceed = false;
-                            AppLogger.Log.Print.Error("解压客户端安装包更新文件异常。", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压客户端安装包更新文件异常。", ex);
                             _InstallResult = false;
                             return;
                         }
@@ -398,13 +398,13 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                             if (!IsSucceed)
                             {
                                 FileHelper.RenameFile(_NewVersionZipPath, _NewVersionZipPath + ".bak", true, 3);
-                                AppLogger.Log.Print.Error(string.Format("解压客户端安装包更新文件失败，删除{0}到{1}目录。", _NewVersionZipPath, newAppPath));
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(string.Format("解压客户端安装包更新文件失败，删除{0}到{1}目录。", _NewVersionZipPath, newAppPath));
                             }
                         }
 
                         if (!IsSucceed)
                         {
-                            AppLogger.Log.Print.Error("解压客户端安装包更新文件异常。");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压客户端安装包更新文件异常。");
                             _InstallResult = false;
                             return;
                         }
@@ -421,7 +421,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                     }
                     catch (Exception ex)
                     {
-                        AppLogger.Log.Print.Error("解压客户端更新文件失败", ex);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压客户端更新文件失败", ex);
                         _InstallResult = false;
                         return;
                     }
@@ -432,7 +432,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             catch (Exception ex)
             {
                 _InstallResult = false;
-                AppLogger.Log.Print.Error("请求下载客户端更新文件异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("请求下载客户端更新文件异常", ex);
             }
             finally
             {
@@ -513,7 +513,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error("客户端更新文件下载异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端更新文件下载异常", ex);
             }
         }
 

@@ -68,7 +68,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("InitializeWindow", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitializeWindow", ex);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("TextBox_Suggest_TextChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("TextBox_Suggest_TextChanged", ex);
             }
         }
 
@@ -134,7 +134,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Image_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Image_Click", ex);
             }
         }
 
@@ -158,7 +158,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Image_Delete_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Image_Delete_Click", ex);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Button_Cancel_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Cancel_Click", ex);
             }
         }
 
@@ -231,7 +231,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("Button_Submit_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Submit_Click", ex);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("WinSuggest.GetImage 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("WinSuggest.GetImage 异常", ex);
                 return null;
             }
         }
@@ -316,7 +316,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 string mesg;
                 if (!RuntimeManager.LoginApi.SuggestReport(aSuggestData, finfo, out mesg))
                 {
-                    Logging.AppLogger.Log.Print.Error("提交建议失败" + mesg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("提交建议失败" + mesg);
                 }
                 //删除临时文件
                 try
@@ -330,7 +330,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 }
                 catch (Exception ex)
                 {
-                    Logging.AppLogger.Log.Print.Error("删除建议临时文件异常", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("删除建议临时文件异常", ex);
                 }
                 //行为
                 Analytics.ActionTracker.Click(EModuleCodeV2.SystemWindow, 2004001L, "提交建议", "", true);
@@ -338,7 +338,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("WinSuggest.SendSuggest 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("WinSuggest.SendSuggest 异常", ex);
                 return false;
             }
         }

@@ -33,7 +33,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
         private void Button_Cancel_Click(object sender, RoutedEventArgs e)
@@ -46,7 +46,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(Lang.App_WideOperationFailed, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Lang.App_WideOperationFailed, ex);
             }
         }
         private void Button_Submit_Click(object sender, RoutedEventArgs e)
@@ -58,7 +58,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(Lang.Err_BatchModifiedFailed, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Lang.Err_BatchModifiedFailed, ex);
             }
         }
     }

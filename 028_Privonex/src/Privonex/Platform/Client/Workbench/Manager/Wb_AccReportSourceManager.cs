@@ -59,7 +59,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3428, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3428, ex);
             }
         }
 
@@ -135,7 +135,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
                 return null;
             }
         }
@@ -225,7 +225,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
                 return null;
             }
         }
@@ -262,7 +262,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
                 return null;
             }
         }
@@ -299,7 +299,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
                 return null;
             }
         }
@@ -334,7 +334,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3486, ex);
                 return null;
             }
         }
@@ -363,7 +363,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3516, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3516, ex);
                 return false;
             }
         }
@@ -435,7 +435,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
                 return null;
             }
         }
@@ -507,7 +507,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
                 return null;
             }
         }
@@ -538,7 +538,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
                 return null;
             }
         }
@@ -567,7 +567,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3546, ex);
                 return null;
             }
         }
@@ -595,7 +595,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3628, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3628, ex);
                 return -1;
             }
         }
@@ -620,7 +620,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3680, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3680, ex);
                 return -1;
             }
         }
@@ -663,7 +663,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
                 return null;
             }
         }
@@ -700,7 +700,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
                 return null;
             }
         }
@@ -727,7 +727,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
                 return null;
             }
         }
@@ -746,7 +746,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3746, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3746, ex);
                 return null;
             }
         }
@@ -767,7 +767,7 @@ namespace Privonex.Platform.Client.Workbench.Manager
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Localization.Manager.Wb_AccReportSourceManager._L3716, ex);
                 return null;
             }
         }

@@ -65,7 +65,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102242), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102242), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
@@ -109,7 +109,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102266), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102266), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
@@ -149,7 +149,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102296), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102296), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
@@ -242,7 +242,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102266), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102266), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
@@ -287,7 +287,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102266), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102266), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
@@ -369,7 +369,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(102340), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(102340), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
@@ -424,7 +424,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetString(100354), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetString(100354), ex);
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure

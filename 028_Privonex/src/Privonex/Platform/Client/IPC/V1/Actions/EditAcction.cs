@@ -28,7 +28,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception ex)
             {
                 // Any failure in the edit service is logged and turned into an Error status.
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetName(100400), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetName(100400), ex);
                 return new IpcResult() { Status = EIpcStatus.Error };
             }
         }
@@ -44,7 +44,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GetName(100382), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetName(100382), ex);
                 return new IpcResult() { Status = EIpcStatus.Error };
             }
         }

@@ -43,7 +43,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -56,7 +56,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -98,7 +98,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -146,7 +146,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -161,7 +161,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -179,7 +179,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -210,7 +210,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -228,7 +228,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -255,7 +255,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -278,7 +278,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -308,7 +308,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -335,7 +335,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -363,7 +363,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -395,7 +395,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }
@@ -410,7 +410,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                     Privonex.Login.Model.GuestSetting setting = Privonex.Login.Manager.LoginSettingManager.LoadGuestSetting();
                     if ((setting == null) || string.IsNullOrEmpty(setting.Token))
                     {
-                        LogHost.Log.Print.Error(MethodBase.GetCurrentMethod());
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod());
                     }
                     info.GuestToken = setting.Token;
                 }
@@ -425,13 +425,13 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 }
                 else
                 {
-                    LogHost.Log.Print.Error(MethodBase.GetCurrentMethod());
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod());
                 }
                 return new IpcResult { Status = EIpcStatus.Success, Body = Pro.Common.MyJson.SerializeObject(info) };
             }
             catch (Exception exception)
             {
-                LogHost.Log.Print.Error(MethodBase.GetCurrentMethod(), exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
                 return new IpcResult { Status = EIpcStatus.Faile };
             }
         }

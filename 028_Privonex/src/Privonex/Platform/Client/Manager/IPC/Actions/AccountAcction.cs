@@ -66,7 +66,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(HandleAddAccount), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(HandleAddAccount), ex);
                 return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
@@ -96,7 +96,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(HandleChangeAccount), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(HandleChangeAccount), ex);
                 return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
@@ -124,7 +124,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(HandleUpdateCurrentAccount), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(HandleUpdateCurrentAccount), ex);
                 return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
@@ -184,7 +184,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(HandleChangeAccount), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(HandleChangeAccount), ex);
                 return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
@@ -222,7 +222,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(nameof(HandleChangeAccount), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(nameof(HandleChangeAccount), ex);
                 return new IpcResult { Status = EIpcStatus.Failure };
             }
         }

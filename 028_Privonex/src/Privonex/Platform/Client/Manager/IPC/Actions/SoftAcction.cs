@@ -73,7 +73,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(43594), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(43594), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -90,7 +90,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(46926), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(46926), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -138,7 +138,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(46948), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(46948), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -160,7 +160,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(46984), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(46984), ex);
                 return new IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
@@ -208,7 +208,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47008), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47008), ex);
                 return new IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
@@ -237,7 +237,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47026), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47026), ex);
                 return new IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
@@ -274,7 +274,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(4376), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(4376), ex);
                 return new IpcResult
                 {
                     Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
@@ -320,7 +320,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47054), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47054), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -340,7 +340,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(39792), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(39792), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -375,7 +375,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47088), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47088), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -401,7 +401,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47112), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47112), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -436,7 +436,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47148), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47148), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
@@ -470,7 +470,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47180), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47180), ex);
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
         }
@@ -507,7 +507,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47212), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47212), ex);
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
         }
@@ -544,7 +544,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47088), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47088), ex);
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }
         }
@@ -566,7 +566,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                     GuestSetting _GuestSetting = LoginSettingManager.LoadGuestSetting();
                     if (_GuestSetting == null || string.IsNullOrEmpty(_GuestSetting.Token))
                     {
-                        AppLogger.Log.Print.Error(StringTable.Get(47242));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47242));
                     }
 
                     _LoginInfo.GuestToken = _GuestSetting?.Token;
@@ -583,7 +583,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 }
                 else
                 {
-                    AppLogger.Log.Print.Error(StringTable.Get(47284));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47284));
                 }
 
 
@@ -591,7 +591,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             }
             catch (Exception ex)
             {
-                AppLogger.Log.Print.Error(StringTable.Get(47330), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47330), ex);
 
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
             }

@@ -30,7 +30,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("AddGeneralAccountInit", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AddGeneralAccountInit", ex);
             }
         }
 
@@ -49,7 +49,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("LoginSogou", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoginSogou", ex);
             }
         }
 
@@ -62,7 +62,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("LoginVelsalix", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoginVelsalix", ex);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("LoginDianjing", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoginDianjing", ex);
             }
         }
 
@@ -88,7 +88,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("LoginBaidu", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoginBaidu", ex);
             }
         }
     }

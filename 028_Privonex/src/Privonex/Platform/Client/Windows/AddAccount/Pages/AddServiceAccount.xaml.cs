@@ -28,7 +28,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("AddGeneralAccountInit", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AddGeneralAccountInit", ex);
             }
         }
 
@@ -46,7 +46,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("LoginVelsalix", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoginVelsalix", ex);
             }
         }
 
@@ -59,7 +59,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount.Pages
             }
             catch (Exception ex)
             {
-                Logging.AppLogger.Log.Print.Error("LoginDianjing", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("LoginDianjing", ex);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 				{ var aControl = new AboutUsItemLink(mSubItem); aControl.Margin = new System.Windows.Thickness(0, 0, 10, 10); MyContainer.Children.Add(aControl); } 	
 			} catch (System.Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} 
 	} 

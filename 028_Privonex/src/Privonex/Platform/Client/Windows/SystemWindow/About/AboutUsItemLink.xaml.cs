@@ -26,7 +26,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 				{ try
 					{ if (IsWebLink(m_item.link)) System.Diagnostics.Process.Start(m_item.link); } catch (System.Exception ex)
 					{ 
-						global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+						global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 					} 
 				}; if (!string.IsNullOrEmpty(m_item.tag))
 				{ MyClickButton.Visibility = System.Windows.Visibility.Visible; MyClickButton.Content = m_item.tag; } 
@@ -35,12 +35,12 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 				{ try
 					{ if (IsWebLink(m_item.link)) System.Diagnostics.Process.Start(m_item.link); } catch (System.Exception ex)
 					{ 
-						global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+						global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 					} 
 				};
 			} catch (System.Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} 
 	} 

@@ -18,7 +18,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 		{ try
 			{ MyTextBlock.Text = m_item.name; } catch (System.Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} 
 	} 

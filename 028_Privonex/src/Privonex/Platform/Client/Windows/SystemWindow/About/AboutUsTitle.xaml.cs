@@ -33,7 +33,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 				{ GroupName.Content = m_data.gname; } 	
 			} catch (System.Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} 
 	} 

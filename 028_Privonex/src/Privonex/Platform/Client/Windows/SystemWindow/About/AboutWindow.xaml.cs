@@ -33,13 +33,13 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 				{ var aDefaultJson = "[]"; mAboutList = MyJson.Deserialize<List<AboutData>>(aDefaultJson); } PlayLoad(); 
 			} catch (Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} private void OnWindowClosed(object a, EventArgs aeq)
 		{ try
 			{ IsClosed = true; } catch (Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} private void OnWindowLoaded(object a, RoutedEventArgs aeq)
 		{ try
@@ -50,11 +50,11 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 				{ try
 					{ System.Diagnostics.Process.Start(Client.Common.Config.UrlConfig.Agreement); } catch (System.Exception ex)
 					{ 
-						global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+						global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 					} 
 				}; } catch (Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 									{ MyContainer.RowDefinitions.Add(new System.Windows.Controls.RowDefinition()); var title = new AboutUsTitle(item); title.SetValue(System.Windows.Controls.Grid.RowProperty, rowCount); title.SetValue(System.Windows.Controls.Grid.ColumnProperty, 0); title.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; title.Margin = new System.Windows.Thickness(0, 0, 0, 5); MyContainer.Children.Add(title); var aControl = new AboutUsItem(subItem); aControl.SetValue(System.Windows.Controls.Grid.RowProperty, rowCount); aControl.SetValue(System.Windows.Controls.Grid.ColumnProperty, 1); aControl.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; aControl.Margin = new System.Windows.Thickness(5, 0, 0, 5); MyContainer.Children.Add(aControl); rowCount++; } } } } else { QRCodeContainer.SetValue(System.Windows.Controls.Grid.ColumnProperty, 0); QRCodeContainer.SetValue(System.Windows.Controls.Grid.ColumnSpanProperty, 2); } }, System.Reflection.MethodInfo.GetCurrentMethod().Name, 0); 	
 			} catch (Exception ex)
 			{ 
-				global::Logging.AppLogger.Log.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
+				global::Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(new System.Diagnostics.StackFrame().GetMethod().Name, ex); 
 			} 
 		} 
 	} 

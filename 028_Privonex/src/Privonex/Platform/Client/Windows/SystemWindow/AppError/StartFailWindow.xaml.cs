@@ -54,7 +54,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
                 LinkButton_Support.Click += LinkButton_Support_Click;
                 LinkButton_Download.Click += LinkButton_Download_Click;
             }
-            catch ( Exception ex ) { AppLogger.Log.Print.Error(ex); }
+            catch ( Exception ex ) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -78,7 +78,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
                 // dialog stays open.
                 System.Diagnostics.Process.Start( url );
             }
-            catch ( Exception ex ) { AppLogger.Log.Print.Error(ex); }
+            catch ( Exception ex ) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -92,7 +92,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
             {
                 System.Diagnostics.Process.Start( Common.Config.UrlConfig.OnlineSupport );
             }
-            catch ( Exception ex ) { AppLogger.Log.Print.Error(ex); }
+            catch ( Exception ex ) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -108,7 +108,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
                 // bar.
                 this.Close();
             }
-            catch ( Exception ex ) { AppLogger.Log.Print.Error(ex); }
+            catch ( Exception ex ) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
 
@@ -124,7 +124,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
                 ReturnResult = true;
                 this.Close();
             }
-            catch ( Exception ex ) { AppLogger.Log.Print.Error(ex); }
+            catch ( Exception ex ) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex); }
         }
         #endregion
     }

@@ -77,7 +77,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ex.Message, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex.Message, ex);
             }
         }
 
@@ -101,7 +101,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取信息, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取信息, ex);
             }
         }
 
@@ -148,7 +148,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(Resource1.Log_获取账户信息, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Resource1.Log_获取账户信息, ex);
             }
         }
 

@@ -45,7 +45,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
                 // notice the stop a little late.
                 SetCancelRequested(true);
             }
-            catch (Exception ex) { AppLogging.LogHost.Log.Print.Error("获取业务账户数据异常", ex); }
+            catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取业务账户数据异常", ex); }
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error("获取账户数据异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户数据异常", ex);
             }
         }
 
@@ -216,7 +216,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
                         }
                         catch (Exception ex)
                         {
-                            AppLogging.LogHost.Log.Print.Error("获取账户数据异常", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户数据异常", ex);
                         }
                     });
                 }
@@ -232,7 +232,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error("获取账户数据异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户数据异常", ex);
             }
         }
 

@@ -104,7 +104,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                LogHost.Log.Print.Error("获取账户计划数据报表时异常",ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户计划数据报表时异常",ex);
                 return null;
             }
         }
@@ -181,7 +181,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                LogHost.Log.Print.Error("获取账户计划状态时异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户计划状态时异常", ex);
             }
         }
     }

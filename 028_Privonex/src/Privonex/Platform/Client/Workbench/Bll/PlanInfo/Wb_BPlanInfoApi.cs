@@ -125,7 +125,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(8500), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(8500), ex);
                 return string.Empty;
             }
         }
@@ -209,7 +209,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(9486), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(9486), ex);
                 return string.Empty;
             }
         }
@@ -292,7 +292,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(9532), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(9532), ex);
                 return string.Empty;
             }
         }
@@ -622,7 +622,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7042), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7042), ex);
             }
         }
         /// <summary>
@@ -683,7 +683,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7070), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7070), ex);
                 return false;
             }
         }
@@ -711,7 +711,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7070), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7070), ex);
                 return false;
             }
         }
@@ -727,7 +727,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7094));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7094));
                     }
                     return false;
                 }
@@ -781,7 +781,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7180), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7180), ex);
                 return false;
             }
         }
@@ -842,7 +842,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7180), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7180), ex);
                 return false;
             }
         }
@@ -858,7 +858,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7214));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7214));
                     }
                     return false;
                 }
@@ -882,7 +882,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7296), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7296), ex);
                 return false;
             }
         }
@@ -941,7 +941,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7296), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7296), ex);
                 return false;
             }
         }
@@ -957,7 +957,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7326));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7326));
                     }
                     return false;
                 }
@@ -983,7 +983,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7406), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7406), ex);
                 return false;
             }
         }
@@ -1036,7 +1036,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7406), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7406), ex);
                 return false;
             }
         }
@@ -1052,7 +1052,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
-                        AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7434));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7434));
                     }
                     return false;
                 }
@@ -1076,7 +1076,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7514), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7514), ex);
                 return false;
             }
         }
@@ -1135,7 +1135,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             }
             catch (Exception ex)
             {
-                AppLogging.LogHost.Log.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7514), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GdC2MgqeflI(7514), ex);
                 return false;
             }
         }

@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.Controls
 
                 // Opening the app runs on a worker thread so the click handler returns at once;
                 // exceptions raised there are not caught by this try block.
-                ThreadPoolHelper.Work(new Action(() =>
+                ThreadWorkHelper.Pool(new Action(() =>
                 {
                     Client.Manager.PageRulesManager.OpenApp(ItemModel);
 

@@ -167,7 +167,7 @@ namespace Privonex.Platform.Client.Controls
             {
                 if (aAsyn)
                 {
-                    ThreadPoolHelper.Work(() =>
+                    ThreadWorkHelper.Pool(() =>
                     {
                         this.Til_Highlight();
                     }, "");

@@ -117,7 +117,7 @@ namespace Privonex.Platform.Client.Controls
                 TrackManager.ClickV2(MainSDK.V2.MyEnums.EModuleCodeV2.Platform, 2001006, "热门应用::打开", ((int)args.Product).ToString());
                 // OpenApp runs on a pool thread so the click does not block the UI; this catch
                 // never sees its exceptions.
-                ThreadPoolHelper.Work(() =>
+                ThreadWorkHelper.Pool(() =>
                 {
                     PageRulesManager.OpenApp(args);
                 }); 

@@ -90,7 +90,7 @@ namespace Privonex.Platform.Client.Manager
                             timeKeep = DateTime.Now;
                             if (aAsyn)
                             {
-                                ThreadPoolHelper.Work(() =>
+                                ThreadWorkHelper.Pool(() =>
                                 {
                                     if (DataSourceRefreshEvent != null)
                                     {
@@ -117,7 +117,7 @@ namespace Privonex.Platform.Client.Manager
                             // cases apart.
                             if (aAsyn)
                             {
-                                ThreadPoolHelper.Work(() =>
+                                ThreadWorkHelper.Pool(() =>
                                 {
                                     if (DataSourceRefreshEvent != null)
                                     {
@@ -160,7 +160,7 @@ namespace Privonex.Platform.Client.Manager
                         timeKeep = DateTime.Now;
                         if (aAsyn)
                         {
-                            ThreadPoolHelper.Work(() =>
+                            ThreadWorkHelper.Pool(() =>
                             {
                                 if (DataSourceRefreshEvent != null)
                                 {
@@ -266,7 +266,7 @@ namespace Privonex.Platform.Client.Manager
                             timeKeep = DateTime.Now;
                             if (aAsyn)
                             {
-                                ThreadPoolHelper.Work(() =>
+                                ThreadWorkHelper.Pool(() =>
                                 {
                                     if (DataSourceRefreshEvent != null)
                                     {
@@ -286,7 +286,7 @@ namespace Privonex.Platform.Client.Manager
                         {
                             if (aAsyn)
                             {
-                                ThreadPoolHelper.Work(() =>
+                                ThreadWorkHelper.Pool(() =>
                                 {
                                     if (DataSourceRefreshEvent != null)
                                     {
@@ -331,7 +331,7 @@ namespace Privonex.Platform.Client.Manager
                         timeKeep = DateTime.Now;
                         if (aAsyn)
                         {
-                            ThreadPoolHelper.Work(() =>
+                            ThreadWorkHelper.Pool(() =>
                             {
                                 if (DataSourceRefreshEvent != null)
                                 {
@@ -410,7 +410,7 @@ namespace Privonex.Platform.Client.Manager
                             timeKeep = DateTime.Now;
                             if (aAsyn)
                             {
-                                ThreadPoolHelper.Work(() =>
+                                ThreadWorkHelper.Pool(() =>
                                 {
                                     if (DataSourceRefreshEvent != null)
                                     {
@@ -430,7 +430,7 @@ namespace Privonex.Platform.Client.Manager
                         {
                             if (aAsyn)
                             {
-                                ThreadPoolHelper.Work(() =>
+                                ThreadWorkHelper.Pool(() =>
                                 {
                                     if (DataSourceRefreshEvent != null)
                                     {
@@ -461,7 +461,7 @@ namespace Privonex.Platform.Client.Manager
                         timeKeep = DateTime.Now;
                         if (aAsyn)
                         {
-                            ThreadPoolHelper.Work(() =>
+                            ThreadWorkHelper.Pool(() =>
                             {
                                 if (DataSourceRefreshEvent != null)
                                 {

@@ -53,7 +53,7 @@ namespace Privonex.Platform.Client.Manager
                     // then waits here for a free slot, so later tasks stay queued meanwhile.
                     // InstallApp releases the slot in its finally block.
                     mInstallSemaphore.WaitOne();
-                    ThreadPoolHelper.Work(() =>
+                    ThreadWorkHelper.Pool(() =>
                     {
                         InstallApp(_TaskModel);
                     }, "ExecuteTask");

@@ -48,7 +48,7 @@ namespace Privonex.Platform.Client.Manager
                 if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
                 {
 
-                    Log.Error("ServiceManager.AccDelete:" + MyJson.SerializeObject(accDeleteRes));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:" + MyJson.SerializeObject(accDeleteRes));
                     return new Result()
                     {
                         status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
@@ -60,14 +60,14 @@ namespace Privonex.Platform.Client.Manager
                 }
                 // Dereferences head. A response with no header lands in the catch and is reported
                 // as "系统错误", s = 3.
-                Log.Error("ServiceManager.AccDelete:失败" + accDeleteRes.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:失败" + accDeleteRes.head.des);
                 return accDeleteRes;
 
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AccDelete:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:", ex);
                 return new Result()
                 {
                     status = ResutStatus.系统错误,
@@ -99,7 +99,7 @@ namespace Privonex.Platform.Client.Manager
                 if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
                 {
 
-                    Log.Error("ServiceManager.AccDelete:" + MyJson.SerializeObject(accDeleteRes));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:" + MyJson.SerializeObject(accDeleteRes));
                     return new Result()
                     {
                         status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
@@ -109,14 +109,14 @@ namespace Privonex.Platform.Client.Manager
                         }
                     };
                 }
-                Log.Error("ServiceManager.AccDelete:失败" + accDeleteRes.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:失败" + accDeleteRes.head.des);
                 return accDeleteRes;
 
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AccDelete:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:", ex);
                 return new Result()
                 {
                     status = ResutStatus.系统错误,
@@ -147,7 +147,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
                 {
-                    Log.Error("ServiceManager.AccAdds:" + MyJson.SerializeObject(accDeleteRes));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccAdds:" + MyJson.SerializeObject(accDeleteRes));
                     return new Result<ResAccAdds>()
                     {
                         status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
@@ -157,12 +157,12 @@ namespace Privonex.Platform.Client.Manager
                         }
                     };
                 }
-                Log.Error("ServiceManager.AccAdds:失败" + accDeleteRes.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccAdds:失败" + accDeleteRes.head.des);
                 return accDeleteRes;
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AccAdds:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccAdds:", ex);
                 return new Result<ResAccAdds>()
                 {
                     status = ResutStatus.系统错误,
@@ -197,7 +197,7 @@ namespace Privonex.Platform.Client.Manager
             catch (Exception ex)
             {
                 res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
-                Log.Error("ServiceManager.Config: 函数异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Config: 函数异常:", ex);
             }
             return res;
         }
@@ -220,7 +220,7 @@ namespace Privonex.Platform.Client.Manager
             catch (Exception ex)
             {
                 res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
-                Log.Error("ServiceManager.Config: 函数异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Config: 函数异常:", ex);
             }
             return res;
         }
@@ -260,7 +260,7 @@ namespace Privonex.Platform.Client.Manager
                     // For any other status the user sees only the numeric code in brackets, for
                     // example "(100801)". The server's description goes to the log only.
                     error = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.Info: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Info: " + res.head.des);
                 }
                 return false;
 
@@ -268,7 +268,7 @@ namespace Privonex.Platform.Client.Manager
             catch (Exception ex)
             {
                 // On an exception, error stays "系统错误" and user stays null.
-                Log.Error("ServiceManager.Info:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Info:", ex);
                 return false;
             }
         }
@@ -298,14 +298,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     error = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.GetUser: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetUser: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetUser:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetUser:", ex);
                 return false;
             }
         }
@@ -337,14 +337,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     error = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.GetUser: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetUser: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetUser:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetUser:", ex);
                 return false;
             }
         }
@@ -376,14 +376,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", res2.head.s);
-                    Log.Error("ServiceManager.GetPermissions: " + res2.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetPermissions: " + res2.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetPermissions:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetPermissions:", ex);
                 return false;
             }
         }
@@ -439,7 +439,7 @@ namespace Privonex.Platform.Client.Manager
                                 break;
                             default:
                                 error = res.GetFirstErroMsg();
-                                Log.Error("ServiceManager.LogonNew:LogonNew:" + un + "登陆被拒绝:" + error);
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.LogonNew:LogonNew:" + un + "登陆被拒绝:" + error);
                                 break;
                         }
                     }
@@ -449,7 +449,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.LogonNew:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.LogonNew:", ex);
                 return false;
             }
         }
@@ -479,14 +479,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.ver: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.ver: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.setSuggest:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.setSuggest:", ex);
                 return false;
             }
         }
@@ -517,14 +517,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.ver: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.ver: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.About:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.About:", ex);
                 return false;
             }
         }
@@ -576,14 +576,14 @@ namespace Privonex.Platform.Client.Manager
                     msg = string.Format("({0})", errorService._Result.head.s);
                     if (errorService._Result != null && errorService._Result.head != null && !string.IsNullOrEmpty(errorService._Result.head.des))
                     {
-                        Log.Error("ServiceManagerGetWeixinCode: " + errorService._Result.head.des);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManagerGetWeixinCode: " + errorService._Result.head.des);
                     }
 
                 }
                 else
                 {
                     msg = "系统错误";
-                    Log.Error("ServiceManagerGetWeixinCode: 请求报错");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManagerGetWeixinCode: 请求报错");
 
                 }
                 #endregion
@@ -592,7 +592,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetWeixinCode:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetWeixinCode:", ex);
                 return false;
             }
         }
@@ -628,7 +628,7 @@ namespace Privonex.Platform.Client.Manager
                     }
                     msg = string.Format("({0})", res.head.s);
                     // Logs the mobile number but no server text for this case.
-                    Log.Error("ServiceManager.SendSms: " + mob + " : ");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.SendSms: " + mob + " : ");
                 }
                 else
                 {
@@ -653,14 +653,14 @@ namespace Privonex.Platform.Client.Manager
                             msg = string.Format("({0})", res.head.s);
                             break;
                     }
-                    Log.Error("ServiceManager.SendSms: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.SendSms: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.SendSms:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.SendSms:", ex);
                 return false;
             }
         }
@@ -707,14 +707,14 @@ namespace Privonex.Platform.Client.Manager
                             msg = string.Format("({0})", res.head.s);
                             break;
                     }
-                    Log.Error("ServiceManager.EditPwdByMobile: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.EditPwdByMobile: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.EditPwdByMobile:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.EditPwdByMobile:", ex);
                 return false;
             }
         }
@@ -763,14 +763,14 @@ namespace Privonex.Platform.Client.Manager
                             msg = string.Format("({0})", res.head.s);
                             break;
                     }
-                    Log.Error("ServiceManager.EditPwdByOld: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.EditPwdByOld: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.EditPwdByOld:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.EditPwdByOld:", ex);
                 return false;
             }
         }
@@ -805,14 +805,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.Transfer: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Transfer: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.Transfer:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Transfer:", ex);
                 return false;
             }
         }
@@ -842,14 +842,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.RecordGetGoods: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordGetGoods: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.RecordGetGoods:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordGetGoods:", ex);
                 return false;
             }
         }
@@ -879,14 +879,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.RecordGetAccount: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordGetAccount: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.RecordGetAccount:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordGetAccount:", ex);
                 return false;
             }
         }
@@ -919,14 +919,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.recordUsingTop: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.recordUsingTop: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.recordUsingTop:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.recordUsingTop:", ex);
                 return false;
             }
         }
@@ -958,14 +958,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", res.head.s);
-                    Log.Error("ServiceManager.RecordUsingDel: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsingDel: " + res.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.RecordUsingDel:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsingDel:", ex);
                 return false;
             }
         }
@@ -979,7 +979,7 @@ namespace Privonex.Platform.Client.Manager
         {
             // Runs on the pool. msg and the bool result are discarded, so failures appear only in
             // the log from RecordUsingDel.
-            Privonex.Platform.Domain.Common.ThreadPoolHelper.Work(() =>
+            Privonex.Platform.Domain.Common.ThreadWorkHelper.Pool(() =>
             {
                 String msg;
                 RecordUsingDel(proid, out msg);
@@ -994,7 +994,7 @@ namespace Privonex.Platform.Client.Manager
         internal static void record_using_top(EProduct proid, bool istop)
         {
             // Same fire-and-forget pattern as record_using_del, for the top/panel flag.
-            Privonex.Platform.Domain.Common.ThreadPoolHelper.Work(() =>
+            Privonex.Platform.Domain.Common.ThreadWorkHelper.Pool(() =>
             {
                 String msg;
                 recordUsingTop(proid, istop, out msg);
@@ -1031,14 +1031,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.GetDjUrl: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetDjUrl: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetDjUrl:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetDjUrl:", ex);
                 return false;
             }
         }
@@ -1070,14 +1070,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.GetSmUrl: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetSmUrl: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetSmUrl:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetSmUrl:", ex);
                 return false;
             }
         }
@@ -1109,14 +1109,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.GetBdUrl: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetBdUrl: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetBdUrl:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetBdUrl:", ex);
                 return false;
             }
         }
@@ -1148,14 +1148,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.GetSgUrl: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetSgUrl: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetSgUrl:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetSgUrl:", ex);
                 return false;
             }
         }
@@ -1186,14 +1186,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.AccList: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccList: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AccList:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccList:", ex);
                 return false;
             }
         }
@@ -1223,14 +1223,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.AppPopular: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppPopular: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AppPopular:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppPopular:", ex);
                 return false;
             }
         }
@@ -1260,14 +1260,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.AppRecommend: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppRecommend: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AppRecommend:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppRecommend:", ex);
                 return false;
             }
         }
@@ -1297,14 +1297,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.AppBid: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppBid: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AppBid:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppBid:", ex);
                 return false;
             }
         }
@@ -1334,14 +1334,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.AppReport: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppReport: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AppReport:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppReport:", ex);
                 return false;
             }
         }
@@ -1372,14 +1372,14 @@ namespace Privonex.Platform.Client.Manager
                 {
                     msg = string.Format("({0})", ser.head.s);
                     // Log prefixes say "AppEnd" rather than PerList.
-                    Log.Error("ServiceManager.AppEnd: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppEnd: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AppEnd:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AppEnd:", ex);
                 return false;
             }
         }
@@ -1403,17 +1403,17 @@ namespace Privonex.Platform.Client.Manager
                 }
                 else if (res.status == ResutStatus.未登录)
                 {
-                    Log.Error("ServiceManager.ServerTime: " + "系统错误");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.ServerTime: " + "系统错误");
                 }
                 else
                 {
-                    Log.Error("ServiceManager.ServerTime: " + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.ServerTime: " + res.head.des);
                 }
                 return DateTime.Now;
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.ServerTime:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.ServerTime:", ex);
                 return DateTime.Now;
             }
         }
@@ -1445,14 +1445,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.HistoryReport: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.HistoryReport: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.HistoryReport:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.HistoryReport:", ex);
                 return false;
             }
         }
@@ -1493,14 +1493,14 @@ namespace Privonex.Platform.Client.Manager
                 else
                 {
                     msg = string.Format("({0})", ser.head.s);
-                    Log.Error("ServiceManager.AccountTodayReport: " + ser.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccountTodayReport: " + ser.head.des);
                 }
                 return false;
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.AccountTodayReport:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccountTodayReport:", ex);
                 return false;
             }
         }
@@ -1528,7 +1528,7 @@ namespace Privonex.Platform.Client.Manager
                 if (findAccListRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
                 {
 
-                    Log.Error("ServiceManager.RecordUsing:" + MyJson.SerializeObject(findAccListRes));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsing:" + MyJson.SerializeObject(findAccListRes));
                     return new Result()
                     {
                         status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
@@ -1540,14 +1540,14 @@ namespace Privonex.Platform.Client.Manager
                 }
                 // Assumes head is non-null on a non-success response. A null head raises here and
                 // is turned into the "系统错误" result by the catch below.
-                Log.Error("ServiceManager.RecordUsing:失败" + findAccListRes.head.des);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsing:失败" + findAccListRes.head.des);
                 return findAccListRes;
 
 
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.RecordUsing:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsing:", ex);
                 return new Result()
                 {
                     status = ResutStatus.系统错误,
@@ -1570,7 +1570,7 @@ namespace Privonex.Platform.Client.Manager
             // Fire-and-forget on a pooled thread. The caller gets no result, and failures only
             // show up in the log. RecordUsing already catches its own exceptions, so this inner
             // try only covers anything that escapes it.
-            Privonex.Platform.Domain.Common.ThreadPoolHelper.Work(() =>
+            Privonex.Platform.Domain.Common.ThreadWorkHelper.Pool(() =>
             {
                 try
                 {
@@ -1578,7 +1578,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception ex)
                 {
-                    Log.Error("ServiceManager.RecordUsing: ", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsing: ", ex);
                 }
             }, "");
         }
@@ -1659,7 +1659,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 // Serialization failures are logged and turned into an empty string, so this never
                 // throws.
-                Log.Error("ServiceManager.GetErrorJson:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetErrorJson:", ex);
                 return string.Empty;
             }
         }
@@ -1684,7 +1684,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetErrorJson:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetErrorJson:", ex);
                 return string.Empty;
             }
         }
@@ -1706,7 +1706,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetErrorJson:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetErrorJson:", ex);
                 return string.Empty;
             }
         }
@@ -1731,7 +1731,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetResultJson:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetResultJson:", ex);
                 return string.Empty;
             }
         }
@@ -1753,7 +1753,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                Log.Error("ServiceManager.GetResultJson:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetResultJson:", ex);
                 return string.Empty;
             }
         }

@@ -150,7 +150,7 @@ namespace Privonex.Platform.Client.Manager.Login
         private static void LocalAccount(ClientLoginModel aLoginData)
         {
             //写账号登录信息
-            ThreadPoolHelper.Work(() =>
+            ThreadWorkHelper.Pool(() =>
             {
                 long aId = aLoginData.accountinfo.uid;
                 string userName = "";

@@ -428,7 +428,7 @@ namespace Privonex.Platform.Client.Manager.Login
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void InitSocket(LoginResultModel b)
         {
-            ThreadPoolHelper.Work(() =>
+            ThreadWorkHelper.Pool(() =>
             {
                 Int64 _AccID = b.AccountID;
                 // Falls back to the account name when no separate login name was given, the same

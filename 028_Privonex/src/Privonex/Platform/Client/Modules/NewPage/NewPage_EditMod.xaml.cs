@@ -109,7 +109,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
                 TrackManager.ClickV2(EModuleCodeV2.P_pageHome_full, 5005005, "双击打开某客户端", ""+((int)_MOpenApp.Product), true);
                 // Opening runs on a worker so the UI is not held up. The result arrives later
                 // through OpenCallback.
-                ThreadPoolHelper.Work(() => {
+                ThreadWorkHelper.Pool(() => {
                     PageRulesManager.PageOpenApp(_MOpenApp);
                 }, "");
             }
@@ -155,7 +155,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
                 _MOpenApp.OpenCallback = (d) => { On_OpenPage_OpenCallback(d); };
 
                 TrackManager.ClickV2(EModuleCodeV2.P_pageHome_full, 5005005, "双击打开某客户端", "" + ((int)_MOpenApp.Product),true);
-                ThreadPoolHelper.Work(() => {
+                ThreadWorkHelper.Pool(() => {
                     PageRulesManager.PageOpenApp(_MOpenApp);
                 }, "");
             }

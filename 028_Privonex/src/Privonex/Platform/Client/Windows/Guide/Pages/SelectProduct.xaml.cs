@@ -216,7 +216,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
                 // thread.
                 this.Button_Next.IsEnabled = false;
                 this.Button_Next.Content = "正在安装";
-                ThreadPoolHelper.Work(() =>
+                ThreadWorkHelper.Pool(() =>
                 {
                     try
                     {

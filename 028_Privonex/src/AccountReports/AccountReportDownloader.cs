@@ -39,7 +39,7 @@ namespace AccountReports
 				var response = service.campaignNowCount(header, request);
 				if (response.status != Prilarix.SDK.QH360.ResultStatus.Success)
 				{
-					LogHost.LogFacade.ErrorLogger.Error("下载实时报告的总页数错误：" + DiagnosticFormatter.FailureFormatter.FormatFailures(response.failures));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载实时报告的总页数错误：" + DiagnosticFormatter.FailureFormatter.FormatFailures(response.failures));
 					return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Err;
 				}
 				// A zero or negative page count means there is no data, which is reported as N
@@ -70,7 +70,7 @@ namespace AccountReports
 					}
 					catch (System.Exception ex)
 					{
-						LogHost.LogFacade.ErrorLogger.Error(ex);
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
 					}
 				}
 				// All pages failing or being empty also yields N, not Err.
@@ -100,7 +100,7 @@ namespace AccountReports
 			}
 			catch (System.Exception ex)
 			{
-				LogHost.LogFacade.ErrorLogger.Error("下载实时报告出错", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("下载实时报告出错", ex);
 				return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Err;
 			}
 		}

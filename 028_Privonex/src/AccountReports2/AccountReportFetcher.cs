@@ -100,7 +100,7 @@ namespace AccountReports2
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 return EDownloadReportStatus.Failure;
             }
         }
@@ -139,7 +139,7 @@ namespace AccountReports2
                 var r1 = s1.accountDaily(a, rs);
                 if (r1.status != ResultStatus.OK)
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("360，获取历史报表。" + DiagnosticFormatter.GlobalUtility.GetFailureString(r1.failures));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360，获取历史报表。" + DiagnosticFormatter.GlobalUtility.GetFailureString(r1.failures));
                     return EDownloadReportStatus.Failure;
                 }
                 else
@@ -173,7 +173,7 @@ namespace AccountReports2
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("360，获取历史报表。", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360，获取历史报表。", ex);
                 return EDownloadReportStatus.Failure;
             }
         }

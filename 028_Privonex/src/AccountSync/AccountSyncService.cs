@@ -50,13 +50,13 @@ namespace AccountSync
 					// head.s fills the placeholder of the user-facing text, while head.des reaches
 					// only the log.
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48858), infosDianjing.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48884) + infosDianjing.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48884) + infosDianjing.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48932), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48932), ex);
 				return false;
 			}
 		}
@@ -88,13 +88,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48858), infosVelsalix.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48960) + infosVelsalix.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48960) + infosVelsalix.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49004), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49004), ex);
 				return false;
 			}
 		}
@@ -125,13 +125,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48858), infosBaidu.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49028) + infosBaidu.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49028) + infosBaidu.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49070), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49070), ex);
 				return false;
 			}
 		}
@@ -162,13 +162,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(48858), infosSogou.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49092) + infosSogou.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49092) + infosSogou.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49134), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49134), ex);
 				return false;
 			}
 		}
@@ -201,13 +201,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49176), logonSogou.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49210) + logonSogou.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49210) + logonSogou.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49272), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49272), ex);
 				return false;
 			}
 		}
@@ -238,13 +238,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49310), logonBaidu.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49350) + logonBaidu.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49350) + logonBaidu.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49418), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49418), ex);
 				return false;
 			}
 		}
@@ -274,13 +274,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49476), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49506) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49506) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49564), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49564), ex);
 				return false;
 			}
 		}
@@ -310,13 +310,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49476), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49602) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49602) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49654), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49654), ex);
 				return false;
 			}
 		}
@@ -345,13 +345,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49476), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49686) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49686) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49738), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49738), ex);
 				return false;
 			}
 		}
@@ -380,13 +380,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49476), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49770) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49770) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49824), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49824), ex);
 				return false;
 			}
 		}
@@ -416,13 +416,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49882), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49916) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49916) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49982), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49982), ex);
 				return false;
 			}
 		}
@@ -448,13 +448,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49882), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50024) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50024) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50084), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50084), ex);
 				return false;
 			}
 		}
@@ -480,13 +480,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49882), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50120) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50120) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50180), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50180), ex);
 				return false;
 			}
 		}
@@ -512,13 +512,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(49882), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50216) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50216) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50278), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50278), ex);
 				return false;
 			}
 		}
@@ -548,13 +548,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50340), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50374) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50374) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50440), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50440), ex);
 				return false;
 			}
 		}
@@ -607,7 +607,7 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50504), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50536) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50536) + result.head.des);
 				}
 				return false;
 			}
@@ -615,7 +615,7 @@ namespace AccountSync
 			{
 				// The token uploads and all four report uploads share this exception log text, so
 				// the exception details are what identify the failing call.
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
 				return false;
 			}
 		}
@@ -661,13 +661,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50504), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50536) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50536) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
 				return false;
 			}
 		}
@@ -770,13 +770,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50716), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50738) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50738) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
 				return false;
 			}
 		}
@@ -833,13 +833,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50716), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50796) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50796) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
 				return false;
 			}
 		}
@@ -898,13 +898,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50716), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50860) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50860) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
 				return false;
 			}
 		}
@@ -961,13 +961,13 @@ namespace AccountSync
 				else
 				{
 					message = string.Format(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50716), result.head.s);
-					s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50918) + result.head.des);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50918) + result.head.des);
 				}
 				return false;
 			}
 			catch (global::System.Exception ex)
 			{
-				s6eA62ch2307xp3Rcu.AppDiagnostics.Log.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(syvlmPT3sof4oBLBmKO.MessageTable.EwJbqNef77(50604), ex);
 				return false;
 			}
 		}

@@ -54,7 +54,7 @@ namespace ApiErrorMessages
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("ErrorMessageHelper.ProcessFailures,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ErrorMessageHelper.ProcessFailures,异常", ex);
 
                 return string.Empty;
             }
@@ -95,7 +95,7 @@ namespace ApiErrorMessages
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("ErrorMessageHelper.GetFailureMessage,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ErrorMessageHelper.GetFailureMessage,异常", ex);
 
                 return string.Empty;
             }
@@ -133,7 +133,7 @@ namespace ApiErrorMessages
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("ErrorMessageHelper.GetFailureMessage,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ErrorMessageHelper.GetFailureMessage,异常", ex);
 
                 return string.Empty;
             }
@@ -171,7 +171,7 @@ namespace ApiErrorMessages
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("ErrorMessageHelper.GetFailureMessage,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ErrorMessageHelper.GetFailureMessage,异常", ex);
 
                 return string.Empty;
             }

@@ -32,7 +32,7 @@ namespace AppFavoriteCaching
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("IfFavorite发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("IfFavorite发生异常", ex);
 
                 return false;
             }
@@ -57,7 +57,7 @@ namespace AppFavoriteCaching
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("IfFavorite发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("IfFavorite发生异常", ex);
 
                 return false;
             }
@@ -140,7 +140,7 @@ namespace AppFavoriteCaching
             }
             catch (Exception ex)
             {
-                ClientConsts.Log.Print.Error("SetFavorite异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SetFavorite异常", ex);
             }
         }
 

@@ -48,7 +48,7 @@ namespace AuthHeaders
             {
                 // The logged tag names another class and method, so search logs by that text, not
                 // by this method's name.
-                LogHost.LogFacade.ErrorLogger.Error("AccountAuthHeaderManager.GetSbAuthHeader", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountAuthHeaderManager.GetSbAuthHeader", e);
                 return null;
             }
         }
@@ -75,7 +75,7 @@ namespace AuthHeaders
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("AccountAuthHeaderManager.Get360AuthHeader", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountAuthHeaderManager.Get360AuthHeader", e);
                 return null;
             }
         }
@@ -112,7 +112,7 @@ namespace AuthHeaders
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("AccountAuthHeaderManager.GetBdAuthHeader", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountAuthHeaderManager.GetBdAuthHeader", e);
                 return null;
             }
         }
@@ -147,7 +147,7 @@ namespace AuthHeaders
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("AccountAuthHeaderManager.GetSgAuthHeader", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountAuthHeaderManager.GetSgAuthHeader", e);
                 return null;
             }
         }
@@ -181,7 +181,7 @@ namespace AuthHeaders
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("AccountAuthHeaderManager.GetTxAuthHeader", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountAuthHeaderManager.GetTxAuthHeader", e);
                 return null;
             }
         }

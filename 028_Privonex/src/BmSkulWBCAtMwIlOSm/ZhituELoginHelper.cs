@@ -66,7 +66,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[记录验证Token状态]记录账户Token，发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[记录验证Token状态]记录账户Token，发生异常", ex);
                 // On an exception this reports false, which the login methods treat as needing a
                 // re-login, not as unchecked.
                 return false;
@@ -86,7 +86,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[更新账户Token状态]记录账户Token，发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[更新账户Token状态]记录账户Token，发生异常", ex);
             }
         }
         
@@ -131,7 +131,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[获取登录验证锁实例]获取登录验证锁实例发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[获取登录验证锁实例]获取登录验证锁实例发生异常", ex);
                 return "";
             }
         }
@@ -154,7 +154,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[记录验证Token状态]记录账户Token，发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[记录验证Token状态]记录账户Token，发生异常", ex);
                 // On an exception this answers false, which stops the parent fetch for that call.
                 return false;
             }
@@ -172,7 +172,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[设置主账户Token检查状态]设置发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[设置主账户Token检查状态]设置发生异常", ex);
             }
         }
 
@@ -198,7 +198,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("智投E账户登录状态校验发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("智投E账户登录状态校验发生异常", ex);
                 return ELoginApiStatus.ReLogin;
             }
         }
@@ -316,7 +316,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("智投E获取登录状态发生异常-子账户", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("智投E获取登录状态发生异常-子账户", ex);
                 return ELoginApiStatus.ReLogin;
             }
         }
@@ -398,7 +398,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("智投E获取登录状态发生异常-主账户", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("智投E获取登录状态发生异常-主账户", ex);
                 return ELoginApiStatus.ReLogin;
             }
         }
@@ -431,7 +431,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[获取Token]智投E获取账户Token发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[获取Token]智投E获取账户Token发生异常", ex);
                 return ELoginApiStatus.ReLogin;
             }
         }
@@ -482,7 +482,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[获取Token]智投E通过主账户获取Token发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[获取Token]智投E通过主账户获取Token发生异常", ex);
                 return ELoginApiStatus.ReLogin;
             }
         }
@@ -511,7 +511,7 @@ namespace BmSkulWBCAtMwIlOSm
                 }
                 catch (Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error("[更新账户Token]更新当前账户列表Token发生异常", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[更新账户Token]更新当前账户列表Token发生异常", ex);
                 }
             });
         }
@@ -544,7 +544,7 @@ namespace BmSkulWBCAtMwIlOSm
                 }
                 catch (Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error("[更新账户Token]更新当前账户列表Token发生异常", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[更新账户Token]更新当前账户列表Token发生异常", ex);
                 }
             });
         }
@@ -592,7 +592,7 @@ namespace BmSkulWBCAtMwIlOSm
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error("[验证Token]智投E验证账户Token发生异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[验证Token]智投E验证账户Token发生异常", ex);
                 // An exception counts as ReLogin, so callers go on to fetch a new token instead of
                 // giving up.
                 return ELoginApiStatus.ReLogin;

@@ -41,7 +41,7 @@ namespace Callbacks
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error("开始trackingmqtasksend失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("开始trackingmqtasksend失败", ex);
             }
         }
 
@@ -58,14 +58,14 @@ namespace Callbacks
             {
                 if (res_Task_Info == null)
                 {
-                    Log.Log.Logger.Error($"stackingmqwritedataError");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"stackingmqwritedataError");
                     return;
                 }
                 _TaskInfoToReport.Add(res_Task_Info);
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error($"stackingmqwritedataError", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"stackingmqwritedataError", ex);
             }
         }
 
@@ -88,7 +88,7 @@ namespace Callbacks
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error($"stackingrealreportwxconvertionGetUnReportDataserror", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"stackingrealreportwxconvertionGetUnReportDataserror", ex);
                 return null;
             }
         }
@@ -107,7 +107,7 @@ namespace Callbacks
                 }
                 catch (Exception ex)
                 {
-                    Log.Log.Logger.Error("stackingmqclosetrackingmqtasksenddatastackingmqerror", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("stackingmqclosetrackingmqtasksenddatastackingmqerror", ex);
                 }
             }
         }
@@ -138,7 +138,7 @@ namespace Callbacks
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error($"stackingmqchecktrackingmqtaskstack", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"stackingmqchecktrackingmqtaskstack", ex);
             }
             return status;
         }
@@ -166,7 +166,7 @@ namespace Callbacks
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error($"brookzc2rj9wv5ztrackingmqrerror", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"brookzc2rj9wv5ztrackingmqrerror", ex);
             }
         }
 

@@ -84,7 +84,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error("账户登录状态变更错误:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户登录状态变更错误:", ex);
             }
         }
         #endregion
@@ -110,7 +110,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"保存账户数据到缓存 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"保存账户数据到缓存 异常", ex);
             }
         }
 
@@ -131,7 +131,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"从缓存数据中移除账户 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"从缓存数据中移除账户 异常", ex);
             }
 
             return null;
@@ -156,7 +156,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"获取账户数据 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账户数据 异常", ex);
             }
 
             return null;
@@ -176,7 +176,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"获取账户数据 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账户数据 异常", ex);
             }
 
             return null;
@@ -201,7 +201,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"清空账户数据缓存 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"清空账户数据缓存 异常", ex);
             }
         }
 
@@ -224,7 +224,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"获取账户数据 异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账户数据 异常", ex);
             }
 
             return true;
@@ -276,7 +276,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户置顶", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户置顶", ex);
             }
         }
         internal static void SetTopForAccount(MAccBase accData)
@@ -287,7 +287,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户置顶", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户置顶", ex);
             }
         }
 
@@ -304,7 +304,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"异常", ex);
             }
             return false;
         }
@@ -354,7 +354,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户备注信息变更", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户备注信息变更", ex);
             }
         }
         internal static void SetNoteForAccount(MAccBase accData, string note)
@@ -365,7 +365,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户备注信息变更", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户备注信息变更", ex);
             }
         }
 
@@ -429,7 +429,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户头条自建公司变更通知", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户头条自建公司变更通知", ex);
             }
         }
         internal static void SetComForAccount(MAccBase accData, MEditAccComItem info)
@@ -440,7 +440,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户头条自建公司变更通知", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户头条自建公司变更通知", ex);
             }
         }
 
@@ -492,7 +492,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"分公司删除通知", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"分公司删除通知", ex);
             }
         }
 
@@ -540,7 +540,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"分公司变更名称通知", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"分公司变更名称通知", ex);
             }
         }
 
@@ -572,7 +572,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (System.Exception ex)
             {
-                LogWriter.Error("错误", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("错误", ex);
             }
         }
 
@@ -597,7 +597,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (System.Exception ex)
             {
-                LogWriter.Error("错误", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("错误", ex);
             }
         }
 
@@ -621,7 +621,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (System.Exception ex)
             {
-                LogWriter.Error("错误", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("错误", ex);
             }
         }
 
@@ -645,7 +645,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (System.Exception ex)
             {
-                LogWriter.Error("错误", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("错误", ex);
             }
         }
 
@@ -669,7 +669,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (System.Exception ex)
             {
-                LogWriter.Error("错误", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("错误", ex);
             }
         }
 
@@ -709,7 +709,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"校验时", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"校验时", ex);
             }
         }
 
@@ -847,7 +847,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception e)
             {
-                LogWriter.Error($"窗口操作", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"窗口操作", e);
             }
         }
 
@@ -883,7 +883,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error("账户删除失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户删除失败:", ex);
             }
         }
 
@@ -907,7 +907,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error("账户删除失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户删除失败:", ex);
             }
         }
 
@@ -936,7 +936,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"账户校验时", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"账户校验时", ex);
             }
         }
 
@@ -1093,7 +1093,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error($"窗口操作", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"窗口操作", ex);
             }
         }
 
@@ -1175,7 +1175,7 @@ namespace D8xBwB6tEw5BM4ptF1G
             }
             catch (Exception ex)
             {
-                LogWriter.Error("账户校验失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户校验失败:", ex);
             }
         }
         #endregion

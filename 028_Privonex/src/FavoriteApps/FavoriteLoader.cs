@@ -168,7 +168,7 @@ namespace FavoriteApps
     catch (Exception ex)
     {
         // Exceptions are logged and end in the null return below.
-        LogWriter.Error("FavoriteManager", ex);
+        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("FavoriteManager", ex);
     }
     return null;
 }

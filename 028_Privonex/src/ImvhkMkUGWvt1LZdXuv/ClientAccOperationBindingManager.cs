@@ -122,7 +122,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error("推送账户新增|| 推送账户给所有客户端都失败了", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("推送账户新增|| 推送账户给所有客户端都失败了", ex);
             }
 
         }
@@ -173,7 +173,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error("推送账户新增|| 推送账户给所有客户端都失败了", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("推送账户新增|| 推送账户给所有客户端都失败了", ex);
             }
         }
 
@@ -224,7 +224,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error("通知所有客户端更新token状态失败|| ClientAccOperationBindingManager.UpdateTokenStatus()", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("通知所有客户端更新token状态失败|| ClientAccOperationBindingManager.UpdateTokenStatus()", ex);
             }
         }
 
@@ -250,7 +250,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error("获取账户列表||RequestGetAccList", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取账户列表||RequestGetAccList", ex);
                 return new IpcResult<ResGetAccList> { Status = EIpcStatus.Error };
             }
         }
@@ -297,7 +297,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception e)
             {
-                Log.Log.Logger.Error("账户是否正在使用", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户是否正在使用", e);
                 return new IpcResult<ResAccIsBusy> { Status = EIpcStatus.Error };
             }
         }
@@ -339,7 +339,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception e)
             {
-                Log.Log.Logger.Error("账户在使用中||ClientAccOperationBindingManager.AccIsUsing()", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户在使用中||ClientAccOperationBindingManager.AccIsUsing()", e);
                 return new IpcResult<ResAccIsUsing> { Status = EIpcStatus.Error };
             }
         }
@@ -373,7 +373,7 @@ namespace ImvhkMkUGWvt1LZdXuv
             }
             catch (Exception e)
             {
-                Log.Log.Logger.Error("账户写操作的推送失败||AccClientOperationManager.StatusRead()", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户写操作的推送失败||AccClientOperationManager.StatusRead()", e);
             }
         }
 

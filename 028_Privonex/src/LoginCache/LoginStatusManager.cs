@@ -42,7 +42,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("判断是否已经登录操作中发生了错误", UiLanguageHelper.SogouApi_VerifyLogin_Iutpr44r8P), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("判断是否已经登录操作中发生了错误", UiLanguageHelper.SogouApi_VerifyLogin_Iutpr44r8P), ex);
                 // An error reports false, which sends LoginAccount to the login path.
                 return false;
             }
@@ -56,7 +56,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("设置登录信息操作中发生了错误", UiLanguageHelper.SogouApi_VerifySaveLogin_dWHxWGzG), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("设置登录信息操作中发生了错误", UiLanguageHelper.SogouApi_VerifySaveLogin_dWHxWGzG), ex);
             }
         }
 
@@ -86,7 +86,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("获取账户锁操作中发生了错误", UiLanguageHelper.SogouApi_GetAccountLock_7dmSu0bb), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("获取账户锁操作中发生了错误", UiLanguageHelper.SogouApi_GetAccountLock_7dmSu0bb), ex);
                 // This new object is not shared, so the caller's lock excludes no other caller.
                 return MyTools.NewGuid();
             }
@@ -199,7 +199,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("初始化登录操作中发生了错误", UiLanguageHelper.SogouApi_LoginAccount_Zipuiv2n), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("初始化登录操作中发生了错误", UiLanguageHelper.SogouApi_LoginAccount_Zipuiv2n), ex);
                 return ELoginApiStatus.Err;
             }
         }
@@ -222,7 +222,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("判断是否可以登录操作中发生了错误", UiLanguageHelper.SogouApi_VerifyCanLogin_Bvakddh2), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("判断是否可以登录操作中发生了错误", UiLanguageHelper.SogouApi_VerifyCanLogin_Bvakddh2), ex);
                 return false;
             }
         }
@@ -240,7 +240,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("设置可以登录操作中发生了错误", UiLanguageHelper.SogouApi_SaveVerify_KpNoOESK), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("设置可以登录操作中发生了错误", UiLanguageHelper.SogouApi_SaveVerify_KpNoOESK), ex);
             }
         }
 
@@ -264,7 +264,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("登录操作中发生了错误", UiLanguageHelper.SogouApi_LoginData_E3c0KLg7), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("登录操作中发生了错误", UiLanguageHelper.SogouApi_LoginData_E3c0KLg7), ex);
                 return ELoginApiStatus.Err;
             }
         }
@@ -306,7 +306,7 @@ namespace LoginCache
             }
             catch (Exception ex)
             {
-                AppDiagnostics.Log.Print.Error(TranslateHelper.Translate("验证token操作中发生了错误", UiLanguageHelper.SogouApi_TokenAuthentication_WmgPsLgO), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(TranslateHelper.Translate("验证token操作中发生了错误", UiLanguageHelper.SogouApi_TokenAuthentication_WmgPsLgO), ex);
                 return ELoginApiStatus.Err;
             }
         }

@@ -58,7 +58,7 @@ namespace Permissions
                 // rights.
                 if (!ApiClient.UserApi.GetUser(out ResPersResponse userRes, out string failMsg))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + failMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + failMsg);
                     return false;
                 }
                 UserResponse = userRes;
@@ -68,7 +68,7 @@ namespace Permissions
                 }
                 if (!ApiClient.UserApi.GetParenentUser(out ResPersResponse resPersResponse, out string parenetfailMsg))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + parenetfailMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + parenetfailMsg);
                     return false;
                 }
                 ProfileResponse = resPersResponse;
@@ -78,7 +78,7 @@ namespace Permissions
                 }
                 if (!ApiClient.UserApi.GetDataPer(out ResPersResponse permission_DataPermissionRes, out string failMsg_permission_DataPermission))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + failMsg_permission_DataPermission);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + failMsg_permission_DataPermission);
                     return false;
                 }
                 if (permission_DataPermissionRes != null)
@@ -112,14 +112,14 @@ namespace Permissions
 
                 if (!PlanService.PlanApi.GetPlanMultipleDataPer(out List<PlanPerItemResponse> platformsPermission, out string platformPermissionFailMsg))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + platformPermissionFailMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + platformPermissionFailMsg);
                     return false;
                 }
                 DataStatementManager.LoadPlatform(platformsPermission);
 
                 if (!ApiClient.UserApi.GetPermissions(out List<PerItemResponse> permissionlist, out string PermissionFailMsg))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + PermissionFailMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + PermissionFailMsg);
                     return false;
                 }
                 // Feature rights whose EDate is not later than this moment are dropped. A right
@@ -142,7 +142,7 @@ namespace Permissions
 
                 if (!ApiClient.UserApi.GetPermission_Platform(UserContext.CurrentSession.GetProduct(), out ResPersResponse PlatformPer, out string failMsg_PlatformPer))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + failMsg_PlatformPer);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + failMsg_PlatformPer);
                     return false;
                 }
                 if (PlatformPer != null && PlatformPer.Details != null)
@@ -160,7 +160,7 @@ namespace Permissions
                 KuaiShouPermission = new Permission_KuaiShou();
                 if (!ApiClient.UserApi.GetPermission_Platform(Jw.Common.EProduct.KS, out ResPersResponse ksres, out string failMsg_ks))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + failMsg_ks);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + failMsg_ks);
                     return false;
                 }
                 if (!string.IsNullOrEmpty(ksres.Details))
@@ -173,7 +173,7 @@ namespace Permissions
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error($"获取账号信息失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:", ex);
                 return false;
             }
 
@@ -191,7 +191,7 @@ namespace Permissions
             {
                 if (!ApiClient.UserApi.GetDataPer(out ResPersResponse permission_DataPermissionRes, out string failMsg_permission_DataPermission))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + failMsg_permission_DataPermission);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + failMsg_permission_DataPermission);
                     return false;
                 }
                 if (permission_DataPermissionRes != null)
@@ -212,7 +212,7 @@ namespace Permissions
                 }
                 if (!PlanService.PlanApi.GetPlanMultipleDataPer(out List<PlanPerItemResponse> platformsPermission, out string platformPermissionFailMsg))
                 {
-                    Log.Log.Logger.Error($"获取账号信息失败:" + platformPermissionFailMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + platformPermissionFailMsg);
                     return false;
                 }
                 DataStatementManager.LoadPlatform(platformsPermission);
@@ -220,7 +220,7 @@ namespace Permissions
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error($"获取账号信息失败:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:", ex);
                 return false;
             }
         }

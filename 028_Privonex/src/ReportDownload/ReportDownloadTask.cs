@@ -142,7 +142,7 @@ namespace ReportDownload
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("PlanReportMissCheckManager.WtCheckReportDataStartTask", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PlanReportMissCheckManager.WtCheckReportDataStartTask", e);
                 return false;
             }
         }
@@ -376,7 +376,7 @@ namespace ReportDownload
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("PlanReportMissCheckManager.ThreadTask", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PlanReportMissCheckManager.ThreadTask", e);
             }
             finally
             {
@@ -421,7 +421,7 @@ namespace ReportDownload
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error("PlanReportMissCheckManager.Shuffle", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("PlanReportMissCheckManager.Shuffle", e);
                 return list;
             }
         }
@@ -441,7 +441,7 @@ namespace ReportDownload
             }
             catch (Exception e)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.GetString(149858), e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.GetString(149858), e);
                 // When building the key fails, minus one is returned, so every such item shares
                 // one lock and they run one at a time.
                 return decimal.MinusOne;

@@ -46,7 +46,7 @@ namespace ReportDownloads
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 return EDownloadReportStatus.Failure;
             }
         }
@@ -111,7 +111,7 @@ namespace ReportDownloads
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 return EDownloadReportStatus.Failure;
             }
         }
@@ -167,7 +167,7 @@ namespace ReportDownloads
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("获取历史报表，失败。", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取历史报表，失败。", ex);
                 return EDownloadReportStatus.Failure;
             }
         }
@@ -185,7 +185,7 @@ namespace ReportDownloads
                 var rsresult = service.getProfessionalReportId(acount, c);
                 if (rsresult.status != ResultStatus.OK)
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("获取百度历史报表，第一步“提交报表请求”，失败。" + DiagnosticFormatter.GlobalUtility.GetResultHeader(rsresult.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取百度历史报表，第一步“提交报表请求”，失败。" + DiagnosticFormatter.GlobalUtility.GetResultHeader(rsresult.header));
                     return EDownloadReportStatus.Failure;
                 }
                 // Only the first returned report ID is used.
@@ -200,7 +200,7 @@ namespace ReportDownloads
                     rsresult2 = service.getReportState(acount, reportid);
                     if (rsresult2.status != ResultStatus.OK)
                     {
-                        LogHost.LogFacade.ErrorLogger.Error("获取百度历史报表，第二步“检查报表是否生成”，失败。" + DiagnosticFormatter.GlobalUtility.GetResultHeader(rsresult2.header));
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取百度历史报表，第二步“检查报表是否生成”，失败。" + DiagnosticFormatter.GlobalUtility.GetResultHeader(rsresult2.header));
                         return EDownloadReportStatus.Failure;
                     }
                     // State 3 means the report is ready. State 0 also ends the wait but is treated
@@ -213,7 +213,7 @@ namespace ReportDownloads
                 }
                 if (rsresult2.body.data[0].isGenerated != 3)
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("获取百度历史报表，第二步“检查报表是否生成”，失败。" + rsresult2.body.data[0].isGenerated);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取百度历史报表，第二步“检查报表是否生成”，失败。" + rsresult2.body.data[0].isGenerated);
                     return EDownloadReportStatus.Failure;
                 }
 
@@ -222,7 +222,7 @@ namespace ReportDownloads
                 // This step also fails when the status is OK but the header lists failures.
                 if (rsresult3.status != ResultStatus.OK || (rsresult3.header.failures != null && rsresult3.header.failures.Length > 0))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("获取百度历史报表，第三步“获取并下载报表”，失败。" + DiagnosticFormatter.GlobalUtility.GetResultHeader(rsresult3.header));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取百度历史报表，第三步“获取并下载报表”，失败。" + DiagnosticFormatter.GlobalUtility.GetResultHeader(rsresult3.header));
                     return EDownloadReportStatus.Failure;
                 }
 
@@ -230,7 +230,7 @@ namespace ReportDownloads
                 savePath = BuildSavePath(c);
                 if (string.IsNullOrEmpty(savePath))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("获取百度历史报表，第三步“获取并下载报表”，失败。文件保存路径为空。");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取百度历史报表，第三步“获取并下载报表”，失败。文件保存路径为空。");
                     return EDownloadReportStatus.Failure;
                 }
                 //开始下载
@@ -269,7 +269,7 @@ namespace ReportDownloads
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("获取历史报表，失败。", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取历史报表，失败。", ex);
                 return EDownloadReportStatus.Failure;
             }
         }
@@ -291,7 +291,7 @@ namespace ReportDownloads
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 return string.Empty;
             }
         }
@@ -299,7 +299,7 @@ namespace ReportDownloads
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void OnCsvReadingException(Exception b, ICsvReader c)
         {
-            LogHost.LogFacade.ErrorLogger.Error(b);
+            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -322,7 +322,7 @@ namespace ReportDownloads
                         var heads = csv.FieldHeaders;
                         if (heads == null || heads.Length == 0)
                         {
-                            LogHost.LogFacade.ErrorLogger.Error("解析百度历史报表，失败。");
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解析百度历史报表，失败。");
                             return null;
                         }
 
@@ -360,7 +360,7 @@ namespace ReportDownloads
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 return null;
             }
         }

@@ -53,7 +53,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47274), ex);
                 return false;
             }
@@ -68,7 +68,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47306), ex);
             }
         }
@@ -101,7 +101,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47338), ex);
                 // This fresh object is held by no other caller, so it serializes nothing.
                 return Pro.Common.MyTools.NewGuid();
@@ -203,7 +203,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47366), ex);
                 // Any exception, including one raised inside the lock block, gives NotLogged. The
                 // lock is released as the exception leaves the block.
@@ -227,7 +227,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47402), ex);
                 return false;
             }
@@ -242,7 +242,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47438), ex);
             }
         }
@@ -267,7 +267,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47474), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.NotLogged;
             }
@@ -313,7 +313,7 @@ namespace App.AccountLogin
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)
                     MessageTable.EwJbqNef77(47514), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Error;
             }

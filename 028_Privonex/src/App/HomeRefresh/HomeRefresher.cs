@@ -21,7 +21,7 @@ namespace App.HomeRefresh
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(37632), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(37632), ex);
             }
         }
 
@@ -43,7 +43,7 @@ namespace App.HomeRefresh
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(37660), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(37660), ex);
             }
         }
 
@@ -61,7 +61,7 @@ namespace App.HomeRefresh
             }
             catch (System.Exception ex)
             {
-                AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(37698), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(37698), ex);
             }
         }
 
@@ -105,7 +105,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(91792), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(91792), ex);
                 }
             }
 
@@ -119,7 +119,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(37698), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(37698), ex);
                 }
             }
 
@@ -143,7 +143,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(91830), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(91830), ex);
                 }
             }
 
@@ -168,7 +168,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(91830), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(91830), ex);
                 }
             }
 
@@ -226,7 +226,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(23884), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(23884), ex);
                 }
             }
 
@@ -242,7 +242,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(10214), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(10214), ex);
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(28086), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(28086), ex);
                 }
             }
 
@@ -285,7 +285,7 @@ namespace App.HomeRefresh
                 }
                 catch (System.Exception ex)
                 {
-                    AppDiagnostics.Log.Print.Error((object)MessageTable.EwJbqNef77(28086), ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error((object)MessageTable.EwJbqNef77(28086), ex);
                 }
             }
 

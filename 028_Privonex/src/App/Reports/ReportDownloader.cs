@@ -74,7 +74,7 @@ namespace App.Reports
 			}
 			catch (Exception ex)
 			{
-				AppDiagnostics.Log.Print.Error("搜狗下载简洁版数据报表异常", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("搜狗下载简洁版数据报表异常", ex);
 				return EDownloadReportStatus.Error;
 			}
 		}
@@ -125,7 +125,7 @@ namespace App.Reports
 			}
 			catch (Exception ex)
 			{
-				AppDiagnostics.Log.Print.Error("获取搜狗下载报表异常", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗下载报表异常", ex);
 				return EDownloadReportStatus.Error;
 			}
 		}
@@ -140,7 +140,7 @@ namespace App.Reports
 				ApiResult<getReportDownloadFile> reportIdResult = apiReport.getReportId(model);
 				if (reportIdResult.status != 0)
 				{
-					AppDiagnostics.Log.Print.Error("获取搜狗报表任务ID失败，" + HtmlHelper.convert(reportIdResult.header));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务ID失败，" + HtmlHelper.convert(reportIdResult.header));
 					return EDownloadReportStatus.Error;
 				}
 				string fileId = reportIdResult.body.FileInfo;
@@ -157,7 +157,7 @@ namespace App.Reports
 						{
 							return EDownloadReportStatus.DataIsNotExit;
 						}
-						AppDiagnostics.Log.Print.Error("获取搜狗报表任务状态失败，" + HtmlHelper.convert(apiResult.header));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务状态失败，" + HtmlHelper.convert(apiResult.header));
 						return EDownloadReportStatus.Error;
 					}
 					if (apiResult.body.status == EGeneratedStaus.Error || apiResult.body.status == EGeneratedStaus.Finished)
@@ -168,13 +168,13 @@ namespace App.Reports
 				}
 				if (apiResult.body.status != EGeneratedStaus.Finished)
 				{
-					AppDiagnostics.Log.Print.Error("获取搜狗报表任务状态失败，" + apiResult.body.status);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务状态失败，" + apiResult.body.status);
 					return EDownloadReportStatus.Error;
 				}
 				ApiResult<getReportDownloadFile> pathResponse = apiReport.getReportPath(fileId);
 				if (pathResponse.status != 0 || (pathResponse.header.failures != null && pathResponse.header.failures.Count > 0))
 				{
-					AppDiagnostics.Log.Print.Error("获取搜狗报表下载地址失败，" + HtmlHelper.convert(pathResponse.header));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表下载地址失败，" + HtmlHelper.convert(pathResponse.header));
 					return EDownloadReportStatus.Error;
 				}
 				string fileUrl = pathResponse.body.FileInfo;
@@ -211,7 +211,7 @@ namespace App.Reports
 				}
 				if (!MyCompression.UnMakeGZipFile(zipFile, saveDir))
 				{
-					AppDiagnostics.Log.Print.Error("解压搜狗报表文件失败，" + zipFile);
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压搜狗报表文件失败，" + zipFile);
 					return EDownloadReportStatus.Error;
 				}
 				// The archive is deleted only after a successful unpack; on failure it stays on
@@ -222,7 +222,7 @@ namespace App.Reports
 			}
 			catch (Exception ex)
 			{
-				AppDiagnostics.Log.Print.Error("获取搜狗报表异常", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表异常", ex);
 				return EDownloadReportStatus.Error;
 			}
 		}
@@ -243,7 +243,7 @@ namespace App.Reports
 			}
 			catch (Exception ex)
 			{
-				AppDiagnostics.Log.Print.Error("搜狗生成数据报表模板文容异常", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("搜狗生成数据报表模板文容异常", ex);
 				return string.Empty;
 			}
 		}
@@ -251,7 +251,7 @@ namespace App.Reports
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void CsvError(Exception ex, ICsvReader context)
 		{
-			AppDiagnostics.Log.Print.Error("加载csv文件异常出现异常", ex);
+			Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载csv文件异常出现异常", ex);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -273,7 +273,7 @@ namespace App.Reports
 						string[] rowNames = csv.FieldHeaders;
 						if (rowNames == null || rowNames.Length == 0)
 						{
-							AppDiagnostics.Log.Print.Error("搜狗sem报表可读取的列表个数为0");
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("搜狗sem报表可读取的列表个数为0");
 							return null;
 						}
 						// The first record after the header is read and discarded; only later rows
@@ -309,7 +309,7 @@ namespace App.Reports
 			}
 			catch (Exception ex)
 			{
-				AppDiagnostics.Log.Print.Error("加载搜狗报表异常", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载搜狗报表异常", ex);
 				return null;
 			}
 		}
@@ -351,7 +351,7 @@ namespace App.Reports
 			catch (Exception ex)
 			{
 				// On an exception, rsData is left unchanged.
-				AppDiagnostics.Log.Print.Error("给搜狗简单报表追加未返回的日期异常", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("给搜狗简单报表追加未返回的日期异常", ex);
 			}
 		}
 	}

@@ -47,7 +47,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80654), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80654), ex);
                 return false;
             }
         }
@@ -89,7 +89,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80686), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80686), ex);
             }
         }
 
@@ -110,7 +110,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80718), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80718), ex);
                 return false;
             }
         }
@@ -125,7 +125,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80754), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80754), ex);
             }
         }
 
@@ -145,7 +145,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80718), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80718), ex);
                 return false;
             }
         }
@@ -160,7 +160,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80754), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80754), ex);
             }
         }
 
@@ -189,7 +189,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80790), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80790), ex);
                 // If the lookup throws, the caller gets a fresh object that nobody else holds, so
                 // that call is not serialized.
                 return MyGuid.NewGuid();
@@ -217,7 +217,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80934), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80934), ex);
                 return ELoginApiStatus.InternalException;
             }
         }
@@ -268,7 +268,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80960), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80960), ex);
                 return ELoginApiStatus.InternalException;
             }
         }
@@ -314,7 +314,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81008), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81008), ex);
                 return ELoginApiStatus.InternalException;
             }
         }
@@ -352,7 +352,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81056), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81056), ex);
                 return ELoginApiStatus.InternalException;
             }
         }
@@ -388,7 +388,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81096), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81096), ex);
                 return ELoginApiStatus.InternalException;
             }
         }
@@ -418,7 +418,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81138), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(81138), ex);
                 return ELoginApiStatus.InternalException;
             }
         }
@@ -442,7 +442,7 @@ namespace App.TokenCache
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80918), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ResourceStrings.ResourceStrings.UP4469R91Xh(80918), ex);
                 return -1;
             }
         }

@@ -75,7 +75,7 @@ namespace Client.AccountControls
             }
             catch (Exception _Exception)
             {
-                Log.Log.Logger.Error(StringResources.GetString(48292), _Exception);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(48292), _Exception);
             }
 
         }
@@ -98,7 +98,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(95158), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(95158), ex);
             }
 
         }
@@ -120,7 +120,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106410), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106410), ex);
                 return null;
             }
 
@@ -141,7 +141,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106436), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106436), ex);
                 return null;
             }
 
@@ -161,7 +161,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106436), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106436), ex);
                 return null;
             }
         }
@@ -185,7 +185,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(72030), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(72030), ex);
             }
         }
         /// <summary>
@@ -205,7 +205,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106464), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106464), ex);
                 return true;
             }
         }
@@ -258,7 +258,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(61862), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(61862), ex);
             }
         }
         /// <summary>
@@ -273,7 +273,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(61862), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(61862), ex);
             }
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106482), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106482), ex);
                 return false;
             }
         }
@@ -348,7 +348,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(48242), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(48242), ex);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(48242), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(48242), ex);
             }
         }
         #endregion
@@ -429,7 +429,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106502), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106502), ex);
             }
         }
         /// <summary>
@@ -445,7 +445,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106502), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106502), ex);
             }
         }
         /// <summary>
@@ -493,7 +493,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106530), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106530), ex);
             }
         }
         /// <summary>
@@ -538,7 +538,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106556), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106556), ex);
             }
         }
         #endregion
@@ -573,7 +573,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106582), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106582), ex);
             }
         }
 
@@ -601,7 +601,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106628), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106628), ex);
             }
         }
 
@@ -630,7 +630,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106680), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106680), ex);
             }
         }
 
@@ -658,7 +658,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106728), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106728), ex);
             }
         }
         /// <summary>
@@ -685,7 +685,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106728), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106728), ex);
             }
         }
         /// <summary>
@@ -712,7 +712,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106774), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106774), ex);
             }
         }
         #endregion
@@ -761,7 +761,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106826), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106826), ex);
             }
 
 
@@ -906,7 +906,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(68064), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(68064), ex);
             }
 
         }
@@ -943,7 +943,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(69376), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(69376), ex);
             }
         }
 
@@ -969,7 +969,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(69376), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(69376), ex);
             }
         }
 
@@ -1007,7 +1007,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(106950), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(106950), ex);
             }
 
         }
@@ -1097,7 +1097,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(107016), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(107016), ex);
             }
         }
 
@@ -1185,7 +1185,7 @@ namespace Client.AccountControls
             }
             catch (Exception ex)
             {
-                Log.Log.Logger.Error(StringResources.GetString(107090), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringResources.GetString(107090), ex);
             }
 
         }

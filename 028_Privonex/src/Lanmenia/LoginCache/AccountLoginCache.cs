@@ -78,7 +78,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0001, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0001, e);
                 // An exception here returns false, which makes LoginChildAccount reject the
                 // account without sending a request.
                 return false;
@@ -118,7 +118,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0002, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0002, e);
                 return false;
             }
         }
@@ -156,7 +156,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0003, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0003, e);
             }
         }
 
@@ -176,7 +176,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0004, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0004, e);
                 return false;
             }
         }
@@ -190,7 +190,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0005, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0005, e);
             }
         }
 
@@ -210,7 +210,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0004, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0004, e);
                 return false;
             }
         }
@@ -224,7 +224,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0005, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0005, e);
             }
         }
 
@@ -256,7 +256,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0006, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0006, e);
                 result = MyGuid.NewGuid();
             }
             return result;
@@ -287,7 +287,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0007, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0007, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -342,7 +342,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0008, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0008, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -433,7 +433,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0008, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0008, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -475,7 +475,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0008, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0008, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -546,7 +546,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0008, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0008, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -612,7 +612,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0008, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0008, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -644,7 +644,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0008, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0008, e);
                 return ELoginApiStatus.Exception;
             }
         }
@@ -666,7 +666,7 @@ namespace Lanmenia.LoginCache
             }
             catch (Exception e)
             {
-                Diagnostics.LogManager.Logger.Error(RuntimeManager.LangData.Db0006, e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(RuntimeManager.LangData.Db0006, e);
                 return -1;
             }
         }

@@ -69,7 +69,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80648), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80648), ex);
                 return false;
             }
         }
@@ -106,7 +106,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80680), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80680), ex);
             }
         }
 
@@ -130,7 +130,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80712), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80712), ex);
                 return false;
             }
         }
@@ -144,7 +144,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80748), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80748), ex);
             }
         }
 
@@ -176,7 +176,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80784), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80784), ex);
                 // On failure a fresh object is returned, so that caller does not block any other
                 // caller.
                 return MyGuid.NewGuid();
@@ -245,7 +245,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80812), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80812), ex);
                 return ELoginStatus.IsInvalid;
             }
         }
@@ -282,7 +282,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80848), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80848), ex);
             }
 
 
@@ -324,7 +324,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80890), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80890), ex);
                 return ELoginStatus.IsTimeout;
             }
         }
@@ -349,7 +349,7 @@ namespace Login.BaiduSession
             }
             catch (Exception ex)
             {
-                LogWriter.Error(StringDecryptor.Decrypt(80912), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringDecryptor.Decrypt(80912), ex);
                 return decimal.MinusOne;
             }
         }

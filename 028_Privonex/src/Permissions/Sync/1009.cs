@@ -53,7 +53,7 @@ namespace Permissions.Sync
                 string e1009;
                 if (!UserDataGateway.GetProfileRecord(out rRes1009, out e1009))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("外部用户权限获取错误：" + e1009);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("外部用户权限获取错误：" + e1009);
                     return false;
                 }
 
@@ -67,7 +67,7 @@ namespace Permissions.Sync
                 string e10091;
                 if (!UserDataGateway.GetAccountRecord(out rRes10091, out e10091))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("外部用户权限获取错误：" + e10091);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("外部用户权限获取错误：" + e10091);
                     return false;
                 }
 
@@ -82,7 +82,7 @@ namespace Permissions.Sync
                 string e3;
                 if (!UserDataGateway.GetDataPermission(out rRes3, out e3))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("账户用户数据权限失败：" + e3);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户用户数据权限失败：" + e3);
                     return false;
                 }
 
@@ -117,7 +117,7 @@ namespace Permissions.Sync
                 string e4;
                 if (!PlanPerItemLoader.LoadPlanPerItems(out x4, out e4))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("计划权限列表失败：" + e4);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("计划权限列表失败：" + e4);
                     return false;
                 }
 
@@ -129,7 +129,7 @@ namespace Permissions.Sync
                 string e5;
                 if (!UserDataGateway.GetPerItems(out x5, out e5))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("账户用户账户权限获取错误：" + e5);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户用户账户权限获取错误：" + e5);
                     return false;
                 }
 
@@ -160,7 +160,7 @@ namespace Permissions.Sync
                 // permission is always fetched separately below.
                 if (!UserDataGateway.GetProductPermission(SessionContext.GetCurrentProduct(), out rResa, out ea))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("平台权限获取失败：" + ea);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("平台权限获取失败：" + ea);
                     return false;
                 }
 
@@ -183,7 +183,7 @@ namespace Permissions.Sync
                 string e4a;
                 if (!UserDataGateway.GetProductPermission(EProduct.KuaiShou, out rRes4, out e4a))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("快手账户权限失败：" + e4a);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("快手账户权限失败：" + e4a);
                     return false;
                 }
 
@@ -199,7 +199,7 @@ namespace Permissions.Sync
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("菜单权限控制失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("菜单权限控制失败：", ex);
                 return false;
             }
         }
@@ -215,7 +215,7 @@ namespace Permissions.Sync
                 string e3;
                 if (!UserDataGateway.GetDataPermission(out rRes3, out e3))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("账户用户数据权限失败：" + e3);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账户用户数据权限失败：" + e3);
                     return false;
                 }
 
@@ -239,7 +239,7 @@ namespace Permissions.Sync
                 string e4;
                 if (!PlanPerItemLoader.LoadPlanPerItems(out x4, out e4))
                 {
-                    LogHost.LogFacade.ErrorLogger.Error("计划权限列表失败：" + e4);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("计划权限列表失败：" + e4);
                     return false;
                 }
 
@@ -250,7 +250,7 @@ namespace Permissions.Sync
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("服务登录成功-->菜单权限控制失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("服务登录成功-->菜单权限控制失败：", ex);
                 return false;
             }
         }
@@ -335,7 +335,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("判断是否登录过百度接口失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("判断是否登录过百度接口失败：", ex);
                 // On an error the result is false, so callers act as if the login had failed
                 // rather than as if it had never been seen.
                 return false;
@@ -363,7 +363,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("添加是否登录过百度接口失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加是否登录过百度接口失败：", ex);
             }
         }
 
@@ -385,7 +385,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("判断是否鉴权过账户失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("判断是否鉴权过账户失败：", ex);
                 return false;
             }
         }
@@ -399,7 +399,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("添加是否鉴权过账户失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加是否鉴权过账户失败：", ex);
             }
         }
 
@@ -428,7 +428,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("返回Lock失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("返回Lock失败：", ex);
 
                 return MyGuid.NewGuid();
             }
@@ -495,7 +495,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("百度登录鉴权失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录鉴权失败：", ex);
 
                 return ELoginApiStatus.FiledWithAccOrPwd;
             }
@@ -533,7 +533,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("第三方百度登录鉴权失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("第三方百度登录鉴权失败：", ex);
                 return ELoginApiStatus.FiledWithAccOrPwd;
             }
         }
@@ -574,7 +574,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("第三方百度账号密码校验失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("第三方百度账号密码校验失败：", ex);
                 return ELoginApiStatus.Normal;
             }
         }
@@ -596,7 +596,7 @@ namespace Baidu.Login
             }
             catch (Exception ex)
             {
-                LogHost.LogFacade.ErrorLogger.Error("添加汇川接口登录映射队列失败：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加汇川接口登录映射队列失败：", ex);
                 return decimal.MinusOne;
             }
         }

@@ -87,7 +87,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17255, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17255, ex);
             }
         }
 
@@ -121,7 +121,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17249, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17249, ex);
             }
         }
 

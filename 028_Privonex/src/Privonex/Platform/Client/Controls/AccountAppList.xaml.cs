@@ -57,7 +57,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17283, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17283, ex);
             }
         }
 

@@ -56,7 +56,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                KLog.Error("初始化创建 MyCefBrowser 控件", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("初始化创建 MyCefBrowser 控件", ex);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                KLog.Error("初始化创建 MyCefBrowser 控件", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("初始化创建 MyCefBrowser 控件", ex);
             }
         }
 
@@ -94,7 +94,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                KLog.Error("初始化创建 MyCefBrowser 控件", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("初始化创建 MyCefBrowser 控件", ex);
             }
         }
 
@@ -153,7 +153,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                KLog.Error("ControlManager.RefreshLogonUserControlAsyn=====>InvokeHelper.Invoke", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ControlManager.RefreshLogonUserControlAsyn=====>InvokeHelper.Invoke", ex);
             }
         }
 
@@ -179,7 +179,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                KLog.Error("ControlManager.RefreshLogonUserControlAsyn=====>InvokeHelper.Invoke", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ControlManager.RefreshLogonUserControlAsyn=====>InvokeHelper.Invoke", ex);
             }
         }
 
@@ -197,7 +197,7 @@ namespace Privonex.Platform.Client.Controls
                 // back, and the badge is hidden only if that list has no bid or edit products.
                 if (!ServiceManager.GetUserProductList(out Lst, out ErrMsg))
                 {
-                    KLog.Error("GetUserProductList=====>ERROR：" + ErrMsg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetUserProductList=====>ERROR：" + ErrMsg);
                 }
 
                 bool _HasEdit = false, _HasBid = false;
@@ -287,7 +287,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                KLog.Error("ControlManager.RefreshLogonUserControlAsyn=====>InvokeHelper.Invoke", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ControlManager.RefreshLogonUserControlAsyn=====>InvokeHelper.Invoke", ex);
             }
         }
 

@@ -33,7 +33,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17255, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17255, ex);
             }
         }
 
@@ -46,7 +46,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17266, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17266, ex);
             }
         }
         void ChangeUI()

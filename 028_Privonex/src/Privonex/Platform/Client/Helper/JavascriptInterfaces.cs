@@ -62,7 +62,7 @@ namespace Privonex.Platform.Client.Helper
                 }
                 catch (Exception ee)
                 {
-                    RuntimeManager.Logger.Print.Error("超市关键词前端调用C#-获取公共参数字典", ee);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("超市关键词前端调用C#-获取公共参数字典", ee);
                     // Null here signals failure; every caller turns it into an empty string for
                     // the page.
                     return null;
@@ -89,7 +89,7 @@ namespace Privonex.Platform.Client.Helper
                 }
                 catch (Exception ee)
                 {
-                    RuntimeManager.Logger.Print.Error("超市关键词页面API", ee);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("超市关键词页面API", ee);
                     return string.Empty;
                 }
             }
@@ -116,7 +116,7 @@ namespace Privonex.Platform.Client.Helper
                 }
                 catch (Exception ee)
                 {
-                    RuntimeManager.Logger.Print.Error("超市关键词页面API-选中词", ee);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("超市关键词页面API-选中词", ee);
                     return string.Empty;
                 }
             }
@@ -139,7 +139,7 @@ namespace Privonex.Platform.Client.Helper
                 }
                 catch (Exception ee)
                 {
-                    RuntimeManager.Logger.Print.Error("超市关键词页面API", ee);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("超市关键词页面API", ee);
                     return string.Empty;
                 }
             }
@@ -162,7 +162,7 @@ namespace Privonex.Platform.Client.Helper
                 }
                 catch (Exception ee)
                 {
-                    RuntimeManager.Logger.Print.Error("超市关键词页面API-公共参数", ee);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("超市关键词页面API-公共参数", ee);
                     return string.Empty;
                 }
             }

@@ -79,7 +79,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 // Errors are logged and swallowed; the ratios keep their last values and the
                 // caller only sees false.
-                RuntimeManager.Logger.Print.Error("UpdateDPI", ee);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("UpdateDPI", ee);
                 return false;
             }
         }

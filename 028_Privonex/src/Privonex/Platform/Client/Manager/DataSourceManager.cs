@@ -23,7 +23,7 @@ namespace Privonex.Platform.Client.Manager
                 Modules.ToRefresh(aAsyn, aObj, aForce);
                 Plugins.ToRefresh(aAsyn, aObj, aForce);
             }
-            catch (Exception ex) { MethodFactory.Log.Print.Error("数据源刷新", ex); }
+            catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("数据源刷新", ex); }
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Privonex.Platform.Client.Manager
 
                     ReportApp.ToRefresh(aAsyn, aObj, aForce);
                 }
-                catch (Exception ex) { MethodFactory.Log.Print.Error("数据源刷新", ex); }
+                catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("数据源刷新", ex); }
             }
         }
 
@@ -91,7 +91,7 @@ namespace Privonex.Platform.Client.Manager
 
                     TotalReport.ToRefresh(aAsyn, aObj, aForce);
                 }
-                catch (Exception ex) { MethodFactory.Log.Print.Error("数据源刷新", ex); }
+                catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("数据源刷新", ex); }
             }
         }
     }

@@ -60,7 +60,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception ex)
                 {
-                    TModulesInitialize.PrintManager.Error("ExecuteTask", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ExecuteTask", ex);
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace Privonex.Platform.Client.Manager
                 var mCurrentApp = AppItemConfig.GetAppInfo(aTask.Product);
                 if (mCurrentApp == null)
                 {
-                    TModulesInitialize.PrintManager.Error("currentapp is null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("currentapp is null");
                     return EInstallResult.Fail;
                 }
                 var _CurrentInfo = InstallList.Get(aTask.Product);
@@ -95,7 +95,7 @@ namespace Privonex.Platform.Client.Manager
                 var _ConfigResult = ServiceManager.GetSoftInfo(mCurrentApp.ProductID);
                 if (_ConfigResult.status != ResutStatus.OK || _ConfigResult.body == null)
                 {
-                    TModulesInitialize.PrintManager.Error("获取软件配置失败," + ServiceManager.GetErrorJson(_ConfigResult));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取软件配置失败," + ServiceManager.GetErrorJson(_ConfigResult));
                     return EInstallResult.Fail;
                 }
                 //继续下载
@@ -142,7 +142,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("InstallApp", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InstallApp", ex);
                 return EInstallResult.Fail;
             }
             finally
@@ -179,7 +179,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("Init", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Init", ex);
                 return false;
             }
         }
@@ -189,7 +189,7 @@ namespace Privonex.Platform.Client.Manager
             var mAppInfo = AppItemConfig.GetAppInfo(aProduct);
             if (mAppInfo == null)
             {
-                TModulesInitialize.PrintManager.Error("无此产品");
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("无此产品");
                 return;
             }
             // While a task for this product is pending or running, another request only adds its
@@ -227,7 +227,7 @@ namespace Privonex.Platform.Client.Manager
             var mAppInfo = AppItemConfig.GetAppInfo(aProduct);
             if (mAppInfo == null)
             {
-                TModulesInitialize.PrintManager.Error("无此产品");
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("无此产品");
                 return;
             }
             var _Install = InstallList.Get(aProduct);
@@ -271,7 +271,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("ToCancel", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ToCancel", ex);
             }
         }
 
@@ -301,7 +301,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("GetInstallPath", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetInstallPath", ex);
                 return "";
             }
         }
@@ -325,7 +325,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("GetInstallVersion", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetInstallVersion", ex);
                 return string.Empty;
             }
         }
@@ -348,7 +348,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("GetInstallFolder", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetInstallFolder", ex);
                 return "";
             }
         }
@@ -415,7 +415,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("CheckNeedUpgrade", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CheckNeedUpgrade", ex);
                 return false;
             }
         }
@@ -437,7 +437,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                TModulesInitialize.PrintManager.Error("CheckBrowserStatus", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CheckBrowserStatus", ex);
                 return EInstallStatus.Error;
             }
         }

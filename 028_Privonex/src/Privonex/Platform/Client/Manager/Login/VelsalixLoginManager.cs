@@ -83,7 +83,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 // Exceptions from the dialog end up as the raw exception text with no code.
                 _Result.Message = ex.Message;
                 _Result.Result = false;
@@ -166,7 +166,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error("ss", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ss", ex);
                 _LoginResult.status = ResultStatus.SysFailure;
                 _LoginResult.header = VelsalixLoginManager.GetSystemFailure(ex.Message);
                 return _LoginResult;
@@ -200,7 +200,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -269,7 +269,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 _Result.Message = ex.Message;
                 _Result.Result = false;
                 return _Result;
@@ -334,7 +334,7 @@ namespace Privonex.Platform.Client.Manager.Login
                         }
                         catch (Exception ex)
                         {
-                            ControlManager.ThisLogger.Print.Error(ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                         }
                     }, "");
 
@@ -391,7 +391,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error("err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("err", ex);
                 _LoginResult.status = ResultStatus.SysFailure;
                 _LoginResult.header = VelsalixLoginManager.GetSystemFailure(ex.Message);
                 return _LoginResult;
@@ -419,7 +419,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
         }
 
@@ -491,7 +491,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
 
             return _Result;
@@ -514,7 +514,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ControlManager.ThisLogger.Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
             return _Result;
         }

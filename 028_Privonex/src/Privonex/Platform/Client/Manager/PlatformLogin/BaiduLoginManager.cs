@@ -38,7 +38,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 // Any exception is turned into a Fail result, so callers never see a throw from
                 // here.
-                LogWriter.Error("百度登录管理器,百度客户端登录异常",ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录管理器,百度客户端登录异常",ex);
                 return new LoginResult<MLoginAccountResponse>() { status = ELoginStatus.Fail, des = "百度客户端登录异常" };
             }
         }
@@ -52,7 +52,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 // stored.
                 if (b == null)
                 {
-                    LogWriter.Error("百度登录管理器-登陆后处理,数据返回空");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录管理器-登陆后处理,数据返回空");
                     return new LoginResult() { status = ELoginStatus.Fail };
                 }
                 DoLoginAgain(b);//再登录处理
@@ -79,7 +79,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
 
                 if (resulty.status != Jw.SDK.Ellanix.ResutStatus.OK)
                 {
-                    LogWriter.Error("百度登录管理器-登陆后处理,保存账户数据异常" + Jw.Common.MyJson.SerializeObject(resulty));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录管理器-登陆后处理,保存账户数据异常" + Jw.Common.MyJson.SerializeObject(resulty));
                     // A server refusal is reported as TokenInvalid rather than Fail, carrying the
                     // server's first error message and status code back to the dialog.
                     return new LoginResult() { status = ELoginStatus.TokenInvalid, des = resulty.GetFirstErroMsg(), code = resulty.head.s };
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("百度登录管理器-登陆后处理,处理流程异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录管理器-登陆后处理,处理流程异常", ex);
                 return new LoginResult() { status = ELoginStatus.Fail, des = "百度客户端登录异常" };
             }
         }
@@ -138,7 +138,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("百度登录管理器-登陆后处理,保存账户数据异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录管理器-登陆后处理,保存账户数据异常", ex);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,7 +180,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("百度登录管理器-登陆后处理,再登录处理,处理流程异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("百度登录管理器-登陆后处理,再登录处理,处理流程异常", ex);
             }
         }
     }

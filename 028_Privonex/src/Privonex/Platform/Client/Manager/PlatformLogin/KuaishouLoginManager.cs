@@ -48,7 +48,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
                 return new LoginResult<MLoginAccountResponse>() { status = ELoginStatus.fail, des = "登录失败" };
             }
             return ltmp_Result;
@@ -65,7 +65,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 if (aLogonData == null)
                 {
-                    TraceLogHelperDev.LogWriter.Error("[登录后回调】返回结果为null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[登录后回调】返回结果为null");
                     return new LoginResult() { status = ELoginStatus.fail };
                 }
                 // Has no body, so no login details are saved for this platform.
@@ -91,7 +91,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 Result result = AccountProxy.Add(aAddInfo);
                 if (result.status != ResutStatus.success)
                 {
-                    TraceLogHelperDev.LogWriter.Error("快手-[登录后回调】新增用户使】用户到结果,失败：" + MyJson.SerializeObject(result, ""));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("快手-[登录后回调】新增用户使】用户到结果,失败：" + MyJson.SerializeObject(result, ""));
                     return new LoginResult() { status = ELoginStatus.error, des = result.GetFirstErroMsg(), code = result.head.s };
                 }
                 //加入内存集合
@@ -116,7 +116,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("[登录后回调】新增用户使】用户到结果,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[登录后回调】新增用户使】用户到结果,异常", ex);
                 return new LoginResult() { status = ELoginStatus.fail, des = "登录失败" };
             }
         }
@@ -162,7 +162,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("【保存账户信息】", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【保存账户信息】", ex);
             }
         }
         #endregion

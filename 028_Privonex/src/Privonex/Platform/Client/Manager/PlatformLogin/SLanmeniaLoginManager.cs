@@ -50,7 +50,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
                 return new LoginResult<MLoginAccountResponse>() { status = ELoginStatus.fail, des = "登录失败" };
             }
             return ltmp_Result;
@@ -69,7 +69,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 // and lists stay as they were.
                 if (b == null)
                 {
-                    TraceLogHelperDev.LogWriter.Error("[登录后回调】返回结果为null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[登录后回调】返回结果为null");
                     return new LoginResult() { status = ELoginStatus.fail };
                 }
                 // Runs on a pool thread and does not block, so the steps below continue before the
@@ -98,7 +98,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("[登录后回调】新增用户使】用户到结果,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[登录后回调】新增用户使】用户到结果,异常", ex);
                 return new LoginResult() { status = ELoginStatus.fail, des = "登录失败" };
             }
         }
@@ -128,7 +128,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", ex);
                 return new LoginResult<MLoginAccountResponse>() { status = ELoginStatus.fail, des = "登录失败" };
             }
             return ltmp_Result;
@@ -145,7 +145,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 if (b == null)
                 {
-                    TraceLogHelperDev.LogWriter.Error("[登录后回调】返回结果为null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[登录后回调】返回结果为null");
                     return new LoginResult() { status = ELoginStatus.fail };
                 }
                 // Queued to a pool thread like the operator save; the dialog below does not wait
@@ -182,7 +182,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         {
                             // A dialog failure is only logged; the flags stay false, so the check
                             // below ends the login as success with nothing added.
-                            TraceLogHelperDev.LogWriter.Error(ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                         }
                     }, "", 0);
 
@@ -272,7 +272,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("[登录后回调】新增用户使】用户到结果,异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[登录后回调】新增用户使】用户到结果,异常", ex);
                 return new LoginResult() { status = ELoginStatus.fail, des = "登录失败" };
             }
         }
@@ -373,7 +373,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 // On an exception the fields set so far are kept and the caller carries on with a
                 // partly filled object.
-                TraceLogHelperDev.LogWriter.Error("【保存账户信息】", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【保存账户信息】", ex);
             }
         }
 
@@ -409,7 +409,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                TraceLogHelperDev.LogWriter.Error("【保存账户信息】", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【保存账户信息】", ex);
             }
         }
         #endregion

@@ -39,7 +39,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             if (b == null)
                             {
                                 //返回失败
-                                LogWriter.Error("客户端登录，UI控件对象为空");
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端登录，UI控件对象为空");
                                 return new V3.LoginResult()
                                 {
                                     status = V3.ELoginStatus.Error,
@@ -69,7 +69,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             // written. The background save queued above still runs.
                             if (_response.status != Jw.SDK.Ellanix.ResutStatus.Success)
                             {
-                                LogWriter.Error("添加账户信息失败：" + MyJson.SerializeObject(_response));
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加账户信息失败：" + MyJson.SerializeObject(_response));
                                 return new V3.LoginResult()
                                 {
                                     status = V3.ELoginStatus.Fail,
@@ -117,7 +117,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         }
                         catch (Exception ex)
                         {
-                            LogWriter.Error("客户端登录时发生异常", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端登录时发生异常", ex);
                             return new V3.LoginResult()
                             {
                                 status = V3.ELoginStatus.Error,
@@ -129,7 +129,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception exx)
             {
-                LogWriter.Error("客户端登录发生异常", exx);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端登录发生异常", exx);
                 result.status = V3.ELoginStatus.Error;
                 result.des = "非预期的错误";
             }
@@ -166,7 +166,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ed)
             {
-                LogWriter.Error("转换登录结果发生异常", ed);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("转换登录结果发生异常", ed);
             }
         }
 
@@ -204,7 +204,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 // Catches only failures while queuing the work, not failures of the background
                 // save itself.
-                LogWriter.Error("进入我的计划页面时登录失败", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("进入我的计划页面时登录失败", ex);
             }
         }
         #endregion

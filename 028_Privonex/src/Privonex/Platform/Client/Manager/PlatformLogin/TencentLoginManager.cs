@@ -41,7 +41,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             // are never used.
                             if (b == null || b.ChildrenAccounts == null || b.ChildrenAccounts.Count == 0)
                             {
-                                LogWriter.Error("[EllanixLoginManager.ClientLogin]result is null or no data.");
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[EllanixLoginManager.ClientLogin]result is null or no data.");
                                 return new LoginResult() { status = ELoginStatus.Error };
                             }
                             // The account is registered with the partner service before anything
@@ -57,7 +57,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             });
                             if (res.status != Jw.SDK.Ellanix.ResutStatus.Success)
                             {
-                                LogWriter.Error("[EllanixLoginManager.ClientLogin]AccAddAgent fail." + Jw.Common.MyJson.SerializeObject(res));
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[EllanixLoginManager.ClientLogin]AccAddAgent fail." + Jw.Common.MyJson.SerializeObject(res));
                                 return new LoginResult() {
                                     status = ELoginStatus.Fail,
                                     des = res.GetFirstErroMsg(),
@@ -92,7 +92,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         }
                         catch (Exception ex)
                         {
-                            LogWriter.Error("[EllanixLoginManager.ClientLogin]result fail.", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[EllanixLoginManager.ClientLogin]result fail.", ex);
                             return new LoginResult()
                             {
                                 status = ELoginStatus.Error,
@@ -107,7 +107,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("[EllanixLoginManager.ClientLogin]result fail.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[EllanixLoginManager.ClientLogin]result fail.", ex);
                 return new LoginResult<MLoginAccountResponse>()
                 {
                     status = ELoginStatus.Error,
@@ -141,7 +141,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("[TencentLoginManager.InitItemClient]fail.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[TencentLoginManager.InitItemClient]fail.", ex);
             }
         }
 
@@ -172,7 +172,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         {
                             if (b == null || b.ChildrenAccounts == null || b.ChildrenAccounts.Count == 0)
                             {
-                                LogWriter.Error("[TencentLoginManager.ManagerLogin]result is null or no data.");
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[TencentLoginManager.ManagerLogin]result is null or no data.");
                                 return new LoginResult() { status = ELoginStatus.Error };
                             }
                             //需要设置过滤的账号
@@ -233,7 +233,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                                     }
                                     catch (Exception ex)
                                     {
-                                        LogWriter.Error(ex);
+                                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                                     }
                                 }), "", 0);
                                 // Cancelling the dialog, choosing nothing, or an exception inside
@@ -300,7 +300,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         }
                         catch (Exception ex)
                         {
-                            LogWriter.Error("[TencentLoginManager.ManagerLogin]callback fail.", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[TencentLoginManager.ManagerLogin]callback fail.", ex);
                             return new LoginResult()
                             {
                                 status = ELoginStatus.Error,
@@ -313,7 +313,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("[TencentLoginManager.ManagerLogin]result fail.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[TencentLoginManager.ManagerLogin]result fail.", ex);
                 return new LoginResult<MLoginAccountResponse>()
                 {
                     status = ELoginStatus.Error,
@@ -355,7 +355,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("[TencentLoginManager.InitItemManager]fail.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("[TencentLoginManager.InitItemManager]fail.", ex);
             }
         }
 

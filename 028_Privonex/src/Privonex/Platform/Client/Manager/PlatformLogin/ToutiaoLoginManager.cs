@@ -53,7 +53,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("登录异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录异常", ex);
                 // Any failure while opening the login view is reported as an Exception status with
                 // a retry message.
                 return new LoginResult<MLoginAccountResponse>()
@@ -75,12 +75,12 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 if (aLoginData == null)
                 {
-                    LogWriter.Error("登录成功返回数据为空");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录成功返回数据为空");
                     return new LoginResult() { status = ELoginStatus.Exception };
                 }
                 if (aLoginData.ChildrenAccounts == null || aLoginData.ChildrenAccounts.Count == 0)
                 {
-                    LogWriter.Error("登录成功返回数据账户列表为空");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录成功返回数据账户列表为空");
                     return new LoginResult() { status = ELoginStatus.Exception };
                 }
                 // Only an agent role with exactly one child account takes the single-account path.
@@ -94,7 +94,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("头条登录成功回调处理出现异常!", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("头条登录成功回调处理出现异常!", ex);
                 return new LoginResult() { status = ELoginStatus.Exception };
             }
         }
@@ -110,7 +110,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 if (aLoginData == null)
                 {
-                    LogWriter.Error("登录成功返回数据为空");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录成功返回数据为空");
                     return new LoginResult() { status = ELoginStatus.Exception };
                 }
                 Jw.SDK.Ellanix.Account.MAccAdd _AccAdd = new Jw.SDK.Ellanix.Account.MAccAdd();
@@ -134,7 +134,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                 var resault = EllanixAccountApi.AccInfoAdd(_AccAdd);
                 if (resault.status != ResutStatus.Success)
                 {
-                    LogWriter.Error("登录成功添加账户数据到计划任务失败!错误代码1:" + MyJson.SerializeObject(resault, ""));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录成功添加账户数据到计划任务失败!错误代码1:" + MyJson.SerializeObject(resault, ""));
                     return new LoginResult() { status = ELoginStatus.Failed, des = resault.GetFirstErroMsg(), code = resault.head.s };
                 }
 
@@ -159,7 +159,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("头条登录成功后处理出现异常!", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("头条登录成功后处理出现异常!", ex);
                 return new LoginResult() { status = ELoginStatus.Exception, des = "登录异常,请重试!" };
             }
         }
@@ -170,7 +170,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 if (aLoginData == null)
                 {
-                    LogWriter.Error("登录成功返回数据为空");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录成功返回数据为空");
                     return new LoginResult() { status = ELoginStatus.Exception };
                 }
                 var _ResList = new List<ResAccList>();
@@ -222,7 +222,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         {
                             // A failure here leaves _SelectReturnResult false, so the check below
                             // ends the login as a success with nothing added.
-                            LogWriter.Error(ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                         }
                     }), string.Empty, 0);
 
@@ -273,7 +273,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("头条登录成功后处理出现异常!", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("头条登录成功后处理出现异常!", ex);
                 return new LoginResult() { status = ELoginStatus.Exception, des = "登录异常,请重试!" };
             }
         }
@@ -308,7 +308,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             catch (Exception ex)
             {
                 // Errors are only logged, and the caller continues with whatever fields were set.
-                LogWriter.Error("头条登录后处理数据,构建对象出现异常!", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("头条登录后处理数据,构建对象出现异常!", ex);
             }
         }
 
@@ -339,7 +339,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("头条登录后处理数据,构建对象出现异常!", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("头条登录后处理数据,构建对象出现异常!", ex);
             }
         }
 

@@ -45,7 +45,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             if (b == null)
                             {
                                 //返回失败
-                                LogWriter.Error("客户端登录，UI控件对象为空");
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端登录，UI控件对象为空");
                                 return new LoginResult()
                                 {
                                     status = ELoginStatus.Error,
@@ -66,7 +66,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             // account.
                             if (_response.status != Jw.SDK.Ellanix.ResutStatus.Success)
                             {
-                                LogWriter.Error("添加账户信息失败：" + Jw.Common.MyJson.SerializeObject(_response));
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加账户信息失败：" + Jw.Common.MyJson.SerializeObject(_response));
                                 return new LoginResult()
                                 {
                                     status = ELoginStatus.Fail,
@@ -116,7 +116,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         {
                             // Any exception inside the callback becomes an Error result instead of
                             // propagating into the login window.
-                            LogWriter.Error("客户端登录时发生异常", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端登录时发生异常", ex);
                             return new LoginResult()
                             {
                                 status = ELoginStatus.Error,
@@ -129,7 +129,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception exxx)
             {
-                LogWriter.Error("登录客户端异常", exxx);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("登录客户端异常", exxx);
                 result.status = ELoginStatus.Error;
                 result.des = "非预期的错误";
             }
@@ -161,7 +161,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             if (aLoginData == null || aLoginData.ChildrenAccounts == null || aLoginData.ChildrenAccounts.Count == 0)
                             {
                                 //返回失败
-                                LogWriter.Error("管理登录，UI控件对象为空");
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("管理登录，UI控件对象为空");
                                 return new LoginResult()
                                 {
                                     status = ELoginStatus.Error,
@@ -235,7 +235,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                                     }
                                     catch (Exception ex)
                                     {
-                                        LogWriter.Error(ex);
+                                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                                     }
                                 }), "", 0);
 
@@ -333,7 +333,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         {
                             // A failure partway through can leave earlier SetLogin saves in place,
                             // because nothing here rolls them back.
-                            LogWriter.Error("管理端登录时发生异常", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("管理端登录时发生异常", ex);
                             return new LoginResult()
                             {
                                 status = ELoginStatus.Error,
@@ -346,7 +346,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ed)
             {
-                LogWriter.Error("管理端登录时发生异常", ed);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("管理端登录时发生异常", ed);
                 result.status = ELoginStatus.Error;
                 result.des = "非预期的错误";
             }
@@ -386,7 +386,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             {
                 // If this throws, the record can be half filled, and the caller continues with it
                 // because nothing is rethrown.
-                LogWriter.Error("转换登录结果发生异常", ed);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("转换登录结果发生异常", ed);
             }
         }
         /// <summary>
@@ -416,7 +416,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ed)
             {
-                LogWriter.Error("转换登录结果发生异常", ed);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("转换登录结果发生异常", ed);
             }
         }
         #endregion

@@ -45,7 +45,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             // and stops before any server or local change.
                             if (b == null)
                             {
-                                LogWriter.Error("【ClientAdd】");
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【ClientAdd】");
                                 return new Jw.Login.V3.LoginResult
                                 {
                                     status = Jw.Login.V3.ELoginStatus.Exception
@@ -67,7 +67,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                                 });
                             if (afterReturn.status != 0)
                             {
-                                LogWriter.Error("【CLAdd】Err：" + MyJson.SerializeObject(afterReturn));
+                                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【CLAdd】Err：" + MyJson.SerializeObject(afterReturn));
                                 return new Jw.Login.V3.LoginResult
                                 {
                                     status = Jw.Login.V3.ELoginStatus.Error,
@@ -101,7 +101,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                         }
                         catch (Exception lalex)
                         {
-                            LogWriter.Error("【ClientLogin】", lalex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【ClientLogin】", lalex);
                             return new Jw.Login.V3.LoginResult
                             {
                                 status = Jw.Login.V3.ELoginStatus.Exception,
@@ -114,7 +114,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("【ClientLogin】", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【ClientLogin】", ex);
                 // Reached only if showing the dialog throws. Callback failures come back through
                 // the dialog's own result.
                 loginResult.status = Jw.Login.V3.ELoginStatus.Exception;
@@ -148,7 +148,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
             }
             catch (Exception ex)
             {
-                LogWriter.Error("【ConvertRespToAccList】Exeption", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【ConvertRespToAccList】Exeption", ex);
             }
 
         }

@@ -41,7 +41,7 @@ namespace Privonex.Platform.Client.Modules.HomePage {
                 this.ListBox_Popular.ItemsSource = DataSourceManager.Modules.Popular.DataSource;
             }
             catch (Exception ex) {
-                FileLogger.Error("Init出错了", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Init出错了", ex);
             }
         }
 
@@ -67,7 +67,7 @@ namespace Privonex.Platform.Client.Modules.HomePage {
                 }
             }
             catch (Exception ex) {
-                FileLogger.Error("ListBox_Popular_TargetUpdated出错了", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ListBox_Popular_TargetUpdated出错了", ex);
             }
         }
 
@@ -96,7 +96,7 @@ namespace Privonex.Platform.Client.Modules.HomePage {
                 DataSourceManager.Modules.Popular.ToRefresh(aAsyn, aObj, aForce);
             }
             catch (Exception ex) {
-                FileLogger.Error("RefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshControl", ex);
             }
 
         }

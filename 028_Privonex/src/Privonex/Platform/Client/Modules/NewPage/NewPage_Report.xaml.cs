@@ -59,7 +59,7 @@ namespace Privonex.Platform.Client.Modules.NewPage {
                 _timerAction = new TimerActionHelper(this.TheTimerTick);
             }
             catch (Exception ex) {
-                FileLogger.Error("Init出错了", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Init出错了", ex);
             }
         }
 
@@ -114,7 +114,7 @@ namespace Privonex.Platform.Client.Modules.NewPage {
                 this.UpdateDataSource();
             }
             catch (Exception ex) {
-                FileLogger.Error("RefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshControl", ex);
             }
 
         }

@@ -66,7 +66,7 @@ namespace AccountTransfer
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(CanTransfer), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(CanTransfer), ex);
                 return false;
             }
         }
@@ -118,7 +118,7 @@ namespace AccountTransfer
                             {
                                 if (!UserValidator.UpdateUserCacheItem(hander.ReturnData, aTargetId, out string msg))
                                 {
-                                    LogManager.Logger.Error($"\t" + msg);
+                                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"\t" + msg);
                                     InvokeHelper.BeginInvokeOnCheck(null, () =>
                                     {
                                         MessageBoxHelper.Show("获取账户加载失败。", false);
@@ -135,7 +135,7 @@ namespace AccountTransfer
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(TransferAccount), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(TransferAccount), ex);
                 return false;
             }
         }
@@ -151,7 +151,7 @@ namespace AccountTransfer
                 var mData = data as LoadingParam;
                 if (!UserValidator.UpdateUserCacheItem(mData.GetData(), mData.GetUid(), out string msg))
                 {
-                    LogManager.Logger.Error($"\t" + msg);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"\t" + msg);
                     InvokeHelper.BeginInvokeOnCheck(null, () =>
                     {
                         MessageBoxHelper.Show("获取账户加载失败。", false);
@@ -166,7 +166,7 @@ namespace AccountTransfer
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(LoadingCallback), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(LoadingCallback), ex);
             }
         }
     }

@@ -37,7 +37,7 @@ namespace AppRecommendFilter
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】 异常:", ex);
                 return null;
             }
         }

@@ -44,7 +44,7 @@ namespace ErrorMessages
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(FormatFailures), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(FormatFailures), ex);
                 return string.Empty;
             }
         }
@@ -77,7 +77,7 @@ namespace ErrorMessages
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(FormatVelsalixResult), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(FormatVelsalixResult), ex);
                 return string.Empty;
             }
         }
@@ -108,7 +108,7 @@ namespace ErrorMessages
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(FormatBaiduResult), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(FormatBaiduResult), ex);
                 return string.Empty;
             }
         }
@@ -140,7 +140,7 @@ namespace ErrorMessages
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("\t" + nameof(FormatSogouResult), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("\t" + nameof(FormatSogouResult), ex);
                 return string.Empty;
             }
         }

@@ -36,7 +36,7 @@ namespace FilterControls
             {
                 // Any exception is logged and null returned, so callers must handle null for this
                 // as well as for a null popup.
-                LogManager.Logger.Error("【记录详细】CreateTipFilter 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CreateTipFilter 异常:", ex);
                 return null;
             }
         }
@@ -73,7 +73,7 @@ namespace FilterControls
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CreateDigitFilter 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CreateDigitFilter 异常:", ex);
                 return null;
             }
         }
@@ -107,7 +107,7 @@ namespace FilterControls
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CreateDigitPercentFilter 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CreateDigitPercentFilter 异常:", ex);
                 return null;
             }
         }
@@ -141,7 +141,7 @@ namespace FilterControls
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CreateEnumFilter 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CreateEnumFilter 异常:", ex);
                 return null;
             }
         }
@@ -173,7 +173,7 @@ namespace FilterControls
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CreateNameEnumFilter 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CreateNameEnumFilter 异常:", ex);
                 return null;
             }
         }
@@ -205,7 +205,7 @@ namespace FilterControls
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CreateFilter 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CreateFilter 异常:", ex);
                 return null;
             }
         }

@@ -70,7 +70,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CheckIsLoginOk 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CheckIsLoginOk 异常:", ex);
                 return false;
             }
         }
@@ -105,7 +105,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】UpdateLoginCache 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】UpdateLoginCache 异常:", ex);
             }
         }
 
@@ -179,7 +179,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CheckAccount 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CheckAccount 异常:", ex);
                 return ELoginApiStatus.授权失败;
             }
         }
@@ -220,7 +220,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】LoginAddSgtoken 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】LoginAddSgtoken 异常:", ex);
                 return ELoginApiStatus.授权失败;
             }
         }
@@ -264,7 +264,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CheckAccountInternal 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CheckAccountInternal 异常:", ex);
                 // Exceptions count as 授权失败, unlike unlisted failure codes.
                 return ELoginApiStatus.授权失败;
             }
@@ -291,7 +291,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】getkey 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】getkey 异常:", ex);
                 return -1;
             }
         }
@@ -327,7 +327,7 @@ namespace LogonCache
             {
                 // A fresh object is returned here, so the caller's lock then excludes no other
                 // thread.
-                LogManager.Logger.Error("【记录详细】getLock 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】getLock 异常:", ex);
                 return MyGuid.NewGuid();
             }
         }
@@ -351,7 +351,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】CheckCanSearch 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】CheckCanSearch 异常:", ex);
                 // An exception counts as not allowed.
                 return false;
             }
@@ -366,7 +366,7 @@ namespace LogonCache
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】UpdateCanSearchCache 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】UpdateCanSearchCache 异常:", ex);
             }
         }
 

@@ -44,17 +44,17 @@ namespace PlanPerServices
                 if (res.status == ResutStatus.服务器错误)
                 {
                     reasource = "服务器错误";
-                    LogManager.Logger.Error("获取人群包异常:" + MyJson.SerializeObject(res, ""));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取人群包异常:" + MyJson.SerializeObject(res, ""));
                 }
                 else
                 {
                     reasource = string.Format("获取人群包失败({0})", res.head.s);
-                    LogManager.Logger.Error("【记录详细】ListPlanPer异常:" + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】ListPlanPer异常:" + res.head.des);
                 }
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】ListPlanPer 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】ListPlanPer 异常:", ex);
             }
 
             return false;
@@ -80,17 +80,17 @@ namespace PlanPerServices
                 if (res.status == ResutStatus.服务器错误)
                 {
                     reasource = "服务器错误";
-                    LogManager.Logger.Error("获取人群包异常:" + MyJson.SerializeObject(res, ""));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取人群包异常:" + MyJson.SerializeObject(res, ""));
                 }
                 else
                 {
                     reasource = string.Format("保存账户人群包失败({0})", res.head.s);
-                    LogManager.Logger.Error("【记录详细】AccPlanPerAdd异常:" + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】AccPlanPerAdd异常:" + res.head.des);
                 }
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】AccPlanPerAdd 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】AccPlanPerAdd 异常:", ex);
             }
 
             return false;
@@ -114,17 +114,17 @@ namespace PlanPerServices
                 if (res.status == ResutStatus.服务器错误)
                 {
                     reasource = "服务器错误";
-                    LogManager.Logger.Error("获取关闭人群包异常:" + MyJson.SerializeObject(res, ""));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取关闭人群包异常:" + MyJson.SerializeObject(res, ""));
                 }
                 else
                 {
                     reasource = string.Format("保存账户人群包失败({0})", res.head.s);
-                    LogManager.Logger.Error("【记录详细】AccPlanPerDel异常:" + res.head.des);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】AccPlanPerDel异常:" + res.head.des);
                 }
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】AccPlanPerDel 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】AccPlanPerDel 异常:", ex);
             }
 
             return false;

@@ -95,7 +95,7 @@ namespace ReportExport
             {
                 // Any exception becomes Error. In the mixed case, reportData may already hold
                 // online rows when this returns.
-                LogManager.Logger.Error(MyConvert.ToString(-400000 + 140), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MyConvert.ToString(-400000 + 140), ex);
                 _Status = EDownloadReportStatus.Error;
             }
             return _Status;
@@ -141,7 +141,7 @@ namespace ReportExport
                 Result<reportCountResponse> counResult = _Service.campaignCount(_AuthHeader, reportDataCountRequest);
                 if (counResult.status != Jw.SDK.QH360.ResultStatus.success)
                 {
-                    LogManager.Logger.Error("360下载物料报表：下载物料数量失败：" + ErrorFormatter.FormatFailures(counResult.failures));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360下载物料报表：下载物料数量失败：" + ErrorFormatter.FormatFailures(counResult.failures));
                     _Status = EDownloadReportStatus.Error;
                     return _Status;
                 }
@@ -236,7 +236,7 @@ namespace ReportExport
                     {
                         // A failing page is logged and skipped. Other pages still contribute, so
                         // the status can still be Success without that page's rows.
-                        LogManager.Logger.Error(ex);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                     }
 
                 });
@@ -254,7 +254,7 @@ namespace ReportExport
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error(MyConvert.ToString(-400000 + 140), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MyConvert.ToString(-400000 + 140), ex);
                 _Status = EDownloadReportStatus.Error;
             }
             return _Status;

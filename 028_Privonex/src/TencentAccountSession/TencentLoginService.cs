@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Resources;
 using Pro.Common;
-using static Logging.AppLogger;
 
 namespace TencentAccountSession
 {
@@ -52,7 +51,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80374), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80374), ex);
                 return false;
             }
 
@@ -94,7 +93,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80094), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80094), ex);
                 return false;
             }
 
@@ -135,7 +134,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80126), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80126), ex);
             }
         }
         /// <summary>
@@ -159,7 +158,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80158), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80158), ex);
                 return false;
             }
         }
@@ -174,7 +173,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80194), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80194), ex);
             }
         }
         /// <summary>
@@ -197,7 +196,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80158), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80158), ex);
                 return false;
             }
         }
@@ -212,7 +211,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80194), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80194), ex);
             }
         }
 
@@ -240,7 +239,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80230), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80230), ex);
                 return MyTools.NewGuid();
             }
 
@@ -274,7 +273,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80412), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80412), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
         }
@@ -329,7 +328,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80438), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80438), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
 
@@ -408,7 +407,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80486), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80486), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
         }
@@ -445,7 +444,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80534), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80534), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
         }
@@ -511,7 +510,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80574), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80574), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
         }
@@ -561,7 +560,7 @@ namespace TencentAccountSession
             {
                 dto.status = Privonex.TencentAPI.MyEnum.EResultStatus.Failure;
                 dto.message = ex.Message;
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80720), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80720), ex);
             }
             return dto;
         }
@@ -592,7 +591,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80616), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80616), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
         }
@@ -623,7 +622,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80652), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80652), ex);
                 return Privonex.Loginapi.MyEnum.ELoginApiStatus.Failure;
             }
         }
@@ -649,7 +648,7 @@ namespace TencentAccountSession
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringLookup.AQ2aVAIBO2Q(80358), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringLookup.AQ2aVAIBO2Q(80358), ex);
                 return decimal.MinusOne;
             }
         }

@@ -22,7 +22,7 @@ namespace j8u8yANqxmZmGicA9hR
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Error("【记录详细】 异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("【记录详细】 异常:", ex);
                 return null;
             }
         }

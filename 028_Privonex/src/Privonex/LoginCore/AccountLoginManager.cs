@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using AppLogging.LogHost;
 using ErrorCodes;
 using Pro.Common;
 using Privonex.Loginapi.MyEnum;
@@ -72,7 +71,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception xxx)
             {
-                Log.Print.Error(StringTable.Get(2904), xxx);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(2904), xxx);
                 // An exception is reported as false, the same as an empty cached token, so the
                 // caller goes straight to the login retry.
                 return false;
@@ -120,7 +119,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception invoke)
             {
-                Log.Print.Error(StringTable.Get(2966), invoke);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(2966), invoke);
             }
         }
         /// <summary>
@@ -155,7 +154,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(2998), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(2998), ex);
                 // On failure a fresh object is returned, which gives the caller a lock nobody else
                 // holds, so the call still proceeds but is not serialized with other checks.
                 return MyTools.NewGuid();
@@ -178,7 +177,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3026), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3026), ex);
                 // Any error while reading the flag blocks the login rather than allowing repeated
                 // attempts.
                 return false;
@@ -195,7 +194,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3062), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3062), ex);
             }
         }
 
@@ -221,7 +220,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3196), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3196), ex);
                 return null;
             }
         }
@@ -253,7 +252,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3224), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3224), ex);
             }
             // Also reached after an exception, so callers get Error instead of an exception.
             return ELoginApiStatus.Error;
@@ -339,7 +338,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3250), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3250), ex);
             }
             return ELoginApiStatus.Error;
         }
@@ -450,7 +449,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3298), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3298), ex);
             }
             return ELoginApiStatus.Error;
         }
@@ -482,7 +481,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3134), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3134), ex);
             }
             return ELoginApiStatus.Error;
         }
@@ -535,7 +534,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3336), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3336), ex);
             }
             return ELoginApiStatus.Error;
         }
@@ -570,7 +569,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(3174), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3174), ex);
             }
             return ELoginApiStatus.Error;
         }
@@ -594,7 +593,7 @@ namespace Privonex.LoginCore
             }
             catch (Exception ex)
             {
-                Log.Print.Error(StringTable.Get(73238), ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(73238), ex);
                 return -1;
             }
         }

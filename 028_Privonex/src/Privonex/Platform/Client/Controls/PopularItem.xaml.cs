@@ -58,12 +58,12 @@ namespace Privonex.Platform.Client.Controls
                 }
                 else
                 {
-                    Manager.ManagerHelper.Logger.Error("加载出现Null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载出现Null");
                 }
             }
             catch (Exception ex)
             {
-                Manager.ManagerHelper.Logger.Error("加载出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载出现异常", ex);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Manager.ManagerHelper.Logger.Error("获取Gif图片出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取Gif图片出现异常", ex);
                 // On failure the installing state shows no animation but still disables the tile.
                 return null;
             }
@@ -124,7 +124,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Manager.ManagerHelper.Logger.Error("事件点击出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("事件点击出现异常", ex);
             }
         }
 

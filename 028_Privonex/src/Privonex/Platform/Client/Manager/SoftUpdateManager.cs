@@ -52,7 +52,7 @@ namespace Privonex.Platform.Client.Manager
                 var result = ServiceManager.soft_Get(MyVar.CurrentPID);
                 if (result.status != ResutStatus.操作成功 || result.body == null)
                 {
-                    LogManager.Logger.Print.Error("获取软件设置失败!失败原因:" + ServiceManager.GetErrorJson(result));
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取软件设置失败!失败原因:" + ServiceManager.GetErrorJson(result));
                     // Cleared so that a config from an earlier run never drives a download.
                     OnlineConfig = null;
                     return false;
@@ -62,7 +62,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Print.Error("获取软件设置，异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取软件设置，异常:", ex);
                 OnlineConfig = null;
                 return false;
             }
@@ -115,7 +115,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Print.Error("更新Platform,出现异常:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("更新Platform,出现异常:", ex);
             };
         }
 
@@ -138,13 +138,13 @@ namespace Privonex.Platform.Client.Manager
                     var result = new BDownloadPlatform(OnlineConfig).ToDownload();
                     if (!result)
                     {
-                        LogManager.Logger.Print.Error("后台下载更新软件失败!");
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("后台下载更新软件失败!");
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Print.Error("后台更新软件异常！", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("后台更新软件异常！", ex);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                LogManager.Logger.Print.Error("后台检测升级工具与客户端心跳异常：", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("后台检测升级工具与客户端心跳异常：", ex);
             }
             finally
             {

@@ -55,21 +55,21 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						aMsg = "参数异常";
 						// The full serialized response is logged because a business error carries
 						// its details in the body rather than in head.des.
-						LogHelper.Log.Error("100=>GetInfosDianjing:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("100=>GetInfosDianjing:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						// The user sees only the numeric code, while the description goes to the
 						// log; des can be null, so the log falls back to an empty string.
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("101=>GetInfosDianjing:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("101=>GetInfosDianjing:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("102=>GetInfosDianjing:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("102=>GetInfosDianjing:", ex);
 				result = false;
 			}
 			return result;
@@ -100,19 +100,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("103=>GetInfosVelsalix:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("103=>GetInfosVelsalix:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("104=>GetInfosVelsalix:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("104=>GetInfosVelsalix:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("105=>GetInfosVelsalix:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("105=>GetInfosVelsalix:", ex);
 				result = false;
 			}
 			return result;
@@ -143,19 +143,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("106=>GetInfosBaidu:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("106=>GetInfosBaidu:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("107=>GetInfosBaidu:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("107=>GetInfosBaidu:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("108=>GetInfosBaidu:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("108=>GetInfosBaidu:", ex);
 				result = false;
 			}
 			return result;
@@ -186,19 +186,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("109=>GetInfosSogou:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("109=>GetInfosSogou:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("110=>GetInfosSogou:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("110=>GetInfosSogou:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("111=>GetInfosSogou:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("111=>GetInfosSogou:", ex);
 				result = false;
 			}
 			return result;
@@ -229,19 +229,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("112=>GetInfosTencent:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("112=>GetInfosTencent:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("113=>GetInfosTencent:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("113=>GetInfosTencent:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("114=>GetInfosTencent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("114=>GetInfosTencent:", ex);
 				result = false;
 			}
 			return result;
@@ -276,19 +276,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("115=>GetLogonSogou:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("115=>GetLogonSogou:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("116=>GetLogonSogou:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("116=>GetLogonSogou:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("117=>GetLogonSogou:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("117=>GetLogonSogou:", ex);
 				result = false;
 			}
 			return result;
@@ -319,19 +319,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("118=>GetLogonBaidu:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("118=>GetLogonBaidu:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("119=>GetLogonBaidu:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("119=>GetLogonBaidu:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("120=>GetLogonBaidu:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("120=>GetLogonBaidu:", ex);
 				result = false;
 			}
 			return result;
@@ -362,19 +362,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("121=>ReportAccDianjing:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("121=>ReportAccDianjing:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("122=>ReportAccDianjing:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("122=>ReportAccDianjing:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("123=>ReportAccDianjing:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("123=>ReportAccDianjing:", ex);
 				result = false;
 			}
 			return result;
@@ -401,19 +401,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("124=>ReportAccBaidu:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("124=>ReportAccBaidu:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("125=>ReportAccBaidu:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("125=>ReportAccBaidu:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("126=>ReportAccBaidu:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("126=>ReportAccBaidu:", ex);
 				result = false;
 			}
 			return result;
@@ -440,19 +440,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("127=>ReportAccSogou:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("127=>ReportAccSogou:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("128=>ReportAccSogou:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("128=>ReportAccSogou:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("129=>ReportAccSogou:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("129=>ReportAccSogou:", ex);
 				result = false;
 			}
 			return result;
@@ -479,19 +479,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("130=>ReportAccVelsalix:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("130=>ReportAccVelsalix:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("131=>ReportAccVelsalix:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("131=>ReportAccVelsalix:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("132=>ReportAccVelsalix:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("132=>ReportAccVelsalix:", ex);
 				result = false;
 			}
 			return result;
@@ -521,19 +521,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("133=>ReportIndexDianjing:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("133=>ReportIndexDianjing:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("134=>ReportIndexDianjing:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("134=>ReportIndexDianjing:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("135=>ReportIndexDianjing:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("135=>ReportIndexDianjing:", ex);
 				result = false;
 			}
 			return result;
@@ -560,19 +560,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("136=>ReportIndexBaidu:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("136=>ReportIndexBaidu:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("137=>ReportIndexBaidu:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("137=>ReportIndexBaidu:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("138=>ReportIndexBaidu:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("138=>ReportIndexBaidu:", ex);
 				result = false;
 			}
 			return result;
@@ -599,19 +599,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("139=>ReportIndexSogou:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("139=>ReportIndexSogou:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("140=>ReportIndexSogou:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("140=>ReportIndexSogou:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("141=>ReportIndexSogou:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("141=>ReportIndexSogou:", ex);
 				result = false;
 			}
 			return result;
@@ -638,19 +638,19 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("142=>ReportIndexVelsalix:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("142=>ReportIndexVelsalix:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("143=>ReportIndexVelsalix:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("143=>ReportIndexVelsalix:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("144=>ReportIndexVelsalix:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("144=>ReportIndexVelsalix:", ex);
 				result = false;
 			}
 			return result;
@@ -681,12 +681,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					if (flag2)
 					{
 						aMsg = "参数异常";
-						LogHelper.Log.Error("145=>ReportAccountSimple:" + MyJson.SerializeObject(result2, ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("145=>ReportAccountSimple:" + MyJson.SerializeObject(result2, ""));
 					}
 					else
 					{
 						aMsg = string.Format("错误码：{0}", result2.head.s);
-						LogHelper.Log.Error("146=>ReportAccountSimple:" + (result2.head.des ?? ""));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("146=>ReportAccountSimple:" + (result2.head.des ?? ""));
 					}
 					result = false;
 				}
@@ -695,7 +695,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			{
 				// The catch logs under the name MAccUpdateTokenAgent, not ReportAccountSimple;
 				// code 147 is the reliable key when searching logs.
-				LogHelper.Log.Error("147=>MAccUpdateTokenAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("147=>MAccUpdateTokenAgent:", ex);
 				result = false;
 			}
 			return result;
@@ -744,12 +744,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						if (flag4)
 						{
 							aMsg = "参数异常";
-							LogHelper.Log.Error("148=>SetTokenDianjingAgent:" + MyJson.SerializeObject(result2, ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("148=>SetTokenDianjingAgent:" + MyJson.SerializeObject(result2, ""));
 						}
 						else
 						{
 							aMsg = string.Format("错误码：{0}", result2.head.s);
-							LogHelper.Log.Error("149=>SetTokenDianjingAgent:" + (result2.head.des ?? ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("149=>SetTokenDianjingAgent:" + (result2.head.des ?? ""));
 						}
 						result = false;
 					}
@@ -757,7 +757,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("150=>SetTokenDianjingAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("150=>SetTokenDianjingAgent:", ex);
 				result = false;
 			}
 			return result;
@@ -809,12 +809,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						if (flag3)
 						{
 							aMsg = "参数异常";
-							LogHelper.Log.Error("148=>SetTokenDianjingAgent:" + MyJson.SerializeObject(result2, ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("148=>SetTokenDianjingAgent:" + MyJson.SerializeObject(result2, ""));
 						}
 						else
 						{
 							aMsg = string.Format("错误码：{0}", result2.head.s);
-							LogHelper.Log.Error("149=>SetTokenDianjingAgent:" + (result2.head.des ?? ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("149=>SetTokenDianjingAgent:" + (result2.head.des ?? ""));
 						}
 						result = false;
 					}
@@ -822,7 +822,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("150=>SetTokenDianjingAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("150=>SetTokenDianjingAgent:", ex);
 				result = false;
 			}
 			return result;
@@ -921,12 +921,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						if (flag5)
 						{
 							aMsg = "参数异常";
-							LogHelper.Log.Error("154=>ReportAccountBaidu:" + MyJson.SerializeObject(result2, ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("154=>ReportAccountBaidu:" + MyJson.SerializeObject(result2, ""));
 						}
 						else
 						{
 							aMsg = string.Format("错误码：{0}", result2.head.s);
-							LogHelper.Log.Error("155=>ReportAccountBaidu:" + (result2.head.des ?? ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("155=>ReportAccountBaidu:" + (result2.head.des ?? ""));
 						}
 						result = false;
 					}
@@ -936,7 +936,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			{
 				// The catch reuses the SetTokenDianjingAgent tag (150), so an exception here is
 				// logged under the wrong method name; search for code 150 with that in mind.
-				LogHelper.Log.Error("150=>SetTokenDianjingAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("150=>SetTokenDianjingAgent:", ex);
 				result = false;
 			}
 			return result;
@@ -1005,12 +1005,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						if (flag5)
 						{
 							aMsg = "参数异常";
-							LogHelper.Log.Error("157=>ReportAccountDianjing:" + MyJson.SerializeObject(result2, ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("157=>ReportAccountDianjing:" + MyJson.SerializeObject(result2, ""));
 						}
 						else
 						{
 							aMsg = string.Format("错误码：{0}", result2.head.s);
-							LogHelper.Log.Error("158=>ReportAccountDianjing:" + (result2.head.des ?? ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("158=>ReportAccountDianjing:" + (result2.head.des ?? ""));
 						}
 						result = false;
 					}
@@ -1018,7 +1018,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Log.Error("150=>SetTokenDianjingAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("150=>SetTokenDianjingAgent:", ex);
 				result = false;
 			}
 			return result;
@@ -1088,12 +1088,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						if (flag5)
 						{
 							aMsg = "参数异常";
-							LogHelper.Log.Error("160=>ReportAccountSogou:" + MyJson.SerializeObject(result2, ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("160=>ReportAccountSogou:" + MyJson.SerializeObject(result2, ""));
 						}
 						else
 						{
 							aMsg = string.Format("错误码：{0}", result2.head.s);
-							LogHelper.Log.Error("161=>ReportAccountSogou:" + (result2.head.des ?? ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("161=>ReportAccountSogou:" + (result2.head.des ?? ""));
 						}
 						result = false;
 					}
@@ -1103,7 +1103,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			{
 				// Logged as SetTokenDianjingAgent code 150, so the method name in the log does not
 				// match.
-				LogHelper.Log.Error("150=>SetTokenDianjingAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("150=>SetTokenDianjingAgent:", ex);
 				result = false;
 			}
 			return result;
@@ -1170,12 +1170,12 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						if (flag5)
 						{
 							aMsg = "参数异常";
-							LogHelper.Log.Error("163=>ReportAccountVelsalix:" + MyJson.SerializeObject(result2, ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("163=>ReportAccountVelsalix:" + MyJson.SerializeObject(result2, ""));
 						}
 						else
 						{
 							aMsg = string.Format("错误码：{0}", result2.head.s);
-							LogHelper.Log.Error("164=>ReportAccountVelsalix:" + (result2.head.des ?? ""));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("164=>ReportAccountVelsalix:" + (result2.head.des ?? ""));
 						}
 						result = false;
 					}
@@ -1185,7 +1185,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			{
 				// Logged under SetTokenDianjingAgent code 150, like the other account report
 				// uploads.
-				LogHelper.Log.Error("150=>SetTokenDianjingAgent:", ex);
+				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("150=>SetTokenDianjingAgent:", ex);
 				result = false;
 			}
 			return result;

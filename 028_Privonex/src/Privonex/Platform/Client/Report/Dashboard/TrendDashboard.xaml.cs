@@ -12,7 +12,6 @@ using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.Platform.Domain.Models.Report.Dashboard;
 using Pro.Common;
-using Log = Logging.AppLogger.Log;
 using Analytics;
 using LiveCharts;
 using LiveCharts.Wpf;
@@ -160,7 +159,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("ClearControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ClearControl", ex);
             }
         }
 
@@ -183,7 +182,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("RefreshControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshControl", ex);
             }
         }
 
@@ -202,7 +201,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("WaitRefresh", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("WaitRefresh", ex);
             }
         }
 
@@ -362,7 +361,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("InitPage", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitPage", ex);
             }
         }
 
@@ -402,7 +401,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("MenuItem_EditAccount_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("MenuItem_EditAccount_Click", ex);
             }
         }
 
@@ -435,7 +434,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("MenuItem_EditAccount_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("MenuItem_EditAccount_Click", ex);
             }
         }
 
@@ -481,7 +480,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("ComboBoxAxisL_SelectionChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ComboBoxAxisL_SelectionChanged", ex);
             }
         }
 
@@ -519,7 +518,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("ComboBoxAxisL_SelectionChanged", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ComboBoxAxisL_SelectionChanged", ex);
             }
         }
 
@@ -538,7 +537,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("TrendDashboard_Loaded", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("TrendDashboard_Loaded", ex);
             }
         }
 
@@ -582,7 +581,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("GetAccountCountDesc", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAccountCountDesc", ex);
 
                 // On any error the empty-accounts text is returned, so the label is never left
                 // blank.
@@ -655,7 +654,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("SetLinkButtonContent error.", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SetLinkButtonContent error.", ex);
             }
         }
 
@@ -667,7 +666,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("RefreshProcess", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshProcess", ex);
             }
         }
 
@@ -695,7 +694,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("刷新报表", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("刷新报表", ex);
             }
         }
 
@@ -823,7 +822,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("RefreshReportCache", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshReportCache", ex);
             }
             finally
             {
@@ -900,7 +899,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("CreateMultiAxisLineChart(DateTime aStart, DateTime aEnd, List<MReportData> aDetailData)", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CreateMultiAxisLineChart(DateTime aStart, DateTime aEnd, List<MReportData> aDetailData)", ex);
             }
         }
 
@@ -1015,7 +1014,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("ConfigureSeriesAndAxis", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ConfigureSeriesAndAxis", ex);
             }
         }
 
@@ -1073,7 +1072,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             }
             catch (Exception ex)
             {
-                Log.Print.Error("ConfigureSeriesAndAxis", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ConfigureSeriesAndAxis", ex);
             }
         }
 

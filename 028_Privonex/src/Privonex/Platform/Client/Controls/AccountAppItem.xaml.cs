@@ -87,7 +87,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17255, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17255, ex);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.Controls
 
                 // Opening the app runs on a worker thread so the click handler returns at once;
                 // exceptions raised there are not caught by this try block.
-                ThreadPoolHelper.Work(new Action(() =>
+                ThreadWorkHelper.Pool(new Action(() =>
                 {
                     Client.Manager.PageRulesManager.OpenApp(ItemModel);
 
@@ -121,7 +121,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Global.NLogger.Print.Error(Enums_Doc.Common_Str.f17249, ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(Enums_Doc.Common_Str.f17249, ex);
             }
         }
 

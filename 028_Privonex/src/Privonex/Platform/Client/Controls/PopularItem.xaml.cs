@@ -58,12 +58,12 @@ namespace Privonex.Platform.Client.Controls
                 }
                 else
                 {
-                    Manager.ManagerHelper.Logger.Error("加载出现Null");
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载出现Null");
                 }
             }
             catch (Exception ex)
             {
-                Manager.ManagerHelper.Logger.Error("加载出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载出现异常", ex);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                Manager.ManagerHelper.Logger.Error("获取Gif图片出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取Gif图片出现异常", ex);
                 // On failure the installing state shows no animation but still disables the tile.
                 return null;
             }
@@ -117,14 +117,14 @@ namespace Privonex.Platform.Client.Controls
                 TrackManager.ClickV2(MainSDK.V2.MyEnums.EModuleCodeV2.Platform, 2001006, "热门应用::打开", ((int)args.Product).ToString());
                 // OpenApp runs on a pool thread so the click does not block the UI; this catch
                 // never sees its exceptions.
-                ThreadPoolHelper.Work(() =>
+                ThreadWorkHelper.Pool(() =>
                 {
                     PageRulesManager.OpenApp(args);
                 }); 
             }
             catch (Exception ex)
             {
-                Manager.ManagerHelper.Logger.Error("事件点击出现异常", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("事件点击出现异常", ex);
             }
         }
 

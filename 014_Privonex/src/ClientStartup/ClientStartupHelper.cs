@@ -50,7 +50,7 @@ namespace ClientStartup {
                 }
                 //获取启动参数
                 var tResultType = IpcClient.Request.Soft.GetStartParam();
-                if (tResultType.Status == Privonex.IPC.Core.Enums.EIpcStatus.Exception) {
+                if (tResultType.Status == Privonex.IPC.Core.Enums.EIpcStatus.Failure) {
                     LogContext.GetDefaultParent().Print.Error("GetStartParam Header " + MyJson.SerializeObject(tResultType));
                     IpcClient.Request.Soft.AppLoadComplete(new ReqAppLoadComplete() {
                         Result = false

@@ -85,7 +85,7 @@ namespace IpcCalls {
             } catch (Exception ex) {
                 LogContext.GetDefaultParent().Print.Error("CheckIsStartup", ex);
                 return new Privonex.IPC.SDK.Model.IpcResult<ResCheckIsStartup>() {
-                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Exception
+                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
                 };
             }
         }
@@ -125,7 +125,7 @@ namespace IpcCalls {
             } catch (Exception ex) {
                 LogContext.GetDefaultParent().Print.Error("CheckIsAutoRun", ex);
                 return new Privonex.IPC.SDK.Model.IpcResult<ResCheckIsAutoRun>() {
-                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Exception
+                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
                 };
             }
         }

@@ -12,6 +12,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 
 namespace Privonex.Compete.Client.Views.Component
 {
@@ -57,7 +58,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -117,7 +118,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
             return aRegion;
         }
@@ -184,7 +185,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
 
         }
@@ -217,7 +218,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -254,7 +255,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -269,7 +270,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
 
         }
@@ -322,7 +323,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -359,7 +360,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -381,7 +382,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -426,7 +427,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -464,7 +465,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
 
         }
@@ -500,7 +501,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
 
         }
@@ -564,7 +565,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
 
 
@@ -594,7 +595,7 @@ namespace Privonex.Compete.Client.Views.Component
             }
             catch (Exception ex)
             {
-                MyBaseStatic.Log.Print.Error(ex);
+                Logging.LogContext.GetDefaultParent().Print.Error(ex);
             }
             
 

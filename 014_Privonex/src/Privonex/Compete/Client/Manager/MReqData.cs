@@ -1,5 +1,6 @@
 using System;
 using Privonex.Compete.Common;
+using CommonEnum = Privonex.Compete.Common.CommonEnum;
 
 namespace Privonex.Compete.Client.Manager
 {

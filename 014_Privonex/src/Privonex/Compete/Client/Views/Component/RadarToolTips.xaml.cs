@@ -2,7 +2,7 @@ using Privonex.Compete.Common;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using static Privonex.Compete.Common.CommonModel;
+using Privonex.Compete.Common.CommonModel;
 
 namespace Privonex.Compete.Client.Views.Component
 {

@@ -151,6 +151,9 @@ namespace Privonex.Compete.Client
                      // record do not hold up the UI thread. Exceptions are only logged, since an
                      // unhandled exception on a pool thread would end the process.
                      string SoftVersion = UpdateManager.ProgramVersion;
+                     // MQ tasks are handed to the dispatcher, which handles them on its own thread.
+                     var taskDispatcher = new global::App.TaskDispatch.TaskDispatcher();
+                     taskDispatcher.Start2();
 
                      // CurrentUser is read here, so sign-in in InitWorkWindow must already have
                      // filled it in. The product is always passed as AI智能选题, whatever the start
@@ -165,7 +168,7 @@ namespace Privonex.Compete.Client
                              return service.getMsgUserTopic(req, 0)?.body?.ToString();
                          },
                          ApiConfigSet.GetComputerKey(), ApiConfigSet.GetOSKey(),
-                         EncryptorHelper.SoftManagerSMS, initMQManager.HtwnHgFFM2, "");
+                         EncryptorHelper.SoftManagerSMS, taskDispatcher.Enqueue, "");
                      #endregion
 
                      #region 上传用户记录

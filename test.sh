@@ -9,7 +9,6 @@ command -v Xvfb >/dev/null 2>&1 || need+=(xvfb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null || exit 1
 fi
-export MONO_IOMAP=all
 dotnet restore Privonex.sln -v:q || exit 1
 dotnet build Privonex.sln --no-restore -nologo -v:q -clp:NoSummary || exit 1
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe

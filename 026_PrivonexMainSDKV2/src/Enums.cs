@@ -18,7 +18,8 @@ namespace Privonex.MainSDK.V2
 	{
 		Goods = 2,
 		Acc,
-		VIP
+		VIP,
+		Unlockable
 	}
 
 }
@@ -336,7 +337,8 @@ namespace Privonex.MainSDK.V2.MyEnums
 		SystemFailure,
 		SoftFailure,
 		WebFailure,
-		UserCancel
+		UserCancel,
+		Unauth
 	}
 
 	public enum UserType

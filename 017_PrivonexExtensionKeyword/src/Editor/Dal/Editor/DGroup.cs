@@ -5,17 +5,14 @@ using System.Data.SQLite;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Text;
 using Privonex.ExtensionKeyword.Editor.Dal.Base;
-using Privonex.ExtensionKeyword.Editor.Dal.EnumHelper.Editor;
 using Privonex.ExtensionKeyword.Editor.Dal.Editor.Interface;
 using Privonex.ExtensionKeyword.Editor.Dal.Interface;
-using Privonex.ExtensionKeyword.Editor.Data.Editor.State;
 using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
 using Privonex.ExtensionKeyword.Sqlite.Model;
 using Pro.Common;
 using Privonex.ExtensionKeyword.Sqlite;
-using Pro.Common.Win;
 
 namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 {
@@ -49,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             // A null or empty filter list may result in no WHERE clause. If so, the statement
             // deletes every row in the table; that depends on what AddWhere writes.
-            CommonMethod.AddWhere(sbSql, aWhere, parms);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
 
             sbSql.Append(";");
 
@@ -308,9 +305,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 
             // The helpers run in this order: filter, then sort, then group. The clause order in
             // the final text depends on what each helper writes.
-            CommonMethod.AddWhere(sbSql, aWhere, parms);
-            CommonMethod.AddSort(sbSql, aSorts);
-            CommonMethod.AddGroup(sbSql, aGroups);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
+            Sqlite.Parsing.SqlSearch.SqlSortString(sbSql, aSorts);
+            Sqlite.Parsing.SqlSearch.SqlGroupString(sbSql, aGroups);
 
             sbSql.Append(";");
 
@@ -365,7 +362,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 // This drops the comma after the last assignment. For example, "SET
                 // name=@name,price=@price," becomes "SET name=@name,price=@price".
                 sbSql.Remove(sbSql.Length - 1, 1);
-                CommonMethod.AddWhere(sbSql, aWhere, parms);
+                Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
                 sbSql.Append(";");
 
                 DbCommand comm = new SQLiteCommand();
@@ -453,7 +450,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // appends.
             sbSql.Remove(sbSql.Length - 1, 1);
 
-            CommonMethod.AddWhere(sbSql, aWhere, parms);
+            Sqlite.Parsing.SqlSearch.JointSqlWhereString(sbSql, aWhere, parms);
             sbSql.Append(";");
 
             // The fields that are not copied from shadow columns are reset to fixed values here:
@@ -463,7 +460,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             parms.Add(new SQLiteParameter { ParameterName = "@quality_score", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@negative_count", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@exact_negative_count", Value = 0 });
-            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime() });
+            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime });
 
             DbCommand comm = new SQLiteCommand();
             comm.Connection = aConn;
@@ -508,7 +505,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             parms.Add(new SQLiteParameter { ParameterName = "@quality_score", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@negative_count", Value = 0 });
             parms.Add(new SQLiteParameter { ParameterName = "@exact_negative_count", Value = 0 });
-            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime() });
+            parms.Add(new SQLiteParameter { ParameterName = "@last_update_datetime", Value = MyTools.CurrentDateTime });
             parms.Add(new SQLiteParameter { ParameterName = "@uuid", Value = aUuid });
             parms.Add(new SQLiteParameter { ParameterName = "@negative_count", Value = aNegativeCount });
             parms.Add(new SQLiteParameter { ParameterName = "@exact_negative_count", Value = aExactNegativeCount });
@@ -647,7 +644,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // The two ends go through different converters, one for a start time and one for an
             // end time. The right bound is therefore handled as the end of a range rather than
             // reused as the start format.
-            String[] vals = new String[] { CommonMethod.ConvertSqlDateTimeString(aLeft), CommonMethod.ConvertSqlEndDateTimeString(aRight) };
+            String[] vals = new String[] { Sqlite.Parsing.SqlSearch.SqlDateTimeToDate(aLeft), Sqlite.Parsing.SqlSearch.SqlDateTimeToDateTime(aRight) };
             return this.GetWhere(_tableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, vals, false, "");
         }
 
@@ -916,5 +913,34 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         }
 
         #endregion
+            #region 接口
+        // The editor's SQL for these checks is not among the DAL's texts; nothing calls them.
+        // Like DPlan, they are not supported here.
+        public DbCommand GetRepeatValidCommand(DbConnection aConn, long aParentUUID)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetConflictValidCommand(DbConnection aConn, long aParentUUID)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetSelectUnionCommand(DbConnection aConn, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetSelectFullCommand(DbConnection aConn, DateTime aStartDate, DateTime aEndDate, EDeviceType aDeviceType, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns)
+        {
+            throw new NotSupportedException();
+        }
+        public DbCommand GetUploadUpdateChildIDCommand(DbConnection aConn, long aUuid, long aID)
+        {
+            throw new NotSupportedException();
+        }
+        #endregion
+    
+        /// <summary>
+        /// 列名
+        /// </summary>
+        public class _ : Privonex.ExtensionKeyword.Editor.Model.ColumnName.CGroup { }
     }
 }

@@ -50,7 +50,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			sql.Remove(sql.Length - 1, 1);
 			// The helper appends the condition text and adds its own parameters to the same list,
 			// so those go into the command together with the rest.
-			SqlWhereHelper.AppendWhereCondition(sql, aWhere, sqlParameters);
+			Sqlite.Parsing.SqlSearch.JointSqlWhereString(sql, aWhere, sqlParameters);
 			sql.Append("");
 			DbCommand cmd = (DbCommand)new SQLiteCommand();
 			cmd.Connection = aConn;
@@ -113,7 +113,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			// This removes the trailing space after "@OperationTime", not a comma, because the SET
 			// list here is fixed and has no trailing comma.
 			sql.Remove(sql.Length - 1, 1);
-			SqlWhereHelper.AppendWhereCondition(sql, aWhere, sqlParameters);
+			Sqlite.Parsing.SqlSearch.JointSqlWhereString(sql, aWhere, sqlParameters);
 			sql.Append("");
 			// Restoring sets Operation and IsDeleted to 0 and clears OperationAccount to an empty
 			// string. Every matching record ends up with the same values, whatever its earlier
@@ -123,7 +123,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationAccount", Value = string.Empty });
 			// The time is read once when the command is built, not when it runs, so a command that
 			// is run later still carries its build time.
-			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime() });
+			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime });
 			DbCommand cmd = (DbCommand)new SQLiteCommand();
 			cmd.Connection = aConn;
 			cmd.CommandText = sql.ToString();
@@ -152,7 +152,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "Operation", Value = 0 });
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "IsDeleted", Value = 0 });
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationAccount", Value = string.Empty });
-			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime() });
+			sqlParameters.Add(new SQLiteParameter() { ParameterName = "OperationTime", Value = MyTools.CurrentDateTime });
 			// The record id is added after the four fixed values and is bound by the name "aUuid".
 			sqlParameters.Add(new SQLiteParameter() { ParameterName = "aUuid", Value = aUuid });
 			DbCommand cmd = (DbCommand)new SQLiteCommand();

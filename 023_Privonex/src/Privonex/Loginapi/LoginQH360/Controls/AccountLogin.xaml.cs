@@ -10,7 +10,7 @@ using System.Windows;
 using App.Dispatch;
 using App.Logging;
 using LoginTokenClient;
-using LoginWebview;
+using LoginWindow;
 namespace Privonex.Loginapi.LoginQH360.Controls
 {
     public partial class AccountLogin : UserControl
@@ -81,9 +81,9 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     return;
                 }
                 // Only the access token is supplied for the account info request.
-                var api = new ManagerLoginService(new Privonex.Loginapi.ZenriRia.Common.LoginAPIAuthHeader("", tokeninfo.access_token, ""));
+                var api = new ManagerLoginService(new Privonex.Loginapi.ZenriRia.Common.APIAuthHeader("", tokeninfo.access_token, ""));
 
-                Privonex.Loginapi.ZenriRia.Model.LoginApiAccountResponse.GetInfoType info = null;
+                Privonex.Loginapi.ZenriRia.Model.AccountResponse.GetInfoType info = null;
                 var loginresult = api.GetInfo(out info);
                 if (loginresult.Status != ELoginApiStatus.Sucessed)
                 {
@@ -112,7 +112,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     LoginPassword = password,
                     Token = tokeninfo.access_token
                 };
-                accinfo.Owner = DVLoginQH360Webview.WindowLQH360;
+                accinfo.Owner = LoginWindowHelper.LoginForm;
                 LoginApiResult<MLoginQH360AccountRsp> result =
                      new LoginApiResult<MLoginQH360AccountRsp>();
                 result.body = accinfo;
@@ -130,7 +130,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                 }
                 // Success is set only after the callback accepts the account.
                 result.status = ELoginApiStatus.Sucessed;
-                DVLoginQH360Webview.OnLoginResult(result);
+                LoginWindowHelper.SetLoginResult(result);
                 this.CloseMyWindow();
                 return;
             }
@@ -183,7 +183,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
             // Invoke blocks the pool thread until the window has closed.
             this.Dispatcher.Invoke(() =>
             {
-                DVLoginQH360Webview.Close();
+                LoginWindowHelper.Close();
             });
         }
 

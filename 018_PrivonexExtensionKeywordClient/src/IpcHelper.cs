@@ -2,9 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using Jw.Common;
 using Privonex.ExtensionKeyword.Common;
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.ExtensionKeyword.Sqlite.Common;
-using Privonex.IPC.SDK.IpcClient;
+using static Privonex.IPC.SDK.IpcClient;
 using Privonex.IPC.SDK.Model.Acc;
 using Privonex.IPC.SDK.Model.Soft;
 using Pro.Common;
@@ -122,7 +122,7 @@ namespace Privonex.ExtensionKeyword.Client
                 // object to inspect instead of an exception.
                 return new Privonex.IPC.SDK.Model.IpcResult<ResCheckIsStartup>()
                 {
-                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Error
+                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
                 };
             }
         }
@@ -176,7 +176,7 @@ namespace Privonex.ExtensionKeyword.Client
                 // object to inspect instead of an exception.
                 return new Privonex.IPC.SDK.Model.IpcResult<ResCheckIsAutoRun>()
                 {
-                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Error
+                    Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
                 };
             }
         }

@@ -1,6 +1,3 @@
-using Pro.Common.IO;
-using Privonex.AdSDK.Data;
-using Privonex.ExtensionKeyword.Client.Data;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

@@ -1,11 +1,8 @@
-using ExLog.Common;
 using Privonex.ExtensionKeyword.Client.Model;
 using Privonex.ExtensionKeyword.Common;
 using Pro.Common;
-using Pro.Common.Helper.ConvertHelper;
 using Pro.Custom.HttpRequest;
 using Pro.Custom.HttpRequest.Enum;
-using Pro.Common.Logger;
 using System;
 using System.Collections.Generic;
 using System.IO;

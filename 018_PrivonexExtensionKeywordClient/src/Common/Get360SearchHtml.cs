@@ -5,12 +5,11 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows;
-using ExLog;
-using ICSharpCode.AvalonEdit;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
 using Pro.Custom.HttpRequest;
 using Pro.Custom.HttpRequest.Enum;
+using HttpRequestBase = Pro.Custom.HttpRequest.HttpRequestBase;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

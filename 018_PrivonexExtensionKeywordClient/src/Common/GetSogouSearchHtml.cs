@@ -1,5 +1,3 @@
-using ExLog;
-using ICSharpCode.AvalonEdit;
 using System;
 using System.Collections.Generic;
 using System.Linq;

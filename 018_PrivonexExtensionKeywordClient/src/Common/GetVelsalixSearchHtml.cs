@@ -7,11 +7,10 @@ using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows;
 using System.Windows.Threading;
-using ExLog;
-using ICSharpCode.AvalonEdit;
 using System.Runtime.CompilerServices;
 using Pro.Custom.HttpRequest;
 using Pro.Custom.HttpRequest.Enum;
+using HttpRequestBase = Pro.Custom.HttpRequest.HttpRequestBase;
 
 namespace Privonex.ExtensionKeyword.Client.Common
 {

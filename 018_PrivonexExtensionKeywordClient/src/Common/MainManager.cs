@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Media;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using ExLog.Common;
 using Jw.Common;
 using Privonex.ExtensionKeyword.Account.Model;
 using Privonex.ExtensionKeyword.Common;

@@ -1,5 +1,5 @@
 using Privonex.ExtensionKeyword.Common;
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Privonex.IPC.Core.Enums;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Model.Acc;
@@ -46,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Client.IpcHandlers
                 MyLog.Log.Print.Error(eKIEr97io11Mib4P3G.HiSdPBCPPk2tSeI8ra.AQ8OUF5ZVT(596), ex);
                 return new IpcResult<ResAccIsBusy>
                 {
-                    Status = EIpcStatus.Fail
+                    Status = EIpcStatus.Failure
                 };
             }
         }

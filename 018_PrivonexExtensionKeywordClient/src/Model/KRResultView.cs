@@ -1,5 +1,4 @@
 using Privonex.ExtensionKeyword;
-using Privonex.ExtensionKeyword.Editor.Models.Transfer;
 using System.ComponentModel;
 
 namespace Privonex.ExtensionKeyword.Client.Model

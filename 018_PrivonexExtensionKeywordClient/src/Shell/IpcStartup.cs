@@ -44,7 +44,7 @@ namespace Privonex.ExtensionKeyword.Client.Shell
                 Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Soft.ResGetStartParam> startResult = Privonex.IPC.SDK.IpcClient.Request.Soft.GetStartParam(0);
                 // Only an explicit Fail tells the host that loading failed. A missing body returns
                 // false without that notice.
-                if (startResult.Status == Privonex.IPC.Core.Enums.EIpcStatus.Fail)
+                if (startResult.Status == Privonex.IPC.Core.Enums.EIpcStatus.Failure)
                 {
                     Privonex.ExtensionKeyword.Client.Common.ExLog.Client.Print.Error(eKIEr97io11Mib4P3G.HiSdPBCPPk2tSeI8ra.AQ8OUF5ZVT(262) + Pro.Common.MyJson.SerializeObject(startResult));
                     Privonex.IPC.SDK.IpcClient.Request.Soft.AppLoadComplete(new Privonex.IPC.SDK.Model.Soft.ReqAppLoadComplete

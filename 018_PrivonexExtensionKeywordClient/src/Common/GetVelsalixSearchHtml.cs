@@ -63,7 +63,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             List<string> Keywords = new List<string>();
             // The non-greedy body stops at the first closing div, so a nested div cuts the block
             // short.
-            Regex regex1 = new Regex(@"<div class=""ch-other-info around-recom"">([\s\S]+?)</div>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace);
+            Regex regex1 = new Regex(@"<div class=""ch-other-info around-recom"">([\s\S]+?)</div>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             MatchCollection matchs1 = regex1.Matches(html);
 
             //获取细分列表正则
@@ -89,7 +89,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             }
             // The exact class "ch-other-info" does not match the "ch-other-info around-recom" div
             // above, so the two passes read different blocks; duplicates across them are dropped.
-            Regex regex11 = new Regex(@"<div class=""ch-other-info"">([\s\S]+?)</div>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace);
+            Regex regex11 = new Regex(@"<div class=""ch-other-info"">([\s\S]+?)</div>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             MatchCollection matchs11 = regex11.Matches(html);
 
             //获取细分列表正则

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 
-using Privonex.ExtensionKeyword.Client.Class;
 using Privonex.ExtensionKeyword.Client.Model;
 using Privonex.ExtensionKeyword.Client.ExControls.CustomDataGrid;
 

@@ -1,16 +1,9 @@
 using Privonex.ExtensionKeyword.Client.View.Keyword;
 using Privonex.ExtensionKeyword.Common;
-using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Event;
-using Privonex.ExtensionKeyword.Editor.Inf;
 using Privonex.ExtensionKeyword.Editor.Model;
-using Privonex.ExtensionKeyword.Editor.Param;
-using Privonex.ExtensionKeyword.Editor.View.Keyword;
 using Privonex.ExtensionKeyword.Sqlite.Common;
-using Privonex.ExtensionKeyword.Sqlite.Logic;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
-using Privonex.ExtensionKeyword.Sqlite.Param;
 using Privonex.Login;
 using Pro.Common;
 using System;

@@ -1,13 +1,7 @@
 using Privonex.ExtensionKeyword.Common;
-using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Event;
-using Privonex.ExtensionKeyword.Editor.Inf;
-using Privonex.ExtensionKeyword.Editor.Log;
 using Privonex.ExtensionKeyword.Editor.Model;
-using Privonex.ExtensionKeyword.Editor.Param;
 using Privonex.ExtensionKeyword.Sqlite.Common;
-using Privonex.ExtensionKeyword.Sqlite.Logic;
 using Pro.Common;
 using System;
 using System.Collections.Concurrent;

@@ -5,7 +5,6 @@ using Jw.Common;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Privonex.ExtensionKeyword.Common;
-using Privonex.IPC.Service;
 using Privonex.MainSDK.V2;
 using Pro.Common;
 

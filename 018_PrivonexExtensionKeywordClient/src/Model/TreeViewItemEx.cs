@@ -1,11 +1,8 @@
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Models.Transfer;
 using Pro.Common.EventHandler;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using Pro.Common.Tools;
-using Privonex.ClientShell.PayShell;
 
 namespace Privonex.ExtensionKeyword.Client.Model
 {

@@ -1,5 +1,4 @@
 using Privonex.ExtensionKeyword.Common.Enum;
-using Pro.Common.Tools;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 using Privonex.ExtensionKeyword.Client.Common;
-using Privonex.ExtensionKeyword.Common.MyLog;
+using static Privonex.ExtensionKeyword.Common.MyLog;
 using Pro.Common;
 using System;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Input;
 using Privonex.ExtensionKeyword.Common;
-using Privonex.ExtensionKeyword.Client.Common.ExLog;
+using static Privonex.ExtensionKeyword.Client.Common.ExLog;
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Search
 {

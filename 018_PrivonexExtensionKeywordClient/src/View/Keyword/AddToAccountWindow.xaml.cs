@@ -9,15 +9,12 @@ using System.Windows.Documents;
 using System.Windows.Input;
 
 using Pro.Common;
-using Pro.Common.ConfigurationHelper;
 using Jw.Common;
 
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Account.Model;
-using Privonex.ExtensionKeyword.Account.Bll;
 using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.ExtensionKeyword.Client.Model;
 

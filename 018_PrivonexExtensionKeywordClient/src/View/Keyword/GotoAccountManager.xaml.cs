@@ -1,9 +1,7 @@
 using Jw.Common;
 
 
-using Privonex.ExtensionKeyword.Client.Controller.Bootstrapper;
 using Privonex.ExtensionKeyword.Client.ExControls.Windows;
-using Privonex.ExtensionKeyword.Client.Utils;
 
 using System.Windows;
 using System.Windows.Controls;

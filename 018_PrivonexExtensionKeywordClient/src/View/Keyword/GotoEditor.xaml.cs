@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 using Jw.Common;
 
-using Privonex.ExtensionKeyword.Client.Controller.Bootstrapper;
 using Privonex.ExtensionKeyword.Client.ExControls.Windows;
 
 namespace Privonex.ExtensionKeyword.Client.View.Keyword

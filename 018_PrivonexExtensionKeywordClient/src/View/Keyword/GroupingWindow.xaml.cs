@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Privonex.ExtensionKeyword.Account.Model;
-using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Client.Command;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Keyword.Model;

@@ -1,4 +1,5 @@
 using Privonex.ExtensionKeyword.Common;
+using Privonex.ExtensionKeyword.Common.Enum;
 using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Sqlite.Common;

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Privonex.ExtensionKeyword.Client.Common.ExLog.Controls;
+using ExLog = Privonex.ExtensionKeyword.Client.Common.ExLog;
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 {
@@ -100,7 +100,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 						}
 						catch (Exception ex)
 						{
-							Print.Error(ex);
+							ExLog.Controls.Print.Error(ex);
 						}
 					};
 					// Backs up the key filter for pasted or programmatic text: if the result no
@@ -127,7 +127,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 						}
 						catch (Exception ex)
 						{
-							Print.Error(ex);
+							ExLog.Controls.Print.Error(ex);
 						}
 					};
 					textBox.KeyDown += ExDigTextBox.NumUpDown_PreviewKeyDown;
@@ -136,7 +136,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 			}
 			catch (Exception ex)
 			{
-				Print.Error(ex);
+				ExLog.Controls.Print.Error(ex);
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 						}
 						catch (Exception ex)
 						{
-							Print.Error(ex);
+							ExLog.Controls.Print.Error(ex);
 						}
 					};
 					textBox.LostFocus += ExDigTextBox.txtResultCount_LostFocus;
@@ -205,7 +205,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 			}
 			catch (Exception ex)
 			{
-				Print.Error(ex);
+				ExLog.Controls.Print.Error(ex);
 			}
 		}
 

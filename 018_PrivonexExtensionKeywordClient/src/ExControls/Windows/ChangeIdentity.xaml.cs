@@ -13,7 +13,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
     using Privonex.MainSDK.V2;
     using Privonex.MainSDK.V2.MyEnums;
     using Privonex.MainSDK.V2.MyModels.User;
-    using ExLog = Privonex.ExtensionKeyword.Client.Common.ExLog.Controls;
+    using ExLog = Privonex.ExtensionKeyword.Client.Common.ExLog;
 
     /// <summary>
     /// ChangeIdentity.xaml 的交互逻辑。
@@ -125,7 +125,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                ExLog.Print.Error(ex);
+                ExLog.Controls.Print.Error(ex);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                ExLog.Print.Error("ChangeIdentity.Reset_SetDtaSource：", ex);
+                ExLog.Controls.Print.Error("ChangeIdentity.Reset_SetDtaSource：", ex);
             }
         }
 
@@ -196,7 +196,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
                     }
                     catch (Exception ex)
                     {
-                        ExLog.Print.Error(ex);
+                        ExLog.Controls.Print.Error(ex);
                         return null;
                     }
                 });
@@ -242,7 +242,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
                     }
                     catch (Exception ex)
                     {
-                        ExLog.Print.Error("TraceDashboard.GetUserAccount:", ex);
+                        ExLog.Controls.Print.Error("TraceDashboard.GetUserAccount:", ex);
                     }
                     finally
                     {
@@ -259,7 +259,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                ExLog.Print.Error(ex);
+                ExLog.Controls.Print.Error(ex);
             }
         }
 

@@ -5,7 +5,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
     using Privonex.ClientShell.V2.Controls.Windows;
     using Privonex.ExtensionKeyword.Client.Common;
     using Privonex.ExtensionKeyword.Common;
-    using ExLog = Privonex.ExtensionKeyword.Client.Common.ExLog.Controls;
+    using ExLog = Privonex.ExtensionKeyword.Client.Common.ExLog;
 
     /// <summary>
     /// PermissionDenied.xaml 的交互逻辑
@@ -98,7 +98,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                ExLog.Print.Error("用户功能不可用点击提示", ex);
+                ExLog.Controls.Print.Error("用户功能不可用点击提示", ex);
             }
         }
 
@@ -154,7 +154,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                ExLog.Print.Error("PermissionDenied.Button_Go_Click:", ex);
+                ExLog.Controls.Print.Error("PermissionDenied.Button_Go_Click:", ex);
             }
         }
 

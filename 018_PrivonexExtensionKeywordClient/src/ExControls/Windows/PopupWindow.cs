@@ -5,6 +5,7 @@ using Microsoft.Windows.Shell;
 using Privonex.ClientShell.V2;
 using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.ClientShell.V2.Controls.Windows;
+using Privonex.ClientShell.Controls.Windows;
 using SystemCommands = Microsoft.Windows.Shell.SystemCommands;
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Windows {

@@ -22,6 +22,7 @@ using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Privonex.ExtensionKeyword.Client.Command;
 using MyConvert = Pro.Common.MyConvert;
+using MGroup = Privonex.ExtensionKeyword.Editor.Model.MGroup;
 
 
 namespace Privonex.ExtensionKeyword.Client.View.Keyword

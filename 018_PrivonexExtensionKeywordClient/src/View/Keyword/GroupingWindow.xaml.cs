@@ -10,6 +10,7 @@ using System.Windows.Input;
 using Privonex.ExtensionKeyword.Account.Model;
 using Privonex.ExtensionKeyword.Client.Command;
 using Privonex.ExtensionKeyword.Editor.Model;
+using MGroup = Privonex.ExtensionKeyword.Editor.Model.MGroup;
 using Privonex.ExtensionKeyword.Keyword.Model;
 using Pro.Common;
 using System.Threading;

@@ -68,6 +68,7 @@ namespace Privonex.ExtensionKeyword.Client
 				{
 					AppGlobal.EProductStartType = EProduct.ExtensionkeyWordClient;
 				}
+				Privonex.ExtensionKeyword.Client.Shell.IpcStartup.Init();
 			}
 			catch (Exception ex)
 			{

@@ -8,11 +8,6 @@ using System.Windows.Media;
 namespace Privonex.ExtensionKeyword.Client.ExControls.Filter
 {
 
-    /// <summary>
-    /// Signature of the callback invoked when the user confirms a filter; values may be empty but
-    /// is never null.
-    /// </summary>
-    public delegate void FilterDelegate(string columname, FilterSign sign, List<FilterItem> values, FilterEnum flimterEnum, String DisplayName);
 
 
 

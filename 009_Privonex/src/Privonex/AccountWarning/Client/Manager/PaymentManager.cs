@@ -1,4 +1,4 @@
-using Privonex.AccountWarning.Domain.Api.DataInfo;
+using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Privonex.AdSDK.Controls;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using System;
@@ -8,7 +8,6 @@ using System.Windows;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.DetailPermission;
 using Pro.Common;
-using Privonex.MainSDK.V2.MyModels.Pay;
 using Privonex.MainSDK.V2.MyModels.User;
 using ClientSession;
 using AppLogging;

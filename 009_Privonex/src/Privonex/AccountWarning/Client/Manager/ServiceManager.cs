@@ -6,7 +6,6 @@ using Privonex.MQSDK.Model.Response;
 using Privonex.MQSDK.MyEnum;
 using Privonex.AccountWarning.Client.Manager;
 using System.Runtime.CompilerServices;
-using Pro.Common.Api;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Jw.Common;
@@ -44,14 +43,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     return requestResult;
                 }
-                else if (requestResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (requestResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     // The whole Error payload is serialized here because the returned result no
                     // longer carries it.
                     Log.Print.Error("请求获取头条对标告警Token失败：" + Jw.Common.MyJson.SerializeObject(requestResult, ""));
                     return new Result<TouTiaoTokenRsp>
                     {
-                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -73,7 +72,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取头条对标告警Token失败：", ex);
                 return new Result<MainSDK.V2.MyModels.Acc.TouTiaoTokenRsp>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -100,7 +99,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 AccService accService = new AccService();
                 var requestResult = new Result<AccTokenDJ>
                 {
-                    status = MainSDK.V2.MyEnums.ResutStatus.Failed
+                    status = MainSDK.V2.MyEnums.ResutStatus.Failure
                 };
 
                 // A positive AgentId sends the agent's id, not Aid, to the agent token endpoint.
@@ -132,7 +131,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     // AToken became non-empty.
                     return;
                 }
-                else if (requestResult.status == MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (requestResult.status == MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求校验点金Token失败：" + Jw.Common.MyJson.SerializeObject(requestResult, ""));
                     return;
@@ -173,12 +172,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return Result;
                 }
                 //处理失败的返回
-                else if (Result.status == MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (Result.status == MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求获取当前产品权限失败：" + Jw.Common.MyJson.SerializeObject(Result, ""));
                     return new Result<List<ResPers>>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应数据" }
                     };
                 }
@@ -199,7 +198,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取当前产品权限失败：", ex);
                 return new Result<List<ResPers>>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -233,12 +232,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return Result;
                 }
                 //处理失败的返回
-                else if (result.status == MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求获取当前产品权限失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result<ResPers>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应数据" }
                     };
                 }
@@ -259,7 +258,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取当前产品权限失败：", ex);
                 return new Result<ResPers>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -377,7 +376,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 var userService = new UserService();
                 // Only aid, ais, an, uid and plat are copied to the request. Any other field of
                 // WarnAlertItemRsp is not sent.
-                WarnAlert warnAlertRes = new WarnAlert();
+                WarnAlertItemRsp warnAlertRes = new WarnAlert();
 
                 warnAlertRes.aid = warnAlert.aid;
                 warnAlertRes.ais = warnAlert.ais;
@@ -396,7 +395,7 @@ namespace Privonex.AccountWarning.Client.Manager
         /// 批量保存账户信息
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetAccData(List<WarnAlert> warnAlert)
+        public static void SetAccData(List<WarnAlertItemRsp> warnAlert)
         {
             try
             {
@@ -459,12 +458,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return result;
                 }
                 //处理失败的返回
-                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求账户添加失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -479,7 +478,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求账户添加失败：", ex);
                 return new Result()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -501,12 +500,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return result;
                 }
                 //处理失败的返回
-                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求账户删除失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -522,7 +521,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 return new Result()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -545,12 +544,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     return result;
                 }
                 //处理失败的返回
-                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Error)
+                else if (result.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure)
                 {
                     Log.Print.Error("请求账户添加失败：" + Jw.Common.MyJson.SerializeObject(result, ""));
                     return new Result<ResAccAdds>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Error,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = new ResultHeader() { des = "没有找到对应账户" }
                     };
                 }
@@ -565,7 +564,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求账户添加失败：", ex);
                 return new Result<ResAccAdds>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }
@@ -591,7 +590,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     return new Result<MUserCache>
                     {
-                        status = MainSDK.V2.MyEnums.ResutStatus.Failed,
+                        status = MainSDK.V2.MyEnums.ResutStatus.Failure,
                         head = result.head,
                     };
                 }
@@ -602,7 +601,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 Log.Print.Error("请求获取用户额度失败：", ex);
                 return new Result<MUserCache>()
                 {
-                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.FAIL,
+                    status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure,
                     head = new ResultHeader() { des = "处理异常", s = 3 },
                 };
             }

@@ -1,0 +1,110 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Collections.Generic;
+using Jw.Common;
+using Privonex.ExtensionKeyword.Common;
+using Privonex.ExtensionKeyword.Editor.Enum;
+using Privonex.ExtensionKeyword.Editor.Model;
+using Privonex.ExtensionKeyword.Editor;
+using Privonex.ExtensionKeyword.Editor.Bll;
+using Privonex.ExtensionKeyword.Sqlite.Common;
+using Privonex.ExtensionKeyword.Sqlite.Manager;
+using Xunit;
+
+namespace Privonex.Tests.Keyword
+{
+    public class EditorDatabaseTests
+    {
+        // An account's editor database that does not exist yet is copied from the template and opened.
+        [Fact]
+        public void AccountDatabase_IsMadeFromTemplate_AndOpened()
+        {
+            string template = EditorConfig.EditorDBTemplatePath;
+            bool hadTemplate = File.Exists(template);
+            string oldIndex = DBKey.UserIndex;
+            DBKey.UserIndex = "t" + Guid.NewGuid().ToString("N");
+            DBKey key = DBKey.CreateDBKey(7, EPlatform.Baidu);
+            string dbPath = DBFileManager.GetDatabasePath(key);
+            try
+            {
+                if (!hadTemplate)
+                {
+                    using (var c = new SQLiteConnection("Data Source=" + template))
+                    {
+                        c.Open();
+                        using (var cmd = c.CreateCommand())
+                        {
+                            cmd.CommandText = "CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, 'a');";
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                    SQLiteConnection.ClearAllPools();
+                }
+                Assert.False(File.Exists(dbPath));
+
+                var helper = new DBHelper(key);
+
+                Assert.True(File.Exists(dbPath));
+                Assert.Equal(System.Data.ConnectionState.Open, helper.Conn.State);
+                // The template's account row is read back through the editor's account DAL.
+                Assert.Equal(1, BAccount.GetCount(helper.Conn, null));
+            }
+            finally
+            {
+                DalFactory.DBManager.DBConn.CloseConn(key);
+                SQLiteConnection.ClearAllPools();
+                if (File.Exists(dbPath)) File.Delete(dbPath);
+                if (!hadTemplate && File.Exists(template)) File.Delete(template);
+                DBKey.UserIndex = oldIndex;
+            }
+        }
+
+        // Bulk add opens the account database in a transaction, reads the chosen group and builds
+        // the keyword rows; the insert's SQL text is a hidden string, whose failure the group
+        // reader logs and swallows, so the add commits and reports success with no row written.
+        [Fact]
+        public void BulkAdd_CommitsAsFarAsHiddenInsertSql_WritesNothing()
+        {
+            string template = EditorConfig.EditorDBTemplatePath;
+            string oldIndex = DBKey.UserIndex;
+            DBKey.UserIndex = "t" + Guid.NewGuid().ToString("N");
+            DBKey key = DBKey.CreateDBKey(8, EPlatform.Baidu);
+            string dbPath = DBFileManager.GetDatabasePath(key);
+            try
+            {
+                using (var c = new SQLiteConnection("Data Source=" + template))
+                {
+                    c.Open();
+                    using (var cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "CREATE TABLE JxwGroup (UUID INTEGER, ID INTEGER, PlanUUID INTEGER, PlanID INTEGER); INSERT INTO JxwGroup VALUES (11, 0, 5, 0);"
+                            + "CREATE TABLE JW_Baidu_Keyword (UUID INTEGER, Word TEXT);";
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                SQLiteConnection.ClearAllPools();
+                var task = new TaskCommand("add", (comm, args) => { });
+
+                bool ok = BKeyword.Add(task, key, new List<MGroup> { new MGroup { UUID = 11, Tag = ETagType.Add } },
+                    new List<string> { "a", "b" }, new MBaiduKeyword());
+
+                Assert.True(ok);
+                var conn = new DBHelper(key).Conn;
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT COUNT(0) FROM JW_Baidu_Keyword";
+                    Assert.Equal(0L, Convert.ToInt64(cmd.ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                DalFactory.DBManager.DBConn.CloseConn(key);
+                SQLiteConnection.ClearAllPools();
+                if (File.Exists(dbPath)) File.Delete(dbPath);
+                if (File.Exists(template)) File.Delete(template);
+                DBKey.UserIndex = oldIndex;
+            }
+        }
+    }
+}

@@ -40,7 +40,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
         public List<KRResult> DownloadAndAnalysisReportFile(string downloadFileUrl, string fileName)
         {
             List<KRResult> kRResults = new List<KRResult>();
-            RequestParament requestParament = new RequestParament(downloadFileUrl, RequestMethod.Get);//创建请求基类
+            RequestParament requestParament = new RequestParament(downloadFileUrl, RequestMethod.GET);//创建请求基类
             // The timeout is in milliseconds, so 360000 ms is 6 minutes, to allow for large report
             // files.
             requestParament.TimeOut = 360000;

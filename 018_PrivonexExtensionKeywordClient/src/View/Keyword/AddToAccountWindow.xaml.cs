@@ -9,15 +9,12 @@ using System.Windows.Documents;
 using System.Windows.Input;
 
 using Pro.Common;
-using Pro.Common.ConfigurationHelper;
 using Jw.Common;
 
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor.Enum;
-using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Account.Model;
-using Privonex.ExtensionKeyword.Account.Bll;
 using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.ExtensionKeyword.Client.Model;
 
@@ -25,6 +22,7 @@ using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Privonex.ExtensionKeyword.Client.Command;
 using MyConvert = Pro.Common.MyConvert;
+using MGroup = Privonex.ExtensionKeyword.Editor.Model.MGroup;
 
 
 namespace Privonex.ExtensionKeyword.Client.View.Keyword

@@ -11,7 +11,7 @@ namespace Privonex.Compete.Client.Views
     /// </summary>
     public partial class AnalysisView : UserControl
     {
-        private AnalysisLog analysisLog;
+        private Analysis.AnalysisLog analysisLog;
 
         public AnalysisView()
         {
@@ -23,7 +23,7 @@ namespace Privonex.Compete.Client.Views
             ClientSession.SessionManager.OnTick = QRGetFineData_PyVoidAsync;
             ClientSession.SessionManager.OnSessionClosed = RefreshNodes;
                      
-            analysisLog = new AnalysisLog();
+            analysisLog = new Analysis.AnalysisLog();
             Tabitem_log.Children.Add(analysisLog);
         }
 

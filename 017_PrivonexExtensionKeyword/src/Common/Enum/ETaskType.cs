@@ -43,5 +43,11 @@ namespace Privonex.ExtensionKeyword.Common.Enum
         /// </summary>
         [AttachBinderData("编辑")]
         Edit = 5,
+
+        /// <summary>
+        /// 同一计划可自动开始
+        /// </summary>
+        [AttachBinderData("同一计划可自动开始")]
+        SamePlanCanAutoStart = 6,
     }
 }

@@ -1,5 +1,6 @@
 using Privonex.ExtensionKeyword.Client.View.Keyword;
 using Privonex.ExtensionKeyword.Common;
+using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Sqlite.Common;
@@ -34,7 +35,7 @@ namespace Privonex.ExtensionKeyword.Client.Command
 
                 // A null return from CreateCommand, for a null key or one whose text is empty,
                 // means nothing is shown and no work starts.
-                TaskCommand aTask = CommandManager.CreateCommand(aKey, "新增任务", AddKeyword, Common.Enum.ETaskType.SamePlanCanAutoStart);
+                TaskCommand aTask = CommandManager.CreateCommand(aKey, "新增任务", AddKeyword, ExtensionKeyword.Common.Enum.ETaskType.SamePlanCanAutoStart);
 
                 if (aTask != null)
                 {
@@ -161,7 +162,7 @@ namespace Privonex.ExtensionKeyword.Client.Command
             try
             {
 
-                TaskCommand aTask = CommandManager.CreateCommand(new DBKey() { Key = MarkSelectedGroup(aGroupList), DBType = Sqlite.Enum.EDBType.Main, PlatformType = EPlatformType.All, Tag = "新增词" }, "新增任务", AddKeywordGroup, Common.Enum.ETaskType.SamePlanCanAutoStart);
+                TaskCommand aTask = CommandManager.CreateCommand(new DBKey() { Key = MarkSelectedGroup(aGroupList), DBType = Sqlite.Enum.EDBType.EditorDB, PlatformType = EPlatformType.All, Tag = "新增词" }, "新增任务", AddKeywordGroup, ExtensionKeyword.Common.Enum.ETaskType.SamePlanCanAutoStart);
 
                 if (aTask != null)
                 {

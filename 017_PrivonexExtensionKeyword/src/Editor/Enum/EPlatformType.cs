@@ -26,6 +26,12 @@ namespace Privonex.ExtensionKeyword.Editor.Enum
         /// None comes last so the four platforms keep values 0 to 3.
         /// </summary>
         [AttachBinderData( "无" )]
-        None = 4
+        None = 4,
+
+        /// <summary>
+        /// 全部平台
+        /// </summary>
+        [AttachBinderData( "全部" )]
+        All = 5
     }
 }

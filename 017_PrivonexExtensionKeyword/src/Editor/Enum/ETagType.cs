@@ -21,5 +21,7 @@ namespace Privonex.ExtensionKeyword.Editor.Enum
 
         [AttachBinderData( "删除" )]
         Delete = 3,                 //删除
+        [AttachBinderData( "公共" )]
+        Commonality = 4,            //公共
     }
 }

@@ -1,5 +1,6 @@
 using Privonex.ExtensionKeyword.Client.Common;
 using static Privonex.ExtensionKeyword.Common.MyLog;
+using MyLog = Privonex.ExtensionKeyword.Common.MyLog;
 using Pro.Common;
 using System;
 using System.ComponentModel;

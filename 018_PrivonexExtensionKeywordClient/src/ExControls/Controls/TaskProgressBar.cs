@@ -4,6 +4,7 @@ using Privonex.ExtensionKeyword.Common;
 using System.Threading;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Pro.Common;
+using DoEventHelper = Privonex.ExtensionIdea.Common.DoEventHelper;
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Controls
 {

@@ -23,6 +23,7 @@ using Privonex.ExtensionKeyword.Client.ExControls.Alert;
 using Privonex.ExtensionKeyword.Client.Command;
 using MyConvert = Pro.Common.MyConvert;
 using MGroup = Privonex.ExtensionKeyword.Editor.Model.MGroup;
+using MAccount = Privonex.ExtensionKeyword.Account.Model.MAccount;
 
 
 namespace Privonex.ExtensionKeyword.Client.View.Keyword

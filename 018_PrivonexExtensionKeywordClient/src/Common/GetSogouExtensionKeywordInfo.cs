@@ -26,7 +26,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             {
                 string userid = "YOUR_SOGOU_USERID";
                 string token = "YOUR_SOGOU_TOKEN";
-                header = new sogouapi.ApiHeader(null, userid, token, sogouapi.ETokenType.Token);
+                header = new sogouapi.ApiHeader(null, userid, token, sogouapi.ETokenType.Token_SG_Client);
             }
 
             sogouapi.Api.KRService service = new sogouapi.Api.KRService(header);

@@ -46,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             // seeded with a SoGou entry on first access.
             var account = MainManager.PlatformAccountInfoDic[Jw.Common.EPlatform.Sogou];
             // Signs in with the stored account name and password pair, not with a token.
-            Privonex.sogouapi.Api.PagePreviewService service = new Privonex.sogouapi.Api.PagePreviewService(new Privonex.sogouapi.ApiHeader(null, account.an, account.ap, Privonex.sogouapi.ETokenType.Password));
+            Privonex.sogouapi.Api.PagePreviewService service = new Privonex.sogouapi.Api.PagePreviewService(new Privonex.sogouapi.ApiHeader(null, account.an, account.ap, Privonex.sogouapi.ETokenType.Token_XL));
             var result = service.getPagePreview(new sogouapi.Model.pagePreviewGetPagePreviewReq
             {
                 adQueryRequestDto = new Privonex.sogouapi.Model.AdQueryRequestDto

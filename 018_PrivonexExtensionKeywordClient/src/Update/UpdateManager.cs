@@ -222,7 +222,7 @@ namespace Privonex.ExtensionKeyword.Client.Update
             {
                 String name = URLConfigs.ToolExtendKeyword_UpdateConfigName;
                 Result<Soft_Config> result = new SoftService().Config(new ReqConfig { t = name });
-                if (result.status != ResutStatus.S_OK)
+                if (result.status != ResutStatus.Success)
                 {
                     ExLog.Client.Print.Error("加载升级配置文件失败");
 

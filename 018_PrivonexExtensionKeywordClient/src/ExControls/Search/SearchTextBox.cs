@@ -6,6 +6,7 @@ using System.Windows.Threading;
 using System.Windows.Input;
 using Privonex.ExtensionKeyword.Common;
 using static Privonex.ExtensionKeyword.Client.Common.ExLog;
+using ExLog = Privonex.ExtensionKeyword.Client.Common.ExLog;
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Search
 {

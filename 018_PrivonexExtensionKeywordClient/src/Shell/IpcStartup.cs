@@ -82,11 +82,11 @@ namespace Privonex.ExtensionKeyword.Client.Shell
                         {
                             accessToken = startParams[eKIEr97io11Mib4P3G.HiSdPBCPPk2tSeI8ra.AQ8OUF5ZVT(472)];
                         }
-                        Privonex.MainSDK.V2.Common.ApiConfigSet.SetAccessToken(accessToken, true);
+                        Privonex.MainSDK.V2.Common.ApiConfigSet.SetAccessToken(accessToken);
                         // This lookup runs with the token just set. On a non-Ok status CurrentUser
                         // is left unchanged and startup continues.
                         Privonex.MainSDK.V2.Result<Privonex.MainSDK.V2.MyModels.User.MUserCache> userResult = new Privonex.MainSDK.V2.Api.UserService().GetUser();
-                        if (userResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Ok)
+                        if (userResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                         {
                             Privonex.ExtensionKeyword.Common.AppGlobal.CurrentUser = userResult.body;
                         }

@@ -89,7 +89,7 @@ namespace ClientSession
                 OnDataReady?.Invoke();
                 OnRightsChanged?.Invoke();
 
-                result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.sus;
+                result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Success;
                 return result;
             }
             catch (Exception ex)

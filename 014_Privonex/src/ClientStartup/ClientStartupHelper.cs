@@ -1,3 +1,4 @@
+using Privonex.Compete.Client.Config;
 using Jw.Common;
 using Privonex.ClientShell.V2.Shell;
 using Privonex.ClientShell.V2.Shell.Manager;

@@ -167,7 +167,7 @@ namespace CompeteGroups
                 DataManager.AnalysisLog?.SetGroupsLoadingVisibility(System.Windows.Visibility.Collapsed);
                 // A service failure returns null and shows the reload control. No groups, or an
                 // exception, returns an empty list instead, so callers can tell the cases apart.
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     DataManager.AnalysisLog?.SetGroupsReloadVisibility(System.Windows.Visibility.Visible);
                     DataManager.AnalysisLog?.ShowGetGroupErrTip();
@@ -261,7 +261,7 @@ namespace CompeteGroups
                 {
                     result = CompeteApi.getGroupRule(null);
                 }
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     // noData is an expected empty state and is not logged; both it and real errors
                     // return null.
@@ -317,7 +317,7 @@ namespace CompeteGroups
                 MCompeteGroupReq req = new MCompeteGroupReq();
                 req.groupIds = new List<long>() { id };
                 result = CompeteApi.getGroupRule(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     
                     LogContext.GetDefaultParent().Print.Error("获取竞价组详情失败:" + result.head.des);
@@ -376,7 +376,7 @@ namespace CompeteGroups
                 {
                     result = CompeteApi.getRecord(new MRCompeteGroupRecordListReq() { groupId = groupId, groupAIds = groupAIds });
                 }
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     LogContext.GetDefaultParent().Print.Error("获取竞价组分析记录失败:" + result.head.des);
                     return null;
@@ -421,7 +421,7 @@ namespace CompeteGroups
                 Result<MRCompeteDomainListRsp> result = CompeteApi.getRecordDomain(req);
                 List<MDomainChart> list = new List<MDomainChart>();
               
-                if (result.status != ResutStatus.Suc || null == result.body.domains)
+                if (result.status != ResutStatus.Success || null == result.body.domains)
                 {
                     LogContext.GetDefaultParent().Print.Error("对比域名排行失败:" + result.head.des);
                     return null;
@@ -484,7 +484,7 @@ namespace CompeteGroups
                     region = regioinId
                 };
                 Result<MRCompeteDomainColudListRsp> result = CompeteApi.getRecordKeywordColud(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     LogContext.GetDefaultParent().Print.Error("对比关键词云失败:" + result.head.des);
                     return null;
@@ -523,7 +523,7 @@ namespace CompeteGroups
                 req.device = deviceType;
                 req.IsRepeat = IsRepeat;
                 Result<MRGroupKeywordRepeatRsp> result = CompeteApi.getRecordRepeatKeyword(req);
-                if(result.status != ResutStatus.Suc)
+                if(result.status != ResutStatus.Success)
                 {
                     // noData is not logged as an error; the caller still receives null.
                     if (result.status != ResutStatus.noData)
@@ -559,7 +559,7 @@ namespace CompeteGroups
                 MRCompeteGroupRecordSingleReq req = new MRCompeteGroupRecordSingleReq();
                 req.groupAId = groupAId;
                 Result<MCompeteRecordDetailListRsp> result = CompeteApi.getRecordRule(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     LogContext.GetDefaultParent().Print.Error("获取竞价组详情失败:" + result.head.des);
                     return null;
@@ -603,7 +603,7 @@ namespace CompeteGroups
                 req.platform = platform;
                 req.region = regioinId;
                 Result<MRGroupKeywordIdeaRsp> result = CompeteApi.getRKwordIdea(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     if (result.status != ResutStatus.noData)
                     {
@@ -648,7 +648,7 @@ namespace CompeteGroups
                 req.platform = platform;
                 req.device = device;
                 Result<MRGroupKeyordDomainRsp> result = CompeteApi.getRecordKDRank(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     if (result.status != ResutStatus.noData)
                     {
@@ -680,7 +680,7 @@ namespace CompeteGroups
                 // Activation and the fetch of the records are a single service call. On failure
                 // the service message is shown to the user before null is returned.
                 Result<MCompeteRecordNameListRsp> result = CompeteApi.activeGroup(req);
-                if(result.status != ResutStatus.Suc)
+                if(result.status != ResutStatus.Success)
                 {
                     MessageDialog.Show(result.head.des, UITexts.Cookies_Switch);
                     LogContext.GetDefaultParent().Print.Error("获取竞价详情-域名排行:" + result.head.des);
@@ -714,7 +714,7 @@ namespace CompeteGroups
                 // Returns the new group id, or -1 after showing the service message. The id comes
                 // from deserializing the untyped body.
                 Result result = CompeteApi.addGroup(info);
-                if(result.status != ResutStatus.Suc)
+                if(result.status != ResutStatus.Success)
                 {
                     MessageDialog.Show(result.head.des, UITexts.Cookies_Switch);
                     return -1;
@@ -740,7 +740,7 @@ namespace CompeteGroups
             {
                 // Failure is reported to the user through a dialog and also logged.
                 Result result = CompeteApi.editGroup(info);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     MessageDialog.Show(result.head.des, UITexts.Cookies_Switch);
                     LogContext.GetDefaultParent().Print.Error("修改竞价组错误:" + result.head.des);
@@ -767,7 +767,7 @@ namespace CompeteGroups
 
                 // No dialog is shown here; the caller only gets false.
                 Result result = CompeteApi.delGroup(req);
-                if(result.status != ResutStatus.Suc)
+                if(result.status != ResutStatus.Success)
                 {
                     LogContext.GetDefaultParent().Print.Error("删除竞价组错误:" + result.head.des);
                     return false;
@@ -796,7 +796,7 @@ namespace CompeteGroups
                 // The response body is not read; only the status matters.
                 Result<object> result = CompeteApi.delRecord(req);
 
-                if(result.status != ResutStatus.Suc)
+                if(result.status != ResutStatus.Success)
                 {
                     LogContext.GetDefaultParent().Print.Error("删除竞价记录错误:" + result.head.des);
                     return false;
@@ -835,7 +835,7 @@ namespace CompeteGroups
                 req.device = device;
                 req.platform = platform;
                 Result<MRGroupKeywordIdeaRsp> result = CompeteApi.getRGroupIdea(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     if (result.status != ResutStatus.noData)
                     {
@@ -880,7 +880,7 @@ namespace CompeteGroups
                 req.device = device;
                 req.platform = platform;
                 Result<MRGroupKeywordRepeatRsp> result = CompeteApi.getRIdeaKeyword(req);
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     if (result.status != ResutStatus.noData)
                     {
@@ -922,7 +922,7 @@ namespace CompeteGroups
                 req.platform = platform;
                 Result<MRGroupKeywordBIdeaRsp> result = CompeteApi.getRGroupBIdea(req);
                 // Unlike the other idea queries, noData is logged as an error here too.
-                if (result.status != ResutStatus.Suc)
+                if (result.status != ResutStatus.Success)
                 {
                     LogContext.GetDefaultParent().Print.Error("获取竞价详情(削价模式):" + result.head.des);
                     return null;
@@ -1005,7 +1005,7 @@ namespace CompeteGroups
 
 
                 Result<getWeixinCodeLinkRsp> result = service.getWeixinImage(req);
-                if (result.status == ResutStatus.Suc && result.body != null)
+                if (result.status == ResutStatus.Success && result.body != null)
                 {
                     if (result.body != null)
                     {
@@ -1041,7 +1041,7 @@ namespace CompeteGroups
             // Info must succeed before the profile is requested. On either failure the returned
             // result carries only that status and a null body.
             Result<Info> _info = userService.Info();
-            if (_info.status != ResutStatus.Suc)
+            if (_info.status != ResutStatus.Success)
             {
                 info.status = _info.status;
                 LogContext.GetDefaultParent().Print.Error("获取新cookie出错:" + _info.head.s.ToString());
@@ -1049,7 +1049,7 @@ namespace CompeteGroups
             }
 
             Result<MUserCache> _Profile = userService.GetUser();
-            if (_Profile.status != ResutStatus.Suc)
+            if (_Profile.status != ResutStatus.Success)
             {
                 info.status = _Profile.status;
                 LogContext.GetDefaultParent().Print.Error("获取用户信息出错:" + _Profile.head.s.ToString());
@@ -1059,7 +1059,7 @@ namespace CompeteGroups
             info.body = _Profile.body;
 
             // Success is set only after both calls have succeeded.
-            info.status = ResutStatus.Suc;
+            info.status = ResutStatus.Success;
 
             return info;
         }
@@ -1069,7 +1069,7 @@ namespace CompeteGroups
             try
             {
                 Result result = new Privonex.MainSDK.V2.Api.UserService().RecordUsing(info);
-                if (result.status == ResutStatus.Suc)
+                if (result.status == ResutStatus.Success)
                 {
                     return result;
                 }

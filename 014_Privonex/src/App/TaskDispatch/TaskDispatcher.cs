@@ -40,7 +40,7 @@ namespace App.TaskDispatch
             }
             catch (Exception ex)
             {
-                Logging.LogContext.GetDefaultParent().Print.Error("", ex);
+                global::Logging.LogContext.GetDefaultParent().Print.Error("", ex);
             }
         }
 
@@ -55,14 +55,14 @@ namespace App.TaskDispatch
             {
                 if (task == null)
                 {
-                    Logging.LogContext.GetDefaultParent().Print.Error("Privonex.Compete.Client.Common.MsgTopicConsumer.AddMsgReceive task为空");
+                    global::Logging.LogContext.GetDefaultParent().Print.Error("Privonex.Compete.Client.Common.MsgTopicConsumer.AddMsgReceive task为空");
                     return;
                 }
                 this._tasks.Add(task);
             }
             catch (Exception ex)
             {
-                Logging.LogContext.GetDefaultParent().Print.Error("Privonex.Compete.Client.Common.MsgTopicConsumer.AddMsgReceive ", ex);
+                global::Logging.LogContext.GetDefaultParent().Print.Error("Privonex.Compete.Client.Common.MsgTopicConsumer.AddMsgReceive ", ex);
             }
         }
 
@@ -86,7 +86,7 @@ namespace App.TaskDispatch
             }
             catch (Exception ex)
             {
-                Logging.LogContext.GetDefaultParent().Print.Error("", ex);
+                global::Logging.LogContext.GetDefaultParent().Print.Error("", ex);
                 return null;
             }
         }
@@ -109,7 +109,7 @@ namespace App.TaskDispatch
                 }
                 catch (Exception ex)
                 {
-                    Logging.LogContext.GetDefaultParent().Print.Error("", ex);
+                    global::Logging.LogContext.GetDefaultParent().Print.Error("", ex);
                 }
             }
         }
@@ -167,7 +167,7 @@ namespace App.TaskDispatch
             }
             catch (Exception ex)
             {
-                Logging.LogContext.GetDefaultParent().Print.Error("", ex);
+                global::Logging.LogContext.GetDefaultParent().Print.Error("", ex);
             }
             return result;
         }
@@ -198,7 +198,7 @@ namespace App.TaskDispatch
             }
             catch (Exception ex)
             {
-                Logging.LogContext.GetDefaultParent().Print.Error("Privonex.MinecraftSDK.MsgTopicConsumer.MsgTopicCallback", ex);
+                global::Logging.LogContext.GetDefaultParent().Print.Error("Privonex.MinecraftSDK.MsgTopicConsumer.MsgTopicCallback", ex);
             }
         }
 

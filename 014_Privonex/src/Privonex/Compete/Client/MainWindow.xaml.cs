@@ -34,6 +34,11 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
 
+using DoEventHelper = Privonex.Platform.Domain.Common.DoEventHelper;
+using About = Privonex.Compete.Client.Views.Component.About;
+using ECompeteModuleCodeV2 = Pro.Compete.Client.Common.ECompeteModuleCodeV2;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client
 {
     /// <summary>
@@ -215,7 +220,7 @@ namespace Privonex.Compete.Client
                     return;
                 }
                 //非法登录退出
-                Jw.Control.InvokeHelper.Invoke(this, () => Btn_ChangeUser_Click(null, null), string.Empty);
+                InvokeHelper.Invoke(this, () => Btn_ChangeUser_Click(null, null), string.Empty);
             };
             #endregion
         }
@@ -340,7 +345,7 @@ namespace Privonex.Compete.Client
 
                         #region 绑定游客并隐藏标题栏
 
-                        Privonex.Compete.Common.InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
+                        InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
                         {
                             AppGlobal.Bid_GuestBinding = SoftIpcCalls.BindGuest;
                             Grid_Title.Visibility = Visibility.Collapsed;
@@ -370,7 +375,7 @@ namespace Privonex.Compete.Client
             {
                 // The refresh is marshalled to this window's thread, so ResetView can be called
                 // from any thread, including as SessionManager.OnSessionReady.
-                Privonex.Compete.Common.InvokeHelper.Invoke(this, RefreshTaskCenter, string.Empty);
+                InvokeHelper.Invoke(this, RefreshTaskCenter, string.Empty);
             }
             catch (Exception ex)
             {
@@ -387,7 +392,7 @@ namespace Privonex.Compete.Client
             {
                 // Pending UI messages are pumped first so the window has rendered before the load
                 // notification is sent.
-                Privonex.Compete.Common.InvokeHelper.Invoke(SessionManager.ParentWindow, () => DoEventHelper.DoEvent(), string.Empty);
+                InvokeHelper.Invoke(SessionManager.ParentWindow, () => DoEventHelper.DoEvent(), string.Empty);
 
                 SoftIpcCalls.NotifyAppLoaded(AppGlobal.SelfHandle.ToString(), true);
             }
@@ -782,7 +787,7 @@ namespace Privonex.Compete.Client
         {
             try
             {
-                Privonex.Compete.Common.InvokeHelper.Invoke(this, () =>
+                InvokeHelper.Invoke(this, () =>
                 {
                     // This enables or disables the account button and is marshalled so any thread
                     // can call it.

@@ -8,6 +8,8 @@ using Logging;
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Common {
     /// <summary>
     /// 支付管理
@@ -24,7 +26,7 @@ namespace Privonex.Compete.Client.Common {
         public static bool ShowPermissionDenied(string aSource, string aContent, string title = "", string aContentTitle = "", bool aWithPayCheck = true) {
             bool _Result = false;
             try {
-                Privonex.Compete.Common.InvokeHelper.Invoke(null, new Action(() => {
+                InvokeHelper.Invoke(null, new Action(() => {
                     try {
                         PermissionDenied tDialog = new PermissionDenied();
                         tDialog.Owner = Application.Current.MainWindow;
@@ -55,7 +57,7 @@ namespace Privonex.Compete.Client.Common {
             }
             try {
                 bool _Result = false;
-                Privonex.Compete.Common.InvokeHelper.Invoke(SessionManager.ParentWindow, new Action(() => {
+                InvokeHelper.Invoke(SessionManager.ParentWindow, new Action(() => {
                     try {
                         PaymenWindow payment = new PaymenWindow(new MPaymentData() {
                             GoodsTags = new List<string> { ((int)EProduct.AppCompete).ToString() },

@@ -17,6 +17,8 @@ using System.Windows;
 using Privonex.MainSDK.V2.MyModels.Search;
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Manager
 {
     /// <summary>

@@ -19,6 +19,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Imaging;
 
+using ECompeteModuleCodeV2 = Pro.Compete.Client.Common.ECompeteModuleCodeV2;
+using TrackCompeteManager = Pro.Compete.Client.Common.TrackCompeteManager;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.ProSystem
 {
 	/// <summary>
@@ -248,7 +252,7 @@ namespace Privonex.Compete.Client.ProSystem
 				// switch.
 				Result<MUserCache> result = new Result<MUserCache>
 				{
-					status = ResutStatus.Failed
+					status = ResutStatus.Failure
 				};
 				if (RefreshAccount != null)
 				{
@@ -270,7 +274,7 @@ namespace Privonex.Compete.Client.ProSystem
 						LoginSettingManager.SaveUserSetting(settings);
 					}
 				}
-				if (result.status == ResutStatus.Failed)
+				if (result.status == ResutStatus.Failure)
 				{
 					result.head.des = StringTable.Strings.GetString(21016);
 					LogContext.GetDefaultParent().Print.Error(StringTable.Strings.GetString(21032) + MyJson.SerializeObject(result));

@@ -15,6 +15,8 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.ExControls.CustomDataGrid
 {
     /// <summary>
@@ -172,7 +174,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -187,7 +189,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
         #region AssistExchangeBuffer 交换数据
@@ -230,7 +232,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -248,7 +250,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -263,7 +265,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -280,7 +282,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
                 return 0;
             }
         }
@@ -317,7 +319,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
                 return new List<T>();
             }
         }
@@ -386,7 +388,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -402,7 +404,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -460,7 +462,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -485,7 +487,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
             return Data;
         }
@@ -498,7 +500,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -519,7 +521,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -535,7 +537,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
             }
         }
 
@@ -555,7 +557,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
                 return new List<long>();
             }
         }
@@ -587,7 +589,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error(ex);
+                LogContext.GetDefaultParent().Print.Error(ex);
                 return null;
             }
         }
@@ -612,7 +614,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             }
             catch (Exception ex)
             {
-                LogContext.GetLogger().Print.Error("ADescribeBufferLoadDataByPostAmbitLengthenPack", ex);
+                LogContext.GetDefaultParent().Print.Error("ADescribeBufferLoadDataByPostAmbitLengthenPack", ex);
             }
             return Data;
         }
@@ -663,7 +665,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
                }
                catch (Exception ex)
                {
-                   LogContext.GetLogger().Print.Error(ex);
+                   LogContext.GetDefaultParent().Print.Error(ex);
                }
            };
 

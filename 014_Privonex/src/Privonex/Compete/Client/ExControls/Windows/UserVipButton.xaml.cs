@@ -1,3 +1,4 @@
+using Logging;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -124,7 +125,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("加载UI界面失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("加载UI界面失败:", ex);
             }
         }
 
@@ -155,7 +156,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("打开阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("打开阅读菜单失败:", ex);
             }
         }
 
@@ -177,7 +178,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("关闭阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("关闭阅读菜单失败:", ex);
             }
         }
 
@@ -193,7 +194,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("关闭阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("关闭阅读菜单失败:", ex);
             }
         }
 
@@ -213,7 +214,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("打开阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("打开阅读菜单失败:", ex);
             }
         }
 
@@ -237,7 +238,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("关闭阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("关闭阅读菜单失败:", ex);
             }
         }
 
@@ -260,7 +261,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("打开阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("打开阅读菜单失败:", ex);
             }
         }
         #endregion
@@ -303,7 +304,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("转载监听UI失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("转载监听UI失败:", ex);
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using Logging;
 using Privonex.Compete.Client.Common;
 using Privonex.Compete.Common;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -53,7 +54,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("加载UI界面失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("加载UI界面失败:", ex);
             }
         }
 
@@ -70,7 +71,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("我的特权打开计费系统失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("我的特权打开计费系统失败：", ex);
             }
         }
 
@@ -93,7 +94,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("我的特权打开计费系统失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("我的特权打开计费系统失败：", ex);
             }
         }
 
@@ -104,7 +105,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("跳转登陆页面失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("跳转登陆页面失败：", ex);
             }
         }
 
@@ -144,7 +145,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("菜单弹窗初始化失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("菜单弹窗初始化失败：", ex);
             }
         }
         #endregion
@@ -167,7 +168,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("移除控件内存失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("移除控件内存失败：", ex);
             }
         }
         #endregion
@@ -185,7 +186,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("绘制未登陆控件失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("绘制未登陆控件失败：", ex);
             }
         }
         #endregion
@@ -202,7 +203,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("绘制未开通VIP控件失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("绘制未开通VIP控件失败：", ex);
             }
         }
         #endregion
@@ -223,7 +224,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("绘制未开通VIP控件失败：", ex);
+                LogContext.GetDefaultParent().Print.Error("绘制未开通VIP控件失败：", ex);
             }
         }
         #endregion

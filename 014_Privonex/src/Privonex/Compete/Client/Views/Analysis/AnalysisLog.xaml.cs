@@ -24,6 +24,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Views.Analysis
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Views.Analysis
 {
     using System;

@@ -1,4 +1,3 @@
-using Privonex.Compete.Common.ILogService;
 using Logging;
 using Pro.Compete.Client.Common;
 using System;

@@ -20,6 +20,8 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Threading;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Views.AnalysisLog
 {
     /// <summary>

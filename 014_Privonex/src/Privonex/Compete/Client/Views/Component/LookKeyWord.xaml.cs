@@ -10,6 +10,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Views.Component
 {
     /// <summary>
@@ -69,7 +71,7 @@ namespace Privonex.Compete.Client.Views.Component
                 }
                 // Runs on the pool thread, so the editor and count are set through the parent
                 // window's dispatcher.
-                Common.InvokeHelper.BeginInvoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, ()=> {
+                InvokeHelper.BeginInvoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, ()=> {
                     TextEditor_Words.Text = string.Join(Environment.NewLine,words);
                     TextBlock_Count.Text = words.Count().ToString();
                 },System.Windows.Threading.DispatcherPriority.Normal,"");
@@ -117,7 +119,7 @@ namespace Privonex.Compete.Client.Views.Component
             finally
             {
                 // Hides the loading panel whether loading succeeded or failed.
-                Common.InvokeHelper.Invoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, () =>
+                InvokeHelper.Invoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, () =>
                 {
                     Stack_Loading.Visibility = Visibility.Collapsed;
                 },"",0);

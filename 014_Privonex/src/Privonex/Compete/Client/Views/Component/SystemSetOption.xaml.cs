@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows;
-using Privonex.ClientShell.V2.Common;
 using Privonex.Compete.Client.ExControls.Windows;
 using Privonex.Compete.Common;
 using Privonex.Compete.Manager;

@@ -1,5 +1,3 @@
-using Privonex.Compete.Client.ExControls.Shapes;
-using Privonex.Compete.Client.Resources;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -9,15 +7,15 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Privonex.Compete.Client.ExControls.ProgressBarClass;
 using Privonex.Compete.Common;
-using Privonex.ClientShell.V2.Common;
 using Privonex.Compete.Common.CommonModel;
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
 using Privonex.Compete.Client.ExControls.CustomWordCloud;
 using System.IO;
 using ClientSession;
 using Logging;
+
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 
 namespace Privonex.Compete.Client.Views.Component
 {
@@ -118,7 +116,7 @@ namespace Privonex.Compete.Client.Views.Component
                 // Kept so a resize can redraw the last data without the caller passing it again.
                 mChartsData = aChartsData;
                 //开始加载动画
-                Common.InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
+                InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
                  {
                      ImageAwesome_Spinner.Visibility = Visibility.Visible;
                  });
@@ -154,7 +152,7 @@ namespace Privonex.Compete.Client.Views.Component
             finally
             {
                 // Runs even when drawing fails, so the spinner never stays visible.
-                Common.InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
+                InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
                 {
                     ImageAwesome_Spinner.Visibility = Visibility.Collapsed;
                 });

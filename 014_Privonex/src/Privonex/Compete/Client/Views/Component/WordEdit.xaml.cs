@@ -11,10 +11,8 @@ using Pro.Common;
 using System.Threading;
 using System.IO;
 using Pro.Compete.Client.Common;
-using Privonex.Compete.CompeteSDK.MyModels.Spider;
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
 using Privonex.Compete.Common.CommonModel;
-using Privonex.PreviewOperation;
 using Microsoft.Win32;
 using Privonex.Compete.Common;
 using Privonex.Compete.Client.Manager;
@@ -23,6 +21,8 @@ using Jw.Common;
 using ClientSession;
 using CompeteGroups;
 using Logging;
+
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 
 namespace Privonex.Compete.Client.Views.Component
 {

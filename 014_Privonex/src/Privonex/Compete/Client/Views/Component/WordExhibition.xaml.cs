@@ -1,4 +1,3 @@
-using Privonex.Compete.Client.Template;
 using Privonex.Compete.Common;
 using Privonex.Compete.Common.CommonEnum;
 using Privonex.Compete.Common.CommonModel;
@@ -10,21 +9,18 @@ using System.Linq;
 using Privonex.Compete.CompeteSDK.MyModels.Compete;
 using System.Windows;
 using System.Windows.Controls;
-using Privonex.Compete.Common.ILogService;
-using Privonex.Compete.Common.AppGlobal;
-using Privonex.Compete.Common.Clipboard;
-using Privonex.Compete.Common.Enum;
-using Privonex.Compete.Common.Extension;
-using Privonex.Compete.Common.Validator;
+using static Privonex.Compete.Common.AppGlobal;
 using Privonex.Compete.Enum;
-using Pro.Extension;
-using Pro.Extension.Collections;
-using Pro.Extension.ImageHelper;
+//TMP using Pro.Extension;
+//TMP using Pro.Extension.Collections;
+//TMP using Pro.Extension.ImageHelper;
 using ClientSession;
 using CompeteGroups;
 using Logging;
 
 using Pro.Compete.Client.Common;
+
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 
 namespace Privonex.Compete.Client.Views.Component
 {

@@ -17,12 +17,18 @@ namespace LiveCharts
     public enum LegendLocation { None, Top, Bottom, Left, Right }
 
     /// <summary>Values a series plots.</summary>
-    public interface IChartValues : System.Collections.IList, INotifyCollectionChanged { }
+    public interface IChartValues : System.Collections.IList, INotifyCollectionChanged
+    {
+        void AddRange(IEnumerable<object> values);
+    }
 
     public class ChartValues<T> : ObservableCollection<T>, IChartValues
     {
         public void AddRange(IEnumerable<T> items) { foreach (var i in items) Add(i); }
+        void IChartValues.AddRange(IEnumerable<object> values) { foreach (var v in values) Add((T)v); }
     }
+
+    public enum AxisPosition { LeftBottom, RightTop }
 
     public interface ISeriesView
     {
@@ -51,7 +57,17 @@ namespace LiveCharts.Wpf
         public IChartValues Values { get; set; }
         public string Title { get; set; }
         public Brush Fill { get; set; }
+        public Brush Stroke { get; set; }
         public bool DataLabels { get; set; }
+        /// <summary>Index of the y axis the series is scaled on.</summary>
+        public int ScalesYAt { get; set; }
+    }
+
+    public class LineSeries : Series { }
+
+    public class Separator
+    {
+        public double Step { get; set; } = double.NaN;
     }
 
     public class ColumnSeries : Series
@@ -75,6 +91,8 @@ namespace LiveCharts.Wpf
         public IList<string> Labels { get; set; }
         public double MinValue { get; set; }
         public double MaxValue { get; set; }
+        public Separator Separator { get; set; } = new Separator();
+        public AxisPosition Position { get; set; }
     }
 
     public class AxesCollection : ObservableCollection<Axis> { }
@@ -107,6 +125,8 @@ namespace LiveCharts.Wpf
         public LegendLocation LegendLocation { get; set; }
         public bool DisableAnimations { get; set; }
         public UserControl DataTooltip { get; set; }
+        public TimeSpan AnimationsSpeed { get; set; }
+        public double ZoomingSpeed { get; set; }
 
         private void OnSeriesChanged(SeriesCollection oldValue, SeriesCollection newValue)
         {
@@ -141,7 +161,7 @@ namespace LiveCharts.Wpf
             if (maxX <= minX) maxX = minX + 1;
             Func<double, double> py = v => h - (v - minY) / (maxY - minY) * h;
             var columns = series.OfType<ColumnSeries>().ToList();
-            int slots = columns.Count == 0 ? 0 : columns.Max(c => c.Values == null ? 0 : c.Values.Count);
+            int slots = series.Max(c => c.Values == null ? 0 : c.Values.Count);
             for (int ci = 0; ci < columns.Count; ci++)
             {
                 var c = columns[ci];
@@ -156,6 +176,19 @@ namespace LiveCharts.Wpf
                     Canvas.SetTop(r, py(v));
                     _plot.Children.Add(r);
                 }
+            }
+            foreach (var l in series.OfType<LineSeries>())
+            {
+                if (l.Values == null || l.Values.Count == 0) continue;
+                var axis = l.ScalesYAt > 0 && l.ScalesYAt < AxisY.Count ? AxisY[l.ScalesYAt] : ay;
+                var lv = l.Values.Cast<object>().Select(Value).ToList();
+                double lo = axis != null && !double.IsNaN(axis.MinValue) ? axis.MinValue : Math.Min(0, lv.Min());
+                double hi = axis != null && !double.IsNaN(axis.MaxValue) ? axis.MaxValue : lv.Max();
+                if (hi <= lo) hi = lo + 1;
+                double step = w / Math.Max(1, slots);
+                var line = new Polyline { Stroke = l.Stroke ?? Brushes.SteelBlue, StrokeThickness = 2, ToolTip = l.Title };
+                for (int i = 0; i < lv.Count; i++) line.Points.Add(new Point(i * step + step / 2, h - (lv[i] - lo) / (hi - lo) * h));
+                _plot.Children.Add(line);
             }
             foreach (var s in series.OfType<ScatterSeries>())
             {

@@ -40,10 +40,16 @@ namespace Pro.Common
         /// </summary>
         public static bool UnMakeZipFile(string zipFile, string targetDirectory, string password)
         {
+            return UnMakeZipFile(zipFile, targetDirectory, password, true);
+        }
+
+        /// <summary>同上；createEmptyDirectories 为 false 时包内的空目录不建。</summary>
+        public static bool UnMakeZipFile(string zipFile, string targetDirectory, string password, bool createEmptyDirectories)
+        {
             try
             {
                 if (!Directory.Exists(targetDirectory)) Directory.CreateDirectory(targetDirectory);
-                var fastZip = new ICSharpCode.SharpZipLib.Zip.FastZip();
+                var fastZip = new ICSharpCode.SharpZipLib.Zip.FastZip { CreateEmptyDirectories = createEmptyDirectories };
                 if (!string.IsNullOrEmpty(password)) fastZip.Password = password;
                 fastZip.ExtractZip(zipFile, targetDirectory, null);
                 return true;

@@ -6,7 +6,8 @@ namespace Jw.Control
     public enum JwWindowPopupStyleTag
     {
         Default,
-        YellowCoffee
+        YellowCoffee,
+        TopblackGrayColor
     }
 
     /// <summary>

@@ -191,5 +191,14 @@ namespace Pro.Common
             if (n >= 2 && head[0] == 0xFE && head[1] == 0xFF) return Encoding.BigEndianUnicode;
             return Encoding.Default;
         }
+    
+        /// <summary>
+        /// 去掉通配符的括号 { } 后的文本 (括号内的默认词保留)。
+        /// </summary>
+        public static string GetStringExcludeBrackets(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return string.Empty;
+            return value.Replace("{", "").Replace("}", "");
+        }
     }
 }

@@ -42,3 +42,10 @@ namespace App.Reports
         public static string NbTTnDndkmR(int id) { return "hidden" + id; }
     }
 }
+namespace App.Strings
+{
+    public static partial class StringTable
+    {
+        public static string Get(int id) { return "hidden" + id; }
+    }
+}

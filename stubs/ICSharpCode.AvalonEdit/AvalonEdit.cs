@@ -42,6 +42,10 @@ namespace ICSharpCode.AvalonEdit
             get { return Document.Text; }
             set { Document.Text = value ?? string.Empty; if (_box.Text != Document.Text) _box.Text = Document.Text; }
         }
+
+        public void Clear() { Text = string.Empty; }
+
+        public void AppendText(string textData) { Text = Text + textData; }
     }
 }
 
@@ -62,6 +66,8 @@ namespace ICSharpCode.AvalonEdit.Document
         }
 
         public IList<DocumentLine> Lines { get { return _lines.AsReadOnly(); } }
+
+        public string GetText(int offset, int length) { return _text.Substring(offset, length); }
 
         private void Split()
         {
@@ -110,7 +116,9 @@ namespace ICSharpCode.AvalonEdit.Editing
     /// <summary>The editing area of a TextEditor.</summary>
     public class TextArea
     {
-        internal TextArea(TextEditor owner) { TextView = new TextView(owner); }
+        private readonly TextEditor _owner;
+        internal TextArea(TextEditor owner) { _owner = owner; TextView = new TextView(owner); }
+        public TextDocument Document { get { return _owner.Document; } }
         public IIndentationStrategy IndentationStrategy { get; set; }
         public TextView TextView { get; private set; }
     }

@@ -60,5 +60,29 @@ namespace Pro.Common
                 return false;
             }
         }
+    
+        /// <summary>
+        /// 把目录 directory 压缩成 savePath 下的 zip (zipName 为空时用目录名)；password 为空表示无密码。
+        /// 返回 zip 文件路径；出错记日志并返回空串。
+        /// </summary>
+        public static string MakeZipDirectory(string directory, string savePath, string password, string zipName)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(zipName)) zipName = new DirectoryInfo(directory).Name;
+                if (!zipName.EndsWith(".zip", StringComparison.OrdinalIgnoreCase)) zipName += ".zip";
+                if (!Directory.Exists(savePath)) Directory.CreateDirectory(savePath);
+                string zipFile = Path.Combine(savePath, zipName);
+                var fastZip = new ICSharpCode.SharpZipLib.Zip.FastZip { CreateEmptyDirectories = true };
+                if (!string.IsNullOrEmpty(password)) fastZip.Password = password;
+                fastZip.CreateZip(zipFile, directory, true, null);
+                return zipFile;
+            }
+            catch (Exception ex)
+            {
+                CommonLog.ServicesAPI.Print.Error("MyCompression.MakeZipDirectory(" + directory + ") 异常", ex);
+                return string.Empty;
+            }
+        }
     }
 }

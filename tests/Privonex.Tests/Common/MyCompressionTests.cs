@@ -61,5 +61,31 @@ namespace Privonex.Tests.Common
                 Directory.Delete(dir, true);
             }
         }
+    
+        // The suggestion report's picture folder is zipped into one file that unpacks to the same pictures,
+        // and a download is known as a zip by its header, an error page is not.
+        [Fact]
+        public void FolderIsZippedAndTheZipIsKnownByItsHeader()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mkzip-" + System.Guid.NewGuid());
+            Directory.CreateDirectory(Path.Combine(dir, "pics"));
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "pics", "1.png"), "png");
+                string zip = MyCompression.MakeZipDirectory(Path.Combine(dir, "pics"), Path.Combine(dir, "save"), "", "");
+
+                Assert.Equal(Path.Combine(dir, "save", "pics.zip"), zip);
+                Assert.Equal(MyFileExtension.Type.zip, MyFileExtension.GetFileExtension(zip));
+                Assert.True(MyCompression.UnMakeZipFile(zip, Path.Combine(dir, "out"), "", false));
+                Assert.Equal("png", File.ReadAllText(Path.Combine(dir, "out", "1.png")));
+
+                File.WriteAllText(zip, "<html>404</html>");
+                Assert.Equal(MyFileExtension.Type.文件类型不正确, MyFileExtension.GetFileExtension(zip));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -81,7 +81,7 @@ namespace Pro.Common
         /// <summary>
         /// 字符串按 UTF-8 转 Base64。
         /// </summary>
-        public static string ToBase64String(string value)
+        public static string ToBase64String(this string value)
         {
             if (string.IsNullOrEmpty(value)) return string.Empty;
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(value));

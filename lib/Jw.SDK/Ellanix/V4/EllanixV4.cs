@@ -29,7 +29,8 @@ namespace Jw.SDK.Ellanix.V4
     {
         public static string Host => ConfigurationManager.AppSettings["Ellanix.V4.Host"] ?? "http://127.0.0.1/";
         public static string AccessToken { get; private set; }
-        public static string TokenType { get; internal set; }
+        public static Jw.Common.EProduct Product { get; internal set; }
+        public static string Version { get; internal set; }
 
         public static void SetAccessToken(string aToken) { AccessToken = aToken; }
 
@@ -39,7 +40,8 @@ namespace Jw.SDK.Ellanix.V4
             try
             {
                 var request = (HttpWebRequest)WebRequest.Create(new Uri(new Uri(Host), aPath));
-                request.Headers[HttpRequestHeader.Authorization] = (TokenType ?? "Bearer") + " " + AccessToken;
+                request.Headers[HttpRequestHeader.Authorization] = "Bearer " + AccessToken;
+                request.UserAgent = Product + "/" + Version;
                 using (var response = request.GetResponse())
                 using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                 {
@@ -55,11 +57,12 @@ namespace Jw.SDK.Ellanix.V4
 
     public static class SdkInitialize
     {
-        public static bool Initialize(string aToken, string aTokenType)
+        /// <summary>Names the calling product and its version in every call; false without a version.</summary>
+        public static bool Initialize(Jw.Common.EProduct aProduct, string aVersion)
         {
-            EllanixConfig.SetAccessToken(aToken);
-            EllanixConfig.TokenType = aTokenType;
-            return !string.IsNullOrEmpty(aToken);
+            EllanixConfig.Product = aProduct;
+            EllanixConfig.Version = aVersion;
+            return !string.IsNullOrEmpty(aVersion);
         }
     }
 

@@ -86,9 +86,16 @@ namespace LiveCharts.Wpf
 
     public class Axis : FrameworkElement
     {
+        public static readonly DependencyProperty LabelFormatterProperty = DependencyProperty.Register("LabelFormatter",
+            typeof(Func<double, string>), typeof(Axis), new PropertyMetadata(null, (d, e) => ((Axis)d).Changed?.Invoke()));
+        public static readonly DependencyProperty LabelsProperty = DependencyProperty.Register("Labels",
+            typeof(IList<string>), typeof(Axis), new PropertyMetadata(null, (d, e) => ((Axis)d).Changed?.Invoke()));
+
         public Axis() { MinValue = double.NaN; MaxValue = double.NaN; }
-        public Func<double, string> LabelFormatter { get; set; }
-        public IList<string> Labels { get; set; }
+        /// <summary>Set by the chart holding the axis: redraws it when a bound label setting changes.</summary>
+        internal Action Changed;
+        public Func<double, string> LabelFormatter { get { return (Func<double, string>)GetValue(LabelFormatterProperty); } set { SetValue(LabelFormatterProperty, value); } }
+        public IList<string> Labels { get { return (IList<string>)GetValue(LabelsProperty); } set { SetValue(LabelsProperty, value); } }
         public double MinValue { get; set; }
         public double MaxValue { get; set; }
         public Separator Separator { get; set; } = new Separator();
@@ -117,6 +124,19 @@ namespace LiveCharts.Wpf
             _canvas.Children.Add(new Canvas()); // legend holder
             Content = _canvas;
             SizeChanged += (s, e) => Redraw();
+            // The axes stand outside the visual tree: they take the chart's DataContext so their bindings resolve.
+            DataContextChanged += (s, e) => { foreach (var a in AxisX.Concat(AxisY)) a.DataContext = DataContext; };
+            AxisX.CollectionChanged += OnAxesChanged;
+            AxisY.CollectionChanged += OnAxesChanged;
+        }
+
+        private void OnAxesChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (Axis a in e.NewItems) { a.DataContext = DataContext; a.Changed = Redraw; }
+            }
+            Redraw();
         }
 
         public SeriesCollection Series { get { return (SeriesCollection)GetValue(SeriesProperty); } set { SetValue(SeriesProperty, value); } }

@@ -1,0 +1,9 @@
+// Stand-in for the obfuscator's runtime start call (shared/BUILD.md, "Hidden strings"): the original set up
+// its string and type decoding here; the stand-ins need no set-up, so it does nothing.
+namespace App.Support
+{
+    public static class Bootstrap
+    {
+        public static void Initialize() { }
+    }
+}

@@ -506,6 +506,10 @@ public class HttpRequestBase
 		{
 			httpWebRequest.Timeout = reqParament.TimeOut;
 		}
+		if (reqParament.ReadWriteTimeout > 0)
+		{
+			httpWebRequest.ReadWriteTimeout = reqParament.ReadWriteTimeout;
+		}
 		httpWebRequest.ProtocolVersion = reqParament.HttpwebVersion;
 		httpWebRequest.Method = reqParament.Method.ToString();
 		if (!reqParament.disContentType)

@@ -128,6 +128,12 @@ namespace Pro.Custom.HttpRequest
             get { return _timeOut; }
             set { _timeOut = value; }
         }
+        int _readWriteTimeout;
+        public int ReadWriteTimeout
+        {
+            get { return _readWriteTimeout; }
+            set { _readWriteTimeout = value; }
+        }
         bool _isDisPrintLog;
         public bool IsDisPrintLog
         {

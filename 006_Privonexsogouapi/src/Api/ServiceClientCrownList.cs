@@ -20,7 +20,7 @@ namespace Privonex.sogouapi.Api
         /// <summary>
         /// 皇冠创意服务接口客户端
         /// </summary>
-        private CrownListService iclient;
+        private Sogou.CrownListClientService.CrownListService iclient;
 
         /// <summary>
         /// 构造函数
@@ -319,7 +319,7 @@ namespace Privonex.sogouapi.Api
         /// <summary>
         /// 皇冠创意接口客户端
         /// </summary>
-        private CrownListService IClient
+        private Sogou.CrownListClientService.CrownListService IClient
         {
             // The service proxy is created lazily on first access, so every method shares one
             // instance and its response header.
@@ -330,7 +330,7 @@ namespace Privonex.sogouapi.Api
                 {
                     // A fresh proxy gets an empty AuthHeader so AuthHeaderValue is never null when
                     // setSogouClientHeader or a call reads it.
-                    iclient = new CrownListService();
+                    iclient = new Sogou.CrownListClientService.CrownListService();
 
                     //初始化认证头
                     iclient.AuthHeaderValue = new AuthHeader();

@@ -19,7 +19,7 @@ namespace Privonex.sogouapi.Api
         /// <summary>
         /// 皇冠创意创意服务接口客户端
         /// </summary>
-        private SuperCrownService iclient;
+        private Sogou.SuperCrownIdeaClientService.SuperCrownService iclient;
 
         /// <summary>
         /// 构造函数
@@ -303,7 +303,7 @@ namespace Privonex.sogouapi.Api
         /// <summary>
         /// 皇冠创意创意接口客户端
         /// </summary>
-        private SuperCrownService IClient
+        private Sogou.SuperCrownIdeaClientService.SuperCrownService IClient
         {
             // Lazy creation means the proxy, and its ResHeaderValue, are shared by every call on
             // this instance; a header read after a call belongs to the most recent response.
@@ -314,7 +314,7 @@ namespace Privonex.sogouapi.Api
                 {
                     // The empty AuthHeader keeps AuthHeaderValue non-null even when the
                     // constructor returned before filling in credentials.
-                    iclient = new SuperCrownService();
+                    iclient = new Sogou.SuperCrownIdeaClientService.SuperCrownService();
 
                     //初始化认证头
                     iclient.AuthHeaderValue = new AuthHeader();

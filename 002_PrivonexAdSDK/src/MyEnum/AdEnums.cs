@@ -55,6 +55,45 @@ namespace Privonex.AdSDK.MyEnum
     public enum EActionResult
     {
         Close,
-        Click
+        Click,
+        Success,
+        Hide
+    }
+
+    /// <summary>
+    /// What a click on an ad or notification does.
+    /// </summary>
+    public enum EAdAction
+    {
+        NULL,
+        LinkOpen,
+        PLATFORM,
+        MODULE
+    }
+
+    /// <summary>
+    /// Screen corner a notification pops up in.
+    /// </summary>
+    public enum ENotifyPosition
+    {
+        RightBottom,
+        LeftBottom
+    }
+
+    /// <summary>
+    /// Icon shown beside a notification's text.
+    /// </summary>
+    public enum ENotifyIcon
+    {
+        Alert,
+        微软
+    }
+
+    /// <summary>
+    /// Kind of notification.
+    /// </summary>
+    public enum ENotifyType
+    {
+        常规提示
     }
 }

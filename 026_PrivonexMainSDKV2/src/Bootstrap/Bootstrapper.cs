@@ -1,4 +1,3 @@
-using l4nQVsIDP7ol4Xkpdt;
 using System.Runtime.CompilerServices;
 
 namespace Bootstrap
@@ -12,7 +11,7 @@ namespace Bootstrap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bootstrapper()
         {
-            MyZQURkuaTXhQ5f7cZ.DvmS9MJzi7dUq();
+            Privonex.MainSDK.V2.Internal.RuntimeInitializer.Initialize();
         }
     }
 }

@@ -28,13 +28,13 @@ internal class SdkLog
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public SdkLog()
 	{
-		Mt0iAER5B4BFtQ90MI.ngGR3sBJoJxV2UEQnj.G1oEgsOz99BM2();
+		RuntimeInitializer.Initialize();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	static SdkLog()
 	{
-		Mt0iAER5B4BFtQ90MI.ngGR3sBJoJxV2UEQnj.G1oEgsOz99BM2();
+		RuntimeInitializer.Initialize();
 		// Must come before GetLog, which builds the shared logger at this level.
 		level = LogLevel.WARN;
 		Log = MyLogSetting.GetLog(level, m2ME7BoaI27kZHleQe.V8Hv5qgHxcVo3CRUQV.QVF4rfWJX7(470));

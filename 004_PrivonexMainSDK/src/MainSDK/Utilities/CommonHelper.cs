@@ -41,7 +41,7 @@ namespace MainSDK.Utilities
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public CommonHelper()
 		{
-			XAZ3doZHXJIkWSwdem.SppdLiSeDBHflySytb.YVP9TXyzP9l8Y();
+			Privonex.MainSDK.V2.Internal.RuntimeInitializer.Initialize();
 		}
 	}
 }

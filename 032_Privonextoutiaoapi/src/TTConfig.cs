@@ -1,3 +1,4 @@
+using EWebStatus = Pro.Custom.HttpRequest.EWebStatus;
 using System;
 using System.Net;
 using System.Runtime.CompilerServices;

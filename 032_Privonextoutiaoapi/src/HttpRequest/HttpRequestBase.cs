@@ -1,3 +1,4 @@
+using EWebStatus = Pro.Custom.HttpRequest.EWebStatus;
 using System;
 using System.IO;
 using System.Net;

@@ -1,5 +1,7 @@
 using System;
-using Privonex.zenriria.HttpRequest.Enum;
+using Pro.Custom.HttpRequest.Enum;
+using RequestResult = Pro.Custom.HttpRequest.RequestResult;
+using EWebStatus = Pro.Custom.HttpRequest.EWebStatus;
 using System.Net;
 using System.Net.Cache;
 using System.Text;

@@ -1,5 +1,5 @@
 #nullable disable
-using Privonex.zenriria.HttpRequest.Enum;
+using Pro.Custom.HttpRequest.Enum;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -18,7 +18,7 @@ namespace Privonex.sogouapi.Sogou.CrownListClientService
         protected override System.Net.WebRequest GetWebRequest(System.Uri uri)
         {
             System.Net.WebRequest request = base.GetWebRequest(uri);
-            request.Headers.Add("Content-Type", "text/xml; charset=utf-8");
+            request.ContentType = "text/xml; charset=utf-8";
             return request;
         }
 

@@ -48,6 +48,29 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void SuperCrownByIdSendsTheIdsAndParsesTheReply()
+        {
+            const string envelope =
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+                "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
+                "<soap:Header><ResHeader xmlns=\"http://api.sogou.com/sem/common/v1\"><desc>success</desc><status>0</status></ResHeader></soap:Header>" +
+                "<soap:Body><getSuperCrownByScIdResponse xmlns=\"https://api.sogou.com/sem/sms/v1\"><cpcSuperCrownTypes xmlns=\"\"><scId>7</scId></cpcSuperCrownTypes></getSuperCrownByScIdResponse></soap:Body>" +
+                "</soap:Envelope>";
+            using (var server = new LocalApiListener(path => path.StartsWith("/getkey") ? null : envelope, contentType: "text/xml; charset=utf-8"))
+            {
+                Settings.Default.PasswordKeyUrl = server.BaseUrl + "/getkey?username=";
+                Settings.Default.Privonex_sogouapi_Sogou_SuperCrownIdeaClientService_SuperCrownService = server.BaseUrl + "/SuperCrownService";
+
+                var result = new ServiceSuperCrownIdea(new SogouAuthHeader("sg-super", "pw")).getSuperCrownByScId(new List<long> { 7 }, 1);
+
+                Assert.Equal("/SuperCrownService", server.Path);
+                Assert.Contains(">7</superCrownIds>", server.Body);
+                Assert.Equal(ResultStatus.Success, result.status);
+                Assert.Equal(7, result.body[0].scId);
+            }
+        }
+
+        [Fact]
         public void CrownListServiceDownGivesWebException()
         {
             Settings.Default.PasswordKeyUrl = "http://127.0.0.1:1/getkey?username=";

@@ -13,5 +13,14 @@ namespace Privonex.MainSDK.V2
 			if (result == null || result.head == null) return string.Empty;
 			return result.head.des ?? string.Empty;
 		}
+
+		/// <summary>
+		/// 无数据体的结果同上。
+		/// </summary>
+		public static string GetFirstErroMsg(this Result result)
+		{
+			if (result == null || result.head == null) return string.Empty;
+			return result.head.des ?? string.Empty;
+		}
 	}
 }

@@ -65,5 +65,66 @@ namespace Privonex.MainSDK.V2.MyModels.User
         /// AppKey
         /// </summary>
         public string AppKey { get; set; }
+        /// <summary>
+        /// 代理账户ID (大于0时按代理取令牌)
+        /// </summary>
+        public long AgentId { get; set; }
+        /// <summary>
+        /// 令牌开放ID
+        /// </summary>
+        public string TokenOpenId { get; set; }
+        /// <summary>
+        /// 百度附加数据
+        /// </summary>
+        public BaiduAttachData BaiduData { get; set; }
+        /// <summary>
+        /// 搜狗附加数据
+        /// </summary>
+        public SogouAttachData SogouData { get; set; }
+        /// <summary>
+        /// 神马附加数据
+        /// </summary>
+        public VelsalixAttachData VelsalixData { get; set; }
+        /// <summary>
+        /// 360附加数据
+        /// </summary>
+        public QH360AttachData QH360Data { get; set; }
+    }
+
+    /// <summary>
+    /// 平台账户附加数据
+    /// </summary>
+    [System.Serializable]
+    public class BaiduAttachData
+    {
+        /// <summary>
+        /// 云端账户 (1是)
+        /// </summary>
+        public int IsCloud { get; set; }
+        /// <summary>
+        /// 在线状态
+        /// </summary>
+        public int OnlineStatus { get; set; }
+    }
+
+    [System.Serializable]
+    public class SogouAttachData
+    {
+        public int IsCloud { get; set; }
+        public int OnlineStatus { get; set; }
+    }
+
+    [System.Serializable]
+    public class VelsalixAttachData
+    {
+        public int IsCloud { get; set; }
+        public int OnlineStatus { get; set; }
+    }
+
+    [System.Serializable]
+    public class QH360AttachData
+    {
+        public int IsCloud { get; set; }
+        public int OnlineStatus { get; set; }
     }
 }

@@ -61,6 +61,11 @@ namespace Privonex.MainSDK.V2.MyModels.User
         /// 减速预警倍数 -1表示不生效
         /// </summary>
         public long ts { get; set; }
+
+        /// <summary>
+        /// 是否有效
+        /// </summary>
+        public bool valid { get; set; }
     }
 
     /// <summary>

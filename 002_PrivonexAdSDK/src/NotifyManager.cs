@@ -24,13 +24,13 @@ namespace Privonex.AdSDK
         }
 
         /// <summary>
-        /// A click runs the callback when there is one; otherwise a LinkOpen action opens
+        /// A click runs the callback when there is one; otherwise a 超链接 action opens
         /// ButtonClickUrl. A callback answering Close or Hide closes the notification.
         /// </summary>
         internal static EActionResult RunAction(NotifyData aData, EAdAction aAction, Func<NotifyData, EActionResult> aCallback)
         {
             if (aCallback != null) return aCallback(aData);
-            if (aAction == EAdAction.LinkOpen && !string.IsNullOrEmpty(aData.ButtonClickUrl))
+            if (aAction == EAdAction.超链接 && !string.IsNullOrEmpty(aData.ButtonClickUrl))
             {
                 ClickUrlHelper.OpenAdUrl(aData.ButtonClickUrl);
                 return EActionResult.Close;

@@ -66,7 +66,7 @@ namespace Privonex.AdSDK.MyEnum
     public enum EAdAction
     {
         NULL,
-        LinkOpen,
+        超链接,
         PLATFORM,
         MODULE
     }
@@ -76,7 +76,7 @@ namespace Privonex.AdSDK.MyEnum
     /// </summary>
     public enum ENotifyPosition
     {
-        RightBottom,
+        Bottom_Right,
         LeftBottom
     }
 

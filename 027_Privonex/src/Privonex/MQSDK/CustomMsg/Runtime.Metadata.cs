@@ -74,7 +74,9 @@ namespace Privonex.MQSDK.MyEnum
 		[Description("数据竞争")]
 		Compete,
 		[Description("通知订阅端")]
-		Notice
+		Notice,
+		UpdateCache,
+		RealTimeSelf
 	}
 	public enum ETaskFileStatus
 	{

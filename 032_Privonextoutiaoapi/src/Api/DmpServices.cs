@@ -26,10 +26,10 @@ namespace Privonex.toutiaoapi.Api
         {
             // Each call overwrites the shared ServiceAction before building its request, so one
             // DmpServices instance should not run two calls at the same time.
-            ServiceAction = "/open_api/v1.3/culture/dmp/data_source/file/upload/";
+            ServiceAction = "v1.3/culture/dmp/data_source/file/upload/";
             // Every call in this class passes the same second argument to ApiRequest; keep it in
             // step with the others when adding an endpoint.
-            Model.ApiRequest<Dto.DmpDataSourceFileUploadRsp> request = new ApiRequest<DmpDataSourceFileUploadRsp>(this, "2020-01-15");
+            Model.ApiRequest<Dto.DmpDataSourceFileUploadRsp> request = new ApiRequest<DmpDataSourceFileUploadRsp>(this, "");
             var item = GetDataSourceFileUploadData(req);
             // Multipart body: the boundary passed in the content type must be the one the item
             // used in MergeContent, otherwise the parts cannot be split on the receiving side.
@@ -45,8 +45,8 @@ namespace Privonex.toutiaoapi.Api
         /// 创建数据服务平台数据源 
         public ApiResult<Dto.DmpDataSourceCreateRsp> data_source_create(Dto.DmpDataSourceCreateReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/data_source/create/";
-            Model.ApiRequest<Dto.DmpDataSourceCreateRsp> request = new ApiRequest<DmpDataSourceCreateRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/data_source/create/";
+            Model.ApiRequest<Dto.DmpDataSourceCreateRsp> request = new ApiRequest<DmpDataSourceCreateRsp>(this, "");
             // Body-only calls use the default Response overload; the read and select calls instead
             // pass a query string with GET.
             return request.Response(req);
@@ -57,10 +57,10 @@ namespace Privonex.toutiaoapi.Api
         /// 修改数据服务平台数据源 
         public ApiResult<object> data_source_update(Dto.DmpDataSourceUpdateReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/data_source/update/";
+            ServiceAction = "v1.3/culture/dmp/data_source/update/";
             // The update result is deserialized as plain object, so callers get no typed payload
             // back.
-            Model.ApiRequest<object> request = new ApiRequest<object>(this, "2020-01-15");
+            Model.ApiRequest<object> request = new ApiRequest<object>(this, "");
             return request.Response(req);
         }
         /// <summary>
@@ -69,8 +69,8 @@ namespace Privonex.toutiaoapi.Api
         /// 读取数据服务平台数据源 
         public ApiResult<Dto.DmpDataSourceReadRsp> data_source_read(Dto.DmpDataSourceReadReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/data_source/read/";
-            Model.ApiRequest<Dto.DmpDataSourceReadRsp> request = new ApiRequest<DmpDataSourceReadRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/data_source/read/";
+            Model.ApiRequest<Dto.DmpDataSourceReadRsp> request = new ApiRequest<DmpDataSourceReadRsp>(this, "");
             return request.Response(GetDataSourceReadData(req), HttpMethod.GET);
         }
         /// <summary>
@@ -79,8 +79,8 @@ namespace Privonex.toutiaoapi.Api
         /// 查询数据服务平台人群包信息 
         public ApiResult<Dto.DmpDataCustomAudienceRsp> custom_audience_select(Dto.DmpDataCustomAudienceSelectReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/select/";
-            Model.ApiRequest<Dto.DmpDataCustomAudienceRsp> request = new ApiRequest<DmpDataCustomAudienceRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/select/";
+            Model.ApiRequest<Dto.DmpDataCustomAudienceRsp> request = new ApiRequest<DmpDataCustomAudienceRsp>(this, "");
             return request.Response(GetCustomAudienceSelectData(req), HttpMethod.GET);
         }
         /// <summary>
@@ -89,8 +89,8 @@ namespace Privonex.toutiaoapi.Api
         /// 读取数据服务平台人群包信息 
         public ApiResult<Dto.DmpDataCustomAudienceRsp> custom_audience_read(Dto.DmpDataCustomAudienceReadReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/read/";
-            Model.ApiRequest<Dto.DmpDataCustomAudienceRsp> request = new ApiRequest<DmpDataCustomAudienceRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/read/";
+            Model.ApiRequest<Dto.DmpDataCustomAudienceRsp> request = new ApiRequest<DmpDataCustomAudienceRsp>(this, "");
             return request.Response(GetCustomAudienceReadData(req), HttpMethod.GET);
         }
         /// <summary>
@@ -99,8 +99,8 @@ namespace Privonex.toutiaoapi.Api
         /// APP人群包投放 
         public ApiResult<object> custom_audience_publish(Dto.DmpDataCustomAudiencePublishReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/publish/";
-            Model.ApiRequest<object> request = new ApiRequest<object>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/publish/";
+            Model.ApiRequest<object> request = new ApiRequest<object>(this, "");
             return request.Response(req);
         }
         /// <summary>
@@ -109,8 +109,8 @@ namespace Privonex.toutiaoapi.Api
         /// 重新推送人群包（V2.0） 
         public ApiResult<object> custom_audience_push_v2(Dto.DmpDataCustomAudiencePushV2Req req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/push/v2/";
-            Model.ApiRequest<object> request = new ApiRequest<object>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/push/v2/";
+            Model.ApiRequest<object> request = new ApiRequest<object>(this, "");
             return request.Response(req);
         }
         /// <summary>
@@ -120,8 +120,8 @@ namespace Privonex.toutiaoapi.Api
         public ApiResult<Dto.DmpDataCustomAudienceDeleteRsp> custom_audience_delete(Dto.DmpDataCustomAudienceDeleteReq req)
         {
             // QQ platform audience packages cannot be removed in bulk through this call.
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/delete/";
-            Model.ApiRequest<Dto.DmpDataCustomAudienceDeleteRsp> request = new ApiRequest<DmpDataCustomAudienceDeleteRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/delete/";
+            Model.ApiRequest<Dto.DmpDataCustomAudienceDeleteRsp> request = new ApiRequest<DmpDataCustomAudienceDeleteRsp>(this, "");
             return request.Response(req);
         }
         /// <summary>
@@ -130,8 +130,8 @@ namespace Privonex.toutiaoapi.Api
         /// 扩展人群包 
         public ApiResult<Dto.DmpDataCustomAudienceLookalikeRsp> custom_audience_lookalike(Dto.DmpDataCustomAudienceLookalikeReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/lookalike/";
-            Model.ApiRequest<Dto.DmpDataCustomAudienceLookalikeRsp> request = new ApiRequest<DmpDataCustomAudienceLookalikeRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/lookalike/";
+            Model.ApiRequest<Dto.DmpDataCustomAudienceLookalikeRsp> request = new ApiRequest<DmpDataCustomAudienceLookalikeRsp>(this, "");
             return request.Response(req);
         }
         /// <summary>
@@ -140,8 +140,8 @@ namespace Privonex.toutiaoapi.Api
         /// 预估DMP人群包覆盖用户数 
         public ApiResult<Dto.DmpDataCustomAudienceCalcRsp> custom_audience_calc(Dto.DmpDataCustomAudienceCalcReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/calc/";
-            Model.ApiRequest<Dto.DmpDataCustomAudienceCalcRsp> request = new ApiRequest<DmpDataCustomAudienceCalcRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/calc/";
+            Model.ApiRequest<Dto.DmpDataCustomAudienceCalcRsp> request = new ApiRequest<DmpDataCustomAudienceCalcRsp>(this, "");
             return request.Response(req);
         }
         /// <summary>
@@ -150,8 +150,8 @@ namespace Privonex.toutiaoapi.Api
         /// 组合包生成 
         public ApiResult<Dto.DmpDataCustomAudienceRuleRsp> custom_audience_rule(Dto.DmpDataCustomAudienceRuleReq req)
         {
-            ServiceAction = "/open_api/v1.3/culture/dmp/custom_audience/rule/";
-            Model.ApiRequest<Dto.DmpDataCustomAudienceRuleRsp> request = new ApiRequest<DmpDataCustomAudienceRuleRsp>(this, "2020-01-15");
+            ServiceAction = "v1.3/culture/dmp/custom_audience/rule/";
+            Model.ApiRequest<Dto.DmpDataCustomAudienceRuleRsp> request = new ApiRequest<DmpDataCustomAudienceRuleRsp>(this, "");
             return request.Response(req);
         }
         /// <summary>

@@ -29,8 +29,8 @@ namespace Privonex.toutiaoapi.Api
         {
             // The path is stored on the instance before the request is built. The request receives
             // both this service and the path, so the path must be assigned first.
-            this.ServiceAction = "/2/file/image/advertiser/";
-            ApiRequest<ImageInfo> Request = new ApiRequest<ImageInfo>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/image/advertiser/";
+            ApiRequest<ImageInfo> Request = new ApiRequest<ImageInfo>(this, "");
             // The form is built before sending because its boundary has to be known for the
             // content-type header. If the upload type is "UPLOAD_BY_FILE" and the file is missing,
             // the form carries no file part, but it is still sent.
@@ -43,8 +43,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ImageInfo> file_image_ad(FileImageAdReq req)
         {
-            this.ServiceAction = "/2/file/image/ad/";
-            ApiRequest<ImageInfo> Request = new ApiRequest<ImageInfo>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/image/ad/";
+            ApiRequest<ImageInfo> Request = new ApiRequest<ImageInfo>(this, "");
             // Same form as the parent-account upload, but without the "upload_to" field.
             HttpRequest.HttpUploadItem item = CreateUploadForm_file_image_ad(req);
             return Request.Response(item.MergeContent(), Common.HttpMethod.POST, new HttpRequest.ContentTypeParam { ContentType = HttpRequest.Enum.EContentType.multipart_form_data, Boundary = item.Boundary });
@@ -53,8 +53,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<VideoInfo> file_video_ad(FileVideoAdReq req)
         {
-            this.ServiceAction = "/2/file/video/ad/";
-            ApiRequest<VideoInfo> Request = new ApiRequest<VideoInfo>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/video/ad/";
+            ApiRequest<VideoInfo> Request = new ApiRequest<VideoInfo>(this, "");
             // The video form has no upload type. The file part and its signature are added only
             // when the path exists on disk; otherwise only "advertiser_id" is posted.
             HttpRequest.HttpUploadItem item = CreateUploadForm_file_video_ad(req);
@@ -64,8 +64,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<FileImageAdGetRsp> file_image_ad_get(FileImageAdGetReq req)
         {
-            this.ServiceAction = "/2/file/image/ad/get/";
-            ApiRequest<FileImageAdGetRsp> Request = new ApiRequest<FileImageAdGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/image/ad/get/";
+            ApiRequest<FileImageAdGetRsp> Request = new ApiRequest<FileImageAdGetRsp>(this, "");
             // A GET endpoint with no request object: the parameters travel only in the query
             // string built below.
             return Request.Response(CreateQueryString_file_image_ad_get(req), Common.HttpMethod.GET, null);
@@ -74,80 +74,80 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<FileVideoAdGetRsp> file_video_ad_get(FileVideoAdGetReq req)
         {
-            this.ServiceAction = "/2/file/video/ad/get/";
-            ApiRequest<FileVideoAdGetRsp> Request = new ApiRequest<FileVideoAdGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/video/ad/get/";
+            ApiRequest<FileVideoAdGetRsp> Request = new ApiRequest<FileVideoAdGetRsp>(this, "");
             return Request.Response(CreateQueryString_file_video_ad_get(req), Common.HttpMethod.GET, null);
         }
         //图片获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<FileImageGetRsp> file_image_get(FileImageGetReq req)
         {
-            this.ServiceAction = "/2/file/image/get/";
-            ApiRequest<FileImageGetRsp> Request = new ApiRequest<FileImageGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/image/get/";
+            ApiRequest<FileImageGetRsp> Request = new ApiRequest<FileImageGetRsp>(this, "");
             return Request.Response(CreateQueryString_file_image_get(req), Common.HttpMethod.GET, null);
         }
         //视频获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<FileVideoGetRsp> file_video_get(FileVideoGetReq req)
         {
-            this.ServiceAction = "/2/file/video/get/";
-            ApiRequest<FileVideoGetRsp> Request = new ApiRequest<FileVideoGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/file/video/get/";
+            ApiRequest<FileVideoGetRsp> Request = new ApiRequest<FileVideoGetRsp>(this, "");
             return Request.Response(CreateQueryString_file_video_get(req), Common.HttpMethod.GET, null);
         }
         //DPA可搜索产品信息获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<DpaProductAvailablesRsp> dpa_product_availables(DpaProductAvailablesReq req)
         {
-            this.ServiceAction = "/dpa/product/availables/";
-            ApiRequest<DpaProductAvailablesRsp> Request = new ApiRequest<DpaProductAvailablesRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/dpa/product/availables/";
+            ApiRequest<DpaProductAvailablesRsp> Request = new ApiRequest<DpaProductAvailablesRsp>(this, "");
             return Request.Response(CreateQueryString_dpa_product_availables(req), Common.HttpMethod.GET, null);
         }
         //DPA定向可搜索行为数据获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<DpaBehaviourAvailablesRsp> dpa_behaviour_availables(DpaBehaviourAvailablesReq req)
         {
-            this.ServiceAction = "/dpa/behaviour/availables/";
-            ApiRequest<DpaBehaviourAvailablesRsp> Request = new ApiRequest<DpaBehaviourAvailablesRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/dpa/behaviour/availables/";
+            ApiRequest<DpaBehaviourAvailablesRsp> Request = new ApiRequest<DpaBehaviourAvailablesRsp>(this, "");
             return Request.Response(CreateQueryString_dpa_behaviour_availables(req), Common.HttpMethod.GET, null);
         }
         //DPA推广系列筛选枚举元数据获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<DpaMetaGetRsp> dpa_meta_get(DpaMetaGetReq req)
         {
-            this.ServiceAction = "/dpa/meta/get/";
-            ApiRequest<DpaMetaGetRsp> Request = new ApiRequest<DpaMetaGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/dpa/meta/get/";
+            ApiRequest<DpaMetaGetRsp> Request = new ApiRequest<DpaMetaGetRsp>(this, "");
             return Request.Response(CreateQueryString_dpa_meta_get(req), Common.HttpMethod.GET, null);
         }
         //DPA商品分类获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<DpaCategoryGetRsp> dpa_category_get(DpaCategoryGetReq req)
         {
-            this.ServiceAction = "/dpa/category/get/";
-            ApiRequest<DpaCategoryGetRsp> Request = new ApiRequest<DpaCategoryGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/dpa/category/get/";
+            ApiRequest<DpaCategoryGetRsp> Request = new ApiRequest<DpaCategoryGetRsp>(this, "");
             return Request.Response(CreateQueryString_dpa_category_get(req), Common.HttpMethod.GET, null);
         }
         //DPA商品数据字典获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<DpaDictGetRsp> dpa_dict_get(DpaDictGetReq req)
         {
-            this.ServiceAction = "/dpa/dict/get/";
-            ApiRequest<DpaDictGetRsp> Request = new ApiRequest<DpaDictGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/dpa/dict/get/";
+            ApiRequest<DpaDictGetRsp> Request = new ApiRequest<DpaDictGetRsp>(this, "");
             return Request.Response(CreateQueryString_dpa_dict_get(req), Common.HttpMethod.GET, null);
         }
         //DPA程序化创意模板获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<DpaTemplateGetRsp> dpa_template_get(DpaTemplateGetReq req)
         {
-            this.ServiceAction = "/dpa/template/get/";
-            ApiRequest<DpaTemplateGetRsp> Request = new ApiRequest<DpaTemplateGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/dpa/template/get/";
+            ApiRequest<DpaTemplateGetRsp> Request = new ApiRequest<DpaTemplateGetRsp>(this, "");
             return Request.Response(CreateQueryString_dpa_template_get(req), Common.HttpMethod.GET, null);
         }
         //异步任务创建
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AsyncTaskCreateRsp> async_task_create(AsyncTaskCreateReq req)
         {
-            this.ServiceAction = "/async_task/create/";
-            ApiRequest<AsyncTaskCreateRsp> Request = new ApiRequest<AsyncTaskCreateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/async_task/create/";
+            ApiRequest<AsyncTaskCreateRsp> Request = new ApiRequest<AsyncTaskCreateRsp>(this, "");
             // The request object itself is the POST body. Every property it exposes goes to the
             // server, so adding a property to the request class changes what is sent.
             return Request.Response(req, Common.HttpMethod.POST, null);
@@ -156,16 +156,16 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AsyncTaskGetRsp> async_task_get(AsyncTaskGetReq req)
         {
-            this.ServiceAction = "/async_task/get/";
-            ApiRequest<AsyncTaskGetRsp> Request = new ApiRequest<AsyncTaskGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/async_task/get/";
+            ApiRequest<AsyncTaskGetRsp> Request = new ApiRequest<AsyncTaskGetRsp>(this, "");
             return Request.Response(CreateQueryString_async_task_get(req), Common.HttpMethod.GET, null);
         }
         //异步任务下载
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<object> async_task_download(AsyncTaskDownloadReq req)
         {
-            this.ServiceAction = "/async_task/download/";
-            ApiRequest<object> Request = new ApiRequest<object>(this, this.ServiceAction);
+            this.ServiceAction = "2/async_task/download/";
+            ApiRequest<object> Request = new ApiRequest<object>(this, "");
             // The result type is object because the download endpoint's payload is not mapped to a
             // typed response. Callers must interpret the body themselves.
             return Request.Response(CreateQueryString_async_task_download(req), Common.HttpMethod.GET, null);
@@ -174,8 +174,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AudiencePackageGetRsp> audience_package_get(AudiencePackageGetReq req)
         {
-            this.ServiceAction = "/audience_package/get/";
-            ApiRequest<AudiencePackageGetRsp> Request = new ApiRequest<AudiencePackageGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/audience_package/get/";
+            ApiRequest<AudiencePackageGetRsp> Request = new ApiRequest<AudiencePackageGetRsp>(this, "");
             return Request.Response(CreateQueryString_audience_package_get(req), Common.HttpMethod.GET, null);
         }
         //创建
@@ -197,8 +197,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AudiencePackageCurrencyRsp> audience_package_create(AudiencePackageCreateReq req)
         {
-            this.ServiceAction = "/audience_package/create/";
-            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/audience_package/create/";
+            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, "");
 
             // The dictionary, not the request object, is posted. A field added to
             // AudiencePackageCreateReq has no effect until it is also added to getParam.
@@ -222,8 +222,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AudiencePackageCurrencyRsp> audience_package_update(AudiencePackageUpdateReq req)
         {
-            this.ServiceAction = "/audience_package/update/";
-            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/audience_package/update/";
+            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, "");
             // As with create, only the keys listed in getParam1 reach the server.
             return Request.Response(getParam1(req), Common.HttpMethod.POST, null);
         }
@@ -231,8 +231,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AudiencePackageCurrencyRsp> audience_package_delete(AudiencePackageDeleteReq req)
         {
-            this.ServiceAction = "/audience_package/delete/";
-            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/audience_package/delete/";
+            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, "");
             // Delete, bind and unbind post the request object directly, unlike create and update,
             // which go through a hand-built dictionary.
             return Request.Response(req, Common.HttpMethod.POST, null);
@@ -241,16 +241,16 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AudiencePackageCurrencyRsp> audience_package_ad_bind(AudiencePackageAdBindReq req)
         {
-            this.ServiceAction = "/audience_package/ad/bind/";
-            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/audience_package/ad/bind/";
+            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //解除绑定（新）广告计划
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<AudiencePackageCurrencyRsp> audience_package_ad_unbind(AudiencePackageAdUnBindReq req)
         {
-            this.ServiceAction = "/audience_package/ad/unbind/";
-            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/audience_package/ad/unbind/";
+            ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //图片转视频创建生成任务
@@ -283,8 +283,8 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPicToVideoTaskCreateRsp> tools_pic_to_video_task_create(ToolsPicToVideoTaskCreateReq req)
         {
-            this.ServiceAction = "/2/tools/pic_to_video/task/create/";
-            ApiRequest<ToolsPicToVideoTaskCreateRsp> Request = new ApiRequest<ToolsPicToVideoTaskCreateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/pic_to_video/task/create/";
+            ApiRequest<ToolsPicToVideoTaskCreateRsp> Request = new ApiRequest<ToolsPicToVideoTaskCreateRsp>(this, "");
             // The body is the filtered dictionary from getparam, so empty optional strings never
             // reach the server.
             return Request.Response(getparam(req), Common.HttpMethod.POST, null);
@@ -294,56 +294,56 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPicToVideoMusicGetRsp> tools_pic_to_video_music_get(ToolsPicToVideoMusicGetReq req)
         {
-            this.ServiceAction = "/2/tools/pic_to_video/music/get/";
-            ApiRequest<ToolsPicToVideoMusicGetRsp> Request = new ApiRequest<ToolsPicToVideoMusicGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/pic_to_video/music/get/";
+            ApiRequest<ToolsPicToVideoMusicGetRsp> Request = new ApiRequest<ToolsPicToVideoMusicGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_pic_to_video_music_get(req), Common.HttpMethod.GET, null);
         }
         //图片转视频获取生成状态
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPicToVideoStatusGetRsp> tools_pic_to_video_status_get(ToolsPicToVideoStatusGetReq req)
         {
-            this.ServiceAction = "/2/tools/pic_to_video/status/get/";
-            ApiRequest<ToolsPicToVideoStatusGetRsp> Request = new ApiRequest<ToolsPicToVideoStatusGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/pic_to_video/status/get/";
+            ApiRequest<ToolsPicToVideoStatusGetRsp> Request = new ApiRequest<ToolsPicToVideoStatusGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_pic_to_video_status_get(req), Common.HttpMethod.GET, null);
         }
         //选择转化目标
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdvConvertSelectRsp> tools_adv_convert_select(ToolsAdvConvertSelectReq req)
         {
-            this.ServiceAction = "/2/tools/adv_convert/select/";
-            ApiRequest<ToolsAdvConvertSelectRsp> Request = new ApiRequest<ToolsAdvConvertSelectRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/adv_convert/select/";
+            ApiRequest<ToolsAdvConvertSelectRsp> Request = new ApiRequest<ToolsAdvConvertSelectRsp>(this, "");
             return Request.Response(CreateQueryString_tools_adv_convert_select(req), Common.HttpMethod.GET, null);
         }
         //查询转化
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdConvertReadRsp> tools_ad_convert_read(ToolsAdConvertReadReq req)
         {
-            this.ServiceAction = "/2/tools/ad_convert/read/";
-            ApiRequest<ToolsAdConvertReadRsp> Request = new ApiRequest<ToolsAdConvertReadRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_convert/read/";
+            ApiRequest<ToolsAdConvertReadRsp> Request = new ApiRequest<ToolsAdConvertReadRsp>(this, "");
             return Request.Response(CreateQueryString_tools_ad_convert_read(req), Common.HttpMethod.GET, null);
         }
         //获取转化可选回传事件
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdConvertSelectRsp> tools_ad_convert_select(ToolsAdConvertSelectReq req)
         {
-            this.ServiceAction = "/2/tools/ad_convert/select/";
-            ApiRequest<ToolsAdConvertSelectRsp> Request = new ApiRequest<ToolsAdConvertSelectRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_convert/select/";
+            ApiRequest<ToolsAdConvertSelectRsp> Request = new ApiRequest<ToolsAdConvertSelectRsp>(this, "");
             return Request.Response(CreateQueryString_tools_ad_convert_select(req), Common.HttpMethod.GET, null);
         }
         //创建转化
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdConvertCreateRsp> tools_ad_convert_create(ToolsAdConvertCreateReq req)
         {
-            this.ServiceAction = "/2/tools/ad_convert/create/";
-            ApiRequest<ToolsAdConvertCreateRsp> Request = new ApiRequest<ToolsAdConvertCreateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_convert/create/";
+            ApiRequest<ToolsAdConvertCreateRsp> Request = new ApiRequest<ToolsAdConvertCreateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //编辑转化
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<object> tools_ad_convert_update(ToolsAdConvertUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/ad_convert/update/";
-            ApiRequest<object> Request = new ApiRequest<object>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_convert/update/";
+            ApiRequest<object> Request = new ApiRequest<object>(this, "");
             // The result type is object because the update endpoint's payload is not mapped to a
             // typed response.
             return Request.Response(req, Common.HttpMethod.POST, null);
@@ -352,153 +352,153 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<object> tools_ad_convert_update_status(ToolsAdConvertUpdateStatusReq req)
         {
-            this.ServiceAction = "/2/tools/ad_convert/update/status/";
-            ApiRequest<object> Request = new ApiRequest<object>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_convert/update/status/";
+            ApiRequest<object> Request = new ApiRequest<object>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //推送转化
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdConvertPushRsp> tools_ad_convert_push(ToolsAdConvertPushReq req)
         {
-            this.ServiceAction = "/2/tools/ad_convert/push/";
-            ApiRequest<ToolsAdConvertPushRsp> Request = new ApiRequest<ToolsAdConvertPushRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_convert/push/";
+            ApiRequest<ToolsAdConvertPushRsp> Request = new ApiRequest<ToolsAdConvertPushRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //获取创意标题
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCreativeWordSelectRsp> tools_creative_word_select(ToolsCreativeWordSelectReq req)
         {
-            this.ServiceAction = "/2/tools/creative_word/select/";
-            ApiRequest<ToolsCreativeWordSelectRsp> Request = new ApiRequest<ToolsCreativeWordSelectRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/creative_word/select/";
+            ApiRequest<ToolsCreativeWordSelectRsp> Request = new ApiRequest<ToolsCreativeWordSelectRsp>(this, "");
             return Request.Response(CreateQueryString_tools_creative_word_select(req), Common.HttpMethod.GET, null);
         }
         //创建创意标题
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCreativeWordCurrencyRsp> tools_creative_word_create(ToolsCreativeWordCreateReq req)
         {
-            this.ServiceAction = "/2/tools/creative_word/create/";
-            ApiRequest<ToolsCreativeWordCurrencyRsp> Request = new ApiRequest<ToolsCreativeWordCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/creative_word/create/";
+            ApiRequest<ToolsCreativeWordCurrencyRsp> Request = new ApiRequest<ToolsCreativeWordCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //删除创意标题
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCreativeWordCurrencyRsp> tools_creative_word_delete(ToolsCreativeWordDeleteReq req)
         {
-            this.ServiceAction = "/2/tools/creative_word/delete/";
-            ApiRequest<ToolsCreativeWordCurrencyRsp> Request = new ApiRequest<ToolsCreativeWordCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/creative_word/delete/";
+            ApiRequest<ToolsCreativeWordCurrencyRsp> Request = new ApiRequest<ToolsCreativeWordCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //更新创意标题
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCreativeWordCurrencyRsp> tools_creative_word_update(ToolsCreativeWordUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/creative_word/update/";
-            ApiRequest<ToolsCreativeWordCurrencyRsp> Request = new ApiRequest<ToolsCreativeWordCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/creative_word/update/";
+            ApiRequest<ToolsCreativeWordCurrencyRsp> Request = new ApiRequest<ToolsCreativeWordCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //搜索兴趣标签库
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestTagsSelectRsp> tools_interest_tags_select(ToolsInterestTagsSelectReq req)
         {
-            this.ServiceAction = "/2/tools/interest_tags/select/";
-            ApiRequest<ToolsInterestTagsSelectRsp> Request = new ApiRequest<ToolsInterestTagsSelectRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_tags/select/";
+            ApiRequest<ToolsInterestTagsSelectRsp> Request = new ApiRequest<ToolsInterestTagsSelectRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_tags_select(req), Common.HttpMethod.GET, null);
         }
         //兴趣标签ID转文字
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestTagsId2wordRsp> tools_interest_tags_id2word(ToolsInterestTagsId2wordReq req)
         {
-            this.ServiceAction = "/2/tools/interest_tags/id2word/";
-            ApiRequest<ToolsInterestTagsId2wordRsp> Request = new ApiRequest<ToolsInterestTagsId2wordRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_tags/id2word/";
+            ApiRequest<ToolsInterestTagsId2wordRsp> Request = new ApiRequest<ToolsInterestTagsId2wordRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_tags_id2word(req), Common.HttpMethod.GET, null);
         }
         //兴趣标签文字转ID
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestTagsWord2idRsp> tools_interest_tags_word2id(ToolsInterestTagsWord2idReq req)
         {
-            this.ServiceAction = "/2/tools/interest_tags/word2id/";
-            ApiRequest<ToolsInterestTagsWord2idRsp> Request = new ApiRequest<ToolsInterestTagsWord2idRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_tags/word2id/";
+            ApiRequest<ToolsInterestTagsWord2idRsp> Request = new ApiRequest<ToolsInterestTagsWord2idRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_tags_word2id(req), Common.HttpMethod.GET, null);
         }
         //创建兴趣标签
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestTagsCreateRsp> tools_interest_tags_create(ToolsInterestTagsCreateReq req)
         {
-            this.ServiceAction = "/2/tools/interest_tags/create/";
-            ApiRequest<ToolsInterestTagsCreateRsp> Request = new ApiRequest<ToolsInterestTagsCreateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_tags/create/";
+            ApiRequest<ToolsInterestTagsCreateRsp> Request = new ApiRequest<ToolsInterestTagsCreateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //编辑兴趣标签
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestTagsCreateRsp> tools_interest_tags_update(ToolsInterestTagsUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/interest_tags/update/";
+            this.ServiceAction = "2/tools/interest_tags/update/";
             // Update reuses the create response type.
-            ApiRequest<ToolsInterestTagsCreateRsp> Request = new ApiRequest<ToolsInterestTagsCreateRsp>(this, this.ServiceAction);
+            ApiRequest<ToolsInterestTagsCreateRsp> Request = new ApiRequest<ToolsInterestTagsCreateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //删除兴趣标签
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<object> tools_interest_tags_delete(ToolsInterestTagsDeleteReq req)
         {
-            this.ServiceAction = "/2/tools/interest_tags/delete/";
-            ApiRequest<object> Request = new ApiRequest<object>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_tags/delete/";
+            ApiRequest<object> Request = new ApiRequest<object>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //获取流量可用话题
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsUnionFlowPackageGetRsp> tools_union_flow_package_get(ToolsUnionFlowPackageGetReq req)
         {
-            this.ServiceAction = "/2/tools/union/flow_package/get/";
-            ApiRequest<ToolsUnionFlowPackageGetRsp> Request = new ApiRequest<ToolsUnionFlowPackageGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/union/flow_package/get/";
+            ApiRequest<ToolsUnionFlowPackageGetRsp> Request = new ApiRequest<ToolsUnionFlowPackageGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_union_flow_package_get(req), Common.HttpMethod.GET, null);
         }
         //搜索流量团包
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsUnionFlowPackageReportRsp> tools_union_flow_package_report(ToolsUnionFlowPackageReportReq req)
         {
-            this.ServiceAction = "/2/tools/union/flow_package/report/";
-            ApiRequest<ToolsUnionFlowPackageReportRsp> Request = new ApiRequest<ToolsUnionFlowPackageReportRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/union/flow_package/report/";
+            ApiRequest<ToolsUnionFlowPackageReportRsp> Request = new ApiRequest<ToolsUnionFlowPackageReportRsp>(this, "");
             return Request.Response(CreateQueryString_tools_union_flow_package_report(req), Common.HttpMethod.GET, null);
         }
         //创建流量团包
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsUnionFlowPackageCurrencyRsp> tools_union_flow_package_create(ToolsUnionFlowPackageCreateReq req)
         {
-            this.ServiceAction = "/2/tools/union/flow_package/create/";
-            ApiRequest<ToolsUnionFlowPackageCurrencyRsp> Request = new ApiRequest<ToolsUnionFlowPackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/union/flow_package/create/";
+            ApiRequest<ToolsUnionFlowPackageCurrencyRsp> Request = new ApiRequest<ToolsUnionFlowPackageCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //编辑流量团包
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsUnionFlowPackageCurrencyRsp> tools_union_flow_package_update(ToolsUnionFlowPackageUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/union/flow_package/update/";
-            ApiRequest<ToolsUnionFlowPackageCurrencyRsp> Request = new ApiRequest<ToolsUnionFlowPackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/union/flow_package/update/";
+            ApiRequest<ToolsUnionFlowPackageCurrencyRsp> Request = new ApiRequest<ToolsUnionFlowPackageCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //删除流量团包
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsUnionFlowPackageCurrencyRsp> tools_union_flow_package_delete(ToolsUnionFlowPackageDeleteReq req)
         {
-            this.ServiceAction = "/2/tools/union/flow_package/delete/";
-            ApiRequest<ToolsUnionFlowPackageCurrencyRsp> Request = new ApiRequest<ToolsUnionFlowPackageCurrencyRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/union/flow_package/delete/";
+            ApiRequest<ToolsUnionFlowPackageCurrencyRsp> Request = new ApiRequest<ToolsUnionFlowPackageCurrencyRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //查询计划诊断结果
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsDiagnosisAdGetRsp> tools_diagnosis_ad_get(ToolsDiagnosisAdGetReq req)
         {
-            this.ServiceAction = "/2/tools/diagnosis/ad/get/";
-            ApiRequest<ToolsDiagnosisAdGetRsp> Request = new ApiRequest<ToolsDiagnosisAdGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/diagnosis/ad/get/";
+            ApiRequest<ToolsDiagnosisAdGetRsp> Request = new ApiRequest<ToolsDiagnosisAdGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_diagnosis_ad_get(req), Common.HttpMethod.GET, null);
         }
         //展现概率分桶曲线
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsDiagnosisAdCurveRsp> tools_diagnosis_ad_curve(ToolsDiagnosisAdCurveReq req)
         {
-            this.ServiceAction = "/2/tools/diagnosis/ad/curve/";
-            ApiRequest<ToolsDiagnosisAdCurveRsp> Request = new ApiRequest<ToolsDiagnosisAdCurveRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/diagnosis/ad/curve/";
+            ApiRequest<ToolsDiagnosisAdCurveRsp> Request = new ApiRequest<ToolsDiagnosisAdCurveRsp>(this, "");
             return Request.Response(CreateQueryString_tools_diagnosis_ad_curve(req), Common.HttpMethod.GET, null);
         }
         //【商业化线索实时回传接口】线索转化上报-仅支持部分客户使用
@@ -507,136 +507,136 @@ namespace Privonex.toutiaoapi.Api
         {
             // The result type is object; only the envelope of ApiResult is typed for this
             // endpoint.
-            this.ServiceAction = "/2/tools/clue/callback/";
-            ApiRequest<object> Request = new ApiRequest<object>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/clue/callback/";
+            ApiRequest<object> Request = new ApiRequest<object>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //获取线索数据列表，包含4大商业化能力类型，仅服务于白名单中的广告主
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsClueGetRsp> tools_clue_get(ToolsClueGetReq req)
         {
-            this.ServiceAction = "/2/tools/clue/get/";
-            ApiRequest<ToolsClueGetRsp> Request = new ApiRequest<ToolsClueGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/clue/get/";
+            ApiRequest<ToolsClueGetRsp> Request = new ApiRequest<ToolsClueGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_clue_get(req), Common.HttpMethod.GET, null);
         }
         //获取广告质量分质量度
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdQualityGetRsp> tools_ad_quality_get(ToolsAdQualityGetReq req)
         {
-            this.ServiceAction = "/2/tools/ad_quality/get/";
-            ApiRequest<ToolsAdQualityGetRsp> Request = new ApiRequest<ToolsAdQualityGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_quality/get/";
+            ApiRequest<ToolsAdQualityGetRsp> Request = new ApiRequest<ToolsAdQualityGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_ad_quality_get(req), Common.HttpMethod.GET, null);
         }
         //获取行业类目
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdIndustryGetRsp> tools_industry_get(ToolsAdIndustryGetReq req)
         {
-            this.ServiceAction = "/2/tools/industry/get/";
-            ApiRequest<ToolsAdIndustryGetRsp> Request = new ApiRequest<ToolsAdIndustryGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/industry/get/";
+            ApiRequest<ToolsAdIndustryGetRsp> Request = new ApiRequest<ToolsAdIndustryGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_industry_get(req), Common.HttpMethod.GET, null);
         }
         //获取出价建议
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsBidSuggestRsp> tools_bid_suggest(ToolsBidSuggestReq req)
         {
-            this.ServiceAction = "/2/tools/bid/suggest/";
-            ApiRequest<ToolsBidSuggestRsp> Request = new ApiRequest<ToolsBidSuggestRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/bid/suggest/";
+            ApiRequest<ToolsBidSuggestRsp> Request = new ApiRequest<ToolsBidSuggestRsp>(this, "");
             return Request.Response(CreateQueryString_tools_bid_suggest(req), Common.HttpMethod.GET, null);
         }
         //新建站获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsSiteGetRsp> tools_site_get(ToolsSiteGetReq req)
         {
-            this.ServiceAction = "/2/tools/site/get/";
-            ApiRequest<ToolsSiteGetRsp> Request = new ApiRequest<ToolsSiteGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/site/get/";
+            ApiRequest<ToolsSiteGetRsp> Request = new ApiRequest<ToolsSiteGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_site_get(req), Common.HttpMethod.GET, null);
         }
         //新建站基础信息读取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsSiteReadRsp> tools_site_read(ToolsSiteReadReq req)
         {
-            this.ServiceAction = "/2/tools/site/read/";
-            ApiRequest<ToolsSiteReadRsp> Request = new ApiRequest<ToolsSiteReadRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/site/read/";
+            ApiRequest<ToolsSiteReadRsp> Request = new ApiRequest<ToolsSiteReadRsp>(this, "");
             return Request.Response(CreateQueryString_tools_site_read(req), Common.HttpMethod.GET, null);
         }
         //新建站预览
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsSitePreviewRsp> tools_site_preview(ToolsSitePreviewReq req)
         {
-            this.ServiceAction = "/2/tools/site/preview/";
-            ApiRequest<ToolsSitePreviewRsp> Request = new ApiRequest<ToolsSitePreviewRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/site/preview/";
+            ApiRequest<ToolsSitePreviewRsp> Request = new ApiRequest<ToolsSitePreviewRsp>(this, "");
             return Request.Response(CreateQueryString_tools_site_preview(req), Common.HttpMethod.GET, null);
         }
         //新建站创建
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsSiteCreateRsp> tools_site_create(ToolsSiteCreateReq req)
         {
-            this.ServiceAction = "/2/tools/site/create/";
-            ApiRequest<ToolsSiteCreateRsp> Request = new ApiRequest<ToolsSiteCreateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/site/create/";
+            ApiRequest<ToolsSiteCreateRsp> Request = new ApiRequest<ToolsSiteCreateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //新建站修改
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<object> tools_site_update(ToolsSiteUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/site/update/";
-            ApiRequest<object> Request = new ApiRequest<object>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/site/update/";
+            ApiRequest<object> Request = new ApiRequest<object>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //新建站状态修改
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsSiteUpdateStatusRsp> tools_site_update_status(ToolsSiteUpdateStatusReq req)
         {
-            this.ServiceAction = "/2/tools/site/update/status/";
-            ApiRequest<ToolsSiteUpdateStatusRsp> Request = new ApiRequest<ToolsSiteUpdateStatusRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/site/update/status/";
+            ApiRequest<ToolsSiteUpdateStatusRsp> Request = new ApiRequest<ToolsSiteUpdateStatusRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //获取站内表单
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsClueFormGetRsp> tools_clue_form_get(ToolsClueFormGetReq req)
         {
-            this.ServiceAction = "/2/tools/clue/form/get/";
-            ApiRequest<ToolsClueFormGetRsp> Request = new ApiRequest<ToolsClueFormGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/clue/form/get/";
+            ApiRequest<ToolsClueFormGetRsp> Request = new ApiRequest<ToolsClueFormGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_clue_form_get(req), Common.HttpMethod.GET, null);
         }
         //获取表单详情
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsClueFormDetailRsp> tools_clue_form_detail(ToolsClueFormDetailReq req)
         {
-            this.ServiceAction = "/2/tools/clue/form/detail/";
-            ApiRequest<ToolsClueFormDetailRsp> Request = new ApiRequest<ToolsClueFormDetailRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/clue/form/detail/";
+            ApiRequest<ToolsClueFormDetailRsp> Request = new ApiRequest<ToolsClueFormDetailRsp>(this, "");
             return Request.Response(CreateQueryString_tools_clue_form_detail(req), Common.HttpMethod.GET, null);
         }
         //获取智能电话组件
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsClueSmartPhoneGetRsp> tools_clue_smart_phone_get(ToolsClueSmartPhoneGetReq req)
         {
-            this.ServiceAction = "/2/tools/clue/smart_phone/get/";
-            ApiRequest<ToolsClueSmartPhoneGetRsp> Request = new ApiRequest<ToolsClueSmartPhoneGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/clue/smart_phone/get/";
+            ApiRequest<ToolsClueSmartPhoneGetRsp> Request = new ApiRequest<ToolsClueSmartPhoneGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_clue_smart_phone_get(req), Common.HttpMethod.GET, null);
         }
         //获取落地页组
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsLandingGroupGetRsp> tools_landing_group_get(ToolsLandingGroupGetReq req)
         {
-            this.ServiceAction = "/2/tools/landing_group/get/";
-            ApiRequest<ToolsLandingGroupGetRsp> Request = new ApiRequest<ToolsLandingGroupGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/landing_group/get/";
+            ApiRequest<ToolsLandingGroupGetRsp> Request = new ApiRequest<ToolsLandingGroupGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_landing_group_get(req), Common.HttpMethod.GET, null);
         }
         //创建落地页组
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsLandingGroupCreateRsp> tools_landing_group_create(ToolsLandingGroupCreateReq req)
         {
-            this.ServiceAction = "/2/tools/landing_group/create/";
-            ApiRequest<ToolsLandingGroupCreateRsp> Request = new ApiRequest<ToolsLandingGroupCreateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/landing_group/create/";
+            ApiRequest<ToolsLandingGroupCreateRsp> Request = new ApiRequest<ToolsLandingGroupCreateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //批量更新落地页
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<Dictionary<string, string>> tools_landing_group_site_opt_status_update(ToolsLandingGroupSiteOptStatusUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/landing_group/site/opt_status/update/";
-            ApiRequest<Dictionary<string, string>> Request = new ApiRequest<Dictionary<string, string>>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/landing_group/site/opt_status/update/";
+            ApiRequest<Dictionary<string, string>> Request = new ApiRequest<Dictionary<string, string>>(this, "");
             // The response data is deserialized as a flat string-to-string map.
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
@@ -644,73 +644,73 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsLandingGroupCreateRsp> tools_landing_group_update(ToolsLandingGroupUpdateReq req)
         {
-            this.ServiceAction = "/2/tools/landing_group/update/";
+            this.ServiceAction = "2/tools/landing_group/update/";
             // Update reuses the create response type for landing groups.
-            ApiRequest<ToolsLandingGroupCreateRsp> Request = new ApiRequest<ToolsLandingGroupCreateRsp>(this, this.ServiceAction);
+            ApiRequest<ToolsLandingGroupCreateRsp> Request = new ApiRequest<ToolsLandingGroupCreateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //获取 Playable 列表
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPlayableListGetRsp> tools_playable_list_get(ToolsPlayableListGetReq req)
         {
-            this.ServiceAction = "/2/tools/playable/list/get/";
-            ApiRequest<ToolsPlayableListGetRsp> Request = new ApiRequest<ToolsPlayableListGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/playable/list/get/";
+            ApiRequest<ToolsPlayableListGetRsp> Request = new ApiRequest<ToolsPlayableListGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_playable_list_get(req), Common.HttpMethod.GET, null);
         }
         //上传 Playable
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPlayableUploadRsp> tools_playable_upload(ToolsPlayableUploadReq req)
         {
-            this.ServiceAction = "/2/tools/playable/upload/";
-            ApiRequest<ToolsPlayableUploadRsp> Request = new ApiRequest<ToolsPlayableUploadRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/playable/upload/";
+            ApiRequest<ToolsPlayableUploadRsp> Request = new ApiRequest<ToolsPlayableUploadRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //验证 Playable
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPlayableValidateRsp> tools_playable_validate(ToolsPlayableValidateReq req)
         {
-            this.ServiceAction = "/2/tools/playable/validate/";
-            ApiRequest<ToolsPlayableValidateRsp> Request = new ApiRequest<ToolsPlayableValidateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/playable/validate/";
+            ApiRequest<ToolsPlayableValidateRsp> Request = new ApiRequest<ToolsPlayableValidateRsp>(this, "");
             return Request.Response(CreateQueryString_tools_playable_validate(req), Common.HttpMethod.GET, null);
         }
         //转存 Playable
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsPlayableSaveRsp> tools_playable_save(ToolsPlayableSaveReq req)
         {
-            this.ServiceAction = "/2/tools/playable/save/";
-            ApiRequest<ToolsPlayableSaveRsp> Request = new ApiRequest<ToolsPlayableSaveRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/playable/save/";
+            ApiRequest<ToolsPlayableSaveRsp> Request = new ApiRequest<ToolsPlayableSaveRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //获取回复评论
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCommentGetRsp> tools_comment_get(ToolsCommentGetReq req)
         {
-            this.ServiceAction = "/2/tools/comment/get/";
-            ApiRequest<ToolsCommentGetRsp> Request = new ApiRequest<ToolsCommentGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/comment/get/";
+            ApiRequest<ToolsCommentGetRsp> Request = new ApiRequest<ToolsCommentGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_comment_get(req), Common.HttpMethod.GET, null);
         }
         //获取评论中的回复
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCommentReplyGetRsp> tools_comment_reply_get(ToolsCommentReplyGetReq req)
         {
-            this.ServiceAction = "/2/tools/comment/reply/get/";
-            ApiRequest<ToolsCommentReplyGetRsp> Request = new ApiRequest<ToolsCommentReplyGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/comment/reply/get/";
+            ApiRequest<ToolsCommentReplyGetRsp> Request = new ApiRequest<ToolsCommentReplyGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_comment_reply_get(req), Common.HttpMethod.GET, null);
         }
         //评论批量操作
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsCommentOperateRsp> tools_comment_operate(ToolsCommentOperateReq req)
         {
-            this.ServiceAction = "/2/tools/comment/operate/";
-            ApiRequest<ToolsCommentOperateRsp> Request = new ApiRequest<ToolsCommentOperateRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/comment/operate/";
+            ApiRequest<ToolsCommentOperateRsp> Request = new ApiRequest<ToolsCommentOperateRsp>(this, "");
             return Request.Response(req, Common.HttpMethod.POST, null);
         }
         //查询基于兴趣分类
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<List<ToolsInterestActionCategoryRsp>> tools_interest_action_interest_category(ToolsInterestActionInterestCategoryReq req)
         {
-            this.ServiceAction = "/2/tools/interest_action/interest_category/";
-            ApiRequest<List<ToolsInterestActionCategoryRsp>> Request = new ApiRequest<List<ToolsInterestActionCategoryRsp>>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_action/interest_category/";
+            ApiRequest<List<ToolsInterestActionCategoryRsp>> Request = new ApiRequest<List<ToolsInterestActionCategoryRsp>>(this, "");
             // The endpoint returns a bare list, so the result type is a List rather than a wrapper
             // response object.
             return Request.Response(CreateQueryString_tools_interest_action_interest_category(req), Common.HttpMethod.GET, null);
@@ -719,72 +719,72 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<List<ToolsInterestActionCategoryRsp>> tools_interest_action_action_category(ToolsInterestActionCategoryReq req)
         {
-            this.ServiceAction = "/2/tools/interest_action/action_category/";
-            ApiRequest<List<ToolsInterestActionCategoryRsp>> Request = new ApiRequest<List<ToolsInterestActionCategoryRsp>>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_action/action_category/";
+            ApiRequest<List<ToolsInterestActionCategoryRsp>> Request = new ApiRequest<List<ToolsInterestActionCategoryRsp>>(this, "");
             return Request.Response(CreateQueryString_tools_interest_action_action_category(req), Common.HttpMethod.GET, null);
         }
         //查询基于兴趣 - 标签库（可搜索）
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestActionInterestKeywordRsp> tools_interest_action_interest_keyword(ToolsInterestActionInterestKeywordReq req)
         {
-            this.ServiceAction = "/2/tools/interest_action/interest_keyword/";
-            ApiRequest<ToolsInterestActionInterestKeywordRsp> Request = new ApiRequest<ToolsInterestActionInterestKeywordRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_action/interest_keyword/";
+            ApiRequest<ToolsInterestActionInterestKeywordRsp> Request = new ApiRequest<ToolsInterestActionInterestKeywordRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_action_interest_keyword(req), Common.HttpMethod.GET, null);
         }
         //查询基于行为 - 标签库（可搜索）
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestActionActionKeywordRsp> tools_interest_action_action_keyword(ToolsInterestActionActionKeywordReq req)
         {
-            this.ServiceAction = "/2/tools/interest_action/action_keyword/";
-            ApiRequest<ToolsInterestActionActionKeywordRsp> Request = new ApiRequest<ToolsInterestActionActionKeywordRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_action/action_keyword/";
+            ApiRequest<ToolsInterestActionActionKeywordRsp> Request = new ApiRequest<ToolsInterestActionActionKeywordRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_action_action_keyword(req), Common.HttpMethod.GET, null);
         }
         //根据标签ID查询标签名称
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestActionId2wordRsp> tools_interest_action_id2word(ToolsInterestActionId2wordReq req)
         {
-            this.ServiceAction = "/2/tools/interest_action/id2word/";
-            ApiRequest<ToolsInterestActionId2wordRsp> Request = new ApiRequest<ToolsInterestActionId2wordRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_action/id2word/";
+            ApiRequest<ToolsInterestActionId2wordRsp> Request = new ApiRequest<ToolsInterestActionId2wordRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_action_id2word(req), Common.HttpMethod.GET, null);
         }
         //标签联想
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsInterestActionKeywordSuggestRsp> tools_interest_action_keyword_suggest(ToolsInterestActionKeywordSuggestReq req)
         {
-            this.ServiceAction = "/2/tools/interest_action/keyword_suggest/";
-            ApiRequest<ToolsInterestActionKeywordSuggestRsp> Request = new ApiRequest<ToolsInterestActionKeywordSuggestRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/interest_action/keyword_suggest/";
+            ApiRequest<ToolsInterestActionKeywordSuggestRsp> Request = new ApiRequest<ToolsInterestActionKeywordSuggestRsp>(this, "");
             return Request.Response(CreateQueryString_tools_interest_action_keyword_suggest(req), Common.HttpMethod.GET, null);
         }
         //搜索泛商品商品列表
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdvertiserStoreSearchRsp> tools_advertiser_store_search(ToolsAdvertiserStoreSearchReq req)
         {
-            this.ServiceAction = "/2/tools/advertiser/store/search/";
-            ApiRequest<ToolsAdvertiserStoreSearchRsp> Request = new ApiRequest<ToolsAdvertiserStoreSearchRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/advertiser/store/search/";
+            ApiRequest<ToolsAdvertiserStoreSearchRsp> Request = new ApiRequest<ToolsAdvertiserStoreSearchRsp>(this, "");
             return Request.Response(CreateQueryString_tools_advertiser_store_search(req), Common.HttpMethod.GET, null);
         }
         //搜索泛商品商品列表（绑定套餐后置）
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdvertiserStoreSearchPackRsp> tools_advertiser_store_search_pack(ToolsAdvertiserStoreSearchPackReq req)
         {
-            this.ServiceAction = "/2/tools/advertiser/store/search_pack/";
-            ApiRequest<ToolsAdvertiserStoreSearchPackRsp> Request = new ApiRequest<ToolsAdvertiserStoreSearchPackRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/advertiser/store/search_pack/";
+            ApiRequest<ToolsAdvertiserStoreSearchPackRsp> Request = new ApiRequest<ToolsAdvertiserStoreSearchPackRsp>(this, "");
             return Request.Response(CreateQueryString_tools_advertiser_store_search_pack(req), Common.HttpMethod.GET, null);
         }
         //获取产品库商品ID信息
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdvertiserGoodsListRsp> tools_advertiser_goods_list(ToolsAdvertiserGoodsListReq req)
         {
-            this.ServiceAction = "/2/tools/advertiser/goods/list/";
-            ApiRequest<ToolsAdvertiserGoodsListRsp> Request = new ApiRequest<ToolsAdvertiserGoodsListRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/advertiser/goods/list/";
+            ApiRequest<ToolsAdvertiserGoodsListRsp> Request = new ApiRequest<ToolsAdvertiserGoodsListRsp>(this, "");
             return Request.Response(CreateQueryString_tools_advertiser_goods_list(req), Common.HttpMethod.GET, null);
         }
         //获取抖音号搜索
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<List<ToolsIesAccountSearchItem>> tools_ies_account_search(ToolsIesAccountSearchReq req)
         {
-            this.ServiceAction = "/2/tools/ies_account/search/";
-            ApiRequest<List<ToolsIesAccountSearchItem>> Request = new ApiRequest<List<ToolsIesAccountSearchItem>>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ies_account/search/";
+            ApiRequest<List<ToolsIesAccountSearchItem>> Request = new ApiRequest<List<ToolsIesAccountSearchItem>>(this, "");
             // The result type is a bare list of account items.
             return Request.Response(CreateQueryString_tools_ies_account_search(req), Common.HttpMethod.GET, null);
         }
@@ -792,48 +792,48 @@ namespace Privonex.toutiaoapi.Api
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAwemeSimilarAuthorSearchRsp> tools_aweme_similar_author_search(ToolsAwemeSimilarAuthorSearchReq req)
         {
-            this.ServiceAction = "/2/tools/aweme/similar_author/search/";
-            ApiRequest<ToolsAwemeSimilarAuthorSearchRsp> Request = new ApiRequest<ToolsAwemeSimilarAuthorSearchRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/aweme/similar_author/search/";
+            ApiRequest<ToolsAwemeSimilarAuthorSearchRsp> Request = new ApiRequest<ToolsAwemeSimilarAuthorSearchRsp>(this, "");
             return Request.Response(CreateQueryString_tools_aweme_similar_author_search(req), Common.HttpMethod.GET, null);
         }
         //获取视频搜索列表
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAwemeInfoSearchRsp> tools_aweme_info_search(ToolsAwemeInfoSearchReq req)
         {
-            this.ServiceAction = "/2/tools/aweme/info/search/";
-            ApiRequest<ToolsAwemeInfoSearchRsp> Request = new ApiRequest<ToolsAwemeInfoSearchRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/aweme/info/search/";
+            ApiRequest<ToolsAwemeInfoSearchRsp> Request = new ApiRequest<ToolsAwemeInfoSearchRsp>(this, "");
             return Request.Response(CreateQueryString_tools_aweme_info_search(req), Common.HttpMethod.GET, null);
         }
         //巨量广告对象的转化路径页面二维码获取
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdPreviewQrcodeGetRsp> tools_ad_preview_qrcode_get(ToolsAdPreviewQrcodeGetReq req)
         {
-            this.ServiceAction = "/2/tools/ad_preview/qrcode/get/";
-            ApiRequest<ToolsAdPreviewQrcodeGetRsp> Request = new ApiRequest<ToolsAdPreviewQrcodeGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/ad_preview/qrcode/get/";
+            ApiRequest<ToolsAdPreviewQrcodeGetRsp> Request = new ApiRequest<ToolsAdPreviewQrcodeGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_ad_preview_qrcode_get(req), Common.HttpMethod.GET, null);
         }
         //开屏TV直达链接查询API
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsAdvertiserPackageGetRsp> tools_advertiser_package_get(ToolsAdvertiserPackageGetReq req)
         {
-            this.ServiceAction = "/2/tools/advertiser/package/get/";
-            ApiRequest<ToolsAdvertiserPackageGetRsp> Request = new ApiRequest<ToolsAdvertiserPackageGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/advertiser/package/get/";
+            ApiRequest<ToolsAdvertiserPackageGetRsp> Request = new ApiRequest<ToolsAdvertiserPackageGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_advertiser_package_get(req), Common.HttpMethod.GET, null);
         }
         //网盟大数据原文日志下载
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsLogSearchRsp> tools_log_search(ToolsLogSearchReq req)
         {
-            this.ServiceAction = "/2/tools/log/search/";
-            ApiRequest<ToolsLogSearchRsp> Request = new ApiRequest<ToolsLogSearchRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/log/search/";
+            ApiRequest<ToolsLogSearchRsp> Request = new ApiRequest<ToolsLogSearchRsp>(this, "");
             return Request.Response(CreateQueryString_tools_log_search(req), Common.HttpMethod.GET, null);
         }
         //获取可投放互动广告的流量团包信息
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public ApiResult<ToolsProceduralPackageGetRsp> tools_procedural_package_get(ToolsProceduralPackageGetReq req)
         {
-            this.ServiceAction = "/2/tools/procedural/package/get/";
-            ApiRequest<ToolsProceduralPackageGetRsp> Request = new ApiRequest<ToolsProceduralPackageGetRsp>(this, this.ServiceAction);
+            this.ServiceAction = "2/tools/procedural/package/get/";
+            ApiRequest<ToolsProceduralPackageGetRsp> Request = new ApiRequest<ToolsProceduralPackageGetRsp>(this, "");
             return Request.Response(CreateQueryString_tools_procedural_package_get(req), Common.HttpMethod.GET, null);
         }
 

@@ -109,6 +109,33 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void ToolsSiteGetCallsTheToolsPathOnceAndReadsTheSites()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"siteId\":\"s-1\",\"name\":\"home\"}]}}");
+
+            var rsp = new ToolsServices(new ApiHeader(12, "tok-12")).tools_site_get(new ToolsSiteGetReq { advertiser_id = 12 });
+
+            var got = server.Received();
+            Assert.Equal("GET", got["method"]);
+            Assert.Equal("/open_api/2/tools/site/get/", got["path"]);
+            Assert.Equal("tok-12", got["token"]);
+            Assert.Equal(EResutStatus.Success, rsp.status);
+            Assert.Equal("s-1", rsp.data.list[0].siteId);
+        }
+
+        [Fact]
+        public void DmpAudienceSelectCallsTheDmpPathOnce()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{}}");
+
+            var rsp = new DmpServices(new ApiHeader(13, "tok-13")).custom_audience_select(new DmpDataCustomAudienceSelectReq { advertiser_id = 13, select_type = 0 });
+
+            var got = server.Received();
+            Assert.Equal("/open_api/v1.3/culture/dmp/custom_audience/select/", got["path"]);
+            Assert.Equal(EResutStatus.Success, rsp.status);
+        }
+
+        [Fact]
         public void TodayReportAsksForHourlyRowsOfTheHeaderAdvertiserAndTakesTheFirst()
         {
             var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"stat_datetime\":\"2026-12-13 09:00:00\",\"cost\":12.5,\"show\":300,\"click\":7},{\"stat_datetime\":\"2026-12-13 10:00:00\",\"cost\":1,\"show\":2,\"click\":3}]}}");

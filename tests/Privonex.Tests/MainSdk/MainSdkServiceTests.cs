@@ -14,6 +14,7 @@ using Privonex.MainSDK.V2.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.File;
+using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.User;
 using Xunit;
 
@@ -264,6 +265,45 @@ namespace Privonex.Tests.MainSdk
                 Environment.SetEnvironmentVariable("AliyunOssLocalRoot", null);
                 File.Delete(source);
                 if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+        [Fact]
+        public void Heartbeat_PostsThePulseWithTheLogonToken_AndReturnsTheReply()
+        {
+            using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(1002, "expired", null, 1))))
+            {
+                PointAt(server, "S6", "TOKEN-6");
+
+                Result result = MyTrack.Pulse();
+
+                Seen seen = server.Seen.Single();
+                Assert.Equal("/track/pulse", seen.Path);
+                Assert.Equal("TOKEN-6", Decrypt(seen.Headers["p7"], long.Parse(seen.Headers["p3"])));
+                // The apps read head.s of the pulse reply (PulseCallback) to restart on a lost log-on.
+                Assert.Equal(ResutStatus.Failure, result.status);
+                Assert.Equal(1002, result.head.s);
+            }
+        }
+
+        [Fact]
+        public void SoftOpLog_PostsTheQuery_AndParsesThePage()
+        {
+            const long replyTs = 1700000003000;
+            using (var server = new Server(s => Tuple.Create(200, (string)null,
+                Reply(0, null, Encrypt("{\"page_info\":{\"page\":2,\"page_size\":100,\"total_number\":150},\"list\":[{\"aid\":5,\"an\":\"acc-5\"}]}", replyTs), replyTs))))
+            {
+                PointAt(server, "S7", "TOKEN-7");
+
+                var result = new SoftService().getSoftOpLog(new SoftOpLogReq { uid = 7, page = 2, page_size = 100 });
+
+                Seen seen = server.Seen.Single();
+                Assert.Equal("/soft/getSoftOpLog", seen.Path);
+                var sent = JsonConvert.DeserializeObject<SoftOpLogReq>(Decrypt(seen.Body.Substring("hidden494".Length), long.Parse(seen.Headers["p3"])));
+                Assert.Equal(7, sent.uid);
+                Assert.Equal(2, sent.page);
+                Assert.Equal(ResutStatus.Success, result.status);
+                Assert.Equal(2, result.body.page_info.total_page);
+                Assert.Equal("acc-5", result.body.list.Single().an);
             }
         }
     }

@@ -1,4 +1,5 @@
 using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels;
 using Privonex.MainSDK.V2.MyModels.File;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using System.Collections.Generic;
@@ -124,6 +125,23 @@ namespace Privonex.MainSDK.V2.Api
         public Result<object> SoftCenterClear()
         {
             return Request<object>(EAction.softcclear, AMToken.None);
+        }
+
+
+        /// <summary>
+        /// 普软操作日志 (分页)
+        /// </summary>
+        public Result<dsSearchData<SoftOpLogItemRsp>> getSoftOpLog(SoftOpLogReq postData)
+        {
+            return Request<dsSearchData<SoftOpLogItemRsp>>(EAction.getSoftOpLog, postData, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 普软操作日志统计
+        /// </summary>
+        public Result<List<SoftOpLogStaticItemRsp>> SoftOplogStatic(SoftOpLogStaticReq postData)
+        {
+            return Request<List<SoftOpLogStaticItemRsp>>(EAction.SoftOplogStatic, postData, AMToken.LogonAccessToken);
         }
 
 

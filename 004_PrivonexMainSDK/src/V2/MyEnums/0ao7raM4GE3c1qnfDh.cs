@@ -149,7 +149,10 @@ namespace Privonex.MainSDK.V2.MyEnums
         getRIdeaKeyword,
         getRGroupBIdea,
         getRegionTopicList,
-        Login
+        Login,
+        // Soft operation log (028's SoftApiHelper).
+        getSoftOpLog,
+        SoftOplogStatic
     }
 
     /// <summary>

@@ -89,6 +89,20 @@ namespace Privonex.Tests.Shell
         }
 
         [Fact]
+        public void Initialize_IdentityTravelsWithTheAdRequest()
+        {
+            AdConfig.Initialize(5, 77, "pc-key", "os-key", "3.1.0", false);
+
+            AdServiceGateway.FetchAds(7, EAdType.Image, "x1", 90, 300);
+
+            string sent = Request("get");
+            Assert.Contains("\"uid\":\"77\"", sent);
+            Assert.Contains("\"cid\":\"pc-key\"", sent);
+            Assert.Contains("\"osid\":\"os-key\"", sent);
+            Assert.Contains("\"version\":\"3.1.0\"", sent);
+        }
+
+        [Fact]
         public void FetchAdConfig_ServiceDown_ReturnsFailure()
         {
             listener.Stop();

@@ -81,7 +81,7 @@ namespace Pro.Common
         /// <summary>
         /// 字符串按 UTF-8 转 Base64。
         /// </summary>
-        public static string ToBase64String(string value)
+        public static string ToBase64String(this string value)
         {
             if (string.IsNullOrEmpty(value)) return string.Empty;
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(value));
@@ -190,6 +190,15 @@ namespace Pro.Common
             if (n >= 2 && head[0] == 0xFF && head[1] == 0xFE) return Encoding.Unicode;
             if (n >= 2 && head[0] == 0xFE && head[1] == 0xFF) return Encoding.BigEndianUnicode;
             return Encoding.Default;
+        }
+    
+        /// <summary>
+        /// 去掉通配符的括号 { } 后的文本 (括号内的默认词保留)。
+        /// </summary>
+        public static string GetStringExcludeBrackets(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return string.Empty;
+            return value.Replace("{", "").Replace("}", "");
         }
     }
 }

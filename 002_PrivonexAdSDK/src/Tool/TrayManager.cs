@@ -2,15 +2,36 @@ using System;
 using System.Collections.Generic;
 using Privonex.AdSDK.Controls.TrayControls;
 using Privonex.AdSDK.Model;
+using Privonex.AdSDK.Tool;
 
-namespace Privonex.AdSDK.Tool
+namespace Privonex.AdSDK
 {
     /// <summary>
     /// Tray ads by name: each name has one tray control showing the latest ad given to it.
     /// </summary>
-    internal class TrayManager
+    public class TrayManager
     {
         private static readonly object mLock = new object();
+
+        private static readonly Dictionary<string, TrayTask> mTasks = new Dictionary<string, TrayTask>();
+
+        /// <summary>
+        /// Starts (once per name) the timed tray-ad task of a display id; aDefaultInterval 0 draws
+        /// random intervals.
+        /// </summary>
+        public static void StartTask(string aName, long aDisplayID, int aDefaultInterval)
+        {
+            TrayTask task;
+            lock (mLock)
+            {
+                if (!mTasks.TryGetValue(aName, out task))
+                {
+                    task = new TrayTask(aName, aDisplayID, aDefaultInterval);
+                    mTasks[aName] = task;
+                }
+            }
+            task.Start(aDefaultInterval);
+        }
 
         internal static readonly Dictionary<string, TrayData> Items = new Dictionary<string, TrayData>();
 

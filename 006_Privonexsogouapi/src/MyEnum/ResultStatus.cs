@@ -38,6 +38,10 @@ namespace Privonex.sogouapi.MyEnum
         /// 本地系统异常
         /// </summary>
         LocalFail,
+        /// <summary>
+        /// 任务已取消
+        /// </summary>
+        CANCEL,
         #endregion
     }
 }

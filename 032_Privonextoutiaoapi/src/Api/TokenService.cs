@@ -67,6 +67,10 @@ namespace Privonex.toutiaoapi.Api
         /// </summary>
         public ETouTiao.Advertiser.Role advertiser_role { get; set; }
         public bool is_valid { get; set; }
+        /// <summary>
+        /// Accounts under an agent, filled in by the login after the token call.
+        /// </summary>
+        public List<AdvertiserPublicInfoItem> childs { get; set; }
     }
     public class AccessTokenAdvertiserGetRsp
     {

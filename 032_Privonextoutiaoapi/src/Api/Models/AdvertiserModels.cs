@@ -136,5 +136,12 @@ namespace Privonex.toutiaoapi.Api
 
     public class MajordomoAdvertiserSelectRsp
     {
+        public List<MajordomoAdvertiserSelectItem> list { get; set; }
+    }
+
+    public class MajordomoAdvertiserSelectItem
+    {
+        public long advertiser_id { get; set; }
+        public string advertiser_name { get; set; }
     }
 }

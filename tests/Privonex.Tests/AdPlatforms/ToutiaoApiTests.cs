@@ -109,6 +109,20 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void MajordomoSelectAsksForTheHeaderAdvertiserAndReadsItsAccounts()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"advertiser_id\":201,\"advertiser_name\":\"child\"}]}}");
+
+            var rsp = new AgentServices(new ApiHeader(21, "tok-21")).majordomo_advertiser_select();
+
+            var got = server.Received();
+            Assert.Equal("/open_api/2/agent/majordomo/advertiser/select/", got["path"]);
+            Assert.Contains("advertiser_id=21", got["query"]);
+            Assert.Equal(201, rsp.data.list[0].advertiser_id);
+            Assert.Equal("child", rsp.data.list[0].advertiser_name);
+        }
+
+        [Fact]
         public void ToolsSiteGetCallsTheToolsPathOnceAndReadsTheSites()
         {
             var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"siteId\":\"s-1\",\"name\":\"home\"}]}}");

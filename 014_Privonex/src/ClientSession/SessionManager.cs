@@ -14,6 +14,10 @@ using System.Windows;
 using System.Windows.Media;
 using Privonex.Compete.Client.Config;
 
+// the guest-bind dialog is the login window of Privonex.Login (sign in or register, then the account is bound)
+using GuestBindWindowData = Privonex.Login.Windows.LoginWindowData;
+using GuestBindWindow = Privonex.Login.Windows.LoginWindow;
+
 namespace ClientSession
 {
     internal class SessionManager
@@ -50,7 +54,7 @@ namespace ClientSession
 
                 // Account type switches to User only when the bind dialog reports success; on
                 // cancel the guest type stays.
-                if (guestLogin.ReturnResult) { ProductConfig.LogonAccountType = Privonex.Compete.Common.CommonEnum.ELogonAccountType.User; }
+                if (guestLogin.ReturnResult) { ProductConfig.LogonAccountType = Privonex.Compete.Common.CommonEnum.ELogonAccountType.Mobile; }
             }
             catch (Exception ex)
             {
@@ -64,12 +68,12 @@ namespace ClientSession
             {
                 // Starts as an error, so any early return reports failure unless the success
                 // status is set at the end.
-                Result<MUserCache> result = new Result<MUserCache> { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.error_des };
+                Result<MUserCache> result = new Result<MUserCache> { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure };
                 // Null user is rejected before touching the global user or session.
                 if (user == null)
                 {
                     result.head.des = Strings.GetString(14078);
-                    result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.error_des;
+                    result.status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure;
                     return result;
                 }
                 AppGlobal.CurrentUser = user;
@@ -95,7 +99,7 @@ namespace ClientSession
             catch (Exception ex)
             {
                 LogContext.GetDefaultParent().Print.Error(Strings.GetString(14106), ex);
-                return new Result<MUserCache>() { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.error_des };
+                return new Result<MUserCache>() { status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Failure };
             }
         }
         public static void RefreshUserRights()

@@ -97,5 +97,26 @@ namespace ClientStartup {
                 return false;
             }
         }
+
+        /// <summary>
+        /// 校验程序文件：程序旁的 "程序名.Hash" 文件须存有本程序文件的 MD5
+        /// </summary>
+        internal static bool VerifyValid() {
+            try {
+                string exe = System.Reflection.Assembly.GetEntryAssembly().Location;
+                string hashFile = exe + ".Hash";
+                if (!System.IO.File.Exists(hashFile)) {
+                    return false;
+                }
+                using (var md5 = System.Security.Cryptography.MD5.Create())
+                using (var fs = System.IO.File.OpenRead(exe)) {
+                    string hash = BitConverter.ToString(md5.ComputeHash(fs)).Replace("-", "");
+                    return string.Equals(hash, System.IO.File.ReadAllText(hashFile).Trim(), StringComparison.OrdinalIgnoreCase);
+                }
+            } catch (Exception ex) {
+                LogContext.GetDefaultParent().Print.Error("VerifyValid", ex);
+                return false;
+            }
+        }
     }
 }

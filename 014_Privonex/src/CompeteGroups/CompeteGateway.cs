@@ -265,7 +265,7 @@ namespace CompeteGroups
                 {
                     // noData is an expected empty state and is not logged; both it and real errors
                     // return null.
-                    if(result.status != ResutStatus.noData)
+                    if(result.status != ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("获取竞价组详情失败:" + result.head.des);
                     }
@@ -526,7 +526,7 @@ namespace CompeteGroups
                 if(result.status != ResutStatus.Success)
                 {
                     // noData is not logged as an error; the caller still receives null.
-                    if (result.status != ResutStatus.noData)
+                    if (result.status != ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("" + result.head.des);
                     }
@@ -605,7 +605,7 @@ namespace CompeteGroups
                 Result<MRGroupKeywordIdeaRsp> result = CompeteApi.getRKwordIdea(req);
                 if (result.status != ResutStatus.Success)
                 {
-                    if (result.status != ResutStatus.noData)
+                    if (result.status != ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("获取竞价关键字详情失败:" + result.head.des);
                     }
@@ -650,7 +650,7 @@ namespace CompeteGroups
                 Result<MRGroupKeyordDomainRsp> result = CompeteApi.getRecordKDRank(req);
                 if (result.status != ResutStatus.Success)
                 {
-                    if (result.status != ResutStatus.noData)
+                    if (result.status != ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("竞价关键词域名排名:" + result.head.des);
                     }
@@ -837,7 +837,7 @@ namespace CompeteGroups
                 Result<MRGroupKeywordIdeaRsp> result = CompeteApi.getRGroupIdea(req);
                 if (result.status != ResutStatus.Success)
                 {
-                    if (result.status != ResutStatus.noData)
+                    if (result.status != ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("获取竞价详情(削价模式):" + result.head.des);
                     }
@@ -882,7 +882,7 @@ namespace CompeteGroups
                 Result<MRGroupKeywordRepeatRsp> result = CompeteApi.getRIdeaKeyword(req);
                 if (result.status != ResutStatus.Success)
                 {
-                    if (result.status != ResutStatus.noData)
+                    if (result.status != ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("获取竞价详情(对比模式):" + result.head.des);
                     }
@@ -986,7 +986,7 @@ namespace CompeteGroups
                 req.pid = EProduct.斯莱姆竞价快照;
                 // mid is always the 正版软件 code, so in practice the cache key varies only with
                 // funcode.
-                req.mid = ((int)EFunCode.正版软件).ToString();
+                req.mid = ((int)EFunCode.JWWKZHYJ).ToString();
                 req.fid = ((int)funcode).ToString();
                 req.cid = ApiConfigSet.GetComputerKey();
                 req.osid = ApiConfigSet.GetOSKey();
@@ -1077,10 +1077,10 @@ namespace CompeteGroups
                 {
                     // interrupt is replaced by a fresh result with its own message, so the caller
                     // does not see the service's original head.
-                    if (result.status == ResutStatus.interrupt)
+                    if (result.status == ResutStatus.SuccessWithFailure)
                     {
                         LogContext.GetDefaultParent().Print.Error("使用记录无数据"+Jw.Common.MyJson.SerializeObject(result, ""));
-                        return new Privonex.MainSDK.V2.Result() { status = ResutStatus.interrupt, head = new ResultHeader() { des = "中断使用记录" } };
+                        return new Privonex.MainSDK.V2.Result() { status = ResutStatus.SuccessWithFailure, head = new ResultHeader() { des = "中断使用记录" } };
                     }
                     LogContext.GetDefaultParent().Print.Error("使用记录错误码:" + result.head.des);
                     // Other failures are passed back unchanged.
@@ -1092,7 +1092,7 @@ namespace CompeteGroups
                 LogContext.GetDefaultParent().Print.Error("使用记录错误码:", err);
                 // Exceptions are turned into an exception-status result with s set to the same
                 // code, so callers can check status without a try block.
-                return new Privonex.MainSDK.V2.Result() { status = ResutStatus.exception, head = new ResultHeader() { des = "中断使用记录", s = (long)ResutStatus.exception } };
+                return new Privonex.MainSDK.V2.Result() { status = ResutStatus.SoftFailure, head = new ResultHeader() { des = "中断使用记录", s = (long)ResutStatus.SoftFailure } };
             }
         }
         #endregion

@@ -146,8 +146,8 @@ namespace App.TaskDispatch
                         {
                             new MRecord
                             {
-                                GroupId = competeGroupMsgNotice.gId,
-                                GroupAId = competeGroupMsgNotice.gAId,
+                                GroupId = competeGroupMsgNotice.GroupId,
+                                GroupAId = competeGroupMsgNotice.GroupAccountId,
                                 Status = (ECompeteProcessStatus)competeGroupMsgNotice.status
                             }
                         });

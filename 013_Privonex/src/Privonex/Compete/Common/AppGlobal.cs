@@ -23,6 +23,11 @@ namespace Privonex.Compete.Common
         public static string ProdctTitle = "";
 
         /// <summary>
+        /// 日志中标记本程序的模块名
+        /// </summary>
+        public static string Program_MonitoringModuleName = "Privonex.Compete.Client";
+
+        /// <summary>
         /// 产品名称
         /// </summary>
         public const string ProductName = "小鹿竞争";

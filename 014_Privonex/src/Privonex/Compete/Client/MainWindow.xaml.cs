@@ -170,10 +170,10 @@ namespace Privonex.Compete.Client
                              SoftService service = new SoftService();
                              MsgTopicReq req = new MsgTopicReq();
                              req.data = data;
-                             return service.getMsgUserTopic(req, 0)?.body?.ToString();
+                             return service.getMsgUserTopic(req)?.body?.ToString();
                          },
                          ApiConfigSet.GetComputerKey(), ApiConfigSet.GetOSKey(),
-                         EncryptorHelper.SoftManagerSMS, taskDispatcher.Enqueue, "");
+                         null, taskDispatcher.Enqueue, ""); // null: the MQ SDK keeps its own task decryptor
                      #endregion
 
                      #region 上传用户记录
@@ -248,7 +248,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
         #endregion
@@ -290,7 +290,7 @@ namespace Privonex.Compete.Client
                         Privonex.Login.Manager.LoginSettingManager.LoadUserSetting();
 
                         //切换到会员账户模式
-                        ProductConfig.LogonAccountType = ELogonAccountType.会员账户;
+                        ProductConfig.LogonAccountType = ELogonAccountType.Mobile;
 
                         LoginWindowData LWD = new LoginWindowData()
                         {
@@ -319,7 +319,7 @@ namespace Privonex.Compete.Client
                         this.Visibility = Visibility.Hidden;
 
                         //切换到会员账户模式
-                        ProductConfig.LogonAccountType = ELogonAccountType.会员账户;
+                        ProductConfig.LogonAccountType = ELogonAccountType.Mobile;
 
                         // Sign-in here is done by LoadedCallback from the stored platform key. The
                         // product reported is AI智能选题, not the start type.
@@ -411,23 +411,23 @@ namespace Privonex.Compete.Client
             // refreshed in every case.
             switch (ProductConfig.LogonAccountType)
             {
-                case ELogonAccountType.游客账户:
+                case ELogonAccountType.Guest:
                     TextBlock_UserName.Visibility = Visibility.Collapsed;
                     ToggleButton_UserName.Content = "登录";
                     break;
 
-                case ELogonAccountType.会员账户:
+                case ELogonAccountType.Mobile:
                     TextBlock_UserName.Text = AppGlobal.CurrentUser.Mobile;
                     switch (AppGlobal.CurrentUser.Role)
                     {
-                        case UserRole.Normal:
+                        case UserRole.General:
                             ToggleButton_UserName.Content = "会员";
                             break;
 
                         // Agents and sub-agents see their agent name. Roles not listed fall back
                         // to the mobile number.
                         case UserRole.Agent:
-                        case UserRole.SubAgent:
+                        case UserRole.Server:
                             ToggleButton_UserName.Content = AppGlobal.CurrentUser.AgName;
                             break;
 
@@ -450,7 +450,7 @@ namespace Privonex.Compete.Client
             // The result starts as Error, so an exception returns a failure.
             Privonex.MainSDK.V2.Result<MUserCache> result = new Privonex.MainSDK.V2.Result<MUserCache>()
             {
-                status = ResutStatus.Error
+                status = ResutStatus.Failure
             };
             // The finally block starts the background about/version fetch on every call, whether
             // login succeeded or threw.
@@ -526,7 +526,7 @@ namespace Privonex.Compete.Client
                 {
                     // Info is reported as an expired or missing login. Every other failure gets
                     // the generic message.
-                    if (muserRequst.status == ResutStatus.Info)
+                    if (muserRequst.status == ResutStatus.Unauth)
                     {
                         Pro.Common.Log.CommonLog.ServicesAPI.Print.Error("账户过期信息");
                         SetDecStatus("账户未登录或登录状态失效");
@@ -618,7 +618,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
 
         }
@@ -640,7 +640,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
         #endregion
@@ -725,7 +725,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
 
@@ -756,11 +756,11 @@ namespace Privonex.Compete.Client
 
                 switch (ProductConfig.LogonAccountType)
                 {
-                    case ELogonAccountType.游客账户:
+                    case ELogonAccountType.Guest:
                         SessionManager.ShowGuestBind();
                         break;
 
-                    case ELogonAccountType.会员账户:
+                    case ELogonAccountType.Mobile:
                         //获取当前账户以外的账户
                         List<MUserCacheItem> muserNotUse = AppGlobal.CurrentUser.Users.FindAll(a => a.Uid != AppGlobal.CurrentUser.Uid);
                         //切换账户
@@ -770,7 +770,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
 
         }
@@ -810,7 +810,7 @@ namespace Privonex.Compete.Client
             Dispatcher.Invoke(() =>
             {
                 // A null owner means the message box is not tied to this window.
-                MsgDialog.MessageDialog.Show((Window)null, strMsg, "提示");
+                ExControls.Windows.MsgDialog.MessageDialog.Show((Window)null, strMsg, "提示");
             });
         }
 
@@ -922,7 +922,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
 
@@ -1001,7 +1001,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
         #endregion

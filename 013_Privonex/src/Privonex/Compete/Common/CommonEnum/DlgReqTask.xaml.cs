@@ -121,5 +121,13 @@ namespace Privonex.Compete.Enum {
 		DisansysGroup = 2,
 		[AttachBinderData("最大分析词数")]
 		MaxAnsyskCount = 3,
+		// 购买页面的产品类型（SystemRightTip）
+		Androld = 4,
+		IOS = 5,
+		PC = 6,
+		Live300 = 7,
+		LW1500 = 8,
+		WH1800 = 9,
+		WLGJ1500 = 10,
 	}
 }

@@ -64,7 +64,7 @@ namespace Privonex.Compete.Client.Common {
                             Title = title,
                             SourceDesc = aSourceDesc,
                             UserID = AppGlobal.CurrentUser.Uid,
-                            GoodsType = EModType.BuyTimeMember
+                            GoodsType = EModType.VIP
                         });
                         payment.Owner = SessionManager.ParentWindow;
                         payment.WindowStartupLocation = WindowStartupLocation.CenterOwner;

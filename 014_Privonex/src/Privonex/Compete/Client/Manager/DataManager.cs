@@ -133,7 +133,7 @@ namespace Privonex.Compete.Client.Manager
 
             // TreeRecord is an ObservableCollection, so it is rebuilt through InvokeHelper rather
             // than on the calling thread.
-            InvokeHelper.Invoke(action: () =>
+            InvokeHelper.Invoke(Application.Current, () =>
             {
                 DataManager.GetTreeData();
             });
@@ -158,7 +158,7 @@ namespace Privonex.Compete.Client.Manager
                     mTree.IsLoaded = false;
                     Thickness tmpThickness = new Thickness(0, 0, 0, 0);
                     int childCount = 0;
-                    mTree.DataType = EDataType.Directory;
+                    mTree.DataType = EDataType.Group;
                     mTree.Name = item.groupName;
                     mTree.UpdateTime = item.updateTime;
                     // Only the first directory loads its records now; the others keep IsLoaded
@@ -176,7 +176,7 @@ namespace Privonex.Compete.Client.Manager
                             if (x.GroupId == mTree.GroupID)
                             {
                                 MTreeNode tmpTreeItem = new MTreeNode();
-                                tmpTreeItem.DataType = EDataType.Item;
+                                tmpTreeItem.DataType = EDataType.Record;
 
                                 tmpTreeItem.BorderThickness = tmpThickness;
                                 tmpTreeItem.GroupAID = x.GroupAId;
@@ -190,8 +190,8 @@ namespace Privonex.Compete.Client.Manager
 
                             // Records in wait_file or wait_finish are not queued for progress
                             // polling; every other status is polled by the timer.
-                            if (x.Status != ECompeteProcessStatus.wait_file
-                                                               && x.Status != ECompeteProcessStatus.wait_finish)
+                            if (x.Status != ECompeteProcessStatus.ClientProcess
+                                                               && x.Status != ECompeteProcessStatus.ServerStatis)
                             {
                                 //进度
                                 AddRefreRecordTask(x.GroupId, new List<long> { x.GroupAId });
@@ -203,7 +203,7 @@ namespace Privonex.Compete.Client.Manager
                         foreach (MTreeNode itemTreeItem in mTree.Children)
                         {
                             if (itemTreeItem.Status !=
-                                 ECompeteProcessStatus.wait_finish)
+                                 ECompeteProcessStatus.ServerStatis)
                             {
                                 mTree.IsExpanded = true;
                                 itemTreeItem.IsSelected = true;
@@ -286,7 +286,7 @@ namespace Privonex.Compete.Client.Manager
                     long ID = (long)aReqAction.Parameters[0];
                     switch (aReqAction.TaskType)
                     {
-                        case EReqTaskType.Group:
+                        case EReqTaskType.GroupPackData:
                             {
                                 // An ID stays pending after a successful load, so repeat requests
                                 // are ignored until GroupRemoveItem, ChartRemoveItem or
@@ -298,7 +298,7 @@ namespace Privonex.Compete.Client.Manager
                                 mFreezeTaskGroup.Add(ID);
                                 break;
                             }
-                        case EReqTaskType.Chart:
+                        case EReqTaskType.ChartData:
                             {
                                 // Chart requests also need Parameters[1] as MRuleWhere; the
                                 // pending key is the GetGroupInfo string, so the same group under
@@ -312,7 +312,7 @@ namespace Privonex.Compete.Client.Manager
                                 mFreezeTaskChart.Add(groupInfo);
                                 break;
                             }
-                        case EReqTaskType.Rule:
+                        case EReqTaskType.RuleData:
                             {
                                 if (mFreezeTaskRule.Contains(ID))
                                 {
@@ -589,7 +589,7 @@ namespace Privonex.Compete.Client.Manager
                                 var ret = item.ReqAction?.Invoke(item.Parameters);
                                 switch (item.TaskType)
                                 {
-                                    case EReqTaskType.Group:
+                                    case EReqTaskType.GroupPackData:
                                         {
                                             if (!(ret is List<MWordGroup> retGroup) || retGroup.Count < 1)
                                             {
@@ -613,7 +613,7 @@ namespace Privonex.Compete.Client.Manager
 
                                             break;
                                         }
-                                    case EReqTaskType.Chart:
+                                    case EReqTaskType.ChartData:
                                         {
                                             var aWhere = item.Parameters[1] as MRuleWhere;
                                             string groupInfo = GetGroupInfo(ID, aWhere);
@@ -640,7 +640,7 @@ namespace Privonex.Compete.Client.Manager
 
                                             break;
                                         }
-                                    case EReqTaskType.Rule:
+                                    case EReqTaskType.RuleData:
                                         {
                                             if (!(ret is MAnalysisDescribe aData))
                                             {
@@ -760,7 +760,7 @@ namespace Privonex.Compete.Client.Manager
                                     // Only records that have reached wait_file are taken out of
                                     // polling and pushed to the tree and record list; any other
                                     // status leaves the entry queued for the next tick.
-                                    if (r.Status == ECompeteProcessStatus.wait_file)
+                                    if (r.Status == ECompeteProcessStatus.ClientProcess)
                                     {
                                         waitRemove.Add(r);
                                     }
@@ -802,7 +802,7 @@ namespace Privonex.Compete.Client.Manager
                 var _rec = GroupRecords.FirstOrDefault(a => a.GroupAId == item.GroupAId);
                 var treeNode = GetTreeRecord(item.GroupAId);
                  
-                InvokeHelper.Invoke(action: () =>
+                InvokeHelper.Invoke(Application.Current, () =>
                 {
                     if (treeNode != null)
                     {
@@ -882,7 +882,7 @@ namespace Privonex.Compete.Client.Manager
             {
                 // Runs on the UI thread through InvokeHelper. It leaves TreeRecord, the rule
                 // cache, mFreezeTaskRule and the progress queue as they are.
-                InvokeHelper.Invoke(action: () =>
+                InvokeHelper.Invoke(Application.Current, () =>
                 {
 
                     if (GroupRecords != null)

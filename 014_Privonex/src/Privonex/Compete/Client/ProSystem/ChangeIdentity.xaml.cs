@@ -93,17 +93,17 @@ namespace Privonex.Compete.Client.ProSystem
 					userAccountItem.SetRole(current.Role);
 					switch (current.Role)
 					{
-					case UserRole.机构:
+					case UserRole.Server:
 						userAccountItem.UserName = current.AgName;
 						userAccountItem.RolePic = (Resources["LicensePlateImg"] as BitmapImage);
 						userAccountItem.SetTip(StringTable.Strings.GetString(12376));
 						break;
-					case UserRole.普通用户:
+					case UserRole.General:
 						userAccountItem.UserName = StringTable.Strings.GetString(4336);
 						userAccountItem.RolePic = (Resources["UserPlateImg"] as BitmapImage);
 						userAccountItem.SetTip(StringTable.Strings.GetString(12376));
 						break;
-					case UserRole.超级用户:
+					case UserRole.Agent:
 						userAccountItem.UserName = current.AgName;
 						userAccountItem.RolePic = (Resources["AdminPlateImg"] as BitmapImage);
 						userAccountItem.SetTip(StringTable.Strings.GetString(12376));
@@ -234,7 +234,7 @@ namespace Privonex.Compete.Client.ProSystem
 		private static void ShowFailure(ResutStatus status, string timeoutMessage, string errorMessage)
 		{
 			string title = StringTable.Strings.GetString(10104);
-			if (status == ResutStatus.Timeout)
+			if (status == ResutStatus.WebFailure)
 			{
 				MessageDialog.Show(timeoutMessage, title);
 			}

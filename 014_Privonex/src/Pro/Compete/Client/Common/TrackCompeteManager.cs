@@ -129,7 +129,7 @@ namespace Pro.Compete.Client.Common
             {
                 string iPID = ((int)GetCurrentProduct()).ToString();
                 var iEvent = new SoftEvent();
-                iEvent.en = Privonex.MainSDK.V2.EventName.Touch;
+                iEvent.en = Privonex.MainSDK.V2.EventName.Click;
                 iEvent.et = aEventTag;
                 iEvent.ed = aData;
                 iEvent.pid = iPID;

@@ -11,6 +11,8 @@ using Privonex.Compete.Client.ExControls.PopupControl;
 using Privonex.Compete.Common;
 using Privonex.MainSDK.V2.MyModels.User;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.ExControls.Windows
 {
     /// <summary>
@@ -277,7 +279,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             {
                 // Marshals to the UI thread, so this can be called from a background thread after
                 // the login or membership state changes.
-                this.InvokeOnCheck(() =>
+                InvokeHelper.InvokeOnCheck(this, () =>
                 {
                     #region ++ 重置状态
                     // Both timers are stopped and the popup is closed before the icon is swapped,

@@ -135,10 +135,10 @@ namespace Privonex.Compete.Client.ExControls.Windows
                 // reading "开通特权", from RemoveControl.
                 switch (AppGlobal.VipInfo.Type)
                 {
-                    case PType.asunlogin:
+                    case PType.Default:
                         SetNoVipControl();
                         break;
-                    case PType.login:
+                    case PType.VIP:
                         SetVipControl();
                         break;
                 }

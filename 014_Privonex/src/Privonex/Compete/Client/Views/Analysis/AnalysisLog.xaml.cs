@@ -130,7 +130,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                     // Requests still running for the previous selection are closed before new ones
                     // start.
                     ApiRequest.CloseOldApiRequest();
-                    if (node.DataType == EDataType.关键词)
+                    if (node.DataType == EDataType.Record)
                     {
                         MRecord record = null;
                         // A keyword node matches on both group id and record id; when no cached
@@ -169,7 +169,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                                         if (x.GroupId == node.GroupID)
                                         {
                                             MTreeNode treeNode = new MTreeNode();
-                                            treeNode.DataType = EDataType.关键词;
+                                            treeNode.DataType = EDataType.Record;
                                             treeNode.BorderThickness = tmpThickness;
                                             treeNode.GroupAID = x.GroupAId;
                                             treeNode.GroupID = x.GroupId;
@@ -180,7 +180,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                                             childCount++;
                                         }
                                         //目录加载出来的结果是过滤成功的，故增加 非完成的判断
-                                        if (x.Status != ECompeteProcessStatus.分析完成 && x.Status != ECompeteProcessStatus.分析成功)
+                                        if (x.Status != ECompeteProcessStatus.ServerStatisFinish && x.Status != ECompeteProcessStatus.ServerStatisFinish)
                                         {
                                             DataManager.AddRefreRecordTask(x.GroupId, new List<long> { x.GroupAId });
                                         }
@@ -348,7 +348,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                 DataManager.SetGroupData(groupid, group);
 
 
-                node = DataManager.TreeRecord.FirstOrDefault(t => t.GroupID == groupid && t.DataType == EDataType.词组);
+                node = DataManager.TreeRecord.FirstOrDefault(t => t.GroupID == groupid && t.DataType == EDataType.Group);
                 // A group not yet in the tree is inserted at index 0 of the source collection and
                 // selected; an existing one is renamed and reselected.
                 InvokeHelper.Invoke(this, () =>
@@ -508,7 +508,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                 }
                 if (AppGlobal.ToolCompeteDetails.discreategroup)
                 {
-                    new SystemRightTip(ERightType.词组新建, StringTable.Strings.GetString(9526)) { WindowStartupLocation = WindowStartupLocation.CenterScreen }.ShowDialog();
+                    new SystemRightTip(ERightType.DiscreateGroup, StringTable.Strings.GetString(9526)) { WindowStartupLocation = WindowStartupLocation.CenterScreen }.ShowDialog();
                 }
                 // Once 1000 group names exist, no editor opens.
                 if (DataManager.GroupNames.Count >= 1000)
@@ -593,7 +593,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                     }, "", 0);
                     if (node != null)
                     {
-                        if (node.DataType == EDataType.关键词)
+                        if (node.DataType == EDataType.Record)
                         {
                             // A keyword is deleted by its record id, then removed from the group
                             // node found by GroupID; a group left with no children gets a zero
@@ -603,7 +603,7 @@ namespace Privonex.Compete.Client.Views.Analysis
                             {
                                 if (success)
                                 {
-                                    MTreeNode myGroup = DataManager.TreeRecord.FirstOrDefault(t => t.GroupID == node.GroupID && t.DataType == EDataType.词组);
+                                    MTreeNode myGroup = DataManager.TreeRecord.FirstOrDefault(t => t.GroupID == node.GroupID && t.DataType == EDataType.Group);
                                     if (myGroup != null)
                                     {
                                         myGroup.Children.Remove(node);

@@ -115,7 +115,7 @@ namespace Privonex.Compete.Client.Views.AnalysisLog
                 Grid_layerResult.Children.Clear();
                 if (aRecord != null)
                 {
-                    if (aRecord.Status == ECompeteProcessStatus.Completed)
+                    if (aRecord.Status == ECompeteProcessStatus.ServerStatisFinish)
                     {
                         IsComplete = true;
                         // Cached rule data is used at once. Otherwise a RecordRule task is queued
@@ -134,14 +134,14 @@ namespace Privonex.Compete.Client.Views.AnalysisLog
                             reqData.CallBackAction = Update_Device;
                             reqData.ReqAction = DataManager.GetReocrdRule;
                             reqData.Parameters = new object[] { aRecord.GroupAId };
-                            reqData.TaskType = EReqTaskType.RecordRule;
+                            reqData.TaskType = EReqTaskType.RuleData;
                             DataManager.AddGetDataTask(reqData);
                         }
                         Image_Complete.Visibility = Visibility.Visible;
                         Image_Process.Visibility = Visibility.Collapsed;
                         Image_Err.Visibility = Visibility.Collapsed;
                     }
-                    else if (aRecord.Status == ECompeteProcessStatus.Exception)
+                    else if (aRecord.Status == ECompeteProcessStatus.Failed)
                     {
                         IsComplete = true;
                         if (DataManager.GetRecordRuleData(aRecord.GroupAId, out MAnalysisDescribe describe))
@@ -154,7 +154,7 @@ namespace Privonex.Compete.Client.Views.AnalysisLog
                             reqData.CallBackAction = UpdateRecordState;
                             reqData.ReqAction = DataManager.GetReocrdRule;
                             reqData.Parameters = new object[] { aRecord.GroupAId };
-                            reqData.TaskType = EReqTaskType.RecordRule;
+                            reqData.TaskType = EReqTaskType.RuleData;
                             DataManager.AddGetDataTask(reqData);
                         }
                         SetCompetitive(StringTable.Strings.GetString(4552));
@@ -175,7 +175,7 @@ namespace Privonex.Compete.Client.Views.AnalysisLog
                             reqData.CallBackAction = UpdateRecordState;
                             reqData.ReqAction = DataManager.GetReocrdRule;
                             reqData.Parameters = new object[] { aRecord.GroupAId };
-                            reqData.TaskType = EReqTaskType.RecordRule;
+                            reqData.TaskType = EReqTaskType.RuleData;
                             DataManager.AddGetDataTask(reqData);
                         }
                         SetCompetitive(StringTable.Strings.GetString(4552));
@@ -279,10 +279,10 @@ namespace Privonex.Compete.Client.Views.AnalysisLog
                 // AnalysisFail, and in both cases the spinner is hidden.
                 InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
                 {
-                    if (_mRecord.Status != ECompeteProcessStatus.Completed)
+                    if (_mRecord.Status != ECompeteProcessStatus.ServerStatisFinish)
                     {
                         _analyLog.ImageAwesome_Spinner.Visibility = Visibility.Collapsed;
-                        if (_mRecord.Status == ECompeteProcessStatus.Exception)
+                        if (_mRecord.Status == ECompeteProcessStatus.Failed)
                         {
                             Grid_layerResult.Children.Add(new AnalysisFail());
                             return;

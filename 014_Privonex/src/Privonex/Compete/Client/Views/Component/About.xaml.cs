@@ -66,7 +66,7 @@ namespace Privonex.Compete.Client.Views.Component
 
                 // The URL text itself is encoded into the QR code; the image at that address is
                 // not fetched. An empty URL leaves the image blank and returns false.
-                var imageUrl = CompeteGroups.CompeteGateway.GetWeixinImageUrl(PF.关于品骏_微信二维码);
+                var imageUrl = CompeteGroups.CompeteGateway.GetWeixinImageUrl(PF.JWWKABOUT);
                 if (string.IsNullOrEmpty(imageUrl))
                 {
                     return false;

@@ -98,7 +98,7 @@ namespace Privonex.Compete.Client.Views.Component
                 // fetch result makes temp.ID throw, which ends the loop through the catch.
                 while (!RefreshKeyWordsUI(temp))
                 {
-                    temp = Manager.DataManager.GetReocrdRule(temp.ID) as MAnalysisDescribe;//防止这个测试或者频道的规则改变了
+                    temp = Manager.DataManager.GetReocrdRule(new object[] { temp.ID }) as MAnalysisDescribe;//防止这个测试或者频道的规则改变了
                     Thread.Sleep(3000);//3秒钟少获取一次
                 }
                 // Keep the accepted rule in the shared cache for later lookups of the same ID.

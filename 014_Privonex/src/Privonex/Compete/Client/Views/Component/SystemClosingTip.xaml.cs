@@ -18,13 +18,13 @@ namespace Privonex.Compete.Client.Views.Component
             this.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
 
             // The dialog opens showing the current global settings.
-            noExit.IsChecked = Common.AppGlobal.AppSetting.MinimizeValue;
-            Exit.IsChecked = Common.AppGlobal.AppSetting.ExitValue;
-            IsTips.IsChecked = Common.AppGlobal.AppSetting.TipsValue;
+            noExit.IsChecked = Privonex.Compete.Common.AppGlobal.AppSetting.MinimizeValue;
+            Exit.IsChecked = Privonex.Compete.Common.AppGlobal.AppSetting.ExitValue;
+            IsTips.IsChecked = Privonex.Compete.Common.AppGlobal.AppSetting.TipsValue;
             Sure.Click += (a,b) => {
                 try
                 {
-                    var setting = Common.AppSystemCofig.GetAppSetting();
+                    var setting = Privonex.Compete.Common.AppSystemCofig.GetAppSetting();
                     // The checkbox means "don't show again", so TipsValue is stored as its
                     // inverse.
                     setting.TipsValue = !IsTips.IsChecked.Value;
@@ -32,8 +32,8 @@ namespace Privonex.Compete.Client.Views.Component
                     setting.MinimizeValue = noExit.IsChecked.Value;
                     // Persist first: if saving throws, the global copy stays unchanged and the
                     // dialog stays open.
-                    Common.AppSystemCofig.SetAppSetting(setting);
-                    Common.AppGlobal.SetAppSetting(setting);
+                    Privonex.Compete.Common.AppSystemCofig.SetAppSetting(setting);
+                    Privonex.Compete.Common.AppGlobal.SetAppSetting(setting);
                     // Setting DialogResult closes the dialog; this requires it to be shown with
                     // ShowDialog.
                     DialogResult = true;

@@ -22,6 +22,7 @@ using ClientSession;
 using CompeteGroups;
 using Logging;
 
+using MyReadCSV = Pro.Common.Helper.FileHelper.MyCSVReader;
 using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 
 namespace Privonex.Compete.Client.Views.Component
@@ -72,8 +73,8 @@ namespace Privonex.Compete.Client.Views.Component
             Button_Save.Click += new RoutedEventHandler(Button_Save_Click);
             Button_Save_And_Analysis.Click += new RoutedEventHandler(Button_Save_And_Analysis_Click);
             LostFocus += new RoutedEventHandler(WordEdit_LostFocus);
-            CheckBox_PC.Tag = EDeviceType.PC;
-            CheckBox_MB.Tag = EDeviceType.MB;
+            CheckBox_PC.Tag = EDeviceType.Computer;
+            CheckBox_MB.Tag = EDeviceType.Mobile;
             // This shows the keyword limit until SetContent replaces the text with the group name.
             TextBlock_GroupName.Text = "关键词（" + AppGlobal.ToolCompeteDetails.maxansyskcount + "个以内）";
             Button_Import.Click += new RoutedEventHandler(Button_Import_Click);
@@ -120,11 +121,11 @@ namespace Privonex.Compete.Client.Views.Component
             AddGroup.Device = new List<EDeviceType>();
             if (CheckBox_PC.IsChecked == true)
             {
-                AddGroup.Device.Add(EDeviceType.PC);
+                AddGroup.Device.Add(EDeviceType.Computer);
             }
             if (CheckBox_MB.IsChecked == true)
             {
-                AddGroup.Device.Add(EDeviceType.MB);
+                AddGroup.Device.Add(EDeviceType.Mobile);
             }
             AddGroup.Platforms = new List<EPlatform>();
             AddGroup.Regions = new List<int>();
@@ -420,11 +421,11 @@ namespace Privonex.Compete.Client.Views.Component
                 postData.devices = new List<EDeviceType>();
                 if (CheckBox_PC.IsChecked == true)
                 {
-                    postData.devices.Add(EDeviceType.PC);
+                    postData.devices.Add(EDeviceType.Computer);
                 }
                 if (CheckBox_MB.IsChecked == true)
                 {
-                    postData.devices.Add(EDeviceType.MB);
+                    postData.devices.Add(EDeviceType.Mobile);
                 }
                 postData.plats = new List<EPlatform>();
                 postData.regions = new List<int>();
@@ -642,7 +643,7 @@ namespace Privonex.Compete.Client.Views.Component
                 // Every device other than PC checks the mobile box.
                 foreach (EDeviceType device in this._GroupData.Device)
                 {
-                    if (device == EDeviceType.PC)
+                    if (device == EDeviceType.Computer)
                     {
                         CheckBox_PC.IsChecked = true;
                     }
@@ -694,7 +695,7 @@ namespace Privonex.Compete.Client.Views.Component
                 CheckBox_MB.IsChecked = false;
                 foreach (EDeviceType device in AddGroup.Device)
                 {
-                    if (device == EDeviceType.PC)
+                    if (device == EDeviceType.Computer)
                     {
                         CheckBox_PC.IsChecked = true;
                     }

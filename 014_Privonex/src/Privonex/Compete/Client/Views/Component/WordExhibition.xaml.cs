@@ -11,9 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using static Privonex.Compete.Common.AppGlobal;
 using Privonex.Compete.Enum;
-//TMP using Pro.Extension;
-//TMP using Pro.Extension.Collections;
-//TMP using Pro.Extension.ImageHelper;
 using ClientSession;
 using CompeteGroups;
 using Logging;
@@ -106,7 +103,7 @@ namespace Privonex.Compete.Client.Views.Component
                     return;
                 // The tip is modal, and analysis continues after it closes.
                 if (ToolCompeteDetails.disansysgroup)//权益变化通知
-                    new ExControls.UpdradeTip.SystemRightTip(Enum.ERightType.当前组数量限制, "分析组不足") { WindowStartupLocation = WindowStartupLocation.CenterScreen }.ShowDialog();
+                    new ExControls.UpdradeTip.SystemRightTip(Enum.ERightType.DisansysGroup, "分析组不足") { WindowStartupLocation = WindowStartupLocation.CenterScreen }.ShowDialog();
 
                 TrackCompeteManager.ClickV2Async(ECompeteModuleCodeV2.分析词组, 3002000, "开始分析", "");
 
@@ -133,7 +130,7 @@ namespace Privonex.Compete.Client.Views.Component
                         // below.
                         DataManager.GroupRecords.Insert(0, mr);
                         var node = new MTreeNode();
-                        node.DataType = EDataType.分析记录;
+                        node.DataType = EDataType.Record;
                         node.GroupAID = model.groupAId;
                         node.GroupID = model.groupId;
                         node.Name = model.groupName;
@@ -177,7 +174,7 @@ namespace Privonex.Compete.Client.Views.Component
                     req.CallBackAction = _instance.ShowGroupData;
                     req.ReqAction = CompeteGateway.GetWordGroups;
                     req.Parameters = new object[] { aGroupId };
-                    req.TaskType = EReqTaskType.查看该组;
+                    req.TaskType = EReqTaskType.GroupPackData;
                     DataManager.AddGetDataTask(req);
                 }
 
@@ -206,7 +203,7 @@ namespace Privonex.Compete.Client.Views.Component
 
                 // The parent is the group-type node whose GroupID matches. Tree changes run
                 // through InvokeHelper on this control.
-                var parent = DataManager.TreeRecord.FirstOrDefault(a => a.GroupID == aparent && a.DataType == EDataType.组);
+                var parent = DataManager.TreeRecord.FirstOrDefault(a => a.GroupID == aparent && a.DataType == EDataType.Group);
                 InvokeHelper.Invoke(this, () => {
                     aNode.BorderThickness = new System.Windows.Thickness(0, 0, 0, 0);
                     parent.Children.Insert(0, aNode);

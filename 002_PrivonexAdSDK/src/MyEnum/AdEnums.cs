@@ -57,7 +57,9 @@ namespace Privonex.AdSDK.MyEnum
         Close,
         Click,
         Success,
-        Hide
+        Hide,
+        PLATFORM,
+        NULL
     }
 
     /// <summary>

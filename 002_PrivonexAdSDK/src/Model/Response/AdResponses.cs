@@ -46,6 +46,10 @@ namespace Privonex.AdSDK.Model.Response
         public long creativeId { get; set; }
         public string clickurl { get; set; }
         public string desc { get; set; }
+        /// <summary>
+        /// What a click does (EAdAction number); data holds its argument.
+        /// </summary>
+        public int action { get; set; }
         public string data { get; set; }
         public trayadInfo trayad { get; set; }
         public string title { get; set; }

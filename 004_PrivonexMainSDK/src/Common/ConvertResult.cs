@@ -4,7 +4,6 @@ namespace Privonex.MainSDK.Common
     using Privonex.MainSDK.V2.MyEnums;
     using System;
     using System.Runtime.CompilerServices;
-    using Hflh8kC4IY8ToDbIAo.DVCP5fqDmetQnqyLeB.b5ihZDOVh;
     using Strings = Q0XiiNP6kwomD4ocga.OWu08MAtPlMIxn8UTC;
 
     /// <summary>
@@ -44,7 +43,7 @@ namespace Privonex.MainSDK.Common
             {
                 // The exception is logged and swallowed, so callers only ever see the Failure
                 // result.
-                Print.Error(Strings.aadmH4DFsC(0x2bec), exception);
+                Logging.AppLog.Logger.Error(Strings.aadmH4DFsC(0x2bec), exception);
                 return new Privonex.MainSDK.Common.Result<T> { Status = EResutStatus.Failure, Header = new ResutHeader { Falures = new ResutHeader.ResutFalure[] { new ResutHeader.ResutFalure { Mess = Strings.aadmH4DFsC(0x2bdc), Code = 4L } } } };
             }
         }
@@ -75,7 +74,7 @@ namespace Privonex.MainSDK.Common
             }
             catch (Exception exception)
             {
-                Print.Error(Strings.aadmH4DFsC(0x2bec), exception);
+                Logging.AppLog.Logger.Error(Strings.aadmH4DFsC(0x2bec), exception);
                 return new Privonex.MainSDK.Common.Result<T> { Status = EResutStatus.Failure, Header = new ResutHeader { Falures = new ResutHeader.ResutFalure[] { new ResutHeader.ResutFalure { Mess = Strings.aadmH4DFsC(0x2bdc), Code = 4L } } } };
             }
         }
@@ -111,7 +110,7 @@ namespace Privonex.MainSDK.Common
             }
             catch (Exception exception)
             {
-                Print.Error(Strings.aadmH4DFsC(0x2c06), exception);
+                Logging.AppLog.Logger.Error(Strings.aadmH4DFsC(0x2c06), exception);
                 return new Privonex.MainSDK.V2.Result<T> { status = ConvertResutStatusToV2(EResutStatus.Failure), head = new Privonex.MainSDK.V2.ResultHeader { s = 4L, des = Strings.aadmH4DFsC(0x2bdc) } };
             }
         }

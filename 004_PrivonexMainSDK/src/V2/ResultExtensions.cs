@@ -22,5 +22,14 @@ namespace Privonex.MainSDK.V2
 			if (result == null || result.head == null) return string.Empty;
 			return result.head.des ?? string.Empty;
 		}
+
+		/// <summary>
+		/// V1 结果的第一条错误信息 (Header.Falures[0].Mess)。
+		/// </summary>
+		public static string GetFirstErroMsg<T>(this Privonex.MainSDK.Common.Result<T> result)
+		{
+			if (result == null || result.Header == null || result.Header.Falures == null || result.Header.Falures.Length == 0) return string.Empty;
+			return result.Header.Falures[0].Mess ?? string.Empty;
+		}
 	}
 }

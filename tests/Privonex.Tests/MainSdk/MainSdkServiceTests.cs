@@ -306,5 +306,25 @@ namespace Privonex.Tests.MainSdk
                 Assert.Equal("acc-5", result.body.list.Single().an);
             }
         }
+
+        [Fact]
+        public void ConfigById_IsSentWithoutToken_AndTheReplyIsRead()
+        {
+            using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(0, null, "{\"vc\":\"2.1.0\"}", 1))))
+            {
+                PointAt(server, "S8", "TOKEN-8");
+
+                var result = new SoftService().Configid(new Configid { id = Jw.Common.EProduct.InQH360 });
+
+                Seen seen = server.Seen.Single();
+                Assert.Equal("/soft/configid", seen.Path);
+                // Without a token the JSON goes URL-encoded and unencrypted, and no p7 is sent.
+                Assert.Null(seen.Headers["p7"]);
+                var sent = JsonConvert.DeserializeObject<Configid>(WebUtility.UrlDecode(seen.Body.Substring("hidden494".Length)));
+                Assert.Equal(Jw.Common.EProduct.InQH360, sent.id);
+                Assert.Equal(ResutStatus.Success, result.status);
+                Assert.Equal("2.1.0", result.body.vc);
+            }
+        }
     }
 }

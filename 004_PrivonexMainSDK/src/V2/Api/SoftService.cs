@@ -88,6 +88,22 @@ namespace Privonex.MainSDK.V2.Api
         }
 
         /// <summary>
+        /// 按产品编号取配置信息
+        /// </summary>
+        public Result<Soft_Config> Configid(Configid postData)
+        {
+            return Request<Soft_Config>(EAction.configid, postData, AMToken.None);
+        }
+
+        /// <summary>
+        /// 服务器当前时间
+        /// </summary>
+        public Result<CurrentTime> CurrentTime()
+        {
+            return Request<CurrentTime>(EAction.currenttime, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
         /// 获取公告列表
         /// </summary>
         /// <returns></returns>

@@ -152,7 +152,10 @@ namespace Privonex.MainSDK.V2.MyEnums
         Login,
         // Soft operation log (028's SoftApiHelper).
         getSoftOpLog,
-        SoftOplogStatic
+        SoftOplogStatic,
+        // Config by product id and server time (028's ServiceManager / SoftApiHelper).
+        configid,
+        currenttime
     }
 
     /// <summary>

@@ -133,4 +133,26 @@ namespace Privonex.baiduapi
             return new ApiRequest<getAccountLiveDataResponseInfo>("LiveReportService", "getAccountLiveData").Response(apiheader, aRequest);
         }
     }
+
+    /// <summary>
+    /// 报告服务
+    /// </summary>
+    public class ReportService
+    {
+        private readonly ApiHeader apiheader;
+
+        public ReportService(ApiHeader reqHeader)
+        {
+            apiheader = reqHeader;
+        }
+
+        /// <summary>
+        /// 实时报告: the rows are body.data, one per date/hour.
+        /// </summary>
+        public ApiResult<RealTimeResultType> getRealTimeData(RealTimeRequestType aRequest)
+        {
+            return new ApiRequest<RealTimeResultType>("ReportService", "getRealTimeData").Response(apiheader, new getRealTimeData { realTimeRequestType = aRequest });
+        }
+    }
 }
+

@@ -159,4 +159,32 @@ namespace Privonex.baiduapi.Model
         public long todayTotalClick { get; set; }
         public double todayTotalCost { get; set; }
     }
+
+    /// <summary>getRealTimeData 的请求体。</summary>
+    [Serializable]
+    public class getRealTimeData
+    {
+        public RealTimeRequestType realTimeRequestType { get; set; }
+    }
+
+    /// <summary>实时报告请求：指标、日期范围、粒度、报告类型、时间单位、设备。</summary>
+    [Serializable]
+    public class RealTimeRequestType
+    {
+        public List<string> performanceData { get; set; }
+        public string startDate { get; set; }
+        public string endDate { get; set; }
+        public int levelOfDetails { get; set; }
+        public int reportType { get; set; }
+        public int unitOfTime { get; set; }
+        public int device { get; set; }
+    }
+
+    /// <summary>实时报告的一行：日期 (或时段) 与按 performanceData 顺序的指标值。</summary>
+    [Serializable]
+    public class RealTimeResultType
+    {
+        public string date { get; set; }
+        public List<string> kpis { get; set; }
+    }
 }

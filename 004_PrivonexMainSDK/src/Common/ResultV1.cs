@@ -52,3 +52,23 @@ namespace Privonex.MainSDK.Common
         public T Body { get; set; }
     }
 }
+
+namespace Privonex.MainSDK.Api
+{
+    using Privonex.MainSDK.Common;
+    using Privonex.MainSDK.V2.MyModels.User;
+
+    /// <summary>
+    /// V1 用户接口: the V2 calls with their result converted to the V1 shape
+    /// </summary>
+    public class UserService
+    {
+        /// <summary>
+        /// 登录
+        /// </summary>
+        public Result<MUserCache> LogonNew(Logon postData)
+        {
+            return ConvertResult<MUserCache>.ConvertToV1(new Privonex.MainSDK.V2.Api.UserService().Logon(postData));
+        }
+    }
+}

@@ -326,5 +326,22 @@ namespace Privonex.Tests.MainSdk
                 Assert.Equal("2.1.0", result.body.vc);
             }
         }
+
+        [Fact]
+        public void V1Logon_RefusedLogonReachesTheCallerAsV1Failure()
+        {
+            using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(10005, "账户密码错误", null, 1))))
+            {
+                PointAt(server, "S9", "");
+
+                Privonex.MainSDK.Common.Result<MUserCache> result = new Privonex.MainSDK.Api.UserService().LogonNew(new Logon { UN = "bob", Pwd = "bad" });
+
+                Assert.Equal("/User/Logon", server.Seen.Single().Path);
+                Assert.Equal(Privonex.MainSDK.EResutStatus.Failure, result.Status);
+                Assert.Equal(10005, result.Header.Falures[0].Code);
+                Assert.Equal("账户密码错误", result.Header.Falures[0].Mess);
+                Assert.Null(result.Body);
+            }
+        }
     }
 }

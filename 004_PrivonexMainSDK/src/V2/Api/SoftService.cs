@@ -104,6 +104,38 @@ namespace Privonex.MainSDK.V2.Api
         }
 
         /// <summary>
+        /// 热门应用
+        /// </summary>
+        public Result<List<AppItem>> AppPopular()
+        {
+            return Request<List<AppItem>>(EAction.apppopular, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 推荐应用
+        /// </summary>
+        public Result<List<AppItem>> AppRecommend()
+        {
+            return Request<List<AppItem>>(EAction.apprecommend, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 竞价应用
+        /// </summary>
+        public Result<List<AppItem>> AppBid()
+        {
+            return Request<List<AppItem>>(EAction.appbid, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 报告应用
+        /// </summary>
+        public Result<List<AppItem>> AppReport()
+        {
+            return Request<List<AppItem>>(EAction.appreport, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
         /// 获取公告列表
         /// </summary>
         /// <returns></returns>

@@ -155,7 +155,12 @@ namespace Privonex.MainSDK.V2.MyEnums
         SoftOplogStatic,
         // Config by product id and server time (028's ServiceManager / SoftApiHelper).
         configid,
-        currenttime
+        currenttime,
+        // App lists of the soft controller (028's ServiceManager).
+        apppopular,
+        apprecommend,
+        appbid,
+        appreport
     }
 
     /// <summary>

@@ -9,9 +9,9 @@ namespace Privonex.Tests.SmallLibs
 {
     public class AdsApiClientTests
     {
-        private static RequestContext Context(long timestamp)
+        private static global::App.Requests.RequestContext Context(long timestamp)
         {
-            var context = new RequestContext();
+            var context = new global::App.Requests.RequestContext();
             context.SetAppKey("app-1");
             context.SetAppToken("token-1");
             context.SetTimestamp(timestamp);

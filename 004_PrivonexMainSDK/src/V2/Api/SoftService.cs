@@ -1,4 +1,5 @@
 using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels;
 using Privonex.MainSDK.V2.MyModels.File;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using System.Collections.Generic;
@@ -87,6 +88,54 @@ namespace Privonex.MainSDK.V2.Api
         }
 
         /// <summary>
+        /// 按产品编号取配置信息
+        /// </summary>
+        public Result<Soft_Config> Configid(Configid postData)
+        {
+            return Request<Soft_Config>(EAction.configid, postData, AMToken.None);
+        }
+
+        /// <summary>
+        /// 服务器当前时间
+        /// </summary>
+        public Result<CurrentTime> CurrentTime()
+        {
+            return Request<CurrentTime>(EAction.currenttime, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 热门应用
+        /// </summary>
+        public Result<List<AppItem>> AppPopular()
+        {
+            return Request<List<AppItem>>(EAction.apppopular, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 推荐应用
+        /// </summary>
+        public Result<List<AppItem>> AppRecommend()
+        {
+            return Request<List<AppItem>>(EAction.apprecommend, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 竞价应用
+        /// </summary>
+        public Result<List<AppItem>> AppBid()
+        {
+            return Request<List<AppItem>>(EAction.appbid, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 报告应用
+        /// </summary>
+        public Result<List<AppItem>> AppReport()
+        {
+            return Request<List<AppItem>>(EAction.appreport, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
         /// 获取公告列表
         /// </summary>
         /// <returns></returns>
@@ -124,6 +173,23 @@ namespace Privonex.MainSDK.V2.Api
         public Result<object> SoftCenterClear()
         {
             return Request<object>(EAction.softcclear, AMToken.None);
+        }
+
+
+        /// <summary>
+        /// 普软操作日志 (分页)
+        /// </summary>
+        public Result<dsSearchData<SoftOpLogItemRsp>> getSoftOpLog(SoftOpLogReq postData)
+        {
+            return Request<dsSearchData<SoftOpLogItemRsp>>(EAction.getSoftOpLog, postData, AMToken.LogonAccessToken);
+        }
+
+        /// <summary>
+        /// 普软操作日志统计
+        /// </summary>
+        public Result<List<SoftOpLogStaticItemRsp>> SoftOplogStatic(SoftOpLogStaticReq postData)
+        {
+            return Request<List<SoftOpLogStaticItemRsp>>(EAction.SoftOplogStatic, postData, AMToken.LogonAccessToken);
         }
 
 

@@ -149,7 +149,18 @@ namespace Privonex.MainSDK.V2.MyEnums
         getRIdeaKeyword,
         getRGroupBIdea,
         getRegionTopicList,
-        Login
+        Login,
+        // Soft operation log (028's SoftApiHelper).
+        getSoftOpLog,
+        SoftOplogStatic,
+        // Config by product id and server time (028's ServiceManager / SoftApiHelper).
+        configid,
+        currenttime,
+        // App lists of the soft controller (028's ServiceManager).
+        apppopular,
+        apprecommend,
+        appbid,
+        appreport
     }
 
     /// <summary>

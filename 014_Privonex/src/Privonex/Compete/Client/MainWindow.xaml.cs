@@ -34,6 +34,11 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
 
+using DoEventHelper = Privonex.Platform.Domain.Common.DoEventHelper;
+using About = Privonex.Compete.Client.Views.Component.About;
+using ECompeteModuleCodeV2 = Pro.Compete.Client.Common.ECompeteModuleCodeV2;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client
 {
     /// <summary>
@@ -165,10 +170,10 @@ namespace Privonex.Compete.Client
                              SoftService service = new SoftService();
                              MsgTopicReq req = new MsgTopicReq();
                              req.data = data;
-                             return service.getMsgUserTopic(req, 0)?.body?.ToString();
+                             return service.getMsgUserTopic(req)?.body?.ToString();
                          },
                          ApiConfigSet.GetComputerKey(), ApiConfigSet.GetOSKey(),
-                         EncryptorHelper.SoftManagerSMS, taskDispatcher.Enqueue, "");
+                         null, taskDispatcher.Enqueue, ""); // null: the MQ SDK keeps its own task decryptor
                      #endregion
 
                      #region 上传用户记录
@@ -215,7 +220,7 @@ namespace Privonex.Compete.Client
                     return;
                 }
                 //非法登录退出
-                Jw.Control.InvokeHelper.Invoke(this, () => Btn_ChangeUser_Click(null, null), string.Empty);
+                InvokeHelper.Invoke(this, () => Btn_ChangeUser_Click(null, null), string.Empty);
             };
             #endregion
         }
@@ -243,7 +248,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
         #endregion
@@ -285,7 +290,7 @@ namespace Privonex.Compete.Client
                         Privonex.Login.Manager.LoginSettingManager.LoadUserSetting();
 
                         //切换到会员账户模式
-                        ProductConfig.LogonAccountType = ELogonAccountType.会员账户;
+                        ProductConfig.LogonAccountType = ELogonAccountType.Mobile;
 
                         LoginWindowData LWD = new LoginWindowData()
                         {
@@ -314,7 +319,7 @@ namespace Privonex.Compete.Client
                         this.Visibility = Visibility.Hidden;
 
                         //切换到会员账户模式
-                        ProductConfig.LogonAccountType = ELogonAccountType.会员账户;
+                        ProductConfig.LogonAccountType = ELogonAccountType.Mobile;
 
                         // Sign-in here is done by LoadedCallback from the stored platform key. The
                         // product reported is AI智能选题, not the start type.
@@ -340,7 +345,7 @@ namespace Privonex.Compete.Client
 
                         #region 绑定游客并隐藏标题栏
 
-                        Privonex.Compete.Common.InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
+                        InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
                         {
                             AppGlobal.Bid_GuestBinding = SoftIpcCalls.BindGuest;
                             Grid_Title.Visibility = Visibility.Collapsed;
@@ -370,7 +375,7 @@ namespace Privonex.Compete.Client
             {
                 // The refresh is marshalled to this window's thread, so ResetView can be called
                 // from any thread, including as SessionManager.OnSessionReady.
-                Privonex.Compete.Common.InvokeHelper.Invoke(this, RefreshTaskCenter, string.Empty);
+                InvokeHelper.Invoke(this, RefreshTaskCenter, string.Empty);
             }
             catch (Exception ex)
             {
@@ -387,7 +392,7 @@ namespace Privonex.Compete.Client
             {
                 // Pending UI messages are pumped first so the window has rendered before the load
                 // notification is sent.
-                Privonex.Compete.Common.InvokeHelper.Invoke(SessionManager.ParentWindow, () => DoEventHelper.DoEvent(), string.Empty);
+                InvokeHelper.Invoke(SessionManager.ParentWindow, () => DoEventHelper.DoEvent(), string.Empty);
 
                 SoftIpcCalls.NotifyAppLoaded(AppGlobal.SelfHandle.ToString(), true);
             }
@@ -406,23 +411,23 @@ namespace Privonex.Compete.Client
             // refreshed in every case.
             switch (ProductConfig.LogonAccountType)
             {
-                case ELogonAccountType.游客账户:
+                case ELogonAccountType.Guest:
                     TextBlock_UserName.Visibility = Visibility.Collapsed;
                     ToggleButton_UserName.Content = "登录";
                     break;
 
-                case ELogonAccountType.会员账户:
+                case ELogonAccountType.Mobile:
                     TextBlock_UserName.Text = AppGlobal.CurrentUser.Mobile;
                     switch (AppGlobal.CurrentUser.Role)
                     {
-                        case UserRole.Normal:
+                        case UserRole.General:
                             ToggleButton_UserName.Content = "会员";
                             break;
 
                         // Agents and sub-agents see their agent name. Roles not listed fall back
                         // to the mobile number.
                         case UserRole.Agent:
-                        case UserRole.SubAgent:
+                        case UserRole.Server:
                             ToggleButton_UserName.Content = AppGlobal.CurrentUser.AgName;
                             break;
 
@@ -445,7 +450,7 @@ namespace Privonex.Compete.Client
             // The result starts as Error, so an exception returns a failure.
             Privonex.MainSDK.V2.Result<MUserCache> result = new Privonex.MainSDK.V2.Result<MUserCache>()
             {
-                status = ResutStatus.Error
+                status = ResutStatus.Failure
             };
             // The finally block starts the background about/version fetch on every call, whether
             // login succeeded or threw.
@@ -521,7 +526,7 @@ namespace Privonex.Compete.Client
                 {
                     // Info is reported as an expired or missing login. Every other failure gets
                     // the generic message.
-                    if (muserRequst.status == ResutStatus.Info)
+                    if (muserRequst.status == ResutStatus.Unauth)
                     {
                         Pro.Common.Log.CommonLog.ServicesAPI.Print.Error("账户过期信息");
                         SetDecStatus("账户未登录或登录状态失效");
@@ -613,7 +618,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
 
         }
@@ -635,7 +640,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
         #endregion
@@ -720,7 +725,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
 
@@ -751,11 +756,11 @@ namespace Privonex.Compete.Client
 
                 switch (ProductConfig.LogonAccountType)
                 {
-                    case ELogonAccountType.游客账户:
+                    case ELogonAccountType.Guest:
                         SessionManager.ShowGuestBind();
                         break;
 
-                    case ELogonAccountType.会员账户:
+                    case ELogonAccountType.Mobile:
                         //获取当前账户以外的账户
                         List<MUserCacheItem> muserNotUse = AppGlobal.CurrentUser.Users.FindAll(a => a.Uid != AppGlobal.CurrentUser.Uid);
                         //切换账户
@@ -765,7 +770,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
 
         }
@@ -782,7 +787,7 @@ namespace Privonex.Compete.Client
         {
             try
             {
-                Privonex.Compete.Common.InvokeHelper.Invoke(this, () =>
+                InvokeHelper.Invoke(this, () =>
                 {
                     // This enables or disables the account button and is marshalled so any thread
                     // can call it.
@@ -805,7 +810,7 @@ namespace Privonex.Compete.Client
             Dispatcher.Invoke(() =>
             {
                 // A null owner means the message box is not tied to this window.
-                MsgDialog.MessageDialog.Show((Window)null, strMsg, "提示");
+                ExControls.Windows.MsgDialog.MessageDialog.Show((Window)null, strMsg, "提示");
             });
         }
 
@@ -917,7 +922,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
 
@@ -996,7 +1001,7 @@ namespace Privonex.Compete.Client
             }
             catch (Exception ex)
             {
-                LogContext.GetDefaultParent().Print.Error(SessionManager.Program_MonitoringModuleName, ex);
+                LogContext.GetDefaultParent().Print.Error(AppGlobal.Program_MonitoringModuleName, ex);
             }
         }
         #endregion

@@ -19,6 +19,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Imaging;
 
+using ECompeteModuleCodeV2 = Pro.Compete.Client.Common.ECompeteModuleCodeV2;
+using TrackCompeteManager = Pro.Compete.Client.Common.TrackCompeteManager;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.ProSystem
 {
 	/// <summary>
@@ -89,17 +93,17 @@ namespace Privonex.Compete.Client.ProSystem
 					userAccountItem.SetRole(current.Role);
 					switch (current.Role)
 					{
-					case UserRole.机构:
+					case UserRole.Server:
 						userAccountItem.UserName = current.AgName;
 						userAccountItem.RolePic = (Resources["LicensePlateImg"] as BitmapImage);
 						userAccountItem.SetTip(StringTable.Strings.GetString(12376));
 						break;
-					case UserRole.普通用户:
+					case UserRole.General:
 						userAccountItem.UserName = StringTable.Strings.GetString(4336);
 						userAccountItem.RolePic = (Resources["UserPlateImg"] as BitmapImage);
 						userAccountItem.SetTip(StringTable.Strings.GetString(12376));
 						break;
-					case UserRole.超级用户:
+					case UserRole.Agent:
 						userAccountItem.UserName = current.AgName;
 						userAccountItem.RolePic = (Resources["AdminPlateImg"] as BitmapImage);
 						userAccountItem.SetTip(StringTable.Strings.GetString(12376));
@@ -230,7 +234,7 @@ namespace Privonex.Compete.Client.ProSystem
 		private static void ShowFailure(ResutStatus status, string timeoutMessage, string errorMessage)
 		{
 			string title = StringTable.Strings.GetString(10104);
-			if (status == ResutStatus.Timeout)
+			if (status == ResutStatus.WebFailure)
 			{
 				MessageDialog.Show(timeoutMessage, title);
 			}
@@ -248,7 +252,7 @@ namespace Privonex.Compete.Client.ProSystem
 				// switch.
 				Result<MUserCache> result = new Result<MUserCache>
 				{
-					status = ResutStatus.Failed
+					status = ResutStatus.Failure
 				};
 				if (RefreshAccount != null)
 				{
@@ -270,7 +274,7 @@ namespace Privonex.Compete.Client.ProSystem
 						LoginSettingManager.SaveUserSetting(settings);
 					}
 				}
-				if (result.status == ResutStatus.Failed)
+				if (result.status == ResutStatus.Failure)
 				{
 					result.head.des = StringTable.Strings.GetString(21016);
 					LogContext.GetDefaultParent().Print.Error(StringTable.Strings.GetString(21032) + MyJson.SerializeObject(result));

@@ -1,3 +1,4 @@
+using Logging;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -9,6 +10,8 @@ using Privonex.Compete.Client.Common;
 using Privonex.Compete.Client.ExControls.PopupControl;
 using Privonex.Compete.Common;
 using Privonex.MainSDK.V2.MyModels.User;
+
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 
 namespace Privonex.Compete.Client.ExControls.Windows
 {
@@ -124,7 +127,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("加载UI界面失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("加载UI界面失败:", ex);
             }
         }
 
@@ -155,7 +158,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("打开阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("打开阅读菜单失败:", ex);
             }
         }
 
@@ -177,7 +180,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("关闭阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("关闭阅读菜单失败:", ex);
             }
         }
 
@@ -193,7 +196,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("关闭阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("关闭阅读菜单失败:", ex);
             }
         }
 
@@ -213,7 +216,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("打开阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("打开阅读菜单失败:", ex);
             }
         }
 
@@ -237,7 +240,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("关闭阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("关闭阅读菜单失败:", ex);
             }
         }
 
@@ -260,7 +263,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("打开阅读菜单失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("打开阅读菜单失败:", ex);
             }
         }
         #endregion
@@ -276,7 +279,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             {
                 // Marshals to the UI thread, so this can be called from a background thread after
                 // the login or membership state changes.
-                this.InvokeOnCheck(() =>
+                InvokeHelper.InvokeOnCheck(this, () =>
                 {
                     #region ++ 重置状态
                     // Both timers are stopped and the popup is closed before the icon is swapped,
@@ -303,7 +306,7 @@ namespace Privonex.Compete.Client.ExControls.Windows
             }
             catch (Exception ex)
             {
-                AppGlobal.ClientPack_4A.Print.Error("转载监听UI失败:", ex);
+                LogContext.GetDefaultParent().Print.Error("转载监听UI失败:", ex);
             }
         }
         #endregion

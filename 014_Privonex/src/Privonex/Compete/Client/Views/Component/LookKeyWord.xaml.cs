@@ -10,6 +10,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+
 namespace Privonex.Compete.Client.Views.Component
 {
     /// <summary>
@@ -69,7 +71,7 @@ namespace Privonex.Compete.Client.Views.Component
                 }
                 // Runs on the pool thread, so the editor and count are set through the parent
                 // window's dispatcher.
-                Common.InvokeHelper.BeginInvoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, ()=> {
+                InvokeHelper.BeginInvoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, ()=> {
                     TextEditor_Words.Text = string.Join(Environment.NewLine,words);
                     TextBlock_Count.Text = words.Count().ToString();
                 },System.Windows.Threading.DispatcherPriority.Normal,"");
@@ -96,7 +98,7 @@ namespace Privonex.Compete.Client.Views.Component
                 // fetch result makes temp.ID throw, which ends the loop through the catch.
                 while (!RefreshKeyWordsUI(temp))
                 {
-                    temp = Manager.DataManager.GetReocrdRule(temp.ID) as MAnalysisDescribe;//防止这个测试或者频道的规则改变了
+                    temp = Manager.DataManager.GetReocrdRule(new object[] { temp.ID }) as MAnalysisDescribe;//防止这个测试或者频道的规则改变了
                     Thread.Sleep(3000);//3秒钟少获取一次
                 }
                 // Keep the accepted rule in the shared cache for later lookups of the same ID.
@@ -117,7 +119,7 @@ namespace Privonex.Compete.Client.Views.Component
             finally
             {
                 // Hides the loading panel whether loading succeeded or failed.
-                Common.InvokeHelper.Invoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, () =>
+                InvokeHelper.Invoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, () =>
                 {
                     Stack_Loading.Visibility = Visibility.Collapsed;
                 },"",0);

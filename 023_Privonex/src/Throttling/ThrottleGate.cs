@@ -2,7 +2,7 @@ using System;
 using Jw.Common;
 using System.Diagnostics;
 using System.Threading;
-using App.Core.Settings;
+using Login.Clients;
 using App.Logging;
 
 namespace Throttling
@@ -20,10 +20,10 @@ namespace Throttling
         private static bool _running = false;
         private static int _acquiredCount = 0;
         /// <summary>
-        /// Initial and maximum count are both ApiConfig.RetryLimit, so at most that many
+        /// Initial and maximum count are both LoginClientRegistry.RetryCount, so at most that many
         /// acquisitions succeed within one second.
         /// </summary>
-        private static Semaphore _semaphore = new Semaphore(ApiConfig.RetryLimit, ApiConfig.RetryLimit);
+        private static Semaphore _semaphore = new Semaphore(LoginClientRegistry.RetryCount, LoginClientRegistry.RetryCount);
 
         public static bool Acquire(int millisecondsTimeout = 0)
         {

@@ -1,4 +1,3 @@
-using Privonex.Loginapi.Models;
 using Login.Clients;
 using System;
 
@@ -39,8 +38,8 @@ namespace Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common
             }
             else
             {
-                this.Username = LoginClientRegistry.SmUserName;
-                this.Password = LoginClientRegistry.SmPassword;
+                this.Username = LoginClientRegistry.SelectedClientId;
+                this.Password = LoginClientRegistry.SelectedClientSecret;
             }
 
             this.Token = aToken;

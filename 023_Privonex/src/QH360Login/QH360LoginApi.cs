@@ -5,9 +5,8 @@ namespace QH360Login
     using System.Runtime.CompilerServices;
     using Privonex.Loginapi.ZenriRia.Common;
     using Privonex.Loginapi.ZenriRia.Model;
-    using Logging;
+    using App.Logging;
     using Pro.Common;
-    using QH360Http;
 
     /// <summary>
     /// Calls the account service with the auth header given at construction.
@@ -35,14 +34,14 @@ namespace QH360Login
                 // The path is host, version, service and method, joined by the separator from the
                 // string table.
                 string url = APIConfig.APIHost + StringTable.Strings.Get(3302) + apiVersion + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
-                LoginAPIWebRequest webRequest = new LoginAPIWebRequest();
+                ZenriRiaClient webRequest = new ZenriRiaClient();
                 result = APICommon.GetResults(webRequest.SendRequest(url, authHeader, null, 0), authHeader);
                 // accountInfo stays null unless the call succeeded and returned data.
-                if (result != null && result.Data != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Sucessed)
+                if (result != null && result.Data != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Success)
                 {
                     AccountResponse.GetInfoType info = MyJson.Deserialize<AccountResponse.GetInfoType>(result.Data.ToString());
                     accountInfo = info;
-                    if (info != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Sucessed)
+                    if (info != null && result.Status == Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Success)
                     {
                         // The account id in result.Auth is taken from the returned uid.
                         result.Auth.accountID = info.uid.ToString();
@@ -52,10 +51,10 @@ namespace QH360Login
             catch (Exception ex)
             {
                 // An exception becomes a Fail result holding one failure item with the message.
-                result.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Fail;
-                result.Failures = new List<LoginApiFailureItem>()
+                result.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Fail;
+                result.Failures = new List<FailureItem>()
                 {
-                    new LoginApiFailureItem() { message = ex.Message }
+                    new FailureItem() { message = ex.Message }
                 };
 
                 LogHelper.Log.Error(ex);
@@ -76,7 +75,7 @@ namespace QH360Login
                 // Unlike GetAccountInfo, this path has no API version segment.
                 string url = APIConfig.APIHost + StringTable.Strings.Get(3302) + serviceName + StringTable.Strings.Get(3302) + methodName;
                 List<APIHttpParameter> parameters = BuildLoginParameters(userName, password);
-                LoginAPIWebRequest webRequest = new LoginAPIWebRequest();
+                ZenriRiaClient webRequest = new ZenriRiaClient();
                 result = APICommon.GetResults(webRequest.SendRequest(url, authHeader, parameters, 0), authHeader);
                 // The data is deserialized whenever it is present, without checking Status.
                 if (result != null && result.Data != null)
@@ -87,10 +86,10 @@ namespace QH360Login
             }
             catch (Exception ex)
             {
-                result.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Fail;
-                result.Failures = new List<LoginApiFailureItem>()
+                result.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Fail;
+                result.Failures = new List<FailureItem>()
                 {
-                    new LoginApiFailureItem() { message = ex.Message }
+                    new FailureItem() { message = ex.Message }
                 };
 
                 LogHelper.Log.Error(ex);

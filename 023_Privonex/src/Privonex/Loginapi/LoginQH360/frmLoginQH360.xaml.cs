@@ -20,7 +20,7 @@ namespace Privonex.Loginapi.LoginQH360
 
         private MLoginQH360AccountReq _accountReq;
 
-        internal MLoginQH360AccountReq GetLoginInfo()
+        internal MLoginQH360AccountReq GetLoginInf()
         {
             return _accountReq;
         }

@@ -1,12 +1,11 @@
 using Privonex.Loginapi.LoginQH360.ZenriRia.Model;
 using Jw.Common;
-using Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiToolResponse;
+using static Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiToolResponse;
 using Privonex.Loginapi.ZenriRia.Common;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ResourceStrings;
-using Privonex.Loginapi.Http;
 using App.Logging;
 
 namespace Privonex.Loginapi.Quota
@@ -36,7 +35,7 @@ namespace Privonex.Loginapi.Quota
                 // separator string between each part.
                 string reqUrl = APIConfig.APIHost + StringTable.Get(0x172A) + apiVersion + StringTable.Get(0x172A) + csn_id + StringTable.Get(0x172A) + sid;
 
-                LoginApiHelper lginApihelper = new LoginApiHelper();
+                QH360Login.ZenriRiaClient lginApihelper = new QH360Login.ZenriRiaClient();
 
               
                 // This replaces the empty result built above. If an earlier step throws, the catch
@@ -56,8 +55,8 @@ namespace Privonex.Loginapi.Quota
             {
                 // Failures are returned to the caller, never rethrown. The caller must check
                 // Status rather than catch exceptions.
-                apiresult.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiResultStatus.Fail;
-                apiresult.Failures = new List<LoginApiFailureItem>() { new LoginApiFailureItem() { message = ex.Message } };
+                apiresult.Status = Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Fail;
+                apiresult.Failures = new List<FailureItem>() { new FailureItem() { message = ex.Message } };
                 Logger.Log.Error(StringTable.Get(0x54FA), ex);
             }
             return apiresult;

@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Windows;
 using App.Dispatch;
 using App.Logging;
-using LoginTokenClient;
 using LoginWindow;
 namespace Privonex.Loginapi.LoginQH360.Controls
 {
@@ -61,7 +60,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                 this.m_IsLogoining = true;
                 string info1;
                 LoginHelper.GetAuthorizePage(this.LoginCode, out info1);
-                var tokeninfo = TokenFetcher.FetchAuthToken(d.ToString());
+                var tokeninfo = TokenAuthHelper.GetTokenAuth(d.ToString());
                 string username = string.Empty;
                 string password = string.Empty;
                 if (tokeninfo == null)
@@ -81,11 +80,11 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                     return;
                 }
                 // Only the access token is supplied for the account info request.
-                var api = new ManagerLoginService(new Privonex.Loginapi.ZenriRia.Common.APIAuthHeader("", tokeninfo.access_token, ""));
+                var api = new QH360Login.QH360LoginApi(new Privonex.Loginapi.ZenriRia.Common.APIAuthHeader("", tokeninfo.access_token, ""));
 
                 Privonex.Loginapi.ZenriRia.Model.AccountResponse.GetInfoType info = null;
-                var loginresult = api.GetInfo(out info);
-                if (loginresult.Status != ELoginApiStatus.Sucessed)
+                var loginresult = api.GetAccountInfo(out info);
+                if (loginresult.Status != Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Success)
                 {
                     // A failed status with code 0 gets its own message instead of showing a zero
                     // code.
@@ -170,7 +169,7 @@ namespace Privonex.Loginapi.LoginQH360.Controls
 
                 this.m_HasLoginWebOpen = true;
                 // Passing a URL to Process.Start opens it in the default browser.
-                Process.Start(LoginHelper.GetLoginUrl(this.LoginCode));
+                Process.Start(LoginHelper.GetLoginQH360OpenApiUrl(this.LoginCode));
             }
             catch (Exception ex)
             {

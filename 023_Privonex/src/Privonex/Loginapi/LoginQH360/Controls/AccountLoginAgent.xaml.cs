@@ -121,10 +121,10 @@ namespace Privonex.Loginapi.LoginQH360.Controls
                 var password = input.AccountPassword;
 
 
-                ZenriRia.Model.AccountResponse.ManagerLoginType info = null;
+                Privonex.Loginapi.ZenriRia.Model.AccountResponse.ManagerLoginType info = null;
                 var tresult =
                     LoginHelper.ManagerLogin(username, password, out info);
-                if (tresult.Status != ELoginApiStatus.Sucessed)
+                if (tresult.Status != Privonex.Loginapi.LoginQH360.ZenriRia.Model.ResultStatus.Success)
                 {
                     long code = 0;
                     string message = string.Empty;

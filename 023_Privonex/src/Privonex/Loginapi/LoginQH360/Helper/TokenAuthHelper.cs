@@ -27,7 +27,7 @@ namespace Privonex.Loginapi.LoginQH360.Helper
             }
 
             Privonex.Loginapi.LoginQH360.Helper.ResutDataRequest responseResult = MyJson.Deserialize<Privonex.Loginapi.LoginQH360.Helper.ResutDataRequest>(html);
-            if (responseResult.Header.Status != Privonex.Loginapi.LoginQH360.Helper.EnumCSOperateStatus.Success)
+            if (responseResult.Header.Status != Privonex.Loginapi.LoginQH360.Helper.ResutHeader.ResutStatus.Success)
             {
                 return null;
             }
@@ -36,13 +36,13 @@ namespace Privonex.Loginapi.LoginQH360.Helper
             Privonex.Loginapi.LoginQH360.Helper.ResDJTokenAuth resData = MyJson.Deserialize<Privonex.Loginapi.LoginQH360.Helper.ResDJTokenAuth>(responseResult.Body);
             if (resData.error_code == 90401)//授权过期
             {
-                _360Client client = new _360Client(new APIAuthHeader()
+                Privonex.Loginapi.Quota.QuotaClient client = new Privonex.Loginapi.Quota.QuotaClient(new APIAuthHeader()
                 {
                     accessToken = resData.access_token,
                     accountID = "",
                 });
-                ToolResponse.ResetQuota quota = null;
-                client.ResetQuota(out quota);
+                LoginApiToolResponse.ResetQuota quota = null;
+                client.GetResetQuota(out quota);
             }
             return resData;
 

@@ -43,7 +43,7 @@ namespace Privonex.Loginapi.ZenriRia.Common
             {
                 // Only a completed request is parsed. A null result or any other state becomes
                 // Fail with code 1.
-                if (reqresu != null && reqresu.State == EWebStatus.WebCompleted)
+                if (reqresu != null && reqresu.State == EWebStatus.Success)
                 {
                     WebHeaderCollection wc = reqresu.HeaderCollection;
                     if (wc != null)
@@ -151,7 +151,7 @@ namespace Privonex.Loginapi.ZenriRia.Common
             }
             catch (Exception ex)
             {
-                LogManager.Error(ex);
+                App.Logging.Logger.Log.Error(ex);
             }
             return result;
         }
@@ -170,7 +170,7 @@ namespace Privonex.Loginapi.ZenriRia.Common
             }
             catch (Exception ex)
             {
-                LogManager.Error(ex);
+                App.Logging.Logger.Log.Error(ex);
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace Privonex.Loginapi.ZenriRia.Common
             }
             catch (Exception ex)
             {
-                LogManager.Error(ex);
+                App.Logging.Logger.Log.Error(ex);
             }
         }
         /// <summary>
@@ -215,14 +215,14 @@ namespace Privonex.Loginapi.ZenriRia.Common
                         }
                         catch (Exception ex)
                         {
-                            LogManager.Error("返回账户余额",ex);
+                            App.Logging.Logger.Log.Error("返回账户余额",ex);
                         }
                     });
                 }
             }
             catch (Exception ex)
             {
-                LogManager.Error(ex);
+                App.Logging.Logger.Log.Error(ex);
             }
         }
     }

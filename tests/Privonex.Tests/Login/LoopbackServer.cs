@@ -17,6 +17,7 @@ namespace Privonex.Tests.Login
         internal string LastPath { get; private set; }
         internal string LastBody { get; private set; }
         internal string ContentType = "application/json";
+        internal readonly WebHeaderCollection Headers = new WebHeaderCollection();
 
         internal LoopbackServer(Func<HttpListenerRequest, string, string> handler)
         {
@@ -42,6 +43,7 @@ namespace Privonex.Tests.Login
                 LastPath = context.Request.Url.PathAndQuery;
                 var bytes = Encoding.UTF8.GetBytes(handler(context.Request, LastBody) ?? "");
                 context.Response.ContentType = ContentType;
+                foreach (string key in Headers.AllKeys) context.Response.AddHeader(key, Headers[key]);
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();

@@ -28,7 +28,7 @@ namespace BaiduLogin
         {
             // Reads the form's current input on each call, so call it again after the input
             // changes.
-            LoginForm.mAccountLogon.SetLoginInf(LoginForm.rMwMXHyFYP());
+            LoginForm.mAccountLogon.SetLoginInf(LoginForm.GetAccountReq());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

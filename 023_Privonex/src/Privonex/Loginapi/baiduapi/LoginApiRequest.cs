@@ -38,7 +38,7 @@ namespace Privonex.Loginapi.baiduapi
             this.Header = _header;
             // The service type fills the first slot of the configured URL format and the method
             // type the second. The URL is fixed here for the life of this request object.
-            this.ApiReqUrl = string.Format(LoginApiConfig.ApiRequestUrl, _serviceType, _methodType);
+            this.ApiReqUrl = string.Format(ApiConfig.ApiRequestUrl, _serviceType, _methodType);
         }
 
         /// <summary>
@@ -124,13 +124,13 @@ namespace Privonex.Loginapi.baiduapi
                 a.HttpwebVersion = System.Net.HttpVersion.Version11;
                 a.Expect100Continue = true;
 
-                a.TimeOut = LoginApiConfig.APITimeOut;
+                a.TimeOut = ApiConfig.APITimeOut;
                 RequestResult rhandle = HttpRequestBase.HttpWebRequestHtml(a);
                 #endregion
 
                 #region "请求响应检测"
                 //WebException标示响应异常
-                if (rhandle.State == EWebStatus.OK)
+                if (rhandle.State == EWebStatus.Success)
                 {
                     string resData = rhandle.Html;
                     if (string.IsNullOrEmpty(resData))

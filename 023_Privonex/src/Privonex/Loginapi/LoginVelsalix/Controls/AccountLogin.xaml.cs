@@ -124,7 +124,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                 // image now shown, so the typed code is sent with the same cookies that fetched
                 // that image.
                 VelsalixApi.Common.LoginApiResult<VelsalixApi.Model.MLoginApiAccessToken> kk = LoginHelper.ConfirmAuthorization("登录神马提交货品  guid-" + MyGuid.NewGuid().ToLower(), accountName, accountPassword, vcode, cookie2);
-                if (kk.status != VelsalixApi.Model.LoginApiResultStatus.Sucess)
+                if (kk.status != VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     string des = "未知错误";
                     if (kk.header != null && kk.header.Failures != null && kk.header.Failures.Count > 0)
@@ -241,7 +241,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                 });
                 // Cookies are requested first because GetAccountImageVCode downloads the image
                 // with cookie2 and may replace it through its ref parameter.
-                if (LoginHelper.RequestLoginCookies(out cookie2).status == VelsalixApi.Model.LoginApiResultStatus.Sucess)
+                if (LoginHelper.RequestLoginCookies(out cookie2).status == VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     this.GetAccountImageVCode();
                 }
@@ -280,7 +280,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                 // share one identifier per attempt.
                 LoginHelper.LaunchAuthorizationPage(s1);
                 VelsalixApi.Common.LoginApiResult<VelsalixApi.Model.MLoginApiAccessToken> res = LoginHelper.RequestAccessToken(s1);
-                if (res.status != VelsalixApi.Model.LoginApiResultStatus.Sucess)
+                if (res.status != VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     string des = "未知错误";
                     if (res.header != null && res.header.Failures != null && res.header.Failures.Count > 0)
@@ -354,7 +354,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
             {
                 byte[] bytes = null;
                 ret = LoginHelper.DownloadFileWithCookies(ref cookie2, out bytes);
-                if (ret.status != VelsalixApi.Model.LoginApiResultStatus.Sucess)
+                if (ret.status != VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     return ret;
                 }

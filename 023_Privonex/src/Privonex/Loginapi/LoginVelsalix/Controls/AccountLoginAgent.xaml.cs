@@ -143,7 +143,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
 
            
 
-                if (rloginApi.status != LoginApiResultStatus.Sucessed)
+                if (rloginApi.status != LoginApiResultStatus.Success)
                 {
                     var errtip = "登陆失败!";
                     // Without failure details the generic message stays. Codes -2, 1 and -1 get
@@ -202,7 +202,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                 var rq = GetChilrenAccounts(rs);
                 // A failed children-account query does not stop the login. ChildrenAccounts is
                 // then left unset.
-                if(rq.status == LoginApiResultStatus.Sucessed && rq.body != null)
+                if(rq.status == LoginApiResultStatus.Success && rq.body != null)
                 {
                     rs.ChildrenAccounts = rq.body.childrenAccounts;
                 }
@@ -268,7 +268,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                 // Replaces dlCookies with a fresh session. Any image shown before now no longer
                 // matches.
                 var rVcode = LoginHelper.RequestLoginCookies(out dlCookies);
-                if (rVcode.status == LoginApiResultStatus.Sucessed)
+                if (rVcode.status == LoginApiResultStatus.Success)
                 {
                     GetImage();
                     return;
@@ -312,7 +312,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
             try
             {
                 apiResult = LoginHelper.DownloadFileWithCookies(ref dlCookies, out domainImage);
-                if (apiResult.status != LoginApiResultStatus.Sucessed)
+                if (apiResult.status != LoginApiResultStatus.Success)
                 {
                     return apiResult;
                 }
@@ -476,7 +476,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
             // login.
             LoginApiHeader header = new LoginApiHeader(accountInf.Token, accountInf.AppKey, null);
             var ashenmaLogin = new LoginAccountQuery(header);
-            return ashenmaLogin.ReqChildrenAccountList();
+            return ashenmaLogin.GetChildrenAccounts();
         }
 
 

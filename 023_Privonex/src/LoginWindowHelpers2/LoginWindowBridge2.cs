@@ -2,9 +2,6 @@ using System.Text;
 using System.Runtime.CompilerServices;
 using Jw.Common;
 using Privonex.Loginapi.Common;
-using Privonex.Loginapi.Common.Base;
-using Privonex.Loginapi.Interface;
-using Privonex.Loginapi.LoginLanmenia.Common;
 using Privonex.Loginapi.LoginLanmenia.Model;
 using Privonex.Loginapi.Model;
 
@@ -21,7 +18,7 @@ namespace LoginWindowHelpers2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void PushLoginInfoToAccountLogon()
         {
-            LoginWindow.mAccountLogon.SetLoginInf(LoginWindow.GetLoginInf());
+            LoginWindow.mAccountLogon.SetLoginInf(LoginWindow.GetAccountRequest());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,7 +26,7 @@ namespace LoginWindowHelpers2
         {
             LoginWindow.Title = ResourceStrings.StringTable.GetString(26906);
 
-            LoginWindow.Image_Title.Source = LoginWindow._icon;
+            LoginWindow.Image_Title.Source = LoginWindow.BackgroundImage;
 
             // UI
             var control = new Privonex.Loginapi.LoginLanmenia.Controls.AccountOauthLogin();
@@ -39,7 +36,7 @@ namespace LoginWindowHelpers2
             LoginWindow.Grid_Center.Children.Add(control);
             // Login details are passed after the control is added to the grid; it gets the
             // window's current values, not a copy kept earlier.
-            control.SetLoginInf(LoginWindow.GetLoginInf());
+            control.SetLoginInf(LoginWindow.GetAccountRequest());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

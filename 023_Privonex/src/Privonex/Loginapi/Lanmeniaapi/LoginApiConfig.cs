@@ -25,6 +25,14 @@ namespace Privonex.Loginapi.Lanmeniaapi
         /// </summary>
         internal static string OAuth_Login_Url = string.Empty;
         internal static string OAuth_GetTokenUrl = string.Empty;
+        // Account API hosts (the SHC one when IsSHc) and the OAuth client the Lanmenia sign-in posts with.
+        internal static string SELH_DOMAIN = string.Empty;
+        internal static string SELC_DOMAIN = string.Empty;
+        internal static string oauth_key = "lanmenia_";
+        internal static string client_id = "YOUR_CLIENT_ID";
+        internal static long adminId = 0;
+        internal static string adminPwd = "YOUR_ADMIN_PASSWORD";
+        internal static string xRequestHeader_source = "YOUR_SOURCE";
 
         internal static bool IsSHc
         {

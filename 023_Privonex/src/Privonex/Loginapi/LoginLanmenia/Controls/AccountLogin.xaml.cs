@@ -200,7 +200,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                     }
                 }
 
-                if (resLogin.status!= Lanmeniaapi.MLoginApiResultStatus.OK ||
+                if (resLogin.status!= Lanmeniaapi.MLoginApiResultStatus.Success ||
                     resLogin.body == null)
                 {
                     string strError = string.Empty;

@@ -305,8 +305,8 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                 List<ChildrenAccount> childrenAccountLogoinApis = new List<ChildrenAccount>();
                 // If fetching the sub-accounts fails, the list stays empty and the login still
                 // succeeds.
-                var result_childrenAccount = loginApi.GetChildAccount();
-                if (result_childrenAccount.status == ELoginApiStatus.Sucessed
+                var result_childrenAccount = loginApi.GetChildrenAccounts();
+                if (result_childrenAccount.status == MLoginApiResultStatus.Success
                     && result_childrenAccount.body != null
                     && result_childrenAccount.body.childrenAccounts != null)
                 {
@@ -387,7 +387,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
 
                 var result = OAuthClient.GetCaptchaImage();
 
-                if (result.status != ELoginApiStatus.Sucessed)
+                if (result.status != MLoginApiResultStatus.Success)
                 {
                     Show("visualCode.loadFailed");
                     // Clears both the image and the key, so a login attempt fails the key check.

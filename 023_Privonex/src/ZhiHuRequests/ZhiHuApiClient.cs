@@ -125,7 +125,7 @@ namespace ZhiHuRequests
             ql.Add(ConstDefine.TS, ts);
             // The sign is the lowercase MD5 of the advertiser id, token and timestamp joined as
             // text. For id 42, token "abc" and ts 1700, the hashed text is "42abc1700".
-            ql.Add(ConstDefine.SIGN, MyMD5.Encrypt(advertiserId.ToString() + _accessToken + ts.ToString()).ToLower());
+            ql.Add(ConstDefine.SIGN, Pro.Common.MyEncryptor.MD5Encrypt(advertiserId.ToString() + _accessToken + ts.ToString()).ToLower());
             return ql;
         }
         #endregion

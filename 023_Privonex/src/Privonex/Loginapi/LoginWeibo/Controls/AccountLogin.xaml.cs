@@ -2,7 +2,7 @@ using App.Dispatch;
 using App.Logging;
 using Privonex.Loginapi.LoginWeibo.Model;
 using Privonex.Loginapi.LoginWeibo.WeiboApi;
-using Privonex.Loginapi.LoginWeibo.WeiboApi.Account;
+using static Privonex.Loginapi.LoginWeibo.WeiboApi.Account;
 using Privonex.Loginapi.Model;
 using Privonex.Loginapi.MyEnum;
 using Jw.Common;

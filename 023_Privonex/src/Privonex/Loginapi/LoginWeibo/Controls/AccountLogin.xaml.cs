@@ -95,7 +95,7 @@ namespace Privonex.Loginapi.LoginWeibo.Controls
                 // UserCancel or any other status besides Sucess and Fail returns without reporting
                 // a result. The finally block still re-enables the button.
                 EUserLoginStatus ret = this.StartLoginAndGetToken(data, out rsp);
-                if (ret == EUserLoginStatus.Sucess)
+                if (ret == EUserLoginStatus.Success)
                 {
                     this.LoginSucess(rsp, data);
                     return;
@@ -257,8 +257,8 @@ namespace Privonex.Loginapi.LoginWeibo.Controls
 
         private string DoHtmlByCode_Post(string d)
         {
-            RequestResult re = HttpRequestBase.HttpWebRequestHtml(new RequestParament(string.Format(AuthorizeUrlBuilder.AuthorizeEndpoint + "{0}", d), RequestMethod.Get));
-            if (re.State == EWebStatus.Sucess)
+            RequestResult re = HttpRequestBase.HttpWebRequestHtml(new RequestParament(string.Format(AuthorizeUrlBuilder.AuthorizeEndpoint + "{0}", d), RequestMethod.GET));
+            if (re.State == EWebStatus.Success)
             {
                 return re.Html;
             }
@@ -274,7 +274,7 @@ namespace Privonex.Loginapi.LoginWeibo.Controls
                 {
                     status = 2
                 });
-                if (ret.Status == EReturnStatus._00_成功 && ret.Data != null && ret.Data.list != null)
+                if (ret.Status == EStatus.Success && ret.Data != null && ret.Data.list != null)
                 {
                     foreach (var item in ret.Data.list)
                     {
@@ -294,7 +294,7 @@ namespace Privonex.Loginapi.LoginWeibo.Controls
                             page = page
                         });
                         // A failed page is skipped. The accounts gathered so far are kept.
-                        if (ret.Status == EReturnStatus._00_成功 && ret.Data != null && ret.Data.list != null)
+                        if (ret.Status == EStatus.Success && ret.Data != null && ret.Data.list != null)
                         {
                             foreach (var item in ret.Data.list)
                             {

@@ -97,7 +97,7 @@ namespace Privonex.Loginapi.LoginWeibo.Controls
                 // UserCancel, or any status other than Sucessed or Fail, returns without calling
                 // SetLoginResult; the finally block still re-enables the button.
                 EUserLoginStatus userLoginStatus = this.GetAccoutStatue(loginApiParam , out loginStatus);
-                if (userLoginStatus == EUserLoginStatus.Sucessed)
+                if (userLoginStatus == EUserLoginStatus.Success)
                 {
                     LogonSucess(loginStatus , loginApiParam);
                     return;
@@ -271,7 +271,7 @@ namespace Privonex.Loginapi.LoginWeibo.Controls
             // yet.
             RequestParament requestParament = new RequestParament(string.Format(AuthorizeUrlBuilder.AuthorizeEndpoint + "?authorization_code={0}" , authorization_code), RequestMethod.GET);
             RequestResult requestRet = HttpRequestBase.HttpWebRequestHtml(requestParament);
-            if (requestRet.State == EWebStatus.Sucess)
+            if (requestRet.State == EWebStatus.Success)
             {
                 return requestRet.Html;
             }

@@ -21,7 +21,7 @@ namespace LoginWindowBridge
         {
             // LoginForm must be assigned before any of these helpers run; while it is null, each
             // call throws a NullReferenceException.
-            LoginForm.mAccountLogon.SetLoginInf(LoginForm.GetLoginParam());
+            LoginForm.mAccountLogon.SetLoginInf(LoginForm.GetAccountRequest());
         }
 
         /// <summary>

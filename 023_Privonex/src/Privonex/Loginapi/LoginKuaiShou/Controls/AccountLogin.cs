@@ -151,7 +151,7 @@ public partial class AccountLogin
         string apiUrl = req.OauthHost;
         if (string.IsNullOrEmpty(apiUrl))
         {
-            apiUrl = StringResources.LoadedText;
+            apiUrl = Strings.StringResources.LoadedText;
         }
         //代理商
         if (req.AccRole == EAccRole.Agent)

@@ -16,7 +16,7 @@ namespace LoginWindowHelpers
         internal static void SetLoginInf()
         {
             // Passes the window's current login config to its sign-in panel.
-            LoginWindow.mAccountLogon.SetLoginInf(LoginWindow.GetLoginConfig());
+            LoginWindow.mAccountLogon.SetLoginInf(LoginWindow.GetAccountRequest());
         }
 
         internal static void SetLoginResult(LoginApiResult<MLoginTouTiaoAccountRsp> d)

@@ -51,7 +51,7 @@ namespace RequestContext
             }
             // Stores a new AccountCredentials built from the id and token, so later SetCredentials
             // calls on the argument object do not reach this request.
-            SetCredentials(new AccountCredentials(credentials.GetAccountId(), credentials.GetAccessToken()));
+            SetCredentials(new AccountCredentials(credentials.GetPlayerId(), credentials.GetAppId()));
             SetTarget(target);
         }
     }

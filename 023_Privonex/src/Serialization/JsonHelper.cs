@@ -27,7 +27,7 @@ namespace Serialization
             }
             catch (Exception ex)
             {
-                AppLogContext.ActiveLogger.Logger().Error(ResourceStrings.StringTable
+                App.Logging.Logger.Log.Error(ResourceStrings.StringTable
                     .Get(6122) + (value != null ? value.ToString() : null) +
                     ResourceStrings.StringTable.Get(6172), ex);
                 return string.Empty;
@@ -53,7 +53,7 @@ namespace Serialization
             }
             catch (Exception ex)
             {
-                AppLogContext.ActiveLogger.Logger().Error(ResourceStrings.StringTable
+                App.Logging.Logger.Log.Error(ResourceStrings.StringTable
                     .Get(6122) + (value != null ? value.ToString() : null) +
                     ResourceStrings.StringTable.Get(6172), ex);
                 result = string.Empty;
@@ -79,7 +79,7 @@ namespace Serialization
             {
                 // The whole input text is written to the log on failure, so large or sensitive
                 // payloads end up there.
-                AppLogContext.ActiveLogger.Logger().Error(
+                App.Logging.Logger.Log.Error(
                     ResourceStrings.StringTable.Get(6192) + json +
                     ResourceStrings.StringTable.Get(6172), ex);
                 // For value types a failure returns the zero value, which callers cannot tell
@@ -109,7 +109,7 @@ namespace Serialization
             }
             catch (Exception ex)
             {
-                AppLogContext.ActiveLogger.Logger().Error(ResourceStrings.StringTable
+                App.Logging.Logger.Log.Error(ResourceStrings.StringTable
                     .Get(6122) + (value != null ? value.ToString() : null) +
                     ResourceStrings.StringTable.Get(6172), ex);
                 result = string.Empty;

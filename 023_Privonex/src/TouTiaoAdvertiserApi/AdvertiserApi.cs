@@ -43,7 +43,7 @@ namespace TouTiaoAdvertiserApi
             // each method targets a different endpoint through the same client.
             BaseUrl = StringTable.Get(4838);
             ApiRequest<List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem>> request = new ApiRequest<List<Privonex.toutiaoapi.Api.AdvertiserPublicInfoItem>>(this, StringTable.Get(4888));
-            return request.Response(BuildRequestParams(advertiser_ids), HttpRequest.RequestMethod.Get);
+            return request.Response(BuildRequestParams(advertiser_ids), HttpRequest.Enum.RequestMethod.GET);
         }
 
 
@@ -66,7 +66,7 @@ namespace TouTiaoAdvertiserApi
             // and sent.
             BaseUrl = StringTable.Get(4894);
             ApiRequest<AdvertiserInfoRsp> request = new ApiRequest<AdvertiserInfoRsp>(this, StringTable.Get(4888));
-            return request.Response(BuildRequestParams(advertiser_ids, fields), HttpRequest.RequestMethod.Get);
+            return request.Response(BuildRequestParams(advertiser_ids, fields), HttpRequest.Enum.RequestMethod.GET);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace TouTiaoAdvertiserApi
         {
             BaseUrl = StringTable.Get(4930);
             ApiRequest<BudgetGetRsp> request = new ApiRequest<BudgetGetRsp>(this, StringTable.Get(4888));
-            var response = request.Response(BuildRequestParams(advertiser_ids), HttpRequest.RequestMethod.Get);
+            var response = request.Response(BuildRequestParams(advertiser_ids), HttpRequest.Enum.RequestMethod.GET);
             // Code, message, request id and status are always copied, so callers see the
             // platform's error details even when no data comes back.
             ApiResult<List<BudgetGetItem>> results = new ApiResult<List<BudgetGetItem>>()
@@ -98,7 +98,7 @@ namespace TouTiaoAdvertiserApi
             {
                 // The budget response wraps its list in a second data level, and this unwraps it
                 // to match the other methods' result shape.
-                results.data = response.data.data;
+                results.data = response.data.list;
             }
             return results;
         }

@@ -3,7 +3,7 @@ using System;
 using Jw.Common;
 using System.Collections.Generic;
 using Privonex.Loginapi.LoginTouTiao.TouTiaoApi;
-using Privonex.toutiaoapi.Api.ETouTiao;
+using static Privonex.toutiaoapi.Api.ETouTiao;
 namespace TouTiaoAdvertisers
 {
     class TouTiaoAdvertiserClient : Api.Core.ApiClientBase

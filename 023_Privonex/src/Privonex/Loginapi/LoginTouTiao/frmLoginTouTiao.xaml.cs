@@ -36,8 +36,8 @@ namespace Privonex.Loginapi.LoginTouTiao
             InitializeComponent();
             // The request is stored before the window registers itself and LoginEvent is raised.
             this.SetAccountRequest(accountReq);
-            LoginWindowController.FrmLoginTouTiao = this;
-            LoginWindowController.LoginEvent();
+            LoginWindowController.LoginWindow = this;
+            LoginWindowController.SetLoginInf();
         }
     }
 }

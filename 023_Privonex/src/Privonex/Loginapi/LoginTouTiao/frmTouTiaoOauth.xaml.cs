@@ -167,9 +167,9 @@ namespace Privonex.Loginapi.LoginTouTiao
             RequestResult rlt = HttpRequestBase.HttpWebRequestHtml(
                 new RequestParament(
                     String.Format(ClientCredentials.ApiBaseUrl + "?code={0}", d),
-                    RequestMethod.RequestMethodGet
+                    RequestMethod.GET
                     ));
-            if (rlt.State == EWebStatus.WebStatusSuccessed)
+            if (rlt.State == EWebStatus.Success)
             {
                 return rlt.Html;
             }

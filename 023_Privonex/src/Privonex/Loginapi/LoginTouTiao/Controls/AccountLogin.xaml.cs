@@ -56,9 +56,9 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
             }
             // Closing the calling window sets auto-login on the current request, which makes the
             // polling loop return UserCancel instead of a token.
-            if (LoginWindowController.CallOwnerWindow != null)
+            if (LoginWindowController.LoginWindow != null)
             {
-                ((Window)LoginWindowController.CallOwnerWindow).Closing += AccountLogin_Closing;
+                ((Window)LoginWindowController.LoginWindow).Closing += AccountLogin_Closing;
             }
         }
         /// <summary>
@@ -128,7 +128,7 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
                 res.status = status;
                 res.code = code;
                 res.Description = msg;
-                LoginWindowController.FinishAndCloseParentWindow(res);
+                LoginWindowController.SetLoginResult(res);
             }
             catch (Exception ex)
             {
@@ -227,7 +227,7 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
             res.body = body;
             res.status = status;
 
-            body.Owner = LoginWindowController.CallOwnerWindow;
+            body.Owner = LoginWindowController.LoginWindow;
 
             // A null callback result counts as success. A non-success result shows its Description
             // and returns without finishing, so the window stays open.
@@ -247,7 +247,7 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
             }
             
 
-            LoginWindowController.FinishAndCloseParentWindow(res);
+            LoginWindowController.SetLoginResult(res);
 
             // Close is queued after the result is delivered.
             DispatcherInvoker.InvokeTimed(this, delegate
@@ -327,7 +327,7 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
             // The session key is the whole query string. A failed request yields empty, which
             // counts as "no reply yet".
             var send = HttpRequestBase.HttpWebRequestHtml(new RequestParament(ClientCredentials.ApiBaseUrl + "?" + d,  RequestMethod.GET));
-            if (send.State == EWebStatus.Sucessed)
+            if (send.State == EWebStatus.Success)
             {
                 return send.Html;
             }

@@ -147,7 +147,7 @@ namespace Privonex.Loginapi.LoginTouTiao.TouTiaoApi
             {
                 RequestResult res = HttpRequestBase.HttpWebRequestHtml(para);
                 // A non-OK transport state returns WebFail without logging.
-                if (res.State != EWebStatus.OK)
+                if (res.State != EWebStatus.Success)
                 {//返回结果失败。
                     result.status = EResutStatus.WebFail;
                     return result;

@@ -3,12 +3,9 @@ using Pro.Custom.HttpRequest;
 using Privonex.Loginapi.LoginSogou.Model;
 using Privonex.Loginapi.MyEnum;
 using Privonex.Loginapi.Model;
-using Privonex.Loginapi.MyTool;
 using Jw.Common;
 using log4net;
-using Privonex.Loginapi.MyTool.IciedSDk;
 using Privonex.Loginapi.LoginSogou.SogouApi;
-using Privonex.Loginapi.CoreJson;
 using LoginUi;
 
 namespace Privonex.Loginapi.LoginSogou

@@ -151,7 +151,7 @@ namespace Privonex.Loginapi.LoginSogou.Controls
                 AccountService ast = new AccountService(new SogouApi.Common.LoginapiSogouAuthHeader(0, mLoginSogouAccount.AccountName, mLoginSogouAccount.AccountPassword));
                 SogouApi.Common.LoginApiResult<AccountInfoType> log = ast.getAccountInfo();
                 // None means success. Every other status ends in SetLoginResult with a null body.
-                if (log.status != SogouApi.Model.LoginapiResultStatus.None)   //网络故障或者数据错误
+                if (log.status != SogouApi.Model.LoginapiResultStatus.Success)   //网络故障或者数据错误
                 {
                     long failCode = -1;
                     string failMsg = string.Empty;
@@ -178,7 +178,7 @@ namespace Privonex.Loginapi.LoginSogou.Controls
                                 SogouApi.Common.LoginapiSogouAuthHeader loginapiSogouAuth = new SogouApi.Common.LoginapiSogouAuthHeader(0, mLoginSogouAccount.AccountName, mLoginSogouAccount.AccountPassword);
                                 AccountService ast2 = new AccountService(loginapiSogouAuth);
                                 log = ast2.getAccountInfo();
-                                if (log.status == SogouApi.Model.LoginapiResultStatus.None)
+                                if (log.status == SogouApi.Model.LoginapiResultStatus.Success)
                                 {
                                     this.GetAccontInfoSucess(log.body, mLoginSogouAccount);
                                     return;

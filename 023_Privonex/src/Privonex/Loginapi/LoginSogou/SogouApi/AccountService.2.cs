@@ -10,6 +10,10 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
     [Serializable]
     class AccountService : ParentService
     {
+        public AccountService(LoginapiSogouAuthHeader reqHeader) : base(reqHeader, "AccountService")
+        {
+        }
+
         public LoginApiResult<AccountInfoType> getAccountInfo()
         {
             var mres = new LoginApiResult<AccountInfoType>();

@@ -1,4 +1,3 @@
-using Jw.Common.JsonValue;
 
 namespace Privonex.Loginapi.LoginSogou.SogouApi
 {

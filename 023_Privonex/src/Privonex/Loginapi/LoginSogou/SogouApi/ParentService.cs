@@ -128,7 +128,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
                 adType = Header.AdType,
                 apiusertype = Header.ApiUserType
             };
-            Pro.Custom.HttpRequest.RequestParament formData = new Pro.Custom.HttpRequest.RequestParament(requestUrl, Pro.Custom.HttpRequest.Enum.RequestMethod.POST, Pro.Custom.HttpRequest.RequestHead.APIHeader);
+            Pro.Custom.HttpRequest.RequestParament formData = new Pro.Custom.HttpRequest.RequestParament(requestUrl, Pro.Custom.HttpRequest.Enum.RequestMethod.POST, RequestHead.APIHeader);
             // A new connection is used for each call.
             formData.KeepAlive = false;
             formData.OpenSecurityProtocol = true;

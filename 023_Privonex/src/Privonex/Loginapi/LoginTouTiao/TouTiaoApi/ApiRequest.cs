@@ -156,7 +156,7 @@ namespace Privonex.Loginapi.LoginTouTiao.TouTiaoApi
                 if (string.IsNullOrEmpty(reval))
                 {
                     result.status = EResutStatus.SystemFail;
-                    AppLogContext.ActiveLogger.GetErrorLogger().Error("请求：" + url + "数据返回值为空！");
+                    App.Logging.Logger.Log.Error("请求：" + url + "数据返回值为空！");
                     return result;
                 }
                 // The parsed reply replaces the Fail result built above, so the status is set
@@ -164,7 +164,7 @@ namespace Privonex.Loginapi.LoginTouTiao.TouTiaoApi
                 result = JsonHelper.DeserializeFromJson<ApiResult<T>>(reval);
                 if (result == null)
                 {
-                    AppLogContext.ActiveLogger.GetErrorLogger().Error("请求：" + url + "数据返回无法转换为：" + reval);
+                    App.Logging.Logger.Log.Error("请求：" + url + "数据返回无法转换为：" + reval);
                     result = new ApiResult<T>();
                     result.status = EResutStatus.SystemFail;
                     return result;
@@ -185,13 +185,13 @@ namespace Privonex.Loginapi.LoginTouTiao.TouTiaoApi
                 // Blocks the calling thread for 500 ms before reporting WebFail.
                 Thread.Sleep(500);
                 result.status = EResutStatus.WebFail;
-                AppLogContext.ActiveLogger.GetErrorLogger().Error("请求：" + url + "出现异常：" + web_ex.Message, web_ex);
+                App.Logging.Logger.Log.Error("请求：" + url + "出现异常：" + web_ex.Message, web_ex);
 
             }
             catch (Exception ex)
             {
                 result.status = EResutStatus.LocalFail;
-                AppLogContext.ActiveLogger.GetErrorLogger().Error("请求：" + url + "出现异常：" + ex.Message, ex);
+                App.Logging.Logger.Log.Error("请求：" + url + "出现异常：" + ex.Message, ex);
             }
             return result;
 

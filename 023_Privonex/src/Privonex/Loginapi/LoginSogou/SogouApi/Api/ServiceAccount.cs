@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Privonex.Loginapi.LoginSogou.SogouApi.Common;
-using Privonex.Loginapi.Model;
 using Privonex.Loginapi.LoginSogou.SogouApi.Model;
 using Privonex.Loginapi.Sougou.AccountService;
-using Privonex.Loginapi.Sougou.Utilitie;
 using Pro.Custom.HttpRequest;
 using System.Net;
-using Privonex.ClientLoginapi.Common.Codec;
 using Pro.Custom.HttpRequest.Enum;
 using SogouLoginCrypto;
 

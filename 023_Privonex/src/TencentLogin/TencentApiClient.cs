@@ -6,13 +6,14 @@ namespace TencentLogin
     using System.Text;
     using Privonex.Loginapi.LoginTencent.Model;
     using Privonex.Loginapi.LoginTencent.TencentApi;
-    using Logging;
+    using App.Logging;
     using Pro.Common;
     using Pro.Custom.HttpRequest;
     using Pro.Custom.HttpRequest.Enum;
     using TencentEnums;
-    using TencentMarketing;
-    using TencentMarketingArgs;
+    using AdvertiserApi;
+    using SessionModels;
+    using ResutDataRequest = Privonex.Loginapi.LoginQH360.Helper.ResutDataRequest;
 
     /// <summary>
     /// Calls the Tencent endpoints. Replies wrapped in ResutDataRequest carry a body that is
@@ -99,7 +100,7 @@ namespace TencentLogin
             ApiResult<AccountAdvertiser_getRsp> result = new ApiResult<AccountAdvertiser_getRsp>();
             try
             {
-                LTencentMarketingAPIs marketingApis = new LTencentMarketingAPIs(new LTencentMarketingAPIsArg(access_token: accessToken));
+                AccountAdvertiserQuery marketingApis = new AccountAdvertiserQuery(new AccountCredentials(null, accessToken));
                 int totalPage = 1;
                 int page = 1;
                 int pageSize = 10;
@@ -108,7 +109,7 @@ namespace TencentLogin
                 // accounts.
                 for (; page <= totalPage; page++)
                 {
-                    ApiResult<AccountAdvertiser_getRsp> pageResult = marketingApis.GetAdvertisers(account_id: null, page: page, page_size: pageSize);
+                    ApiResult<AccountAdvertiser_getRsp> pageResult = marketingApis.GetAccountAdvertisers(null, page, pageSize);
                     if ((int)pageResult.status != (int)LoginTencentStatus.Sucessed)
                     {
                         // Code 31009 is relabelled as APITokenError with a message from the string
@@ -166,13 +167,13 @@ namespace TencentLogin
             ApiResult<AccountAdvertiser_getRsp> result = new ApiResult<AccountAdvertiser_getRsp>();
             try
             {
-                LTencentMarketingAPIs marketingApis = new LTencentMarketingAPIs(new LTencentMarketingAPIsArg(accountId, accessToken));
+                AccountAdvertiserQuery marketingApis = new AccountAdvertiserQuery(new AccountCredentials(accountId, accessToken));
                 int totalPage = 1;
                 int page = 1;
                 int pageSize = 10;
                 for (; page <= totalPage; page++)
                 {
-                    ApiResult<AccountAdvertiser_getRsp> pageResult = marketingApis.GetAdvertisers(account_id: accountId, page: page, page_size: pageSize);
+                    ApiResult<AccountAdvertiser_getRsp> pageResult = marketingApis.GetAccountAdvertisers(accountId, page, pageSize);
                     if ((int)pageResult.status != (int)LoginTencentStatus.Sucessed)
                     {
                         // Code 31009 is relabelled as APITokenError. Returning here drops the

@@ -1,14 +1,11 @@
-using App.Core.Settings;
 using App.Dispatch;
 using App.Logging;
-using App.Login.Tencent;
 using Jw.Common;
 using Privonex.Loginapi.Controls.Windows;
 using Privonex.Loginapi.LoginTencent.Model;
 using Privonex.Loginapi.LoginTencent.TencentApi;
 using Privonex.Loginapi.Model;
 using Privonex.Loginapi.MyEnum;
-using Privonex.Loginapi.MyTool;
 using log4net;
 using Newtonsoft.Json;
 using System;
@@ -113,7 +110,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                 // On success, LoginSucess stores the result and closes the window itself. On
                 // UserCancel (the last branch), nothing is stored. Only Fail falls through to
                 // store a ServerFailed result with code -1.
-                if (userLoginStatus == EUserLoginStatus.Sucessed)
+                if (userLoginStatus == EUserLoginStatus.Success)
                 {
                     LoginSucess(AccountInf, LoginAccountReq);
                     return;
@@ -214,8 +211,8 @@ namespace Privonex.Loginapi.LoginTencent.Controls
             if (d.AccRole == EAccRole.Agent)
             {
                 LoginIedAccountInfo.ChildrenAccounts = new List<AccountAdvertiserItem>();
-                ApiResult<AccountAdvertiser_getRsp> Result = TencentLoginService.GetAllAdvertisers(AccountInf.access_token);
-                if (Result.status == AutomationStatus.Sucessed && Result.Data != null && Result.Data != null)
+                ApiResult<AccountAdvertiser_getRsp> Result = TencentApiClient.GetAdvertisersByToken(AccountInf.access_token);
+                if (Result.status == TencentEnums.LoginTencentStatus.Sucessed && Result.data != null && Result.data != null)
                 {
                     // A nonzero API code shows a message and returns without storing a result or
                     // closing the window, so the user stays on this control.
@@ -238,9 +235,9 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                         }
                         return;
                     }
-                    for (int i = 0; i < Result.Data.list.Count; i++)
+                    for (int i = 0; i < Result.data.list.Count; i++)
                     {
-                        LoginIedAccountInfo.ChildrenAccounts.Add(Result.Data.list[i]);
+                        LoginIedAccountInfo.ChildrenAccounts.Add(Result.data.list[i]);
                     }
                     LoginApiStatus = ELoginApiStatus.Sucessed;
                 }
@@ -254,8 +251,8 @@ namespace Privonex.Loginapi.LoginTencent.Controls
             else
             {//可以有非关联账户
                 LoginIedAccountInfo.ChildrenAccounts = new List<AccountAdvertiserItem>();
-                ApiResult<AccountAdvertiser_getRsp> ApiResult = TencentLoginService.GetAdvertisers(AccountInf.account_id, AccountInf.access_token);
-                if (ApiResult.status == AutomationStatus.Sucessed && ApiResult.Data != null && ApiResult.Data != null)
+                ApiResult<AccountAdvertiser_getRsp> ApiResult = TencentApiClient.GetAdvertisersByAccount(AccountInf.account_id, AccountInf.access_token);
+                if (ApiResult.status == TencentEnums.LoginTencentStatus.Sucessed && ApiResult.data != null && ApiResult.data != null)
                 {
                     if (ApiResult.code != 0)
                     {
@@ -276,9 +273,9 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                         }
                         return;
                     }
-                    for (int i = 0; i < ApiResult.Data.list.Count; i++)
+                    for (int i = 0; i < ApiResult.data.list.Count; i++)
                     {
-                        LoginIedAccountInfo.ChildrenAccounts.Add(ApiResult.Data.list[i]);
+                        LoginIedAccountInfo.ChildrenAccounts.Add(ApiResult.data.list[i]);
                     }
                     LoginApiStatus = ELoginApiStatus.Sucessed;
                 }
@@ -349,7 +346,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                     // Polls at most 5 times, 200 ms apart (about 1 s in total). Only a null
                     // response is retried; the first non-null response ends the loop.
                     Thread.Sleep(200);
-                    MTencentOauthTokenRsp tencentOauthTokenRsp = TencentLoginService.GetOauthToken(d.GetSessionKey());
+                    MTencentOauthTokenRsp tencentOauthTokenRsp = TencentApiClient.GetOauthToken(d.GetSessionKey());
                     //code验证 检测
                     if (tencentOauthTokenRsp == null)
                     {

@@ -1,0 +1,21 @@
+using Privonex.Platform.Client.Controls;
+using Privonex.Platform.Client.Controls.TabPageControl;
+
+namespace Privonex.Platform.Client.Manager.Control
+{
+    /// <summary>
+    /// 界面控件登记：主窗口及其承载的标题栏、页签
+    /// </summary>
+    public class ControlManager
+    {
+        /// <summary>
+        /// 主窗口，App 启动时创建
+        /// </summary>
+        public static MainWindow MainWindow { get; set; }
+
+        /// <summary>
+        /// 页签区
+        /// </summary>
+        public static TabPageMain TabPageMain { get; set; }
+    }
+}

@@ -38,12 +38,12 @@ namespace AccountIpcHandlers
 				}
 				// The token is applied before the second sync call and before the refreshes below,
 				// so those refreshes see the account with its token already set.
-				AccountGuards.AccountStateSync.lgkb84SMvu7(resAccList, resAccList.AToken);
-				AccountGuards.AccountStateSync.bN1b8wpFhDW(resAccList, true);
+				AccountGuards.AccountStateSync.SetToken(resAccList, resAccList.AToken);
+				AccountGuards.AccountStateSync.SetLoginStatus(resAccList, true);
 				// Both views are refreshed after the account state is updated; moving these calls
 				// above the sync calls would show the account without its new state.
-				DEUHjDW8MwyuKVD8CE.sPfjsYsV1JB4LuK8iH.wwCb8xcnLgiAXcKmgvi.Lekm6nCpLaZ.ToRefresh(true, null, true);
-				DEUHjDW8MwyuKVD8CE.sPfjsYsV1JB4LuK8iH.wwCb8xcnLgiAXcKmgvi.BgNm6FlnRib.ToRefresh(true, null, true);
+				Privonex.Platform.Client.Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource.ToRefresh(true, null, true);
+				Privonex.Platform.Client.Manager.Acc.MainViewHub.AccDataSourceHolder.AutoLoginSource.ToRefresh(true, null, true);
 				// The broadcast goes last, after local state is updated, so pages receive the
 				// account as this process now holds it.
 				AccountIpcService.BroadcastAccount(resAccList);
@@ -66,18 +66,18 @@ namespace AccountIpcHandlers
 					return;
 				}
 				// With an empty cache no account can match, so the lookup is skipped.
-				if (AccountControls.AccountRegistry.IsAccountCacheEmpty())
+				if (Privonex.Platform.Client.Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource.DataSource.Count == 0)
 				{
 					return;
 				}
 				// Platform travels as an integer and is cast to EPlatform; the account must exist
 				// both here and in ResAccManager, otherwise the update is dropped.
-				update._AccItem = AccountControls.AccountRegistry.FindAccount(update.aPostData.AccID, (Jw.Common.EPlatform)((int)update.aPostData.Platform));
+				update._AccItem = Privonex.Platform.Client.Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource.FindAccount(update.aPostData.AccID, (Jw.Common.EPlatform)((int)update.aPostData.Platform));
 				if (update._AccItem == null)
 				{
 					return;
 				}
-				update._ResItem = Privonex.Platform.Client.Manager.Acc.ResAccManager.Oxybpy2jNms(update.aPostData.AccID, (Jw.Common.EPlatform)((int)update.aPostData.Platform));
+				update._ResItem = Privonex.Platform.Client.Manager.Acc.ResAccManager.FindAccount(update.aPostData.AccID, (Jw.Common.EPlatform)((int)update.aPostData.Platform));
 				if (update._ResItem == null)
 				{
 					return;
@@ -102,13 +102,13 @@ namespace AccountIpcHandlers
 				{
 					return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResGetAccList>
 					{
-						Status = Privonex.IPC.Core.Enums.EIpcStatus.UnknowError
+						Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
 					};
 				}
 				List<Privonex.MainSDK.V2.MyModels.User.ResAccList> list = new List<Privonex.MainSDK.V2.MyModels.User.ResAccList>();
 				// The list is filtered by comparing the integer platform code in the request with
 				// each account's Plat cast to int.
-				list.AddRange(Privonex.Platform.Client.Manager.Acc.ResAccManager.FPWbBmXV9hD().FindAll(new Predicate<Privonex.MainSDK.V2.MyModels.User.ResAccList>(query.MatchesPlatform)));
+				list.AddRange(Privonex.Platform.Client.Manager.Acc.ResAccManager.GetAccounts().FindAll(new Predicate<Privonex.MainSDK.V2.MyModels.User.ResAccList>(query.MatchesPlatform)));
 				Privonex.IPC.SDK.Model.Acc.ResGetAccList body = new Privonex.IPC.SDK.Model.Acc.ResGetAccList
 				{
 					AccountList = Pro.Common.MyJson.SerializeObject(list)
@@ -125,7 +125,7 @@ namespace AccountIpcHandlers
 			}
 			return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResGetAccList>
 			{
-				Status = Privonex.IPC.Core.Enums.EIpcStatus.UnknowError
+				Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
 			};
 		}
 
@@ -138,11 +138,11 @@ namespace AccountIpcHandlers
 				{
 					return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsBusy>
 					{
-						Status = Privonex.IPC.Core.Enums.EIpcStatus.UnknowError
+						Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
 					};
 				}
 				// Only pages that belong to the request's product are asked.
-				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.uxObDNyVlCR((Jw.Common.EProduct)request.Product);
+				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.FindPagesByProduct((Jw.Common.EProduct)request.Product);
 				if (list == null || list.Count == 0)
 				{
 					return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsBusy>
@@ -193,7 +193,7 @@ namespace AccountIpcHandlers
 			}
 			return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsBusy>
 			{
-				Status = Privonex.IPC.Core.Enums.EIpcStatus.UnknowError
+				Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
 			};
 		}
 
@@ -206,12 +206,12 @@ namespace AccountIpcHandlers
 				{
 					return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsUsing>
 					{
-						Status = Privonex.IPC.Core.Enums.EIpcStatus.UnknowError
+						Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
 					};
 				}
 				// Unlike IsAccountBusy, this asks the pages of every product, not just the
 				// request's product.
-				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.yE7bDcuxPtP();
+				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.GetAllPages();
 				if (list == null || list.Count == 0)
 				{
 					return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsUsing>
@@ -259,7 +259,7 @@ namespace AccountIpcHandlers
 			}
 			return new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Acc.ResAccIsUsing>
 			{
-				Status = Privonex.IPC.Core.Enums.EIpcStatus.UnknowError
+				Status = Privonex.IPC.Core.Enums.EIpcStatus.Failure
 			};
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -273,7 +273,7 @@ namespace AccountIpcHandlers
 				}
 				// The write is sent to each registered page of the product, including the sender,
 				// and no results are collected.
-				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.uxObDNyVlCR((Jw.Common.EProduct)request.Product);
+				List<Privonex.Platform.Domain.Models.Page.MPageInfo> list = Privonex.Platform.Client.Manager.PageRulesManager.FindPagesByProduct((Jw.Common.EProduct)request.Product);
 				if (list == null || list.Count == 0)
 				{
 					return;
@@ -303,7 +303,7 @@ namespace AccountIpcHandlers
 			{
 				// The account is serialized again for each page, and the push goes to the pages of
 				// every product.
-				foreach (Privonex.Platform.Domain.Models.Page.MPageInfo mpageInfo in Privonex.Platform.Client.Manager.PageRulesManager.yE7bDcuxPtP())
+				foreach (Privonex.Platform.Domain.Models.Page.MPageInfo mpageInfo in Privonex.Platform.Client.Manager.PageRulesManager.GetAllPages())
 				{
 					Privonex.Platform.Domain.Models.MIpcClientInfo mipcClientInfo = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(mpageInfo.Unique);
 					if (mipcClientInfo != null)
@@ -330,11 +330,11 @@ namespace AccountIpcHandlers
 				if (this.aPostData.Status)
 				{
 					((Privonex.Platform.Domain.Models.Controls.MAccBase)this._AccItem).TokenExpire = true;
-					AccountGuards.AccountStateSync.lgkb84SMvu7(this._ResItem, this.aPostData.Token);
+					AccountGuards.AccountStateSync.SetToken(this._ResItem, this.aPostData.Token);
 					return;
 				}
 				((Privonex.Platform.Domain.Models.Controls.MAccBase)this._AccItem).TokenExpire = false;
-				AccountGuards.AccountStateSync.lgkb84SMvu7(this._ResItem, string.Empty);
+				AccountGuards.AccountStateSync.SetToken(this._ResItem, string.Empty);
 			}
 
 			public Privonex.IPC.SDK.Model.Acc.ReqUpdateTokenStatus aPostData;

@@ -16,6 +16,8 @@ namespace Privonex.Platform.Client
             ControlManager.MainWindow = new MainWindow();
             MainWindow = ControlManager.MainWindow;
             ControlManager.MainWindow.Show();
+
+            IpcHandlerSetup.IpcServerBootstrap.StartServer();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
@@ -15,6 +16,27 @@ namespace Privonex.Platform.Client.Manager
         /// 当前用户；未登录时为 null
         /// </summary>
         public static MUserCache CurrrentUser { get; set; }
+
+        /// <summary>
+        /// 当前用户的推广账户
+        /// </summary>
+        public static List<ResAccList> CurrrentAccountList { get; set; } = new List<ResAccList>();
+
+        /// <summary>
+        /// 启动参数指定要打开的产品
+        /// </summary>
+        public static Jw.Common.EProduct StartTarget { get; set; } = Jw.Common.EProduct.None;
+
+        /// <summary>
+        /// 是否由开机启动运行
+        /// </summary>
+        public static bool IsStartup { get; set; }
+
+        /// <summary>
+        /// 登录所用的用户名与密码，子程序经 IPC 取用
+        /// </summary>
+        public static string LoginName { get; set; }
+        public static string LoginPwd { get; set; }
 
         /// <summary>
         /// 从服务端重新取当前用户并替换缓存；失败时保留原用户并返回 false

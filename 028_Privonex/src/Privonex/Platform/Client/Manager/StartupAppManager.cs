@@ -97,7 +97,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                App.Instance.Print.Error("StartupAppManager.StartBaseApp", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("StartupAppManager.StartBaseApp", ex);
             }
         }
         /// <summary>
@@ -114,7 +114,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                App.Instance.Print.Error("StartupAppManager.GetStartupState", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("StartupAppManager.GetStartupState", ex);
             }
             return false;
         }
@@ -149,7 +149,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                App.Instance.Print.Error("StartupAppManager.SetStartupState", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("StartupAppManager.SetStartupState", ex);
             }
         }
         /// <summary>
@@ -187,7 +187,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                App.Instance.Print.Error("StartupAppManager.AssembalOpenAccountInfo", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("StartupAppManager.AssembalOpenAccountInfo", ex);
             }
         }
     }

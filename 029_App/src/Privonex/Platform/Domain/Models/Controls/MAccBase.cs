@@ -33,6 +33,21 @@ namespace Privonex.Platform.Domain.Models.Controls
             }
         }
 
+        private bool _tokenExpire;
+
+        /// <summary>
+        /// 账户令牌已过期
+        /// </summary>
+        public bool TokenExpire
+        {
+            get { return _tokenExpire; }
+            set
+            {
+                _tokenExpire = value;
+                NotifyPropertyChanged("TokenExpire");
+            }
+        }
+
         public MAccBase()
         {
         }

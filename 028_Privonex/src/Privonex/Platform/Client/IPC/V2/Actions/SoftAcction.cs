@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using Jw.Common;
+using Privonex.IPC.Core.Enums;
+using Privonex.IPC.SDK.Model;
+using Privonex.IPC.SDK.Model.Soft;
+using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
+using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Domain.Models.Page;
+
+namespace Privonex.Platform.Client.IPC.V2.Actions
+{
+    /// <summary>
+    /// 子程序经 V2 通道发来的产品请求：账户、自动运行、开机启动、打开产品、登录信息、窗口
+    /// </summary>
+    public class SoftAcction
+    {
+        internal static void ChangeAppAcc(IpcReqHead head, ReqChangeAppAcc req)
+        {
+            if (req == null) return;
+            PageRulesManager.ChangeAccount(req.AppUnique, req.AccName, req.AccID, (EPlatform)req.Platform);
+        }
+
+        internal static void UpdateAppAcc(IpcReqHead head, ReqUpdateAppAcc req)
+        {
+            if (req == null) return;
+            PageRulesManager.ChangeAccount(req.AppUnique, req.AccName, req.AccID, (EPlatform)req.Platform);
+        }
+
+        internal static void Activated(IpcReqHead head)
+        {
+            OnMainWindow(() => ControlManager.MainWindow.Activate());
+        }
+
+        internal static void GotoWindow(IpcReqHead head)
+        {
+            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+        }
+
+        internal static void ShowAccPage(IpcReqHead head)
+        {
+            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+        }
+
+        internal static void ShowHomePage(IpcReqHead head)
+        {
+            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+        }
+
+        internal static void ShowPaymentWindow(IpcReqHead head, ReqShowPaymentWindow req)
+        {
+            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+        }
+
+        #region 自动运行 / 开机启动
+
+        internal static void AddAutoRun(IpcReqHead head, ReqAddAutoRun req)
+        {
+            SettingManager.SaveAutoRun(With(SettingManager.LoadAutoRun(), req.Product, true));
+        }
+
+        internal static void DeleteAutoRun(IpcReqHead head, ReqDeleteAutoRun req)
+        {
+            SettingManager.SaveAutoRun(With(SettingManager.LoadAutoRun(), req.Product, false));
+        }
+
+        internal static IpcResult<ResCheckIsAutoRun> CheckIsAutoRun(IpcReqHead head, ReqCheckIsAutoRun req)
+        {
+            return new IpcResult<ResCheckIsAutoRun> { Status = EIpcStatus.Success, Body = new ResCheckIsAutoRun { AutoRun = SettingManager.LoadAutoRun().Contains(req.Product) } };
+        }
+
+        internal static void AddStartup(IpcReqHead head, ReqAddStartup req)
+        {
+            SettingManager.SaveStartupAppSetting(With(SettingManager.LoadStartupAppSetting(), req.Product, true));
+        }
+
+        internal static void DeleteStartup(IpcReqHead head, ReqDeleteStartup req)
+        {
+            SettingManager.SaveStartupAppSetting(With(SettingManager.LoadStartupAppSetting(), req.Product, false));
+        }
+
+        internal static IpcResult<ResCheckIsStartup> CheckIsStartup(IpcReqHead head, ReqCheckIsStartup req)
+        {
+            return new IpcResult<ResCheckIsStartup> { Status = EIpcStatus.Success, Body = new ResCheckIsStartup { Startup = SettingManager.LoadStartupAppSetting().Contains(req.Product) } };
+        }
+
+        private static List<int> With(List<int> list, int product, bool add)
+        {
+            list.Remove(product);
+            if (add) list.Add(product);
+            return list;
+        }
+        #endregion
+
+        internal static void BindingGuest(IpcReqHead head)
+        {
+            RuntimeManager.ReloadMUserCache(out _);
+        }
+
+        internal static IpcResult<ResExistOpenApp> ExistOpenApp(IpcReqHead head, ReqExistOpenApp req)
+        {
+            return new IpcResult<ResExistOpenApp> { Status = EIpcStatus.Success, Body = new ResExistOpenApp { IsExist = PageRulesManager.ExistOpenApp((EProduct)req.Product, req.AccID) } };
+        }
+
+        internal static IpcResult<ResGetLoginInfo> GetLoginInfo(IpcReqHead head)
+        {
+            return new IpcResult<ResGetLoginInfo> { Status = EIpcStatus.Success, Body = new ResGetLoginInfo { Name = RuntimeManager.LoginName, Pwd = RuntimeManager.LoginPwd } };
+        }
+
+        internal static void GotoApp(IpcReqHead head, ReqGotoApp req)
+        {
+            PageRulesManager.OpenStandalone(new MOpenApp { Product = (EProduct)req.ProductID, AccID = req.AccID, Selected = true });
+        }
+
+        /// <summary>
+        /// 支付完成：通知同一产品的其它页
+        /// </summary>
+        internal static void PayComplete(IpcReqHead head, ReqPayComplete req)
+        {
+            foreach (var page in PageRulesManager.FindPagesByProduct((EProduct)req.ProductID))
+            {
+                if (page.Pid != head.Pid)
+                {
+                    Privonex.IPC.SDK.IpcServer.Request.Soft.PayComplete(page.Pid, req);
+                }
+            }
+        }
+
+        internal static void AppLoadComplete(IpcReqHead head, ReqAppLoadComplete req)
+        {
+            IpcBridge.ClientRegistry.TakeLoadCompleteHandler(head.Pid)?.Invoke(head, req);
+        }
+
+        internal static IpcResult<ResGetStartParam> GetStartParam(IpcReqHead head)
+        {
+            var handler = IpcBridge.ClientRegistry.TakeStartParamHandler(head.Pid);
+            if (handler == null)
+            {
+                return new IpcResult<ResGetStartParam> { Status = EIpcStatus.Failure };
+            }
+            return handler(head);
+        }
+
+        internal static void Exit(IpcReqHead head)
+        {
+            foreach (var page in PageRulesManager.GetAllPages().FindAll(c => c.Pid == head.Pid))
+            {
+                PageRulesManager.RemovePage(page.Unique);
+            }
+            IpcBridge.ClientRegistry.RemoveHandlers(head.Pid);
+        }
+
+        private static void OnMainWindow(Action action)
+        {
+            if (ControlManager.MainWindow == null) return;
+            InvokeHelper.BeginInvoke(ControlManager.MainWindow, action, "");
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Jw.Common;
+using Privonex.Platform.Client.Common.Config;
+using Privonex.Platform.Domain.Models.Page;
+
+namespace Privonex.Platform.Client.Manager
+{
+    /// <summary>
+    /// 已打开的产品页：打开产品进程并登记，按产品、账户查找
+    /// </summary>
+    public class PageRulesManager
+    {
+        private static readonly object _lock = new object();
+        private static readonly List<MPageInfo> _pages = new List<MPageInfo>();
+
+        /// <summary>
+        /// 单独打开一个产品：启动其程序，登记为一页，并把启动参数交给它的 IPC 取参请求
+        /// </summary>
+        internal static MPageInfo OpenStandalone(MOpenApp aOpenInfo)
+        {
+            var appInfo = AppItemConfig.GetAppInfo(aOpenInfo.Product);
+            if (appInfo == null || string.IsNullOrEmpty(appInfo.ExeName)) return null;
+            string exe = Path.Combine(PathConfig.ParentDomain.AppPath, appInfo.FolderName ?? string.Empty, appInfo.ExeName);
+            if (!File.Exists(exe)) return null;
+
+            var page = new MPageInfo
+            {
+                Unique = Guid.NewGuid().ToString("N"),
+                Product = aOpenInfo.Product,
+                AccID = aOpenInfo.AccID,
+                AccName = aOpenInfo.AccName,
+                Platform = appInfo.Platform,
+                AppModel = appInfo
+            };
+            var process = Process.Start(new ProcessStartInfo(exe) { WorkingDirectory = Path.GetDirectoryName(exe) });
+            page.Pid = process.Id;
+            IpcBridge.ClientRegistry.SetAppUnique(page.Pid, page.Unique);
+            IpcBridge.ClientRegistry.SetStartParamHandler(page.Pid, (head) => new Privonex.IPC.SDK.Model.IpcResult<Privonex.IPC.SDK.Model.Soft.ResGetStartParam>
+            {
+                Status = Privonex.IPC.Core.Enums.EIpcStatus.Success,
+                Body = new Privonex.IPC.SDK.Model.Soft.ResGetStartParam
+                {
+                    Param = new Dictionary<string, string> { { "Unique", page.Unique }, { "AccID", page.AccID.ToString() }, { "AccName", page.AccName ?? string.Empty }, { "Selected", aOpenInfo.Selected.ToString() } }
+                }
+            });
+            AddPage(page);
+            return page;
+        }
+
+        internal static void AddPage(MPageInfo page)
+        {
+            lock (_lock) _pages.Add(page);
+        }
+
+        internal static void RemovePage(string unique)
+        {
+            lock (_lock) _pages.RemoveAll(c => c.Unique == unique);
+        }
+
+        internal static List<MPageInfo> GetAllPages()
+        {
+            lock (_lock) return _pages.ToList();
+        }
+
+        internal static List<MPageInfo> FindPagesByProduct(EProduct product)
+        {
+            lock (_lock) return _pages.FindAll(c => c.Product == product);
+        }
+
+        internal static bool ExistOpenApp(EProduct product, long accId)
+        {
+            lock (_lock) return _pages.Exists(c => c.Product == product && (accId == 0 || c.AccID == accId));
+        }
+
+        /// <summary>
+        /// 页所用账户改变
+        /// </summary>
+        internal static void ChangeAccount(string unique, string accName, long accId, EPlatform platform)
+        {
+            lock (_lock)
+            {
+                var page = _pages.Find(c => c.Unique == unique);
+                if (page == null) return;
+                page.AccName = accName;
+                page.AccID = accId;
+                page.Platform = platform;
+            }
+        }
+    }
+}

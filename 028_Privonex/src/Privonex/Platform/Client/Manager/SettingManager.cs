@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Privonex.Platform.Client.Common.Config;
+using Pro.Common.FileHelper;
+
+namespace Privonex.Platform.Client.Manager
+{
+    /// <summary>
+    /// 用户设置：自动运行与开机启动的产品、新手引导是否已看过；存于用户数据目录的设置文件
+    /// </summary>
+    public class SettingManager
+    {
+        private const string Section = "Setting";
+
+        private static IniFileHelper Ini
+        {
+            get
+            {
+                System.IO.Directory.CreateDirectory(PathConfig.ParentDomain.UserData_RootPath);
+                return new IniFileHelper(PathConfig.ParentDomain.UserTempSettingPath);
+            }
+        }
+
+        private static List<int> LoadList(string key)
+        {
+            string value = Ini.ReadString(Section, key, string.Empty);
+            return value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+        }
+
+        private static void SaveList(string key, List<int> list)
+        {
+            Ini.WriteString(Section, key, string.Join(",", list ?? new List<int>()));
+        }
+
+        /// <summary>自动运行的产品</summary>
+        public static List<int> LoadAutoRun() { return LoadList("AutoRun"); }
+
+        public static void SaveAutoRun(List<int> list) { SaveList("AutoRun", list); }
+
+        /// <summary>启动时打开的自动运行产品</summary>
+        public static List<int> LoadAutoRunSetting() { return LoadAutoRun(); }
+
+        /// <summary>开机启动时打开的产品</summary>
+        public static List<int> LoadStartupAppSetting() { return LoadList("Startup"); }
+
+        public static void SaveStartupAppSetting(List<int> list) { SaveList("Startup", list); }
+
+        public static bool LoadGuideRookie(bool defaultValue) { return Ini.ReadBool(Section, "GuideRookie", defaultValue); }
+
+        public static void SaveGuideRookie(bool value) { Ini.WriteBool(Section, "GuideRookie", value); }
+
+        /// <summary>当前 Windows 用户</summary>
+        public static MSimpleUser GetSimpleUser()
+        {
+            return new MSimpleUser { FullName = Environment.UserName };
+        }
+    }
+
+    public class MSimpleUser
+    {
+        public string FullName { get; set; }
+    }
+}

@@ -26,7 +26,7 @@ namespace App.PlanCaching {
         internal static void Register() {
             // Passes OnReset to an external registration, so both maps can be emptied without
             // going through Clear.
-            fDu23ygqc1yZvwYxtf.iyMikOKYR5O7InsAq3.Cbe1TV0BPP2tsAtC0lJ.RbLavPDXEyW(OnReset);
+            Privonex.Platform.Client.Manager.CacheMonitor.RegisterReset(OnReset);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -412,7 +412,7 @@ namespace App.Startup
         {
             try
             {
-                bool result = AppInstallManager.Init();
+                bool result = InstallManager.Init();
                 return result;
             }
             catch (Exception ex)
@@ -614,7 +614,7 @@ namespace App.Startup
                     {
                         _AdDlg = new AdWindow()
                         {
-                            AdClickCallback = AdActionHandlers.Button_Clicked_V2,
+                            AdClickCallback = App.AdActions.AdActionHandler.ExecuteAdAction,
                             Owner = ControlManager.MainWindow,
                             WindowStartupLocation = WindowStartupLocation.CenterOwner,
                             AdDisplayID = 199001003,

@@ -41,17 +41,17 @@ namespace Privonex.Platform.Client.Manager
             try
             {
                 var accDeleteRes = new MainApi.UserService().AccDelete(modelId);
-                if (accDeleteRes.status == ResutStatus.成功)
+                if (accDeleteRes.status == ResutStatus.Success)
                 {
                     return accDeleteRes;
                 }
-                if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
+                if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth)
                 {
 
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:" + MyJson.SerializeObject(accDeleteRes));
                     return new Result()
                     {
-                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
+                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth,
                         head = new ResultHeader()
                         {
                             des = "产品未注册"
@@ -70,7 +70,7 @@ namespace Privonex.Platform.Client.Manager
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:", ex);
                 return new Result()
                 {
-                    status = ResutStatus.系统错误,
+                    status = ResutStatus.SystemFailure,
                     head = new ResultHeader()
                     {
                         des = "系统错误",
@@ -92,17 +92,17 @@ namespace Privonex.Platform.Client.Manager
             try
             {
                 var accDeleteRes = new MainApi.UserService().AccAdd(modelId);
-                if (accDeleteRes.status == ResutStatus.成功)
+                if (accDeleteRes.status == ResutStatus.Success)
                 {
                     return accDeleteRes;
                 }
-                if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
+                if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth)
                 {
 
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:" + MyJson.SerializeObject(accDeleteRes));
                     return new Result()
                     {
-                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
+                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth,
                         head = new ResultHeader()
                         {
                             des = "产品未注册"
@@ -119,7 +119,7 @@ namespace Privonex.Platform.Client.Manager
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccDelete:", ex);
                 return new Result()
                 {
-                    status = ResutStatus.系统错误,
+                    status = ResutStatus.SystemFailure,
                     head = new ResultHeader()
                     {
                         des = "系统错误",
@@ -141,16 +141,16 @@ namespace Privonex.Platform.Client.Manager
             try
             {
                 var accDeleteRes = new MainApi.UserService().AccAdds(modelId);
-                if (accDeleteRes.status == ResutStatus.成功)
+                if (accDeleteRes.status == ResutStatus.Success)
                 {
                     return accDeleteRes;
                 }
-                if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
+                if (accDeleteRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth)
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccAdds:" + MyJson.SerializeObject(accDeleteRes));
                     return new Result<ResAccAdds>()
                     {
-                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
+                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth,
                         head = new ResultHeader()
                         {
                             des = "产品未注册"
@@ -165,7 +165,7 @@ namespace Privonex.Platform.Client.Manager
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.AccAdds:", ex);
                 return new Result<ResAccAdds>()
                 {
-                    status = ResutStatus.系统错误,
+                    status = ResutStatus.SystemFailure,
                     head = new ResultHeader()
                     {
                         des = "系统错误",
@@ -184,7 +184,7 @@ namespace Privonex.Platform.Client.Manager
         {
             // Starts as "系统错误" so that any path that does not reach the assignment still returns a
             // failure status and never null.
-            Result<Soft_Config> res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
+            Result<Soft_Config> res = new Result<Soft_Config>() { status = ResutStatus.SystemFailure };
             try
             {
                 SoftService api = new SoftService();
@@ -196,7 +196,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
+                res = new Result<Soft_Config>() { status = ResutStatus.SystemFailure };
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Config: 函数异常:", ex);
             }
             return res;
@@ -209,7 +209,7 @@ namespace Privonex.Platform.Client.Manager
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Result<Soft_Config> Config(Jw.Common.EProduct id)
         {
-            Result<Soft_Config> res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
+            Result<Soft_Config> res = new Result<Soft_Config>() { status = ResutStatus.SystemFailure };
             try
             {
                 SoftService api = new SoftService();
@@ -219,7 +219,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception ex)
             {
-                res = new Result<Soft_Config>() { status = ResutStatus.系统错误 };
+                res = new Result<Soft_Config>() { status = ResutStatus.SystemFailure };
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.Config: 函数异常:", ex);
             }
             return res;
@@ -240,16 +240,16 @@ namespace Privonex.Platform.Client.Manager
             {
 
                 Result<Info> res = new UserService().Info();
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     user = res.body;
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     error = "未登录";
                 }
-                else if (res.status == ResutStatus.未注册)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     // An unregistered user is reported with the same text as a signed-out user, so
                     // callers cannot tell the two apart from error alone.
@@ -286,12 +286,12 @@ namespace Privonex.Platform.Client.Manager
             {
 
                 Result<MUserCache> res = new UserService().GetUser();
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     user = res.body;
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     error = "未登录";
                 }
@@ -326,11 +326,11 @@ namespace Privonex.Platform.Client.Manager
                 postdata.Agid = agid;
                 postdata.Uid = uid;
                 Result res = new UserService().SetUser(postdata);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     error = "未登录";
                 }
@@ -364,12 +364,12 @@ namespace Privonex.Platform.Client.Manager
                 {
                     Proids = id == null || id.Count == 0 ? null : id.ToArray()
                 });
-                if (res2.status == ResutStatus.成功)
+                if (res2.status == ResutStatus.Success)
                 {
                     res = res2.body;
                     return true;
                 }
-                else if (res2.status == ResutStatus.未登录)
+                else if (res2.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -402,13 +402,13 @@ namespace Privonex.Platform.Client.Manager
                 Logon postData = new Logon()
                 {
                     Proid = (int)proid,
-                    Role = UserRole.所有角色,
+                    Role = UserRole.None,
                     UN = un,
                     Pwd = pwd
                 };
 
                 MainSDK.Result<MUserCache> res = new MainSDK.Api.UserService().LogonNew(postData);
-                if (res.Status == MainSDK.EResutStatus.成功)
+                if (res.Status == MainSDK.EResutStatus.Success)
                 {
                     user = res.Body;
                     return true;
@@ -468,11 +468,11 @@ namespace Privonex.Platform.Client.Manager
                 // The file argument is passed straight to the SDK; how a null FileInfo is handled
                 // depends on SoftService. Log messages use the prefix "ver".
                 Result<Object> res = api.setSuggest(obj, files);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -505,12 +505,12 @@ namespace Privonex.Platform.Client.Manager
                 SoftService api = new SoftService();
                 // Scoped to the running product through Global.GetPID().
                 Result<List<AboutData>> ser = api.About(new About() { proid = Global.GetPID() });
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -548,7 +548,7 @@ namespace Privonex.Platform.Client.Manager
                 errorService._PostData = new getWeixinCodeLinkReq();
                 // RuntimeManager.CurrrentUser must already be set, so this is for signed-in use
                 // only. If it is not set, the exception is caught below and false is returned.
-                errorService._PostData.uid = RuntimeManager.CurrrentUser.Id;
+                errorService._PostData.uid = RuntimeManager.CurrrentUser.Uid;
                 errorService._PostData.pid = Global.GetPID();
                 errorService._PostData.mid = m_id.ToString();
                 errorService._PostData.fid = f_id.ToString();
@@ -566,7 +566,7 @@ namespace Privonex.Platform.Client.Manager
                     // _Result is read without a null check. Success requires both a success status
                     // and a non-null body; a success with an empty body falls through to the
                     // failure path.
-                    if (errorService._Result.status == ResutStatus.成功 && errorService._Result.body != null)
+                    if (errorService._Result.status == ResutStatus.Success && errorService._Result.body != null)
                     {
                         res = errorService._Result.body;
                         return true;
@@ -613,11 +613,11 @@ namespace Privonex.Platform.Client.Manager
                 SendSms postData = new SendSms()
                 {
                     Mob = mob,
-                    ST = SmsType.短信验证码
+                    ST = SmsType.ValidCode
                 };
 
                 Result<ResSendSms> res = api.SendSms(postData);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     // A success with no body is treated as a failure, and its message shows the
                     // numeric code.
@@ -684,7 +684,7 @@ namespace Privonex.Platform.Client.Manager
                     SProId = Global.GetPID()
                 };
                 Result res = api.EditPwdByMobile(postData);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
@@ -737,7 +737,7 @@ namespace Privonex.Platform.Client.Manager
                     SProId = Global.GetPID()
                 };
                 Result res = api.EditPwdByOld(postData);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
@@ -794,11 +794,11 @@ namespace Privonex.Platform.Client.Manager
                     TargetUid = tid
                 };
                 Result res = api.Transfer(postData);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -830,12 +830,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 UserService api = new UserService();
                 Result<List<ResRecordGoods>> ser = api.RecordGetGoods();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -867,12 +867,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 UserService api = new UserService();
                 Result<List<ResRecordAccount>> ser = api.RecordGetAccount();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -908,11 +908,11 @@ namespace Privonex.Platform.Client.Manager
                     IsTop = istop
                 };
                 Result res = api.RecordUsingTop(postData);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -947,11 +947,11 @@ namespace Privonex.Platform.Client.Manager
                     Proid = pid
                 };
                 Result res = api.RecordUsingDel(postData);
-                if (res.status == ResutStatus.成功)
+                if (res.status == ResutStatus.Success)
                 {
                     return true;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1019,12 +1019,12 @@ namespace Privonex.Platform.Client.Manager
                 // same holds for the sibling Sm/Bd/Sg calls below.
                 postData.accids = accIds;
                 Result<List<AccInfoDJ>> ser = api.GetInfosDianjing(postData);
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1058,12 +1058,12 @@ namespace Privonex.Platform.Client.Manager
                 GetInfosVelsalix postData = new GetInfosVelsalix();
                 postData.accids = accIds;
                 Result<List<AccInfoSM>> ser = api.GetInfosVelsalix(postData);
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1097,12 +1097,12 @@ namespace Privonex.Platform.Client.Manager
                 GetInfosBaidu postData = new GetInfosBaidu();
                 postData.accids = accIds;
                 Result<List<AccInfoBD>> ser = api.GetInfosBaidu(postData);
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1136,12 +1136,12 @@ namespace Privonex.Platform.Client.Manager
                 GetInfosSogou postData = new GetInfosSogou();
                 postData.accids = accIds;
                 Result<List<AccInfoSG>> ser = api.GetInfosSogou(postData);
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1174,12 +1174,12 @@ namespace Privonex.Platform.Client.Manager
                 UserService api = new UserService();
                 // Scoped to the running product through Global.GetPID().
                 Result<List<ResAccList>> ser = api.AccList(new AccList() { Proid = Global.GetPID() });
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1211,12 +1211,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 SoftService api = new SoftService();
                 Result<List<AppItem>> ser = api.AppPopular();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1248,12 +1248,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 SoftService api = new SoftService();
                 Result<List<AppItem>> ser = api.AppRecommend();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1285,12 +1285,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 SoftService api = new SoftService();
                 Result<List<AppItem>> ser = api.AppBid();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1322,12 +1322,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 SoftService api = new SoftService();
                 Result<List<AppItem>> ser = api.AppReport();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1359,12 +1359,12 @@ namespace Privonex.Platform.Client.Manager
             {
                 UserService api = new UserService();
                 Result<List<PerItem>> ser = api.PerList();
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     list = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1397,11 +1397,11 @@ namespace Privonex.Platform.Client.Manager
                 Result<CurrentTime> res = new SoftService().CurrentTime();
                 // A success with a null body is also treated as a failure and falls back to
                 // DateTime.Now.
-                if (res.status == ResutStatus.成功 && res.body != null)
+                if (res.status == ResutStatus.Success && res.body != null)
                 {
                     return res.body.ct;
                 }
-                else if (res.status == ResutStatus.未登录)
+                else if (res.status == ResutStatus.Unauth)
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.ServerTime: " + "系统错误");
                 }
@@ -1433,12 +1433,12 @@ namespace Privonex.Platform.Client.Manager
                 HistoryReport postData = new HistoryReport();
                 postData.type = type;
                 Result<ResHistoryReport> ser = api.HistoryReport(postData);
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1481,12 +1481,12 @@ namespace Privonex.Platform.Client.Manager
                     postData.show = 1;
                 }
                 Result<List<AccTodayReportItem>> ser = api.AccountTodayReport(postData);
-                if (ser.status == ResutStatus.成功)
+                if (ser.status == ResutStatus.Success)
                 {
                     res = ser.body;
                     return true;
                 }
-                else if (ser.status == ResutStatus.未登录)
+                else if (ser.status == ResutStatus.Unauth)
                 {
                     msg = "未登录";
                 }
@@ -1521,17 +1521,17 @@ namespace Privonex.Platform.Client.Manager
             try
             {
                 var findAccListRes = new MainApi.UserService().RecordUsing(modelId);
-                if (findAccListRes.status == ResutStatus.成功)
+                if (findAccListRes.status == ResutStatus.Success)
                 {
                     return findAccListRes;
                 }
-                if (findAccListRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册)
+                if (findAccListRes.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth)
                 {
 
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsing:" + MyJson.SerializeObject(findAccListRes));
                     return new Result()
                     {
-                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.产品未注册,
+                        status = Privonex.MainSDK.V2.MyEnums.ResutStatus.Unauth,
                         head = new ResultHeader()
                         {
                             des = "产品未注册"
@@ -1550,7 +1550,7 @@ namespace Privonex.Platform.Client.Manager
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.RecordUsing:", ex);
                 return new Result()
                 {
-                    status = ResutStatus.系统错误,
+                    status = ResutStatus.SystemFailure,
                     head = new ResultHeader()
                     {
                         des = "系统错误",
@@ -1783,7 +1783,7 @@ namespace Privonex.Platform.Client.Manager
                     // An exception here ends the loop and faults the task. The caller's Wait then
                     // rethrows it wrapped in an AggregateException, which the caller's catch logs.
                     this._Result = this._Service.getWeixinImage(this._PostData);
-                    if (this._Result.status == ResutStatus.成功)
+                    if (this._Result.status == ResutStatus.Success)
                     {
                         break;
                     }

@@ -347,7 +347,7 @@ namespace App.Startup
             {
                 // Check is true for this task, so a false from SDK initialisation ends the
                 // application.
-                var result = Privonex.MainSDK.V2.SdkInitialize.Initialize(ClientInfo.GetComputerKey(), ClientInfo.GetVersionNumber().ToString());
+                var result = Privonex.MainSDK.V2.SdkInitialize.Initialize(Privonex.Platform.Client.Global.GetPID(), ClientInfo.GetVersionNumber().ToString());
 
                 if (!result)
                 {
@@ -542,7 +542,7 @@ namespace App.Startup
                     // fields are read after the delay, so they reflect the user current at that
                     // time, not at startup.
                     System.Threading.Thread.Sleep(300000);
-                    Privonex.MQSDK.MQService.Initialize(Convert.ToInt64(RuntimeManager.CurrrentUser.UMid), RuntimeManager.CurrrentUser.Uid, RuntimeManager.CurrrentUser.Mobile, ClientInfo.GetComputerKey(), ClientInfo.GetVersionNumber().ToString(), MQTaskManager.CallBack_Tasks, "");
+                    Privonex.MQSDK.MQService.Initialize(Convert.ToInt64(RuntimeManager.CurrrentUser.UMid), RuntimeManager.CurrrentUser.Uid, RuntimeManager.CurrrentUser.Mobile, Privonex.Platform.Client.Global.GetPID(), ClientInfo.GetVersionNumber().ToString(), MQTaskManager.CallBack_Tasks, "");
                 }), "");
             }
             catch (Exception ex)

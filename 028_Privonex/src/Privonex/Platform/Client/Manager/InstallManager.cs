@@ -124,7 +124,7 @@ namespace Privonex.Platform.Client.Manager
                         };
                         mVersionInfo.Set(aTask.Product, _MVersionInfo);
                     }
-                    _WorkState = EInstallResult.Ok;
+                    _WorkState = EInstallResult.Success;
                 }
                 // The entry is read again because ToCancel may have set Cancel during the
                 // download. ToCancel has already fired the Cancel callback then, so skipping it

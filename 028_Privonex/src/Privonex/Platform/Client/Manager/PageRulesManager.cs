@@ -51,6 +51,32 @@ namespace Privonex.Platform.Client.Manager
             return page;
         }
 
+        /// <summary>
+        /// 转到产品：已打开则前置主窗口，否则打开它
+        /// </summary>
+        internal static void SwitchProduct(EProduct aProduct, string aAccName, string aExtendData, bool aSelected)
+        {
+            if (FindPagesByProduct(aProduct).Count == 0)
+            {
+                OpenStandalone(new MOpenApp { Product = aProduct, AccName = aAccName, Selected = aSelected });
+            }
+            ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 转到外壳自身的模块（首页、账户、报表、工作台）
+        /// </summary>
+        internal static void SwitchModule(Privonex.MainSDK.V2.MyEnums.EAppModule aModule)
+        {
+            ShowMainWindow();
+        }
+
+        private static void ShowMainWindow()
+        {
+            var window = Privonex.Platform.Client.Manager.Control.ControlManager.MainWindow;
+            if (window != null) Privonex.Platform.Domain.Common.InvokeHelper.BeginInvoke(window, window.Refresh, "");
+        }
+
         internal static void AddPage(MPageInfo page)
         {
             lock (_lock) _pages.Add(page);

@@ -33,6 +33,11 @@ namespace Privonex.Platform.Client.Manager
         public static bool IsStartup { get; set; }
 
         /// <summary>
+        /// 启动参数要求把旧版设置迁入当前用户
+        /// </summary>
+        public static bool Transfer_Edit { get; set; }
+
+        /// <summary>
         /// 登录所用的用户名与密码，子程序经 IPC 取用
         /// </summary>
         public static string LoginName { get; set; }

@@ -362,5 +362,32 @@ namespace Privonex.Platform.Domain.Common
         return 0;
       }
     }
+  
+    /// <summary>
+    /// 桌面快捷方式：不在时新建，指向安装目录中的启动器；建不成时返回 false
+    /// </summary>
+    public static bool CheckShortcut()
+    {
+      try
+      {
+        string parent = Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/')).FullName;
+        string lnk = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "竞价助手.lnk");
+        if (!File.Exists(lnk))
+        {
+          new Pro.Common.Helper.FileHelper.ShortCutHelper()
+          {
+            Path = Path.Combine(parent, "Privonex.Launcher.exe"),
+            WorkingDirectory = parent,
+            Description = "竞价助手"
+          }.Save(lnk);
+        }
+        return true;
+      }
+      catch (Exception ex)
+      {
+        CMN.Log.Print.Error((object) "FileHelper.CheckShortcut", ex);
+        return false;
+      }
+    }
   }
 }

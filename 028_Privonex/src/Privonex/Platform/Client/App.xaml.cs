@@ -18,6 +18,8 @@ namespace Privonex.Platform.Client
             ControlManager.MainWindow.Show();
 
             IpcHandlerSetup.IpcServerBootstrap.StartServer();
+
+            StartupAppManager.StartBaseApp();
         }
     }
 }

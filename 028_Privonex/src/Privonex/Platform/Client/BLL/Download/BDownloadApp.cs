@@ -76,19 +76,19 @@ namespace Privonex.Platform.Client.Bll.Download
                 //  等待信号量 
                 semaphore.Wait();
                 //  1. 校验版本是否已下载且安装 
-                var v = AppInstallManager.GetInstallVersion(_mProduct);
+                var v = InstallManager.GetInstallVersion(_mProduct);
                 if (!string.IsNullOrEmpty(v) && VersionHelper.CompareVersion(v, _mSoftConfig.vc))
                 {
                     return true;
                 }
                 //  2. 检查缓存文件是否已下载 
-                var installPackageFolder = AppInstallManager.GetInstallPackageFolder(_mProduct);
+                var installPackageFolder = InstallManager.GetInstallPackageFolder(_mProduct);
                 _mTemPackageFilePath = Path.Combine(installPackageFolder, DateTime.Now.ToString("yyyyMMddHHmmss"));
-                _mPackageFilePath = AppInstallManager.GetInstallPackagePath(_mProduct, _mSoftConfig.vc);
+                _mPackageFilePath = InstallManager.GetInstallPackagePath(_mProduct, _mSoftConfig.vc);
                 if (File.Exists(_mPackageFilePath))
                 {
                     //  安装下载文件包 
-                    return aWithInstall ? AppInstallManager.InstallPackage(_mProduct, _mSoftConfig) : true;
+                    return aWithInstall ? InstallManager.InstallPackage(_mProduct, _mSoftConfig) : true;
                 }
                 else
                 {
@@ -102,7 +102,7 @@ namespace Privonex.Platform.Client.Bll.Download
                     }
 
                     //  4. 下载应用程序压缩包 
-                    RequestParament param = new RequestParament(_mSoftConfig.uup)
+                    RequestParament param = new RequestParament(_mSoftConfig.uup, RequestMethod.GET)
                     {
                         TimeOut = 10 * 60 * 1000
                     };
@@ -114,22 +114,22 @@ namespace Privonex.Platform.Client.Bll.Download
                         {
                             switch (eve.State)
                             {
-                                case ERequestState.开始下载:
+                                case ERequestState.Ready:
                                     _mFileStream = new FileStream(_mTemPackageFilePath, FileMode.Create);//创建文件
                                     break;
-                                case ERequestState.结束下载:
+                                case ERequestState.Success:
                                     if (_mFileStream != null)
                                     {
                                         _mFileStream.Close();
                                         _mFileStream.Dispose();
                                     }
                                     break;
-                                case ERequestState.下载中:
+                                case ERequestState.Active:
                                     if (_mFileStream != null)
                                         _mFileStream.Write(eve.CurData, 0, eve.Offset);//写入文件
                                     break;
-                                case ERequestState.下载失败:
-                                case ERequestState.下载异常:
+                                case ERequestState.Failure:
+                                case ERequestState.Cancel:
                                 default:
                                     if (_mFileStream != null)
                                     {
@@ -137,7 +137,7 @@ namespace Privonex.Platform.Client.Bll.Download
                                         _mFileStream.Dispose();
                                     }
                                     //  下载失败时，重命名临时文件 
-                                    FileHelper.RenameFile(_mTemPackageFilePath, _mTemPackageFilePath + "_Bak");
+                                    FileHelper.RenameFile(_mTemPackageFilePath, _mTemPackageFilePath + "_Bak", true);
                                     break;
                             }
                         }
@@ -147,14 +147,14 @@ namespace Privonex.Platform.Client.Bll.Download
                         }
                     });
 
-                    if (_Result.State == EWebStatus.Succeeded)
+                    if (_Result.State == EWebStatus.Success)
                     {
                         Thread.Sleep(200);
                         FileHelper.RenameFile(_mTemPackageFilePath, _mPackageFilePath, true, 3);
                         if (!File.Exists(_mPackageFilePath))
                         {
                             //  检查应用程序是否已安装 
-                            if (File.Exists(AppInstallManager.GetInstallPath(_mProduct)))
+                            if (File.Exists(InstallManager.GetInstallPath(_mProduct)))
                             {
                                 return true;
                             }
@@ -164,7 +164,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         }
 
                         //  安装下载文件包 
-                        return aWithInstall ? AppInstallManager.InstallPackage(_mProduct,_mSoftConfig) : true;
+                        return aWithInstall ? InstallManager.InstallPackage(_mProduct,_mSoftConfig) : true;
                     }
                     else
                     {

@@ -412,7 +412,7 @@ namespace App.Startup
         {
             try
             {
-                bool result = InstallManager.Init();
+                bool result = AppInstallManager.Init();
                 return result;
             }
             catch (Exception ex)

@@ -3,7 +3,7 @@ using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.Platform.Client.Common.Config;
-using Privonex.Platform.Client.Bll.Apps;
+using Privonex.Platform.Domain.Models.Version;
 using Privonex.Platform.Client.Bll.Download;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
@@ -85,15 +85,15 @@ namespace Privonex.Platform.Client.Manager
                 // A full install starts from an empty folder. Updates keep the existing files.
                 if (aTask.WithClean)
                 {
-                    FileHelper.DelectDirectory(mInstallFolder);
+                    FileHelper.DeleteDirectory(mInstallFolder);
                 }
                 if (!Directory.Exists(mInstallFolder))
                 {
                     Directory.CreateDirectory(mInstallFolder);
                 }
                 //获取软件相关信息
-                var _ConfigResult = ServiceManager.GetSoftInfo(mCurrentApp.ProductID);
-                if (_ConfigResult.status != ResutStatus.OK || _ConfigResult.body == null)
+                var _ConfigResult = ServiceManager.Config(mCurrentApp.ProductID);
+                if (_ConfigResult.status != ResutStatus.Success || _ConfigResult.body == null)
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取软件配置失败," + ServiceManager.GetErrorJson(_ConfigResult));
                     return EInstallResult.Fail;
@@ -380,10 +380,10 @@ namespace Privonex.Platform.Client.Manager
                 {
                     #region
                     var _LastVersionStr = FileVersionInfo.GetVersionInfo(aInstallPath).FileVersion;
-                    var _Result = ServiceManager.GetSoftInfo(AppItemConfig.GetAppInfo(aProduct).ProductID);
+                    var _Result = ServiceManager.Config(AppItemConfig.GetAppInfo(aProduct).ProductID);
                     // If the online lookup fails, the cache is left as it was and false is
                     // returned, so the next call tries again.
-                    if (_Result.status == ResutStatus.OK && _Result.body != null)
+                    if (_Result.status == ResutStatus.Success && _Result.body != null)
                     {
                         _MVersionInfo = new MVersionInfo()
                         {

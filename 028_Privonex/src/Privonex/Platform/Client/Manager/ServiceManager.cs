@@ -407,13 +407,13 @@ namespace Privonex.Platform.Client.Manager
                     Pwd = pwd
                 };
 
-                MainSDK.Result<MUserCache> res = new MainSDK.Api.UserService().LogonNew(postData);
+                MainSDK.Common.Result<MUserCache> res = new MainSDK.Api.UserService().LogonNew(postData);
                 if (res.Status == MainSDK.EResutStatus.Success)
                 {
                     user = res.Body;
                     return true;
                 }
-                else if (res.Status == MainSDK.EResutStatus.数据无效)
+                else if (res.Status == MainSDK.EResutStatus.Failure)
                 {
                     // An invalid-data response is shown as a generic system error rather than the
                     // server text.

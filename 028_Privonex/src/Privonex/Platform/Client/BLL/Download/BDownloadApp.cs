@@ -76,19 +76,19 @@ namespace Privonex.Platform.Client.Bll.Download
                 //  等待信号量 
                 semaphore.Wait();
                 //  1. 校验版本是否已下载且安装 
-                var v = InstallManager.GetInstallVersion(_mProduct);
+                var v = AppInstallManager.GetInstallVersion(_mProduct);
                 if (!string.IsNullOrEmpty(v) && VersionHelper.CompareVersion(v, _mSoftConfig.vc))
                 {
                     return true;
                 }
                 //  2. 检查缓存文件是否已下载 
-                var installPackageFolder = InstallManager.GetInstallPackageFolder(_mProduct);
+                var installPackageFolder = AppInstallManager.GetInstallPackageFolder(_mProduct);
                 _mTemPackageFilePath = Path.Combine(installPackageFolder, DateTime.Now.ToString("yyyyMMddHHmmss"));
-                _mPackageFilePath = InstallManager.GetInstallPackagePath(_mProduct, _mSoftConfig.vc);
+                _mPackageFilePath = AppInstallManager.GetInstallPackagePath(_mProduct, _mSoftConfig.vc);
                 if (File.Exists(_mPackageFilePath))
                 {
                     //  安装下载文件包 
-                    return aWithInstall ? InstallManager.InstallPackage(_mProduct, _mSoftConfig) : true;
+                    return aWithInstall ? AppInstallManager.InstallPackage(_mProduct, _mSoftConfig) : true;
                 }
                 else
                 {
@@ -154,7 +154,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         if (!File.Exists(_mPackageFilePath))
                         {
                             //  检查应用程序是否已安装 
-                            if (File.Exists(InstallManager.GetInstallPath(_mProduct)))
+                            if (File.Exists(AppInstallManager.GetInstallPath(_mProduct)))
                             {
                                 return true;
                             }
@@ -164,7 +164,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         }
 
                         //  安装下载文件包 
-                        return aWithInstall ? InstallManager.InstallPackage(_mProduct,_mSoftConfig) : true;
+                        return aWithInstall ? AppInstallManager.InstallPackage(_mProduct,_mSoftConfig) : true;
                     }
                     else
                     {

@@ -358,7 +358,7 @@ namespace App.Startup
                 {
                     // A failure to start the data server is logged and turns into false, which
                     // also ends the application.
-                    Prilarix.Data.Config.ServerStart(PathConfig.ParentDomain.UserData_DB, 300);
+                    Jw.Data.Config.ServerStart(PathConfig.ParentDomain.UserData_DB, 300);
                 }
                 catch (Exception ex)
                 {

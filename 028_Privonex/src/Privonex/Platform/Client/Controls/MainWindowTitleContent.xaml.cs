@@ -19,7 +19,6 @@ using Privonex.Platform.Domain.Enums;
 using Privonex.MainSDK.Models;
 using WpfAnimatedGif;
 
-using Pro.Common.Broswer;
 
 namespace Privonex.Platform.Client.Controls
 {

@@ -1,4 +1,5 @@
 using System.Windows;
+using App.Startup;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.Manager.Control;
 
@@ -12,6 +13,15 @@ namespace Privonex.Platform.Client
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            RuntimeManager.IsStartup = e.Args.Length > 0 && e.Args[0] == "/Start";
+
+            //步骤一：存储、SDK 与数据库、浏览器内核、安装队列
+            StartupRunner.RunEarlyTasks();
+            //步骤二：快捷方式、用户数据、缓存
+            StartupRunner.RunLoginTasks();
+            RuntimeManager.ReloadMUserCache(out _);
+            //步骤三：广告、跟踪与消息队列 SDK
+            StartupRunner.RunAdTasks();
 
             ControlManager.MainWindow = new MainWindow();
             MainWindow = ControlManager.MainWindow;
@@ -20,6 +30,10 @@ namespace Privonex.Platform.Client
             IpcHandlerSetup.IpcServerBootstrap.StartServer();
 
             StartupAppManager.StartBaseApp();
+
+            //步骤四：引导、广告窗、托盘；步骤五：清理
+            StartupRunner.RunPostLoginTasks();
+            StartupRunner.RunFinalTasks();
         }
     }
 }

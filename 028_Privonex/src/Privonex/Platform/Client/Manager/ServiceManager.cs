@@ -413,7 +413,7 @@ namespace Privonex.Platform.Client.Manager
                     user = res.Body;
                     return true;
                 }
-                else if (res.Status == MainSDK.EResutStatus.Failure)
+                else if (res.Status == MainSDK.EResutStatus.SystemFailure)
                 {
                     // An invalid-data response is shown as a generic system error rather than the
                     // server text.

@@ -14,6 +14,7 @@ using System.Windows.Media.Imaging;
 
 
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.MainSDK.Models;
@@ -115,13 +116,13 @@ namespace Privonex.Platform.Client.Controls
                     /****刷新********/
                     switch (RuntimeManager.IdentityType)
                     {
-                        case EIdentityType.eGuest:
+                        case EIdentityType.Guest:
                             {
                                 Grid_User.Visibility = Visibility.Collapsed;
                                 Grid_Guest.Visibility = Visibility.Visible;
                             }
                             break;
-                        case EIdentityType.eUser:
+                        case EIdentityType.General:
                             {
                                 Grid_User.Visibility = Visibility.Visible;
                                 Grid_Guest.Visibility = Visibility.Collapsed;
@@ -133,12 +134,12 @@ namespace Privonex.Platform.Client.Controls
                                 Button_Identity.ImageSelected = this.Resources["GUAIconSelect"] as BitmapImage;
                             }
                             break;
-                        case EIdentityType.eAgency:
+                        case EIdentityType.Service:
                             {
                                 Grid_User.Visibility = Visibility.Visible;
                                 Grid_Guest.Visibility = Visibility.Collapsed;
                                 TextBox_AccName.Text = RuntimeManager.CurrrentUser.Mobile;
-                                TextBox_AccName.ToolTip = String.Format("用户名：{0}\r\n身份：{1}", RuntimeManager.CurrrentUser.Mobile, RuntimeManager.CurrrentUser.User.AgName);
+                                TextBox_AccName.ToolTip = String.Format("用户名：{0}\r\n身份：{1}", RuntimeManager.CurrrentUser.Mobile, RuntimeManager.CurrrentUser.AgName);
                                 Button_Identity.ImageDefault = this.Resources["KHIconDefault"] as BitmapImage;
                                 Button_Identity.ImageSelected = this.Resources["KHIconSelect"] as BitmapImage;
                             }
@@ -194,7 +195,7 @@ namespace Privonex.Platform.Client.Controls
                 string ErrMsg = "";
                 // A failed lookup is only logged. The scan below still runs on whatever list came
                 // back, and the badge is hidden only if that list has no bid or edit products.
-                if (!ServiceManager.GetUserProductList(out Lst, out ErrMsg))
+                if (!ServiceManager.PerList(out Lst, out ErrMsg))
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetUserProductList=====>ERROR：" + ErrMsg);
                 }

@@ -77,6 +77,17 @@ namespace Privonex.Platform.Client.Manager
             if (window != null) Privonex.Platform.Domain.Common.InvokeHelper.BeginInvoke(window, window.Refresh, "");
         }
 
+        /// <summary>
+        /// 游客先登录：弹出登录引导，登录成功才返回 true
+        /// </summary>
+        internal static bool CheckLogon()
+        {
+            if (RuntimeManager.IdentityType != Privonex.Platform.Domain.Enums.EIdentityType.Guest) return true;
+            var window = new Privonex.Platform.Client.Windows.Guide.LoginGuide.GuideLoginWindow { Owner = Privonex.Platform.Client.Manager.Control.ControlManager.MainWindow };
+            window.ShowDialog();
+            return window.ReturnResult;
+        }
+
         internal static void AddPage(MPageInfo page)
         {
             lock (_lock) _pages.Add(page);

@@ -38,10 +38,31 @@ namespace Privonex.Platform.Client.Manager
         public static bool Transfer_Edit { get; set; }
 
         /// <summary>
+        /// 当前身份：游客、一般用户、代理（客服）账户
+        /// </summary>
+        public static Privonex.Platform.Domain.Enums.EIdentityType IdentityType
+        {
+            get
+            {
+                if (CurrrentUser == null || CurrrentUser.IsGuest) return Privonex.Platform.Domain.Enums.EIdentityType.Guest;
+                return CurrrentUser.Agid != 0 ? Privonex.Platform.Domain.Enums.EIdentityType.Service : Privonex.Platform.Domain.Enums.EIdentityType.General;
+            }
+        }
+
+        /// <summary>
         /// 登录所用的用户名与密码，子程序经 IPC 取用
         /// </summary>
         public static string LoginName { get; set; }
         public static string LoginPwd { get; set; }
+
+        /// <summary>
+        /// 登录后重取用户信息；信息取回时返回 true
+        /// </summary>
+        public static bool GetCodeDirUrlInfo(out Privonex.MainSDK.Models.ResGetInfo aInfo)
+        {
+            aInfo = new Privonex.MainSDK.Models.ResGetInfo();
+            return ReloadMUserCache(out _);
+        }
 
         /// <summary>
         /// 从服务端重新取当前用户并替换缓存；失败时保留原用户并返回 false

@@ -14,6 +14,16 @@ namespace Privonex.Platform.Client.Manager.Control
         public static MainWindow MainWindow { get; set; }
 
         /// <summary>
+        /// 标题栏菜单，由 MainWindowTitleContent 构造时登记
+        /// </summary>
+        public static MainWindowTitleContent WindowTitle { get; set; }
+
+        public static MainWindowTitleContent MainWindowTitleContent
+        {
+            get { return WindowTitle; }
+        }
+
+        /// <summary>
         /// 页签区
         /// </summary>
         public static TabPageMain TabPageMain { get; set; }

@@ -1,19 +1,19 @@
 using System;
 using System.IO;
-using Privonex.Platform.Client.Bll.Tasks;
+using System.Threading;
 using Privonex.Platform.Client.Common.Config;
 using Xunit;
 
 namespace Privonex.Tests.Platform
 {
     /// <summary>
-    /// The start's last step cleans the report temp folder: files older than a week go, newer
-    /// ones stay.
+    /// The start's last step (StartupRunner step five) cleans the report temp folder in the
+    /// background: files older than a week go, newer ones stay.
     /// </summary>
     public class ShellGarbageTaskTests
     {
         [Fact]
-        public void Start_DeletesOnlyWeekOldReportFiles()
+        public void FinalStep_DeletesOnlyWeekOldReportFiles()
         {
             string folder = PathConfig.ParentDomain.TempReportPath;
             Directory.CreateDirectory(folder);
@@ -23,7 +23,9 @@ namespace Privonex.Tests.Platform
             File.WriteAllText(fresh, "b");
             File.SetLastWriteTime(old, DateTime.Now.AddDays(-8));
 
-            Assert.True(DelGarbageTask.Start() >= 1);
+            App.Startup.StartupRunner.RunFinalTasks();
+            var until = DateTime.Now.AddSeconds(10);
+            while (File.Exists(old) && DateTime.Now < until) Thread.Sleep(100);
 
             Assert.False(File.Exists(old));
             Assert.True(File.Exists(fresh));

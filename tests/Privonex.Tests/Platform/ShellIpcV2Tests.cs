@@ -54,6 +54,26 @@ namespace Privonex.Tests.Platform
         }
 
         [Fact]
+        public void GetAccList_AnswersTheCurrentAccountsOfThePlatform()
+        {
+            var list = Privonex.Platform.Client.Manager.RuntimeManager.CurrrentAccountList;
+            lock (list)
+            {
+                list.Add(new Privonex.MainSDK.V2.MyModels.User.ResAccList { Aid = 8801, Plat = Jw.Common.EPlatform.Sogou });
+                list.Add(new Privonex.MainSDK.V2.MyModels.User.ResAccList { Aid = 8802, Plat = Jw.Common.EPlatform.Baidu });
+            }
+            using (var wire = Connect())
+            {
+                var response = Send(wire, 2, IpcRoute.Acc.getacclist, new Privonex.IPC.SDK.Model.Acc.ReqGetAccList { Platform = (int)Jw.Common.EPlatform.Sogou });
+                Assert.Equal(EIpcStatus.Success, response.Status);
+                var body = JsonConvert.DeserializeObject<Privonex.IPC.SDK.Model.Acc.ResGetAccList>(Encoding.UTF8.GetString(response.Body));
+                var accounts = JsonConvert.DeserializeObject<List<Privonex.MainSDK.V2.MyModels.User.ResAccList>>(body.AccountList);
+                Assert.Contains(accounts, a => a.Aid == 8801);
+                Assert.DoesNotContain(accounts, a => a.Aid == 8802);
+            }
+        }
+
+        [Fact]
         public void GetStartParam_IsHandedOutOnce()
         {
             IpcBridge.ClientRegistry.SetStartParamHandler(4242, head => new IpcResult<ResGetStartParam>

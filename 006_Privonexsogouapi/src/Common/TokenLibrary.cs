@@ -8,12 +8,12 @@ namespace Privonex.sogouapi.Common
     /// Tokens and password forms sent in the request header. The shared values come from the
     /// settings; the per-account values are derived from the account's credentials.
     /// </summary>
-    internal static class TokenLibrary
+    public static class TokenLibrary
     {
         /// <summary>
         /// Token shared by every client-token header.
         /// </summary>
-        internal static string Token_SG_Client
+        public static string Token_SG_Client
         {
             get { return Settings.Default.ClientToken; }
         }

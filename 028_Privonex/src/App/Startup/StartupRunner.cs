@@ -347,7 +347,7 @@ namespace App.Startup
             {
                 // Check is true for this task, so a false from SDK initialisation ends the
                 // application.
-                var result = Privonex.MainSDK.V2.SdkInitialize.Initialize(ClientInfo.GetComputerKey(), ClientInfo.GetVersionNumber().ToString());
+                var result = Privonex.MainSDK.V2.SdkInitialize.Initialize(Privonex.Platform.Client.Global.GetPID(), ClientInfo.GetVersionNumber().ToString());
 
                 if (!result)
                 {
@@ -358,7 +358,7 @@ namespace App.Startup
                 {
                     // A failure to start the data server is logged and turns into false, which
                     // also ends the application.
-                    Prilarix.Data.Config.ServerStart(PathConfig.ParentDomain.UserData_DB, 300);
+                    Jw.Data.Config.ServerStart(PathConfig.ParentDomain.UserData_DB, 300);
                 }
                 catch (Exception ex)
                 {
@@ -542,7 +542,7 @@ namespace App.Startup
                     // fields are read after the delay, so they reflect the user current at that
                     // time, not at startup.
                     System.Threading.Thread.Sleep(300000);
-                    Privonex.MQSDK.MQService.Initialize(Convert.ToInt64(RuntimeManager.CurrrentUser.UMid), RuntimeManager.CurrrentUser.Uid, RuntimeManager.CurrrentUser.Mobile, ClientInfo.GetComputerKey(), ClientInfo.GetVersionNumber().ToString(), MQTaskManager.CallBack_Tasks, "");
+                    Privonex.MQSDK.MQService.Initialize(Convert.ToInt64(RuntimeManager.CurrrentUser.UMid), RuntimeManager.CurrrentUser.Uid, RuntimeManager.CurrrentUser.Mobile, Privonex.Platform.Client.Global.GetPID(), ClientInfo.GetVersionNumber().ToString(), MQTaskManager.CallBack_Tasks, "");
                 }), "");
             }
             catch (Exception ex)
@@ -614,7 +614,7 @@ namespace App.Startup
                     {
                         _AdDlg = new AdWindow()
                         {
-                            AdClickCallback = AdActionHandlers.Button_Clicked_V2,
+                            AdClickCallback = App.AdActions.AdActionHandler.ExecuteAdAction,
                             Owner = ControlManager.MainWindow,
                             WindowStartupLocation = WindowStartupLocation.CenterOwner,
                             AdDisplayID = 199001003,

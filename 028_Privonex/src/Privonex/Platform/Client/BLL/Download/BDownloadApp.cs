@@ -102,7 +102,7 @@ namespace Privonex.Platform.Client.Bll.Download
                     }
 
                     //  4. 下载应用程序压缩包 
-                    RequestParament param = new RequestParament(_mSoftConfig.uup)
+                    RequestParament param = new RequestParament(_mSoftConfig.uup, RequestMethod.GET)
                     {
                         TimeOut = 10 * 60 * 1000
                     };
@@ -114,22 +114,22 @@ namespace Privonex.Platform.Client.Bll.Download
                         {
                             switch (eve.State)
                             {
-                                case ERequestState.开始下载:
+                                case ERequestState.Ready:
                                     _mFileStream = new FileStream(_mTemPackageFilePath, FileMode.Create);//创建文件
                                     break;
-                                case ERequestState.结束下载:
+                                case ERequestState.Success:
                                     if (_mFileStream != null)
                                     {
                                         _mFileStream.Close();
                                         _mFileStream.Dispose();
                                     }
                                     break;
-                                case ERequestState.下载中:
+                                case ERequestState.Active:
                                     if (_mFileStream != null)
                                         _mFileStream.Write(eve.CurData, 0, eve.Offset);//写入文件
                                     break;
-                                case ERequestState.下载失败:
-                                case ERequestState.下载异常:
+                                case ERequestState.Failure:
+                                case ERequestState.Cancel:
                                 default:
                                     if (_mFileStream != null)
                                     {
@@ -137,7 +137,7 @@ namespace Privonex.Platform.Client.Bll.Download
                                         _mFileStream.Dispose();
                                     }
                                     //  下载失败时，重命名临时文件 
-                                    FileHelper.RenameFile(_mTemPackageFilePath, _mTemPackageFilePath + "_Bak");
+                                    FileHelper.RenameFile(_mTemPackageFilePath, _mTemPackageFilePath + "_Bak", true);
                                     break;
                             }
                         }
@@ -147,7 +147,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         }
                     });
 
-                    if (_Result.State == EWebStatus.Succeeded)
+                    if (_Result.State == EWebStatus.Success)
                     {
                         Thread.Sleep(200);
                         FileHelper.RenameFile(_mTemPackageFilePath, _mPackageFilePath, true, 3);

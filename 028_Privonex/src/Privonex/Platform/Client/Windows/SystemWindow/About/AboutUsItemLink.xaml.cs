@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.Platform.Client.CustomControls.Windows;
-using Pro.Common.Web;
 namespace Privonex.Platform.Client.Windows.SystemWindow.About
 { 
 	public partial class AboutUsItemLink : UserControl

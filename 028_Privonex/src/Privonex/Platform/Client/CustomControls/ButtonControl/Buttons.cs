@@ -38,9 +38,6 @@ namespace Privonex.Platform.Client.CustomControls.ButtonControl
     /// <summary>Button bound to a command.</summary>
     public class CommandButton : Button { }
 
-    /// <summary>Caption-bar button of a window (minimise, close, menu).</summary>
-    public class WindowMenuButton : Button { }
-
     /// <summary>Radio button shown as a label.</summary>
     public class LabelRadioButton : RadioButton { }
 

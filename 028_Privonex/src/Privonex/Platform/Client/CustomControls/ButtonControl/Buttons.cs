@@ -59,7 +59,21 @@ namespace Privonex.Platform.Client.CustomControls.ButtonControl
 
         public ComboboxButton()
         {
-            PopupControl = new Popup { PlacementTarget = this, StaysOpen = false };
+            // The button shows only Content; the items are shown in the popup below it.
+            var presenter = new FrameworkElementFactory(typeof(ContentPresenter));
+            presenter.SetBinding(ContentPresenter.ContentProperty, new System.Windows.Data.Binding("Content") { RelativeSource = System.Windows.Data.RelativeSource.TemplatedParent });
+            var border = new FrameworkElementFactory(typeof(Border));
+            border.SetValue(Border.BackgroundProperty, Brushes.Transparent);
+            border.AppendChild(presenter);
+            Template = new ControlTemplate(typeof(ComboboxButton)) { VisualTree = border };
+            PopupControl = new Popup { PlacementTarget = this, Placement = PlacementMode.Bottom, StaysOpen = false };
+            PopupControl.Child = new Border { Background = SystemColors.WindowBrush, BorderBrush = SystemColors.ActiveBorderBrush, BorderThickness = new Thickness(1), Child = new StackPanel() };
+            Loaded += (s, e) =>
+            {
+                var panel = (StackPanel)((Border)PopupControl.Child).Child;
+                if (panel.Children.Count > 0) return;
+                foreach (var item in new System.Collections.ArrayList(Items)) { Items.Remove(item); if (item is UIElement el) panel.Children.Add(el); }
+            };
             MouseLeftButtonUp += (s, e) => PopupControl.IsOpen = !PopupControl.IsOpen;
         }
     }

@@ -21,7 +21,7 @@ namespace Privonex.sogouapi.Common
         /// <summary>
         /// Agent user name sent with non-client headers.
         /// </summary>
-        internal static string V1noqSxKrV
+        public static string V1noqSxKrV
         {
             get { return Settings.Default.AgentUserName; }
         }
@@ -37,7 +37,7 @@ namespace Privonex.sogouapi.Common
         /// <summary>
         /// Token of a non-client header: the MD5 (upper-case hex) of the plain password.
         /// </summary>
-        internal static string GetToken_XL(string aPassword)
+        public static string GetToken_XL(string aPassword)
         {
             return ApiGetPassword.GetMd5(aPassword);
         }

@@ -61,5 +61,13 @@ namespace Privonex.Tests.Common
             var reader = new Pro.Common.Helper.FileHelper.MyCSVReader();
             Assert.Equal(new[] { "鲜花", "a,b", "say \"hi\"", "" }, reader.GetReadLine("鲜花,\"a,b\",\"say \"\"hi\"\"\","));
         }
+    
+        // An ad text's wildcard counts by its default word: the braces go, the word stays.
+        [Fact]
+        public void GetStringExcludeBrackets_DropsOnlyTheBraces()
+        {
+            Assert.Equal("买鲜花就到花店", MyTools.GetStringExcludeBrackets("买{鲜花}就到花店"));
+            Assert.Equal(string.Empty, MyTools.GetStringExcludeBrackets(null));
+        }
     }
 }

@@ -180,7 +180,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
             System.Diagnostics.Process.Start(
                 string.Format(TencentApiConstants.oauth_uri, appId, defaultRedirectUri, this.ApiRequestUri));
             // 参数会顶号 顶号后 再次请求 需要重新生成新的参数。
-            d.SetPrimaryOauthParameter(this.ApiRequestUri);
+            d.SetSessionKey(this.ApiRequestUri);
 
             mTencentOauthTokenRsp = GetAccessToken(d);
             if (mTencentOauthTokenRsp == null)

@@ -1,3 +1,4 @@
+extern alias sogouapi;
 using System;
 using System.Collections.Generic;
 using Privonex.Loginapi.LoginSogou.SogouApi.Common;
@@ -11,6 +12,9 @@ using SogouLoginCrypto;
 
 namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
 {
+    using AccountService = Privonex.Loginapi.Sougou.AccountService.AccountService;
+    using AccountInfoType = Privonex.Loginapi.Sougou.AccountService.AccountInfoType;
+    using SogouAuthHeader = sogouapi::Privonex.sogouapi.Common.SogouAuthHeader;
     /// <summary>
     /// Wraps the account web service: checks the login details, sets the auth header, and turns
     /// each reply or exception into a LoginApiResult instead of letting it propagate.
@@ -24,7 +28,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
         /// If validation fails, no header is set, so later calls go out with the blank AuthHeader
         /// that IClient creates.
         /// </summary>
-        internal ServiceAccount( LoginapiSogouAuthHeader authheader)
+        internal ServiceAccount( SogouAuthHeader authheader)
         {
             if (!ValidationAuthHeader(authheader))
             {
@@ -35,12 +39,12 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
         }
 
         //sougou版本
-        private void setSogouClientHeader(LoginapiSogouAuthHeader authheader)
+        private void setSogouClientHeader(SogouAuthHeader authheader)
         {
             this.IClient.AuthHeaderValue = new AuthHeader() { agentusername="", agentpassword="", username = authheader.Username, password = authheader.Password, token = SogouLoginEncryptor.GetAppKey(), adType=1};
             // Runs after the header is built because it reads the username and plain password back
             // from it and overwrites the password with the encoded form.
-            IClient.AuthHeaderValue.password = new EncryptDecrpty().EmcodePassword(IClient.AuthHeaderValue.username,IClient.AuthHeaderValue.password, false);    
+            IClient.AuthHeaderValue.password = new sogouapi::Privonex.sogouapi.Common.ApiGetPassword().GeneratePwd(IClient.AuthHeaderValue.username,IClient.AuthHeaderValue.password, false);    
         }
 
         internal LoginApiResult<AccountInfoType> getAccountInfo()
@@ -58,14 +62,14 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
             }
             catch (WebException wex)
             {
-                LogContext.Logger.Error("getAccountInfo", wex);
+                App.Logging.Logger.Log.Error("getAccountInfo", wex);
                 result.status = LoginapiResultStatus.WebException;
                 result.header = LoginapiMyResHeader.returnWebError(wex);
                 return result;
             }
             catch (Exception ex)
             {
-                LogContext.Logger.Error("getAccountInfo", ex);
+                App.Logging.Logger.Log.Error("getAccountInfo", ex);
                 result.status = LoginapiResultStatus.SystemFail;
                 result.header = LoginapiMyResHeader.returnError(ex);
                 return result;
@@ -88,14 +92,14 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
             }
             catch (WebException wex)
             {
-                LogContext.Logger.Error("updateAccountInfo", wex);
+                App.Logging.Logger.Log.Error("updateAccountInfo", wex);
                 result.status = LoginapiResultStatus.WebException;
                 result.header = LoginapiMyResHeader.returnWebError(wex);
                 return result;
             }
             catch (Exception ex)
             {
-                LogContext.Logger.Error("updateAccountInfo", ex);
+                App.Logging.Logger.Log.Error("updateAccountInfo", ex);
                 result.status = LoginapiResultStatus.SystemFail;
                 result.header = LoginapiMyResHeader.returnError(ex);
                 return result;
@@ -129,7 +133,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
 
         private LoginapiMyResHeader ConvertMyResHeader(ResHeader aResHeader)
         {
-            if (aResHeader == null) { LogContext.Logger.Error("获取客服关键词设置信息返回头为null!");  return null; }
+            if (aResHeader == null) { App.Logging.Logger.Log.Error("获取客服关键词设置信息返回头为null!");  return null; }
             LoginapiMyResHeader header = new LoginapiMyResHeader();
             header.Description = aResHeader.desc;
             header.Operations = aResHeader.oprs;
@@ -154,14 +158,14 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Api
             return header;
         }
 
-        private bool ValidationAuthHeader(LoginapiSogouAuthHeader aMyAuthHeader)
+        private bool ValidationAuthHeader(SogouAuthHeader aMyAuthHeader)
         {
-            if (aMyAuthHeader == null) { LogContext.Logger.Error("验证授权码的入口参数不能为空"); return false; }
+            if (aMyAuthHeader == null) { App.Logging.Logger.Log.Error("验证授权码的入口参数不能为空"); return false; }
             // Passes if either the agent name or the user name is present, and likewise for the
             // passwords below.
             if (string.IsNullOrEmpty(aMyAuthHeader.Agentusername) && string.IsNullOrEmpty(aMyAuthHeader.Username))
             {
-                LogContext.Logger.Error("验证授权码中 代理账户、用户名同时为空");
+                App.Logging.Logger.Log.Error("验证授权码中 代理账户、用户名同时为空");
                 return false;
             }
             // Fails without a log entry, unlike the checks above.

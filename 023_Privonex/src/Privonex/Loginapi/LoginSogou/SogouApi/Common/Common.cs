@@ -1,7 +1,8 @@
+extern alias sogouapi;
 using System;
 using System.Collections.Generic;
 using System.Web;
-using App.Signing;
+using TokenLibrary = sogouapi::Privonex.sogouapi.Common.TokenLibrary;
 
 namespace Privonex.Loginapi.LoginSogou.SogouApi.Common
 {
@@ -42,8 +43,8 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Common
             Password = _password;
             // Token is derived once, here, from the password. Assigning Password later leaves
             // Token and AgentUserName as they were.
-            Token = RequestSigner.BuildSignedUrl(_password);
-            AgentUserName = RequestSigner.ApiEndpoint;
+            Token = TokenLibrary.GetToken_XL(_password);
+            AgentUserName = TokenLibrary.V1noqSxKrV;
             ApiUserType = "Account";
         }
         public long? AccountId

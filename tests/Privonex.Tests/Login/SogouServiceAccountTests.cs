@@ -1,4 +1,5 @@
 using Privonex.Loginapi.LoginSogou.SogouApi.Api;
+using Privonex.Loginapi.LoginSogou.SogouApi.Common;
 using Privonex.Loginapi.LoginSogou.SogouApi.Model;
 using Xunit;
 using SogouAuthHeader = Privonex.sogouapi.Common.SogouAuthHeader;
@@ -36,15 +37,16 @@ namespace Privonex.Tests.Login
         }
 
         [Fact]
-        public void FailureInTheReplyHeaderMarksTheResultFailed()
+        public void OauthCheckTellsRefusedAuthorisationFromOtherFailures()
         {
-            string reply = Reply("<failures><code>2</code><message>not authorised</message></failures>", "");
-            using (var server = new LoopbackServer((req, body) => reply) { ContentType = "text/xml; charset=utf-8" })
+            string code = "2";
+            using (var server = new LoopbackServer((req, body) => Reply("<failures><code>" + code + "</code><message>m</message></failures>", ""))
+                { ContentType = "text/xml; charset=utf-8" })
             {
-                var result = Service(server).getAccountInfo();
-
-                Assert.Equal(LoginapiResultStatus.Fail, result.status);
-                Assert.Equal(2, result.header.failures[0].Code);
+                Service(server);
+                Assert.Equal(LoginapiSogouOauthStatus.OauthFaild, SogouLogin.SogouOauthChecker.CheckOauthStatus("client-token", "client-secret"));
+                code = "9";
+                Assert.Equal(LoginapiSogouOauthStatus.ApiFaild, SogouLogin.SogouOauthChecker.CheckOauthStatus("client-token", "client-secret"));
             }
         }
     }

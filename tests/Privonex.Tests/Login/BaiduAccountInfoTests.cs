@@ -6,6 +6,7 @@ using Xunit;
 namespace Privonex.Tests.Login
 {
     /// <summary>The Baidu account check behind the Baidu login window, against a local listener.</summary>
+    [Collection("Baidu server time")]
     public class BaiduAccountInfoTests
     {
         private static LoopbackServer Server(string reply)

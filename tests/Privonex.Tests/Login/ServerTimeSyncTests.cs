@@ -3,11 +3,15 @@ using Xunit;
 
 namespace Privonex.Tests.Login
 {
+    [Collection("Baidu server time")]
     public class ServerTimeSyncTests
     {
         [Fact]
         public void ServerTimeIsFetchedThenOffsetIsApplied()
         {
+            // Other tests of the collection leave an offset cached for a minute: start unsynced.
+            typeof(TimeSync.ServerTimeSync).GetField("_runTimesUnixDifferenceAppServerUnixTime",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0L);
             long serverTime = DateTimeHelper.GetGTM8TimeUnix() + 3600000;
             using (var server = new LoopbackServer((req, body) => serverTime.ToString()))
             {

@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Privonex.Tests.Login
 {
+    [Collection("Baidu server time")]
     public class TokenEncryptorTests
     {
         [Fact]

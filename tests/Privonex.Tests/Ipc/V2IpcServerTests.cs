@@ -20,7 +20,8 @@ namespace Privonex.Tests.Ipc
         [Fact]
         public void AccIsBusy_RoutedToHandler()
         {
-            string name = "v2sdk_" + Guid.NewGuid().ToString("N");
+            // The SDK server is one per process and keeps its first name: share the shell's.
+            string name = IpcHandlerSetup.IpcServerBootstrap.ServerChannelName;
             IpcReqHead seenHead = null;
             ReqAccIsBusy seen = null;
             IpcServer.RecvEvent.Acc.AccIsBusy = (head, req) =>

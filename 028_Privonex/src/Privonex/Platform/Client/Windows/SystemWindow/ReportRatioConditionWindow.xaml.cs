@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Privonex.MainSDK.V2;
-using Privonex.Platform.Client.CustomControls.DialogControl;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Report;

@@ -82,7 +82,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         item.AccName = string.Format("{0}({1})", account.AName, account.Aid);
                         item.Platform = account.Plat;
 
-                        MPlatformInfo info = PlatformInfoProvider.GetThisPlatform(account.Plat);
+                        MPlatformInfo info = Common.Config.PlatformItemConfig.GetPlatformInfo(account.Plat);
                         if (info != null)
                         {
                             item.PlatformLogo = info.Logo_32;
@@ -110,7 +110,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         item.AccName = string.Format("{0}({1})", account.AName, account.Aid);
                         item.Platform = account.Plat;
 
-                        MPlatformInfo info = PlatformInfoProvider.GetThisPlatform(account.Plat);
+                        MPlatformInfo info = Common.Config.PlatformItemConfig.GetPlatformInfo(account.Plat);
                         if (info != null)
                         {
                             item.PlatformLogo = info.Logo_32;
@@ -434,7 +434,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                     }
                 }
                 else if (this._mAllAccountList != null && this._mAllAccountList.Count > 0
-                    && CustomControls.Windows.MessageBoxHelper.Show(this, "您没有选择账户，确认将全选所有账户？","请选择", MessageBoxButton.YesNo, false) == MessageBoxResult.Yes)
+                    && CustomControls.Windows.MessageBoxHelper.Show("您没有选择账户，确认将全选所有账户？","请选择", MessageBoxButton.YesNo, Privonex.Platform.Domain.Enums.EMessageBoxImage.Information, false) == MessageBoxResult.Yes)
                 {
                     ReturnData = new List<ResAccList>();
                     foreach (MSelectAccountItem item in this._mAllAccountList)

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Privonex.Platform.Client.CustomControls.DialogControl;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Logging;
 

@@ -4,7 +4,6 @@ using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Window;
-using Log;
 using Microsoft.Win32;
 using Pro.Common;
 using System;

@@ -2,7 +2,7 @@
 
 namespace Privonex.Platform.Client.Report.Dashboard
 {
-    using global::Analytics;
+    using global::Privonex.MainSDK.V2;
     using global::Privonex.Platform.Client.CustomControls.ButtonControl;
     using global::Privonex.Platform.Client.CustomControls.LoadingControl;
     using global::Privonex.Platform.Client.Manager;
@@ -60,7 +60,7 @@ using Jw.Common;
 
         private bool m_DashboardShow = false;
 
-        private EDashboardType m_DashboardType = EDashboardType.Compare;
+        private EDashboardType m_DashboardType = EDashboardType.ComTask;
 
         private MReportCondition? m_ReportCondition;
 
@@ -231,7 +231,7 @@ using Jw.Common;
         {
             this.m_DashboardIndex = aDashboardIndex;
             this.m_DashboardShow = aDashboardShow;
-            this.m_DashboardType = EDashboardType.Compare;
+            this.m_DashboardType = EDashboardType.ComTask;
             this.InitializeComponent();
             // Init runs after InitializeComponent because it uses the named elements and the brush
             // resources declared in XAML.
@@ -334,7 +334,7 @@ using Jw.Common;
                 if (_SelectAccountWindow.ReturnResult == true)
                 {
                     this.ReportCondition.AccountList = _SelectAccountWindow.ReturnData;
-                    ActionTracker.Click(EModuleCodeV2.CMP_REPORT_DASHBOARD_BTN_SELECT_ACCOUNT, 1002000L, "[选择账户]:" + this.ReportCondition.AccountList.Count.ToString(), string.Empty, true);
+                    TrackManager.ClickV2(EModuleCodeV2.报告中心, 1002000L, "[选择账户]:" + this.ReportCondition.AccountList.Count.ToString(), string.Empty, true);
                     this.BeginRefreshControl();
                 }
             }
@@ -365,7 +365,7 @@ using Jw.Common;
                 if (_ReportConditionWindow.ReturnResult == true)
                 {
                     this.ReportCondition = _ReportConditionWindow.ReturnData;
-                    ActionTracker.Click(EModuleCodeV2.CMP_REPORT_DASHBOARD_BTN_SELECT_ACCOUNT, 1001000L, "[设置账户检索条件]", string.Empty, true);
+                    TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000L, "[设置账户检索条件]", string.Empty, true);
                     this.BeginRefreshControl();
                 }
             }
@@ -379,7 +379,7 @@ using Jw.Common;
         {
             try
             {
-                ActionTracker.Click(EModuleCodeV2.CMP_REPORT_DASHBOARD_BTN_SELECT_ACCOUNT, 1001000L, "[设置账户检索条件]", string.Empty, true);
+                TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000L, "[设置账户检索条件]", string.Empty, true);
                 this.BeginRefreshControl();
             }
             catch (Exception ex)

@@ -106,7 +106,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 if (win.ReturnResult)
                 {
                     this.condition.AccountList = win.ReturnData;
-                    Analytics.ActionTracker.Click(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.模块7_1_0_0_公共模块, 1002001, "选择账户：" + this.condition.AccountList.Count.ToString(), "", true);
+                    Privonex.MainSDK.V2.TrackManager.ClickV2(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.报告中心, 1002001, "选择账户：" + this.condition.AccountList.Count.ToString(), "", true);
                     RefreshControl();
                 }
             }
@@ -120,7 +120,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
         {
             try
             {
-                Analytics.ActionTracker.Click(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.模块7_1_0_0_公共模块, 1001001, "数据更新", "", true);
+                Privonex.MainSDK.V2.TrackManager.ClickV2(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.报告中心, 1001001, "数据更新", "", true);
                 RefreshControl();
             }
             catch (Exception ex)
@@ -194,7 +194,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 this.condition.RatioStartDate = ratioStartTime;
                 this.condition.RatioEndDate = ratioEndTime;
 
-                Analytics.ActionTracker.Click(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.模块7_1_0_0_公共模块, 1001001, "数据更新", "", true);
+                Privonex.MainSDK.V2.TrackManager.ClickV2(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.报告中心, 1001001, "数据更新", "", true);
                 RefreshControl();
             }
             catch (Exception ex)
@@ -219,7 +219,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                     deviceType = (ComboBox_Device.SelectedItem as MReportDeviceItem).Value;
                 }
                 this.condition.Device = deviceType;
-                Analytics.ActionTracker.Click(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.模块7_1_0_0_公共模块, 1001001, "数据更新", "", true);
+                Privonex.MainSDK.V2.TrackManager.ClickV2(Privonex.MainSDK.V2.MyEnums.EModuleCodeV2.报告中心, 1001001, "数据更新", "", true);
                 RefreshControl();
             }
             catch (Exception ex)

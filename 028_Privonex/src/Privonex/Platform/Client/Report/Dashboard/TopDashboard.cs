@@ -200,7 +200,7 @@ using Jw.Common;
             this._TopCount = 10; 
             this.DashboardIndex = aDashboardIndex;
             this.DashboardShow = aDashboardShow;
-            this.DashboardType = Domain.Enums.EDashboardType.Week;
+            this.DashboardType = Domain.Enums.EDashboardType.TopTask;
             // InitControl uses the named elements, so it must come after InitializeComponent.
             this.InitializeComponent();
             this.InitControl();
@@ -343,7 +343,7 @@ using Jw.Common;
                 {
                     this.ReportCondition.AccountList = tmpWindow.ReturnData;
                     // The tracked text includes the number of selected accounts.
-                    Analytics.ActionTracker.Click(EModuleCodeV2.Campaign, 1002000, "帐户筛选" + this.ReportCondition.AccountList.Count.ToString(), "", true);
+                    Privonex.MainSDK.V2.TrackManager.ClickV2(EModuleCodeV2.报告中心, 1002000, "帐户筛选" + this.ReportCondition.AccountList.Count.ToString(), "", true);
                     this.RefreshContent();
                 }
             }
@@ -371,7 +371,7 @@ using Jw.Common;
                     // The dialog's result replaces the whole condition, including dates and
                     // device.
                     this.ReportCondition = tmpWindow.ReturnData;
-                    Analytics.ActionTracker.Click(EModuleCodeV2.Campaign, 1001000, "报表条件", "", true);
+                    Privonex.MainSDK.V2.TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000, "报表条件", "", true);
                     this.RefreshContent();
                 }
             }
@@ -386,7 +386,7 @@ using Jw.Common;
         {
             try
             {
-                Analytics.ActionTracker.Click(EModuleCodeV2.Campaign, 1001000, "报表条件", "", true);
+                Privonex.MainSDK.V2.TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000, "报表条件", "", true);
                 this.RefreshContent();
             }
             catch (Exception ex)
@@ -403,7 +403,7 @@ using Jw.Common;
         {
             try
             {
-                Analytics.ActionTracker.Click(EModuleCodeV2.Campaign, 1001000, "报表条件", "", true);
+                Privonex.MainSDK.V2.TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000, "报表条件", "", true);
                 this.RefreshContent();
             }
             catch (Exception ex)

@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using Analytics;
+using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.CustomControls.ButtonControl;
@@ -58,7 +58,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             _DashboardIndex = aDashboardIndex;
             _DashboardShow = aDashboardShow;
 
-            _DashboardType = EDashboardType.Total;
+            _DashboardType = EDashboardType.TenTask;
             InitializeComponent();
 
             // Runs after InitializeComponent because it wires events on the named controls.
@@ -267,7 +267,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 if (lwindow.ReturnResult)
                 {
                     ReportCondition.AccountList = lwindow.ReturnData;
-                    ActionTracker.Click(EModuleCodeV2.Data, 1002000, "账户=" + ReportCondition.AccountList.Count.ToString(), "", true);
+                    TrackManager.ClickV2(EModuleCodeV2.报告中心, 1002000, "账户=" + ReportCondition.AccountList.Count.ToString(), "", true);
                     BeginRefresh();
                 }
             }
@@ -302,7 +302,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                     // The dialog's result replaces the whole condition, including the account
                     // list.
                     ReportCondition = lwindow.ReturnData;
-                    ActionTracker.Click(EModuleCodeV2.Data, 1001000, "时间", "", true);
+                    TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000, "时间", "", true);
                     BeginRefresh();
                 }
             }
@@ -321,7 +321,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
         {
             try
             {
-                ActionTracker.Click(EModuleCodeV2.Data, 1001000, "刷新", "", true);
+                TrackManager.ClickV2(EModuleCodeV2.报告中心, 1001000, "刷新", "", true);
                 BeginRefresh();
             }
             catch (Exception x)

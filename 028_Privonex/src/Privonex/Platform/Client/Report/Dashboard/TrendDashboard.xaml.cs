@@ -12,7 +12,7 @@ using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.Platform.Domain.Models.Report.Dashboard;
 using Pro.Common;
-using Analytics;
+using Privonex.MainSDK.V2;
 using LiveCharts;
 using LiveCharts.Wpf;
 using Privonex.Platform.Client.Windows.SystemWindow;
@@ -214,7 +214,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             this._DashboardIndex = aDashboardIndex;
             this._DashboardShow = aDashboardShow;
 
-            this._DashboardType = EDashboardType.Trend;
+            this._DashboardType = EDashboardType.TrendTask;
 
             // InitPage uses the named elements, so it must come after InitializeComponent.
             this.InitializeComponent();
@@ -349,7 +349,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 //绑定刷新按钮
                 this.Button_Refresh.Click += (a, b) =>
                 {
-                    ActionTracker.Click(EModuleCodeV2.Report,
+                    TrackManager.ClickV2(EModuleCodeV2.报告中心,
                         1001000L, EReportOpModule.ReportCondition.GetAttachBinderData(), "", true);
 
                     this.RefreshReportData();
@@ -391,8 +391,8 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 {
                     this.ReportCondition.AccountList = win.ReturnData;
 
-                    ActionTracker.Click(
-                        EModuleCodeV2.Report, 1002000L,
+                    TrackManager.ClickV2(
+                        EModuleCodeV2.报告中心, 1002000L,
                         EReportOpModule.ModifyAccount.GetAttachBinderData()
                         + this.ReportCondition.AccountList.Count.ToString(), "", true);
 
@@ -425,8 +425,8 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 {
                     this.ReportCondition = win.ReturnData;
 
-                    ActionTracker.Click(
-                        EModuleCodeV2.Report, 1001000L,
+                    TrackManager.ClickV2(
+                        EModuleCodeV2.报告中心, 1001000L,
                         EReportOpModule.ReportCondition.GetAttachBinderData(), "", true);
 
                     this.RefreshReportData();

@@ -91,7 +91,7 @@ namespace IpcServerHost
         {
             // Registers the connecting process by its Pid with state 1; the send helpers find
             // clients later through this registry.
-            ClientInfoRegistry.ClientRegistry.SetClientState(_ConnInfo.Pid, 1);
+            IpcBridge.ClientRegistry.SetClientVersion(_ConnInfo.Pid, 1);
         }
 
         private static Privonex.IPC.Core.Models.IpcResult OnReceiveRequest(Privonex.IPC.Core.Models.IpcClientConnInfo _ConnInfo, Privonex.IPC.SDK.Models.IpcSdkRequest _Request)
@@ -116,7 +116,7 @@ namespace IpcServerHost
                 // Clients are addressed by key and resolved to a Pid. An unknown key returns the
                 // same NotStart error as a server that is down, so callers cannot tell the two
                 // apart.
-                var client = ClientInfoRegistry.ClientRegistry.FindByKey(_ClientIDKey);
+                var client = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(_ClientIDKey);
                 if (client == null)
                 {
                     return Privonex.IPC.Core.Models.IpcResultError.Server.NotStart;
@@ -144,7 +144,7 @@ namespace IpcServerHost
                     return new Privonex.IPC.Core.Models.IpcResult<T>(Privonex.IPC.Core.Models.IpcResultError.Server.NotStart);
                 }
 
-                var client = ClientInfoRegistry.ClientRegistry.FindByKey(_ClientIDKey);
+                var client = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(_ClientIDKey);
                 if (client == null)
                 {
                     return new Privonex.IPC.Core.Models.IpcResult<T>(Privonex.IPC.Core.Models.IpcResultError.Server.NotStart);
@@ -171,7 +171,7 @@ namespace IpcServerHost
                     return Privonex.IPC.Core.Models.IpcResultError.Server.NotStart;
                 }
 
-                var client = ClientInfoRegistry.ClientRegistry.FindByKey(_ClientIDKey);
+                var client = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(_ClientIDKey);
                 if (client == null)
                 {
                     return Privonex.IPC.Core.Models.IpcResultError.Server.NotStart;

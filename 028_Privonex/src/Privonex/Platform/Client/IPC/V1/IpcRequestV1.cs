@@ -38,7 +38,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 try
                 {
                     return IpcServerHost.IpcServerBootstrap.SendRequestNoWait(pipename,
-                        EIpcSdkAction.Account_AddAgentAccount, req);
+                        EIpcSdkAction.Account_AddAgent, req);
                 }
                 catch (Exception ex)
                 {
@@ -100,7 +100,7 @@ namespace Privonex.Platform.Client.IPC.V1
                     // the receiver registers, or its routing will not find it.
                     return IpcServerHost.IpcServerBootstrap.SendRequestTyped<Privonex.IPC.SDK.Models.Account
                         .Res_AccountBusy>(pipename,
-                        EIpcSdkAction.Account_AccountAccountBusy, req, timeout);
+                        EIpcSdkAction.Account_Busy, req, timeout);
                 }
                 catch (Exception ex)
                 {
@@ -151,7 +151,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 {
                     // The pipe name must already be in the client registry. An unknown name gives
                     // Server.NotStart and no send is tried.
-                    var data = ClientInfoRegistry.ClientRegistry.Search(pipename);
+                    var data = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(pipename);
                     if (data == null)
                         return IpcResultError.Server.NotStart;
 
@@ -181,7 +181,7 @@ namespace Privonex.Platform.Client.IPC.V1
             {
                 try
                 {
-                    var data = ClientInfoRegistry.ClientRegistry.Search(pipename);
+                    var data = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(pipename);
                     if (data == null)
                         return IpcResultError.Server.NotStart;
 
@@ -209,7 +209,7 @@ namespace Privonex.Platform.Client.IPC.V1
             {
                 try
                 {
-                    var data = ClientInfoRegistry.ClientRegistry.Search(pipename);
+                    var data = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(pipename);
                     if (data == null)
                         return IpcResultError.Server.NotStart;
 
@@ -237,7 +237,7 @@ namespace Privonex.Platform.Client.IPC.V1
             {
                 try
                 {
-                    var data = ClientInfoRegistry.ClientRegistry.Search(pipename);
+                    var data = IpcBridge.ClientRegistry.GetClientInfoByAppUnique(pipename);
                     if (data == null)
                         return IpcResultError.Server.NotStart;
 
@@ -266,7 +266,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 try
                 {
                     return IpcServerHost.IpcServerBootstrap.SendRequestNoWait(pipename,
-                        EIpcSdkAction.Soft_LoginSucceedWriteSession, req);
+                        EIpcSdkAction.Soft_UpdateSession, req);
                 }
                 catch (Exception ex)
                 {

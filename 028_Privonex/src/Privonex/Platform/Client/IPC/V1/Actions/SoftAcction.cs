@@ -1,7 +1,7 @@
 namespace Privonex.Platform.Client.IPC.V1.Actions
 {
     using AppLogging;
-    using ClientInfoRegistry;
+    using IpcBridge;
     using Privonex.IPC.Core.Models;
     using Privonex.IPC.Core.MyEnums;
     using Privonex.IPC.SDK.Models;
@@ -13,7 +13,6 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
     using Privonex.Platform.Client.Manager.App;
     using Privonex.Platform.Client.Manager.Control;
     using Privonex.Platform.Client.Manager.IPC;
-    using Privonex.Platform.Client.Windows.AddAccount;
     using Privonex.Platform.Domain.Common;
     using Privonex.Platform.Domain.Enums;
     using Privonex.Platform.Domain.Models;
@@ -66,7 +65,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             try
             {
                 InvokeHelper.Invoke(ControlManager.MainWindow, delegate {
-                    MIpcClientInfo info = ClientRegistry.VkS2Ha6tBJ1(request.Pid);
+                    MIpcClientInfo info = ClientRegistry.GetClientInfo(request.Pid);
                     if (info != null)
                     {
                         AppHostControl control;
@@ -200,7 +199,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 ResAccManager.pTg2qULYQZu();
                 foreach (MPageInfo info in PageRulesManager.PJx20OfNqkJ())
                 {
-                    MIpcClientInfo info2 = ClientRegistry.oA02Hs3YB6P(info.Unique);
+                    MIpcClientInfo info2 = ClientRegistry.GetClientInfoByAppUnique(info.Unique);
                     if ((info2 != null) && (info2.Pid != request.Pid) && (info.GetAppModel().Product == _ReqData.ProductID))
                     {
                         PipeManager.xsvlQSPEQooVhASk95R.fSv2s4h99MX(info.Unique, _ReqData.ProductID);

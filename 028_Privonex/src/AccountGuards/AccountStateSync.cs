@@ -22,5 +22,14 @@ namespace AccountGuards
                 if (login) list.Add(account);
             }
         }
+
+        /// <summary>
+        /// 按平台与账户 ID 设置登录状态（账户须已在当前账户列表中）
+        /// </summary>
+        internal static void SetLoginStatusByForce(Jw.Common.EPlatform platform, long accId, bool login)
+        {
+            var account = Privonex.Platform.Client.Manager.Acc.ResAccManager.FindAccount(accId, platform);
+            if (account != null) SetLoginStatus(account, login);
+        }
     }
 }

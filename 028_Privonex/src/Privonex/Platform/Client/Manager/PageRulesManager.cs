@@ -64,6 +64,16 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
+        /// 按产品（及账户）打开一页并前置主窗口
+        /// </summary>
+        internal static void OpenPageByUrlScheme(EProduct aProduct, long aAccID = 0)
+        {
+            var acc = aAccID == 0 ? null : RuntimeManager.CurrrentAccountList.Find(x => x.Aid == aAccID);
+            OpenStandalone(new MOpenApp { Product = aProduct, AccID = aAccID, AccName = acc?.AName, Selected = true });
+            ShowMainWindow();
+        }
+
+        /// <summary>
         /// 转到外壳自身的模块（首页、账户、报表、工作台）
         /// </summary>
         internal static void SwitchModule(Privonex.MainSDK.V2.MyEnums.EAppModule aModule)

@@ -118,6 +118,24 @@ namespace Privonex.Platform.Client.Manager
             }
             return false;
         }
+        /// <summary>
+        /// 子程序要求随外壳启动（或取消）：产品记入（或移出）启动产品列表
+        /// </summary>
+        internal static void AddBroadcastStartUp(int aProduct, bool aAdd)
+        {
+            var list = SettingManager.LoadStartupAppSetting() ?? new List<int>();
+            list.Remove(aProduct);
+            if (aAdd) list.Add(aProduct);
+            SettingManager.SaveStartupAppSetting(list);
+        }
+        /// <summary>
+        /// 产品是否在启动产品列表中
+        /// </summary>
+        internal static bool IsTryOpenBroadcastStartUp(int aProduct)
+        {
+            var list = SettingManager.LoadStartupAppSetting();
+            return list != null && list.Contains(aProduct);
+        }
         internal static void SetStartupState(bool state)
         {
             try

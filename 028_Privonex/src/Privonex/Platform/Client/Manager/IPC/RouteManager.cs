@@ -143,9 +143,9 @@ namespace Privonex.Platform.Client.Manager.IPC
                         case "Soft.CheckAppExists":
                             return SoftAcction.CheckAppExists(request);
                         case "Edit.SetCurrentAccount":
-                            return EditAcction.EditSetCurrentAccount(request);
+                            return Privonex.Platform.Client.IPC.V1.Actions.EditAcction.SubmitEdit(request);
                         case "Edit.GetCurrentAccount":
-                            return EditAcction.EditGetCurrentAccount(request);
+                            return Privonex.Platform.Client.IPC.V1.Actions.EditAcction.GetEditBody(request);
                     }
                 }
 

@@ -23,13 +23,13 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 {
                     EditServices.EditEvent.Edit(b.Data);
                 }
-                return new IpcResult() { Status = EIpcStatus.OK };
+                return new IpcResult() { Status = EIpcStatus.Success };
             }
             catch (Exception ex)
             {
                 // Any failure in the edit service is logged and turned into an Error status.
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetName(100400), ex);
-                return new IpcResult() { Status = EIpcStatus.Error };
+                return new IpcResult() { Status = EIpcStatus.Failure };
             }
         }
         /// <summary>
@@ -40,12 +40,12 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             try
             {
                 // Body holds the service's current filter conditions; on failure no body is sent.
-                return new IpcResult() { Status = EIpcStatus.OK, Body = EditServices.EditEvent.GetWhereWides() };
+                return new IpcResult() { Status = EIpcStatus.Success, Body = EditServices.EditEvent.GetWhereWides() };
             }
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorCodes.StringTable.GetName(100382), ex);
-                return new IpcResult() { Status = EIpcStatus.Error };
+                return new IpcResult() { Status = EIpcStatus.Failure };
             }
         }
     }

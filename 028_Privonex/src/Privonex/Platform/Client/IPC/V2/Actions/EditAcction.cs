@@ -9,16 +9,14 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
     /// </summary>
     public class EditAcction
     {
-        private static string _CopyData;
-
         internal static IpcResult<ResGetCopy> GetCopy(IpcReqHead head)
         {
-            return new IpcResult<ResGetCopy> { Status = EIpcStatus.Success, Body = new ResGetCopy { CopyData = _CopyData } };
+            return new IpcResult<ResGetCopy> { Status = EIpcStatus.Success, Body = new ResGetCopy { CopyData = EditServices.EditEvent.GetWhereWides() } };
         }
 
         internal static void SetCopy(IpcReqHead head, ReqSetCopy req)
         {
-            if (req != null) _CopyData = req.CopyData;
+            if (req != null) EditServices.EditEvent.Edit(req.CopyData);
         }
     }
 }

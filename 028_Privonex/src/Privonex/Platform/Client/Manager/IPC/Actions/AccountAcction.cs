@@ -4,6 +4,10 @@ using Privonex.IPC.SDK.Models;
 using Privonex.IPC.SDK.Models.Account;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Client.IPC.V1;
+using Privonex.Platform.Client.Manager.Acc;
+using Privonex.Platform.Client.Manager.Control;
+using AccountGuards;
 using Logging;
 using Pro.Common;
 using System;
@@ -29,10 +33,10 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             ThreadWorkHelper.Pool(() =>
             {
                 //广播
-                foreach (var _per in PageRulesManager.GetAllBindPage())
+                foreach (var _per in PageRulesManager.GetAllPages())
                 {
                     var tmpData = new Req_AddAccount() { Account = aData.Account };
-                    IpcRequest.Account.AddAccount(_per.Unique, tmpData);
+                    IpcRequestV1.Account.AddAccount(_per.Unique, tmpData);
                 }
             }, nameof(BarodCasteLoginByAutoCheck));
         }
@@ -52,7 +56,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                     if (_ReqData != null && _ReqData.Account != null)
                     {
                         //添加到当前列表
-                        AccountStateStore.SetLoginStatusByForce(_ReqData.Account.Plat, _ReqData.Account.Id, true);
+                        AccountStateSync.SetLoginStatus(_ReqData.Account, true);
 
                         //刷新左边列表
                         MainViewHub.AccDataSourceHolder.AccDataSource.ToRefresh(true, null, true);
@@ -62,7 +66,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                         BarodCasteLoginByAutoCheck(_ReqData);
                     }
                 }
-                return new IpcResult { Status = EIpcStatus.OK };
+                return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception ex)
             {
@@ -92,7 +96,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 }
 
                 PageRulesManager.ChangeAccount(_ReqData.AppUnique, _ReqData.AccName, _ReqData.AccID, _ReqData.Platform);
-                return new IpcResult { Status = EIpcStatus.OK };
+                return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception ex)
             {
@@ -119,8 +123,8 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                     return new IpcResult { Status = EIpcStatus.Failure };
                 }
 
-                PageRulesManager.UpdateCurrentAccount(_ReqData.AppUnique, _ReqData.AccName, _ReqData.AccID, _ReqData.Platform);
-                return new IpcResult { Status = EIpcStatus.OK };
+                PageRulesManager.ChangeAccount(_ReqData.AppUnique, _ReqData.AccName, _ReqData.AccID, _ReqData.Platform);
+                return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception ex)
             {
@@ -153,19 +157,19 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 var _TempControl = MainViewHub.AccDataSourceHolder.AccDataSource;
                 if (_TempControl == null)
                 {
-                    return new IpcResult { Status = EIpcStatus.OK };
+                    return new IpcResult { Status = EIpcStatus.Success };
                 }
                 var _TempList = _TempControl.DataSource;
                 if (_TempList == null || _TempList.Count == 0)
                 {
-                    return new IpcResult { Status = EIpcStatus.OK };
+                    return new IpcResult { Status = EIpcStatus.Success };
                 }
                 // ToList takes a copy so List.Find can be used. Only the first account with the
                 // same Platform and AccID is updated.
                 var _tempAcc = _TempList.ToList().Find(c => c.Platform == _ReqData.Platform && c.AccID == _ReqData.AccID);
                 if (_tempAcc == null)
                 {
-                    return new IpcResult { Status = EIpcStatus.OK };
+                    return new IpcResult { Status = EIpcStatus.Success };
                 }
 
                 // The change runs later on the main window's UI thread, so OK is returned before
@@ -177,10 +181,10 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                     _tempAcc.TokenExpire = !_ReqData.Status;
 
                     //更改状态
-                    AccountStateStore.SetLoginStatusByForce(_tempAcc.Platform, _tempAcc.AccID, _ReqData.Status);
+                    AccountStateSync.SetLoginStatusByForce(_tempAcc.Platform, _tempAcc.AccID, _ReqData.Status);
                 }, "");
 
-                return new IpcResult { Status = EIpcStatus.OK };
+                return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception ex)
             {
@@ -218,7 +222,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 // Body.
                 _ResData.AccountList.AddRange(RuntimeManager.CurrrentAccountList.FindAll(c => c.Plat == _ReqData.Platform));
 
-                return new IpcResult { Status = EIpcStatus.OK, Body = MyJson.SerializeObject(_ResData) };
+                return new IpcResult { Status = EIpcStatus.Success, Body = MyJson.SerializeObject(_ResData) };
             }
             catch (Exception ex)
             {

@@ -1,32 +1,21 @@
 using Privonex.IPC.Core.Models;
 using Privonex.IPC.SDK.Models;
-using Privonex.IPC.SDK.Models.Page;
 using Privonex.IPC.SDK.Models.Soft;
-using Privonex.Platform.Client.Commands.UrlManager.Model;
 using Privonex.Platform.Client.Controls;
-using Privonex.Platform.Client.Controls.BKG02;
 using Privonex.Platform.Client.Controls.TabPageControl;
 using Privonex.Platform.Client.Manager.App;
-using Privonex.Platform.Client.Manager.App.Hotkey;
-using Privonex.Platform.Client.Managers;
-using Privonex.Platform.Client.Manager.PIC;
-using Privonex.Platform.Client.Manager.Route;
-using Privonex.Platform.Client.UI;
+using Privonex.Platform.Client.Manager.Control;
+using Privonex.Platform.Client.IPC.V1;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
+using EProduct = Jw.Common.EProduct;
 using Privonex.Platform.Client.Windows.AddAccount;
-using Privonex.Platform.Client.Windows.Monitor.Common;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Page;
-using Privonex.Platform.Domain.Observer;
-using Privonex.Platform.Domain.Utils;
-using Privonex.Platform.Client.NotifyManager.Enums;
-using Privonex.Platform.Client.NotifyManager.Model;
 using Privonex.Login.Common;
 using Privonex.Login.Manager;
 using Privonex.Login.Model;
-using Privonex.Login.Model.SendModel;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.MainSDK.V2.MyRequests;
 using Logging;
 using Pro.Common;
 using ResourceStrings;
@@ -47,13 +36,13 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<Req_ExistOpenApp>(aRequestData.Data);
                 if (_ReqData == null)
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var isExist = PageRulesManager.ExistOpenApp(_ReqData.Product, _ReqData.AccID);
@@ -75,7 +64,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(43594), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -92,7 +81,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(46926), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -140,7 +129,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(46948), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -163,7 +152,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(46984), ex);
                 return new IpcResult
                 {
-                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
+                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
                 };
             }
         }
@@ -177,7 +166,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 {
                     return new IpcResult
                     {
-                        Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
+                        Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
                     };
                 }
 
@@ -186,13 +175,13 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 {
                     if(RuntimeManager.CurrrentAccountList == null || RuntimeManager.CurrrentAccountList.Count == 0)
                     {
-                        return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                        return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                     }
 
                     var acc = RuntimeManager.CurrrentAccountList.Find(x => x.Aid == _ReqData.AccID);
                     if(acc == null)
                     {
-                        return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                        return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                     }
 
                     PageRulesManager.OpenPageByUrlScheme(_ReqData.ProductID, _ReqData.AccID);
@@ -211,7 +200,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47008), ex);
                 return new IpcResult
                 {
-                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
+                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
                 };
             }
         }
@@ -240,7 +229,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47026), ex);
                 return new IpcResult
                 {
-                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
+                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
                 };
             }
         }
@@ -277,7 +266,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(4376), ex);
                 return new IpcResult
                 {
-                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error
+                    Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
                 };
             }
         }
@@ -289,19 +278,19 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
 
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
 
                 var _ReqData = MyJson.Deserialize<Req_PaymentComplete>(aRequestData.Data);
                 if (_ReqData == null)
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
-                ControlManager.MainWindowTitleContent.RefreshVip();
+                ControlManager.MainWindowTitleContent.RefreshVIP(true);
 
-                var list = PageRulesManager.FilterPageForProduct();
+                var list = PageRulesManager.GetAllPages();
                 foreach (var r in list)
                 {
                     int v;
@@ -309,9 +298,9 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
                     {
                         if (v != aRequestData.Pid)
                         {
-                            if (r.GetAppModel().Product == _ReqData.ProductID)
+                            if (r.GetAppModel().ProductID == _ReqData.ProductID)
                             {
-                                IpcRequest.Soft.CompletePayment(r.Unique, new Req_PaymentComplete { ProductID = _ReqData.ProductID });
+                                IpcRequestV1.Soft.CompleteSoftPayment(r.Unique, new Req_PaymentComplete { ProductID = _ReqData.ProductID });
                             }
                         }
                     }
@@ -322,7 +311,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47054), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -331,7 +320,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             try
             {
                 MUserCache cache_MU;
-                var isAccountExist = RuntimeManager.ExistCurrentAccount(out cache_MU);
+                var isAccountExist = RuntimeManager.ReloadMUserCache(out cache_MU);
                 if (isAccountExist == true)
                 {
                     PageRulesManager.CreatePageByForceAccID();
@@ -342,7 +331,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(39792), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -357,19 +346,19 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<int>(aRequestData.Data);
-                if (!Enum.IsDefined(typeof(ETryOpenType), _ReqData))
+                if (!Enum.IsDefined(typeof(EProduct), _ReqData))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
-                AppStartupManager.AddBroadcastStartUp(_ReqData, true);
-                if (AppStartupManager.IsAppFirstLoad() == false)
+                StartupAppManager.AddBroadcastStartUp(_ReqData, true);
+                if (StartupAppManager.GetStartupState() == false)
                 {
-                    AppStartupManager.SetFirstLoad(true);
+                    StartupAppManager.SetStartupState(true);
                 }
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Success };
             }
@@ -377,7 +366,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47088), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -387,23 +376,23 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<int>(aRequestData.Data);
-                if (!Enum.IsDefined(typeof(ETryOpenType), _ReqData))
+                if (!Enum.IsDefined(typeof(EProduct), _ReqData))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
-                AppStartupManager.AddBroadcastStartUp(_ReqData, false);
+                StartupAppManager.AddBroadcastStartUp(_ReqData, false);
                 return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Success };
             }
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47112), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -413,21 +402,21 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<int>(aRequestData.Data);
-                if (!Enum.IsDefined(typeof(ETryOpenType), _ReqData))
+                if (!Enum.IsDefined(typeof(EProduct), _ReqData))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
-                if (AppStartupManager.IsAppFirstLoad() == false)
+                if (StartupAppManager.GetStartupState() == false)
                 {
                     return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Success, Body = StringTable.Get(11632) };
                 }
 
-                var result = AppStartupManager.IsTryOpenBroadcastStartUp(_ReqData);
+                var result = StartupAppManager.IsTryOpenBroadcastStartUp(_ReqData);
                 if (result == true)
                 {
                     return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Success, Body = StringTable.Get(47142) };
@@ -438,7 +427,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47148), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -449,13 +438,13 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
 
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<int>(aRequestData.Data);
-                if (!Enum.IsDefined(typeof(ETryOpenType), _ReqData))
+                if (!Enum.IsDefined(typeof(EProduct), _ReqData))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var hasValue = SettingManager.LoadAutoRun();
@@ -471,7 +460,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47180), ex);
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -482,13 +471,13 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
 
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<int>(aRequestData.Data);
-                if (!Enum.IsDefined(typeof(ETryOpenType), _ReqData))
+                if (!Enum.IsDefined(typeof(EProduct), _ReqData))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var hasValue = SettingManager.LoadAutoRun();
@@ -508,7 +497,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47212), ex);
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -520,13 +509,13 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
 
                 if (string.IsNullOrEmpty(aRequestData.Data))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var _ReqData = MyJson.Deserialize<int>(aRequestData.Data);
-                if (!Enum.IsDefined(typeof(ETryOpenType), _ReqData))
+                if (!Enum.IsDefined(typeof(EProduct), _ReqData))
                 {
-                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                    return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
                 }
 
                 var hasValue = SettingManager.LoadAutoRun();
@@ -545,7 +534,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47088), ex);
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
 
@@ -593,7 +582,7 @@ namespace Privonex.Platform.Client.Manager.IPC.Actions
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(47330), ex);
 
-                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Error };
+                return new IpcResult { Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure };
             }
         }
     }

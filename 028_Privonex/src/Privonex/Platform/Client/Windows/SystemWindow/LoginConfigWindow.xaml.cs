@@ -63,7 +63,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 }
 
                 // 是否开机启动.
-                CheckBox_AutoComputerStart.IsChecked = AppStartupManager.GetStartUp();
+                CheckBox_AutoComputerStart.IsChecked = Manager.StartupAppManager.GetStartupState();
                 // 自动登录的值.
                 CheckBox_AutoLogin.IsChecked = Setting.IsAutoLogin;
                 // 记住密码的值.
@@ -168,7 +168,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 // Startup registration happens before the save. An exception from here on skips
                 // the save, keeps the window open and leaves IsSaved false.
                 Setting.IsAutoSystemStart = CheckBox_AutoComputerStart.IsChecked.Value;
-                AppStartupManager.SetStartup(Setting.IsAutoSystemStart);
+                Manager.StartupAppManager.SetStartupState(Setting.IsAutoSystemStart);
 
                 // .Value is read directly because both boxes are two-state, so IsChecked is true
                 // or false.

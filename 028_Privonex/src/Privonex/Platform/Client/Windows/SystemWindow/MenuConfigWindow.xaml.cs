@@ -94,7 +94,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 }
 
                 //开机启动
-                CheckBox_AutoComputerStart.IsChecked = AppStartupManager.IsAutoAppStartup();
+                CheckBox_AutoComputerStart.IsChecked = Manager.StartupAppManager.GetStartupState();
 
                 //自动登录
                 CheckBox_AutoLogin.IsChecked = GetAppSetting().IsAutoLogin;
@@ -299,7 +299,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 GetAppSetting().IsAutoSystemStart = CheckBox_AutoComputerStart.IsChecked.Value;
                 // Startup registration is applied to the system right away, before the remaining
                 // settings are saved.
-                AppStartupManager.SetAutoAppStartup(GetAppSetting().IsAutoSystemStart);
+                Manager.StartupAppManager.SetStartupState(GetAppSetting().IsAutoSystemStart);
                 GetAppSetting().IsAutoLogin = CheckBox_AutoLogin.IsChecked.Value;
                 GetAppSetting().IsRememberPWD = CheckBox_RememberPwd.IsChecked.Value;
                 GetAppSetting().MinimizeValue = RadioButton_noExit.IsChecked.Value;

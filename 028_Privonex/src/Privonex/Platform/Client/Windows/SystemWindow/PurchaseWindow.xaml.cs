@@ -1,4 +1,4 @@
-using Analytics;
+using Privonex.MainSDK.V2;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using Privonex.ClientShell.Controls.Windows;
 using Privonex.IPC.SDK.Models.Soft;
@@ -228,7 +228,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 }
 
                 // The product is sent as its numeric enum value; a ProductID of 5 becomes "5".
-                ActionTracker.Click(EModuleCodeV2.购买窗口_购买, 2002001, StringTable.Get(10246), ((int)modPurchase.ProductID).ToString(), true);
+                TrackManager.ClickV2(EModuleCodeV2.购买弹框, 2002001, StringTable.Get(10246), ((int)modPurchase.ProductID).ToString(), true);
 
                 // Param carries this row back to PaymentSucceed.
                 var win = new PaymenWindow(new MPaymentData()

@@ -1,12 +1,7 @@
 using Privonex.Loginapi.Common;
-using Privonex.Platform.Client.CommonEnum;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Manager;
-using Privonex.Platform.Client.View.Agent;
 using Privonex.Platform.Domain.Common;
-using Privonex.Platform.Domain.Models.Cache;
-using Log;
-using Pro.Common.Encrypt;
 using System;
 using System.Runtime.CompilerServices;
 using System.Text;

@@ -118,6 +118,11 @@ namespace Privonex.Platform.Client.Manager
             lock (_lock) return _pages.FindAll(c => c.Product == product);
         }
 
+        internal static List<MPageInfo> FindPagesByAccount(EProduct product, long accId)
+        {
+            lock (_lock) return _pages.FindAll(c => c.Product == product && c.AccID == accId);
+        }
+
         internal static bool ExistOpenApp(EProduct product, long accId)
         {
             lock (_lock) return _pages.Exists(c => c.Product == product && (accId == 0 || c.AccID == accId));

@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.IPC.V1
                 if (actionstr == ErrorCodes.StringTable.Get(101136))
                     return AccountAcction.AddAccount(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101176))
-                    return AccountAcction.HandleAccountRequest(req);
+                    return AccountAcction.ChangeAccount(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101222))
                     return AccountAcction.UpdateCurrentAccount(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101282))

@@ -28,7 +28,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 {
                     // Each open page gets the new account, one after another. A page that fails to
                     // answer does not stop the loop on its own.
-                    PageIpcRequests.PageRequestSender.Account.AddAccount(page.Unique, _ReqData.Account);
+                    IpcRequestV1.Account.AddAccount(page.Unique, new Req_AddAccount { Account = _ReqData.Account });
                 }
             }, ErrorCodes.StringTable.GetString(100210));
         }
@@ -51,8 +51,8 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                         // the refreshed lists see the new account state.
                         PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_reqData.Account.Plat, tmp_reqData.Account.Id, tmp_reqData.Account.AToken);
                         PlatformSdkWrapper.PlatformBridge.ForwardFlagToPlatform(tmp_reqData.Account.Plat, tmp_reqData.Account.Id, true);
-                        TaskRunner.MainViewHost.RefreshService.AccountListRefresh.ToRefresh(true, null, true);
-                        TaskRunner.MainViewHost.RefreshService.SecondaryRefresh.ToRefresh(true, null, true);
+                        Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource.ToRefresh(true, null, true);
+                        Manager.Acc.MainViewHub.AccDataSourceHolder.AutoLoginSource.ToRefresh(true, null, true);
 
                         NotifyPagesAccountAdded(tmp_reqData);
                     }
@@ -140,7 +140,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                         Status = Privonex.IPC.Core.MyEnums.EIpcStatus.Failure
                     };
                 }
-                PageRulesManager.UpdateCurrentAccount(reqData.AppUnique, reqData.AccName, reqData.AccID, reqData.Platform);
+                PageRulesManager.ChangeAccount(reqData.AppUnique, reqData.AccName, reqData.AccID, reqData.Platform);
 
                 return new Privonex.IPC.Core.Models.IpcResult
                 {
@@ -182,7 +182,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
 
                 // If there is no account list, or it is empty, or no entry matches, the reply is
                 // still Success: the status change is dropped without an error.
-                if (TaskRunner.MainViewHost.RefreshService.AccountListRefresh == null)
+                if (Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource == null)
                 {
                     return new Privonex.IPC.Core.Models.IpcResult
                     {
@@ -190,7 +190,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                     };
                 }
 
-                var tmp_dataSource = TaskRunner.MainViewHost.RefreshService.AccountListRefresh.DataSource;
+                var tmp_dataSource = Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource.DataSource;
                 if (tmp_dataSource == null || tmp_dataSource.Count == 0)
                 {
                     return new Privonex.IPC.Core.Models.IpcResult
@@ -277,7 +277,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 resData.AccountList = new List<ResAccList>();
                 // Only accounts whose Plat equals the requested platform are returned. No match
                 // gives an empty list, not a failure.
-                resData.AccountList.AddRange(Manager.Acc.ResAccManager.Accounts.FindAll(c => c.Plat == reqData.Platform));
+                resData.AccountList.AddRange(Manager.Acc.ResAccManager.GetAccounts().FindAll(c => c.Plat == reqData.Platform));
 
                 return new Privonex.IPC.Core.Models.IpcResult
                 {

@@ -17,6 +17,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
     using Privonex.Platform.Domain.Enums;
     using Privonex.Platform.Domain.Models;
     using Privonex.Platform.Domain.Models.Page;
+    using Privonex.Platform.Client.Windows.AddAccount;
     using System;
     using System.Collections.Generic;
     using System.Reflection;
@@ -30,20 +31,20 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 Req_ExistOpenApp app = Pro.Common.MyJson.Deserialize<Req_ExistOpenApp>(request.Data);
                 if (app == null)
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                bool flag = PageRulesManager.dA020r1pV4K(app.Product, app.AccID);
+                bool flag = PageRulesManager.ExistOpenApp(app.Product, app.AccID);
                 return new IpcResult { Status = EIpcStatus.Success, Body = Pro.Common.MyJson.SerializeObject(new Res_ExistOpenApp { IsExist = flag }) };
             }
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -56,7 +57,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -98,7 +99,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -106,13 +107,13 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
         {
             try
             {
-                InvokeHelper.Invoke(ControlManager.MainWindow, new Action(ControlManager.MainWindow.FcgLv59qU), MethodBase.GetCurrentMethod().Name, 0);
+                InvokeHelper.Invoke(ControlManager.MainWindow, new Action(ControlManager.MainWindow.Refresh), MethodBase.GetCurrentMethod().Name, 0);
                 return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -122,31 +123,31 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 Req_GotoApp _ReqData = Pro.Common.MyJson.Deserialize<Req_GotoApp>(request.Data);
                 if (_ReqData.AccID != 0L)
                 {
                     if (ResAccManager.M1q2HbgTxn3())
                     {
-                        return new IpcResult { Status = EIpcStatus.Faile };
+                        return new IpcResult { Status = EIpcStatus.Failure };
                     }
-                    if (ResAccManager.nJy2H6Yub9p.Find(a => a.Aid == _ReqData.AccID) == null)
+                    if (ResAccManager.GetAccounts().Find(a => a.Aid == _ReqData.AccID) == null)
                     {
-                        return new IpcResult { Status = EIpcStatus.Faile };
+                        return new IpcResult { Status = EIpcStatus.Failure };
                     }
-                    PageRulesManager.qtn20DcbHsR(_ReqData.ProductID, _ReqData.AccID, true);
+                    PageRulesManager.OpenPageByUrlScheme(_ReqData.ProductID, _ReqData.AccID);
                 }
                 else
                 {
-                    PageRulesManager.t0420HjfOFR(_ReqData.ProductID, null, null, true);
+                    PageRulesManager.SwitchProduct(_ReqData.ProductID, null, null, true);
                 }
                 return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -161,7 +162,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -172,14 +173,14 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 PageRulesManager.IqV201mJgkd(new MOpenInner { InnerPage = EInnerPageType.AddAcc });
                 InvokeHelper.Invoke(ControlManager.MainWindow, delegate { ControlManager.MainWindow.Activate(); }, MethodBase.GetCurrentMethod().Name, 0);
                 InvokeHelper.BeginInvoke(ControlManager.MainWindow, delegate {
-                    new AddAccWindow { Owner = ControlManager.MainWindow, WindowStartupLocation = WindowStartupLocation.CenterOwner }.ShowDialog();
+                    new AddAccountWindow { Owner = ControlManager.MainWindow, WindowStartupLocation = WindowStartupLocation.CenterOwner }.ShowDialog();
                 }, MethodBase.GetCurrentMethod().Name);
                 return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -189,20 +190,20 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 Req_PaymentComplete _ReqData = Pro.Common.MyJson.Deserialize<Req_PaymentComplete>(request.Data);
                 if (_ReqData == null)
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 ResAccManager.pTg2qULYQZu();
-                foreach (MPageInfo info in PageRulesManager.PJx20OfNqkJ())
+                foreach (MPageInfo info in PageRulesManager.GetAllPages())
                 {
                     MIpcClientInfo info2 = ClientRegistry.GetClientInfoByAppUnique(info.Unique);
-                    if ((info2 != null) && (info2.Pid != request.Pid) && (info.GetAppModel().Product == _ReqData.ProductID))
+                    if ((info2 != null) && (info2.Pid != request.Pid) && (info.GetAppModel().ProductID == _ReqData.ProductID))
                     {
-                        PipeManager.xsvlQSPEQooVhASk95R.fSv2s4h99MX(info.Unique, _ReqData.ProductID);
+                        IpcRequestV1.Soft.CompleteSoftPayment(info.Unique, new Req_PaymentComplete { ProductID = _ReqData.ProductID });
                     }
                 }
                 return new IpcResult { Status = EIpcStatus.Success };
@@ -210,7 +211,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -219,7 +220,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             try
             {
                 MUserCache cache;
-                if (RuntimeManager.eIf2n7Ynn92(out cache))
+                if (RuntimeManager.ReloadMUserCache(out cache))
                 {
                     PageRulesManager.q0l20m42396();
                 }
@@ -228,7 +229,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -238,24 +239,24 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 int num = Pro.Common.MyJson.Deserialize<int>(request.Data);
-                if (!Enum.IsDefined(typeof(EAppType), num))
+                if (!Enum.IsDefined(typeof(Jw.Common.EProduct), num))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                AppStartupManager.w7y2V1jviJq(num, true);
-                if (!AppStartupManager.UNZ2V8bIh4c())
+                StartupAppManager.AddBroadcastStartUp(num, true);
+                if (!StartupAppManager.GetStartupState())
                 {
-                    AppStartupManager.xjr2VAjPsIm(true);
+                    StartupAppManager.SetStartupState(true);
                 }
                 return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -265,20 +266,20 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 int num = Pro.Common.MyJson.Deserialize<int>(request.Data);
-                if (!Enum.IsDefined(typeof(EAppType), num))
+                if (!Enum.IsDefined(typeof(Jw.Common.EProduct), num))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                AppStartupManager.w7y2V1jviJq(num, false);
+                StartupAppManager.AddBroadcastStartUp(num, false);
                 return new IpcResult { Status = EIpcStatus.Success };
             }
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -288,18 +289,18 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 int num = Pro.Common.MyJson.Deserialize<int>(request.Data);
-                if (!Enum.IsDefined(typeof(EAppType), num))
+                if (!Enum.IsDefined(typeof(Jw.Common.EProduct), num))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                if (!AppStartupManager.UNZ2V8bIh4c())
+                if (!StartupAppManager.GetStartupState())
                 {
                     return new IpcResult { Status = EIpcStatus.Success, Body = "0" };
                 }
-                if (AppStartupManager.LFT2VeVOeFx(num))
+                if (StartupAppManager.IsTryOpenBroadcastStartUp(num))
                 {
                     return new IpcResult { Status = EIpcStatus.Success, Body = "1" };
                 }
@@ -308,7 +309,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -318,14 +319,14 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 int item = Pro.Common.MyJson.Deserialize<int>(request.Data);
-                if (!Enum.IsDefined(typeof(EAppType), item))
+                if (!Enum.IsDefined(typeof(Jw.Common.EProduct), item))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                List<int> list = SettingManager.LoadAutoRun(null);
+                List<int> list = SettingManager.LoadAutoRun();
                 if ((list != null) && list.Contains(item))
                 {
                     return new IpcResult { Status = EIpcStatus.Success, Body = "1" };
@@ -335,7 +336,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -345,14 +346,14 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 int item = Pro.Common.MyJson.Deserialize<int>(request.Data);
-                if (!Enum.IsDefined(typeof(EAppType), item))
+                if (!Enum.IsDefined(typeof(Jw.Common.EProduct), item))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                List<int> list = SettingManager.LoadAutoRun(null);
+                List<int> list = SettingManager.LoadAutoRun();
                 if ((list != null) && list.Contains(item))
                 {
                     list.Remove(item);
@@ -363,7 +364,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -373,14 +374,14 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             {
                 if (string.IsNullOrEmpty(request.Data))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
                 int item = Pro.Common.MyJson.Deserialize<int>(request.Data);
-                if (!Enum.IsDefined(typeof(EAppType), item))
+                if (!Enum.IsDefined(typeof(Jw.Common.EProduct), item))
                 {
-                    return new IpcResult { Status = EIpcStatus.Faile };
+                    return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                List<int> list = SettingManager.LoadAutoRun(null);
+                List<int> list = SettingManager.LoadAutoRun();
                 if (list == null)
                 {
                     list = new List<int>();
@@ -395,7 +396,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
 
@@ -431,7 +432,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             catch (Exception exception)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(MethodBase.GetCurrentMethod(), exception);
-                return new IpcResult { Status = EIpcStatus.Faile };
+                return new IpcResult { Status = EIpcStatus.Failure };
             }
         }
     }

@@ -23,6 +23,19 @@ namespace Privonex.Login.Manager
             get { return Path.Combine(SettingPath, "LoginUserSetting.json"); }
         }
 
+        static string GuestSettingFile
+        {
+            get { return Path.Combine(SettingPath, "LoginGuestSetting.json"); }
+        }
+
+        /// <summary>
+        /// Null when no guest setting is stored.
+        /// </summary>
+        public static GuestSetting LoadGuestSetting()
+        {
+            return Load<GuestSetting>(GuestSettingFile);
+        }
+
         public static AppSetting LoadAppSetting()
         {
             AppSetting setting = Load<AppSetting>(AppSettingFile);

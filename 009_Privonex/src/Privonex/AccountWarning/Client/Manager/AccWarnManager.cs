@@ -859,7 +859,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     List<WarnAlertRptHourItem> listHour = new List<WarnAlertRptHourItem>();
                     foreach (var item in list)
                     {
-                        DateTime rptDatetime = Convert.ToDateTime(item.stat_datetime);
+                        DateTime rptDatetime = System.Convert.ToDateTime(item.stat_datetime);
                         listHour.Add(new WarnAlertRptHourItem
                         {
                             click = item.click,
@@ -1002,11 +1002,11 @@ namespace Privonex.AccountWarning.Client.Manager
                 // Item types that map to unknow are dropped.
                 if (a == null || a.ais == null || a.ais.Count == 0) return null;
 
-                var warnal = EAlerts.unknow;
+                var warnal = EAlerts.None;
                 foreach (var item in a.ais)
                 {
                     warnal = GetAlerts(item.wt);
-                    if (warnal != EAlerts.unknow) ls.Add(warnal);
+                    if (warnal != EAlerts.None) ls.Add(warnal);
                 }
                 return ls;
             }
@@ -1026,41 +1026,41 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                var warnal = EAlerts.unknow;
+                var warnal = EAlerts.None;
                 switch (a)
                 {
                     case EWarnType.余额小于设置值:
-                        warnal = EAlerts.balan;
+                        warnal = EAlerts.Balance;
                         break;
                     case EWarnType.日预算小于设置值:
-                        warnal = EAlerts.daybudget;
+                        warnal = EAlerts.Budge;
                         break;
                     // Several warn types share one display alert, so the icon alone does not tell
                     // them apart.
                     case EWarnType.总预算小于设置值:
                     case EWarnType.预算消耗不足百分比:
-                        warnal = EAlerts.totaludget;
+                        warnal = EAlerts.Budge;
                         break;
                     case EWarnType.账户消费异常:
-                        warnal = EAlerts.expens;
+                        warnal = EAlerts.Cost;
                         break;
                     case EWarnType.账户点击异常:
-                        warnal = EAlerts.click;
+                        warnal = EAlerts.Click;
                         break;
                     case EWarnType.账户展现异常:
-                        warnal = EAlerts.sharow;
+                        warnal = EAlerts.Impression;
                         break;
                     case EWarnType.在线异常:
-                        warnal = EAlerts.onlie;
+                        warnal = EAlerts.AccountStates;
                         break;
                     case EWarnType.IPv6访问商务后台账户:
-                        warnal = EAlerts.expens;
+                        warnal = EAlerts.Cost;
                         break;
                     case EWarnType.广告账号最大数量:
-                        warnal = EAlerts.click;
+                        warnal = EAlerts.Click;
                         break;
                     case EWarnType.网络访问设备:
-                        warnal = EAlerts.sharow;
+                        warnal = EAlerts.Impression;
                         break;
                 }
                 return warnal;
@@ -1068,7 +1068,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("GetAlerts", e);
-                return EAlerts.unknow;
+                return EAlerts.None;
             }
         }
         #endregion
@@ -1302,7 +1302,7 @@ namespace Privonex.AccountWarning.Client.Manager
             // DateTime gives milliseconds since the UTC epoch. One tick is 100 ns, so dividing by
             // 10000 gives milliseconds. In UTC+8 the shifted epoch is 1970-01-01 08:00 local.
             DateTime sp = (TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0)));
-            return Convert.ToInt64((defValue.Ticks - sp.Ticks) / 10000);
+            return System.Convert.ToInt64((defValue.Ticks - sp.Ticks) / 10000);
         }
 
         #region 返回预警提示字符串

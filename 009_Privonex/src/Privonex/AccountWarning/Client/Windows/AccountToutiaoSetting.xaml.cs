@@ -10,6 +10,7 @@ using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.MainSDK.V2.Api;
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.AccountWarning.Client.CustomControl.TouTiaoCostWarning;
+using Privonex.AccountWarning.Client.CustomControl.CostWarning;
 using AccountViews;
 using AppLogging;
 using App.Warnings;
@@ -297,7 +298,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     return;
                 }
-                TouTiaoCostWarningAll all = new TouTiaoCostWarningAll(accDaySpace, AddCostWarningPanelAll, DeleteCostWarningPanelAll);
+                CostWarningAll all = new CostWarningAll(accDaySpace, AddCostWarningPanelAll, DeleteCostWarningPanelAll);
                 this.Stack_Cost_All.Children.Add((UIElement)all);
                 this.FreshStackPanel(this.Stack_Cost_All);
             }
@@ -318,7 +319,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     return;
                 }
-                TouTiaoCostWarningAll all = new TouTiaoCostWarningAll(AddCostWarningPanelAll, DeleteCostWarningPanelAll);
+                CostWarningAll all = new CostWarningAll(AddCostWarningPanelAll, DeleteCostWarningPanelAll);
                 this.Stack_Cost_All.Children.Add((UIElement)all);
                 this.FreshStackPanel(this.Stack_Cost_All);
             }
@@ -331,7 +332,7 @@ namespace Privonex.AccountWarning.Client.Windows
         /// <summary>
         /// 删除单个账户
         /// </summary>
-        private void DeleteCostWarningPanelAll(TouTiaoCostWarningAll all)
+        private void DeleteCostWarningPanelAll(CostWarningAll all)
         {
             try
             {

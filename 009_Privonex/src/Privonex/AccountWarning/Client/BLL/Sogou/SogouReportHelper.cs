@@ -182,7 +182,7 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 l_Model.levelOfDetails = MyEnum.ELevelOfDetails.metrics;
 
                 //想要下载的报表种类
-                l_Model.reportType = MyEnum.EGenReportType.账户维度的报告;
+                l_Model.reportType = MyEnum.EGenReportType.AccountReport;
 
                 //导出结果统计维度，不同的统计维度，返回的数据不一样。
                 l_Model.unitOfTime = MyEnum.EUnitOfTime.小时纬度;
@@ -191,10 +191,10 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 l_Model.statRange = MyEnum.EGenStatRange.自定义日期的统计范围;
 
                 //报告文件格式
-                l_Model.format = MyEnum.EFormat.csv;
+                l_Model.format = MyEnum.EFormat.Csv;
 
                 //推广平台
-                l_Model.platform = MyEnum.ESogouPlatform.PC;
+                l_Model.platform = MyEnum.ESogouPlatform.Computer;
 
                 //导出其他数据
                 l_Model.performanceData = new string[] { "rptTime", "flightId", "adgroupId", "cost", "impression" }.ToList();

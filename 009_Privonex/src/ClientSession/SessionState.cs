@@ -101,6 +101,18 @@ namespace ClientSession
             return productName + (int)currentProduct;
         }
 
+        /// <summary> 初始化主SDK用的产品 </summary>
+        internal static EProduct GetToken()
+        {
+            return currentProduct;
+        }
+
+        /// <summary> 初始化主SDK用的版本 </summary>
+        internal static System.Version GetPlatTokenType()
+        {
+            return clientVersion;
+        }
+
         internal static int GetPid()
         {
             return System.Diagnostics.Process.GetCurrentProcess().Id;

@@ -84,15 +84,15 @@ namespace App.Launcher
                         // This result's status is not checked. A failed call leaves the cached
                         // name and password null.
                         var userRes = Privonex.IPC.SDK.IpcClient.Request.Soft.GetLoginInfo();
-                        Prilarix.Login.V4.Login.LocalUserCache = new Prilarix.Login.V4.MUserInfo()
+                        Jw.Login.V4.Login.LocalUserCache = new Jw.Login.V4.MUserInfo()
                         {
                             Mobile = userRes.Body?.Name,
                             LoginName = userRes.Body?.Name,
                             LoginPwd = userRes.Body?.Pwd
                         };
 
-                        Prilarix.SDK.Ellanix.V4.EllanixConfig.SetAccessToken(ellanixToken);
-                        Prilarix.SDK.Ellanix.V4.User.GetUser();
+                        Jw.SDK.Ellanix.V4.EllanixConfig.SetAccessToken(ellanixToken);
+                        Jw.SDK.Ellanix.V4.User.GetUser();
                         Privonex.MainSDK.V2.Common.ApiConfigSet.SetAccessToken(paccustomToken);
                         var userInfoRes = new Privonex.MainSDK.V2.Api.UserService().GetUser();
                         // On failure, CurrrentUser keeps whatever value it held before.

@@ -1,5 +1,6 @@
 using Jw.Common;
 using Jw.Control;
+using Jw.Control.Shell;
 using Privonex.AccountWarning.Domain;
 using Privonex.AccountWarning.Client.Common;
 using Privonex.AdSDK.Common;
@@ -149,6 +150,16 @@ namespace Privonex.AccountWarning.Client
                 // false.
                 ClickTracker.ShowTrack = isOpenAccountMonitorDetailTrack;
                 AdTrackingManager.ShowTrack = isOpenAccountAdDetailTrack;
+
+                //任务消息：预警任务交给 ServiceManager.MQReceivedCallback
+                var user = UserManager.CurrrentUser;
+                if (user != null)
+                {
+                    Privonex.MQSDK.MQService.Initialize(user.UMid, user.Uid, user.Mobile, SessionState.GetProduct(), SessionState.ClientVersion?.ToString(), ServiceManager.MQReceivedCallback, "");
+                }
+
+                //主界面
+                new MainWindow().Show();
             }
             catch(Exception exp)
             {

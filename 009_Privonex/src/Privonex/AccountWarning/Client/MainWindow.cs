@@ -12,6 +12,7 @@ using Privonex.AccountWarning.Client.CustomControl.SearchHistory;
 using Privonex.AccountWarning.Client.Common;
 using Privonex.AccountWarning.Client.Manager;
 using Privonex.AccountWarning.Client.Windows;
+using Privonex.AccountWarning.Client.Themes.Attribute;
 using Privonex.AccountWarning.Domain.Models;
 using Privonex.baiduapi;
 using Privonex.MainSDK.V2;
@@ -95,7 +96,7 @@ namespace Privonex.AccountWarning.Client
 
                 // The 30-pixel top margin set in the XAML is kept only when the login platform is
                 // HaoYiDa.
-                if (UserManager.mLoginPlatform != EPlatform.HaoYiDa)
+                if (UserManager.mLoginPlatform != LoginPlatform.Housekeeper)
                 {
                     Grid_TopMargin.Margin = new Thickness(0);
                 }
@@ -140,7 +141,7 @@ namespace Privonex.AccountWarning.Client
         {
             try
             {
-                SessionBridge.SoftIpc.ReportVisit(UserManager.SelfHandle.ToString(), true);
+                SessionBridge.SoftIpc.ReportAppLoadComplete(UserManager.SelfHandle.ToString(), true);
 
                 grid_AccountAlert.ItemsSource = AccountManager.mViewSource;
 
@@ -237,7 +238,7 @@ namespace Privonex.AccountWarning.Client
                 // inside the work item is not caught by the try around it.
                 ThreadPool.QueueUserWorkItem((obj) =>
                 {
-                    var result = Manager.AccWarnManager.CheckWarningAccount(arr);
+                    Manager.AccWarnManager.CheckWarningAccount(arr);
                 });
             }  catch (Exception ex)
             {

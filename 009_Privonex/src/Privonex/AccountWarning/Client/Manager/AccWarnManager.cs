@@ -48,6 +48,14 @@ namespace Privonex.AccountWarning.Client.Manager
         }
 
         /// <summary>
+        /// 本地保存的预警规则（添加账户时的默认规则）；头条的规则存在 ToutiaoAPIResponseCodes.PlatForm 下
+        /// </summary>
+        public static WarnAlertItemRsp GetWarnAccState(string aKey = "账户预警指南")
+        {
+            return global::App.Warnings.WarningIniStore.LoadWarnRule(aKey);
+        }
+
+        /// <summary>
         /// 当前账户预警信息
         /// </summary>
         public static WarnAlertItemRsp mWarnAlert { get; set; } = new WarnAlertItemRsp()

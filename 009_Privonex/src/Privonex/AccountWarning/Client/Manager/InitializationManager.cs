@@ -1,5 +1,6 @@
 using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using App.Launcher;
+using Jw.Control.Shell;
 
 namespace Privonex.AccountWarning.Client.Manager
 {
@@ -121,7 +122,7 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                bool result = EnvironmentChecks.Startup.InitializeSession();
+                bool result = global::App.Launcher.Startup.InitializeSession();
                 if (!result)
                 {
                     AppLogging.AppLog.Log.Print.Error("状态错误");
@@ -142,13 +143,13 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 // Success depends only on the main SDK. The second SDK gets the same token and
                 // token type, but its result is not checked.
-                var b = Privonex.MainSDK.V2.SdkInitialize.Initialize(AppSettings.SessionState.GetToken(), AppSettings.SessionState.GetPlatTokenType().ToString());
+                var b = Privonex.MainSDK.V2.SdkInitialize.Initialize(ClientSession.SessionState.GetToken(), ClientSession.SessionState.GetPlatTokenType().ToString());
                 if (!b)
                 {
                     AppLogging.AppLog.Log.Print.Error("初始化SDK失败");
                 }
 
-                Jw.SDK.Ellanix.V4.SdkInitialize.Initialize(AppSettings.SessionState.GetToken(), AppSettings.SessionState.GetPlatTokenType().ToString());
+                Jw.SDK.Ellanix.V4.SdkInitialize.Initialize(ClientSession.SessionState.GetToken(), ClientSession.SessionState.GetPlatTokenType().ToString());
                 return b;
             }
             catch (Exception exception)

@@ -2,6 +2,7 @@ using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Privonex.AdSDK.Controls;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using System;
+using Privonex.AccountWarning.Client.Windows;
 using System.Collections.Generic;
 using Jw.Control;
 using System.Windows;

@@ -376,7 +376,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 var userService = new UserService();
                 // Only aid, ais, an, uid and plat are copied to the request. Any other field of
                 // WarnAlertItemRsp is not sent.
-                WarnAlertItemRsp warnAlertRes = new WarnAlert();
+                WarnAlertItemRsp warnAlertRes = new WarnAlertItemRsp();
 
                 warnAlertRes.aid = warnAlert.aid;
                 warnAlertRes.ais = warnAlert.ais;

@@ -5,6 +5,7 @@ using Jw.Control;
 using Privonex.AccountWarning.Client.CustomControl.SearchHistory;
 using Privonex.AccountWarning.Client.Extensions;
 using Privonex.AccountWarning.Client.Manager;
+using Privonex.AccountWarning.Client.Themes.Attribute;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using log4net;

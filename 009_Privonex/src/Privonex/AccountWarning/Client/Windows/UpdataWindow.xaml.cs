@@ -169,7 +169,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 this.Panel_Pecent.Visibility = Visibility.Visible;
                 this.Panel_Tip_Warning.Visibility = Visibility.Collapsed;
                 this.Button_Update.IsEnabled = false;
-                requestParament = new RequestParament(this.config.uu.ToLower(), RequestMethod.Get);
+                requestParament = new RequestParament(this.config.uu.ToLower(), RequestMethod.GET);
                 ThreadPool.QueueUserWorkItem(new WaitCallback(DownLoadThread), requestParament);
             }
             catch (Exception ex)
@@ -300,7 +300,7 @@ namespace Privonex.AccountWarning.Client.Windows
                     fs.Close();
                     fs.Dispose();
                 }
-                else if (evt.State == ERequestState.Cancle)
+                else if (evt.State == ERequestState.Cancel)
                 {
                     fs.Close();
                 }

@@ -10,5 +10,6 @@ namespace Privonex.AccountWarning.Domain.Enums
     [AttachBinderData("游客")] Guest = 0,
     [AttachBinderData("一般推广账户")] General = 1,
     [AttachBinderData("客服账户")] Service = 2,
+    [AttachBinderData("主管账户")] Leader = 3,
   }
 }

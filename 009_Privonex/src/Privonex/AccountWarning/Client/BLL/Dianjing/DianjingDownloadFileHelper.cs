@@ -1,5 +1,6 @@
 using Privonex.zenriria.Api;
 using Privonex.zenriria.Common;
+using static Privonex.zenriria.Model.MReportInfo;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -31,7 +32,7 @@ namespace Privonex.AccountWarning.Client.BLL.Dianjing
                 // day.
                 lRequst.startDate = aStartDate.ToString("yyyy-MM-dd");
                 lRequst.endDate = aEndDate.ToString("yyyy-MM-dd");
-                // NonMobile maps to the platform's computer type, and any unlisted value falls
+                // PC maps to the platform's computer type, and any unlisted value falls
                 // back to all devices.
                 switch (aDeviceType)
                 {
@@ -41,7 +42,7 @@ namespace Privonex.AccountWarning.Client.BLL.Dianjing
                     case EDeviceType.Mobile:
                         lRequst.type = ReportDeviceType.mobile.ToString();
                         break;
-                    case EDeviceType.NonMobile:
+                    case EDeviceType.PC:
                         lRequst.type = ReportDeviceType.computer.ToString();
                         break;
                     default:

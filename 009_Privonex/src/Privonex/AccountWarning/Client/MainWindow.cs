@@ -181,7 +181,7 @@ namespace Privonex.AccountWarning.Client
         {
             try
             {
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 3001000, "btn_Check", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 3001000, "btn_Check", "", true);
 
                 var sd = sender as Button;
                 var selected = grid_AccountAlert.SelectedItem as AccountAlertModel;
@@ -195,7 +195,7 @@ namespace Privonex.AccountWarning.Client
 
                 if (SettingWarningAccount(arr))
                 {
-                    ClickTracker.Click(EModuleCodeV2.AccountWarning, 3001001, "btnSetting_Save", "", true);
+                    ClickTracker.Click(EModuleCodeV2.软件, 3001001, "btnSetting_Save", "", true);
 
                     AccWarnManager.RefreshWarningContent(selected);
 
@@ -228,7 +228,7 @@ namespace Privonex.AccountWarning.Client
         {
             try
             {
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 3002000, "btn_Check", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 3002000, "btn_Check", "", true);
 
                 var arr = grid_AccountAlert.SelectedItem as AccountAlertModel;
                 if (arr == null)
@@ -279,7 +279,7 @@ namespace Privonex.AccountWarning.Client
                 }
 
                 //删除账户
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 3003000, "btnDelete", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 3003000, "btnDelete", "", true);
                 AccountAlertModel arr = null;
                 InvokeHelper.Invoke(this, () =>
                 {
@@ -290,7 +290,7 @@ namespace Privonex.AccountWarning.Client
                     ls = new List<WarnAlertDelItem>() { new WarnAlertDelItem() {aid = arr.AccountID, plat = arr.EPlatform, uid = UserManager.CurrrentUser.Uid} }
                 });
 
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 3003001, "btnDelete_OK", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 3003001, "btnDelete_OK", "", true);
                 // These labels are updated directly after DelWarnAcc returns, using the same
                 // quota-minus-watched rule as RefCanAddLable.
                 lbl_ProAccCount.Content = AccountManager.mViewSource.Count;
@@ -306,7 +306,7 @@ namespace Privonex.AccountWarning.Client
                     grid_NoneAcc.Visibility = Visibility.Visible;
                 }
 
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 1001000, "btn_Account", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 1001000, "btn_Account", "", true);
             }
             catch (Exception ex)
             {
@@ -350,7 +350,7 @@ namespace Privonex.AccountWarning.Client
         {
             try
             {
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 1001000, "btn_Account", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 1001000, "btn_Account", "", true);
 
                 var result = AccWarnManager.GetWarnAccState();
 
@@ -419,8 +419,8 @@ namespace Privonex.AccountWarning.Client
                 // as the refresh callback so it can report the updated account count.
                 if (addTouTiaoAccount.Tag != null && addTouTiaoAccount.Tag.Equals("1"))
                 {
-                    AccWarnManager.RefreshDataGrid((() => { ClickTracker.Click(EModuleCodeV2.AccountWarning, 4001000, "btn_Account", AccountManager.mViewSource.Count.ToString(), true); }));
-                    ClickTracker.Click(EModuleCodeV2.AccountWarning, 1001001, "btnSetting_Save", "", true);
+                    AccWarnManager.RefreshDataGrid((() => { ClickTracker.Click(EModuleCodeV2.软件, 4001000, "btn_Account", AccountManager.mViewSource.Count.ToString(), true); }));
+                    ClickTracker.Click(EModuleCodeV2.软件, 1001001, "btnSetting_Save", "", true);
                 }
             }
             else
@@ -438,7 +438,7 @@ namespace Privonex.AccountWarning.Client
         {
             try
             {
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 2001000, "btn_Check_List", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 2001000, "btn_Check_List", "", true);
                 var warningHistroy = new WarnHistoryWindow
                 {
                     Owner = this,
@@ -604,7 +604,7 @@ namespace Privonex.AccountWarning.Client
 
             if (SettingWarningAccount(arr))
             {
-                ClickTracker.Click(EModuleCodeV2.AccountWarning, 3001001, "btnSetting_Save", "", true);
+                ClickTracker.Click(EModuleCodeV2.软件, 3001001, "btnSetting_Save", "", true);
 
                 // Unlike the row button, this path reloads the whole grid after saving.
                 AccWarnManager.RefreshDataGrid();
@@ -730,8 +730,8 @@ namespace Privonex.AccountWarning.Client
                     if (addAccount.Tag != null && addAccount.Tag.Equals("1"))
                     {
 
-                        AccWarnManager.RefreshDataGrid((() => { ClickTracker.Click(EModuleCodeV2.AccountWarning, 4001000, "btn_Account", AccountManager.mViewSource.Count.ToString(), true); }));
-                        ClickTracker.Click(EModuleCodeV2.AccountWarning, 1001001, "btn_Account", "", true);
+                        AccWarnManager.RefreshDataGrid((() => { ClickTracker.Click(EModuleCodeV2.软件, 4001000, "btn_Account", AccountManager.mViewSource.Count.ToString(), true); }));
+                        ClickTracker.Click(EModuleCodeV2.软件, 1001001, "btn_Account", "", true);
                     }
                 }
                 else

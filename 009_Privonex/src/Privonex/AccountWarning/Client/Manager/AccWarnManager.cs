@@ -64,20 +64,20 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.预算消耗不足百分比,
+                    wt =  EWarnType.AccDayBudgetPercentLesser,
                     wv = "9"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.余额小于设置值,
+                    wt = EWarnType.AccBalanceLesser,
                     wv = "47.98.230.120"
                 },
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.日预算小于设置值,
+                    wt =  EWarnType.AccDayBudgetFixLesser,
                     wv = "1"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.在线异常,
+                    wt = EWarnType.AccStatusValid,
                     wv = ""
                 }
             },
@@ -89,20 +89,20 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.预算消耗不足百分比,
+                    wt =  EWarnType.AccDayBudgetPercentLesser,
                     wv = "9"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.余额小于设置值,
+                    wt = EWarnType.AccBalanceLesser,
                     wv = "47.98.230.120"
                 },
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.日预算小于设置值,
+                    wt =  EWarnType.AccDayBudgetFixLesser,
                     wv = "1"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.在线异常,
+                    wt = EWarnType.AccStatusValid,
                     wv = ""
                 }
             },
@@ -434,7 +434,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 ContentTitle = aAccountName,//标题
                 MenuTitle = "账户预警",//菜单项名称
                 ContentText = aAlertStatus,//详细内容
-                ContentAction = EAdAction.LinkOpen,//点击动作
+                ContentAction = EAdAction.超链接,//点击动作
             };
             NotifyManager.ShowNotification(notifyData);
         }
@@ -482,7 +482,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     an = aAcc.AName,
                     bg = accountInfo?.budget ?? 0,
                     bl = accountInfo?.balance ?? 0,
-                    bgt = EWarnBudgetType.日预算,
+                    bgt = EWarnBudgetType.DayBudget,
                     cs = cost,
                     ck = clicks,
                     plat = EPlatform.Sogou,
@@ -543,7 +543,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     aid = aAcc.Aid,
                     an = aAcc.AName,
                     bg = accountInfo?.budget ?? 0,
-                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.不限,
+                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.NoLimit,
                     bl = accountInfo?.balance ?? 0,
                     cs = cost,
                     vw = show,
@@ -633,7 +633,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     aid = aAcc.Aid,
                     an = aAcc.AName,
                     bg = accountInfo?.budget ?? 0,
-                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.不限,
+                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.NoLimit,
                     bl = balance,
                     cs = cost,
                     ck = clicks,
@@ -1037,37 +1037,37 @@ namespace Privonex.AccountWarning.Client.Manager
                 var warnal = EAlerts.None;
                 switch (a)
                 {
-                    case EWarnType.余额小于设置值:
+                    case EWarnType.AccBalanceLesser:
                         warnal = EAlerts.Balance;
                         break;
-                    case EWarnType.日预算小于设置值:
+                    case EWarnType.AccDayBudgetFixLesser:
                         warnal = EAlerts.Budge;
                         break;
                     // Several warn types share one display alert, so the icon alone does not tell
                     // them apart.
-                    case EWarnType.总预算小于设置值:
-                    case EWarnType.预算消耗不足百分比:
+                    case EWarnType.AccDayBudgetCostLesser:
+                    case EWarnType.AccDayBudgetPercentLesser:
                         warnal = EAlerts.Budge;
                         break;
-                    case EWarnType.账户消费异常:
+                    case EWarnType.AccDayCostGreaterEqual:
                         warnal = EAlerts.Cost;
                         break;
-                    case EWarnType.账户点击异常:
+                    case EWarnType.AccDayClickGreaterEqual:
                         warnal = EAlerts.Click;
                         break;
-                    case EWarnType.账户展现异常:
+                    case EWarnType.AccDayDisplayGreaterEqual:
                         warnal = EAlerts.Impression;
                         break;
-                    case EWarnType.在线异常:
+                    case EWarnType.AccStatusValid:
                         warnal = EAlerts.AccountStates;
                         break;
-                    case EWarnType.IPv6访问商务后台账户:
+                    case EWarnType.AccDaySpaceCost:
                         warnal = EAlerts.Cost;
                         break;
-                    case EWarnType.广告账号最大数量:
+                    case EWarnType.AccDaySpaceClick:
                         warnal = EAlerts.Click;
                         break;
-                    case EWarnType.网络访问设备:
+                    case EWarnType.AccDaySpaceDisplay:
                         warnal = EAlerts.Impression;
                         break;
                 }
@@ -1329,46 +1329,46 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     switch (item.wt)
                     {
-                        case EWarnType.在线异常:
+                        case EWarnType.AccStatusValid:
                             // This case appends no "；", so the next item's text follows directly.
                             rst += "有权限";
                             break;
-                        case EWarnType.余额小于设置值:
+                        case EWarnType.AccBalanceLesser:
                             rst += "余额小于" + item.wv + "；";
                             break;
-                        case EWarnType.日预算小于设置值:
+                        case EWarnType.AccDayBudgetFixLesser:
                             rst += "日预算小于" + item.wv + "；";
                             break;
-                        case EWarnType.总预算小于设置值:
+                        case EWarnType.AccDayBudgetCostLesser:
                             rst += "总预算小于" + item.wv + "；";
                             break;
-                        case EWarnType.预算消耗不足百分比:
+                        case EWarnType.AccDayBudgetPercentLesser:
                             rst += "总预算小于" + item.wv + "；";
                             break;
-                        case EWarnType.账户消费异常:
+                        case EWarnType.AccDayCostGreaterEqual:
                             rst += "消费大于max(" + item.wv + ")；";
                             break;
-                        case EWarnType.账户点击异常:
+                        case EWarnType.AccDayClickGreaterEqual:
                             rst += "点击大于max(" + item.wv + ")；";
                             break;
-                        case EWarnType.账户展现异常:
+                        case EWarnType.AccDayDisplayGreaterEqual:
                             rst += "展现大于max(" + item.wv + ")；";
                             break;
 
-                        case EWarnType.IPv6访问商务后台账户:
+                        case EWarnType.AccDaySpaceCost:
                             // These three messages are added at most once each, however many items
                             // of the type are present.
                             if (!rst.Contains("IP访问")) rst += "IP访问异常；";
                             break;
-                        case EWarnType.广告账号最大数量:
+                        case EWarnType.AccDaySpaceClick:
                             if (!rst.Contains("最大网络数"))
                                 rst += "超过最大网络数；";
                             break;
-                        case EWarnType.网络访问设备:
+                        case EWarnType.AccDaySpaceDisplay:
                             if (!rst.Contains("设备数异常"))
                                 rst += "设备数异常；";
                             break;
-                        case EWarnType.unknow:
+                        case EWarnType.None:
                             break;
                         default:
                             break;

@@ -158,31 +158,31 @@ namespace Privonex.AccountWarning.Client.Manager{
                     {
                         switch (item.wt)
                         {
-                            case EWarnType.所搜引擎关闭:
+                            case EWarnType.AccStatusValid:
                                 lAlertContent += "账户状态异常；";
                                 break;
-                            case EWarnType.消耗不足:
+                            case EWarnType.AccDayBudgetPercentLesser:
                                 lAlertContent += "预计消耗不足" + item.wv + "%；";
                                 break;
-                            case EWarnType.预估消耗不足:
+                            case EWarnType.AccDayBudgetCostLesser:
                                 lAlertContent += "预计消耗" + item.wv + "；";
                                 break;
-                            case EWarnType.消耗不均匀:
+                            case EWarnType.AccDaySpaceCost:
                                 lAlertContent += "消耗不均匀" + item.wv + "%；";
                                 break;
-                            case EWarnType.计划消耗不均:
+                            case EWarnType.AccDaySpaceClick:
                                 lAlertContent += "消耗不均匀" + item.wv  + "；";
                                 break;
-                            case EWarnType.cpa不均匀:
+                            case EWarnType.AccDaySpaceDisplay:
                                 lAlertContent += "CPL偏差" + item.wv + "；";
                                 break;
-                            case EWarnType.账户限额:
+                            case EWarnType.AccDayBudgetFixLesser:
                                 lAlertContent += "账户限额" + item.wv + "%；";
                                 break;
-                            case EWarnType.账户超预算中断:
+                            case EWarnType.AccDayCostGreaterEqual:
                                 lAlertContent += "账户超预算中断" + item.wv + "；";
                                 break;
-                            case EWarnType.账户预算不足中断:
+                            case EWarnType.AccDayDisplayGreaterEqual:
                                 // These three interruption and balance warnings carry no value, so
                                 // repeated items of the same type are written only once.
                                 if (!lAlertContent.Contains("账户预算不足中断"))
@@ -190,13 +190,13 @@ namespace Privonex.AccountWarning.Client.Manager{
                                     lAlertContent += "账户预算不足中断；";
                                 }
                                 break;
-                            case EWarnType.计划预算耗尽中断:
+                            case EWarnType.AccDayClickGreaterEqual:
                                 if (!lAlertContent.Contains("计划预算耗尽中断"))
                                 {
                                     lAlertContent += "计划预算耗尽中断；";
                                 }
                                 break;
-                            case EWarnType.余额不足:
+                            case EWarnType.AccBalanceLesser:
                                 if (!lAlertContent.Contains("账户余额不足"))
                                 {
                                     lAlertContent += "账户余额不足；";

@@ -81,7 +81,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         }
                     }
                 }
-                return new Privonex.sogouapi.ApiHeader(aAccount.Aid, aAccount.AName, aAccount.LPwd, Privonex.sogouapi.ETokenType.NotityCandstr);
+                return new Privonex.sogouapi.ApiHeader(aAccount.Aid, aAccount.AName, aAccount.LPwd, Privonex.sogouapi.ETokenType.Token_SG_Client);
             }
             catch (Exception ex)
             {

@@ -348,7 +348,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aData.ParName = "";
 
                 aData.Plat = EPlatform.Baidu;
-                aData.ARole = AccRole.推广账户;
+                aData.ARole = AccRole.General;
                 aData.Proid = aUser.Proid;
                 aData.AToken = aUser.AToken;
 
@@ -396,7 +396,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 vAccList.ParName = "";
 
                 vAccList.Plat = EPlatform.Baidu;
-                vAccList.ARole = AccRole.推广账户;
+                vAccList.ARole = AccRole.General;
                 vAccList.Proid = SessionState.GetProduct();
 
                 vAccList.LPwd = aData.LoginPassword;
@@ -459,7 +459,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     vAccount.LPwd = aLoginData.LoginPassword;
 
                     var vResult = ServiceManager.AddAccount(vAccount);
-                    if (vResult.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.请求成功)
+                    if (vResult.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         AppLog.Log.Print.Error("添加账户返回数据：" + MyJson.SerializeObject(vResult));
                         return new LoginApiResult()

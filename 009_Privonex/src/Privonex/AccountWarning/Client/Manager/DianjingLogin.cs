@@ -1210,7 +1210,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 rAcc.ParId = 0;
                 rAcc.ParName = "";
                 rAcc.Plat = Jw.Common.EPlatform.QH360;
-                rAcc.ARole = AccRole.Client;
+                rAcc.ARole = AccRole.General;
                 rAcc.Proid = SessionState.GetProduct();
                 rAcc.LPwd = aLoginData.LoginPassword;
                 // An existing QH360Data object is kept, but IsCloud and OnlineStatus are
@@ -1253,7 +1253,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 rAcc.LName = aLoginData.LoginName;
                 rAcc.LPwd = aLoginData.LoginPassword;
                 rAcc.Plat = Jw.Common.EPlatform.QH360;
-                rAcc.ARole = AccRole.Manager;
+                rAcc.ARole = AccRole.Server;
                 rAcc.Proid = SessionState.GetProduct();
                 if (rAcc.QH360Data == null)
                 {

@@ -232,7 +232,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 target.ParId = 0;
                 target.ParName = "";
                 target.Plat = source.Plat;
-                target.ARole = AccRole.Cloud;
+                target.ARole = AccRole.General;
                 target.Proid = source.Proid;
                 target.AToken = source.AToken;
                 if (target.QH360Data == null)

@@ -82,7 +82,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         // True opens the permission notice; false opens the payment window.
                         if (PaymentManager.CheckPaymentGuid())
                         {
-                            PermissionDenied _Dia = new PermissionDenied();
+                            PermissionDenied _Dia = new PermissionDenied(aSource, aContent, aContentTitle, aWithPayCheck);
                             _Dia.Owner = Application.Current.MainWindow;
                             _Dia.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                             _Dia.ShowDialog();
@@ -118,7 +118,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     Title = "账户余额告警",
                     SourceDesc = "账户余额告警",
                     UserID = UserManager.CurrrentUser.Uid,
-                    GoodsType = EModType.A360
+                    GoodsType = EModType.Acc
                 });
 
                 _Win.Owner = MainManager.MainWindow;

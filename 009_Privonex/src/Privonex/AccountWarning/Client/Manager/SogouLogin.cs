@@ -350,7 +350,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aUser.ParId = 0;
                 aUser.ParName = "";
                 aUser.Plat = EPlatform.Sogou;
-                aUser.ARole = AccRole.accDivision;
+                aUser.ARole = AccRole.General;
                 aUser.Proid = aOrg.Proid;
 
                 aUser.AToken = aOrg.AToken;
@@ -394,7 +394,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 aUser.ParId = 0;
                 aUser.ParName = "";
                 aUser.Plat = EPlatform.Sogou;
-                aUser.ARole = AccRole.accDivision;
+                aUser.ARole = AccRole.General;
                 // Proid comes from the current session, not from the login response.
                 aUser.Proid = SessionState.GetProduct();
 
@@ -456,7 +456,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     // Only accounts missing from the local list are registered with the server. On
                     // failure the method returns serverError before the local list is touched.
                     Result _Result = ServiceManager.AddAccount(aAcc);
-                    if (_Result.status != MyEnums.ResutStatus.done)
+                    if (_Result.status != MyEnums.ResutStatus.Success)
                     {
                         AppLog.Log.Print.Error("添加账户时出错：" + Pro.Common.MyJson.SerializeObject(_Result));
                         return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.serverError, des = _Result.GetFirstErroMsg(), code = _Result.head.s };

@@ -204,7 +204,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 SoftService config = new SoftService();
                 var s = config.Config(new MainSDK.V2.MyModels.Soft.ReqConfig { t = configName });
-                if (s.status != ResutStatus.成功)
+                if (s.status != ResutStatus.Success)
                 {
                     AppLog.Log.Print.Error("搜尋是否更新失敗：");
                 }

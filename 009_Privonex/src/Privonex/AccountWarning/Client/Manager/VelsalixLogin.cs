@@ -935,7 +935,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 c.ParId = 0;
                 c.ParName = "";
                 c.Plat = Jw.Common.EPlatform.Velsalix;
-                c.ARole = AccRole.客户端;
+                c.ARole = AccRole.General;
                 c.Proid = Jw.Common.EProduct.推广监控;
                 c.LPwd = a.LoginPassword;
                 c.AppKey = a.AppKey;
@@ -973,7 +973,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 c.LName = loginData.LoginName;
                 c.LPwd = loginData.LoginPassword;
                 c.Plat = Jw.Common.EPlatform.Velsalix;
-                c.ARole = AccRole.服务商;
+                c.ARole = AccRole.Server;
                 c.Proid = Jw.Common.EProduct.推广监控;
                 c.AppKey = loginData.AppKey;
 

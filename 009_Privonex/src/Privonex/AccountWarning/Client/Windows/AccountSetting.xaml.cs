@@ -71,20 +71,20 @@ namespace Privonex.AccountWarning.Client.Windows
                     MainSDK.V2.MyModels.User.EWarnType valwt = item.wt;
                     // This nested if chain works as a switch over wt. Balance, days, budget amount
                     // and budget percent are handled in the else branches below.
-                    if (valwt != MainSDK.V2.MyModels.User.EWarnType.SpendBalance)
+                    if (valwt != MainSDK.V2.MyModels.User.EWarnType.AccBalanceLesser)
                     {
-                        if (valwt != MainSDK.V2.MyModels.User.EWarnType.SpendDays)
+                        if (valwt != MainSDK.V2.MyModels.User.EWarnType.AccDayBudgetCostLesser)
                         {
-                            if (valwt != MainSDK.V2.MyModels.User.EWarnType.SpendBudget)
+                            if (valwt != MainSDK.V2.MyModels.User.EWarnType.AccDayBudgetFixLesser)
                             {
-                                if (valwt != MainSDK.V2.MyModels.User.EWarnType.SpendBudgetPercent)
+                                if (valwt != MainSDK.V2.MyModels.User.EWarnType.AccDayBudgetPercentLesser)
                                 {
                                     switch (valwt)
                                     {
-                                       case MainSDK.V2.MyModels.User.EWarnType.AccountBelongInfo:
+                                       case MainSDK.V2.MyModels.User.EWarnType.AccStatusValid:
                                             CheckBox_IsChargeAccount.IsChecked = true;
                                             break;
-                                        case MainSDK.V2.MyModels.User.EWarnType.ShowPip:
+                                        case MainSDK.V2.MyModels.User.EWarnType.AccDaySpaceDisplay:
                                             items = MyJson.Deserialize<List<MainSDK.V2.MyModels.User.AccDaySpaceItem>>(item.wv);
                                             if (items != null)
                                             {
@@ -95,7 +95,7 @@ namespace Privonex.AccountWarning.Client.Windows
                                                     // every other cd goes to the Part panel. On save the
                                                     // two panels are merged into one list per type, so
                                                     // cd is the only thing that separates them again.
-                                                    if (acc.cd == MainSDK.V2.MyModels.User.EWarnCompareData.Current)
+                                                    if (acc.cd == MainSDK.V2.MyModels.User.EWarnCompareData.None)
                                                     {
                                                         AddShowAll(acc);
                                                     }
@@ -106,13 +106,13 @@ namespace Privonex.AccountWarning.Client.Windows
                                                 }
                                             }
                                             break;
-                                        case MainSDK.V2.MyModels.User.EWarnType.ClickPip:
+                                        case MainSDK.V2.MyModels.User.EWarnType.AccDaySpaceClick:
                                             items = MyJson.Deserialize<List<MainSDK.V2.MyModels.User.AccDaySpaceItem>>(item.wv);
                                             if (items != null)
                                             {
                                                 foreach (MainSDK.V2.MyModels.User.AccDaySpaceItem acc in items)
                                                 {
-                                                    if (acc.cd == MainSDK.V2.MyModels.User.EWarnCompareData.Current)
+                                                    if (acc.cd == MainSDK.V2.MyModels.User.EWarnCompareData.None)
                                                     {
                                                         AddClickAll(acc);
                                                     }
@@ -123,13 +123,13 @@ namespace Privonex.AccountWarning.Client.Windows
                                                 }
                                             }
                                             break;
-                                        case MainSDK.V2.MyModels.User.EWarnType.CostPip:
+                                        case MainSDK.V2.MyModels.User.EWarnType.AccDaySpaceCost:
                                             items = MyJson.Deserialize<List<MainSDK.V2.MyModels.User.AccDaySpaceItem>>(item.wv);
                                             if (items != null)
                                             {
                                                 foreach (MainSDK.V2.MyModels.User.AccDaySpaceItem acc in items)
                                                 {
-                                                    if (acc.cd == MainSDK.V2.MyModels.User.EWarnCompareData.Current)
+                                                    if (acc.cd == MainSDK.V2.MyModels.User.EWarnCompareData.None)
                                                     {
                                                         AddCostAll(acc);
                                                     }
@@ -388,7 +388,7 @@ namespace Privonex.AccountWarning.Client.Windows
             {
                 items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                 {
-                    wt = MainSDK.V2.MyModels.User.EWarnType.AccountBelongInfo,
+                    wt = MainSDK.V2.MyModels.User.EWarnType.AccStatusValid,
                     wv = ""
                 });
             }
@@ -403,7 +403,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                     {
-                        wt = MainSDK.V2.MyModels.User.EWarnType.SpendBudgetPercent,
+                        wt = MainSDK.V2.MyModels.User.EWarnType.AccDayBudgetPercentLesser,
                         wv = Convert.ToDouble(TextBox_Budge.Text).ToString(StringLookup.StringTable.Get(2966))
                     });
                 }
@@ -411,7 +411,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                     {
-                        wt = MainSDK.V2.MyModels.User.EWarnType.SpendBudget,
+                        wt = MainSDK.V2.MyModels.User.EWarnType.AccDayBudgetFixLesser,
                         wv = Convert.ToDouble(TextBox_Budge.Text).ToString(StringLookup.StringTable.Get(2966))
                     });
                 }
@@ -428,7 +428,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 }
                 items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                 {
-                    wt = MainSDK.V2.MyModels.User.EWarnType.SpendBalance,
+                    wt = MainSDK.V2.MyModels.User.EWarnType.AccBalanceLesser,
                     wv = Convert.ToDouble(TextBox_Balance.Text).ToString(StringLookup.StringTable.Get(2966))
                 });
             }
@@ -442,7 +442,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 }
                 items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                 {
-                    wt = MainSDK.V2.MyModels.User.EWarnType.SpendDays,
+                    wt = MainSDK.V2.MyModels.User.EWarnType.AccDayBudgetCostLesser,
                     wv = Convert.ToDouble(TextBox_Days.Text).ToString(StringLookup.StringTable.Get(2966))
                 });
             }
@@ -472,7 +472,7 @@ namespace Privonex.AccountWarning.Client.Windows
             {
                 items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                 {
-                    wt = MainSDK.V2.MyModels.User.EWarnType.ClickPip,
+                    wt = MainSDK.V2.MyModels.User.EWarnType.AccDaySpaceClick,
                     wv = MyJson.SerializeObject(clickAccSetItems)
                 });
             }
@@ -496,7 +496,7 @@ namespace Privonex.AccountWarning.Client.Windows
             {
                 items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                 {
-                    wt = MainSDK.V2.MyModels.User.EWarnType.CostPip,
+                    wt = MainSDK.V2.MyModels.User.EWarnType.AccDaySpaceCost,
                     wv = MyJson.SerializeObject(costAccSetItems)
                 });
             }
@@ -522,7 +522,7 @@ namespace Privonex.AccountWarning.Client.Windows
             {
                 items.Add(new MainSDK.V2.MyModels.User.WarnAlertItem
                 {
-                    wt = MainSDK.V2.MyModels.User.EWarnType.ShowPip,
+                    wt = MainSDK.V2.MyModels.User.EWarnType.AccDaySpaceDisplay,
                     wv = MyJson.SerializeObject(showAccSetItems)
                 });
             }

@@ -101,15 +101,15 @@ namespace Privonex.AccountWarning.Client.Windows
 
                     switch (item.wt)
                     {
-                        case EWarnType.账户余额:
+                        case EWarnType.AccBalanceLesser:
                             CheckBox_IsChargeBalance.IsChecked = true;
                             TextBox_Balance.Text = item.wv;
                             break;
-                        case EWarnType.账户日可消耗天数:
+                        case EWarnType.AccDayBudgetCostLesser:
                             CheckBox_IsChargeDays.IsChecked = true;
                             TextBox_Days.Text = item.wv;
                             break;
-                        case EWarnType.预算:
+                        case EWarnType.AccDayBudgetFixLesser:
                             CheckBox_IsChargeBudge.IsChecked = true;
                             TextBox_Budge.Text = item.wv;
                             // While the index is still 0 (percent), the Text assignment above runs
@@ -119,13 +119,13 @@ namespace Privonex.AccountWarning.Client.Windows
                             PercentOrYuan.SelectedIndex = 1;
                             TextBox_Budge.Text = item.wv;
                             break;
-                        case EWarnType.预算百分比:
+                        case EWarnType.AccDayBudgetPercentLesser:
                             CheckBox_IsChargeBudge.IsChecked = true;
                             TextBox_Budge.Text = item.wv;
                             PercentOrYuan.SelectedIndex = 0;
                             TextBox_Budge.Text = item.wv;
                             break;
-                        case EWarnType.头条消费数据:
+                        case EWarnType.AccDayCostGreaterEqual:
                             acccount = MyJson.Deserialize<List<AccDaySpaceItem>>(item.wv);
                             if (acccount != null)
                             {
@@ -145,7 +145,7 @@ namespace Privonex.AccountWarning.Client.Windows
                                 }
                             }
                             break;
-                        case EWarnType.账户同步:
+                        case EWarnType.AccStatusValid:
                             CheckBox_IsChargeAccount.IsChecked = true;
                             break;
 
@@ -488,7 +488,7 @@ namespace Privonex.AccountWarning.Client.Windows
             if (CheckBox_IsChargeAccount.IsChecked == true)
             {
                 // The sync rule carries no value, only its type.
-                items.Add(new WarnAlertItem { wt = EWarnType.账户同步, wv = "" });
+                items.Add(new WarnAlertItem { wt = EWarnType.AccStatusValid, wv = "" });
             }
             //账户预算和账户余额检查
             if (CheckBox_IsChargeBudge.IsChecked == true)
@@ -504,11 +504,11 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     if (PercentOrYuan.SelectedIndex == 0)
                     {
-                        items.Add(new WarnAlertItem { wt = EWarnType.预算百分比, wv = Convert.ToDouble(TextBox_Budge.Text).ToString("0.00") });
+                        items.Add(new WarnAlertItem { wt = EWarnType.AccDayBudgetPercentLesser, wv = Convert.ToDouble(TextBox_Budge.Text).ToString("0.00") });
                     }
                     else
                     {
-                        items.Add(new WarnAlertItem { wt = EWarnType.预算, wv = Convert.ToDouble(TextBox_Budge.Text).ToString("0.00") });
+                        items.Add(new WarnAlertItem { wt = EWarnType.AccDayBudgetFixLesser, wv = Convert.ToDouble(TextBox_Budge.Text).ToString("0.00") });
                     }
                 }
             }
@@ -520,7 +520,7 @@ namespace Privonex.AccountWarning.Client.Windows
                     TextBox_BalanceError.Visibility = System.Windows.Visibility.Visible;
                     return false;
                 }
-                items.Add(new WarnAlertItem { wt = EWarnType.账户余额, wv = Convert.ToDouble(TextBox_Balance.Text).ToString("0.00") });
+                items.Add(new WarnAlertItem { wt = EWarnType.AccBalanceLesser, wv = Convert.ToDouble(TextBox_Balance.Text).ToString("0.00") });
             }
             TextBox_BalanceError.Visibility = System.Windows.Visibility.Collapsed;
 
@@ -531,7 +531,7 @@ namespace Privonex.AccountWarning.Client.Windows
                     TextBox_DaysError.Visibility = System.Windows.Visibility.Visible;
                     return false;
                 }
-                items.Add(new WarnAlertItem { wt = EWarnType.账户日可消耗天数, wv = Convert.ToDouble(TextBox_Days.Text).ToString("0.00") });
+                items.Add(new WarnAlertItem { wt = EWarnType.AccDayBudgetCostLesser, wv = Convert.ToDouble(TextBox_Days.Text).ToString("0.00") });
             }
             TextBox_DaysError.Visibility = System.Windows.Visibility.Collapsed;
 
@@ -552,7 +552,7 @@ namespace Privonex.AccountWarning.Client.Windows
             // All rows and partial rows are stored as one JSON list under one item. The item is
             // added only when at least one row produced data.
             if (totalAccount.Count > 0)
-                items.Add(new WarnAlertItem { wt = EWarnType.头条消费数据, wv = MyJson.SerializeObject(totalAccount) });
+                items.Add(new WarnAlertItem { wt = EWarnType.AccDayCostGreaterEqual, wv = MyJson.SerializeObject(totalAccount) });
             return true;
         }
 

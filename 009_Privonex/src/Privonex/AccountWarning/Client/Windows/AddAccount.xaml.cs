@@ -130,7 +130,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     if (ServiceManager.IsBindWeiXin() == false)
                     {
-                        ClickTracker.Click(EModuleCodeV2.账户预警arm, 1001002, ConstHelper.V2.LoadNeedPermission, "", true);
+                        ClickTracker.Click(EModuleCodeV2.账户管理, 1001002, ConstHelper.V2.LoadNeedPermission, "", true);
                         WeixinBind.Visibility = Visibility.Visible;
                         grid.Visibility = Visibility.Collapsed;
                         // Cancelling the close keeps the window open and swaps the list view for
@@ -156,7 +156,7 @@ namespace Privonex.AccountWarning.Client.Windows
         {
             try
             {
-                ClickTracker.Click(EModuleCodeV2.账户预警arm, 1002000, ConstHelper.V2.LoadHelpMessage + "", "", true);
+                ClickTracker.Click(EModuleCodeV2.账户管理, 1002000, ConstHelper.V2.LoadHelpMessage + "", "", true);
                 OpenAccSetWindow();
                 // The rule is stored under this key once the settings dialog has closed, whatever
                 // its result.
@@ -254,7 +254,7 @@ namespace Privonex.AccountWarning.Client.Windows
                     }.ShowDialog();
                     if (ret == true)
                     {
-                        ClickTracker.Click(EModuleCodeV2.账户预警arm, 1002001, ConstHelper.V2.LoadNewOkClicked + "", "", true);
+                        ClickTracker.Click(EModuleCodeV2.账户管理, 1002001, ConstHelper.V2.LoadNewOkClicked + "", "", true);
                     }
                 // The description is refreshed whatever the dialog returns.
                 tb_Content.Text = AccWarnManager.GetWarnDesc(AccWarnManager.mWarnAlert);
@@ -335,7 +335,7 @@ namespace Privonex.AccountWarning.Client.Windows
                             {
                                 foreach (var item in AccWarnManager.mWarnAlert.ais)
                                 {
-                                    if (item.wt== EWarnType.点击成本)
+                                    if (item.wt== EWarnType.AccDayClickGreaterEqual)
                                     {
                                         AccWarnManager.mWarnAlert.ais.Remove(item);
                                         tb_Content.Text = AccWarnManager.GetWarnDesc(AccWarnManager.mWarnAlert);

@@ -114,7 +114,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     if (!ServiceManager.IsBindWeiXin())
                     {
-                        ClickTracker.Click(EModuleCodeV2.DyWarning, 1001002, "绑定微信|账户管理|账户管理", "", true);
+                        ClickTracker.Click(EModuleCodeV2.账户管理, 1001002, "绑定微信|账户管理|账户管理", "", true);
 
                         WeixinBind.Visibility = Visibility.Visible;
                         grid.Visibility = Visibility.Collapsed;
@@ -139,7 +139,7 @@ namespace Privonex.AccountWarning.Client.Windows
         {
             try
             {
-                ClickTracker.Click(EModuleCodeV2.DyWarning, 1002000, "账户预警设置弹窗点关闭|账户管理|账户管理", "", true);
+                ClickTracker.Click(EModuleCodeV2.账户管理, 1002000, "账户预警设置弹窗点关闭|账户管理|账户管理", "", true);
                 
                 SetAlert();
             }
@@ -211,7 +211,7 @@ namespace Privonex.AccountWarning.Client.Windows
 
                 if (dr == true)
                 {
-                    ClickTracker.Click(EModuleCodeV2.DyWarning, 1002001, "账户预警设置保存|账户管理|账户管理", "", true);
+                    ClickTracker.Click(EModuleCodeV2.账户管理, 1002001, "账户预警设置保存|账户管理|账户管理", "", true);
                 }
 
                 tb_Content.Text = AccWarnManager.GetWarnDesc(AccWarnManager.mToutiaoWarnAlert);

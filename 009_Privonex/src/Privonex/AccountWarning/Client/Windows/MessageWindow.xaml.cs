@@ -15,7 +15,7 @@ namespace Privonex.AccountWarning.Client.Windows
             InitializeComponent();
 
             // In quick-entry logon this dialog is kept off the taskbar.
-            if (ClientSession.SessionState.LogonWayType == Privonex.MainSDK.V2.MyEnums.ELogonWayType.QuickEntry)
+            if (ClientSession.SessionState.LogonWayType == Privonex.MainSDK.V2.MyEnums.ELogonWayType.AppCenter)
             {
                 this.ShowInTaskbar = false;
             }

@@ -277,12 +277,12 @@ namespace Privonex.AccountWarning.Client.Windows
         {
             try
             {
-                if (evt.State == ERequestState.Requested)
+                if (evt.State == ERequestState.Ready)
                 {
                     SaveFileName = Path.Combine(OpenFileHelper.UserDataTempPath, "妙推宝手机助手_" + this.config.vc + "_" + Pro.Common.MyTools.GuidToLongID().ToString() + ".ins");
                     fs = new FileStream(SaveFileName, FileMode.Create);
                 }
-                else if (evt.State == ERequestState.ReceiveData)
+                else if (evt.State == ERequestState.Active)
                 {
                     fs.Write(evt.CurData, 0, evt.Offset);
                     if (evt.ReadedBytes <= evt.TotalBytes)

@@ -196,7 +196,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
                 this.tbox_Data.Text = accDaySpace.wv.ToString();
                 // Index 0 is the "at least" option. Any condition other than ConsumeAmount loads
                 // as index 1.
-                this.cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.ConsumeAmount ? 0 : 1;
+                this.cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.Greater ? 0 : 1;
             }
         }
 
@@ -225,10 +225,10 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
             accDaySpace.he = this.cmb_End.Text.Replace(":00", "").ToInt();
             accDaySpace.wv = warnValue;
 
-            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.ConsumeAmount : EWarnConditon.ConsumeLessThanAmount;
+            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Greater : EWarnConditon.Lesser;
 
-            accDaySpace.cd = EWarnCompareData.HistoryAverage;
-            accDaySpace.vt = EWarnValueType.Cash;
+            accDaySpace.cd = EWarnCompareData.CompareLastWeek;
+            accDaySpace.vt = EWarnValueType.Fix;
 
             return true;
         }

@@ -241,9 +241,9 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
                 // index 17.
                 cmb_End.SelectedIndex = accDaySpace.he - 1;
                 tbox_Data.Text = accDaySpace.wv.ToString();
-                cmb_Symbol.SelectedIndex = accDaySpace.vt == EWarnValueType.Percentage ? 1 : 0;
-                cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.WarningDay ? 0 : 1;
-                cmb_Date.SelectedIndex = accDaySpace.cd == EWarnCompareData.Wan ? 1 : 0;
+                cmb_Symbol.SelectedIndex = accDaySpace.vt == EWarnValueType.Percent ? 1 : 0;
+                cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.Lesser ? 0 : 1;
+                cmb_Date.SelectedIndex = accDaySpace.cd == EWarnCompareData.CompareLastWeek ? 1 : 0;
             }
         }
 
@@ -274,11 +274,11 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
             accDaySpace.he = Pro.Common.MyConvert.ToInt(cmb_End.Text.Replace(" 时", ""));
             accDaySpace.wv = val;
             accDaySpace.wc = cmb_Condition.SelectedIndex == 0
-                ? EWarnConditon.WarningDay
-                : EWarnConditon.Dayover;
+                ? EWarnConditon.Lesser
+                : EWarnConditon.Greater;
             accDaySpace.cd =
-                cmb_Date.SelectedIndex == 0 ? EWarnCompareData.YesterdayMath : EWarnCompareData.Wan;
-            accDaySpace.vt = cmb_Symbol.SelectedIndex == 1 ? EWarnValueType.Percentage : EWarnValueType.Absolute;
+                cmb_Date.SelectedIndex == 0 ? EWarnCompareData.CompareYesterday : EWarnCompareData.CompareLastWeek;
+            accDaySpace.vt = cmb_Symbol.SelectedIndex == 1 ? EWarnValueType.Percent : EWarnValueType.Fix;
 
             return true;
         }

@@ -182,7 +182,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
                 // 24 selects index 23, which is "24时".
                 this.cmb_End.SelectedIndex = accDaySpace.he - 1;
                 this.tbox_Data.Text = accDaySpace.wv.ToString();
-                this.cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.more ? 0 : 1;
+                this.cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.Greater ? 0 : 1;
             }
         }
         /// <summary>
@@ -211,9 +211,9 @@ namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
             accDaySpace.wv = data;
             // Index 0 is ">" and maps to more. Index 1 is "<" and maps to less, matching how
             // InitData restores it.
-            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.more : EWarnConditon.less;
-            accDaySpace.cd = EWarnCompareData.today;
-            accDaySpace.vt = EWarnValueType.number;
+            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Greater : EWarnConditon.Lesser;
+            accDaySpace.cd = EWarnCompareData.CompareTodayBudget;
+            accDaySpace.vt = EWarnValueType.Fix;
             return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

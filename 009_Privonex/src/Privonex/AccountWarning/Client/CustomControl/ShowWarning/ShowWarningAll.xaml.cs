@@ -166,7 +166,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
                 // index.
                 cmb_End.SelectedIndex = a.he - 1;
                 tbox_Data.Text = a.wv.ToString();
-                cmb_Condition.SelectedIndex = a.wc == EWarnConditon.Lt ? 0 : 1;
+                cmb_Condition.SelectedIndex = a.wc == EWarnConditon.Lesser ? 0 : 1;
             }
         }
         /// <summary>
@@ -194,9 +194,9 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
             accDaySpace.hs = MyConvert.ToInt(cmb_Start.Text.Replace("：", ""));
             accDaySpace.he = MyConvert.ToInt(cmb_End.Text.Replace("：", ""));
             accDaySpace.wv = value;
-            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Lt : EWarnConditon.Gt;
-            accDaySpace.cd = EWarnCompareData.InstantData;
-            accDaySpace.vt = EWarnValueType.Num;
+            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Lesser : EWarnConditon.Greater;
+            accDaySpace.cd = EWarnCompareData.None;
+            accDaySpace.vt = EWarnValueType.Fix;
             return true;
         }
 

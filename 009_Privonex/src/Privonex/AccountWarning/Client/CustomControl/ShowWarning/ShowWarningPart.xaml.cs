@@ -252,11 +252,11 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
             this.tbox_Data.Text = a.wv.ToString();
 
             //进入程序之后的数据填充为 Symbol: 0 是元, 1 是% , 但是加了 符号的类型之后 变成了 ：1 是 元 0是% 
-            this.cmb_Symbol.SelectedIndex = a.vt == EWarnValueType.money ? 1 : 0;
+            this.cmb_Symbol.SelectedIndex = a.vt == EWarnValueType.Fix ? 1 : 0;
             //账户消耗 0x00000003, 账户余额 0x00000002 == 2 ? 0 : 1 
-            this.cmb_Condition.SelectedIndex = a.wc == EWarnConditon.balance ? 0 : 1;
+            this.cmb_Condition.SelectedIndex = a.wc == EWarnConditon.Greater ? 0 : 1;
             //当天, 昨天 == 2 ? 1: 0
-            this.cmb_Date.SelectedIndex = a.cd == EWarnCompareData.yesterday ? 1 : 0;
+            this.cmb_Date.SelectedIndex = a.cd == EWarnCompareData.CompareYesterday ? 1 : 0;
         }
 
         /// <summary>
@@ -287,10 +287,10 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
             accDaySpace.he = MyConvert.ToInt(this.cmb_End.Text.Replace("点", ""));
               accDaySpace.wv = curValue;
             //账户消耗 0x00000003, 账户余额 0x00000002
-            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.balance : EWarnConditon.cost;
+            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Greater : EWarnConditon.Lesser;
             //当天 1, 昨天 2
-            accDaySpace.cd = this.cmb_Date.SelectedIndex == 0 ? EWarnCompareData.today : EWarnCompareData.yesterday;
-            accDaySpace.vt = this.cmb_Symbol.SelectedIndex == 1 ? EWarnValueType.money : EWarnValueType.percent;
+            accDaySpace.cd = this.cmb_Date.SelectedIndex == 0 ? EWarnCompareData.CompareTodayBudget : EWarnCompareData.CompareYesterday;
+            accDaySpace.vt = this.cmb_Symbol.SelectedIndex == 1 ? EWarnValueType.Fix : EWarnValueType.Percent;
             return true;
         }
         /// <summary>

@@ -339,7 +339,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.TouTiaoCostWarning
                 tbox_Data.Text = accDaySpace.wv.ToString();
                 // Index 0 maps to Elt and index 1 to Egt. This must match both the order of
                 // mConditonSource and the mapping in TryGetAccDaySpaceItem.
-                cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.Elt ? 0 : 1;
+                cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.LesserEqual ? 0 : 1;
                 
             }
            
@@ -380,11 +380,11 @@ namespace Privonex.AccountWarning.Client.CustomControl.TouTiaoCostWarning
             // gives 18.
             accDaySpace.he = MyConvert.ToInt(cmb_End.Text.Replace("点之前", ""));
             accDaySpace.wv = balance;
-            accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Elt : EWarnConditon.Egt;
+            accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? EWarnConditon.LesserEqual : EWarnConditon.GreaterEqual;
             // Every row gets the same compare data and the Per value type. This fits the 0–100
             // clamp applied while typing.
-            accDaySpace.cd = EWarnCompareData.Aco;
-            accDaySpace.vt = EWarnValueType.Per;
+            accDaySpace.cd = EWarnCompareData.None;
+            accDaySpace.vt = EWarnValueType.Percent;
 
             return true;
         }

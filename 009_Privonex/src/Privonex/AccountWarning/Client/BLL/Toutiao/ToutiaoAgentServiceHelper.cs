@@ -139,7 +139,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
             List<long> rAdvertiserIds = new List<long>();
 
             // 查询“某代理商”下的所有子代理商
-            var result = default(ApiResult<AgentChildAgentSelectRsp>);
+            var result = default(Privonex.toutiaoapi.ApiResult<AgentChildAgentSelectRsp>);
             int page = 1;
             do
             {
@@ -198,7 +198,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
                 List<long> rAdvertiserIds = new List<long>();
 
                 // 查询“某代理商”下的所有子账户
-                var result = default(ApiResult<AdvertiserSelectRsp>);
+                var result = default(Privonex.toutiaoapi.ApiResult<AdvertiserSelectRsp>);
                 int page = 1;
                 do
                 {
@@ -250,7 +250,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
                     // of 100, 100 and 50.
                     if (lAdvIds.Count >= 100)
                     {
-                        ApiResult<List<AdvertiserPublicInfoItem>> accPubRsp = lApi_Adv.advertiser_public_info(lAdvIds);
+                        Privonex.toutiaoapi.ApiResult<List<AdvertiserPublicInfoItem>> accPubRsp = lApi_Adv.advertiser_public_info(lAdvIds);
                         // A failed batch is skipped, and the other batches are still returned.
                         if (accPubRsp != null && accPubRsp.status == EResutStatus.Success && accPubRsp.data != null)
                         {
@@ -265,7 +265,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
                 // an empty list.
                 if (lAdvIds.Count > 0)
                 {
-                    ApiResult<List<AdvertiserPublicInfoItem>> accPubRsp = lApi_Adv.advertiser_public_info(lAdvIds);
+                    Privonex.toutiaoapi.ApiResult<List<AdvertiserPublicInfoItem>> accPubRsp = lApi_Adv.advertiser_public_info(lAdvIds);
                     if (accPubRsp != null && accPubRsp.status == EResutStatus.Success && accPubRsp.data != null)
                     {
                         rPubInfos.AddRange(TransfromAdvPubInfo(accPubRsp.data));

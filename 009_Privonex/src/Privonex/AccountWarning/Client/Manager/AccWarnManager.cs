@@ -9,6 +9,7 @@ using Privonex.AccountWarning.Domain.Enums;
 using Privonex.AccountWarning.Domain.Models;
 using Privonex.AdSDK;
 using Privonex.AdSDK.MyEnum;
+using Privonex.AdSDK.Model.Notification;
 using Privonex.baiduapi.Model;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.MQSDK.CustomMsg;

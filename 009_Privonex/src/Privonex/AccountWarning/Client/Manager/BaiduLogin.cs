@@ -199,7 +199,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 var aRes = new AccountService(aHeader).getAccountInfo(true);
                 if (aRes == null
-                    || aRes.status == ResultStatus.错误)
+                    || aRes.status == ResultStatus.Fail)
                 {
                     return ELoginApiStatus.已登录;
                 }

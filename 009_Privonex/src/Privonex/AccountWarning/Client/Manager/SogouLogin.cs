@@ -456,7 +456,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     // Only accounts missing from the local list are registered with the server. On
                     // failure the method returns serverError before the local list is touched.
                     Result _Result = ServiceManager.AddAccount(aAcc);
-                    if (_Result.status != MyEnums.ResutStatus.Success)
+                    if (_Result.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         AppLog.Log.Print.Error("添加账户时出错：" + Pro.Common.MyJson.SerializeObject(_Result));
                         return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.serverError, des = _Result.GetFirstErroMsg(), code = _Result.head.s };

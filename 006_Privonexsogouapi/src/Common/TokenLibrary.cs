@@ -8,12 +8,12 @@ namespace Privonex.sogouapi.Common
     /// Tokens and password forms sent in the request header. The shared values come from the
     /// settings; the per-account values are derived from the account's credentials.
     /// </summary>
-    internal static class TokenLibrary
+    public static class TokenLibrary
     {
         /// <summary>
         /// Token shared by every client-token header.
         /// </summary>
-        internal static string Token_SG_Client
+        public static string Token_SG_Client
         {
             get { return Settings.Default.ClientToken; }
         }
@@ -21,7 +21,7 @@ namespace Privonex.sogouapi.Common
         /// <summary>
         /// Agent user name sent with non-client headers.
         /// </summary>
-        internal static string V1noqSxKrV
+        public static string V1noqSxKrV
         {
             get { return Settings.Default.AgentUserName; }
         }
@@ -37,7 +37,7 @@ namespace Privonex.sogouapi.Common
         /// <summary>
         /// Token of a non-client header: the MD5 (upper-case hex) of the plain password.
         /// </summary>
-        internal static string GetToken_XL(string aPassword)
+        public static string GetToken_XL(string aPassword)
         {
             return ApiGetPassword.GetMd5(aPassword);
         }

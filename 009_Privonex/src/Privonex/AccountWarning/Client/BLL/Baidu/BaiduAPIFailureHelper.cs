@@ -135,11 +135,11 @@ namespace Privonex.AccountWarning.Client.BLL.Baidu
                     if (ErrorManager.Baidu.ExistErrorCode(aFail.code))
                     {
                         string tmpStr = ErrorManager.Baidu.GetErrorMessage(aFail.code);
-                        message = message + Resources.txt_1488 + tmpStr;
+                        message = message + Pro.Common.Resources.txt_1488 + tmpStr;
                     }
                     else
                     {
-                        message = message + Resources.txt_1488 + aFail.message;
+                        message = message + Pro.Common.Resources.txt_1488 + aFail.message;
                     }
                 }
 
@@ -219,17 +219,17 @@ namespace Privonex.AccountWarning.Client.BLL.Baidu
                             if (ErrorManager.Baidu.ExistErrorCode(aFail.code))
                             {
                                 string tmpStr = ErrorManager.Baidu.GetErrorMessage(aFail.code);
-                                message = message + Resources.txt_1488 + tmpStr;
+                                message = message + Pro.Common.Resources.txt_1488 + tmpStr;
                             }
                             if (!string.IsNullOrEmpty(aFail.message))
                             {
-                                message = message + Resources._key3925 + aFail.message + Resources._key3926;
+                                message = message + Pro.Common.Resources._key3925 + aFail.message + Pro.Common.Resources._key3926;
                             }
                             else if (!string.IsNullOrEmpty(aFail.content))
                             {
-                                message = message + Resources._key3925 + aFail.content + Resources._key3926;
+                                message = message + Pro.Common.Resources._key3925 + aFail.content + Pro.Common.Resources._key3926;
                             }
-                            message += Resources._key3927;
+                            message += Pro.Common.Resources._key3927;
                         }
 
                     }

@@ -51,10 +51,10 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
                 RequestParament parament = new RequestParament(url, RequestMethod.POST);
                 // The timeout is 360000 ms, which is six minutes.
                 parament.TimeOut = 360000;
-                parament.Headers.Set(Resources.txt_3855, Resources._key10249);
+                parament.Headers.Set(Pro.Common.Resources.txt_3855, Pro.Common.Resources._key10249);
                 parament.KeepAlive = true;
                 parament.HttpwebVersion = HttpVersion.Version10;
-                parament.ContentType = Resources._key10250;
+                parament.ContentType = Pro.Common.Resources._key10250;
                 parament.Expect100Continue = true;
                 parament.Data = data;
 
@@ -172,7 +172,7 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
                 // as received, with no decompression here.
                 if (aUseGzip)
                 {
-                    req.Headers.Set(Resources.txt_3855, Resources._key10763);
+                    req.Headers.Set(Pro.Common.Resources.txt_3855, Pro.Common.Resources._key10763);
                 }
 
                 using (HttpWebResponse res = req.GetResponse() as HttpWebResponse)

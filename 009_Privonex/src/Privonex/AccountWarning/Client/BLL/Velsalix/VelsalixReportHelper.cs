@@ -20,7 +20,7 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
     /// </summary>
     public class VelsalixReportHelper
     {
-        private string csvFileHeaderName = Resources._key10954;
+        private string csvFileHeaderName = Pro.Common.Resources._key10954;
         private Encoding defaultEncoding = Encoding.UTF8;
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
                             header = aStateCtx.header
                         };
                     }
-                    if (aStateCtx.body.status == Resources._key8688)
+                    if (aStateCtx.body.status == Pro.Common.Resources._key8688)
                     {
                         break;
                     }
@@ -235,12 +235,12 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
             string rstfile = "";
             string dt_path = PathConfig.DownloadReportPath;
 
-            string file = Resources._key10955 + aRequestType.reportType.ToString() + DateTime.Now.ToString(Resources._key2734);
+            string file = Pro.Common.Resources._key10955 + aRequestType.reportType.ToString() + DateTime.Now.ToString(Pro.Common.Resources._key2734);
             if (!Directory.Exists(dt_path))
             {
                 Directory.CreateDirectory(dt_path);
             }
-            rstfile = Path.Combine(dt_path, file) + Resources._key10956;
+            rstfile = Path.Combine(dt_path, file) + Pro.Common.Resources._key10956;
             // An existing file with the same name is removed first. A failed delete is only
             // logged, and the path is still returned.
             if (File.Exists(rstfile))
@@ -299,7 +299,7 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
             }
             catch (Exception ex)
             {
-                AppLog.Log.Print.Error(Resources._key10957, ex);
+                AppLog.Log.Print.Error(Pro.Common.Resources._key10957, ex);
             }
         }
 

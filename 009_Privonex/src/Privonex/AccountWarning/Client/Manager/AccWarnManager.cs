@@ -9,6 +9,7 @@ using Privonex.AccountWarning.Domain.Enums;
 using Privonex.AccountWarning.Domain.Models;
 using Privonex.AdSDK;
 using Privonex.AdSDK.MyEnum;
+using Privonex.AdSDK.Model.Notification;
 using Privonex.baiduapi.Model;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.MQSDK.CustomMsg;
@@ -48,6 +49,14 @@ namespace Privonex.AccountWarning.Client.Manager
         }
 
         /// <summary>
+        /// 本地保存的预警规则（添加账户时的默认规则）；头条的规则存在 ToutiaoAPIResponseCodes.PlatForm 下
+        /// </summary>
+        public static WarnAlertItemRsp GetWarnAccState(string aKey = "账户预警指南")
+        {
+            return global::App.Warnings.WarningIniStore.LoadWarnRule(aKey);
+        }
+
+        /// <summary>
         /// 当前账户预警信息
         /// </summary>
         public static WarnAlertItemRsp mWarnAlert { get; set; } = new WarnAlertItemRsp()
@@ -56,20 +65,20 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.预算消耗不足百分比,
+                    wt =  EWarnType.AccDayBudgetPercentLesser,
                     wv = "9"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.余额小于设置值,
+                    wt = EWarnType.AccBalanceLesser,
                     wv = "47.98.230.120"
                 },
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.日预算小于设置值,
+                    wt =  EWarnType.AccDayBudgetFixLesser,
                     wv = "1"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.在线异常,
+                    wt = EWarnType.AccStatusValid,
                     wv = ""
                 }
             },
@@ -81,20 +90,20 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.预算消耗不足百分比,
+                    wt =  EWarnType.AccDayBudgetPercentLesser,
                     wv = "9"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.余额小于设置值,
+                    wt = EWarnType.AccBalanceLesser,
                     wv = "47.98.230.120"
                 },
                 new WarnAlertItem
                 {
-                    wt =  EWarnType.日预算小于设置值,
+                    wt =  EWarnType.AccDayBudgetFixLesser,
                     wv = "1"
                 },
                 new WarnAlertItem{
-                    wt = EWarnType.在线异常,
+                    wt = EWarnType.AccStatusValid,
                     wv = ""
                 }
             },
@@ -426,7 +435,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 ContentTitle = aAccountName,//标题
                 MenuTitle = "账户预警",//菜单项名称
                 ContentText = aAlertStatus,//详细内容
-                ContentAction = EAdAction.LinkOpen,//点击动作
+                ContentAction = EAdAction.超链接,//点击动作
             };
             NotifyManager.ShowNotification(notifyData);
         }
@@ -474,7 +483,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     an = aAcc.AName,
                     bg = accountInfo?.budget ?? 0,
                     bl = accountInfo?.balance ?? 0,
-                    bgt = EWarnBudgetType.日预算,
+                    bgt = EWarnBudgetType.DayBudget,
                     cs = cost,
                     ck = clicks,
                     plat = EPlatform.Sogou,
@@ -535,7 +544,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     aid = aAcc.Aid,
                     an = aAcc.AName,
                     bg = accountInfo?.budget ?? 0,
-                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.不限,
+                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.NoLimit,
                     bl = accountInfo?.balance ?? 0,
                     cs = cost,
                     vw = show,
@@ -625,7 +634,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     aid = aAcc.Aid,
                     an = aAcc.AName,
                     bg = accountInfo?.budget ?? 0,
-                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.不限,
+                    bgt = (EWarnBudgetType?)accountInfo?.budgetType ?? EWarnBudgetType.NoLimit,
                     bl = balance,
                     cs = cost,
                     ck = clicks,
@@ -859,7 +868,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     List<WarnAlertRptHourItem> listHour = new List<WarnAlertRptHourItem>();
                     foreach (var item in list)
                     {
-                        DateTime rptDatetime = Convert.ToDateTime(item.stat_datetime);
+                        DateTime rptDatetime = System.Convert.ToDateTime(item.stat_datetime);
                         listHour.Add(new WarnAlertRptHourItem
                         {
                             click = item.click,
@@ -1002,11 +1011,11 @@ namespace Privonex.AccountWarning.Client.Manager
                 // Item types that map to unknow are dropped.
                 if (a == null || a.ais == null || a.ais.Count == 0) return null;
 
-                var warnal = EAlerts.unknow;
+                var warnal = EAlerts.None;
                 foreach (var item in a.ais)
                 {
                     warnal = GetAlerts(item.wt);
-                    if (warnal != EAlerts.unknow) ls.Add(warnal);
+                    if (warnal != EAlerts.None) ls.Add(warnal);
                 }
                 return ls;
             }
@@ -1026,41 +1035,41 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                var warnal = EAlerts.unknow;
+                var warnal = EAlerts.None;
                 switch (a)
                 {
-                    case EWarnType.余额小于设置值:
-                        warnal = EAlerts.balan;
+                    case EWarnType.AccBalanceLesser:
+                        warnal = EAlerts.Balance;
                         break;
-                    case EWarnType.日预算小于设置值:
-                        warnal = EAlerts.daybudget;
+                    case EWarnType.AccDayBudgetFixLesser:
+                        warnal = EAlerts.Budge;
                         break;
                     // Several warn types share one display alert, so the icon alone does not tell
                     // them apart.
-                    case EWarnType.总预算小于设置值:
-                    case EWarnType.预算消耗不足百分比:
-                        warnal = EAlerts.totaludget;
+                    case EWarnType.AccDayBudgetCostLesser:
+                    case EWarnType.AccDayBudgetPercentLesser:
+                        warnal = EAlerts.Budge;
                         break;
-                    case EWarnType.账户消费异常:
-                        warnal = EAlerts.expens;
+                    case EWarnType.AccDayCostGreaterEqual:
+                        warnal = EAlerts.Cost;
                         break;
-                    case EWarnType.账户点击异常:
-                        warnal = EAlerts.click;
+                    case EWarnType.AccDayClickGreaterEqual:
+                        warnal = EAlerts.Click;
                         break;
-                    case EWarnType.账户展现异常:
-                        warnal = EAlerts.sharow;
+                    case EWarnType.AccDayDisplayGreaterEqual:
+                        warnal = EAlerts.Impression;
                         break;
-                    case EWarnType.在线异常:
-                        warnal = EAlerts.onlie;
+                    case EWarnType.AccStatusValid:
+                        warnal = EAlerts.AccountStates;
                         break;
-                    case EWarnType.IPv6访问商务后台账户:
-                        warnal = EAlerts.expens;
+                    case EWarnType.AccDaySpaceCost:
+                        warnal = EAlerts.Cost;
                         break;
-                    case EWarnType.广告账号最大数量:
-                        warnal = EAlerts.click;
+                    case EWarnType.AccDaySpaceClick:
+                        warnal = EAlerts.Click;
                         break;
-                    case EWarnType.网络访问设备:
-                        warnal = EAlerts.sharow;
+                    case EWarnType.AccDaySpaceDisplay:
+                        warnal = EAlerts.Impression;
                         break;
                 }
                 return warnal;
@@ -1068,7 +1077,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("GetAlerts", e);
-                return EAlerts.unknow;
+                return EAlerts.None;
             }
         }
         #endregion
@@ -1302,7 +1311,7 @@ namespace Privonex.AccountWarning.Client.Manager
             // DateTime gives milliseconds since the UTC epoch. One tick is 100 ns, so dividing by
             // 10000 gives milliseconds. In UTC+8 the shifted epoch is 1970-01-01 08:00 local.
             DateTime sp = (TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0)));
-            return Convert.ToInt64((defValue.Ticks - sp.Ticks) / 10000);
+            return System.Convert.ToInt64((defValue.Ticks - sp.Ticks) / 10000);
         }
 
         #region 返回预警提示字符串
@@ -1321,46 +1330,46 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     switch (item.wt)
                     {
-                        case EWarnType.在线异常:
+                        case EWarnType.AccStatusValid:
                             // This case appends no "；", so the next item's text follows directly.
                             rst += "有权限";
                             break;
-                        case EWarnType.余额小于设置值:
+                        case EWarnType.AccBalanceLesser:
                             rst += "余额小于" + item.wv + "；";
                             break;
-                        case EWarnType.日预算小于设置值:
+                        case EWarnType.AccDayBudgetFixLesser:
                             rst += "日预算小于" + item.wv + "；";
                             break;
-                        case EWarnType.总预算小于设置值:
+                        case EWarnType.AccDayBudgetCostLesser:
                             rst += "总预算小于" + item.wv + "；";
                             break;
-                        case EWarnType.预算消耗不足百分比:
+                        case EWarnType.AccDayBudgetPercentLesser:
                             rst += "总预算小于" + item.wv + "；";
                             break;
-                        case EWarnType.账户消费异常:
+                        case EWarnType.AccDayCostGreaterEqual:
                             rst += "消费大于max(" + item.wv + ")；";
                             break;
-                        case EWarnType.账户点击异常:
+                        case EWarnType.AccDayClickGreaterEqual:
                             rst += "点击大于max(" + item.wv + ")；";
                             break;
-                        case EWarnType.账户展现异常:
+                        case EWarnType.AccDayDisplayGreaterEqual:
                             rst += "展现大于max(" + item.wv + ")；";
                             break;
 
-                        case EWarnType.IPv6访问商务后台账户:
+                        case EWarnType.AccDaySpaceCost:
                             // These three messages are added at most once each, however many items
                             // of the type are present.
                             if (!rst.Contains("IP访问")) rst += "IP访问异常；";
                             break;
-                        case EWarnType.广告账号最大数量:
+                        case EWarnType.AccDaySpaceClick:
                             if (!rst.Contains("最大网络数"))
                                 rst += "超过最大网络数；";
                             break;
-                        case EWarnType.网络访问设备:
+                        case EWarnType.AccDaySpaceDisplay:
                             if (!rst.Contains("设备数异常"))
                                 rst += "设备数异常；";
                             break;
-                        case EWarnType.unknow:
+                        case EWarnType.None:
                             break;
                         default:
                             break;

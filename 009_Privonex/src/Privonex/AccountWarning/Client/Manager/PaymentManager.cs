@@ -2,6 +2,7 @@ using InvokeHelper = Privonex.AccountWarning.Domain.Common.InvokeHelper1;
 using Privonex.AdSDK.Controls;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using System;
+using Privonex.AccountWarning.Client.Windows;
 using System.Collections.Generic;
 using Jw.Control;
 using System.Windows;
@@ -81,7 +82,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         // True opens the permission notice; false opens the payment window.
                         if (PaymentManager.CheckPaymentGuid())
                         {
-                            PermissionDenied _Dia = new PermissionDenied();
+                            PermissionDenied _Dia = new PermissionDenied(aSource, aContent, aContentTitle, aWithPayCheck);
                             _Dia.Owner = Application.Current.MainWindow;
                             _Dia.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                             _Dia.ShowDialog();
@@ -117,7 +118,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     Title = "账户余额告警",
                     SourceDesc = "账户余额告警",
                     UserID = UserManager.CurrrentUser.Uid,
-                    GoodsType = EModType.A360
+                    GoodsType = EModType.Acc
                 });
 
                 _Win.Owner = MainManager.MainWindow;

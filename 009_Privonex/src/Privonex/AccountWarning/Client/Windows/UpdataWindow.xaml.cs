@@ -169,7 +169,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 this.Panel_Pecent.Visibility = Visibility.Visible;
                 this.Panel_Tip_Warning.Visibility = Visibility.Collapsed;
                 this.Button_Update.IsEnabled = false;
-                requestParament = new RequestParament(this.config.uu.ToLower(), RequestMethod.Get);
+                requestParament = new RequestParament(this.config.uu.ToLower(), RequestMethod.GET);
                 ThreadPool.QueueUserWorkItem(new WaitCallback(DownLoadThread), requestParament);
             }
             catch (Exception ex)
@@ -277,12 +277,12 @@ namespace Privonex.AccountWarning.Client.Windows
         {
             try
             {
-                if (evt.State == ERequestState.Requested)
+                if (evt.State == ERequestState.Ready)
                 {
                     SaveFileName = Path.Combine(OpenFileHelper.UserDataTempPath, "妙推宝手机助手_" + this.config.vc + "_" + Pro.Common.MyTools.GuidToLongID().ToString() + ".ins");
                     fs = new FileStream(SaveFileName, FileMode.Create);
                 }
-                else if (evt.State == ERequestState.ReceiveData)
+                else if (evt.State == ERequestState.Active)
                 {
                     fs.Write(evt.CurData, 0, evt.Offset);
                     if (evt.ReadedBytes <= evt.TotalBytes)
@@ -300,7 +300,7 @@ namespace Privonex.AccountWarning.Client.Windows
                     fs.Close();
                     fs.Dispose();
                 }
-                else if (evt.State == ERequestState.Cancle)
+                else if (evt.State == ERequestState.Cancel)
                 {
                     fs.Close();
                 }

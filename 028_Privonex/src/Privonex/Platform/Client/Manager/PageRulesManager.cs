@@ -103,6 +103,23 @@ namespace Privonex.Platform.Client.Manager
             lock (_lock) _pages.Add(page);
         }
 
+        /// <summary>
+        /// 停止一页：结束其产品进程并注销该页
+        /// </summary>
+        internal static void StopPageRuleThread(string unique)
+        {
+            MPageInfo page;
+            lock (_lock) page = _pages.Find(c => c.Unique == unique);
+            if (page == null) return;
+            RemovePage(unique);
+            try
+            {
+                var process = Process.GetProcessById(page.Pid);
+                if (!process.HasExited) process.Kill();
+            }
+            catch (ArgumentException) { } // 进程已结束
+        }
+
         internal static void RemovePage(string unique)
         {
             lock (_lock) _pages.RemoveAll(c => c.Unique == unique);

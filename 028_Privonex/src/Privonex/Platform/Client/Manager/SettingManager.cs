@@ -50,6 +50,11 @@ namespace Privonex.Platform.Client.Manager
 
         public static void SaveGuideRookie(bool value) { Ini.WriteBool(Section, "GuideRookie", value); }
 
+        /// <summary>添加账户提示是否不再显示</summary>
+        public static bool LoadIgnoreAddAccTip(bool defaultValue) { return Ini.ReadBool(Section, "IgnoreAddAccTip", defaultValue); }
+
+        public static void SaveIgnoreAddAccTip(bool value) { Ini.WriteBool(Section, "IgnoreAddAccTip", value); }
+
         /// <summary>当前 Windows 用户</summary>
         public static MSimpleUser GetSimpleUser()
         {

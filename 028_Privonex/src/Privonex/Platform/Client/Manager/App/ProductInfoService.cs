@@ -22,5 +22,13 @@ namespace Privonex.Platform.Client.Manager.App
                 Img_230 = info.Logo_230
             };
         }
+
+        /// <summary>
+        /// 产品的更新信息（下载地址等）；本地产品表不带下载地址时调用方改用平台下载页
+        /// </summary>
+        public static ResAppInfo GetUpdateProductResponse(EProduct aProduct)
+        {
+            return GetProductInfo(aProduct);
+        }
     }
 }

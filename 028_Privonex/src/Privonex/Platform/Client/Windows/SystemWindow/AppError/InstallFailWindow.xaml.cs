@@ -3,6 +3,7 @@ using Logging;
 using System;
 using System.Windows;
 using Jw.Common;
+using Privonex.Platform.Client.Manager.App;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
 {

@@ -6,9 +6,15 @@ namespace Privonex.Platform.Domain.Enums
     public enum EReportAxisType
     {
         Cost,
-        Impression,
-        Click,
-        CTR,
-        CPC,
+        Impressions,
+        Clicks,
+        Ctr,
+        Cpc,
+        // 环比（与上一期相比）
+        RatioCost,
+        RatioImp,
+        RatioClick,
+        RatioCtr,
+        RatioCpc,
     }
 }

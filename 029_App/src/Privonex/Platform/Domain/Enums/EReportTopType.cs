@@ -5,7 +5,7 @@ namespace Privonex.Platform.Domain.Enums
     /// </summary>
     public enum EReportTopType
     {
-        Top,
-        Bottom,
+        Top10,
+        Bottom10,
     }
 }

@@ -275,10 +275,10 @@ using Jw.Common;
 
                 List<MReportAxisItem> _ReportAxisItems = new ();
                 _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Cost, Desc = EReportAxisType.Cost.GetAttachBinderData() });
-                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Impression, Desc = EReportAxisType.Impression.GetAttachBinderData() });
-                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Click, Desc = EReportAxisType.Click.GetAttachBinderData() });
-                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.CTR, Desc = EReportAxisType.CTR.GetAttachBinderData() });
-                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.CPC, Desc = EReportAxisType.CPC.GetAttachBinderData() });
+                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Impressions, Desc = EReportAxisType.Impressions.GetAttachBinderData() });
+                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Clicks, Desc = EReportAxisType.Clicks.GetAttachBinderData() });
+                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Ctr, Desc = EReportAxisType.Ctr.GetAttachBinderData() });
+                _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Cpc, Desc = EReportAxisType.Cpc.GetAttachBinderData() });
 
                 this.ComboBox_AxisL.SelectedValuePath = "Value";
                 this.ComboBox_AxisL.DisplayMemberPath = "Desc";
@@ -864,7 +864,7 @@ using Jw.Common;
                         List<object> _ListValues = new ();
                         switch (aReportAxis)
                         {
-                            case EReportAxisType.Impression:
+                            case EReportAxisType.Impressions:
                                 InvokeHelper.InvokeOnCheck(this, () =>
                                 {
                                     // Counts use long-typed chart values, while cost, CPC and CTR
@@ -882,7 +882,7 @@ using Jw.Common;
 
                                 break;
 
-                            case EReportAxisType.Click:
+                            case EReportAxisType.Clicks:
                                 InvokeHelper.InvokeOnCheck(this, () =>
                                 {
                                     _Series.Values = new ChartValues<long>();
@@ -910,7 +910,7 @@ using Jw.Common;
 
                                 break;
 
-                            case EReportAxisType.CPC:
+                            case EReportAxisType.Cpc:
                                 InvokeHelper.InvokeOnCheck(this, () =>
                                 {
                                     _Series.Values = new ChartValues<double>();
@@ -924,7 +924,7 @@ using Jw.Common;
 
                                 break;
 
-                            case EReportAxisType.CTR:
+                            case EReportAxisType.Ctr:
                                 InvokeHelper.InvokeOnCheck(this, () =>
                                 {
                                     _Series.Values = new ChartValues<double>();

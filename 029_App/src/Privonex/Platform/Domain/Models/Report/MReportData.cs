@@ -9,6 +9,9 @@ namespace Privonex.Platform.Domain.Models.Report
     /// </summary>
     public class MReportData
     {
+        /// <summary>账户主键：账户ID 后接三位平台号</summary>
+        public const string All_Report_Key_Format = "{0}{1:D3}";
+
         private Jw.Common.EPlatform mPt;
 
         public Jw.Common.EPlatform Pt

@@ -56,6 +56,90 @@ namespace Privonex.Platform.Client.Manager
         public static string LoginPwd { get; set; }
 
         /// <summary>
+        /// “关于”信息；尚未取过时为 null
+        /// </summary>
+        public static List<Privonex.MainSDK.V2.MyModels.Soft.AboutData> SoftAbout { get; set; }
+
+        /// <summary>
+        /// “关于”窗口的二维码；尚未下载时为 null
+        /// </summary>
+        public static System.Windows.Media.ImageSource QRCode { get; set; }
+
+        /// <summary>
+        /// 经 MainSDK 重取本产品的“关于”信息；取回时返回 true
+        /// </summary>
+        public static bool UpdateAbout()
+        {
+            try
+            {
+                var res = new SoftService().About(new Privonex.MainSDK.V2.MyModels.Soft.About { proid = Privonex.Platform.Client.Global.GetPID() });
+                if (res == null || res.status != ResutStatus.Success)
+                {
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("UpdateAbout:" + (res?.head?.des ?? string.Empty));
+                    return false;
+                }
+                SoftAbout = res.body ?? new List<Privonex.MainSDK.V2.MyModels.Soft.AboutData>();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("UpdateAbout", ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 下载二维码图片（地址取自设置 QRCode，未设置时不下载）
+        /// </summary>
+        public static void UpdateQRCode()
+        {
+            string url = Privonex.Platform.Client.Common.Config.UrlConfig.QRCode;
+            if (string.IsNullOrEmpty(url)) return;
+            try
+            {
+                using (var client = new System.Net.WebClient())
+                {
+                    var image = new System.Windows.Media.Imaging.BitmapImage();
+                    image.BeginInit();
+                    image.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+                    image.StreamSource = new System.IO.MemoryStream(client.DownloadData(url));
+                    image.EndInit();
+                    image.Freeze(); // 在后台线程下载，冻结后界面线程可用
+                    QRCode = image;
+                }
+            }
+            catch (Exception ex)
+            {
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("UpdateQRCode", ex);
+            }
+        }
+
+        /// <summary>
+        /// 软件服务接口（意见反馈）
+        /// </summary>
+        public static SoftApiCalls LoginApi { get; } = new SoftApiCalls();
+
+        public class SoftApiCalls
+        {
+            /// <summary>发送意见建议（可带一张图片）；成功时返回 true，否则 aMsg 为提示</summary>
+            public bool SuggestReport(Privonex.MainSDK.V2.MyModels.Soft.SuggestReq aReq, System.IO.FileInfo aImg, out string aMsg)
+            {
+                aMsg = string.Empty;
+                try
+                {
+                    var res = new SoftService().setSuggest(aReq, aImg);
+                    if (res != null && res.status == ResutStatus.Success) return true;
+                    aMsg = res?.head?.des ?? string.Empty;
+                }
+                catch (Exception ex)
+                {
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SuggestReport", ex);
+                }
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 登录后重取用户信息；信息取回时返回 true
         /// </summary>
         public static bool GetCodeDirUrlInfo(out Privonex.MainSDK.Models.ResGetInfo aInfo)

@@ -12,6 +12,7 @@ namespace Privonex.Platform.Client.Common.Config
         public static string OnlineSupport { get { return Read("OnlineSupport"); } }
         public static string Mall { get { return Read("Mall"); } }
         public static string Agreement { get { return Read("Agreement"); } }
+        public static string QRCode { get { return Read("QRCode"); } }
 
         private static string Read(string aKey)
         {

@@ -210,7 +210,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 SuggestReq suggestData = new SuggestReq();
                 suggestData.desc = suggest;
                 suggestData.mb = tel;
-                suggestData.pid = TimeSource.AppInfo.GetPid();
+                suggestData.pid = Privonex.Platform.Client.Global.GetPID();
                 suggestData.qq = qq;
                 var imagelist = new List<string>();
                 foreach (MSuggestIamgeItem Item in mImageList)

@@ -8,7 +8,6 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.About
 	using Privonex.Platform.Client.Manager;
 	using Privonex.Platform.Domain.Common;
 	using Pro.Common; 
-	using Pro.Common.Web; 
 	public partial class AboutWindow : ProWindow
 	{ 
 		private List<AboutData> mAboutList;

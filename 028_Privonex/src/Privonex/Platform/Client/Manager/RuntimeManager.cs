@@ -66,26 +66,15 @@ namespace Privonex.Platform.Client.Manager
         public static System.Windows.Media.ImageSource QRCode { get; set; }
 
         /// <summary>
-        /// 经 MainSDK 重取本产品的“关于”信息；取回时返回 true
+        /// 经服务端接口重取本产品的“关于”信息；取回时返回 true
         /// </summary>
         public static bool UpdateAbout()
         {
-            try
-            {
-                var res = new SoftService().About(new Privonex.MainSDK.V2.MyModels.Soft.About { proid = Privonex.Platform.Client.Global.GetPID() });
-                if (res == null || res.status != ResutStatus.Success)
-                {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("UpdateAbout:" + (res?.head?.des ?? string.Empty));
-                    return false;
-                }
-                SoftAbout = res.body ?? new List<Privonex.MainSDK.V2.MyModels.Soft.AboutData>();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("UpdateAbout", ex);
-                return false;
-            }
+            List<Privonex.MainSDK.V2.MyModels.Soft.AboutData> list;
+            string msg;
+            if (!ServiceManager.About(out list, out msg)) return false;
+            SoftAbout = list ?? new List<Privonex.MainSDK.V2.MyModels.Soft.AboutData>();
+            return true;
         }
 
         /// <summary>
@@ -124,18 +113,7 @@ namespace Privonex.Platform.Client.Manager
             /// <summary>发送意见建议（可带一张图片）；成功时返回 true，否则 aMsg 为提示</summary>
             public bool SuggestReport(Privonex.MainSDK.V2.MyModels.Soft.SuggestReq aReq, System.IO.FileInfo aImg, out string aMsg)
             {
-                aMsg = string.Empty;
-                try
-                {
-                    var res = new SoftService().setSuggest(aReq, aImg);
-                    if (res != null && res.status == ResutStatus.Success) return true;
-                    aMsg = res?.head?.des ?? string.Empty;
-                }
-                catch (Exception ex)
-                {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("SuggestReport", ex);
-                }
-                return false;
+                return ServiceManager.setSuggest(aReq, aImg, out aMsg);
             }
         }
 

@@ -63,7 +63,8 @@ namespace Privonex.Platform.Client.Manager
         /// <summary>
         /// “关于”窗口的二维码；尚未下载时为 null
         /// </summary>
-        public static System.Windows.Media.ImageSource QRCode { get; set; }
+        public static System.Windows.Media.ImageSource QRCode { get => (System.Windows.Media.ImageSource)qrCode; set => qrCode = value; }
+        private static object qrCode; // kept as object so that the manager loads where WPF is absent (tests under Mono)
 
         /// <summary>
         /// 经服务端接口重取本产品的“关于”信息；取回时返回 true

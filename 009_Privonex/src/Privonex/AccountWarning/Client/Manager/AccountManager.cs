@@ -321,13 +321,13 @@ namespace Privonex.AccountWarning.Client.Manager{
             switch (accModel.EPlatform)
             {
                 case EPlatform.Sogou:
-                    return !(SogouLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.正常);
+                    return !(SogouLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);
                 case EPlatform.com:
-                    return !(BaiduLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.正常);
+                    return !(BaiduLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);
                 case EPlatform.Velsalix:
-                    return !(VelsalixLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.正常);
+                    return !(VelsalixLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);
                 case EPlatform.Dianjing:
-                    return !(DianjingLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.正常);
+                    return !(DianjingLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);
                 case EPlatform.TouTiao:
                     return !BLL.Toutiao.ToutiaoLoginHelper.TestToken(accModel.AccountID);
                 // Platforms not listed here are never reported as having a bad token.

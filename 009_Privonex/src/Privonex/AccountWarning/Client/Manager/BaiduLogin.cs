@@ -75,7 +75,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 ResAccList vUser = AccountManager.MResAccList.Find(aData => aData.Aid == aID);
                 if (vUser == null)
                 {
-                    return ELoginApiStatus.未登录;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
 
                 return _CheckLoginStatus(vUser, aShowDlg);
@@ -83,7 +83,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(nameof(CheckLoginStatus), ex);
-                return ELoginApiStatus.未登录;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -95,7 +95,7 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                ELoginApiStatus vResult = ELoginApiStatus.未知;
+                ELoginApiStatus vResult = ELoginApiStatus.None;
 
                 lock (_GetLockObject(aUser))
                 {
@@ -103,31 +103,31 @@ namespace Privonex.AccountWarning.Client.Manager
                     var vLocalOnline = AccountManager.GetLoginStatus(aUser.Aid);
                     if (vLocalOnline == true)
                     {
-                        return ELoginApiStatus.已登录;
+                        return ELoginApiStatus.Sucessed;
                     }
                     else if (vLocalOnline == false)
                     {
-                        vResult = ELoginApiStatus.未登录;
+                        vResult = ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
-                        vResult = ELoginApiStatus.未知;
+                        vResult = ELoginApiStatus.None;
                     }
 
-                    if (vResult == ELoginApiStatus.未知
+                    if (vResult == ELoginApiStatus.None
                         && (!string.IsNullOrEmpty(aUser.LPwd)
                         && !string.IsNullOrEmpty(aUser.LName)))
                     {
                         vResult = _CheckLoginStatusByPwd(aUser);
-                        if (vResult == ELoginApiStatus.已登录)
+                        if (vResult == ELoginApiStatus.Sucessed)
                         {
                             AccountManager.SetLoginStatus(aUser.Aid, true);
-                            return ELoginApiStatus.已登录;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
                 }
 
-                if (vResult != ELoginApiStatus.已登录)
+                if (vResult != ELoginApiStatus.Sucessed)
                 {
                     if (aShowDlg)
                     {
@@ -150,26 +150,26 @@ namespace Privonex.AccountWarning.Client.Manager
                             {
                                 aResult = new LoginApiResult<MLoginBaiduAccountRsp>()
                                 {
-                                    status = ELoginApiStatus.未登录
+                                    status = ELoginApiStatus.LoginCallFailed
                                 };
                                 AppLog.Log.Print.Error(nameof(_CheckLoginStatus), ex);
                             }
                         });
 
-                        if (aResult.status != ELoginApiStatus.已登录)
+                        if (aResult.status != ELoginApiStatus.Sucessed)
                         {
-                            vResult = ELoginApiStatus.未登录;
+                            vResult = ELoginApiStatus.LoginCallFailed;
                         }
                         else if (aResult.body != null && aResult.body.AccountId == aUser.Aid)
                         {
-                            vResult = ELoginApiStatus.已登录;
+                            vResult = ELoginApiStatus.Sucessed;
                             AccountManager.SetLoginStatus(aUser.Aid, true);
                             //已登录更新本地账户的账户名密码
                             _SetLoginBaidu(aUser.Aid, aResult.body.AccountName, aResult.body.LoginPassword);
                         }
                         else
                         {
-                            vResult = ELoginApiStatus.未登录;
+                            vResult = ELoginApiStatus.LoginCallFailed;
                         }
                     }
                 }
@@ -179,7 +179,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(nameof(_CheckLoginStatus), ex);
-                return ELoginApiStatus.未登录;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -194,14 +194,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 var aHeader = AuthHeaderManager.GetBaiduAuthHeader(aUser);
                 if (aHeader == null)
                 {
-                    return ELoginApiStatus.未登录;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
 
                 var aRes = new AccountService(aHeader).getAccountInfo(true);
                 if (aRes == null
                     || aRes.status == ResultStatus.Fail)
                 {
-                    return ELoginApiStatus.已登录;
+                    return ELoginApiStatus.Sucessed;
                 }
 
                 if (aRes.header.failures != null
@@ -217,20 +217,20 @@ namespace Privonex.AccountWarning.Client.Manager
                         || vFailure.code == 8403)
                     {
                         //账户不在在线
-                        return ELoginApiStatus.未登录;
+                        return ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
-                        return ELoginApiStatus.未知;
+                        return ELoginApiStatus.None;
                     }
                 }
 
-                return ELoginApiStatus.未知;
+                return ELoginApiStatus.None;
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(nameof(_CheckLoginStatusByPwd), ex);
-                return ELoginApiStatus.未登录;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -298,25 +298,25 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         aResult = new LoginApiResult<MLoginBaiduAccountRsp>()
                         {
-                            status = ELoginApiStatus.未登录
+                            status = ELoginApiStatus.LoginCallFailed
                         };
                         AppLog.Log.Print.Error(nameof(ClientLogin), ex);
                     }
                 });
 
-                if (aResult.status == ELoginApiStatus.已登录)
+                if (aResult.status == ELoginApiStatus.Sucessed)
                 {
                     oData = AccountManager.MResAccList.Find(aData => aData.Aid == aResult.body.AccountId);
                     SetAccountData(aResult.body, ref oData);
-                    return ELoginApiStatus.已登录;
+                    return ELoginApiStatus.Sucessed;
                 }
 
-                return ELoginApiStatus.未登录;
+                return ELoginApiStatus.LoginCallFailed;
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(nameof(ClientLogin), ex);
-                return ELoginApiStatus.未登录;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -427,7 +427,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     AppLog.Log.Print.Error(nameof(SetAccountData) + "aLoginData is null");
                     return new LoginApiResult()
                     {
-                        status = ELoginApiStatus.未登录
+                        status = ELoginApiStatus.LoginCallFailed
                     };
                 }
 
@@ -464,8 +464,8 @@ namespace Privonex.AccountWarning.Client.Manager
                         AppLog.Log.Print.Error("添加账户返回数据：" + MyJson.SerializeObject(vResult));
                         return new LoginApiResult()
                         {
-                            status = ELoginApiStatus.登录失败,
-                            des = vResult.GetFirstErroMsg(),
+                            status = ELoginApiStatus.ServerFailed,
+                            Description = vResult.GetFirstErroMsg(),
                             code = vResult.head.s
                         };
                     }
@@ -490,7 +490,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 GetAccListByAIDsNoHandle();
                 return new LoginApiResult()
                 {
-                    status = ELoginApiStatus.已登录
+                    status = ELoginApiStatus.Sucessed
                 };
 
             }
@@ -499,8 +499,8 @@ namespace Privonex.AccountWarning.Client.Manager
                 AppLog.Log.Print.Error(nameof(SetAccountData), ex);
                 return new LoginApiResult()
                 {
-                    status = ELoginApiStatus.未登录,
-                    des = "登录失败"
+                    status = ELoginApiStatus.LoginCallFailed,
+                    Description = "登录失败"
                 };
             }
         }

@@ -291,7 +291,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 ResAccList User = AccountManager.MResAccList.Find(a => a.Aid == aID);
                 if (User == null)
                 {
-                    return ELoginApiStatus.ERRO;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
                 // A non-empty ParName marks an agent child account. An account missing from
                 // MResAccList has already returned ERRO above.
@@ -307,7 +307,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15642),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -327,7 +327,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //3.token不可用则刷新token
                 //4.刷新失败则弹出重新登录
                 string rToken = string.Empty;
-                ELoginApiStatus rStatus = ELoginApiStatus.OK;
+                ELoginApiStatus rStatus = ELoginApiStatus.Sucessed;
                 // Only the cached-status read, the token test and the background refresh run under
                 // the lock. The login dialog below runs after the lock is released, so an open
                 // dialog does not hold up other callers of the same lock.
@@ -338,7 +338,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         // An empty token skips the token test and goes straight to the refresh
                         // step.
-                        rStatus = ELoginApiStatus.ERRO;
+                        rStatus = ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
@@ -348,31 +348,31 @@ namespace Privonex.AccountWarning.Client.Manager
                         bool? tLoginStatus = GetLoginStatus(aUser.Aid);
                         if (tLoginStatus == true)
                         {
-                            return ELoginApiStatus.OK;
+                            return ELoginApiStatus.Sucessed;
                         }
                         else if (tLoginStatus == false)
                         {
-                            rStatus = ELoginApiStatus.ERRO;
+                            rStatus = ELoginApiStatus.LoginCallFailed;
                         }
                         else
                         {
-                            rStatus = ELoginApiStatus.FAIL;
+                            rStatus = ELoginApiStatus.None;
                         }
                     }
 
                     //校验Token是否可用
-                    if (rStatus == ELoginApiStatus.FAIL && !string.IsNullOrEmpty(aUser.AToken))
+                    if (rStatus == ELoginApiStatus.None && !string.IsNullOrEmpty(aUser.AToken))
                     {
                         rStatus = CheckClientAccountToken(aUser);
-                        if (rStatus == ELoginApiStatus.OK)
+                        if (rStatus == ELoginApiStatus.Sucessed)
                         {
                             SetLoginStatus(aUser.Aid, true);
-                            return ELoginApiStatus.OK;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
                    
                     //刷新Token
-                    if (rStatus != ELoginApiStatus.OK && GetClientRefreshStatus(aUser.Aid))
+                    if (rStatus != ELoginApiStatus.Sucessed && GetClientRefreshStatus(aUser.Aid))
                     {
                         // Refresh is tried only while the refresh flag allows it. A failed refresh
                         // clears the flag, so later calls go straight to the dialog until a
@@ -380,7 +380,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         // not set to false on failure, so the next call tests the token again.
                         AccTokenDJ rTokenInfo = null;
                         rStatus = RefreshClientAccountToken(aUser, out rTokenInfo);
-                        if (rStatus == ELoginApiStatus.OK)
+                        if (rStatus == ELoginApiStatus.Sucessed)
                         {
                             rToken = rTokenInfo.at;
                             SetLoginStatus(aUser.Aid, true);
@@ -394,7 +394,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 }
                 // When aShowDlg is false, a failed check returns the non-OK status without any
                 // dialog.
-                if (rStatus != ELoginApiStatus.OK)
+                if (rStatus != ELoginApiStatus.Sucessed)
                 {
                     if (aShowDlg)
                     {
@@ -410,7 +410,7 @@ namespace Privonex.AccountWarning.Client.Manager
                                 {
                                     AccountName = aUser.LName,
                                     AccountPassword = string.Empty,
-                                    AccRole = Privonex.Loginapi.MyEnum.EAccRole.Client,
+                                    AccRole = Privonex.Loginapi.MyEnum.EAccRole.Normal,
                                     IsReLogin = false
                                 });
                                 tFrmLogin.Owner = MainManager.MainWindow;
@@ -420,15 +420,15 @@ namespace Privonex.AccountWarning.Client.Manager
                             }
                             catch (Exception ex)
                             {
-                                _LoginResult = new LoginApiResult<MLoginQH360AccountRsp>() { status = ELoginApiStatus.ERRO };
+                                _LoginResult = new LoginApiResult<MLoginQH360AccountRsp>() { status = ELoginApiStatus.LoginCallFailed };
                                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(21050), ex);
                             }
                         });
 
                         //适配的回调
-                        if (_LoginResult.status != ELoginApiStatus.OK)
+                        if (_LoginResult.status != ELoginApiStatus.Sucessed)
                         {
-                            rStatus = ELoginApiStatus.ERRO;
+                            rStatus = ELoginApiStatus.LoginCallFailed;
                             return rStatus;
                         }
 
@@ -438,14 +438,14 @@ namespace Privonex.AccountWarning.Client.Manager
                         {
                             // The dialog can end with a different account logged in. Only a result
                             // whose account id equals this account's id counts as success.
-                            rStatus = ELoginApiStatus.OK;
+                            rStatus = ELoginApiStatus.Sucessed;
                             rToken = _LoginResult.body.Token;
                             SetLoginStatus(aUser.Aid, true);
                             SetClientRefreshStatus(aUser.Aid, true);
                         }
                         else
                         {
-                            rStatus = ELoginApiStatus.ERRO;
+                            rStatus = ELoginApiStatus.LoginCallFailed;
                             return rStatus;
                         }
                     }
@@ -453,7 +453,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 //若Token发生变化
                 //更新textBoxConfig
-                if (rStatus == ELoginApiStatus.OK && !string.IsNullOrEmpty(rToken))
+                if (rStatus == ELoginApiStatus.Sucessed && !string.IsNullOrEmpty(rToken))
                 {
                     // The new token is written to the account on a thread-pool thread, so
                     // aUser.AToken may still hold the old token when this method returns.
@@ -464,7 +464,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15678),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -485,7 +485,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 //3. token不可用则刷新token
                 //4. 刷新失败则弹出重新登录
                 List<ChildrenAccountItem> rSelectChild = null; 
-                ELoginApiStatus rStatus = ELoginApiStatus.OK;
+                ELoginApiStatus rStatus = ELoginApiStatus.Sucessed;
                 object tLockObj = GetLockObject(aUser);
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17296));
                 lock (tLockObj)
@@ -493,43 +493,43 @@ namespace Privonex.AccountWarning.Client.Manager
                     //状态标记
                     if (string.IsNullOrEmpty(aUser.AToken))
                     {
-                        rStatus = ELoginApiStatus.ERRO;
+                        rStatus = ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
                         bool? tLoginStatus = GetLoginStatus(aUser.Aid);
                         if (tLoginStatus == true)
                         {
-                            return ELoginApiStatus.OK;
+                            return ELoginApiStatus.Sucessed;
                         }
                         else if (tLoginStatus == false)
                         {
-                            rStatus = ELoginApiStatus.ERRO;
+                            rStatus = ELoginApiStatus.LoginCallFailed;
                         }
                         else
                         {
-                            rStatus = ELoginApiStatus.FAIL;
+                            rStatus = ELoginApiStatus.None;
                         }
                         AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17322) + tLoginStatus);
                     }
                     AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17340));
                     //校验Token是否可用
-                    if (rStatus == ELoginApiStatus.FAIL && !string.IsNullOrEmpty(aUser.AToken))
+                    if (rStatus == ELoginApiStatus.None && !string.IsNullOrEmpty(aUser.AToken))
                     {
                         // The child's own token is tested with the same per-account test the
                         // direct path uses.
                         rStatus = CheckClientAccountToken(aUser);
-                        if (rStatus == ELoginApiStatus.OK)
+                        if (rStatus == ELoginApiStatus.Sucessed)
                         {
                             SetLoginStatus(aUser.Aid, true);
-                            return ELoginApiStatus.OK;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
 
                     //刷新Token
                     //由于存在客户端登录的情况
                     //GetManagerRefreshStatus仅允许客户端登录与刷新执行一次
-                    if (rStatus != ELoginApiStatus.OK)
+                    if (rStatus != ELoginApiStatus.Sucessed)
                     {
                         // The refresh flag is kept per parent name. One failed refresh for any
                         // child stops automatic refresh for every child of that agent until a
@@ -544,7 +544,7 @@ namespace Privonex.AccountWarning.Client.Manager
                             rStatus = RefreshManagerAccountToken(aUser, out rSelectChild);
                             AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17456)+MyJson.SerializeObject(rStatus));
 
-                            if (rStatus == ELoginApiStatus.OK)
+                            if (rStatus == ELoginApiStatus.Sucessed)
                             {
                                 SetLoginStatus(aUser.Aid, true);
                                 SetManagerRefreshStatus(aUser.ParName, true);
@@ -560,7 +560,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 }
 
                 //弹登录窗口
-                if (rStatus != ELoginApiStatus.OK)
+                if (rStatus != ELoginApiStatus.Sucessed)
                 {
                     if (aShowDlg)
                     {
@@ -574,7 +574,7 @@ namespace Privonex.AccountWarning.Client.Manager
                                 {
                                     AccountName = aUser.LName,
                                     AccountPassword = string.Empty,
-                                    AccRole = Privonex.Loginapi.MyEnum.EAccRole.Manager,
+                                    AccRole = Privonex.Loginapi.MyEnum.EAccRole.Agent,
                                     IsReLogin = true
                                 });
                                 tFrmLogin.Owner = MainManager.MainWindow;
@@ -584,15 +584,15 @@ namespace Privonex.AccountWarning.Client.Manager
                             }
                             catch (Exception ex)
                             {
-                                _LoginResult = new LoginApiResult<MLoginQH360AccountRsp>() { status = ELoginApiStatus.ERRO };
+                                _LoginResult = new LoginApiResult<MLoginQH360AccountRsp>() { status = ELoginApiStatus.LoginCallFailed };
                                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(21192), ex);
                             }
                         });
 
                         //适配的回调
-                        if (_LoginResult.status != ELoginApiStatus.OK)
+                        if (_LoginResult.status != ELoginApiStatus.Sucessed)
                         {
-                            rStatus = ELoginApiStatus.ERRO;
+                            rStatus = ELoginApiStatus.LoginCallFailed;
                             return rStatus;
                         }
 
@@ -607,7 +607,7 @@ namespace Privonex.AccountWarning.Client.Manager
                             {
                                 // The agent login must list this account among its children.
                                 // Logging into a different agent counts as failure.
-                                rStatus = ELoginApiStatus.OK;
+                                rStatus = ELoginApiStatus.Sucessed;
                                 // The whole child list is kept so that every child's token is
                                 // updated at the end, not just this one.
                                 rSelectChild = _LoginResult.body.ChildrenAccounts;
@@ -618,13 +618,13 @@ namespace Privonex.AccountWarning.Client.Manager
                             else
                             {
                                 //账户名称不匹配
-                                rStatus = ELoginApiStatus.ERRO;
+                                rStatus = ELoginApiStatus.LoginCallFailed;
                                 return rStatus;
                             }
                         }
                         else
                         {
-                            rStatus = ELoginApiStatus.ERRO;
+                            rStatus = ELoginApiStatus.LoginCallFailed;
                             return rStatus;
                         }
                     }
@@ -633,7 +633,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 //若Token发生变化
                 //更新textBoxConfig
-                if (rStatus == ELoginApiStatus.OK)
+                if (rStatus == ELoginApiStatus.Sucessed)
                 {
                     // Tokens are written on a thread-pool thread, so the in-memory tokens change
                     // only after this method returns.
@@ -647,7 +647,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17478),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -670,7 +670,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // consulted.
                 if (!AccountManager.mDicLoginStatus.TryGetValue(aUser.ParId, out tLoginStatus))
                 {
-                    return ELoginApiStatus.ERRO;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
 
                 //调用登录
@@ -704,15 +704,15 @@ namespace Privonex.AccountWarning.Client.Manager
                         tInfo2.accountName = tInfo.userName;
                         oChild.Add(tInfo2);
                     }
-                    return ELoginApiStatus.OK;
+                    return ELoginApiStatus.Sucessed;
                 }
 
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17528),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
         /// <summary>
@@ -744,16 +744,16 @@ namespace Privonex.AccountWarning.Client.Manager
                         && !string.IsNullOrEmpty(tDjToken.at))
                     {
                         oData = tDjToken;
-                        return ELoginApiStatus.OK;
+                        return ELoginApiStatus.Sucessed;
                     }
                 }
 
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17570),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -853,7 +853,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         {
                             AccountName = aUserName,
                             AccountPassword = string.Empty,
-                            AccRole = Privonex.Loginapi.MyEnum.EAccRole.Client,
+                            AccRole = Privonex.Loginapi.MyEnum.EAccRole.Normal,
                             IsReLogin = false,
                             LoginedCallback = ClientPSLoginCallback
                         });
@@ -866,13 +866,13 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         _LoginResult = new LoginApiResult<MLoginQH360AccountRsp>()
                         {
-                            status = ELoginApiStatus.ERRO
+                            status = ELoginApiStatus.LoginCallFailed
                         };
                         AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(21152), ex);
                     }
                 });
                 //回调接口返回
-                if (_LoginResult.status == ELoginApiStatus.OK)
+                if (_LoginResult.status == ELoginApiStatus.Sucessed)
                 {
                     //获取数据
                     oData = AccountManager.MResAccList.Find(c => c.Aid == _LoginResult.body.AccountId);
@@ -881,17 +881,17 @@ namespace Privonex.AccountWarning.Client.Manager
                     UpdateAccountInfo(_LoginResult.body, ref oData);
 
                     //登录成功
-                    return ELoginApiStatus.OK;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {
-                    return ELoginApiStatus.ERRO;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15748),ex);
-                return  ELoginApiStatus.ERRO; 
+                return  ELoginApiStatus.LoginCallFailed; 
             }
         }
 
@@ -917,7 +917,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         {
                             AccountName = aUserName,
                             AccountPassword = string.Empty,
-                            AccRole = Privonex.Loginapi.MyEnum.EAccRole.Manager,
+                            AccRole = Privonex.Loginapi.MyEnum.EAccRole.Agent,
                             IsReLogin = aIsRelogin,
                             LoginedCallback = ManagerPSLoginCallback
                         });
@@ -930,13 +930,13 @@ namespace Privonex.AccountWarning.Client.Manager
                     {
                         _LoginResult = new LoginApiResult<MLoginQH360AccountRsp>()
                         {
-                            status = ELoginApiStatus.ERRO
+                            status = ELoginApiStatus.LoginCallFailed
                         };
                         AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(21256), ex);
                     }
                 });
                 //回调接口返回
-                if (_LoginResult.status == ELoginApiStatus.OK)
+                if (_LoginResult.status == ELoginApiStatus.Sucessed)
                 {
                     //子账户数据
                     if (_LoginResult.body.UsedChildrenAccounts != null
@@ -955,17 +955,17 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
 
                     //登录成功
-                    return ELoginApiStatus.OK;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {
-                    return ELoginApiStatus.ERRO;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17610),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -983,7 +983,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15838));
                     return new LoginApiResult()
                     {
-                        status = ELoginApiStatus.ERRO
+                        status = ELoginApiStatus.LoginCallFailed
                     };
                 }
 
@@ -1020,8 +1020,8 @@ namespace Privonex.AccountWarning.Client.Manager
                         AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15890) + MyJson.SerializeObject(tResult));
                         return new LoginApiResult()
                         {
-                            status = ELoginApiStatus.NGZH,
-                            des = tResult.GetFirstErroMsg(),
+                            status = ELoginApiStatus.ServerFailed,
+                            Description = tResult.GetFirstErroMsg(),
                             code = tResult.head.s
                         }; ;
                     }
@@ -1048,7 +1048,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 UpdateTextBioxConfig();
                 return new LoginApiResult()
                 {
-                    status = ELoginApiStatus.OK
+                    status = ELoginApiStatus.Sucessed
                 };
             }
             catch (Exception ex)
@@ -1056,8 +1056,8 @@ namespace Privonex.AccountWarning.Client.Manager
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15966), ex);
                 return new LoginApiResult()
                 {
-                    status = ELoginApiStatus.ERRO,
-                    des = StringTable.bYwMcIsN1R(16008)
+                    status = ELoginApiStatus.LoginCallFailed,
+                    Description = StringTable.bYwMcIsN1R(16008)
                 };
             }
         }
@@ -1076,7 +1076,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17638));
                     return new LoginApiResult()
                     {
-                        status = ELoginApiStatus.ERRO
+                        status = ELoginApiStatus.LoginCallFailed
                     };
                 }
 
@@ -1140,7 +1140,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 UpdateTextBioxConfig();
                 return new LoginApiResult()
                 {
-                    status = ELoginApiStatus.OK
+                    status = ELoginApiStatus.Sucessed
                 };
             }
             catch (Exception ex)
@@ -1148,8 +1148,8 @@ namespace Privonex.AccountWarning.Client.Manager
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(17692),ex);
                 return new LoginApiResult()
                 {
-                    status = ELoginApiStatus.ERRO,
-                    des = StringTable.bYwMcIsN1R(16008)
+                    status = ELoginApiStatus.LoginCallFailed,
+                    Description = StringTable.bYwMcIsN1R(16008)
                 };
             }
         }
@@ -1342,23 +1342,23 @@ namespace Privonex.AccountWarning.Client.Manager
                 // exception gives ERRO.
                 if (tLoginData.status == ResultStatus.Success)
                 {
-                    return ELoginApiStatus.OK;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 if (tLoginData.resultCode == 80101 || tLoginData.resultCode == 80102)
                 {
-                    return ELoginApiStatus.ERRO;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
                 else
                 {
-                    return ELoginApiStatus.FAIL;
+                    return ELoginApiStatus.None;
                 }
 
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error(StringTable.bYwMcIsN1R(15726),ex);
-                return ELoginApiStatus.ERRO;
+                return ELoginApiStatus.LoginCallFailed;
             }
         } 
         #endregion

@@ -64,7 +64,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 login.ShowDialog();
                 result = login.LoginResult;
                 // A failed or cancelled login leaves any earlier status for the account unchanged.
-                if (result.status == ELoginApiStatus.Succ)
+                if (result.status == ELoginApiStatus.Sucessed)
                 {
                     mDicLoginStatus[result.body.AccountId] = true;
                     return true;
@@ -93,7 +93,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 login.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 login.ShowDialog();
                 result = login.LoginResult;
-                if (result.status == ELoginApiStatus.Succ)
+                if (result.status == ELoginApiStatus.Sucessed)
                 {
                     mDicLoginStatus[result.body.AccountId] = true;
                     return true;
@@ -121,7 +121,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 req.AccountPassword = string.Empty;
                 // 360 re-login uses the cloud role with IsReLogin set, while Velsalix below uses the
                 // fixed role without it.
-                req.AccRole = EAccRole.Cloud;
+                req.AccRole = EAccRole.Normal;
                 req.IsReLogin = true;
 
                 LoginApiResult<MLoginQH360AccountRsp> result = new LoginApiResult<MLoginQH360AccountRsp>();
@@ -130,7 +130,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 login.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 login.ShowDialog();
                 result = login.LoginResult;
-                if (result.status == ELoginApiStatus.Succ)
+                if (result.status == ELoginApiStatus.Sucessed)
                 {
                     mDicLoginStatus[result.body.AccountId] = true;
                     return true;
@@ -153,14 +153,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 MLoginVelsalixAccountReq req = new MLoginVelsalixAccountReq();
                 req.AccountName = AccountName;
                 req.AccountPassword = string.Empty;
-                req.AccRole = EAccRole.Fix;
+                req.AccRole = EAccRole.Normal;
                 req.IsReLogin = false;
                 frmLoginVelsalix login = new frmLoginVelsalix(req);
                 login.Owner = MainManager.MainWindow;
                 login.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 login.ShowDialog();
                 result = login.LoginResult;
-                if (result.status == ELoginApiStatus.Succ)
+                if (result.status == ELoginApiStatus.Sucessed)
                 {
                     mDicLoginStatus[result.body.AccountId] = true;
                     return true;

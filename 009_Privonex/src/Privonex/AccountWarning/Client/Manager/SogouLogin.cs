@@ -73,7 +73,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 if (user == null)
                 {
-                    return ELoginApiStatus.aex;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
 
                 return CheckLoginStatus(user, aShowDlg);
@@ -81,7 +81,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("SogouLoginHelper.CheckLoginStatus：", ex);
-                return ELoginApiStatus.aex;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
         private static ELoginApiStatus CheckLoginStatus(ResAccList aUser, bool aShowDlg)
@@ -101,11 +101,11 @@ namespace Privonex.AccountWarning.Client.Manager
                     // null leaves status at its default so the probe below runs.
                     if (check == true)
                     {
-                        return ELoginApiStatus.done;
+                        return ELoginApiStatus.Sucessed;
                     }
                     else if (check == false)
                     {
-                        status = ELoginApiStatus.aex;
+                        status = ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
@@ -116,17 +116,17 @@ namespace Privonex.AccountWarning.Client.Manager
                     if (status == default(ELoginApiStatus) && !string.IsNullOrEmpty(aUser.LPwd) && !string.IsNullOrEmpty(aUser.LName))
                     {
                         status = SogouGetLoginStatus(aUser);
-                        if (status == ELoginApiStatus.done)
+                        if (status == ELoginApiStatus.Sucessed)
                         {
                             AccountManager.SetLoginStatus(aUser.Aid, true);
-                            return ELoginApiStatus.done;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
                 }
 
                 //2nd 账户级登录
 
-                if (status != ELoginApiStatus.done && aShowDlg)
+                if (status != ELoginApiStatus.Sucessed && aShowDlg)
                 {
                     LoginApiResult<MLoginSogouAccountRsp> _LoginResult = new LoginApiResult<MLoginSogouAccountRsp>();
                     MainManager.MainWindow.InvokeOnCheck(() =>
@@ -146,20 +146,20 @@ namespace Privonex.AccountWarning.Client.Manager
                         }
                         catch (Exception ex)
                         {
-                            _LoginResult = new LoginApiResult<MLoginSogouAccountRsp>() { status = ELoginApiStatus.aex };
+                            _LoginResult = new LoginApiResult<MLoginSogouAccountRsp>() { status = ELoginApiStatus.LoginCallFailed };
                             AppLog.Log.Print.Error("SogouLoginHelper.CheckLoginStatus 弹出登录窗口出错：", ex);
                         }
                     });
                     // _LoginResult is read right after InvokeOnCheck, so the result relies on that
                     // call running the delegate before it returns.
-                    if (_LoginResult.status != ELoginApiStatus.done)
+                    if (_LoginResult.status != ELoginApiStatus.Sucessed)
                     {
-                        status = ELoginApiStatus.aex;
+                        status = ELoginApiStatus.LoginCallFailed;
 
                     }
                     else if (_LoginResult.body != null && _LoginResult.body.AccountId == aUser.Aid)
                     {
-                        status = ELoginApiStatus.done;
+                        status = ELoginApiStatus.Sucessed;
 
                         AccountManager.SetLoginStatus(aUser.Aid, true);
                         // The returned AccountName goes into AName, not LName. The update is
@@ -169,7 +169,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
                     else
                     {
-                        status = ELoginApiStatus.aex;
+                        status = ELoginApiStatus.LoginCallFailed;
                     }
                 }
 
@@ -178,7 +178,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("SogouLoginHelper.CheckLoginStatus：", ex);
-                return ELoginApiStatus.aex;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -200,7 +200,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 ApiHeader sogouHeader = AuthHeaderManager.GetSogouAuthHeader(aUser);//尽量不要修改添加内容
                 if (sogouHeader == null)
                 {//没有密码时，sogouHeader是null
-                    return ELoginApiStatus.aex;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
                 AccountService service = new AccountService(sogouHeader);
                 ApiResult<AccountInfoType> response = service.getAccountInfo(true);
@@ -209,14 +209,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 // flag is left unchanged, but an exception below returns aex.
                 if (response == null || response.status == ResultStatus.Success)
                 {
-                    return ELoginApiStatus.done;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else if (response.failures != null && response.failures.Count > 0)
                 {
                     ApiFailure v = response.failures[0];
                     if (v.code == 801 || v.code == 8100 || v.code == 8201 || v.code == 8202 || v.code == 8401 || v.code == 8402 || v.code == 8403)//Api授权失败
                     {
-                        return ELoginApiStatus.aex;
+                        return ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {//其它错误，则不更新（网络故障，服务器故障等问题都有可能）
@@ -231,7 +231,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("SogouLoginHelper.SogouGetLoginStatus：", ex);
-                return ELoginApiStatus.aex;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -299,11 +299,11 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
                     catch (Exception ex)
                     {
-                        _LoginResult = new LoginApiResult<MLoginSogouAccountRsp>() { status = ELoginApiStatus.aex };
+                        _LoginResult = new LoginApiResult<MLoginSogouAccountRsp>() { status = ELoginApiStatus.LoginCallFailed };
                         AppLog.Log.Print.Error("搜狗客户端登录窗口出错：", ex);
                     }
                 });
-                if (_LoginResult.status == ELoginApiStatus.done)
+                if (_LoginResult.status == ELoginApiStatus.Sucessed)
                 {
                     // Assumes body is set whenever status is done. A null body throws here and the
                     // catch returns aex.
@@ -311,17 +311,17 @@ namespace Privonex.AccountWarning.Client.Manager
                     // If the account is not in the list, resData2Local creates a new ResAccList
                     // that is returned in oData but is not added to MResAccList.
                     resData2Local(_LoginResult.body, ref oData);
-                    return ELoginApiStatus.done;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {
-                    return ELoginApiStatus.aex;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("搜狗客户端登录：", ex);
-                return ELoginApiStatus.aex;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -426,7 +426,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (aLoginData == null)
                 {
                     AppLog.Log.Print.Error("SogouLoginHelper.MLoginSogouAccountRsp");
-                    return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.aex };
+                    return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.LoginCallFailed };
                 }
 
                 // Queued before the server registration below, so the credentials are sent even
@@ -459,7 +459,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     if (_Result.status != Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         AppLog.Log.Print.Error("添加账户时出错：" + Pro.Common.MyJson.SerializeObject(_Result));
-                        return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.serverError, des = _Result.GetFirstErroMsg(), code = _Result.head.s };
+                        return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.ServerFailed, Description = _Result.GetFirstErroMsg(), code = _Result.head.s };
                     }
                 }
 
@@ -480,12 +480,12 @@ namespace Privonex.AccountWarning.Client.Manager
                 AccountManager.SetLoginStatus(_resAccList.Aid, true);
                 setAccLogonLast();
 
-                return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.done };
+                return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.Sucessed };
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("SogouLoginHelper.MLoginSogouAccountRsp", ex);
-                return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.aex, des = "调用Api接口,添加账户时出现错误！" };
+                return new Privonex.Loginapi.Model.LoginApiResult() { status = ELoginApiStatus.LoginCallFailed, Description = "调用Api接口,添加账户时出现错误！" };
             }
         }
 

@@ -201,7 +201,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     });
                 if (tAccData == null)
                 {
-                    return ELoginApiStatus.UnLogin;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
 
                 bool tIsClient = false;
@@ -221,7 +221,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("检查账户登录状态【神马监测-投放端】出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -235,7 +235,7 @@ namespace Privonex.AccountWarning.Client.Manager
             {
                 string tAccToken = string.Empty;
                 string tAppKey = string.Empty;
-                ELoginApiStatus tStatus = ELoginApiStatus.UnKnow;
+                ELoginApiStatus tStatus = ELoginApiStatus.None;
                 // Order inside the lock: empty token gives UnLogin; a cached true returns Success;
                 // a cached false gives UnLogin; no cached value verifies the token with the
                 // platform. Only if that is still not Success, and the refresh flag allows it, is
@@ -244,7 +244,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 {
                     if (string.IsNullOrEmpty(a.AToken))
                     {
-                        tStatus = ELoginApiStatus.UnLogin;
+                        tStatus = ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
@@ -253,36 +253,36 @@ namespace Privonex.AccountWarning.Client.Manager
                         var tLoginStatus = AccountManager.GetLoginStatus(a.Aid);
                         if (tLoginStatus == true)
                         {
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                         else
                         {
                             if (tLoginStatus == false)
                             {
-                                tStatus = ELoginApiStatus.UnLogin;
+                                tStatus = ELoginApiStatus.LoginCallFailed;
                             }
                             else
                             {
-                                tStatus = ELoginApiStatus.UnKnow;
+                                tStatus = ELoginApiStatus.None;
                             }
                         }
                     }
 
                     // Only the unknown state is probed remotely; a cached false skips the token
                     // check and goes straight to the refresh step.
-                    if (tStatus == ELoginApiStatus.UnKnow && !string.IsNullOrEmpty(a.AToken))
+                    if (tStatus == ELoginApiStatus.None && !string.IsNullOrEmpty(a.AToken))
                     {
                         tStatus = CheckTokenStatus(a);
-                        if (tStatus == ELoginApiStatus.Success)
+                        if (tStatus == ELoginApiStatus.Sucessed)
                         {
                             AccountManager.SetLoginStatus(a.Aid, true);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
 
                     // CheckTokenStatus can return UnLogin or UnKnow on failure; both reach the
                     // refresh step the same way.
-                    if (tStatus != ELoginApiStatus.Success)
+                    if (tStatus != ELoginApiStatus.Sucessed)
                     {
                         // After one failed refresh, later checks return the failed status without
                         // calling the back-end again.
@@ -290,7 +290,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         {
                             AccTokenSM tData = null;
                             tStatus = LoadClientLoginInfo(a, out tData);
-                            if (tStatus == ELoginApiStatus.Success)
+                            if (tStatus == ELoginApiStatus.Sucessed)
                             {
                                 tAccToken = tData.at;
                                 tAppKey = tData.ak;
@@ -309,7 +309,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // lock is released, so a.AToken may still be the old token for a moment. Login
                 // status is already cached as true, though, so the next check returns Success
                 // without reading it.
-                if (tStatus == ELoginApiStatus.Success && !string.IsNullOrEmpty(tAccToken))
+                if (tStatus == ELoginApiStatus.Sucessed && !string.IsNullOrEmpty(tAccToken))
                 {
                     UpdateClientTokenInfo(a.Aid, tAccToken, tAppKey);
                 }
@@ -319,7 +319,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("检查神马投放端账户的登录状态出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -334,46 +334,46 @@ namespace Privonex.AccountWarning.Client.Manager
                 List<ChildrenAccount> tTokenList = null;
                 string tAccToken = string.Empty;
                 string tAppKey = string.Empty;
-                ELoginApiStatus tStatus = ELoginApiStatus.UnKnow;
+                ELoginApiStatus tStatus = ELoginApiStatus.None;
                 // One lock per ParName, so a refresh for the agency is not run concurrently for
                 // two of its accounts.
                 lock (GetLockObject(aUser))
                 {
                     if (string.IsNullOrEmpty(aUser.AToken))
                     {
-                        tStatus = ELoginApiStatus.UnLogin;
+                        tStatus = ELoginApiStatus.LoginCallFailed;
                     }
                     else
                     {
                         var tLoginStatus = AccountManager.GetLoginStatus(aUser.Aid);
                         if (tLoginStatus == true)
                         {
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                         else
                         {
                             if (tLoginStatus == false)
                             {
-                                tStatus = ELoginApiStatus.UnLogin;
+                                tStatus = ELoginApiStatus.LoginCallFailed;
                             }
                             else
                             {
-                                tStatus = ELoginApiStatus.UnKnow;
+                                tStatus = ELoginApiStatus.None;
                             }
                         }
                     }
 
-                    if (tStatus == ELoginApiStatus.UnKnow && !string.IsNullOrEmpty(aUser.AToken))
+                    if (tStatus == ELoginApiStatus.None && !string.IsNullOrEmpty(aUser.AToken))
                     {
                         tStatus = CheckTokenStatus(aUser);
-                        if (tStatus == ELoginApiStatus.Success)
+                        if (tStatus == ELoginApiStatus.Sucessed)
                         {
                             AccountManager.SetLoginStatus(aUser.Aid, true);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
 
-                    if (tStatus != ELoginApiStatus.Success)
+                    if (tStatus != ELoginApiStatus.Sucessed)
                     {
                         if (GetManagerRefreshStatus(aUser.ParName))
                         {
@@ -382,7 +382,7 @@ namespace Privonex.AccountWarning.Client.Manager
                             // On success this gives both the agency token and the child list,
                             // which holds only id and name.
                             tStatus = LoadManagerLoginInfo(aUser, out tMTOkenInfo, out tMTokenList);
-                            if (tStatus == ELoginApiStatus.Success)
+                            if (tStatus == ELoginApiStatus.Sucessed)
                             {
                                 tTokenList = tMTokenList;
                                 tAppKey = tMTOkenInfo.ak;
@@ -398,7 +398,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
                 }
 
-                if (tStatus != ELoginApiStatus.Success)
+                if (tStatus != ELoginApiStatus.Sucessed)
                 {
                     if (aShowDlg)
                     {
@@ -415,7 +415,7 @@ namespace Privonex.AccountWarning.Client.Manager
                                 {
                                     AccountName = aUser.LName,
                                     AccountPassword = string.Empty,
-                                    AccRole = EAccRole.Staff,
+                                    AccRole = EAccRole.Normal,
                                     IsReLogin = true
                                 });
 
@@ -426,15 +426,15 @@ namespace Privonex.AccountWarning.Client.Manager
                             }
                             catch (Exception ex)
                             {
-                                tLoginResult = new LoginApiResult<MLoginVelsalixAccountRsp> { status = ELoginApiStatus.UnLogin };
+                                tLoginResult = new LoginApiResult<MLoginVelsalixAccountRsp> { status = ELoginApiStatus.LoginCallFailed };
                                 AppLog.Log.Print.Error("展示神马服务商重新登录窗口出现异常", ex);
                             }
                         },
                         "");
 
-                        if (tLoginResult.status != ELoginApiStatus.Success)
+                        if (tLoginResult.status != ELoginApiStatus.Sucessed)
                         {
-                            tStatus = ELoginApiStatus.UnLogin;
+                            tStatus = ELoginApiStatus.LoginCallFailed;
                             return tStatus;
                         }
                         else
@@ -443,7 +443,7 @@ namespace Privonex.AccountWarning.Client.Manager
                             // because the checked account cannot be matched.
                             if (tLoginResult.body == null || tLoginResult.body.ChildrenAccounts == null || tLoginResult.body.ChildrenAccounts.Count == 0)
                             {
-                                tStatus = ELoginApiStatus.UnLogin;
+                                tStatus = ELoginApiStatus.LoginCallFailed;
                                 return tStatus;
                             }
 
@@ -466,7 +466,7 @@ namespace Privonex.AccountWarning.Client.Manager
                             else
                             {
                                 //获取用户托管列表时，未找到对应用户ID
-                                tStatus = ELoginApiStatus.UnLogin;
+                                tStatus = ELoginApiStatus.LoginCallFailed;
                                 return tStatus;
                             }
                         }
@@ -477,7 +477,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // The token is pushed to every listed child found locally, not only the checked
                 // account. With an empty list, nothing is pushed but the status can still be
                 // Success.
-                if (tStatus == ELoginApiStatus.Success && tTokenList != null && tTokenList.Count > 0)
+                if (tStatus == ELoginApiStatus.Sucessed && tTokenList != null && tTokenList.Count > 0)
                 {
                     UpdateManagerTokenInfo(tTokenList, tAccToken, tAppKey);
                 }
@@ -486,7 +486,7 @@ namespace Privonex.AccountWarning.Client.Manager
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("检查神马服务商端账户的登录状态出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -506,14 +506,14 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (tRes.status == ResutStatus.Success && tRes.body != null)
                 {
                     c = tRes.body;
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("拉取神马客户端账户的登录状态信息出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -548,19 +548,19 @@ namespace Privonex.AccountWarning.Client.Manager
                             tTokenItem.name = tItem.name;
                             d.Add(tTokenItem);
                         }
-                        return ELoginApiStatus.Success;
+                        return ELoginApiStatus.Sucessed;
                     }
                     else
                     {
-                        return ELoginApiStatus.UnLogin;
+                        return ELoginApiStatus.LoginCallFailed;
                     }
                 }
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("拉取神马服务商端账户的登录状态信息出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -655,7 +655,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         {
                             AccountName = aUserName,
                             AccountPassword = string.Empty,
-                            AccRole = EAccRole.Admin,
+                            AccRole = EAccRole.Agent,
                             IsReLogin = false,
                             LoginedCallback = SaveLoginVelsalixAccountInfo
                         });
@@ -666,12 +666,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
                     catch (Exception ex)
                     {
-                        tLoginResult = new LoginApiResult<MLoginVelsalixAccountRsp> { status = ELoginApiStatus.UnLogin };
+                        tLoginResult = new LoginApiResult<MLoginVelsalixAccountRsp> { status = ELoginApiStatus.LoginCallFailed };
                         AppLog.Log.Print.Error("展示神马客户端登录窗口出现异常", ex);
                     }
                 }, "");
 
-                if (tLoginResult.status == ELoginApiStatus.Success)
+                if (tLoginResult.status == ELoginApiStatus.Sucessed)
                 {
                     oData = AccountManager.MResAccList.Find((c) =>
                     {
@@ -680,17 +680,17 @@ namespace Privonex.AccountWarning.Client.Manager
                     });
 
                     SetClientBindInfo(tLoginResult.body, ref oData);
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {
-                    return ELoginApiStatus.UnLogin;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
             }
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("客户端登录出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -713,7 +713,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         {
                             AccountName = aUserName,
                             AccountPassword = string.Empty,
-                            AccRole = EAccRole.Staff,
+                            AccRole = EAccRole.Normal,
                             IsReLogin = aIsRelogin,
                             LoginedCallback = SaveLoginVelsalixManagerInfo
                         });
@@ -724,12 +724,12 @@ namespace Privonex.AccountWarning.Client.Manager
                     }
                     catch (Exception ex)
                     {
-                        tLoginResult = new LoginApiResult<MLoginVelsalixAccountRsp> { status = ELoginApiStatus.UnLogin };
+                        tLoginResult = new LoginApiResult<MLoginVelsalixAccountRsp> { status = ELoginApiStatus.LoginCallFailed };
                         AppLog.Log.Print.Error("展示神马服务商登录窗口出现异常", ex);
                     }
                 }, "");
 
-                if (tLoginResult.status == ELoginApiStatus.Success)
+                if (tLoginResult.status == ELoginApiStatus.Sucessed)
                 {
                     // The returned accounts are new objects and are not added to AccountManager
                     // here. With no used children, oData stays null while the result is still
@@ -744,17 +744,17 @@ namespace Privonex.AccountWarning.Client.Manager
                             oData.Add(tAccount);
                         }
                     }
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {
-                    return ELoginApiStatus.UnLogin;
+                    return ELoginApiStatus.LoginCallFailed;
                 }
             }
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("服务商登录出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 
@@ -769,7 +769,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (a == null)
                 {
                     AppLog.Log.Print.Error("参数为空[VelsalixLogin.SaveLoginVelsalixAccountInfo]");
-                    return new LoginApiResult { status = ELoginApiStatus.UnLogin };
+                    return new LoginApiResult { status = ELoginApiStatus.LoginCallFailed };
                 }
 
                 //存储客户端账户登录时的登陆名和登录密码
@@ -803,7 +803,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     if (tAddRet.status != ResutStatus.Success)
                     {
                         AppLog.Log.Print.Error("添加账户失败" + Pro.Common.MyJson.SerializeObject(tAddRet));
-                        return new LoginApiResult { status = ELoginApiStatus.Erro, des = tAddRet.GetFirstErroMsg(), code = tAddRet.head.s };
+                        return new LoginApiResult { status = ELoginApiStatus.ServerFailed, Description = tAddRet.GetFirstErroMsg(), code = tAddRet.head.s };
                     }
                 }
 
@@ -826,12 +826,12 @@ namespace Privonex.AccountWarning.Client.Manager
                 SetClientRefreshStatus(tAccount.Aid, true);
 
                 TriggerManagerLogin();
-                return new LoginApiResult { status = ELoginApiStatus.Success };
+                return new LoginApiResult { status = ELoginApiStatus.Sucessed };
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("更新神马客户端账户的登录信息出现异常", ex);
-                return new LoginApiResult { status = ELoginApiStatus.UnLogin, des = "更新账户数据出错" };
+                return new LoginApiResult { status = ELoginApiStatus.LoginCallFailed, Description = "更新账户数据出错" };
             }
         }
 
@@ -845,7 +845,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 if (a == null)
                 {
                     AppLog.Log.Print.Error("参数为空[VelsalixLogin.SaveLoginVelsalixManagerInfo]");
-                    return new LoginApiResult { status = ELoginApiStatus.UnLogin };
+                    return new LoginApiResult { status = ELoginApiStatus.LoginCallFailed };
                 }
                 List<ResAccList> tMyAccountList = new List<ResAccList>();
                 // Snapshot of local accounts by Aid; with duplicate IDs the last one wins.
@@ -893,12 +893,12 @@ namespace Privonex.AccountWarning.Client.Manager
                 }
 
                 TriggerManagerLogin();
-                return new LoginApiResult { status = ELoginApiStatus.Success };
+                return new LoginApiResult { status = ELoginApiStatus.Sucessed };
             }
             catch (Exception ex)
             {
                 AppLog.Log.Print.Error("更新神马服务商账户的登录信息出现异常", ex);
-                return new LoginApiResult { status = ELoginApiStatus.UnLogin, des = "更新账户数据出错" };
+                return new LoginApiResult { status = ELoginApiStatus.LoginCallFailed, Description = "更新账户数据出错" };
             }
         }
 
@@ -1016,7 +1016,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     .getAccountInfo(true);
                 if (res.status == Privonex.shenmaapi.ResultStatus.Success)
                 {
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {
@@ -1026,23 +1026,23 @@ namespace Privonex.AccountWarning.Client.Manager
                         Privonex.shenmaapi.ApiResFailure tErr = res.header.Failures[0];
                         if (tErr.code == 8401 || tErr.code == 8402 || tErr.code == 8403 || tErr.code == 8102)
                         {
-                            return ELoginApiStatus.UnLogin;
+                            return ELoginApiStatus.LoginCallFailed;
                         }
                         else
                         {
-                            return ELoginApiStatus.UnKnow;
+                            return ELoginApiStatus.None;
                         }
                     }
                     else
                     {
-                        return ELoginApiStatus.UnKnow;
+                        return ELoginApiStatus.None;
                     }
                 }
             }
             catch (Exception e)
             {
                 AppLog.Log.Print.Error("检查Token是否可用出现异常", e);
-                return ELoginApiStatus.UnLogin;
+                return ELoginApiStatus.LoginCallFailed;
             }
         }
 

@@ -179,16 +179,16 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 l_Model.idOnly = false;
 
                 //数据组织格式
-                l_Model.levelOfDetails = MyEnum.ELevelOfDetails.metrics;
+                l_Model.levelOfDetails = MyEnum.ELevelOfDetails.WholeOrAccount;
 
                 //想要下载的报表种类
                 l_Model.reportType = MyEnum.EGenReportType.AccountReport;
 
                 //导出结果统计维度，不同的统计维度，返回的数据不一样。
-                l_Model.unitOfTime = MyEnum.EUnitOfTime.小时纬度;
+                l_Model.unitOfTime = MyEnum.EUnitOfTime.MinuteReport;
 
                 //报告的时间范围类型
-                l_Model.statRange = MyEnum.EGenStatRange.自定义日期的统计范围;
+                l_Model.statRange = MyEnum.EGenStatRange.Account;
 
                 //报告文件格式
                 l_Model.format = MyEnum.EFormat.Csv;

@@ -53,7 +53,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
 
                 // 基本账户信息集合
                 List<AdvertiserPublicInfo> rPubInfos = new List<AdvertiserPublicInfo>();
-                foreach (Loginapi.LoginTouTiao.TouTiaoApi.AdvertiserItem item in loginRsp.Advertisers)
+                foreach (AdvertiserItem item in loginRsp.Advertisers)
                 {
                     if (!item.is_valid) continue;
 
@@ -63,19 +63,19 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
 
                     switch (item.advertiser_role)
                     {
-                        case ETouTiao.Advertiser.Role.单代理账户: // 是否是代理账户（请求的是 “代理商” 下所有账户）
+                        case ETouTiao.Advertiser.Role.Advertiser: // 是否是代理账户（请求的是 “代理商” 下所有账户）
                             {
                                 rAdvertiserIds.Add(item.advertiser_id);
 
                                 break;
                             }
-                        case ETouTiao.Advertiser.Role.父代游戏账户:
+                        case ETouTiao.Advertiser.Role.AgentL1:
                             {
                                 rAdvertiserIds.AddRange(GetAgentManagedAdvertiserIds(item.advertiser_id, loginRsp.access_token));
 
                                 break;
                             }
-                        case ETouTiao.Advertiser.Role.父代普通账户:
+                        case ETouTiao.Advertiser.Role.AgentL2:
                             {
                                 rAdvertiserIds.AddRange(GetAgentManagedAdvertiserIds(item.advertiser_id, loginRsp.access_token));
 
@@ -93,7 +93,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
                     List<AdvertiserPublicInfo> rSubPubInfos = GetAdvertiserPubInfos(loginRsp.advertiser_id, loginRsp.access_token, rFilteredIds);
 
                     // 代理商账户下账户
-                    if (item.advertiser_role == ETouTiao.Advertiser.Role.父代游戏账户 || item.advertiser_role == ETouTiao.Advertiser.Role.父代普通账户)
+                    if (item.advertiser_role == ETouTiao.Advertiser.Role.AgentL1 || item.advertiser_role == ETouTiao.Advertiser.Role.AgentL2)
                     {
                         foreach (AdvertiserPublicInfo oAccpub in rSubPubInfos)
                         {

@@ -69,7 +69,7 @@ namespace Privonex.AccountWarning.Client.BLL.Toutiao
             // dialog closes.
             login.Owner = MainManager.MainWindow;
             login.ShowDialog();
-            if (login.LoginResult.status != LoginresApi.MyEnum.ELoginApiStatus.Success)
+            if (login.LoginResult.status != LoginresApi.MyEnum.ELoginApiStatus.Sucessed)
             {
                 return false;
             }

@@ -8,7 +8,7 @@ using Xunit;
 namespace Privonex.Tests.AccountWarning
 {
     /// <summary>
-    /// A warn alert the back-end reports for an account (balance / budget rules crossed) becomes
+    /// A warn alert the back-end reports for an account (balance, budget, hourly-spread rules crossed) becomes
     /// the grid row's alert icons and text (AccWarnManager.GetWarnAccountModel).
     /// </summary>
     public class AccWarnRuleTests
@@ -32,6 +32,15 @@ namespace Privonex.Tests.AccountWarning
 
             Assert.Equal(new List<EAlerts> { EAlerts.Budge }, row.Alerts);
             Assert.Equal("预计消耗不足30%，请及时处理！", row.VAlerts);
+        }
+
+        [Fact]
+        public void HourlySpreadRuleShowsCostAlert()
+        {
+            var row = Row(new WarnAlertItem { wt = EWarnType.AccDaySpaceCost, wv = "20" });
+
+            Assert.Equal(new List<EAlerts> { EAlerts.Cost }, row.Alerts);
+            Assert.Equal("消耗不均匀20%，请及时处理！", row.VAlerts);
         }
 
         [Fact]

@@ -1,5 +1,5 @@
 using Jw.Common;
-using Prilarix.Control;
+using Jw.Control;
 using Privonex.ClientShell.V2.Shell.Manager;
 using Privonex.ExtensionKeyword.Common;
 using System;
@@ -34,7 +34,7 @@ namespace Privonex.ExtensionKeyword.Client
 			{
 				base.OnStartup(e);
 
-				Prilarix.Control.Config.WindowsMode = EWindowMode.UI;
+				Jw.Control.Config.WindowsMode = EWindowMode.UI;
 				AppGlobal.EProductStartType = EProduct.ExtensionkeyWordClient;
 				AppGlobal.ProgramVersion = Assembly.GetExecutingAssembly().GetName().Version;
 				Privonex.MainSDK.V2.SdkInitialize.Initialize(EProduct.ExtensionkeyWordClient, AppGlobal.ProgramVersion.ToString());
@@ -46,7 +46,7 @@ namespace Privonex.ExtensionKeyword.Client
 				}
 				if (!string.IsNullOrEmpty(AppGlobal.UserPlatformKey) && AppGlobal.UserPlatformKey.ToLower().IndexOf(eKIEr97io11Mib4P3G.HiSdPBCPPk2tSeI8ra.AQ8OUF5ZVT(4250)) == 0)
 				{
-					Prilarix.Control.Config.WindowsMode = EWindowMode.Fullscreen;
+					Jw.Control.Config.WindowsMode = EWindowMode.Fullscreen;
 					AppGlobal.EProductStartType = EProduct.ExtensionKeywordClient_Bowens;
 					if (!ClientSecurity.CheckExceptionSearch())
 					{
@@ -59,7 +59,7 @@ namespace Privonex.ExtensionKeyword.Client
 				Privonex.ExtensionKeyword.Client.Common.ExLog.Client.Print.Error(text);
 				if (File.Exists(text))
 				{
-					Prilarix.Control.Config.WindowsMode = EWindowMode.Fullscreen;
+					Jw.Control.Config.WindowsMode = EWindowMode.Fullscreen;
 					string arguments = eKIEr97io11Mib4P3G.HiSdPBCPPk2tSeI8ra.AQ8OUF5ZVT(4408) + 183;
 					Process.Start(new ProcessStartInfo(text, arguments));
 					ShellExitManager.ToExit(ExitCode.UserExit, "");

@@ -35,6 +35,8 @@ using Privonex.ExtensionKeyword.Common;
 using Privonex.IPC.SDK;
 using Pro.Common;
 using Privonex.ClientShell.V2.Controls.Windows;
+using Pro.ExControls.Controls;
+using static Privonex.MainSDK.V2.ResultExtensions;
 
 namespace Privonex.ExtensionKeyword.Client
 {
@@ -1524,7 +1526,7 @@ namespace Privonex.ExtensionKeyword.Client
                         return;
                     }
 
-                    var resKR = baidukr.GetExtensionKeywordInfo(MainManager.PlatformAccountInfoDic[EPlatform.Baidu].Username, MainManager.PlatformAccountInfoDic[EPlatform.Baidu].Password, getKRByQueryRequestInfo);
+                    var resKR = baidukr.GetExtensionKeywordInfo(MainManager.PlatformAccountInfoDic[EPlatform.Baidu].an, MainManager.PlatformAccountInfoDic[EPlatform.Baidu].ap, getKRByQueryRequestInfo);
 
                     // After one failed request, a fresh default account is fetched and the request
                     // is tried once more. If that also fails, result stays empty for this seed.
@@ -1532,7 +1534,7 @@ namespace Privonex.ExtensionKeyword.Client
                     {
                         if (MainManager.GetBaiduDefaultSpeedAccount())
                         {
-                            resKR = baidukr.GetExtensionKeywordInfo(MainManager.PlatformAccountInfoDic[EPlatform.Baidu].Username, MainManager.PlatformAccountInfoDic[EPlatform.Baidu].Password, getKRByQueryRequestInfo);
+                            resKR = baidukr.GetExtensionKeywordInfo(MainManager.PlatformAccountInfoDic[EPlatform.Baidu].an, MainManager.PlatformAccountInfoDic[EPlatform.Baidu].ap, getKRByQueryRequestInfo);
                             if (resKR.status == ResultStatus.Success)
                             {
                                 result = resKR.body.data;
@@ -1760,7 +1762,7 @@ namespace Privonex.ExtensionKeyword.Client
             int count = 0;
 
             var sougoukr = new GetSogouExtensionKeywordInfo();
-            FilterType filterType = new FilterType();
+            Privonex.sogouapi.Model.FilterType filterType = new Privonex.sogouapi.Model.FilterType();
             var info = AppSystemConfig.GetViewSetting();
             filterType.maxNum = info.SingleCount;
 
@@ -2748,7 +2750,7 @@ namespace Privonex.ExtensionKeyword.Client
             // start mode.
             if (result == null || result.head == null || result.head.s != 2010) { return; }
 
-            Prilarix.Control.InvokeHelper.Invoke(this, () =>
+            Jw.Control.InvokeHelper.Invoke(this, () =>
             {
                 Label_MouseDown(null, null);
             });

@@ -68,7 +68,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                     bool falg = MyCompression.UnMakeZipFile(zipfileName, currentDataPath, "", false);
                     if (!falg)
                     {
-                        Print.Error("解压数据文件失败");
+                        ExLog.Common.Print.Error("解压数据文件失败");
 
                         return list;
                     }

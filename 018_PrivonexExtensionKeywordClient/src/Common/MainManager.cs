@@ -80,6 +80,15 @@ namespace Privonex.ExtensionKeyword.Client.Common
         internal static double myDpi_Height = 1.0;
         internal static bool IsHighSystem { get; set; }
 
+        /// <summary>
+        /// Called from the main window's Loaded: keeps the window for RefreshUI and reads its DPI.
+        /// </summary>
+        public static void InitWindow(MainWindow aWindow)
+        {
+            MainWindow = aWindow;
+            DPICheck(aWindow);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RefreshPermission(bool isChangeAccount = false)
         {
@@ -107,7 +116,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 var n = 0;
                 Result<List<AccInnerBaiduRsp>> result = new Result<List<AccInnerBaiduRsp>>
                 {
-                    status = ResutStatus.Failed
+                    status = ResutStatus.Failure
                 };
                 // Tries up to 3 times, stopping at the first success.
                 while (result.status != ResutStatus.Success && n < 3)
@@ -136,7 +145,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             }
             catch (Exception ex)
             {
-                Print.Error("默认平台账户异常", ex);
+                ExLog.Common.Print.Error("默认平台账户异常", ex);
                 return false;
             }
         }
@@ -183,7 +192,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             }
             catch (Exception ex)
             {
-                Print.Error("检测系统DPI设置值异常", ex);
+                ExLog.Common.Print.Error("检测系统DPI设置值异常", ex);
                 return false;
             }
         }

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-
+using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.ExtensionKeyword.Client.Model;
 using Privonex.ExtensionKeyword.Client.ExControls.CustomDataGrid;
 
@@ -232,22 +232,22 @@ namespace Privonex.ExtensionKeyword.Client
                 // Sample rows for testing. The duplicate keywords are left in on purpose to
                 // exercise sorting ties.
                 List<Model.KRResultView> list = new List<Model.KRResultView>() {
-                    new Model.KRResultView() { Id = 1, Keyword = "免费面膜", competition =10},
-                    new Model.KRResultView() { Id = 2, Keyword = "面膜2", competition =10},
-                    new Model.KRResultView() { Id = 3, Keyword = "面膜3", competition =10},
-                    new Model.KRResultView() { Id = 4, Keyword = "面膜4", competition =10},
-                    new Model.KRResultView() { Id = 5, Keyword = "面膜5", competition =10},
-                    new Model.KRResultView() { Id = 6, Keyword = "面膜2", competition =10},
-                     new Model.KRResultView() { Id = 7, Keyword = "面膜3", competition =10},
-                    new Model.KRResultView() { Id = 8, Keyword = "面膜4", competition =10},
-                    new Model.KRResultView() { Id = 9, Keyword = "面膜9", competition =10},
-                    new Model.KRResultView() { Id = 10, Keyword = "面膜10", competition =10},
-                    new Model.KRResultView() { Id = 11, Keyword = "面膜11", competition =10},
-                    new Model.KRResultView() { Id = 12, Keyword = "免费面膜12", competition =10},
-                    new Model.KRResultView() { Id = 13, Keyword = "面膜", competition =10},
-                    new Model.KRResultView() { Id = 14, Keyword = "面膜", competition =10},
-                    new Model.KRResultView() { Id = 15, Keyword = "面膜", competition =10},
-                    new Model.KRResultView() { Id = 16, Keyword = "面膜", competition =10}
+                    new Model.KRResultView() { Id = 1, Keyword = "免费面膜", competition ="10"},
+                    new Model.KRResultView() { Id = 2, Keyword = "面膜2", competition ="10"},
+                    new Model.KRResultView() { Id = 3, Keyword = "面膜3", competition ="10"},
+                    new Model.KRResultView() { Id = 4, Keyword = "面膜4", competition ="10"},
+                    new Model.KRResultView() { Id = 5, Keyword = "面膜5", competition ="10"},
+                    new Model.KRResultView() { Id = 6, Keyword = "面膜2", competition ="10"},
+                     new Model.KRResultView() { Id = 7, Keyword = "面膜3", competition ="10"},
+                    new Model.KRResultView() { Id = 8, Keyword = "面膜4", competition ="10"},
+                    new Model.KRResultView() { Id = 9, Keyword = "面膜9", competition ="10"},
+                    new Model.KRResultView() { Id = 10, Keyword = "面膜10", competition ="10"},
+                    new Model.KRResultView() { Id = 11, Keyword = "面膜11", competition ="10"},
+                    new Model.KRResultView() { Id = 12, Keyword = "免费面膜12", competition ="10"},
+                    new Model.KRResultView() { Id = 13, Keyword = "面膜", competition ="10"},
+                    new Model.KRResultView() { Id = 14, Keyword = "面膜", competition ="10"},
+                    new Model.KRResultView() { Id = 15, Keyword = "面膜", competition ="10"},
+                    new Model.KRResultView() { Id = 16, Keyword = "面膜", competition ="10"}
                 };
                 // Each row is copied into a fresh view with IsCheck false, so the master list
                 // never shares objects with the literal above.

@@ -4,6 +4,7 @@ using System.Windows;
 using Jw.Common;
 using Privonex.AdSDK.Controls.ActionControls.Payment;
 using Privonex.ExtensionKeyword.Client.ExControls.Alert;
+using Privonex.ExtensionKeyword.Client.ExControls.Windows;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.MainSDK.V2;
 using Pro.Common;
@@ -25,8 +26,8 @@ namespace Privonex.ExtensionKeyword.Client.Common
         public static bool ShowPermissionDenied(string aSource, string aContent, string title = "", string aContentTitle = "", bool aWithPayCheck = true)
         {
 
-            // The parameters are not read; the result stays false unless the dialog sets
-            // ReturnResult, and any exception is logged and also gives false.
+            // The result stays false unless the dialog sets ReturnResult; any exception is
+            // logged and also gives false.
             bool _Result = false;
             try
             {
@@ -36,7 +37,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 {
                     try
                     {
-                        var dlgDenied = new PermissionDenied();
+                        var dlgDenied = new PermissionDenied(aSource, aContent, title, aContentTitle, aWithPayCheck);
                         // Owned by the main window so the modal dialog centers on it and stays
                         // above it.
                         dlgDenied.Owner = Application.Current.MainWindow;
@@ -143,12 +144,12 @@ namespace Privonex.ExtensionKeyword.Client.Common
                        dlgPayment.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                        dlgPayment.ShowDialog();
                        _Result = dlgPayment.ReturnResult;
-                       // Only a completed purchase refreshes permissions and notifies the control
-                       // server; a cancelled window changes nothing.
+                       // Only a completed purchase refreshes permissions and tells the host; a
+                       // cancelled window changes nothing.
                        if (_Result)
                        {
                            MainManager.RefreshPermission(false);
-                           NotityControlServerManger.BuyGoods(EProduct.ExtensionKeyword);
+                           IpcHelper.PayComplete(EProduct.ExtensionKeyword);
                        }
                    }
                    catch (Exception ex1)

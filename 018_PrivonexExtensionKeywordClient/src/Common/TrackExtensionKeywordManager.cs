@@ -105,7 +105,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             {
                 string pid = TrackProductCode.ToString();
                 SoftEvent aEvent = new SoftEvent();
-                aEvent.en = EventName.CLICK;
+                aEvent.en = EventName.Click;
                 aEvent.et = aEventTag;
                 aEvent.ed = aData;
                 aEvent.pid = pid;
@@ -155,7 +155,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 {
                     string pid = TrackProductCode.ToString();
                     SoftEvent aEvent = new SoftEvent();
-                    aEvent.en = EventName.SHOW;
+                    aEvent.en = EventName.Show;
                     aEvent.et = aEventTag;
                     aEvent.ed = aData;
                     aEvent.pid = pid;

@@ -93,7 +93,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 MUserCache user = null;
                 Info info = null;
                 Result result = APIServiceV2.PlatformLogin(sessionDescript, out info, out user);
-                if (result.status != ResutStatus.成功)
+                if (result.status != ResutStatus.Success)
                 {
                     // An expired session is logged apart from other failures, but both return
                     // false.
@@ -108,7 +108,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 // The callback only rejects a null user, so a successful PlatformLogin that
                 // returns no user still fails here.
                 var login = loginCallbackFun(user);
-                if (login.status != ResutStatus.成功)
+                if (login.status != ResutStatus.Success)
                 {
                     CommonLog.ServicesAPI.Print.Error("登录失败 " + login.GetFirstErroMsg());
                     return false;
@@ -187,7 +187,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
         {
             // Queued on the main window's dispatcher, so it runs after the current UI work and
             // needs MainWindow to exist.
-            InvokeHelper.BeginInvoke(MainManager.MainWindow, () => { Update.UpdateManager.InitCallBlockHandleEU(AppGlobal.SelfHandle.ToString(), true); });
+            InvokeHelper.BeginInvoke(MainManager.MainWindow, () => { IpcHelper.AppLoadComplete(AppGlobal.SelfHandle.ToString(), true); });
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             resut.body = aUser;
             // The result starts as failed so that the null and exception paths return a failure
             // without setting status again.
-            resut.status = ResutStatus.失败;
+            resut.status = ResutStatus.Failure;
             try
             {
                 if (aUser == null)
@@ -247,7 +247,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 }
 
                 //登录成功
-                resut.status = ResutStatus.成功;
+                resut.status = ResutStatus.Success;
                 return resut;
             }
             catch (Exception ex)

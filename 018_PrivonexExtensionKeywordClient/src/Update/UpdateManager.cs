@@ -3,6 +3,7 @@ using System.Reflection;
 using System.IO;
 using System.Threading;
 using Privonex.MainSDK.V2;
+using Pro.Common.Configs;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
 using System.Diagnostics;

@@ -51,5 +51,16 @@ namespace Privonex.ExtensionKeyword.Editor.Enum
         /// </summary>
         [AttachBinderData( "短语-同义包含" )]
         phrase_synonym,
+
+        // The members below are offered by 018's add-to-account and grouping windows and have no
+        // counterpart above; their codes are not in the code, so they take free numbers.
+        [AttachBinderData( "时段" )]
+        Time,
+        [AttachBinderData( "错词设置" )]
+        MistakenSet,
+        [AttachBinderData( "否定" )]
+        Negative,
+        [AttachBinderData( "精确-二次" )]
+        ExactSecondTime,
     }
 }

@@ -46,5 +46,14 @@ namespace Privonex.ExtensionKeyword.Editor.Enum
         [AttachBinderData( "短语-同义包含" )]
         mathtype_groupsynonymous = 5,
 
+        // The members below are offered by 018's add-to-account and grouping windows and have no
+        // counterpart above; their codes are not in the code, so they take free numbers.
+        [AttachBinderData( "全国精确" )]
+        NationWidePrecision = 6,
+        [AttachBinderData( "全国短语" )]
+        NationWidePhrase = 7,
+        [AttachBinderData( "否定" )]
+        Negative = 8,
+
     }
 }

@@ -28,5 +28,10 @@ namespace Privonex.ExtensionKeyword.Editor.Enum
 
         [AttachBinderData("广泛匹配")]
         Velsalix_MathType_Widely = 2,
+
+        // The members below are offered by 018's add-to-account and grouping windows and have no
+        // counterpart above; their codes are not in the code, so they take free numbers.
+        [AttachBinderData("否定")]
+        Negative = 10,
     }
 }

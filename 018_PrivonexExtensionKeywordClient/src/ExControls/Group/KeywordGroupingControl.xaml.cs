@@ -14,6 +14,8 @@ using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Client.ExControls.Filter;
 using Privonex.ExtensionKeyword.Client.Common;
 using Jw.Common;
+using MAccount = Privonex.ExtensionKeyword.Account.Model.MAccount;
+using MPlan = Privonex.ExtensionKeyword.Editor.Model.MPlan;
 
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Group

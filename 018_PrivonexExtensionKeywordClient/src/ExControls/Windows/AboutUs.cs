@@ -11,6 +11,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using ZXing;
+using ZXing.Common;
 
 namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
 {

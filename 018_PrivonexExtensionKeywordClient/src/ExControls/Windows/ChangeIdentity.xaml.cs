@@ -182,7 +182,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
                     Info info = default(Info);
                     try
                     {
-                        var result = APIServiceV2.ChangeUserIdentity(selectitem.Uid, ref model, ref info);
+                        var result = APIServiceV2.ChangeUserIdentity(selectitem.Uid, out model, out info);
 
                         if (result.status != ResutStatus.Success)
                         {

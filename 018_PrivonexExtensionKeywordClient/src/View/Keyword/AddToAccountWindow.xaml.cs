@@ -14,6 +14,7 @@ using Jw.Common;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor.Enum;
+using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Account.Model;
 using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.ExtensionKeyword.Client.Model;
@@ -90,7 +91,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             // In Extension mode the account-manager prompt appears only when loading has finished
             // and found no accounts. In every other start mode each press shows the login dialog
             // instead.
-            if (AppGlobal.EProductStartType == EProductStartType.Extension)
+            if (AppGlobal.EProductStartType == EProduct.ExtensionkeyWordClient)
             {
                 if (AppGlobal.AllPlatAccountList.Count <= 0 && AppGlobal.LoadPlatComplate)
                 {
@@ -198,7 +199,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                 }
 
                 //存储
-                AddCommand.AddKeywordToDB(key, groups, ws, keyword, (a) =>
+                AddCommand.DoAddKeyword(key, groups, ws, keyword, (a) =>
                  {
                      if (a == null)
                      {
@@ -886,18 +887,18 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 new ControlItem()
                 {
-                    Text = EVelsalixMatchType.Precision.GetAttachBinderData(),
-                    Value = EVelsalixMatchType.Precision
+                    Text = EVelsalixMatchType.Velsalix_MathType_Exact.GetAttachBinderData(),
+                    Value = EVelsalixMatchType.Velsalix_MathType_Exact
                 },
                 new ControlItem()
                 {
-                    Text = EVelsalixMatchType.Phrase.GetAttachBinderData(),
-                    Value = EVelsalixMatchType.Phrase
+                    Text = EVelsalixMatchType.Velsalix_MathType_GroupCore.GetAttachBinderData(),
+                    Value = EVelsalixMatchType.Velsalix_MathType_GroupCore
                 },
                 new ControlItem()
                 {
-                    Text = EVelsalixMatchType.Extensive.GetAttachBinderData(),
-                    Value = EVelsalixMatchType.Extensive
+                    Text = EVelsalixMatchType.Velsalix_MathType_Widely.GetAttachBinderData(),
+                    Value = EVelsalixMatchType.Velsalix_MathType_Widely
                 },
                 new ControlItem()
                 {
@@ -906,8 +907,8 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                 },
                 new ControlItem()
                 {
-                    Text = EVelsalixMatchType.DynAccurate.GetAttachBinderData(),
-                    Value = EVelsalixMatchType.DynAccurate
+                    Text = EVelsalixMatchType.Velsalix_MathType_GroupSynonymous.GetAttachBinderData(),
+                    Value = EVelsalixMatchType.Velsalix_MathType_GroupSynonymous
                 }
             };
         }
@@ -922,18 +923,18 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 new ControlItem()
                 {
-                    Text = ESogouMatchType.Precision.GetAttachBinderData(),
-                    Value = ESogouMatchType.Precision
+                    Text = ESogouMatchType.exact.GetAttachBinderData(),
+                    Value = ESogouMatchType.exact
                 },
                 new ControlItem()
                 {
-                    Text = ESogouMatchType.Phrase.GetAttachBinderData(),
-                    Value = ESogouMatchType.Phrase
+                    Text = ESogouMatchType.mathtype_groupcore.GetAttachBinderData(),
+                    Value = ESogouMatchType.mathtype_groupcore
                 },
                 new ControlItem()
                 {
-                    Text = ESogouMatchType.Extensive.GetAttachBinderData(),
-                    Value = ESogouMatchType.Extensive
+                    Text = ESogouMatchType.phrase.GetAttachBinderData(),
+                    Value = ESogouMatchType.phrase
                 },
 
 
@@ -961,8 +962,8 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 new ControlItem()
                 {
-                    Text = EQH360MatchType.Exact.GetAttachBinderData(),
-                    Value = EQH360MatchType.Exact
+                    Text = EQH360MatchType.exact.GetAttachBinderData(),
+                    Value = EQH360MatchType.exact
                 },
                 new ControlItem()
                 {
@@ -981,8 +982,8 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                 },
                 new ControlItem()
                 {
-                    Text = EQH360MatchType.DynamicExact.GetAttachBinderData(),
-                    Value = EQH360MatchType.DynamicExact
+                    Text = EQH360MatchType.phrase_accurate.GetAttachBinderData(),
+                    Value = EQH360MatchType.phrase_accurate
                 },
                 new ControlItem()
                 {
@@ -1004,22 +1005,22 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                 {
                      // Baidu items store plain numbers as Value instead of the enum members. These
                      // numbers are written to MatchType unchanged.
-                     Text=EBaiduMatchType.Precise.GetAttachBinderData(),
+                     Text=EBaiduMatchType.Baidu_MathType_Exacet.GetAttachBinderData(),
                      Value=1
                 },
                 new ControlItem()
                 {
-                    Text=EBaiduMatchType.DynamicAccurate.GetAttachBinderData(),
+                    Text=EBaiduMatchType.Baidu_MathType_GroupSynonymous.GetAttachBinderData(),
                     Value=21
                 },
                 new ControlItem()
                 {
-                    Text=EBaiduMatchType.MultiPrecisionWorld.GetAttachBinderData(),
+                    Text=EBaiduMatchType.Baidu_MathType_Widely.GetAttachBinderData(),
                     Value=3
                 },
                 new ControlItem()
                 {
-                    Text=EBaiduMatchType.MultiPrecisionWorldAlternative.GetAttachBinderData(),
+                    Text=EBaiduMatchType.Baidu_MathType_GroupCore.GetAttachBinderData(),
                     Value=23
                 }
             };

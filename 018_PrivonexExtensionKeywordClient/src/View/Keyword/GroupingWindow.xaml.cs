@@ -8,6 +8,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Privonex.ExtensionKeyword.Account.Model;
+using Privonex.ExtensionKeyword.Editor.Bll;
+using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Client.Command;
 using Privonex.ExtensionKeyword.Editor.Model;
 using MGroup = Privonex.ExtensionKeyword.Editor.Model.MGroup;
@@ -83,7 +85,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
         private void Button_Save_Click(object d, RoutedEventArgs e)
         {
             TrackExtensionKeywordManager.ClickV2Async(EExtensionKeywordModuleCodeV2.新功能, 1005000, "保存操作", "");
-            if (AppGlobal.EProductStartType == EProductStartType.ExtensionKeywordV3)
+            if (AppGlobal.EProductStartType == EProduct.ExtensionkeyWordClient)
             {
                 if (StackPanel_GroupInfo.Children.Count <= 0)
                 {
@@ -100,7 +102,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                 // The callback result has three states. true means saved, false means failed, and
                 // null keeps the window open and shows which account to open to see the keywords,
                 // or warns if that account cannot be found.
-                AddCommand.Add(mGroups, CheckBox_DuplicateRemoval.IsChecked == true, this, (dbeKey, issuccess) => MainManager.MainWindow.Invoke(() =>
+                AddCommand.AddKeywordGroup(mGroups, CheckBox_DuplicateRemoval.IsChecked == true, this, (dbeKey, issuccess) => InvokeHelper.Invoke(MainManager.MainWindow, () =>
                 {
                     if (issuccess == true)
                         MessageDialog.Show(this, "保存成功!");
@@ -239,7 +241,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                             // marshalled through the main window. condition.Index was taken from
                             // the panel position when the click started, so adding or removing
                             // panels during the run could shift which control receives the list.
-                            MainManager.MainWindow.Invoke(() =>
+                            InvokeHelper.Invoke(MainManager.MainWindow, () =>
                             {
                                 (StackPanel_GroupInfo.Children[condition.Index] as ExControls.Group.KeywordGroupingControl).SetGroupKeywords(currentGroupKeywords);
                             }, "", 0);
@@ -249,7 +251,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                     // shortened text. wordList has to stay the full input so that "clear groups"
                     // can bring it back.
                     isSettingWordList = true;
-                    MainManager.MainWindow.Invoke(() =>
+                    InvokeHelper.Invoke(MainManager.MainWindow, () =>
                     {
                         // The box shows only keywords that no group has taken yet. wordList keeps
                         // the full set.
@@ -277,7 +279,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
 
         private void SetWating(bool grouping)
         {
-            this.Invoke(() =>
+            InvokeHelper.Invoke(this, () =>
             {
                 Button_Group.Content = grouping ? "正在分组..." : "分组";
                 this.ImageAwesom_Wait.Visibility = grouping ? Visibility.Visible : Visibility.Collapsed;
@@ -301,10 +303,9 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
         /// <returns></returns>
         public bool AccountIsBusy(long aid, EPlatform plat)
         {
-            // The check goes through a method named CheckAndRemoveTaskquenBusy, so calling this
-            // may change the task queue as well as reading it.
+            // The host answers whether another tool is writing to the account.
             DBKey dbeKey = DBKey.CreateDBKey(aid, plat);
-            return FormGlobal.CheckAndRemoveTaskquenBusy(dbeKey, GetProduct(plat), plat);
+            return IpcHelper.AccIsBusy(dbeKey, GetProduct(plat), plat);
         }
 
         /// <summary>
@@ -413,7 +414,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 BKeyword.SetAddDefaultBase(dbeKey, model);
                 model.Price = 0.00;
-                model.MatchType = (int)EQhMatchType.精确匹配;
+                model.MatchType = (int)EQH360MatchType.exact;
                 BKeyword.UpdateRepeat(model);
                 BKeyword.UpdateBak(model);
             }
@@ -435,7 +436,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 BKeyword.SetAddDefaultBase(dbeKey, model);
                 model.Price = 0.00;
-                model.MatchType = (int)EBaiduMatchType.精确匹配;
+                model.MatchType = (int)EBaiduMatchType.Baidu_MathType_Exacet;
                 BKeyword.UpdateRepeat(model);
                 BKeyword.UpdateBak(model);
 
@@ -458,7 +459,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 BKeyword.SetAddDefaultBase(dbeKey, model);
                 model.Price = 0.00;
-                model.MatchType = (int)EVelsalixMatchType.计划否定;
+                model.MatchType = (int)EVelsalixMatchType.Negative;
                 BKeyword.UpdateRepeat(model);
                 BKeyword.UpdateBak(model);
             }
@@ -480,7 +481,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
             {
                 BKeyword.SetAddDefaultBase(dbeKey, model);
                 model.Price = 0.00;
-                model.MatchType = (int)ESogouMatchType.计划否定;
+                model.MatchType = (int)ESogouMatchType.Negative;
                 BKeyword.UpdateRepeat(model);
                 BKeyword.UpdateBak(model);
             }

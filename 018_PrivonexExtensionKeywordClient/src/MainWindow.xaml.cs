@@ -2477,7 +2477,7 @@ namespace Privonex.ExtensionKeyword.Client
                         else
                         {
                             TextBlock_UserName.Text = AppGlobal.CurrentUser.Mobile;
-                            if (AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.User || AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.EnterpriseAdmin)
+                            if (AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.General || AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.Agent)
                             {
                                 ToggleButton_UserName.Content = $"{AppGlobal.CurrentUser.AgName}";
                             }

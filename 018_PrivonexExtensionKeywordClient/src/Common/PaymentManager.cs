@@ -138,7 +138,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                            Title = title,
                            SourceDesc = aSourceDesc,
                            UserID = AppGlobal.CurrentUser.Uid,
-                           GoodsType = EModType.KeWord
+                           GoodsType = EModType.Goods
                                                });
                        dlgPayment.Owner = MainManager.MainWindow;
                        dlgPayment.WindowStartupLocation = WindowStartupLocation.CenterOwner;

@@ -97,7 +97,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 {
                     // An expired session is logged apart from other failures, but both return
                     // false.
-                    if (result.status == ResutStatus.登录失效)
+                    if (result.status == ResutStatus.Unauth)
                     {
                         CommonLog.ServicesAPI.Print.Error("登录失败 session失效 正在使用 当前账户的登录信息");
                         return false;
@@ -207,8 +207,8 @@ namespace Privonex.ExtensionKeyword.Client.Common
                     string versionstr = string.Format("{0}.{1}.{2}", AppGlobal.ProgramVersion.Major, AppGlobal.ProgramVersion.Minor, AppGlobal.ProgramVersion.Build);
                     AdConfig.Initialize(AppGlobal.CurrentUser.UMid, AppGlobal.CurrentUser.Uid, ApiConfigSet.GetComputerKey(), ApiConfigSet.GetOSKey(), versionstr, false);
                     AppGlobal.SoftAboutUs = APIServiceV2.SoftAboutUs();
-                    APIServiceV2.GetWeixinCodeURL(EFunCode.软件客服);
-                    APIServiceV2.GetWeixinCodeURL(EFunCode.软件交流);
+                    APIServiceV2.GetWeixinCodeURL(EFunCode.JWWKXCC);
+                    APIServiceV2.GetWeixinCodeURL(EFunCode.JWRJZXXCX);
                 }
                 catch (Exception ex)
                 {

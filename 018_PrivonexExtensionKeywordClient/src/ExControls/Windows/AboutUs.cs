@@ -66,7 +66,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
             {
                 // The returned URL becomes the QR content; it is not downloaded as an image. An
                 // empty URL returns false and leaves QRCodeImage untouched.
-                var imageUrl = APIServiceV2.GetWeixinCodeURL(EFunCode.F_20300);
+                var imageUrl = APIServiceV2.GetWeixinCodeURL(EFunCode.JWWKABOUT);
                 if (string.IsNullOrEmpty(imageUrl)) return false;
                 // Invoke runs the delegate synchronously. Called from the Loaded handler, this is
                 // already the UI thread, so the image is set before the method returns.

@@ -88,21 +88,21 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows
                     var data = new UserAccountDto();
                     data.Uid = item.Uid;
                     data.Role = item.Role;
-                    // Any role other than Root, Notroot or Child still gets a button, but with no
+                    // Any role other than Agent, General or Server still gets a button, but with no
                     // name, picture or level text.
                     switch (item.Role)
                     {
-                        case UserRole.Root:
+                        case UserRole.Agent:
                             data.UserName = item.AgName;
                             data.RolePic = this.Resources["RootButtonStyle"] as BitmapImage;
                             data.PayLevelName = "[付费会员]";
                             break;
-                        case UserRole.Notroot:
+                        case UserRole.General:
                             data.UserName = "普通会员";
                             data.RolePic = this.Resources["NotRootButtonStyle"] as BitmapImage;
                             data.PayLevelName = "[付费会员]";
                             break;
-                        case UserRole.Child:
+                        case UserRole.Server:
                             data.UserName = item.AgName;
                             data.RolePic = this.Resources["ChildButtonStyle"] as BitmapImage;
                             data.PayLevelName = "[付费会员]";

@@ -109,14 +109,14 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Windows {
                 }
 
                 if (AppGlobal.VipInfo.Type ==
-                    MainSDK.V2.MyModels.User.PType.NoOpend) {
+                    MainSDK.V2.MyModels.User.PType.Default) {
                     ShowNotOpen();
                     return;
                 }
 
                 // Any other Type leaves every grid collapsed and the button captioned "Payment".
                 if (AppGlobal.VipInfo.Type ==
-                        MainSDK.V2.MyModels.User.PType.Opend) {
+                        MainSDK.V2.MyModels.User.PType.VIP) {
                     ShowOpened();
                 }
             }

@@ -93,11 +93,11 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 MUserCache user = null;
                 Info info = null;
                 Result result = APIServiceV2.PlatformLogin(sessionDescript, out info, out user);
-                if (result.status != ResutStatus.成功)
+                if (result.status != ResutStatus.Success)
                 {
                     // An expired session is logged apart from other failures, but both return
                     // false.
-                    if (result.status == ResutStatus.登录失效)
+                    if (result.status == ResutStatus.Unauth)
                     {
                         CommonLog.ServicesAPI.Print.Error("登录失败 session失效 正在使用 当前账户的登录信息");
                         return false;
@@ -108,7 +108,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 // The callback only rejects a null user, so a successful PlatformLogin that
                 // returns no user still fails here.
                 var login = loginCallbackFun(user);
-                if (login.status != ResutStatus.成功)
+                if (login.status != ResutStatus.Success)
                 {
                     CommonLog.ServicesAPI.Print.Error("登录失败 " + login.GetFirstErroMsg());
                     return false;
@@ -187,7 +187,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
         {
             // Queued on the main window's dispatcher, so it runs after the current UI work and
             // needs MainWindow to exist.
-            InvokeHelper.BeginInvoke(MainManager.MainWindow, () => { Update.UpdateManager.InitCallBlockHandleEU(AppGlobal.SelfHandle.ToString(), true); });
+            InvokeHelper.BeginInvoke(MainManager.MainWindow, () => { IpcHelper.AppLoadComplete(AppGlobal.SelfHandle.ToString(), true); });
         }
 
         /// <summary>
@@ -207,8 +207,8 @@ namespace Privonex.ExtensionKeyword.Client.Common
                     string versionstr = string.Format("{0}.{1}.{2}", AppGlobal.ProgramVersion.Major, AppGlobal.ProgramVersion.Minor, AppGlobal.ProgramVersion.Build);
                     AdConfig.Initialize(AppGlobal.CurrentUser.UMid, AppGlobal.CurrentUser.Uid, ApiConfigSet.GetComputerKey(), ApiConfigSet.GetOSKey(), versionstr, false);
                     AppGlobal.SoftAboutUs = APIServiceV2.SoftAboutUs();
-                    APIServiceV2.GetWeixinCodeURL(EFunCode.软件客服);
-                    APIServiceV2.GetWeixinCodeURL(EFunCode.软件交流);
+                    APIServiceV2.GetWeixinCodeURL(EFunCode.JWWKXCC);
+                    APIServiceV2.GetWeixinCodeURL(EFunCode.JWRJZXXCX);
                 }
                 catch (Exception ex)
                 {
@@ -237,7 +237,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
             resut.body = aUser;
             // The result starts as failed so that the null and exception paths return a failure
             // without setting status again.
-            resut.status = ResutStatus.失败;
+            resut.status = ResutStatus.Failure;
             try
             {
                 if (aUser == null)
@@ -247,7 +247,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 }
 
                 //登录成功
-                resut.status = ResutStatus.成功;
+                resut.status = ResutStatus.Success;
                 return resut;
             }
             catch (Exception ex)

@@ -144,7 +144,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                     return StartGuessLogin();
                 }
             }
-            LoginWindow window = new LoginWindow(new LoginWindowData
+            Privonex.Login.Windows.LoginWindow window = new Privonex.Login.Windows.LoginWindow(new LoginWindowData
             {
                 Product = ProductConfig.Product,
                 SoftUpdateCallback = UpdateProgram,

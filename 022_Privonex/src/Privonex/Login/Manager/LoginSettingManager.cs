@@ -36,6 +36,11 @@ namespace Privonex.Login.Manager
             return Load<GuestSetting>(GuestSettingFile);
         }
 
+        public static void SaveGuestSetting(GuestSetting aSetting)
+        {
+            Save(GuestSettingFile, aSetting);
+        }
+
         public static AppSetting LoadAppSetting()
         {
             AppSetting setting = Load<AppSetting>(AppSettingFile);

@@ -46,6 +46,11 @@ namespace Privonex.IPC.SDK.MyEnums
 		/// becomes 33.
 		/// </summary>
 		Edit_SetCopy = 32,
-		Edit_GetCopy
+		Edit_GetCopy,
+		Account_AccountWrite,
+		Soft_GetEditInfo,
+		Soft_GetCustomInfo,
+		Soft_GetUsedInfo,
+		Soft_KillClientAllProcess
 	}
 }

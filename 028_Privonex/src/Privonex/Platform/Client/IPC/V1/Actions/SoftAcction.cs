@@ -73,14 +73,14 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                         HostControlManager.hra21a74cBX.TryGetValue(info.AppUnique, out control);
                         if (control != null)
                         {
-                            switch (control.d2x2J0eMf3v())
+                            switch (control.GetActivationTarget())
                             {
-                                case HostLocationEnum.InMain:
+                                case ActivationTarget.MainWindow:
                                     ControlManager.MainWindow.Activate();
                                     ControlManager.MainWindow.Focus();
                                     break;
 
-                                case HostLocationEnum.InInner:
+                                case ActivationTarget.HostWindow:
                                 {
                                     Window window = Window.GetWindow(control);
                                     if (window != null)
@@ -155,7 +155,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
         {
             try
             {
-                PageRulesManager.IqV201mJgkd(new MOpenInner { InnerPage = EInnerPageType.AppStore });
+                PageRulesManager.CreatePageByInner(new MOpenInner { InnerPage = EInnerPageType.AppStore });
                 InvokeHelper.Invoke(ControlManager.MainWindow, delegate { ControlManager.MainWindow.Activate(); }, MethodBase.GetCurrentMethod().Name, 0);
                 return new IpcResult { Status = EIpcStatus.Success };
             }
@@ -170,7 +170,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
         {
             try
             {
-                PageRulesManager.IqV201mJgkd(new MOpenInner { InnerPage = EInnerPageType.AddAcc });
+                PageRulesManager.CreatePageByInner(new MOpenInner { InnerPage = EInnerPageType.AddAcc });
                 InvokeHelper.Invoke(ControlManager.MainWindow, delegate { ControlManager.MainWindow.Activate(); }, MethodBase.GetCurrentMethod().Name, 0);
                 InvokeHelper.BeginInvoke(ControlManager.MainWindow, delegate {
                     new AddAccountWindow { Owner = ControlManager.MainWindow, WindowStartupLocation = WindowStartupLocation.CenterOwner }.ShowDialog();
@@ -222,7 +222,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 MUserCache cache;
                 if (RuntimeManager.ReloadMUserCache(out cache))
                 {
-                    PageRulesManager.q0l20m42396();
+                    PageRulesManager.CreatePageByForceAccID();
                 }
                 return new IpcResult { Status = EIpcStatus.Success };
             }

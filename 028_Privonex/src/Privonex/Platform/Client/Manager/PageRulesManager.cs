@@ -81,6 +81,22 @@ namespace Privonex.Platform.Client.Manager
             ShowMainWindow();
         }
 
+        /// <summary>
+        /// 打开外壳自身的页（账户列表、应用商店等）：前置主窗口
+        /// </summary>
+        internal static void CreatePageByInner(Privonex.Platform.Domain.Models.Page.MOpenInner aInner)
+        {
+            ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 用户缓存重载后刷新用户的页：前置主窗口
+        /// </summary>
+        internal static void CreatePageByForceAccID()
+        {
+            ShowMainWindow();
+        }
+
         private static void ShowMainWindow()
         {
             var window = Privonex.Platform.Client.Manager.Control.ControlManager.MainWindow;

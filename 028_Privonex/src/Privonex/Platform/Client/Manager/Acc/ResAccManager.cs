@@ -14,6 +14,11 @@ namespace Privonex.Platform.Client.Manager.Acc
             return RuntimeManager.CurrrentAccountList;
         }
 
+        public static bool IsEmpty()
+        {
+            return RuntimeManager.CurrrentAccountList == null || RuntimeManager.CurrrentAccountList.Count == 0;
+        }
+
         public static ResAccList FindAccount(long accId, EPlatform platform)
         {
             return RuntimeManager.CurrrentAccountList.Find(c => c.Aid == accId && c.Plat == platform);

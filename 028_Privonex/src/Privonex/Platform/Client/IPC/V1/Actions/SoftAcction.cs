@@ -70,7 +70,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                     if (info != null)
                     {
                         AppHostControl control;
-                        HostControlManager.hra21a74cBX.TryGetValue(info.AppUnique, out control);
+                        PageRegistry.SiteTabMap.TryGetValue(info.AppUnique, out control);
                         if (control != null)
                         {
                             switch (control.GetActivationTarget())
@@ -128,7 +128,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 Req_GotoApp _ReqData = Pro.Common.MyJson.Deserialize<Req_GotoApp>(request.Data);
                 if (_ReqData.AccID != 0L)
                 {
-                    if (ResAccManager.M1q2HbgTxn3())
+                    if (ResAccManager.IsEmpty())
                     {
                         return new IpcResult { Status = EIpcStatus.Failure };
                     }
@@ -197,7 +197,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 {
                     return new IpcResult { Status = EIpcStatus.Failure };
                 }
-                ResAccManager.pTg2qULYQZu();
+                ControlManager.MainWindowTitleContent.RefreshVIP(true);
                 foreach (MPageInfo info in PageRulesManager.GetAllPages())
                 {
                     MIpcClientInfo info2 = ClientRegistry.GetClientInfoByAppUnique(info.Unique);

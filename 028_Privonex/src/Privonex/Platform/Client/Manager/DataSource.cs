@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Client.Manager.Control;
 
 namespace Privonex.Platform.Client.Manager
 {
@@ -183,7 +184,7 @@ namespace Privonex.Platform.Client.Manager
                 // Catches loader errors and errors from synchronous handlers, logs them with an
                 // empty message and does not rethrow. Handlers queued through ThreadPoolHelper run
                 // outside this try.
-                LogHelper.GetInstance().Print.Error("", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
             }
         }
 
@@ -351,7 +352,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception e)
             {
-                LogHelper.GetInstance().Print.Error("", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
             }
         }
 
@@ -481,7 +482,7 @@ namespace Privonex.Platform.Client.Manager
             }
             catch (Exception e)
             {
-                LogHelper.GetInstance().Print.Error("", e);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("", e);
             }
         }
 

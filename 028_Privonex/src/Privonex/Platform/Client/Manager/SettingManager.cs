@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Privonex.Platform.Client.Common.Config;
 using Pro.Common.FileHelper;
+using Privonex.Platform.Domain.Models.Setting;
+using Newtonsoft.Json;
 
 namespace Privonex.Platform.Client.Manager
 {
@@ -54,6 +56,15 @@ namespace Privonex.Platform.Client.Manager
         public static bool LoadIgnoreAddAccTip(bool defaultValue) { return Ini.ReadBool(Section, "IgnoreAddAccTip", defaultValue); }
 
         public static void SaveIgnoreAddAccTip(bool value) { Ini.WriteBool(Section, "IgnoreAddAccTip", value); }
+
+        /// <summary>看板顺序与显示（无保存时返回 null）</summary>
+        public static List<DashboardItemsSetting> LoadDashboardItems(string aUser)
+        {
+            string value = Ini.ReadString(Section, "Dashboard" + aUser, string.Empty);
+            return string.IsNullOrEmpty(value) ? null : JsonConvert.DeserializeObject<List<DashboardItemsSetting>>(value);
+        }
+
+        public static void SaveDashboardItems(List<DashboardItemsSetting> list) { Ini.WriteString(Section, "Dashboard", JsonConvert.SerializeObject(list)); }
 
         /// <summary>当前 Windows 用户</summary>
         public static MSimpleUser GetSimpleUser()

@@ -9,6 +9,8 @@ namespace Privonex.Platform.Client.Common.Util
         public const string CALL_METHOD_FINISHED = "CALL_METHOD_FINISHED";
         public const string CONST_STRING_1 = "CONST_STRING_1";
         public const string CONST_STRING_2 = "CONST_STRING_2";
+        public const string CONST_STRING_3 = "CONST_STRING_3";
+        public const string CONST_STRING_4 = "CONST_STRING_4";
         public const string MISSING_VALUE = "MISSING_VALUE";
     }
 }

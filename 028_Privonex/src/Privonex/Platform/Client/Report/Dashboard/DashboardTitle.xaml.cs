@@ -8,7 +8,6 @@ using Privonex.Platform.Domain.Models.Report;
 using Privonex.Platform.Client.Windows.SystemWindow;
 using Privonex.Platform.Client.Manager;
 using Privonex.MainSDK.V2.MyEnums;
-using Privonex.Platform.Domain.Models.Alarm;
 using Privonex.Platform.Domain.Common.TaskQueue;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Domain.Interface;

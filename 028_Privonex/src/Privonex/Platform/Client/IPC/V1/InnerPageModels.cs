@@ -1,19 +1,3 @@
-namespace Privonex.Platform.Domain.Enums
-{
-    /// <summary>
-    /// The shell's built-in pages that a sub-app (IPC Soft actions) or a guide asks the main window to open.
-    /// </summary>
-    public enum EInnerPageType
-    {
-        AccountList,
-        SoftwareMall,
-        AppStore,
-        Bank,
-        Welfare,
-        AddAcc
-    }
-}
-
 namespace Privonex.Platform.Domain.Models.Page
 {
     /// <summary>

@@ -46,6 +46,14 @@ namespace Privonex.Platform.Client.Manager
 
         public static void SaveStartupAppSetting(List<int> list) { SaveList("Startup", list); }
 
+        /// <summary>添加账户窗口上次显示的页面</summary>
+        public static Privonex.Platform.Domain.Enums.EAddAccountType LoadAccountType(Privonex.Platform.Domain.Enums.EAddAccountType defaultValue)
+        {
+            return (Privonex.Platform.Domain.Enums.EAddAccountType)Ini.ReadInteger(Section, "AccountType", (int)defaultValue);
+        }
+
+        public static void SaveAccountType(Privonex.Platform.Domain.Enums.EAddAccountType value) { Ini.WriteString(Section, "AccountType", ((int)value).ToString()); }
+
         public static bool LoadGuideRookie(bool defaultValue) { return Ini.ReadBool(Section, "GuideRookie", defaultValue); }
 
         public static void SaveGuideRookie(bool value) { Ini.WriteBool(Section, "GuideRookie", value); }
@@ -54,14 +62,6 @@ namespace Privonex.Platform.Client.Manager
         public static bool LoadIgnoreAddAccTip(bool defaultValue) { return Ini.ReadBool(Section, "IgnoreAddAccTip", defaultValue); }
 
         public static void SaveIgnoreAddAccTip(bool value) { Ini.WriteBool(Section, "IgnoreAddAccTip", value); }
-
-        /// <summary>添加账户窗口上次显示的页面</summary>
-        public static Privonex.Platform.Domain.Enums.EAddAccountType LoadAccountType(Privonex.Platform.Domain.Enums.EAddAccountType defaultValue)
-        {
-            return (Privonex.Platform.Domain.Enums.EAddAccountType)Ini.ReadInteger(Section, "AccountType", (int)defaultValue);
-        }
-
-        public static void SaveAccountType(Privonex.Platform.Domain.Enums.EAddAccountType value) { Ini.WriteString(Section, "AccountType", ((int)value).ToString()); }
 
         /// <summary>当前 Windows 用户</summary>
         public static MSimpleUser GetSimpleUser()

@@ -8,6 +8,16 @@ namespace Privonex.Platform.Client.CustomControls.Windows
     /// </summary>
     public class MessageBoxHelper
     {
+        public static MessageBoxResult Show(string aText, bool aTopmost)
+        {
+            return Show(aText, string.Empty, MessageBoxButton.OK, EMessageBoxImage.Information, aTopmost);
+        }
+
+        public static MessageBoxResult Show(string aText, string aCaption, MessageBoxButton aButton = MessageBoxButton.OK, bool aTopmost = false)
+        {
+            return Show(aText, aCaption, aButton, EMessageBoxImage.Information, aTopmost);
+        }
+
         public static MessageBoxResult Show(string aText, string aCaption, MessageBoxButton aButton, EMessageBoxImage aImage, bool aTopmost)
         {
             MessageBoxImage image = aImage == EMessageBoxImage.Information ? MessageBoxImage.Information

@@ -79,7 +79,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
             }
         }
 
@@ -100,7 +100,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
             }
         }
 
@@ -122,7 +122,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
                 return false;
             }
         }
@@ -152,7 +152,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
             }
         }
 
@@ -171,7 +171,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
             }
         }
 
@@ -224,7 +224,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
                         {
                             // Products are handled one at a time in the order they were checked.
                             // An exception stops the remaining items and skips OnInstallCompleted.
-                            ServiceManager.rVri58ygjc(item, false);
+                            ServiceManager.record_using(item, false);
                         }
                         DataSourceManager.Modules.Recently.ToRefresh();
                         // The step change touches the window, so it is marshalled back to the UI
@@ -234,7 +234,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
                     }
                     catch (Exception ex)
                     {
-                        Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                        ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
                     }
                     finally
                     {
@@ -246,7 +246,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
             }
         }
 
@@ -266,12 +266,12 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
                 AppGuideWindow m = Window.GetWindow(this) as AppGuideWindow;
                 if (m != null)
                 {
-                    m.z2MZkBh7ZK();
+                    m.CompleteGuide();
                 }
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
             }
         }
 
@@ -304,7 +304,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
                 // On failure this returns null, which leaves ListBox_MyApp without an ItemsSource.
                 // Button_Next_Click and Button_SelectAll_Click both tolerate that.
                 return null;
@@ -374,7 +374,7 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
             }
             catch (Exception ex)
             {
-                Log.Current.Error(String.Format("{0}", this.GetType().FullName), ex);
+                ClientLog.Logger.Print.Error(String.Format("{0}", this.GetType().FullName), ex);
                 return null;
             }
         }

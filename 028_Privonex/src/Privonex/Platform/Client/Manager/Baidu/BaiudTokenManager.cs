@@ -1,7 +1,6 @@
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Soft;
-using Privonex.Platform.Client.Providers;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -83,7 +82,7 @@ namespace Privonex.Platform.Client.Manager.Baidu
             }
             catch (Exception ex)
             {
-                Container.Resolve<Hooks>().Print.Error("TokenManagerException:", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("TokenManagerException:", ex);
             }
             finally
             {
@@ -102,7 +101,7 @@ namespace Privonex.Platform.Client.Manager.Baidu
                 try
                 {
                     var data = new SoftService().AppSetBaidu(new AppBDReq());
-                    if (data.status != ResutStatus.成功ServerResutStatus || data.body == null || string.IsNullOrEmpty(data.body.T))
+                    if (data.status != ResutStatus.Success || data.body == null || string.IsNullOrEmpty(data.body.T))
                     {
                         Thread.Sleep(200);
                         continue;
@@ -111,7 +110,7 @@ namespace Privonex.Platform.Client.Manager.Baidu
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("获取Token异常:", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取Token异常:", ex);
                 }
                 finally
                 {
@@ -166,7 +165,7 @@ namespace Privonex.Platform.Client.Manager.Baidu
         private static string ChekCurrentToken()
         {
             var data = new SoftService().AppSetBaidu(new AppBDReq());
-            if (data.status != ResutStatus.成功ServerResutStatus)
+            if (data.status != ResutStatus.Success)
             {
                 return string.Empty;
             }

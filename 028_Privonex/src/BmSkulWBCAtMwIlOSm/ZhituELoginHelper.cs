@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Pro.Common;
-using Pro.Common.Extends;
 
-using s6eA62ch2307xp3Rcu;
 using Privonex.Platform.Client.Manager;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
@@ -231,7 +229,7 @@ namespace BmSkulWBCAtMwIlOSm
                         // straight to fetching. No entry leaves AccountInvalid, which here stands
                         // for "not yet checked" and sends the token to the server check below.
                         if (_Res == true)
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         else if (_Res == false)
                             _Sta = ELoginApiStatus.ReLogin;
                         else
@@ -242,20 +240,20 @@ namespace BmSkulWBCAtMwIlOSm
                     if (_Sta == ELoginApiStatus.AccountInvalid && !string.IsNullOrEmpty(aAcc.AToken))
                     {
                         _Sta = IsVeriFailure_ZhituE(aAcc);
-                        if (_Sta == ELoginApiStatus.Success)
+                        if (_Sta == ELoginApiStatus.Sucessed)
                         {
                             SetLoginFlag(aAcc.Aid, true);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
 
                     //子账户通过主账户获取Token
-                    if (_Sta != ELoginApiStatus.Success && _Get_ParAccLock_IsNeedTokenCheck(aAcc.Aid))
+                    if (_Sta != ELoginApiStatus.Sucessed && _Get_ParAccLock_IsNeedTokenCheck(aAcc.Aid))
                     {
                         AccTokenSM _Acctoken = null;
                         List<Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model.ChildrenAccount> _ChildList = null;
                         _Sta = GetTokenVelsalixAgent(aAcc, out _Acctoken, out _ChildList);
-                        if (_Sta == ELoginApiStatus.Success)
+                        if (_Sta == ELoginApiStatus.Sucessed)
                         {
                             // If the current list is null or empty, Success is still returned, but
                             // no sibling token or flag is written.
@@ -346,7 +344,7 @@ namespace BmSkulWBCAtMwIlOSm
                         // Same rule as for sub accounts: true returns at once, false skips the
                         // server check, and no entry means the token gets checked first.
                         if (_Res == true)
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         else if (_Res == false)
                             _Sta = ELoginApiStatus.ReLogin;
                         else
@@ -357,10 +355,10 @@ namespace BmSkulWBCAtMwIlOSm
                     {
                         _Sta = IsVeriFailure_ZhituE(a);
 
-                        if (_Sta == ELoginApiStatus.Success)
+                        if (_Sta == ELoginApiStatus.Sucessed)
                         {
                             SetLoginFlag(a.Aid, true);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
 
@@ -368,7 +366,7 @@ namespace BmSkulWBCAtMwIlOSm
                     // A main account always fetches when the cached flag or the check is not
                     // Success. It has no need-check gate like sub accounts.
                     _Sta = GetTokenVelsalix(a, out _Acctoken);
-                    if (_Sta == ELoginApiStatus.Success)
+                    if (_Sta == ELoginApiStatus.Sucessed)
                     {
                         a.AToken = _Acctoken.at;
                         a.AppKey = _Acctoken.ak;
@@ -425,7 +423,7 @@ namespace BmSkulWBCAtMwIlOSm
                 if (_Res.status == ResutStatus.Success && _Res.body != null)
                 {
                     AccToken = _Res.body;
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
                 return ELoginApiStatus.ReLogin;
             }
@@ -474,7 +472,7 @@ namespace BmSkulWBCAtMwIlOSm
                             _Item.name = t.name;
                             ChildList.Add(_Item);
                         }
-                        return ELoginApiStatus.Success;
+                        return ELoginApiStatus.Sucessed;
                     }
                     return ELoginApiStatus.ReLogin;
                 }
@@ -578,7 +576,7 @@ namespace BmSkulWBCAtMwIlOSm
                     _Header = new ApiHeader(aAcc.Aid, aAcc.AToken, aAcc.AppKey, null);
                 ApiResult<accountInfo> _Res = new AccountService(_Header).getAccountInfo(true);
                 if (_Res.status == ResultStatus.Success)
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 if (_Res.header.Failures != null && _Res.header.Failures.Count > 0)
                 {
                     ApiResFailure _Failure = _Res.header.Failures[0];

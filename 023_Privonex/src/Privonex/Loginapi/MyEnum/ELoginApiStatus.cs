@@ -11,6 +11,8 @@ namespace Privonex.Loginapi.MyEnum
         ServerFailed,//服务器代码
         LocalFailed ,//本地代码异常
         WebFailed,
-        NoLimit
+        NoLimit,
+        ReLogin,//需要重新登录（028 的账户登录校验）
+        AccountInvalid//账户无效或尚未校验（028 的账户登录校验）
     }
 }

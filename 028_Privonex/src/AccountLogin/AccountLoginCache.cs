@@ -11,8 +11,6 @@ using Privonex.MainSDK.V2.MyModels.Group;
 using Privonex.Loginapi;
 using Privonex.Loginapi.MyEnum;
 using ErrorCodes;
-using Privonex.Loginapi.MyModels;
-using GroupService;
 using Jw.Common;
  
 namespace AccountLogin
@@ -205,7 +203,7 @@ namespace AccountLogin
                     // 验证账户是否已经获取了有效的Token
                     bool? tokenState = HasCachedToken(account.Aid);
                     if (tokenState == true)
-                        return ELoginApiStatus.Success;
+                        return ELoginApiStatus.Sucessed;
 
                     // A cached empty token means an earlier login failed; status Logout skips
                     // stored-token validation and only reaches a login when the retry flag still
@@ -221,22 +219,22 @@ namespace AccountLogin
                         // The stored token is checked against the account service before any
                         // login, because a login attempt is what risks blocking the account.
                         status = ValidateStoredToken(account);
-                        if (status == ELoginApiStatus.Success)
+                        if (status == ELoginApiStatus.Sucessed)
                         {
                             SetCachedToken(account.Aid, account.AToken);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
 
                     // 如果上次账户登录失败，包括本次，则不会重试登录，避免账户连续尝试登录被封号的可能
-                    if (status != ELoginApiStatus.Success && CanRetryLogin(account.Aid))
+                    if (status != ELoginApiStatus.Sucessed && CanRetryLogin(account.Aid))
                     {
                         // 重试登录账户
                         GroupAccLogonItemRsp logonItem;
                         // Only one login attempt is made per failure streak: a failure clears the
                         // retry flag below, and only a later success sets it again.
                         status = LogonAccount(account, out logonItem);
-                        if (status == ELoginApiStatus.Success)
+                        if (status == ELoginApiStatus.Sucessed)
                         {
                             account.LPwd = logonItem.Pwd;
                             account.LName = logonItem.LName;
@@ -282,12 +280,12 @@ namespace AccountLogin
                 request.Plat = EPlatform.Baidu;
                 List<GroupAccLogonItemRsp> items;
                 string message;
-                if (AccountApi.bu328IC46xZ(request, out items, out message))
+                if (Privonex.Platform.Client.Manager.ServiceManager.GroupAccLogon(request, out items, out message))
                 {
                     if (items != null && items.Count > 0)
                     {
                         logonItem = items[0];
-                        return ELoginApiStatus.Success;
+                        return ELoginApiStatus.Sucessed;
                     }
 
                     // A successful call with no items is still treated as a failed login.
@@ -313,9 +311,9 @@ namespace AccountLogin
                 Privonex.baiduapi.ApiHeader apiHeader = new Privonex.baiduapi.ApiHeader((Int64?)account.Aid, account.AName, account.LPwd);
 
                 Privonex.baiduapi.ApiResult<Privonex.baiduapi.Model.AccountInfoType> result1 = new Privonex.baiduapi.AccountService(apiHeader).getAccountInfo(true);
-                if (result1.status == Privonex.baiduapi.ResultStatus.SUCCESS)
+                if (result1.status == Privonex.baiduapi.ResultStatus.Success)
                 {
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
                 else
                 {

@@ -13,6 +13,8 @@ namespace Privonex.Loginapi.MyEnum
         WebFailed,
         NoLimit,
         ReLogin,//需要重新登录（028 的账户登录校验）
-        AccountInvalid//账户无效或尚未校验（028 的账户登录校验）
+        AccountInvalid,//账户无效或尚未校验（028 的账户登录校验）
+        TokenInvalid,//Token 无效或尚未校验（028 的账户登录校验）
+        Logout//登录失败，需重新登录（028 的账户登录校验）
     }
 }

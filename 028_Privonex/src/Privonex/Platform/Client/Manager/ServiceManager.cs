@@ -597,6 +597,33 @@ namespace Privonex.Platform.Client.Manager
             }
         }
         #endregion
+        #region 账户组登录
+        /// <summary>
+        /// 账户组登录：服务器返回各账户的登录名与密码
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GroupAccLogon(MainModels.Group.GroupAccLogonReq req, out List<MainModels.Group.GroupAccLogonItemRsp> items, out string msg)
+        {
+            items = null;
+            msg = string.Empty;
+            try
+            {
+                Result<List<MainModels.Group.GroupAccLogonItemRsp>> res = new GroupService().GroupAccLogon(req);
+                if (res.status == ResutStatus.Success)
+                {
+                    items = res.body;
+                    return true;
+                }
+                msg = res.head == null ? string.Empty : res.head.des;
+                return false;
+            }
+            catch (Exception ex)
+            {
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GroupAccLogon:", ex);
+                return false;
+            }
+        }
+        #endregion
         #region 生成短信验证码
         /// <summary>
         /// 生成短信验证码

@@ -67,7 +67,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     var AccList = new List<ResRecordAccount>();
                     string errMsg;
-                    var svrResult = ServiceManager.GetIndexAccount(out AccList, out errMsg);
+                    var svrResult = ServiceManager.RecordGetAccount(out AccList, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -359,7 +359,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetHighIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppPopular(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -422,7 +422,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<ResRecordGoods> lsRecord = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetUserLastGoods(out lsRecord, out errMsg);
+                    var svrResult = ServiceManager.RecordGetGoods(out lsRecord, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -494,7 +494,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetSpecialIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppRecommend(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -548,7 +548,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetHotIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppBid(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -600,7 +600,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetNewIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppReport(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据

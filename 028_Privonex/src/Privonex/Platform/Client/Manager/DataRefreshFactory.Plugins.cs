@@ -58,7 +58,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     var oData = new List<AccTodayReportItem>();
                     string errMsg;
-                    var svrResult = ServiceManager.GetUserData(50, true, out oData, out errMsg);
+                    var svrResult = ServiceManager.AccTodayReport(50, true, out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -131,7 +131,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     var oData = new ResHistoryReport();
                     string errMsg;
-                    var svrResult = ServiceManager.GetHistoryReport(EHistoryReportType.All, out oData, out errMsg);
+                    var svrResult = ServiceManager.HistoryReport(EHistoryReportType.All, out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据

@@ -1505,6 +1505,57 @@ namespace Privonex.Platform.Client.Manager
             }
         }
         #endregion
+        #region 获取各平台账户信息
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GetBaidu(List<long> accids, out List<AccInfoBD> res, out String msg)
+        {
+            return GetInfos(() => new AccService().GetInfosBaidu(new GetInfosBaidu() { accids = accids }), "GetBaidu", out res, out msg);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GetDianjing(List<long> accids, out List<AccInfoDJ> res, out String msg)
+        {
+            return GetInfos(() => new AccService().GetInfosDianjing(new GetInfosDianjing() { accids = accids }), "GetDianjing", out res, out msg);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GetSogou(List<long> accids, out List<AccInfoSG> res, out String msg)
+        {
+            return GetInfos(() => new AccService().GetInfosSogou(new GetInfosSogou() { accids = accids }), "GetSogou", out res, out msg);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GetVelsalix(List<long> accids, out List<AccInfoSM> res, out String msg)
+        {
+            return GetInfos(() => new AccService().GetInfosVelsalix(new GetInfosVelsalix() { accids = accids }), "GetVelsalix", out res, out msg);
+        }
+        private static bool GetInfos<T>(Func<Result<List<T>>> call, String name, out List<T> res, out String msg)
+        {
+            res = null;
+            msg = "系统错误";
+            try
+            {
+                Result<List<T>> ser = call();
+                if (ser.status == ResutStatus.Success)
+                {
+                    res = ser.body;
+                    return true;
+                }
+                else if (ser.status == ResutStatus.Unauth)
+                {
+                    msg = "未登录";
+                }
+                else
+                {
+                    msg = string.Format("({0})", ser.head.s);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager." + name + ": " + ser.head.des);
+                }
+                return false;
+            }
+            catch (Exception ex)
+            {
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager." + name + ":", ex);
+                return false;
+            }
+        }
+        #endregion
         #endregion
 
         #region 数据上报核心方法

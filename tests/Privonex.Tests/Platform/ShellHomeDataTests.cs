@@ -53,8 +53,8 @@ namespace Privonex.Tests.Platform
             return Encoding.UTF8.GetString(Des(false).TransformFinalBlock(c, 0, c.Length));
         }
 
-        [Fact]
-        public void GetBaidu_SendsTheAccountIds_AndReturnsTheirInfo()
+        /// <summary>Serves the reply body (encrypted) on 127.0.0.1 to each request, records path and sent JSON, runs act.</summary>
+        static void Serve(string replyJson, Action<List<string>> act)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -63,7 +63,7 @@ namespace Privonex.Tests.Platform
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            string path = null, sent = null;
+            var seen = new List<string>();
             const long ts = 1700000002000;
             new Thread(() =>
             {
@@ -71,11 +71,10 @@ namespace Privonex.Tests.Platform
                 {
                     HttpListenerContext ctx;
                     try { ctx = listener.GetContext(); } catch { return; }
-                    path = ctx.Request.Url.AbsolutePath;
                     string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    sent = Decrypt(body.Substring("hidden494".Length), long.Parse(ctx.Request.Headers["p3"]));
-                    string reply = JsonConvert.SerializeObject(new { head = new { ts = ts, s = 0 }, body = Encrypt("[{\"uid\":7,\"un\":\"bd-a\"},{\"uid\":9,\"un\":\"bd-b\"}]", ts) });
-                    byte[] b = Encoding.UTF8.GetBytes(reply);
+                    seen.Add(ctx.Request.Url.AbsolutePath.TrimStart('/'));
+                    seen.Add(Decrypt(body.Substring("hidden494".Length), long.Parse(ctx.Request.Headers["p3"])));
+                    byte[] b = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { head = new { ts = ts, s = 0 }, body = Encrypt(replyJson, ts) }));
                     ctx.Response.ContentLength64 = b.Length;
                     ctx.Response.OutputStream.Write(b, 0, b.Length);
                     ctx.Response.Close();
@@ -85,14 +84,7 @@ namespace Privonex.Tests.Platform
             {
                 ApiConfigSet.SetHostUrl("http://127.0.0.1:" + port);
                 ApiConfigSet.SetSessionId("home-data", "TOKEN-H");
-
-                List<AccInfoBD> res;
-                string msg;
-                Assert.True(ServiceManager.GetBaidu(new List<long> { 7, 9 }, out res, out msg));
-
-                Assert.Equal(URL.GetInfosBaidu, path.TrimStart('/'));
-                Assert.Equal(new long[] { 7, 9 }, JsonConvert.DeserializeObject<GetInfosBaidu>(sent).accids.ToArray());
-                Assert.Equal(new[] { "bd-a", "bd-b" }, res.Select(a => a.un).ToArray());
+                act(seen);
             }
             finally
             {
@@ -100,6 +92,35 @@ namespace Privonex.Tests.Platform
                 ApiConfigSet.SetHostUrl();
                 ApiConfigSet.SetSessionId(string.Empty);
             }
+        }
+
+        [Fact]
+        public void GetBaidu_SendsTheAccountIds_AndReturnsTheirInfo()
+        {
+            Serve("[{\"uid\":7,\"un\":\"bd-a\"},{\"uid\":9,\"un\":\"bd-b\"}]", seen =>
+            {
+                List<AccInfoBD> res;
+                string msg;
+                Assert.True(ServiceManager.GetBaidu(new List<long> { 7, 9 }, out res, out msg));
+
+                Assert.Equal(URL.GetInfosBaidu, seen[0]);
+                Assert.Equal(new long[] { 7, 9 }, JsonConvert.DeserializeObject<GetInfosBaidu>(seen[1]).accids.ToArray());
+                Assert.Equal(new[] { "bd-a", "bd-b" }, res.Select(a => a.un).ToArray());
+            });
+        }
+
+        [Fact]
+        public void TotalReport_DerivesCpcAndCtrFromTheServerTotals()
+        {
+            Serve("{\"click\":200,\"impression\":8000,\"cost\":150.5}", seen =>
+            {
+                var total = DataRefreshFactory.Plugins.Refresh_TotalReport(null);
+
+                Assert.Equal("User/HistoryReport", seen[0]);
+                Assert.Equal("150.50", total.Cost);
+                Assert.Equal("0.75", total.Cpc);
+                Assert.Equal("2.5%", total.Ctr);
+            });
         }
     }
 }

@@ -11,16 +11,12 @@ using Privonex.Platform.Domain;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Modules;
 using Privonex.Platform.Domain.Models.Plugins;
-using Privonex.Platform.Domain.Controls;
 using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Enums;
 
 using Pro.Common;
-using Pro.Common.DotNetCode;
-using Pro.Common.DotNetCode.BaseUtil;
-using Pro.Common.DotNetCode.CodeCom;
 
 using Privonex.Platform.Client.Common.Util;
 using Privonex.Platform.Client.Common.Config;
@@ -30,7 +26,6 @@ using Privonex.Platform.Client.Controls;
 
 using Privonex.MQSDK;
 using Privonex.MainSDK;
-using Privonex.MainSDK.Util;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -292,7 +287,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     // The exception is logged and null is returned, which is the same result a
                     // caller sees when the service call fails.
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Account", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Account", e);
                     return null;
                 }
             }
@@ -340,7 +335,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Plugin", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Plugin", e);
                     return null;
                 }
             }
@@ -400,7 +395,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Popular", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Popular", e);
                     return null;
                 }
             }
@@ -473,7 +468,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Recently", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Recently", e);
                     return null;
                 }
             }
@@ -527,7 +522,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Recommend", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Recommend", e);
                     return null;
                 }
             }
@@ -580,7 +575,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_BidApp", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_BidApp", e);
                     return null;
                 }
             }
@@ -632,7 +627,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_ReportApp", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_ReportApp", e);
                     return null;
                 }
             }

@@ -10,16 +10,12 @@ using Privonex.Platform.Domain;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Modules;
 using Privonex.Platform.Domain.Models.Plugins;
-using Privonex.Platform.Domain.Controls;
 using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Enums;
 
 using Pro.Common;
-using Pro.Common.DotNetCode;
-using Pro.Common.DotNetCode.BaseUtil;
-using Pro.Common.DotNetCode.CodeCom;
 
 using Privonex.Platform.Client.Common.Util;
 using Privonex.Platform.Client.Common.Config;
@@ -28,7 +24,6 @@ using Privonex.Login;
 using Privonex.Platform.Client.Controls;
 
 using Privonex.MQSDK;
-using Privonex.MainSDK.Util;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -109,7 +104,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_TodayReport", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_TodayReport", e);
                     return null;
                 }
             }
@@ -125,13 +120,13 @@ namespace Privonex.Platform.Client.Manager
             public static MTotalReportItem Refresh_TotalReport(object obj)
             {
                 // Derives CPC and CTR from the click, impression and cost totals for
-                // EHistoryReportType.All. Example: 200 clicks, cost 150.5 and 8000 impressions
+                // EHistoryReportType.LastMonth. Example: 200 clicks, cost 150.5 and 8000 impressions
                 // give Cpc "0.75" (0.7525 rounded) and Ctr "2.5%".
                 try
                 {
                     var oData = new ResHistoryReport();
                     string errMsg;
-                    var svrResult = ServiceManager.HistoryReport(EHistoryReportType.All, out oData, out errMsg);
+                    var svrResult = ServiceManager.HistoryReport(EHistoryReportType.LastMonth, out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -189,7 +184,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_TotalReport", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_TotalReport", e);
                     return null;
                 }
             }

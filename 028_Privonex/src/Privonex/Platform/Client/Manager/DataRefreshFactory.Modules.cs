@@ -11,16 +11,12 @@ using Privonex.Platform.Domain;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Modules;
 using Privonex.Platform.Domain.Models.Plugins;
-using Privonex.Platform.Domain.Controls;
 using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Enums;
 
 using Pro.Common;
-using Pro.Common.DotNetCode;
-using Pro.Common.DotNetCode.BaseUtil;
-using Pro.Common.DotNetCode.CodeCom;
 
 using Privonex.Platform.Client.Common.Util;
 using Privonex.Platform.Client.Common.Config;
@@ -30,7 +26,6 @@ using Privonex.Platform.Client.Controls;
 
 using Privonex.MQSDK;
 using Privonex.MainSDK;
-using Privonex.MainSDK.Util;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -67,7 +62,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     var AccList = new List<ResRecordAccount>();
                     string errMsg;
-                    var svrResult = ServiceManager.GetIndexAccount(out AccList, out errMsg);
+                    var svrResult = ServiceManager.RecordGetAccount(out AccList, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -292,7 +287,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     // The exception is logged and null is returned, which is the same result a
                     // caller sees when the service call fails.
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Account", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Account", e);
                     return null;
                 }
             }
@@ -340,7 +335,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Plugin", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Plugin", e);
                     return null;
                 }
             }
@@ -359,7 +354,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetHighIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppPopular(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -400,7 +395,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Popular", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Popular", e);
                     return null;
                 }
             }
@@ -422,7 +417,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<ResRecordGoods> lsRecord = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetUserLastGoods(out lsRecord, out errMsg);
+                    var svrResult = ServiceManager.RecordGetGoods(out lsRecord, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -473,7 +468,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Recently", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Recently", e);
                     return null;
                 }
             }
@@ -494,7 +489,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetSpecialIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppRecommend(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -527,7 +522,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_Recommend", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_Recommend", e);
                     return null;
                 }
             }
@@ -548,7 +543,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetHotIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppBid(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -580,7 +575,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_BidApp", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_BidApp", e);
                     return null;
                 }
             }
@@ -600,7 +595,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     List<AppItem> oData = null;
                     string errMsg;
-                    var svrResult = ServiceManager.GetNewIndexProduct(out oData, out errMsg);
+                    var svrResult = ServiceManager.AppReport(out oData, out errMsg);
                     if (svrResult == false)
                     {
                         return null; //没数据
@@ -632,7 +627,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 catch (Exception e)
                 {
-                    CoreSDK.Instance.Print.Error("模块数据刷新:Refresh_ReportApp", e);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("模块数据刷新:Refresh_ReportApp", e);
                     return null;
                 }
             }

@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.Acc;
-using Privonex.ClientShell.V2.Util.Http;
 using Privonex.MainSDK.V2.MyModels;
 using System.Windows.Controls;
 using Pro.Common;
-using Privonex.ClientShell.V2.Bridge;
 using Privonex.ClientShell.V2;
-using Privonex.Platform.Client.Module.Dashboard.Util;
-using Privonex.Platform.Domain.Models.AccGroup;
-using Privonex.Platform.Client.Interface.Core;
 using Privonex.Platform.Domain.Models.Report;
-using Privonex.ClientShell.V2.Util;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Domain.Models;
 using Jw.Common;
+using Privonex.Platform.Client.BLL.NetApi;
 using MyConvert = Pro.Common.MyConvert;
 
 namespace AccountReports
@@ -29,7 +24,7 @@ namespace AccountReports
         /// must check reportData for null even on true. Otherwise reportData holds one entry per
         /// row per device.
         /// </summary>
-        internal bool TryGetAccountReportData(List<ResAccList> accounts, DateTime beginDate, DateTime endDate, out List<MAccReportData> reportData)
+        internal bool TryGetAccountReportData(List<ResAccList> accounts, DateTime beginDate, DateTime endDate, out List<MReportData> reportData)
         {
             reportData = null;
             try
@@ -112,7 +107,7 @@ namespace AccountReports
                 string errorMessage;
                 // All platform requests go out in a single call. One failure fails the whole
                 // report, and only the error message is logged.
-                if (!RequestUtil.GetReportAccountSimple(requests, out List<ResReportAccountSimple> responses, out errorMessage))
+                if (!AccNetApi.ReportAccountSimple(requests, out List<ResReportAccountSimple> responses, out errorMessage))
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Esi6ObxMuCYGXwDph3r.cs: error msg==" + errorMessage);
                     return false;
@@ -121,7 +116,7 @@ namespace AccountReports
                 {
                     return true;
                 }
-                reportData = new List<MAccReportData>();
+                reportData = new List<MReportData>();
                 // Rows are flattened per response, PC before mobile. For example, a response with
                 // 3 pc rows and 2 mob rows adds 5 entries, the 3 PC ones first.
                 foreach (var response in responses)
@@ -134,7 +129,7 @@ namespace AccountReports
                         // reportData may already hold the rows added before the bad one.
                         foreach (var row in response.pc)
                         {
-                            var pcData = new MAccReportData();
+                            var pcData = new MReportData();
                             pcData.Pt = response.plat;
                             pcData.Aid = response.aid;
                             pcData.Dev = Privonex.MainSDK.V2.MyEnums.EReportDeviceType.PC;
@@ -155,7 +150,7 @@ namespace AccountReports
                     {
                         foreach (var row in response.mob)
                         {
-                            var mobileData = new MAccReportData();
+                            var mobileData = new MReportData();
                             mobileData.Pt = response.plat;
                             mobileData.Aid = response.aid;
                             mobileData.Dev = Privonex.MainSDK.V2.MyEnums.EReportDeviceType.MOBILE;
@@ -209,7 +204,7 @@ namespace AccountReports
                 string errorMessage;
                 // The error message from this call is not used. The method returns whatever list
                 // the call hands back, which may be null.
-                RequestUtil.GetAccountIndexDianjing(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
+                AccNetApi.ReportIndexDianjing(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
                 return items;
             }
             catch (Exception ex)
@@ -240,7 +235,7 @@ namespace AccountReports
                 request.ids = ids;
                 request.type = default(Privonex.MainSDK.V2.MyEnums.EReportDeviceType);
                 string errorMessage;
-                RequestUtil.GetAccountIndexVelsalix(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
+                AccNetApi.ReportIndexVelsalix(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
                 return items;
             }
             catch (Exception ex)
@@ -271,7 +266,7 @@ namespace AccountReports
                 request.ids = ids;
                 request.type = default(Privonex.MainSDK.V2.MyEnums.EReportDeviceType);
                 string errorMessage;
-                RequestUtil.GetAccountIndexBaidu(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
+                AccNetApi.ReportIndexBaidu(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
                 return items;
             }
             catch (Exception ex)
@@ -302,7 +297,7 @@ namespace AccountReports
                 request.ids = ids;
                 request.type = default(Privonex.MainSDK.V2.MyEnums.EReportDeviceType);
                 string errorMessage;
-                RequestUtil.GetAccountIndexSogou(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
+                AccNetApi.ReportIndexSogou(request, out List<MReportAccountIndexItemRsp> items, out errorMessage);
                 return items;
             }
             catch (Exception ex)

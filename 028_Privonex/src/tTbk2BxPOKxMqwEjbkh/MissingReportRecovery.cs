@@ -25,7 +25,7 @@ namespace tTbk2BxPOKxMqwEjbkh
         /// HaveNotData. It runs inside the account lock, so a slow handler holds up other entries
         /// for the same account.
         /// </summary>
-        internal delegate void ReportDataCallback(Privonex.MainSDK.V2.MyModels.User.ResAccList aAcc, Privonex.MainSDK.V2.MyEnums.EReportDeviceType aDeviceType, System.DateTime aStartDate, System.DateTime aEndDate, Privonex.Platform.Domain.Enums.EDownloadReportStatus aResultStatus, System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportData> aReportDataList);
+        internal delegate void ReportDataCallback(Privonex.MainSDK.V2.MyModels.User.ResAccList aAcc, Privonex.MainSDK.V2.MyEnums.EReportDeviceType aDeviceType, System.DateTime aStartDate, System.DateTime aEndDate, Privonex.Platform.Domain.Enums.EDownloadReportStatus aResultStatus, System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> aReportDataList);
 
         /// <summary>
         /// Static, so two recovery instances working on the same account also wait on the same
@@ -33,7 +33,7 @@ namespace tTbk2BxPOKxMqwEjbkh
         /// </summary>
         private static ConcurrentDictionary<decimal, object> _accountLocks;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static decimal GetAccountKey(Privonex.Platform.Domain.Models.Report.MAccReportMissData missData)
+        private static decimal GetAccountKey(Privonex.Platform.Domain.Models.Report.MReportMissingData missData)
         {
             try
             {
@@ -62,8 +62,8 @@ namespace tTbk2BxPOKxMqwEjbkh
         /// superseded.
         /// </summary>
         private Int32 _taskTag;
-        private Privonex.Platform.Domain.Models.MTaskController _taskController;
-        private System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportMissData> _missDataList;
+        private Privonex.Platform.Domain.Models.Report.MReportTaskController _taskController;
+        private System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportMissingData> _missDataList;
         private System.Action<Int32, Int32> _progressCallback;
         private Int32 _totalCount;
         /// <summary>
@@ -85,25 +85,25 @@ namespace tTbk2BxPOKxMqwEjbkh
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        private Privonex.Platform.Domain.Models.MTaskController GetTaskController()
+        private Privonex.Platform.Domain.Models.Report.MReportTaskController GetTaskController()
         {
             return _taskController;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        private void SetTaskController(Privonex.Platform.Domain.Models.MTaskController taskController)
+        private void SetTaskController(Privonex.Platform.Domain.Models.Report.MReportTaskController taskController)
         {
             _taskController = taskController;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        private System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportMissData> GetMissDataList()
+        private System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportMissingData> GetMissDataList()
         {
             return _missDataList;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        private void SetMissDataList(System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportMissData> missDataList)
+        private void SetMissDataList(System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportMissingData> missDataList)
         {
             _missDataList = missDataList;
         }
@@ -120,7 +120,7 @@ namespace tTbk2BxPOKxMqwEjbkh
             _progressCallback = callback;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public MissingReportRecovery(Privonex.Platform.Domain.Models.MTaskController taskController, System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportMissData> missDataList, MissingReportRecovery.ReportDataCallback reportDataCallback, System.Action<System.Int32, System.Int32> progressCallback)
+        public MissingReportRecovery(Privonex.Platform.Domain.Models.Report.MReportTaskController taskController, System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportMissingData> missDataList, MissingReportRecovery.ReportDataCallback reportDataCallback, System.Action<System.Int32, System.Int32> progressCallback)
         {
             // taskController and missDataList must be non-null: both are dereferenced in this
             // constructor.
@@ -154,7 +154,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                 // Sends 0 of total before any worker runs, so the listener sees the starting
                 // point.
                 GetProgressCallback()?.Invoke(_doneCount, _totalCount);
-                new Privonex.Platform.Domain.Common.MultiThreadHelper<Privonex.Platform.Domain.Models.Report.MAccReportMissData>(RecoverAccount, threadCount).Work(GetMissDataList());
+                new Privonex.Platform.Domain.Common.MultiThreadHelper<Privonex.Platform.Domain.Models.Report.MReportMissingData>(RecoverAccount, threadCount).Work(GetMissDataList());
                 return true;
             }
             catch (System.Exception ex)
@@ -164,7 +164,7 @@ namespace tTbk2BxPOKxMqwEjbkh
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RecoverAccount(Privonex.Platform.Domain.Models.Report.MAccReportMissData missData, Privonex.Platform.Domain.Common.MultiThreadTaskState state)
+        private void RecoverAccount(Privonex.Platform.Domain.Models.Report.MReportMissingData missData, Privonex.Platform.Domain.Common.MultiThreadTaskState state)
         {
             try
             {
@@ -233,7 +233,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     return;
                                 }
                                 Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
-                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportData> reportData;
+                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
                                 status = ReportServices.ReportFetcher.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
                                 // Checked again after the download, so a result that arrives after
                                 // cancellation is neither passed to the callback nor saved.
@@ -272,7 +272,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     return;
                                 }
                                 Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
-                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportData> reportData;
+                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
                                 status = AltReportServices.AltReportFetcher.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData);
                                 if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                 {
@@ -301,7 +301,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     return;
                                 }
                                 Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
-                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportData> reportData;
+                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
                                 status = ReportSourceServices.ReportSourceFetcher.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
                                 if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                 {
@@ -334,7 +334,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 if (missData.Device == Privonex.MainSDK.V2.MyEnums.EReportDeviceType.Mobile)
                                 {
                                     Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
-                                    System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportData> reportData;
+                                    System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
                                     status = ReportSourceServicesB.ReportSourceFetcherB.DownloadReport(missData.Acc, startDate, endDate, out reportData, true);
                                     if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                     {
@@ -368,7 +368,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 if (missData.Device == Privonex.MainSDK.V2.MyEnums.EReportDeviceType.Mobile)
                                 {
                                     Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
-                                    System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportData> reportData;
+                                    System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
                                     status = ReportDownload.ReportDownloader.DownloadAccountReport(missData.Acc, startDate, endDate, out reportData);
                                     if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                     {
@@ -414,7 +414,7 @@ namespace tTbk2BxPOKxMqwEjbkh
         /// element come back unchanged.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportMissData> Shuffle(System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccReportMissData> list)
+        private System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportMissingData> Shuffle(System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportMissingData> list)
         {
             try
             {
@@ -426,7 +426,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                     // is. For 3 items: position 2 swaps with 0..2, then position 1 swaps with
                     // 0..1.
                     int swapIndex = ThreadSafeRandom.ThreadsRandom.Next(index + 1);
-                    Privonex.Platform.Domain.Models.Report.MAccReportMissData item = list[swapIndex];
+                    Privonex.Platform.Domain.Models.Report.MReportMissingData item = list[swapIndex];
                     list[swapIndex] = list[index];
                     list[index] = item;
                 }

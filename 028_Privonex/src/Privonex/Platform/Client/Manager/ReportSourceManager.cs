@@ -90,12 +90,12 @@ namespace Privonex.Platform.Client.Manager
                     return true;
                 }
 
-                var ReportSDK = new ReportFetcher();
+                var ReportSDK = new AccountReports.AccountReportService();
                 // The window ends three days before today and starts syncDays earlier. With
                 // syncDays 60 it runs from today-63 to today-3, which is 61 days inclusive.
                 DateTime iStart = DateTime.Today.AddDays(0 - syncDays - 3), iEnd = DateTime.Today.AddDays(0 - 3);
                 List<MReportData> aData;
-                if (ReportSDK.獲取報表數據(aNeedAcc, iStart, iEnd, out aData) == false)
+                if (ReportSDK.TryGetAccountReportData(aNeedAcc, iStart, iEnd, out aData) == false)
                 {
                     return false;
                 }
@@ -117,7 +117,7 @@ namespace Privonex.Platform.Client.Manager
                     dayStatusDict[dt.Date] = 1;
                 }
 
-                var empty = ReportSDK.GetReportIndex(aNeedAcc);
+                var empty = ReportSDK.GetIndexItemsByPlatform(aNeedAcc);
                 if (empty != null && empty.Count > 0)
                     foreach (var o in empty)
                     {
@@ -717,8 +717,8 @@ namespace Privonex.Platform.Client.Manager
                     // Read before the runner starts. If it differs afterwards, the downloaded
                     // result is not assembled.
                     var taskTag = a.TaskTag;
-                    var x = new ReportTaskRunner(a, aReportMissingData, 下載Acc的報表, actionTick);
-                    var xxx = x.Start(1);
+                    var x = new tTbk2BxPOKxMqwEjbkh.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
+                    var xxx = x.StartRecovery(1);
 
                     //開始後看一下有否終止，如有被別的原因終止，同時停止
                     if (xxx == false || taskTag != a.TaskTag)
@@ -753,8 +753,8 @@ namespace Privonex.Platform.Client.Manager
                 if (aReportMissingData != null && aReportMissingData.Count > 0)
                 {
                     var taskTag = a.TaskTag;
-                    var x = new ReportTaskRunner(a, aReportMissingData, 下載Acc的報表, actionTick);
-                    var xxx = x.Start(1);
+                    var x = new tTbk2BxPOKxMqwEjbkh.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
+                    var xxx = x.StartRecovery(1);
 
                     //開始後看一下有否終止，如有被別的原因終止，同時停止
                     if (xxx == false || taskTag != a.TaskTag)
@@ -787,8 +787,8 @@ namespace Privonex.Platform.Client.Manager
                 if (aReportMissingData != null && aReportMissingData.Count > 0)
                 {
                     var taskTag = a.TaskTag;
-                    var x = new ReportTaskRunner(a, aReportMissingData, 下載Acc的報表, actionTick);
-                    var xxx = x.Start(2);
+                    var x = new tTbk2BxPOKxMqwEjbkh.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
+                    var xxx = x.StartRecovery(2);
 
                     //開始後看一下有否終止，如有被別的原因終止，同時停止
                     if (xxx == false || taskTag != a.TaskTag)

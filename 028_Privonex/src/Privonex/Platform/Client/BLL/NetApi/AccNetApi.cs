@@ -1,12 +1,11 @@
 using Jw.Common;
-using Prilarix.SDK.QH360.Api;
+using Jw.SDK.QH360.Api;
 using Privonex.Loginapi.LoginQH360.Model;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Common;
-using Privonex.Platform.Client.Helpers;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Report;
 using System;
@@ -850,7 +849,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			}, "");
 		}
 
-		internal static bool ReportAccountBaidu(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MAccReportData> aReportData, out string aMsg)
+		internal static bool ReportAccountBaidu(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MReportData> aReportData, out string aMsg)
 		{
 			aMsg = "未知错误";
 			bool result;
@@ -892,7 +891,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						}
 					}
 					setReportAccountBaidu.rows = new List<SetReportAccount.Baidu>();
-					foreach (MAccReportData maccReportData in aReportData)
+					foreach (MReportData maccReportData in aReportData)
 					{
 						SetReportAccount.Baidu baidu = new SetReportAccount.Baidu();
 						// Values are round-tripped through ToString so MyConvert can fall back to
@@ -942,7 +941,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			return result;
 		}
 
-		internal static bool ReportAccountDianjing(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MAccReportData> aReportData, out string aMsg)
+		internal static bool ReportAccountDianjing(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MReportData> aReportData, out string aMsg)
 		{
 			aMsg = "未知错误";
 			bool result;
@@ -980,7 +979,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						}
 					}
 					setReportAccountDianjing.rows = new List<SetReportAccount.Dianjing>();
-					foreach (MAccReportData maccReportData in aReportData)
+					foreach (MReportData maccReportData in aReportData)
 					{
 						SetReportAccount.Dianjing dianjing = new SetReportAccount.Dianjing();
 						// Fields that fail to parse become 0 rather than failing the batch.
@@ -1024,7 +1023,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			return result;
 		}
 
-		internal static bool ReportAccountSogou(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MAccReportData> aReportData, out string aMsg)
+		internal static bool ReportAccountSogou(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MReportData> aReportData, out string aMsg)
 		{
 			aMsg = "未知错误";
 			bool result;
@@ -1060,7 +1059,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						}
 					}
 					setReportAccountSogou.rows = new List<SetReportAccount.Sogou>();
-					foreach (MAccReportData maccReportData in aReportData)
+					foreach (MReportData maccReportData in aReportData)
 					{
 						SetReportAccount.Sogou sogou = new SetReportAccount.Sogou();
 						sogou.cost = MyConvert.ToDecimal(maccReportData.Cost.ToString(), 0M);
@@ -1109,7 +1108,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			return result;
 		}
 
-		internal static bool ReportAccountVelsalix(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MAccReportData> aReportData, out string aMsg)
+		internal static bool ReportAccountVelsalix(ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MReportData> aReportData, out string aMsg)
 		{
 			aMsg = "未知错误";
 			bool result;
@@ -1146,7 +1145,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						}
 					}
 					setReportAccountVelsalix.rows = new List<SetReportAccount.Velsalix>();
-					foreach (MAccReportData maccReportData in aReportData)
+					foreach (MReportData maccReportData in aReportData)
 					{
 						SetReportAccount.Velsalix velsalix = new SetReportAccount.Velsalix();
 						velsalix.cost = MyConvert.ToDecimal(maccReportData.Cost.ToString(), 0M);
@@ -1195,7 +1194,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 		/// The caller must not change aReportData after this call, because the list is read later
 		/// on the pool thread rather than copied here.
 		/// </summary>
-		internal static void ReportAccountByThread(EPlatform aPlatform, ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MAccReportData> aReportData)
+		internal static void ReportAccountByThread(EPlatform aPlatform, ResAccList aAcc, DateTime aStartDate, DateTime aEndDate, EReportDeviceType aReportDevice, List<MReportData> aReportData)
 		{
 			// Fire-and-forget: every platform upload runs on a pool thread and its message is
 			// discarded, so failures show only in the log. Platforms not listed in the switch are

@@ -1,4 +1,5 @@
 using Privonex.Platform.Domain.Common;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Models.Report;

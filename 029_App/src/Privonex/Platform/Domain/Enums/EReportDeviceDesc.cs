@@ -7,11 +7,11 @@ namespace Privonex.Platform.Domain.Enums
     /// </summary>
     public enum EReportDeviceDesc
     {
-        [AttachBinderData("全部设备")]
+        [AttachBinderData("全部终端")]
         All,
-        [AttachBinderData("计算机")]
+        [AttachBinderData("电脑端")]
         PC,
-        [AttachBinderData("移动设备")]
+        [AttachBinderData("手机端")]
         Mobile,
         [AttachBinderData("{0} 至 {1}")]
         DateRange

@@ -55,8 +55,8 @@ namespace Privonex.Platform.Client.Report.Dashboard
 
                 this.deviceList = new List<MReportDeviceItem>();
                 this.deviceList.Add(new MReportDeviceItem() { Value = EReportDeviceType.All, Desc = "全部终端" });
-                this.deviceList.Add(new MReportDeviceItem() { Value = EReportDeviceType.PCOnly, Desc = "电脑端" });
-                this.deviceList.Add(new MReportDeviceItem() { Value = EReportDeviceType.MobileOnly, Desc = "手机端" });
+                this.deviceList.Add(new MReportDeviceItem() { Value = EReportDeviceType.PC, Desc = "电脑端" });
+                this.deviceList.Add(new MReportDeviceItem() { Value = EReportDeviceType.Mobile, Desc = "手机端" });
                 this.ComboBox_Device.SelectedValuePath = "Value";
                 this.ComboBox_Device.DisplayMemberPath = "Desc";
                 this.ComboBox_Device.ItemsSource = this.deviceList;

@@ -407,7 +407,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 // links are hidden. The early return leaves their old text unchanged.
                 if (ReportCondition == null || ReportCondition.AccountList == null || ReportCondition.AccountList.Count == 0)
                 {
-                    this.InvokeOnCheck((Action)(() =>
+                    InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                     {
                         LinkButton_Condition_EmptyAccount.Content = "空账户";
                         LinkButton_Condition_EmptyAccount.Visibility = Visibility.Visible;
@@ -418,7 +418,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 }
                 else
                 {
-                    this.InvokeOnCheck((Action)(() =>
+                    InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                     {
                         LinkButton_Condition_EmptyAccount.Visibility = Visibility.Collapsed;
                         StackPanel_Condition.Visibility = Visibility.Visible;
@@ -429,7 +429,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 // called from ProcessRefresh; only the assignments go through InvokeOnCheck.
                 string _AccountCountDesc = SetAccountCountDesc();
                 // 第一个按钮
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     LinkButton_Condition_Account.Content = _AccountCountDesc;
                 }));
@@ -451,14 +451,14 @@ namespace Privonex.Platform.Client.Report.Dashboard
                     default:
                         break;
                 }
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     LinkButton_Condition_Device.Content = _DeviceDesc;
                 }));
 
                 // 第三个按钮
                 string _DateRangeDesc = String.Format("{0}至{1}", ReportCondition.StartDate.ToString("yyyy-MM-dd"), ReportCondition.EndDate.ToString("yyyy-MM-dd"));
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     LinkButton_Condition_DateRange.Content = _DateRangeDesc;
                 }));
@@ -499,7 +499,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 // BeginRefresh blocks until ProcessRefresh's finally block sets the event again.
                 RefreshMutex.Reset();
 
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     MySpinner.Begin();
                 }), null);
@@ -700,7 +700,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 // exception. A caller blocked in WaitRefresh is therefore always released and the
                 // spinner always stops.
                 RefreshMutex.Set();
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     MySpinner.End();
                 }), null);
@@ -846,7 +846,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             try
             {
                 BitmapImage _Image = null;
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     if (a == b)
                     {
@@ -877,7 +877,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
             try
             {
                 BitmapImage _Image = null;
-                this.InvokeOnCheck((Action)(() =>
+                InvokeHelper.InvokeOnCheck(this, (Action)(() =>
                 {
                     if (a == b)
                     {

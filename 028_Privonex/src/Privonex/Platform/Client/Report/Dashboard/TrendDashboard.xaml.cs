@@ -19,8 +19,6 @@ using Privonex.Platform.Client.Windows.SystemWindow;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Common;
-using Privonex.Platform.Domain.Security;
-using Privonex.Platform.Client.Report.Component;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.MainSDK.V2.MyEnums;
 

@@ -19,6 +19,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
     using global::LiveCharts.Wpf;
     using global::Logging;
     using global::Pro.Common;
+    using MyConvert = global::Pro.Common.MyConvert;
 
     using System;
     using System.Collections.Generic;

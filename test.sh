@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds Privonex.sln and runs the xunit tests under Mono; the last line reads "N passed, N failed".
+# Builds Privonex.sln and runs the xunit tests under Mono (WinForms tests on a virtual X display); the last line reads "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
 need=()
@@ -13,7 +13,7 @@ dotnet restore Privonex.sln -v:q || exit 1
 dotnet build Privonex.sln --no-restore -nologo -v:q -clp:NoSummary || exit 1
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 out=$(mktemp)
-timeout 1800 mono "$runner" tests/Privonex.Tests/bin/Debug/Privonex.Tests.dll -noshadow -xml "$out" | tail -n 40
+timeout 1800 xvfb-run -a mono "$runner" tests/Privonex.Tests/bin/Debug/Privonex.Tests.dll -noshadow -xml "$out" | tail -n 40
 rc=${PIPESTATUS[0]}
 python3 - "$out" <<'PY'
 import sys, xml.etree.ElementTree as E

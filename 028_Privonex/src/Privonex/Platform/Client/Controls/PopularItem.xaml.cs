@@ -114,7 +114,7 @@ namespace Privonex.Platform.Client.Controls
                 args.Control = this;
                 // The click is tracked before the open starts, so it is recorded even if opening
                 // later fails.
-                TrackManager.ClickV2(MainSDK.V2.MyEnums.EModuleCodeV2.Platform, 2001006, "热门应用::打开", ((int)args.Product).ToString());
+                TrackManager.ClickV2(MainSDK.V2.MyEnums.EModuleCodeV2.管家_推荐, 2001006, "热门应用::打开", ((int)args.Product).ToString());
                 // OpenApp runs on a pool thread so the click does not block the UI; this catch
                 // never sees its exceptions.
                 ThreadWorkHelper.Pool(() =>

@@ -31,7 +31,6 @@ using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.Acc;
-using Privonex.MainSDK.V2.POST;
 using Privonex.Platform.Client.Manager;
 using Jw.Common;
 namespace Privonex.Platform.Client.Manager
@@ -98,11 +97,11 @@ namespace Privonex.Platform.Client.Manager
                                 // child of that parent.
                                 if (item.Parid == 0)
                                 {
-                                    acc.ARole = AccRole.VIP;
+                                    acc.ARole = AccRole.General;
                                 }
                                 else
                                 {
-                                    acc.ARole = AccRole.CHILD;
+                                    acc.ARole = AccRole.Server;
                                 }
                                 acc.ParId = item.Parid;
                                 acc.ParName = item.ParName;

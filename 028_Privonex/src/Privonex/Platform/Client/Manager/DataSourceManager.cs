@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Privonex.Platform.Client.Controls;
-using Privonex.Platform.Domain.Entity.Auth;
 using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models.Modules;
 using Privonex.Platform.Domain.Models.Plugins;

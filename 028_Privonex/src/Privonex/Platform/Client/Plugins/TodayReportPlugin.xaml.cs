@@ -6,7 +6,6 @@ using Pro.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Common;
-using Privonex.Platform.Client.CustomControls.ListControl;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Client.Manager;
 

@@ -8,7 +8,6 @@ using Privonex.MainSDK.V2;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.Controls;
 using Privonex.Platform.Client.Manager;
-using Privonex.Platform.Client.UtilCode;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Models.Page;
@@ -78,7 +77,7 @@ namespace Privonex.Platform.Client.Modules.HomePage {
         private void Button_MoreApp_Click(object sender, RoutedEventArgs e) {
             // The click is recorded before navigating. Neither call is guarded, so an exception
             // leaves this handler.
-            TrackManager.ClickV2(MyEnums.EModuleCodeV2.AdmiPop, (long)MyEnums.EPageCodeAdmiPop.AppModule, LogHelper.RANK_TO_C, "", true);
+            TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_推荐, (long)MyEnums.EPageCodeAdmiPop.AppModule, LogHelper.RANK_TO_C, "", true);
             PageRulesManager.ToLoadPageByAnyUrl(new MOpenWeb() { Url = UrlConfig.Mall });
         }
 

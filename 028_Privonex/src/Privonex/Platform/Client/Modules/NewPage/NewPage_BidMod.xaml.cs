@@ -2,7 +2,6 @@ using Privonex.Platform.Client.CustomControls.ScrollViewControl;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Interface;
-using Privonex.Platform.Domain.SummaryModels;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Controls;
 using Pro.Common;

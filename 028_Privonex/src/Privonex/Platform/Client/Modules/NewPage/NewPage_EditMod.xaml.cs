@@ -12,7 +12,6 @@ using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Modules;
 using Privonex.Platform.Domain.Models.Page;
 using Privonex.Platform.Client.Manager;
-using Privonex.Platform.Client.ZLogger;
 using Privonex.Platform.Client.CustomControls.ButtonControl;
 using Privonex.Platform.Domain.Interface;
 using Privonex.MainSDK.V2;
@@ -67,7 +66,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("NewPage_EditMod Create Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("NewPage_EditMod Create Err", ex);
             }
         }
 
@@ -106,7 +105,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
                 _MOpenApp.AccID = item.AccID;
                 _MOpenApp.OpenCallback = (b) => { On_OpenPage_OpenCallback(b); };
 
-                TrackManager.ClickV2(EModuleCodeV2.P_pageHome_full, 5005005, "双击打开某客户端", ""+((int)_MOpenApp.Product), true);
+                TrackManager.ClickV2(EModuleCodeV2.管家_新建, 5005005, "双击打开某客户端", ""+((int)_MOpenApp.Product), true);
                 // Opening runs on a worker so the UI is not held up. The result arrives later
                 // through OpenCallback.
                 ThreadWorkHelper.Pool(() => {
@@ -115,7 +114,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("ListBoxItem_MouseDoubleClick Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ListBoxItem_MouseDoubleClick Err", ex);
             }
         }
 
@@ -154,14 +153,14 @@ namespace Privonex.Platform.Client.Modules.NewPage
                 _MOpenApp.AccID = item.AccID;
                 _MOpenApp.OpenCallback = (d) => { On_OpenPage_OpenCallback(d); };
 
-                TrackManager.ClickV2(EModuleCodeV2.P_pageHome_full, 5005005, "双击打开某客户端", "" + ((int)_MOpenApp.Product),true);
+                TrackManager.ClickV2(EModuleCodeV2.管家_新建, 5005005, "双击打开某客户端", "" + ((int)_MOpenApp.Product),true);
                 ThreadWorkHelper.Pool(() => {
                     PageRulesManager.PageOpenApp(_MOpenApp);
                 }, "");
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("Button_Click Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Click Err", ex);
             }
         }
 
@@ -200,7 +199,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("RadioButton_Checked Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RadioButton_Checked Err", ex);
             }
         }
         private void On_Button_Refresh_Click(object sender, RoutedEventArgs e)
@@ -211,7 +210,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("你点击了刷新按钮", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("你点击了刷新按钮", ex);
             }
         }
         #region 公开方法
@@ -223,7 +222,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("RefreshControl Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RefreshControl Err", ex);
             }
         }
         #endregion
@@ -298,7 +297,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("AccountListMod Filter Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountListMod Filter Err", ex);
                 return false;
             }
         }
@@ -333,7 +332,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("AccountListMod SearchKeys_SearchEvent Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("AccountListMod SearchKeys_SearchEvent Err", ex);
             }
         }
         private void Count(int aCount)
@@ -363,7 +362,7 @@ namespace Privonex.Platform.Client.Modules.NewPage
             }
             catch (Exception ex)
             {
-                AppLoger.Instance().Print.Error("OpenPage_OpenCallback Err", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("OpenPage_OpenCallback Err", ex);
             }
         }
 

@@ -3,27 +3,21 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Privonex.MainSDK.V2;
-using Privonex.Login.Models;
 
 using Privonex.Login;
-using Privonex.Login.Common.Config;
 
 using Privonex.Platform.Client.Common.Config;
-using Privonex.Platform.Client.Common.Events;
 using Privonex.Platform.Client.Manager;
 
 using Privonex.Platform.Domain.Common;
-using Privonex.Platform.Domain.Data;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Models;
 
 using Privonex.Platform.Domain.Models.Controls;
-using Privonex.Platform.Domain.Models.Menu;
 
 using Privonex.Platform.Client.Controls;
 
 using Privonex.Platform.Domain.Models.Page;
-using Privonex.Platform.Domain.Models.Passport;
 
 
 

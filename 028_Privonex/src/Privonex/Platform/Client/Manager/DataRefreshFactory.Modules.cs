@@ -32,6 +32,7 @@ using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
 using Jw.Common;
 namespace Privonex.Platform.Client.Manager
 {

@@ -3,6 +3,7 @@ using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Models;
+using Privonex.Platform.Domain.Models.Modules;
 using Privonex.Platform.Domain.Models.Controls;
 using Pro.Common;
 using Privonex.Platform.Client.Manager;

@@ -10,6 +10,8 @@ using Privonex.MainSDK;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Modules;
+using Privonex.Platform.Domain.Models.Controls;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Domain.Models.Page;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.CustomControls.ButtonControl;

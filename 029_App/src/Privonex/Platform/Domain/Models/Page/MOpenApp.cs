@@ -1,4 +1,7 @@
+using System;
 using Jw.Common;
+using Privonex.Platform.Domain.Enums;
+using Privonex.Platform.Domain.Interface;
 
 namespace Privonex.Platform.Domain.Models.Page
 {
@@ -11,5 +14,7 @@ namespace Privonex.Platform.Domain.Models.Page
         public bool Selected { get; set; }
         public long AccID { get; set; }
         public string AccName { get; set; }
+        public IInstallEvent Control { get; set; }
+        public Action<EPageOpenStatus> OpenCallback { get; set; }
     }
 }

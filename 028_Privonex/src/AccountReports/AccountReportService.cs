@@ -153,7 +153,7 @@ namespace AccountReports
                             var mobileData = new MReportData();
                             mobileData.Pt = response.plat;
                             mobileData.Aid = response.aid;
-                            mobileData.Dev = Privonex.MainSDK.V2.MyEnums.EReportDeviceType.MOBILE;
+                            mobileData.Dev = Privonex.MainSDK.V2.MyEnums.EReportDeviceType.Mobile;
                             // The mobile rows use the same column layout as the PC rows above.
                             mobileData.Dt = DateTime.Parse(row[0].ToString()).Date;
                             mobileData.Imp = MyConvert.ToLong(row[1].ToString());

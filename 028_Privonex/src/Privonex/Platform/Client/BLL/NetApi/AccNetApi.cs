@@ -1,5 +1,4 @@
 using Jw.Common;
-using Jw.SDK.QH360.Api;
 using Privonex.Loginapi.LoginQH360.Model;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
@@ -766,7 +765,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 		/// Overload for a manager login result; it builds the same request as the QH360 overload,
 		/// so both share log codes 148 to 150.
 		/// </summary>
-		internal static bool SetTokenDianjingAgent(string aName, AccountService.ManagerLoginResponse aLoginType, out string aMsg)
+		internal static bool SetTokenDianjingAgent(string aName, Privonex.zenriria.Model.accountManagerLoginRsp aLoginType, out string aMsg)
 		{
 			aMsg = "未知错误";
 			bool result;
@@ -774,7 +773,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			{
 				// A null or empty customer list returns false with the default message and no
 				// request is sent.
-				bool flag = aLoginType == null || aLoginType.customerList == null || aLoginType.customerList.Length == 0;
+				bool flag = aLoginType == null || aLoginType.customerList == null || aLoginType.customerList.Count == 0;
 				if (flag)
 				{
 					result = false;
@@ -786,7 +785,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					SetTokenDJA setTokenDJA = new SetTokenDJA();
 					setTokenDJA.Name = aName;
 					setTokenDJA.Tokens = new List<SetTokenDJ>();
-					foreach (AccountService.ManagerItem managerItem in aLoginType.customerList)
+					foreach (Privonex.zenriria.Model.accountCustomerItem managerItem in aLoginType.customerList)
 					{
 						SetTokenDJ setTokenDJ = new SetTokenDJ();
 						setTokenDJ.at = managerItem.accessToken;
@@ -838,7 +837,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			}, "");
 		}
 
-		internal static void SetTokenDianjingAgentByThread(string aName, AccountService.ManagerLoginResponse aLoginType)
+		internal static void SetTokenDianjingAgentByThread(string aName, Privonex.zenriria.Model.accountManagerLoginRsp aLoginType)
 		{
 			// Same as the other overload: the result is discarded and aLoginType is read later on
 			// the pool thread, so the caller must not change it after queuing.
@@ -883,7 +882,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountBaidu.type = SetReportAccount.Type.MOBILE;
+							setReportAccountBaidu.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -971,7 +970,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountDianjing.type = SetReportAccount.Type.MOBILE;
+							setReportAccountDianjing.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -1051,7 +1050,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountSogou.type = SetReportAccount.Type.MOBILE;
+							setReportAccountSogou.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -1137,7 +1136,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountVelsalix.type = SetReportAccount.Type.MOBILE;
+							setReportAccountVelsalix.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{

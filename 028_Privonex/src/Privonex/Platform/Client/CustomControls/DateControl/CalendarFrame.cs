@@ -20,6 +20,7 @@ namespace Privonex.Platform.Client.CustomControls.DateControl
         public DateTime? EndDate { get { return start.DisplayDateEnd; } set { start.DisplayDateEnd = end.DisplayDateEnd = value; } }
         public DateTime SelectedStartDate { get { return selectedStart; } set { selectedStart = value; start.SelectedDate = value; } }
         public DateTime SelectedEndDate { get { return selectedEnd; } set { selectedEnd = value; end.SelectedDate = value; } }
+        public EReportDate SelectedDateType { get; set; }
 
         public CalendarFrame()
         {

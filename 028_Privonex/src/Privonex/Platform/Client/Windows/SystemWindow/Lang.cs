@@ -7,5 +7,6 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
     {
         internal const string App_WideOperationFailed = "App_WideOperationFailed";
         internal const string Err_BatchModifiedFailed = "Err_BatchModifiedFailed";
+        internal const string Err_QuerySelectedFailed = "Err_QuerySelectedFailed";
     }
 }

@@ -9,6 +9,9 @@ using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Report;
 using Logging;
+using Pro.Common;
+using Privonex.Platform.Domain.Enums;
+using MyEnums = Privonex.MainSDK.V2.MyEnums;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow
 {
@@ -38,9 +41,9 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             try
             {
                 List<MReportDeviceItem> aReportDeviceList = new List<MReportDeviceItem>();
-                aReportDeviceList.Add(new MReportDeviceItem() { Value = MyEnums.EReportDeviceType.All, Desc = Lang.drp_Allplatforms });
-                aReportDeviceList.Add(new MReportDeviceItem() { Value = MyEnums.EReportDeviceType.Pc, Desc = Lang.tabi_WebPC });
-                aReportDeviceList.Add(new MReportDeviceItem() { Value = MyEnums.EReportDeviceType.Mobile, Desc = Lang.tabi_Mobilewebsite });
+                aReportDeviceList.Add(new MReportDeviceItem() { Value = MyEnums.EReportDeviceType.All, Desc = EReportDeviceDesc.All.GetAttachBinderData() });
+                aReportDeviceList.Add(new MReportDeviceItem() { Value = MyEnums.EReportDeviceType.PC, Desc = EReportDeviceDesc.PC.GetAttachBinderData() });
+                aReportDeviceList.Add(new MReportDeviceItem() { Value = MyEnums.EReportDeviceType.Mobile, Desc = EReportDeviceDesc.Mobile.GetAttachBinderData() });
 
                 ComboBox_Device.ItemsSource = aReportDeviceList;
 
@@ -157,7 +160,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             {
                 // The comparison range is recomputed only when the picker reports a date type
                 // other than the enum's default value; otherwise it keeps what the user set.
-                if (DateFrame_SelectRange.SelectedDateType != default(Platform.Client.CustomControls.DateControl.DateControlMenu.ItemClickEventArgs.EDateType))
+                if (DateFrame_SelectRange.SelectedDateType != default(Platform.Client.CustomControls.DateControl.EReportDate))
                 {
                     DateTime aSelectedStartDate = DateFrame_SelectRange.SelectedStartDate;
                     DateTime aSelectedEndDate = DateFrame_SelectRange.SelectedEndDate;

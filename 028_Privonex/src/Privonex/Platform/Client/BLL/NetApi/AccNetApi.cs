@@ -47,7 +47,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -94,7 +94,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -137,7 +137,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -180,7 +180,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -223,7 +223,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -270,7 +270,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -313,7 +313,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -356,7 +356,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -395,7 +395,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -434,7 +434,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -473,7 +473,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -515,7 +515,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -554,7 +554,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -593,7 +593,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -632,7 +632,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -675,7 +675,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -716,7 +716,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				{
 					// One timestamp is taken before the loop so every token in a single upload
 					// carries the same update time.
-					DateTime dateTime = DateTimeNow.Get();
+					DateTime dateTime = Manager.ServiceManager.ServerTime();
 					SetTokenDJA setTokenDJA = new SetTokenDJA();
 					setTokenDJA.Name = aAgentData.LoginName;
 					setTokenDJA.Tokens = new List<SetTokenDJ>();
@@ -738,7 +738,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag4 = result2.status == ResutStatus.BusinessError;
+						bool flag4 = result2.status == ResutStatus.Failure;
 						if (flag4)
 						{
 							aMsg = "参数异常";
@@ -781,7 +781,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				else
 				{
 					// All tokens in this batch share one update time, taken once before the loop.
-					DateTime dateTime = DateTimeNow.Get();
+					DateTime dateTime = Manager.ServiceManager.ServerTime();
 					SetTokenDJA setTokenDJA = new SetTokenDJA();
 					setTokenDJA.Name = aName;
 					setTokenDJA.Tokens = new List<SetTokenDJ>();
@@ -803,7 +803,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag3 = result2.status == ResutStatus.BusinessError;
+						bool flag3 = result2.status == ResutStatus.Failure;
 						if (flag3)
 						{
 							aMsg = "参数异常";
@@ -915,7 +915,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";
@@ -999,7 +999,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";
@@ -1082,7 +1082,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";
@@ -1164,7 +1164,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";

@@ -123,8 +123,8 @@ namespace Privonex.Platform.Domain.Models.Report
         }
 
         /// <summary>
-        /// Cpc, Ctr and Cpm are stored as given, not worked out here from Cost, Click and Imp, so
-        /// they can disagree with those fields.
+        /// Cpc, Ctr and Cpm are stored as given unless SetCpc/SetCtr work them out from Cost, Click
+        /// and Imp, so they can disagree with those fields.
         /// </summary>
         private double mCpc;
 
@@ -154,6 +154,18 @@ namespace Privonex.Platform.Domain.Models.Report
             {
                 mCtr = value;
             }
+        }
+
+        /// <summary>点击单价：Cost / Click，点击或花费为 0 时为 0（与报表汇总同一规则）。</summary>
+        public void SetCpc()
+        {
+            mCpc = (mClick == 0 || mCost == 0) ? 0 : mCost / mClick;
+        }
+
+        /// <summary>点击率（小数）：Click / Imp，点击或展现为 0 时为 0。</summary>
+        public void SetCtr()
+        {
+            mCtr = (mClick == 0 || mImp == 0) ? 0 : (double)mClick / mImp;
         }
 
         private double mCpm;

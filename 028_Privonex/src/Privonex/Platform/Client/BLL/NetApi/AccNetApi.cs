@@ -1,5 +1,4 @@
 using Jw.Common;
-using Jw.SDK.QH360.Api;
 using Privonex.Loginapi.LoginQH360.Model;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
@@ -48,7 +47,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -95,7 +94,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -138,7 +137,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -181,7 +180,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -224,7 +223,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -271,7 +270,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -314,7 +313,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -357,7 +356,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -396,7 +395,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -435,7 +434,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -474,7 +473,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -516,7 +515,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -555,7 +554,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -594,7 +593,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -633,7 +632,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -676,7 +675,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				}
 				else
 				{
-					bool flag2 = result2.status == ResutStatus.BusinessError;
+					bool flag2 = result2.status == ResutStatus.Failure;
 					if (flag2)
 					{
 						aMsg = "参数异常";
@@ -717,7 +716,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				{
 					// One timestamp is taken before the loop so every token in a single upload
 					// carries the same update time.
-					DateTime dateTime = DateTimeNow.Get();
+					DateTime dateTime = Manager.ServiceManager.ServerTime();
 					SetTokenDJA setTokenDJA = new SetTokenDJA();
 					setTokenDJA.Name = aAgentData.LoginName;
 					setTokenDJA.Tokens = new List<SetTokenDJ>();
@@ -739,7 +738,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag4 = result2.status == ResutStatus.BusinessError;
+						bool flag4 = result2.status == ResutStatus.Failure;
 						if (flag4)
 						{
 							aMsg = "参数异常";
@@ -766,7 +765,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 		/// Overload for a manager login result; it builds the same request as the QH360 overload,
 		/// so both share log codes 148 to 150.
 		/// </summary>
-		internal static bool SetTokenDianjingAgent(string aName, AccountService.ManagerLoginResponse aLoginType, out string aMsg)
+		internal static bool SetTokenDianjingAgent(string aName, Privonex.zenriria.Model.accountManagerLoginRsp aLoginType, out string aMsg)
 		{
 			aMsg = "未知错误";
 			bool result;
@@ -774,7 +773,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			{
 				// A null or empty customer list returns false with the default message and no
 				// request is sent.
-				bool flag = aLoginType == null || aLoginType.customerList == null || aLoginType.customerList.Length == 0;
+				bool flag = aLoginType == null || aLoginType.customerList == null || aLoginType.customerList.Count == 0;
 				if (flag)
 				{
 					result = false;
@@ -782,11 +781,11 @@ namespace Privonex.Platform.Client.BLL.NetApi
 				else
 				{
 					// All tokens in this batch share one update time, taken once before the loop.
-					DateTime dateTime = DateTimeNow.Get();
+					DateTime dateTime = Manager.ServiceManager.ServerTime();
 					SetTokenDJA setTokenDJA = new SetTokenDJA();
 					setTokenDJA.Name = aName;
 					setTokenDJA.Tokens = new List<SetTokenDJ>();
-					foreach (AccountService.ManagerItem managerItem in aLoginType.customerList)
+					foreach (Privonex.zenriria.Model.accountCustomerItem managerItem in aLoginType.customerList)
 					{
 						SetTokenDJ setTokenDJ = new SetTokenDJ();
 						setTokenDJ.at = managerItem.accessToken;
@@ -804,7 +803,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag3 = result2.status == ResutStatus.BusinessError;
+						bool flag3 = result2.status == ResutStatus.Failure;
 						if (flag3)
 						{
 							aMsg = "参数异常";
@@ -838,7 +837,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 			}, "");
 		}
 
-		internal static void SetTokenDianjingAgentByThread(string aName, AccountService.ManagerLoginResponse aLoginType)
+		internal static void SetTokenDianjingAgentByThread(string aName, Privonex.zenriria.Model.accountManagerLoginRsp aLoginType)
 		{
 			// Same as the other overload: the result is discarded and aLoginType is read later on
 			// the pool thread, so the caller must not change it after queuing.
@@ -883,7 +882,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountBaidu.type = SetReportAccount.Type.MOBILE;
+							setReportAccountBaidu.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -916,7 +915,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";
@@ -971,7 +970,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountDianjing.type = SetReportAccount.Type.MOBILE;
+							setReportAccountDianjing.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -1000,7 +999,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";
@@ -1051,7 +1050,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountSogou.type = SetReportAccount.Type.MOBILE;
+							setReportAccountSogou.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -1083,7 +1082,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";
@@ -1137,7 +1136,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 						bool flag3 = eReportDeviceType == EReportDeviceType.Mobile;
 						if (flag3)
 						{
-							setReportAccountVelsalix.type = SetReportAccount.Type.MOBILE;
+							setReportAccountVelsalix.type = SetReportAccount.Type.Mobile;
 						}
 						else
 						{
@@ -1165,7 +1164,7 @@ namespace Privonex.Platform.Client.BLL.NetApi
 					}
 					else
 					{
-						bool flag5 = result2.status == ResutStatus.BusinessError;
+						bool flag5 = result2.status == ResutStatus.Failure;
 						if (flag5)
 						{
 							aMsg = "参数异常";

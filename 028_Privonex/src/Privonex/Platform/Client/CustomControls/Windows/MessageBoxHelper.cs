@@ -13,6 +13,11 @@ namespace Privonex.Platform.Client.CustomControls.Windows
             return Show(aText, string.Empty, MessageBoxButton.OK, EMessageBoxImage.Information, aTopmost);
         }
 
+        public static MessageBoxResult Show(string aText, string aCaption, bool aTopmost)
+        {
+            return Show(aText, aCaption, MessageBoxButton.OK, aTopmost);
+        }
+
         public static MessageBoxResult Show(string aText, string aCaption, MessageBoxButton aButton = MessageBoxButton.OK, bool aTopmost = false)
         {
             return Show(aText, aCaption, aButton, EMessageBoxImage.Information, aTopmost);

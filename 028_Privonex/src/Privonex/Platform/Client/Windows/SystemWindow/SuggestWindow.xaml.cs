@@ -332,7 +332,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("删除建议临时文件异常", ex);
                 }
                 //行为
-                Analytics.ActionTracker.Click(EModuleCodeV2.SystemWindow, 2004001L, "提交建议", "", true);
+                Privonex.MainSDK.V2.TrackManager.ClickV2(EModuleCodeV2.管家_软件, 2004001L, "提交建议", "", true);
                 return true;
             }
             catch (Exception ex)

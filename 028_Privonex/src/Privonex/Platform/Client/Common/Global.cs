@@ -17,5 +17,10 @@ namespace Privonex.Platform.Client
         {
             return typeof(Global).Assembly.GetName().Version;
         }
+
+        public static string GetUpdateTitle()
+        {
+            return "更新软件";
+        }
     }
 }

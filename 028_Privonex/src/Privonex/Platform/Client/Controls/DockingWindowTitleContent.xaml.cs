@@ -1,7 +1,5 @@
 using Privonex.MainSDK.V2;
-using Privonex.Platform.Client.Common.Tongji;
 using Privonex.Platform.Domain.Common;
-using Privonex.Platform.Domain.Enums.PC;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models.Page;

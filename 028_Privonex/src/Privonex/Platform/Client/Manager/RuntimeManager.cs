@@ -151,5 +151,13 @@ namespace Privonex.Platform.Client.Manager
                 return false;
             }
         }
+
+        /// <summary>
+        /// 退出程序
+        /// </summary>
+        public static void ToExit()
+        {
+            System.Windows.Application.Current?.Dispatcher.Invoke(() => System.Windows.Application.Current.Shutdown());
+        }
     }
 }

@@ -1,14 +1,15 @@
 using Privonex.MainSDK;
 using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.Common;
 using Privonex.Platform.Client.Bll.Download;
 using Privonex.Platform.Client.Common;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Windows.SystemWindow;
 using Privonex.Platform.Domain;
-using MainSDK.V2.DBService.DBModel;
+using Privonex.Platform.Domain.Enums;
 using Pro.Common.Tools;
-using ProHero.DomainProvider;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -49,8 +50,8 @@ namespace Privonex.Platform.Client.Manager
         {
             try
             {
-                var result = ServiceManager.soft_Get(MyVar.CurrentPID);
-                if (result.status != ResutStatus.操作成功 || result.body == null)
+                var result = ServiceManager.Config(Global.GetPID());
+                if (result.status != ResutStatus.Success || result.body == null)
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取软件设置失败!失败原因:" + ServiceManager.GetErrorJson(result));
                     // Cleared so that a config from an earlier run never drives a download.
@@ -102,7 +103,7 @@ namespace Privonex.Platform.Client.Manager
                     }
                     else
                     {
-                        var result = MessageBoxHelper.Show("已经下载了最新版本的软件，是否现在安装？", "更新软件", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, false);
+                        var result = MessageBoxHelper.Show("已经下载了最新版本的软件，是否现在安装？", "更新软件", MessageBoxButton.YesNo, EMessageBoxImage.Information, false);
                         if (result == MessageBoxResult.Yes)
                         {
                             string arg = "--RunFrom HarlequinPlatform";
@@ -132,7 +133,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 // A download starts only when CompareVersion returns false for the local version
                 // against the online vc.
-                var isNew = VersionHelper.CompareVersion(MyVar.PlatformVersion.ToString(), OnlineConfig.vc);
+                var isNew = VersionHelper.CompareVersion(Global.GetSV().ToString(), OnlineConfig.vc);
                 if (!isNew)
                 {
                     var result = new BDownloadPlatform(OnlineConfig).ToDownload();
@@ -161,7 +162,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     foreach (var product in listProduct)
                     {
-                        InstallManager.CheckNeedUpgrade(product,"--RunFrom HarlequinPlatform");
+                        InstallManager.CheckNeedUpgrade(product);
                     }
                 }
                 return;
@@ -176,7 +177,7 @@ namespace Privonex.Platform.Client.Manager
                 {
                     // Re-armed in finally so checks continue after a failure. The interval counts
                     // from the end of this run, and -1 keeps the timer one-shot.
-                    _PlatformUpdheatTimer.Change(MyVar._PlatformUpdheatMilliseconds, -1);
+                    _PlatformUpdheatTimer.Change(BSystem.HOUR, -1);
                 }
             }
         }

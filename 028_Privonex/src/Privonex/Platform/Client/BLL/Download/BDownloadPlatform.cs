@@ -10,8 +10,6 @@ using Privonex.Platform.Domain.Common;
 using Pro.Common.FileHelper;
 using Control = System.Windows.Forms.Control;
 using Privonex.Platform.Client.Common;
-using Logging;
-using TimeSource;
 
 namespace Privonex.Platform.Client.Bll.Download
 {
@@ -46,9 +44,9 @@ namespace Privonex.Platform.Client.Bll.Download
 
             try
             {
-                Pro.Custom.HttpRequest.RequestParament paramenter = new RequestParament(_config.uup, RequestMethod.Get);
+                Pro.Custom.HttpRequest.RequestParament paramenter = new RequestParament(_config.uup, RequestMethod.GET);
                 paramenter.TimeOut = 600000;
-                RequestHandlerEvent requestHandlerEvent = HttpRequestBase.HttpWebRequestFile(paramenter, RequestHandler);
+                RequestResult requestHandlerEvent = HttpRequestBase.HttpWebRequestFile(paramenter, RequestHandler);
                 if (requestHandlerEvent.State == EWebStatus.Success)
                 {
                     var FileSetting = new IniFileHelper(PathConfig.ParentDomain.LauncherSettingPath);
@@ -107,7 +105,7 @@ namespace Privonex.Platform.Client.Bll.Download
                     {
                         //文件记录
                         FileSetting.WriteString(iniBase.iniDoamin, udtVersions.Version, _config.vc);
-                        FileSetting.WriteString(iniBase.iniDoamin, iniBase.iniFolder, AppInfo.GetPackageGuid().ToString());//文件夹
+                        FileSetting.WriteString(iniBase.iniDoamin, iniBase.iniFolder, Global.GetSV().ToString());//文件夹
                         FileSetting.ReadBool(iniBase.iniDoamin, iniBase.iniIsFrist, true);
                     }
                     return true;
@@ -144,7 +142,7 @@ namespace Privonex.Platform.Client.Bll.Download
             {
                 switch (requestHandlerEvent.State)
                 {
-                    case ERequestState.Start:
+                    case ERequestState.Ready:
                         string destDirPath = Path.Combine(PathConfig.ParentDomain.InstallPackagePath, "Packages");
                         if (!Directory.Exists(destDirPath))
                         {
@@ -160,7 +158,7 @@ namespace Privonex.Platform.Client.Bll.Download
                             _fileStream.Dispose();
                         }
                         break;
-                    case ERequestState.Stream:
+                    case ERequestState.Active:
                         if (_fileStream != null)
                         {
                             _fileStream.Write(requestHandlerEvent.CurData, 0, requestHandlerEvent.Offset);

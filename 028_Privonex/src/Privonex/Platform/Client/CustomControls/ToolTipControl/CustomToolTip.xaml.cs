@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Privonex.Platform.Client.Providers;
 
 namespace Privonex.Platform.Client.CustomControls.ToolTipControl
 {
@@ -33,7 +32,7 @@ namespace Privonex.Platform.Client.CustomControls.ToolTipControl
             }
             catch (Exception exp)
             {
-                Container.Resolve<Hooks>().Print.Error("设置提示文本异常:", exp);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("设置提示文本异常:", exp);
             }
         }
             ));

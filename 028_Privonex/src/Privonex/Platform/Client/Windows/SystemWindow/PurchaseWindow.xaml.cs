@@ -10,7 +10,6 @@ using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.Manager.IPC;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Window;
-using Logging;
 using ResourceStrings;
 using System;
 using System.Collections.Generic;
@@ -67,10 +66,10 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             try
             {
                 // Reference time for the expiry mark below.
-                var time = ServerTime.GetTime();
+                var time = ServiceManager.ServerTime();
 
                 // On failure the tip replaces the spinner and no list is built.
-                var isRequest = PlatformAgentLookup.GetMyPerList(out List<PerItem> modPerList, out string msg);
+                var isRequest = ServiceManager.PerList(out List<PerItem> modPerList, out string msg);
                 if (!isRequest)
                 {
                     InvokeHelper.Invoke(this, () =>
@@ -88,7 +87,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         list = new List<MPurchaseItem>();
                         foreach (var item in modPerList)
                         {
-                            var modApp = ProductInfoService.GetAppInfo(item.Proid);
+                            var modApp = Manager.App.ProductInfoService.GetProductInfo(item.Proid);
                             
                             // Records without app info are left out.
                             if (modApp != null)
@@ -239,7 +238,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         SourceDesc= StringTable.Get(10278),
                         Param=modPurchase,
                         UserID=RuntimeManager.CurrrentUser.Uid,
-                        GoodsType=EModType.CoreProduct
+                        GoodsType=EModType.Goods
                     }
                 );
                 win.Owner = this;
@@ -267,19 +266,19 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
         {
             try
             {
-                Manager.ControlManager.MainWindowTitleContent.RefreshVip();
+                Manager.Control.ControlManager.MainWindowTitleContent.RefreshVIP(true);
 
                 var param = a as MPurchaseItem;
-                var pageList = PageRulesManager.GetPageList();
+                var pageList = PageRulesManager.GetAllPages();
                 foreach (var item in pageList)
                 {
                     // Only pages of the paid product are notified. Several such pages each get
                     // their own request, keyed by Unique.
-                    if (item.GetAppModel().Product == param.ProductID)
+                    if (item.GetAppModel().ProductID == param.ProductID)
                     {
                         var ipcitem = new Req_PaymentComplete();
                         ipcitem.ProductID = param.ProductID;
-                        Privonex.Platform.Client.Manager.IPC.IpcRequest.Soft.CompletePayment(item.Unique, ipcitem);
+                        Privonex.Platform.Client.IPC.V1.IpcRequestV1.Soft.CompleteSoftPayment(item.Unique, ipcitem);
                     }
                 }
             }

@@ -1,10 +1,10 @@
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.CustomControls.Windows;
+using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.Manager.App;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Window;
-using Logging;
 using Pro.Common;
 using Pro.Common.FileHelper;
 using Pro.Custom.HttpRequest;
@@ -17,7 +17,6 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using TimeSource;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow
 {
@@ -73,23 +72,23 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 Button_Update.Click += Button_Update_Click;
                 Button_UpdateLog.Click += Button_UpdateLog_Click;
                 Closing += Window_Closing;
-                Label_Title.Content = AppInfo.GetUpdateTitle();
-                Label_CurrentVersion.Content = AppInfo.GetVersion().ToString();
+                Label_Title.Content = Global.GetUpdateTitle();
+                Label_CurrentVersion.Content = Global.GetSV().ToString();
                 //后台执行判断最新版本
-                if (AppUpgradeManager.OnlineConfig != null)
+                if (SoftUpdateManager.OnlineConfig != null)
                 {
-                    SetUpdateSoft(AppUpgradeManager.OnlineConfig);
+                    SetUpdateSoft(SoftUpdateManager.OnlineConfig);
                 }
                 else
                 {
                     Grid_Spinner.Visibility = Visibility.Visible;
                     ThreadWorkHelper.Pool(() =>
                     {
-                        AppUpgradeManager.PlatformUpdateConfig();
+                        SoftUpdateManager.PlatformUpdateConfig();
 
                         InvokeHelper.Invoke(this, new Action(() =>
                         {
-                            SetUpdateSoft(AppUpgradeManager.OnlineConfig);
+                            SetUpdateSoft(SoftUpdateManager.OnlineConfig);
                         }), "下载更新线程运行异常", 0);
                     }, "");
                 }
@@ -176,7 +175,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 Button_Cancel.IsEnabled = false;
                 ThreadWorkHelper.Pool(() =>
                 {
-                    ToDownLoad(AppUpgradeManager.OnlineConfig);
+                    ToDownLoad(SoftUpdateManager.OnlineConfig);
                 }, "更新线程中下载新版本");
             }
             catch (Exception ex)
@@ -220,16 +219,16 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 ListBox_Desc.ItemsSource = viewDatatemp;
                 //更新状态信息
                 //对版本号进行比较
-                if (!VersionHelper.CompareVersion(AppInfo.GetVersion().ToString(), a.vc))
+                if (!VersionHelper.CompareVersion(Global.GetSV().ToString(), a.vc))
                 {
-                    Label_UpdateStats.Content = "您的版本暂时不需要更新";
+                    Label_UpdateStats.Content = "有新的版本可以更新";
                     Label_UpdateStats.Foreground = new BrushConverter().ConvertFromString("#3f0a72") as SolidColorBrush;
-                    Image_UpdateStatus.Source = FindResource("Image_YES") as System.Windows.Media.Imaging.BitmapImage;
+                    Image_UpdateStatus.Source = FindResource("Image_NO") as System.Windows.Media.Imaging.BitmapImage;
                     //判断是否强制更新 , 强制更新时 , 检查低版本 , 再检查此版本
                     if (_IsForceUpdate)
                     {
                         //为强制更新时, 对版本号进行比较
-                        if (!VersionHelper.CompareVersion(AppInfo.GetVersion().ToString(), a.vcl))
+                        if (!VersionHelper.CompareVersion(Global.GetSV().ToString(), a.vcl))
                         {
                             ShowForceUpdateButtons();
                             //强制更新 自动执行下载更新
@@ -249,8 +248,8 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 }
                 else
                 {
-                    Label_UpdateStats.Content = "有新的版本可以更新";
-                    Image_UpdateStatus.Source = FindResource("Image_NO") as System.Windows.Media.Imaging.BitmapImage;
+                    Label_UpdateStats.Content = "您的版本暂时不需要更新";
+                    Image_UpdateStatus.Source = FindResource("Image_YES") as System.Windows.Media.Imaging.BitmapImage;
                     Button_Cancel.Content = "关闭";
                     ShowNoUpdateButtons();
 
@@ -331,12 +330,12 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             }), "下载客户端更新文件", 0);
             //设置失败
             var _InstallResult = false;
-            var mParament = new RequestParament(aConfig.uup, RequestMethod.HttpGet);
+            var mParament = new RequestParament(aConfig.uup, RequestMethod.GET);
             mParament.TimeOut = 600000;
             try
             {
                 var result = HttpRequestBase.HttpWebRequestFile(mParament, DownFileProgress);
-                if (result.State == EWebStatus.Sucess)
+                if (result.State == EWebStatus.Success)
                 {
                     IniFileHelper _IniFile;
                     //设置更新结束后的启动器  基础配置文件
@@ -415,7 +414,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         if (_IniFile != null)
                         {
                             _IniFile.WriteString("System", "Main_Version", aConfig.vc);
-                            _IniFile.WriteString("System", "Old_Version_File_Name", AppInfo.GetVersion().ToString());
+                            _IniFile.WriteString("System", "Old_Version_File_Name", Global.GetSV().ToString());
                             _IniFile.WriteBool("System", "RestartApp", true);
                         }
                     }
@@ -473,7 +472,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
             {
                 switch (aHandlerEvent.State)
                 {
-                    case ERequestState.Begin:
+                    case ERequestState.Ready:
                         //开始的时候重新创建文件
                         var InstallPackageFileFolder = System.IO.Path.Combine(PathConfig.ParentDomain.InstallPackagePath, "Temp");
                         if (!System.IO.Directory.Exists(InstallPackageFileFolder))
@@ -483,14 +482,14 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                         _NewVersionZipPath = System.IO.Path.Combine(InstallPackageFileFolder, "Install_Temp.zip");
                         File = new System.IO.FileStream(_NewVersionZipPath, System.IO.FileMode.Create);
                         break;
-                    case ERequestState.Sucess:
+                    case ERequestState.Success:
                         if (File != null)
                         {
                             File.Close();
                             File.Dispose();
                         }
                         break;
-                    case ERequestState.Progress:
+                    case ERequestState.Active:
                         File.Write(aHandlerEvent.CurData, 0, aHandlerEvent.Offset);
                         if (aHandlerEvent.ReadedBytes <= aHandlerEvent.TotalBytes)
                         {
@@ -501,7 +500,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                             }), new object[0]);
                         }
                         break;
-                    case ERequestState.Error:
+                    case ERequestState.Failure:
                     default:
                         if (File != null)
                         {

@@ -31,6 +31,9 @@ namespace Privonex.Platform.Client
 
             StartupAppManager.StartBaseApp();
 
+            //平台更新：取在线配置，并启动 SoftUpdateManager 的定时检查
+            Privonex.Platform.Domain.Common.ThreadWorkHelper.Pool(() => SoftUpdateManager.PlatformUpdateConfig(), "SoftUpdateManager");
+
             //步骤四：引导、广告窗、托盘；步骤五：清理
             StartupRunner.RunPostLoginTasks();
             StartupRunner.RunFinalTasks();

@@ -1,6 +1,9 @@
 using Privonex.MainSDK;
 using Privonex.MainSDK.Models;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
+using Privonex.MainSDK.V2;
+using Privonex.MainSDK.V2.Common;
 using Privonex.Platform.Domain.Common;
 using Pro.Common;
 using System;
@@ -44,7 +47,7 @@ namespace Privonex.Platform.Client.Helper
 
                     // When there is no session, session_id and access_token are left out entirely
                     // rather than sent empty, so pages must allow for missing keys.
-                    ResSession _Session = ApiConfig.GetSession();
+                    ResSession _Session = ApiConfigSet.GetSession();
                     if (_Session != null)
                     {
                         _DicParam["session_id"] = _Session.SessionID;

@@ -153,6 +153,14 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
+        /// 主窗口句柄
+        /// </summary>
+        public static IntPtr MainHandle
+        {
+            get { return new System.Windows.Interop.WindowInteropHelper(Control.ControlManager.MainWindow).Handle; }
+        }
+
+        /// <summary>
         /// 退出程序
         /// </summary>
         public static void ToExit()

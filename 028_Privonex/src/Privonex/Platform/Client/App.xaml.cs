@@ -35,5 +35,11 @@ namespace Privonex.Platform.Client
             StartupRunner.RunPostLoginTasks();
             StartupRunner.RunFinalTasks();
         }
+
+        protected override void OnExit(ExitEventArgs e)
+        {
+            RuntimeManager.RaiseExit();
+            base.OnExit(e);
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Privonex.Platform.Client
         {
             InitializeComponent();
             ControlManager.TabPageMain = TabPage_Main;
+            Manager.PageRulesManager.OpenShellPages(TabPage_Main);
         }
 
         /// <summary>
@@ -22,6 +23,11 @@ namespace Privonex.Platform.Client
         public void InvokeOnCheck(Action aAction)
         {
             InvokeHelper.InvokeOnCheck(this, aAction, "MainWindow.InvokeOnCheck");
+        }
+
+        public void InvokeOnCheck(Action aAction, string aMethodName)
+        {
+            InvokeHelper.InvokeOnCheck(this, aAction, aMethodName);
         }
 
         /// <summary>

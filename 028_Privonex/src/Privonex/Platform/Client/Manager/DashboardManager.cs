@@ -236,7 +236,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 if (ControlManager.DashboardTitle != null)
                 {
-                    ControlManager.DashboardTitle.Refresh();
+                    ControlManager.DashboardTitle.RefreshControl();
                 }
             }
             catch (System.Exception ex)
@@ -251,7 +251,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 if (ControlManager.DashboardTitle != null)
                 {
-                    ControlManager.DashboardTitle.UpdateAccount(aResAccList);
+                    ControlManager.DashboardTitle.QueueAccountRefresh(aResAccList);
                 }
             }
             catch (System.Exception ex)
@@ -266,7 +266,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 if (ControlManager.DashboardTitle != null)
                 {
-                    ControlManager.DashboardTitle.UpdateAccounts(aResAccLists);
+                    ControlManager.DashboardTitle.QueueAccountsRefresh(aResAccLists);
                 }
             }
             catch (System.Exception ex)
@@ -281,7 +281,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 if (ControlManager.DashboardTitle != null)
                 {
-                    ControlManager.DashboardTitle.UpdateCondition(aReportCondition);
+                    ControlManager.DashboardTitle.QueueConditionRefresh(aReportCondition);
                 }
             }
             catch (System.Exception ex)
@@ -296,7 +296,7 @@ namespace Privonex.Platform.Client.Manager
             {
                 if (ControlManager.DashboardTitle != null)
                 {
-                    ControlManager.DashboardTitle.Reload();
+                    ControlManager.DashboardTitle.QueueRefresh();
                 }
             }
             catch (System.Exception ex)

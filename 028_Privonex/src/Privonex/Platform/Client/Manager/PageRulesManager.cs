@@ -94,7 +94,59 @@ namespace Privonex.Platform.Client.Manager
         /// </summary>
         internal static void CreatePageByForceAccID()
         {
+            Acc.MainViewHub.ip6uQQmp8q2mI65LSvJ.RaiseReset();
             ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 首页模块打开产品：打开并登记，成功时回调
+        /// </summary>
+        internal static void PageOpenApp(MOpenApp aOpenInfo)
+        {
+            var page = OpenStandalone(aOpenInfo);
+            if (page != null) aOpenInfo.OpenCallback?.Invoke(Privonex.Platform.Domain.Enums.EPageOpenStatus.Succed);
+        }
+
+        /// <summary>
+        /// 新建页打开产品后回到首页
+        /// </summary>
+        internal static void BackToParentPage(string aNewPageUnique)
+        {
+            var tabs = Privonex.Platform.Client.Manager.Control.ControlManager.TabPageMain?.MyChromeTabControl;
+            if (tabs != null && tabs.Items.Count > 0) tabs.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 在页签中打开网页（如软件商城）
+        /// </summary>
+        internal static void ToLoadPageByAnyUrl(MOpenWeb aOpenWeb)
+        {
+            var tabs = Privonex.Platform.Client.Manager.Control.ControlManager.TabPageMain?.MyChromeTabControl;
+            if (tabs == null || string.IsNullOrEmpty(aOpenWeb?.Url)) return;
+            var browser = new System.Windows.Controls.WebBrowser();
+            browser.Navigate(aOpenWeb.Url);
+            tabs.SelectedIndex = tabs.Items.Add(new System.Windows.Controls.TabItem { Header = aOpenWeb.Url, Content = browser });
+        }
+
+        /// <summary>
+        /// 主窗口的页：首页（热门、插件）、新建页（竞价、账户、报表应用）、报表页（看板、账户报表），随后刷新首页数据源
+        /// </summary>
+        internal static void OpenShellPages(Privonex.Platform.Client.Controls.TabPageControl.TabPageMain aTabPage)
+        {
+            var home = new System.Windows.Controls.StackPanel();
+            home.Children.Add(new Privonex.Platform.Client.Modules.HomePage.HomePage_PopularMod());
+            home.Children.Add(new System.Windows.Controls.ItemsControl { ItemsSource = DataSourceManager.Modules.Plugin.DataSource });
+            var newPageUnique = Guid.NewGuid().ToString("N");
+            var newPage = new System.Windows.Controls.StackPanel();
+            newPage.Children.Add(new Privonex.Platform.Client.Modules.NewPage.NewPage_BidMod(newPageUnique));
+            newPage.Children.Add(new Privonex.Platform.Client.Modules.NewPage.NewPage_EditMod(newPageUnique));
+            newPage.Children.Add(new Privonex.Platform.Client.Modules.NewPage.NewPage_ReportMod(newPageUnique));
+            var tabs = aTabPage.MyChromeTabControl;
+            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "首页", Content = new System.Windows.Controls.ScrollViewer { Content = home } });
+            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "新建", Content = new System.Windows.Controls.ScrollViewer { Content = newPage } });
+            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "报表", Content = new Privonex.Platform.Client.Report.ReportPage() });
+            tabs.SelectedIndex = 0;
+            DataSourceManager.ToRefresh();
         }
 
         private static void ShowMainWindow()

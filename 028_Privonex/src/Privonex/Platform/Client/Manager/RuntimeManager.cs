@@ -18,6 +18,16 @@ namespace Privonex.Platform.Client.Manager
         public static MUserCache CurrrentUser { get; set; }
 
         /// <summary>
+        /// 程序退出时触发（App.OnExit）
+        /// </summary>
+        public static event Action ExitEvent;
+
+        internal static void RaiseExit()
+        {
+            ExitEvent?.Invoke();
+        }
+
+        /// <summary>
         /// 当前用户的推广账户
         /// </summary>
         public static List<ResAccList> CurrrentAccountList { get; set; } = new List<ResAccList>();

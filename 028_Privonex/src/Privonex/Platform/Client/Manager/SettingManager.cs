@@ -74,6 +74,33 @@ namespace Privonex.Platform.Client.Manager
 
         public static void SaveDashboardItems(List<DashboardItemsSetting> list) { Ini.WriteString(Section, "Dashboard", JsonConvert.SerializeObject(list)); }
 
+        /// <summary>首页插件顺序与显示（无保存时返回 null）</summary>
+        public static List<PluginSetting> LoadPluginsSetting()
+        {
+            string value = Ini.ReadString(Section, "Plugins", string.Empty);
+            return string.IsNullOrEmpty(value) ? null : JsonConvert.DeserializeObject<List<PluginSetting>>(value);
+        }
+
+        public static void SavePluginsItems(List<PluginSetting> list) { Ini.WriteString(Section, "Plugins", JsonConvert.SerializeObject(list)); }
+
+        /// <summary>账户报表的列设置（无保存时返回给定的默认设置）</summary>
+        public static ColumnSetting LoadAccReportColumns(ColumnSetting aDefault)
+        {
+            string value = Ini.ReadString(Section, "AccReportColumns", string.Empty);
+            return string.IsNullOrEmpty(value) ? aDefault : JsonConvert.DeserializeObject<ColumnSetting>(value);
+        }
+
+        public static void SaveAccReportColumns(ColumnSetting setting) { Ini.WriteString(Section, "AccReportColumns", JsonConvert.SerializeObject(setting)); }
+
+        /// <summary>账户的置顶与备注，键为“平台_账户ID”</summary>
+        public static Dictionary<string, KeyValuePair<bool, string>> LoadAccMarks()
+        {
+            string value = Ini.ReadString(Section, "AccMarks", string.Empty);
+            return string.IsNullOrEmpty(value) ? new Dictionary<string, KeyValuePair<bool, string>>() : JsonConvert.DeserializeObject<Dictionary<string, KeyValuePair<bool, string>>>(value);
+        }
+
+        public static void SaveAccMarks(Dictionary<string, KeyValuePair<bool, string>> marks) { Ini.WriteString(Section, "AccMarks", JsonConvert.SerializeObject(marks)); }
+
         /// <summary>当前 Windows 用户</summary>
         public static MSimpleUser GetSimpleUser()
         {

@@ -13,5 +13,9 @@ namespace Privonex.Platform.Domain.Models
         public string Logo_32 { get; set; }
         public string Account_Default { get; set; }
         public string Account_Selected { get; set; }
+        /// <summary>
+        /// 平台名（导出报表的平台列）
+        /// </summary>
+        public string Name { get { return Platform.ToString(); } }
     }
 }

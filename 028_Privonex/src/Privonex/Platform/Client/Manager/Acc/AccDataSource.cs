@@ -20,8 +20,9 @@ namespace Privonex.Platform.Client.Manager.Acc
             foreach (var acc in ResAccManager.GetAccounts())
             {
                 var old = FindAccount(acc.Aid, acc.Plat);
-                list.Add(new MAccModItem { AccID = acc.Aid, Platform = acc.Plat, TokenExpire = old != null && old.TokenExpire });
+                list.Add(new MAccModItem { AccID = acc.Aid, Platform = acc.Plat, AccName = acc.AName, TokenExpire = old != null && old.TokenExpire });
             }
+            PlatformAgentLookup.Apply(list);
             DataSource = list;
             Refreshed?.Invoke();
             aCallBack?.Invoke();
@@ -42,6 +43,27 @@ namespace Privonex.Platform.Client.Manager.Acc
         {
             public static AccDataSource AccDataSource { get; } = new AccDataSource();
             public static AccDataSource AutoLoginSource { get; } = new AccDataSource();
+
+            /// <summary>
+            /// 首页：插件或看板设置改变后，配置窗口调用 UpdateDataSource（首页打开时设置）
+            /// </summary>
+            public static AccDataSourceHolder Current { get; } = new AccDataSourceHolder();
+
+            public Action UpdateDataSource { get; set; }
+        }
+
+        /// <summary>
+        /// 数据重置（用户重载）时通知各页
+        /// </summary>
+        public class ip6uQQmp8q2mI65LSvJ
+        {
+            private static event Action Reset;
+
+            /// <summary>登记重置的接收者</summary>
+            public static void KbLVJQBTck(Action aAction) { Reset += aAction; }
+
+            /// <summary>通知重置</summary>
+            public static void RaiseReset() { Reset?.Invoke(); }
         }
     }
 }

@@ -1,14 +1,16 @@
-using Analytics;
+using SortDirection = App.Ordering.SortOrder;
 using CsvHelper;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.Platform.Client.Bll.AccInfo;
+using Privonex.Platform.Client.Workbench.Bll.AccInfo;
+using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.CustomControls.ButtonControl;
 using Privonex.Platform.Client.CustomControls.GridControl;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Client.Windows.SystemWindow;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
@@ -201,7 +203,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 //数据重置时
                 MainViewHub.ip6uQQmp8q2mI65LSvJ.KbLVJQBTck(new Action(MyModuleManager_BySetted));
                 //账户切换时
-                MainViewHub.AccDataSourceHolder.AccDataSource.DataSourceRefreshEvent += AccountListRefreshChanged;
+                MainViewHub.AccDataSourceHolder.AccDataSource.Refreshed += AccountListRefreshChanged;
                 //需要判断是否更新来自外部的改变(置顶)
                 AccountEventBus.h5x0yKpPr5(AddBatchInfoActionForSetTop);
                 //需要判断是否更新来自外部的改变(备注)
@@ -255,8 +257,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
                 if (accResolved == null) { return; }
 
-                ActionTracker.Click(
-                    EModuleCodeV2.OCP2_ReportPageAccount, 2004000,
+                TrackManager.ClickV2(
+                    EModuleCodeV2.管家_数据管理, 2004000,
                     StringTable.EUB6NyYlX5(26892),
                     string.Empty, true);
 
@@ -316,8 +318,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 // Re-enabled only in the finally block of UpdateAccInfoTask.
                 this.Button_AccInfo.IsEnabled = false;
 
-                ActionTracker.Click(
-                      EModuleCodeV2.OCP2_ReportPageAccount, 2005000,
+                TrackManager.ClickV2(
+                      EModuleCodeV2.管家_数据管理, 2005000,
                       StringTable.EUB6NyYlX5(26918),
                       string.Empty, true);
 
@@ -350,8 +352,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
                 if (win.ReturnResult)
                 {
-                    ActionTracker.Click(
-                      EModuleCodeV2.OCP2_ReportPageAccount, 2008000,
+                    TrackManager.ClickV2(
+                      EModuleCodeV2.管家_数据管理, 2008000,
                       StringTable.EUB6NyYlX5(26988),
                       string.Empty, true);
 
@@ -574,8 +576,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
                 if (win.ReturnResult)
                 {
-                    ActionTracker.Click(
-                                 EModuleCodeV2.OCP2_ReportPageAccount, 2007000,
+                    TrackManager.ClickV2(
+                                 EModuleCodeV2.管家_数据管理, 2007000,
                                  StringTable.EUB6NyYlX5(27360),
                                  string.Empty, true);
 
@@ -666,8 +668,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 }
                 this.curGridHelper.ToBindingDataUpdate();
 
-                ActionTracker.Click(
-                      EModuleCodeV2.OCP2_ReportPageAccount, 2002000,
+                TrackManager.ClickV2(
+                      EModuleCodeV2.管家_数据管理, 2002000,
                       StringTable.EUB6NyYlX5(27416),
                       string.Empty, true);
                 ThreadWorkHelper.Pool(() => { RunReportTasks(taskList); }, String.Empty);
@@ -704,8 +706,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                     return;
                 }
 
-                ActionTracker.Click(
-                                 EModuleCodeV2.OCP2_ReportPageAccount, 2006001,
+                TrackManager.ClickV2(
+                                 EModuleCodeV2.管家_数据管理, 2006001,
                                  StringTable.EUB6NyYlX5(27480),
                                  string.Empty, true);
                 ChangeSetTop(selectedDatas, true);
@@ -741,8 +743,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                     return;
                 }
 
-                ActionTracker.Click(
-                              EModuleCodeV2.OCP2_ReportPageAccount, 2006002,
+                TrackManager.ClickV2(
+                              EModuleCodeV2.管家_数据管理, 2006002,
                               StringTable.EUB6NyYlX5(27544),
                               string.Empty, true);
                 ChangeSetTop(selectedDatas, false);
@@ -794,8 +796,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
                 if (win.ReturnResult)
                 {
-                    ActionTracker.Click(
-                                EModuleCodeV2.OCP2_ReportPageAccount, 2007000,
+                    TrackManager.ClickV2(
+                                EModuleCodeV2.管家_数据管理, 2007000,
                                 StringTable.EUB6NyYlX5(27360),
                                 string.Empty, true);
                     ChangeNote(new List<MAccReportItem>() { report }, win.ReturnData);
@@ -871,8 +873,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                     this.curPlatform = EPlatform.QH360;
                 }
 
-                ActionTracker.Click(
-                              EModuleCodeV2.OCP2_ReportPageAccount, 2001002,
+                TrackManager.ClickV2(
+                              EModuleCodeV2.管家_数据管理, 2001002,
                               StringTable.EUB6NyYlX5(27784),
                               tag, true);
                 // Re-filters with the last keyword. This also records a search click.
@@ -893,8 +895,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             try
             {
 
-                ActionTracker.Click(
-                              EModuleCodeV2.OCP2_ReportPageAccount, 2001001,
+                TrackManager.ClickV2(
+                              EModuleCodeV2.管家_数据管理, 2001001,
                               StringTable.EUB6NyYlX5(27814),
                               kw, true);
 
@@ -1569,7 +1571,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             try
             {
                 var deviceList = new List<EReportDeviceType>() {
-                        EReportDeviceType.Computer,EReportDeviceType.Mobile
+                        EReportDeviceType.PC,EReportDeviceType.Mobile
                     };
 
                 // For All, the Computer and Mobile daily entries are both added. A device value
@@ -1578,12 +1580,12 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 {
                     case EReportDeviceType.All:
                         deviceList = new List<EReportDeviceType>() {
-                        EReportDeviceType.Computer,EReportDeviceType.Mobile
+                        EReportDeviceType.PC,EReportDeviceType.Mobile
                     };
                         break;
-                    case EReportDeviceType.Computer:
+                    case EReportDeviceType.PC:
                         deviceList = new List<EReportDeviceType>() {
-                        EReportDeviceType.Computer
+                        EReportDeviceType.PC
                         };
                         break;
                     case EReportDeviceType.Mobile:
@@ -1819,7 +1821,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 // Rows change only when the update succeeded and returned data.
                 if (updateStatus && json != null)
                 {
-                    AccountInfoApplier.VGYQ6pnDDs(acc, json);
+                    AccountFetch.AccountInfoHelper.ApplyAccountInfo(acc, json);
 
                     MAccReportItem model;
 
@@ -1878,8 +1880,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 }
                 this.curGridHelper.ToBindingDataUpdate();
 
-                var account = new BAccInfo(10, new BAccInfo.TxGraOmbB7uXZ7HuQEP(AccInfoUpdated));
-                account.X7QQlRwQTK(user, infoList);
+                var account = new Wb_BAccInfo(10, new Wb_BAccInfo.ProgressHandler(AccInfoUpdated));
+                account.LoadAccounts(infoList);
             }
 
             catch (Exception ex)
@@ -2114,7 +2116,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                                 if (columnName == StringTable.EUB6NyYlX5(28400)) { csv.WriteField(dtString); }
                                 else if (columnName == StringTable.EUB6NyYlX5(28408))
                                 {
-                                    var platformInfo = PlatformInfoProvider.AK9O1saQHp(target.Platform);
+                                    var platformInfo = PlatformItemConfig.GetPlatformInfo(target.Platform);
                                     if (platformInfo != null)
                                     {
                                         csv.WriteField(platformInfo.Name);
@@ -2148,8 +2150,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 // this check entirely.
                 if (File.Exists(item.FilePath))
                 {
-                    ActionTracker.Click(
-                                EModuleCodeV2.OCP2_ReportPageAccount, 2003002,
+                    TrackManager.ClickV2(
+                                EModuleCodeV2.管家_数据管理, 2003002,
                                 StringTable.EUB6NyYlX5(28558),
                                 string.Empty, true);
 
@@ -2244,7 +2246,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                         {
                             if (columnName == StringTable.EUB6NyYlX5(28408))
                             {
-                                var platformInfo = PlatformInfoProvider.AK9O1saQHp(data.Platform);
+                                var platformInfo = PlatformItemConfig.GetPlatformInfo(data.Platform);
                                 if (platformInfo != null)
                                 {
                                     csv.WriteField(platformInfo.Name);
@@ -2284,8 +2286,8 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 if (File.Exists(item.FilePath))
                 {
 
-                    ActionTracker.Click(
-                                EModuleCodeV2.OCP2_ReportPageAccount, 2003001,
+                    TrackManager.ClickV2(
+                                EModuleCodeV2.管家_数据管理, 2003001,
                                 StringTable.EUB6NyYlX5(28632),
                                 string.Empty, true);
 
@@ -2860,6 +2862,14 @@ namespace Privonex.Platform.Client.Modules.ReportPage
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.EUB6NyYlX5(29062), ex);
             }
+        }
+
+        /// <summary>
+        /// 刷新：重读账户数据源，其刷新事件再更新表格
+        /// </summary>
+        public void RefreshControl(bool aAsyn = true, object aObj = null, bool aForce = false)
+        {
+            MainViewHub.AccDataSourceHolder.AccDataSource.ToRefresh(aForce, null, aAsyn);
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System.Windows.Documents;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.Platform.Client.Windows.SystemWindow;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.Platform.Domain.Common.TaskQueue;
 using Privonex.Platform.Client.CustomControls.Windows;

@@ -18,6 +18,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
   using global::Privonex.Platform.Client.CustomControls.ButtonControl;
   using global::Privonex.Platform.Client.CustomControls.Windows;
   using global::Privonex.Platform.Client.Manager;
+  using global::Privonex.Platform.Client.Manager.Acc;
   using global::Privonex.Platform.Domain.Models.Setting;
   using global::Privonex.Platform.Domain.Models.Window;
   using global::Logging;

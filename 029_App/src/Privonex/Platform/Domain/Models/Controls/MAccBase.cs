@@ -48,6 +48,34 @@ namespace Privonex.Platform.Domain.Models.Controls
             }
         }
 
+        // 账户信息（名称、服务商、备注、状态、预算、余额）与列表状态（置顶、最近使用、刷新中）
+        private string _accName;
+        public string AccName { get { return _accName; } set { _accName = value; NotifyPropertyChanged("AccName"); } }
+        private string _service;
+        public string Service { get { return _service; } set { _service = value; NotifyPropertyChanged("Service"); } }
+        private string _note;
+        public string Note { get { return _note; } set { _note = value; NotifyPropertyChanged("Note"); } }
+        private string _status;
+        public string Status { get { return _status; } set { _status = value; NotifyPropertyChanged("Status"); } }
+        private bool _statusError;
+        public bool StatusError { get { return _statusError; } set { _statusError = value; NotifyPropertyChanged("StatusError"); } }
+        private double _budget;
+        public double Budget { get { return _budget; } set { _budget = value; NotifyPropertyChanged("Budget"); } }
+        private string _vBudget;
+        public string VBudget { get { return _vBudget; } set { _vBudget = value; NotifyPropertyChanged("VBudget"); } }
+        private double _balance;
+        public double Balance { get { return _balance; } set { _balance = value; NotifyPropertyChanged("Balance"); } }
+        private string _vBalance;
+        public string VBalance { get { return _vBalance; } set { _vBalance = value; NotifyPropertyChanged("VBalance"); } }
+        private bool _setTop;
+        public bool SetTop { get { return _setTop; } set { _setTop = value; NotifyPropertyChanged("SetTop"); } }
+        private DateTime _useDate;
+        public DateTime UseDate { get { return _useDate; } set { _useDate = value; NotifyPropertyChanged("UseDate"); } }
+        private bool _infoRefreshing;
+        public bool InfoRefreshing { get { return _infoRefreshing; } set { _infoRefreshing = value; NotifyPropertyChanged("InfoRefreshing"); } }
+        private bool _reportRefreshing;
+        public bool ReportRefreshing { get { return _reportRefreshing; } set { _reportRefreshing = value; NotifyPropertyChanged("ReportRefreshing"); } }
+
         public MAccBase()
         {
         }
@@ -68,6 +96,17 @@ namespace Privonex.Platform.Domain.Models.Controls
                 return;
             Platform = aModel.Platform;
             AccID = aModel.AccID;
+            AccName = aModel.AccName;
+            Service = aModel.Service;
+            Note = aModel.Note;
+            Status = aModel.Status;
+            StatusError = aModel.StatusError;
+            Budget = aModel.Budget;
+            VBudget = aModel.VBudget;
+            Balance = aModel.Balance;
+            VBalance = aModel.VBalance;
+            SetTop = aModel.SetTop;
+            UseDate = aModel.UseDate;
         }
 
         /// <summary>

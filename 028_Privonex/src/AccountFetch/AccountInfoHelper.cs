@@ -19,6 +19,7 @@ namespace AccountFetch
     using Pro.Common;
     using System;
 using Jw.Common;
+    using AccountInfoType = Privonex.baiduapi.Model.AccountInfoType;
     using EUserStatus_Baidu = Privonex.Platform.Domain.Enums.UserStatus.EUserStatus_Baidu;
     using EUserStatus_Dianjing = Privonex.Platform.Domain.Enums.UserStatus.EUserStatus_Dianjing;
     using EUserStatus_Velsalix = Privonex.Platform.Domain.Enums.UserStatus.EUserStatus_Velsalix;
@@ -271,11 +272,11 @@ using Jw.Common;
                 {
                     return false;
                 }
-                var v = new Privonex.zenriria.Api.AccountService(AccountApiHeaders.ApiClientFactory.CreateQh360Service(b))
+                var v = new Privonex.zenriria.Api.AccountService(Authentication.AuthHeaderFactory.CreateQh360Header(b))
                 .getInfo(false, true);
                 // Only a success status yields a body. Any other status returns false without
                 // logging.
-                if (v.status == Privonex.zenriria.Common.ResultStatus.Run成功)
+                if (v.status == Privonex.zenriria.Common.ResultStatus.Success)
                 {
                     c = v.body;
                     return true;
@@ -305,9 +306,9 @@ using Jw.Common;
                 {
                     return false;
                 }
-                var v = new Privonex.shenmaapi.Api.AccountService(AccountApiHeaders.ApiClientFactory.CreateVelsalixService(b))
+                var v = new Privonex.shenmaapi.Api.AccountService(Authentication.AuthHeaderFactory.CreateVelsalixHeader(b))
                 .getAccountInfo(true);
-                if (v.status == Privonex.shenmaapi.ResultStatus.成功)
+                if (v.status == Privonex.shenmaapi.ResultStatus.Success)
                 {
                     c = v.body;
                     return true;
@@ -337,9 +338,9 @@ using Jw.Common;
                 {
                     return false;
                 }
-                var v = new Privonex.baiduapi.AccountService(AccountApiHeaders.ApiClientFactory.CreateBaiduService(b))
+                var v = new Privonex.baiduapi.AccountService(Authentication.AuthHeaderFactory.CreateBaiduHeader(b))
                 .getAccountInfo(true, new EAccountField[0]);
-                if (v.status == Privonex.baiduapi.ResultStatus.成功)
+                if (v.status == Privonex.baiduapi.ResultStatus.Success)
                 {
                     // Baidu can report success with no data. It still returns true but leaves c
                     // null, so ApplyAccountInfo then does nothing for that account.
@@ -374,7 +375,7 @@ using Jw.Common;
                 {
                     return false;
                 }
-                var v = new Privonex.sogouapi.Api.AccountService(AccountApiHeaders.ApiClientFactory.CreateSogouService(b))
+                var v = new Privonex.sogouapi.Api.AccountService(new Privonex.sogouapi.ApiHeader(b.Aid, b.LName, b.LPwd))
                 .getAccountInfo(true);
                 if (v.status == Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {

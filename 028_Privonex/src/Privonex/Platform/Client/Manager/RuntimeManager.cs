@@ -23,6 +23,11 @@ namespace Privonex.Platform.Client.Manager
         public static List<ResAccList> CurrrentAccountList { get; set; } = new List<ResAccList>();
 
         /// <summary>
+        /// 记录调试日志（如账户与平台不符）
+        /// </summary>
+        public static bool Debug_Log { get; set; }
+
+        /// <summary>
         /// 启动参数指定要打开的产品
         /// </summary>
         public static Jw.Common.EProduct StartTarget { get; set; } = Jw.Common.EProduct.None;

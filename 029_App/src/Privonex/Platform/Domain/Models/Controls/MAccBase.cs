@@ -48,6 +48,21 @@ namespace Privonex.Platform.Domain.Models.Controls
             }
         }
 
+        /// <summary>
+        /// 账户本身（取账户信息、计划时所用）
+        /// </summary>
+        public Privonex.MainSDK.V2.MyModels.User.ResAccList Wb_AccData { get; set; }
+
+        /// <summary>
+        /// 账户信息：余额、预算、状态及其显示文本
+        /// </summary>
+        public double Balance { get; set; }
+        public string VBalance { get; set; }
+        public double Budget { get; set; }
+        public string VBudget { get; set; }
+        public string Status { get; set; }
+        public bool StatusError { get; set; }
+
         public MAccBase()
         {
         }

@@ -5,7 +5,7 @@ using Privonex.Platform.Domain.Models.Report;
 using Privonex.Platform.Domain.Models.Report.PlanMod;
 using Pro.Common;
 using AppLogging;
-using PlanCache;
+using App.PlanCaching;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,7 +39,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
         /// <summary>
         /// 状态监听器
         /// </summary>
-        private MTaskController taskController { get; set; }
+        private MReportTaskController taskController { get; set; }
 
         /// <summary>
         /// 计划请求列表
@@ -67,7 +67,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
         /// <param name="aTaskController">平台状态监听器</param>
         /// <param name="aTaskList">计划请求列表</param>
         /// <param name="aCallback">请求回调</param>
-        public Wb_BAccPlanInfo(MTaskController aTaskController, List<MPlanModCondition> aTaskList, PlanInfoCallbackDelegate aCallback = null)
+        public Wb_BAccPlanInfo(MReportTaskController aTaskController, List<MPlanModCondition> aTaskList, PlanInfoCallbackDelegate aCallback = null)
         {
             this.taskController = aTaskController;
 
@@ -125,11 +125,11 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
 
                     // A cached status skips the remote call; only status 1 yields cached plans,
                     // any other cached status yields no plans.
-                    if (PlanPostProcessor.TryGetCachedStatus(aTaskItem.AccItem.Wb_AccData.Plat, aTaskItem.AccItem.AccID, out statusTag))
+                    if (PlanCache.TryGetStatus(aTaskItem.AccItem.Wb_AccData.Plat, aTaskItem.AccItem.AccID, out statusTag))
                     {
                         if (statusTag == 1)
                         {
-                            list = PlanPostProcessor.GetCachedPlans(aTaskItem.AccItem.Platform, aTaskItem.AccItem.AccID);
+                            list = PlanCache.GetPlansByAccount(aTaskItem.AccItem.Platform, aTaskItem.AccItem.AccID);
                         }
                         else
                         {
@@ -140,10 +140,10 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     {
                         // A failed or empty fetch is cached, so later requests for the same
                         // account take the cached path instead of calling the service again.
-                        if (Wb_BPlanInfoApi.ListPlanInfo(aTaskItem.AccItem.Wb_AccData, aTaskItem.PlanIds, out list) == false || list == null || list.Count == 0)
+                        if (Wb_BPlanInfoApi.GetAccountPlans(aTaskItem.AccItem.Wb_AccData, aTaskItem.PlanIds, out list) == false || list == null || list.Count == 0)
                         {
                             //失败或空结果写入缓存
-                            PlanPostProcessor.CacheFailure(aTaskItem.AccItem.Wb_AccData.Plat, aTaskItem.AccItem.AccID);
+                            PlanCache.ResetStatus(aTaskItem.AccItem.Wb_AccData.Plat, aTaskItem.AccItem.AccID);
                         }
                     }
 

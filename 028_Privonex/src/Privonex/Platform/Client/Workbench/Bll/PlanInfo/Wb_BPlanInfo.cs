@@ -37,7 +37,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
         /// <summary>
         /// 状态监听器
         /// </summary>
-        private MTaskController taskController { get; set; }
+        private MReportTaskController taskController { get; set; }
 
         /// <summary>
         /// 计划请求列表
@@ -65,7 +65,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
         /// <param name="aTaskController">平台状态监听器</param>
         /// <param name="aTaskList">计划请求列表</param>
         /// <param name="aCallback">请求回调</param>
-        public Wb_BPlanInfo(MTaskController aTaskController, List<MPlanModDataItem> aTaskList, PlanInfoCallbackDelegate aCallback = null)
+        public Wb_BPlanInfo(MReportTaskController aTaskController, List<MPlanModDataItem> aTaskList, PlanInfoCallbackDelegate aCallback = null)
         {
             this.taskController = aTaskController;
 
@@ -118,7 +118,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     List<MPlanBase> list;
                     // One request per plan; the returned flag is ignored, so a failure only shows
                     // as a null or empty list.
-                    Wb_BPlanInfoApi.GetPlanInfo(aTaskItem.Platform, aTaskItem.AccID, new List<long>() { aTaskItem.PlanID }, out list);
+                    Wb_BPlanInfoApi.GetPlansByAccountId(aTaskItem.Platform, aTaskItem.AccID, new List<long>() { aTaskItem.PlanID }, out list);
 
                     if (list != null && list.Count > 0)//去掉数量为0的，便于加快结果相加的速度
                     {

@@ -52,7 +52,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                 string empty = string.Empty;
                 // Starts from seven rows, week 0 to 6, with all 24 hours set to 1. This is the
                 // same text as the early return above, parsed so that single days can be changed.
-                List<Privonex.Platform.Domain.Models.Edit.PlanScheduleModel> list = Privonex.Platform.Domain.Common.JsonHelper.Deserialize<List<Privonex.Platform.Domain.Models.Edit.PlanScheduleModel>>("[{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":0,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":1,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":2,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":3,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":4,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":5,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":6,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]}]");
+                List<Privonex.Platform.Domain.Models.Edit.PlanScheduleModel> list = MyJson.Deserialize<List<Privonex.Platform.Domain.Models.Edit.PlanScheduleModel>>("[{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":0,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":1,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":2,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":3,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":4,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":5,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]},{\"Param\":[],\"result\":{\"value\":\"\",\"title\":\"\"},\"week\":6,\"hour\":[1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1]}]");
                 // Maps week to row so that each input range finds its day in constant time. A
                 // duplicate week in the default text would keep the last row.
                 Dictionary<int, Privonex.Platform.Domain.Models.Edit.PlanScheduleModel> dictioanry = new Dictionary<int, Privonex.Platform.Domain.Models.Edit.PlanScheduleModel>();
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     {
                         return x.week.CompareTo(y.week);
                     });
-                    empty = Privonex.Platform.Domain.Common.JsonHelper.SerializeObject(list);
+                    empty = MyJson.SerializeObject(list);
                 }
                 else
                 {
@@ -196,7 +196,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     {
                         return x.week.CompareTo(y.week);
                     });
-                    result = Privonex.Platform.Domain.Common.JsonHelper.SerializeObject(list);
+                    result = MyJson.SerializeObject(list);
                 }
                 else
                 {
@@ -279,7 +279,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     {
                         return x.week.CompareTo(y.week);
                     });
-                    result = Privonex.Platform.Domain.Common.JsonHelper.SerializeObject(list);
+                    result = MyJson.SerializeObject(list);
                 }
                 else
                 {
@@ -474,15 +474,15 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             plan.Region = qhCampaign.region;
                             // Each negative-word field is only assigned when present. When it is
                             // missing, the plan keeps its earlier value instead of being cleared.
-                            if (qhCampaign.negativeWords != null)
+                            if (qhCampaign.negtiveWords != null || qhCampaign.exactNegtiveWords != null)
                             {
-                                if (qhCampaign.negativeWords.phrase != null)
+                                if (qhCampaign.negtiveWords != null)
                                 {
-                                    plan.Negative = MyJson.SerializeObject(qhCampaign.negativeWords.phrase);
+                                    plan.Negative = MyJson.SerializeObject(qhCampaign.negtiveWords);
                                 }
-                                if (qhCampaign.negativeWords.exact != null)
+                                if (qhCampaign.exactNegtiveWords != null)
                                 {
-                                    plan.ExactNegative = MyJson.SerializeObject(qhCampaign.negativeWords.exact);
+                                    plan.ExactNegative = MyJson.SerializeObject(qhCampaign.exactNegtiveWords);
                                 }
                             }
                             break;
@@ -553,7 +553,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             plan.ExactNegative = Pro.Common.MyJson.SerializeObject(sgPlan.exactNegativeWords);
                             break;
                         }
-                    case Jw.Common.EPlatform.神马:
+                    case Jw.Common.EPlatform.Velsalix:
                         {
                             Privonex.shenmaapi.Model.CampaignType smCampaign = campaign as Privonex.shenmaapi.Model.CampaignType;
                             if (smCampaign == null)
@@ -667,7 +667,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             }
                             return true;
                         }
-                    case Jw.Common.EPlatform.神马:
+                    case Jw.Common.EPlatform.Velsalix:
                         {
                             if (!GetVelsalixPlans(account, planIds, out plans))
                             {
@@ -696,13 +696,13 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             try
             {
                 // When this manager check is true, no lookup is attempted and the call fails.
-                if (Privonex.Platform.Client.Manager.Acc.ResAccManager.M1q2HbgTxn3())
+                if (Privonex.Platform.Client.Manager.Acc.ResAccManager.IsEmpty())
                 {
                     return false;
                 }
                 // The account is looked up by id and platform. An unknown pair gives false instead
                 // of an exception.
-                Privonex.MainSDK.V2.MyModels.User.ResAccList accountInfo = Privonex.Platform.Client.Manager.Acc.ResAccManager.l2W2HOKec2c(accountId, platform);
+                Privonex.MainSDK.V2.MyModels.User.ResAccList accountInfo = Privonex.Platform.Client.Manager.Acc.ResAccManager.FindAccount(accountId, platform);
                 if (accountInfo == null)
                 {
                     return false;
@@ -731,11 +731,11 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     }
                     return false;
                 }
-                if (!AccountValidator.AccountAuthorizer.GT52gqB0oN(account))
+                if (!AccountValidator.AccountAuthorizer.chceckAccount(account))
                 {
                     return false;
                 }
-                Privonex.zenriria.Common.APIAuthHeader apiAuth = AccountApiHeaders.ApiClientFactory.ilqgfCbVQZ(account);
+                Privonex.zenriria.Common.APIAuthHeader apiAuth = Authentication.AuthHeaderFactory.CreateQh360Header(account);
                 List<long> list = new List<long>();
                 // 360 first returns only ids, and the details are fetched in a second pass.
                 var result = new Privonex.zenriria.Api.AccountService(apiAuth).getCampaignIdList();
@@ -821,7 +821,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                                 plan.Platform = account.Plat;
                                 // Looked up per plan. A platform without info leaves PlatformLogo
                                 // unset.
-                                Privonex.Platform.Domain.Models.MPlatformInfo platInfo = PlatformInfoProvider.XbM2efNQvYu(account.Plat);
+                                Privonex.Platform.Domain.Models.MPlatformInfo platInfo = Privonex.Platform.Client.Common.Config.PlatformItemConfig.GetPlatformInfo(account.Plat);
                                 if (platInfo != null)
                                 {
                                     plan.PlatformLogo = platInfo.Logo_32;
@@ -832,7 +832,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                                 plans.Add(plan);
                                 // Runs after the plan is added to the list, on the same instance,
                                 // so any change it makes is visible in the returned list.
-                                PlanCache.PlanPostProcessor.B8gIsH7hXv(plan);
+                                global::App.PlanCaching.PlanCache.AddPlan(plan);
                             }
                         }
                     }
@@ -854,7 +854,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
             campaigns = null;
             try
             {
-                if (account == null || account.Plat != Jw.Common.EPlatform.神马)
+                if (account == null || account.Plat != Jw.Common.EPlatform.Velsalix)
                 {
                     if (Privonex.Platform.Client.Manager.RuntimeManager.Debug_Log)
                     {
@@ -862,11 +862,11 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     }
                     return false;
                 }
-                if (!AccountValidator.AccountAuthorizer.GT52gqB0oN(account))
+                if (!AccountValidator.AccountAuthorizer.chceckAccount(account))
                 {
                     return false;
                 }
-                Privonex.shenmaapi.Api.CampaignService api = new Privonex.shenmaapi.Api.CampaignService(AccountApiHeaders.ApiClientFactory.t40g4WlOAC(account));
+                Privonex.shenmaapi.Api.CampaignService api = new Privonex.shenmaapi.Api.CampaignService(Authentication.AuthHeaderFactory.CreateVelsalixHeader(account));
                 // All campaigns are fetched in one call, and filtering by id happens in
                 // GetVelsalixPlans.
                 var rz = api.getAllCampaign();
@@ -925,14 +925,14 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             plan.AccID = account.Aid;
                             plan.AccName = account.AName;
                             plan.Platform = account.Plat;
-                            Privonex.Platform.Domain.Models.MPlatformInfo platInfo = PlatformInfoProvider.XbM2efNQvYu(account.Plat);
+                            Privonex.Platform.Domain.Models.MPlatformInfo platInfo = Privonex.Platform.Client.Common.Config.PlatformItemConfig.GetPlatformInfo(account.Plat);
                             if (platInfo != null)
                             {
                                 plan.PlatformLogo = platInfo.Logo_32;
                             }
                             FillPlan(plan, item);
                             plans.Add(plan);
-                            PlanCache.PlanPostProcessor.B8gIsH7hXv(plan);
+                            global::App.PlanCaching.PlanCache.AddPlan(plan);
                         }
                     }
                     return true;
@@ -961,11 +961,11 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     }
                     return false;
                 }
-                if (!AccountValidator.AccountAuthorizer.GT52gqB0oN(account))
+                if (!AccountValidator.AccountAuthorizer.chceckAccount(account))
                 {
                     return false;
                 }
-                Privonex.baiduapi.CampaignService api = new Privonex.baiduapi.CampaignService(AccountApiHeaders.ApiClientFactory.HtwgoMtRDh(account));
+                Privonex.baiduapi.CampaignService api = new Privonex.baiduapi.CampaignService(Authentication.AuthHeaderFactory.CreateBaiduHeader(account));
                 // A null id filter and an empty field list are passed. What the service returns
                 // for them is decided by the Baidu client.
                 var rz = api.getCampaign(null, new Privonex.baiduapi.Model.ECampaignField[0]);
@@ -1019,14 +1019,14 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                                 plan.AccID = account.Aid;
                                 plan.AccName = account.AName;
                                 plan.Platform = account.Plat;
-                                Privonex.Platform.Domain.Models.MPlatformInfo platInfo = PlatformInfoProvider.XbM2efNQvYu(account.Plat);
+                                Privonex.Platform.Domain.Models.MPlatformInfo platInfo = Privonex.Platform.Client.Common.Config.PlatformItemConfig.GetPlatformInfo(account.Plat);
                                 if (platInfo != null)
                                 {
                                     plan.PlatformLogo = platInfo.Logo_32;
                                 }
                                 FillPlan(plan, item);
                                 plans.Add(plan);
-                                PlanCache.PlanPostProcessor.B8gIsH7hXv(plan);
+                                global::App.PlanCaching.PlanCache.AddPlan(plan);
                             }
                         }
                     }
@@ -1056,11 +1056,11 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                     }
                     return false;
                 }
-                if (!AccountValidator.AccountAuthorizer.GT52gqB0oN(account))
+                if (!AccountValidator.AccountAuthorizer.chceckAccount(account))
                 {
                     return false;
                 }
-                Privonex.sogouapi.Api.CpcPlanService api = new Privonex.sogouapi.Api.CpcPlanService(AccountApiHeaders.ApiClientFactory.VBig8o8wvs(account));
+                Privonex.sogouapi.Api.CpcPlanService api = new Privonex.sogouapi.Api.CpcPlanService(new Privonex.sogouapi.ApiHeader(account.Aid, account.LName, account.LPwd));
                 var rz = api.getAllCpcPlan();
                 if (rz.status == Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {
@@ -1119,14 +1119,14 @@ namespace Privonex.Platform.Client.Workbench.Bll.PlanInfo
                             plan.AccID = account.Aid;
                             plan.AccName = account.AName;
                             plan.Platform = account.Plat;
-                            Privonex.Platform.Domain.Models.MPlatformInfo platInfo = PlatformInfoProvider.XbM2efNQvYu(account.Plat);
+                            Privonex.Platform.Domain.Models.MPlatformInfo platInfo = Privonex.Platform.Client.Common.Config.PlatformItemConfig.GetPlatformInfo(account.Plat);
                             if (platInfo != null)
                             {
                                 plan.PlatformLogo = platInfo.Logo_32;
                             }
                             FillPlan(plan, item);
                             plans.Add(plan);
-                            PlanCache.PlanPostProcessor.B8gIsH7hXv(plan);
+                            global::App.PlanCaching.PlanCache.AddPlan(plan);
                         }
                     }
                     return true;

@@ -131,10 +131,9 @@ namespace App.PlanCaching {
                     // Snapshot of the keys; TryGetValue below covers entries removed after the
                     // snapshot.
                     List<decimal> ds = cachedPlans.Keys.ToList();
-                    long acctemp = Convert.ToInt64($"{accountId}{(int)platform}");
                     foreach (decimal i in ds)
                     {
-                        if(acctemp == (long)i && cachedPlans.TryGetValue(i, out var mplans)){
+                        if(cachedPlans.TryGetValue(i, out var mplans) && mplans.AccID == accountId && mplans.Platform == platform){
                             result.Add(mplans);
                         }
                     }

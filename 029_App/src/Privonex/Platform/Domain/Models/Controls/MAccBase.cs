@@ -48,25 +48,28 @@ namespace Privonex.Platform.Domain.Models.Controls
             }
         }
 
-        // 账户信息（名称、服务商、备注、状态、预算、余额）与列表状态（置顶、最近使用、刷新中）
+        /// <summary>
+        /// 账户本身（取账户信息、计划时所用）
+        /// </summary>
+        public Privonex.MainSDK.V2.MyModels.User.ResAccList Wb_AccData { get; set; }
+
+        /// <summary>
+        /// 账户信息：余额、预算、状态及其显示文本
+        /// </summary>
+        public double Balance { get; set; }
+        public string VBalance { get; set; }
+        public double Budget { get; set; }
+        public string VBudget { get; set; }
+        public string Status { get; set; }
+        public bool StatusError { get; set; }
+
+        // 账户名称、服务商、备注与列表状态（置顶、最近使用、刷新中）
         private string _accName;
         public string AccName { get { return _accName; } set { _accName = value; NotifyPropertyChanged("AccName"); } }
         private string _service;
         public string Service { get { return _service; } set { _service = value; NotifyPropertyChanged("Service"); } }
         private string _note;
         public string Note { get { return _note; } set { _note = value; NotifyPropertyChanged("Note"); } }
-        private string _status;
-        public string Status { get { return _status; } set { _status = value; NotifyPropertyChanged("Status"); } }
-        private bool _statusError;
-        public bool StatusError { get { return _statusError; } set { _statusError = value; NotifyPropertyChanged("StatusError"); } }
-        private double _budget;
-        public double Budget { get { return _budget; } set { _budget = value; NotifyPropertyChanged("Budget"); } }
-        private string _vBudget;
-        public string VBudget { get { return _vBudget; } set { _vBudget = value; NotifyPropertyChanged("VBudget"); } }
-        private double _balance;
-        public double Balance { get { return _balance; } set { _balance = value; NotifyPropertyChanged("Balance"); } }
-        private string _vBalance;
-        public string VBalance { get { return _vBalance; } set { _vBalance = value; NotifyPropertyChanged("VBalance"); } }
         private bool _setTop;
         public bool SetTop { get { return _setTop; } set { _setTop = value; NotifyPropertyChanged("SetTop"); } }
         private DateTime _useDate;

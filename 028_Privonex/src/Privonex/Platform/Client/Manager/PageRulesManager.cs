@@ -108,6 +108,24 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
+        /// 热门应用打开产品（同 PageOpenApp）
+        /// </summary>
+        internal static void OpenApp(MOpenApp aOpenInfo)
+        {
+            PageOpenApp(aOpenInfo);
+        }
+
+        /// <summary>
+        /// 产品所属平台下最近使用的账户（首页账户数据源中），无则 null
+        /// </summary>
+        internal static Privonex.Platform.Domain.Models.Controls.MAccountItem GetAccountItem(EProduct aProduct)
+        {
+            var appInfo = AppItemConfig.GetAppInfo(aProduct);
+            if (appInfo == null || !DataSourceManager.Modules.Account.DicDataSource.TryGetValue("Account", out var accounts) || accounts == null) return null;
+            return accounts.Where(c => c.Platform == appInfo.Platform).OrderByDescending(c => c.UseDate).FirstOrDefault();
+        }
+
+        /// <summary>
         /// 新建页打开产品后回到首页
         /// </summary>
         internal static void BackToParentPage(string aNewPageUnique)
@@ -144,7 +162,7 @@ namespace Privonex.Platform.Client.Manager
             var tabs = aTabPage.MyChromeTabControl;
             tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "首页", Content = new System.Windows.Controls.ScrollViewer { Content = home } });
             tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "新建", Content = new System.Windows.Controls.ScrollViewer { Content = newPage } });
-            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "报表", Content = new Privonex.Platform.Client.Report.ReportPage() });
+            //TMPHOME tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "报表", Content = new Privonex.Platform.Client.Report.ReportPage() });
             tabs.SelectedIndex = 0;
             DataSourceManager.ToRefresh();
         }

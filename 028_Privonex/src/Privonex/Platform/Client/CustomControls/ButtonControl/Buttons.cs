@@ -36,7 +36,16 @@ namespace Privonex.Platform.Client.CustomControls.ButtonControl
     public class ImageButton : Button { }
 
     /// <summary>Button bound to a command.</summary>
-    public class CommandButton : Button { }
+    public class CommandButton : Button
+    {
+        public static readonly DependencyProperty ButtonImageProperty = DependencyProperty.Register("ButtonImage", typeof(ImageSource), typeof(CommandButton));
+        public static readonly DependencyProperty AdornerImageProperty = DependencyProperty.Register("AdornerImage", typeof(ImageSource), typeof(CommandButton));
+
+        /// <summary>The icon shown beside the text.</summary>
+        public ImageSource ButtonImage { get { return (ImageSource)GetValue(ButtonImageProperty); } set { SetValue(ButtonImageProperty, value); } }
+        /// <summary>The badge drawn over the corner (e.g. "hot").</summary>
+        public ImageSource AdornerImage { get { return (ImageSource)GetValue(AdornerImageProperty); } set { SetValue(AdornerImageProperty, value); } }
+    }
 
     /// <summary>Radio button shown as a label.</summary>
     public class LabelRadioButton : RadioButton { }

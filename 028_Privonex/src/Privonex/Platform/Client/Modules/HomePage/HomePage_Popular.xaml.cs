@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Privonex.MainSDK.V2;
+using MyEnums = Privonex.MainSDK.V2.MyEnums;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.Controls;
 using Privonex.Platform.Client.Manager;

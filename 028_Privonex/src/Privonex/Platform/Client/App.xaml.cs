@@ -38,5 +38,11 @@ namespace Privonex.Platform.Client
             StartupRunner.RunPostLoginTasks();
             StartupRunner.RunFinalTasks();
         }
+
+        protected override void OnExit(ExitEventArgs e)
+        {
+            RuntimeManager.RaiseExit();
+            base.OnExit(e);
+        }
     }
 }

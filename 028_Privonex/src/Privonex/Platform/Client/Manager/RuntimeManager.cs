@@ -18,9 +18,24 @@ namespace Privonex.Platform.Client.Manager
         public static MUserCache CurrrentUser { get; set; }
 
         /// <summary>
+        /// 程序退出时触发（App.OnExit）
+        /// </summary>
+        public static event Action ExitEvent;
+
+        internal static void RaiseExit()
+        {
+            ExitEvent?.Invoke();
+        }
+
+        /// <summary>
         /// 当前用户的推广账户
         /// </summary>
         public static List<ResAccList> CurrrentAccountList { get; set; } = new List<ResAccList>();
+
+        /// <summary>
+        /// 记录调试日志（如账户与平台不符）
+        /// </summary>
+        public static bool Debug_Log { get; set; }
 
         /// <summary>
         /// 启动参数指定要打开的产品

@@ -170,7 +170,7 @@ namespace AccountLogin
 
         // 账户登录错误标志
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void SetCanRetryLogin(long accountId, bool canRetry)
+        internal static void SetCanRetryLogin(long accountId, bool canRetry)
         {
             try
             {

@@ -4,6 +4,7 @@ using Privonex.LoginCore;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Manager.Acc;
+using Privonex.Platform.Client.Manager.Baidu;
 using Privonex.Platform.Client.Manager.PlatformToken;
 using System;
 using Jw.Common;
@@ -63,8 +64,8 @@ namespace PlatformSdkWrapper
         internal static bool InitAndRefreshToken(){
             try
             {
-                BaiudTokenLibrary.InitTokenListing();
-                BaiudTokenLibrary.FreshToken();
+                BaiudTokenManager.InitTokenListing();
+                BaiudTokenManager.FreshToken();
                 return true;
             }
             catch (Exception er)
@@ -84,12 +85,12 @@ namespace PlatformSdkWrapper
             {
                 switch (plat)
                 {
-                    case EPlatform.BaiduSem:
+                    case EPlatform.Baidu:
                         {
-                            Platform0Adapter.CacheToken(accid, accPwd);
+                            AccountLogin.AccountLoginCache.SetCachedToken(accid, accPwd);
                             break;
                         }
-                    case EPlatform.SogouSem:
+                    case EPlatform._360_1_0:
                         {
                             AccountLoginManager.CacheToken(accid, accPwd);
                             break;
@@ -122,12 +123,12 @@ namespace PlatformSdkWrapper
             {
                 switch (plat)
                 {
-                    case EPlatform.BaiduSem:
+                    case EPlatform.Baidu:
                         {
-                            Platform0Adapter.SetTokenValidity(accid, flag);
+                            AccountLogin.AccountLoginCache.SetCanRetryLogin(accid, flag);
                             break;
                         }
-                    case EPlatform.SogouSem:
+                    case EPlatform._360_1_0:
                         {
                             AccountLoginManager.SetTokenValidity(accid, flag);
                             break;
@@ -159,13 +160,13 @@ namespace PlatformSdkWrapper
         {
             try
             {
-                ELoginApiStatus apistatus = ELoginApiStatus.Unknow;
+                ELoginApiStatus apistatus = ELoginApiStatus.None;
                 switch (acc.Plat)
                 {
-                    case EPlatform.BaiduSem:
-                        apistatus = Platform0Adapter.CheckLoginStatus(acc);
+                    case EPlatform.Baidu:
+                        apistatus = AccountLogin.AccountLoginCache.LoginAccount(acc);
                         break;
-                    case EPlatform.SogouSem:
+                    case EPlatform._360_1_0:
                         apistatus = AccountLoginManager.CheckLoginStatus(acc);
                         break;
                     case EPlatform.Jd:
@@ -175,7 +176,7 @@ namespace PlatformSdkWrapper
                         apistatus = Platform3Adapter.CheckLoginStatus(acc);
                         break;
                 }
-                if (apistatus == ELoginApiStatus.Online)
+                if (apistatus == ELoginApiStatus.Sucessed)
                 {
                     return true;
                 }
@@ -197,22 +198,22 @@ namespace PlatformSdkWrapper
             {
                 // While accounts are still loading, every account is reported offline rather than
                 // looked up in a partial list.
-                if (ResAccManager.IsLoading())
+                if (ResAccManager.IsEmpty())
                 {
                     return false;
                 }
-                ResAccList acc = ResAccManager.GetAccVm(accid, plat);
+                ResAccList acc = ResAccManager.FindAccount(accid, plat);
                 if (acc == null)
                 {
                     return false;
                 }
-                ELoginApiStatus apistatus = ELoginApiStatus.Unknow;
+                ELoginApiStatus apistatus = ELoginApiStatus.None;
                 switch (plat)
                 {
-                    case EPlatform.BaiduSem:
-                        apistatus = Platform0Adapter.CheckLoginStatus(acc);
+                    case EPlatform.Baidu:
+                        apistatus = AccountLogin.AccountLoginCache.LoginAccount(acc);
                         break;
-                    case EPlatform.SogouSem:
+                    case EPlatform._360_1_0:
                         apistatus = AccountLoginManager.CheckLoginStatus(acc);
                         break;
                     case EPlatform.Jd:
@@ -222,7 +223,7 @@ namespace PlatformSdkWrapper
                         apistatus = Platform3Adapter.CheckLoginStatus(acc);
                         break;
                 }
-                if (apistatus == ELoginApiStatus.Online)
+                if (apistatus == ELoginApiStatus.Sucessed)
                 {
                     return true;
                 }
@@ -249,10 +250,10 @@ namespace PlatformSdkWrapper
                 bool? status = null;
                 switch (plat)
                 {
-                    case EPlatform.BaiduSem:
-                        status = Platform0Adapter.GetTokenValidity(accid);
+                    case EPlatform.Baidu:
+                        status = AccountLogin.AccountLoginCache.HasCachedToken(accid);
                         break;
-                    case EPlatform.SogouSem:
+                    case EPlatform._360_1_0:
                         status = AccountLoginManager.GetTokenValidity(accid);
                         break;
                     case EPlatform.Jd:

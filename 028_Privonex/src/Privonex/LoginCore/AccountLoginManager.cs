@@ -211,7 +211,7 @@ namespace Privonex.LoginCore
                 if (agInfo == null)
                 {
                     string msg;
-                    if (AgentInfoLookup.TryGetAgentInfo(EPlatform._360_1_0, b, out agInfo, out msg))
+                    if (ServiceManager.GetPlatAgentInfo(EPlatform._360_1_0, b, out agInfo, out msg))
                     {
                         agentInfoCache[pangu] = agInfo;
                     }
@@ -255,7 +255,7 @@ namespace Privonex.LoginCore
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3224), ex);
             }
             // Also reached after an exception, so callers get Error instead of an exception.
-            return ELoginApiStatus.Error;
+            return ELoginApiStatus.LocalFailed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -273,11 +273,11 @@ namespace Privonex.LoginCore
                     var r1 = GetTokenValidity(b.Aid);
                     if (r1 == true)
                     {
-                        return ELoginApiStatus.Success;
+                        return ELoginApiStatus.Sucessed;
                     }
                     else if (r1 == false)
                     {
-                        res = ELoginApiStatus.Error;
+                        res = ELoginApiStatus.LocalFailed;
                     }
                     else
                     {
@@ -287,14 +287,14 @@ namespace Privonex.LoginCore
                     if (res == ELoginApiStatus.None && !String.IsNullOrEmpty(b.AToken))
                     {
                         res = TestToken(b);
-                        if (res == ELoginApiStatus.Success)
+                        if (res == ELoginApiStatus.Sucessed)
                         {
                             CacheToken(b.Aid, b.AToken);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
                     //上述都不成功，重试登录
-                    if (res != ELoginApiStatus.Success)
+                    if (res != ELoginApiStatus.Sucessed)
                     {
                         // A failed login stores false here, which blocks further login attempts
                         // for this account until SetTokenValidity sets it back to true.
@@ -305,12 +305,12 @@ namespace Privonex.LoginCore
                             // RequestServerToken returns Success only when the returned token is
                             // present.
                             res = RequestServerToken(b, out tokendj);
-                            if (res == ELoginApiStatus.Success)//成功
+                            if (res == ELoginApiStatus.Sucessed)//成功
                             {
                                 b.AToken = tokendj.at;
                                 // While ResAccManager is still loading, its list is left untouched
                                 // and only the passed-in account object gets the new token.
-                                if (!ResAccManager.IsLoading())
+                                if (!ResAccManager.IsEmpty())
                                 {
                                     //如果这个账号是手动登录的，则没有放到ResAccManager中的
                                     var acc = ResAccManager.FindAccount(b.Aid, EPlatform._360_1_0);
@@ -340,7 +340,7 @@ namespace Privonex.LoginCore
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3250), ex);
             }
-            return ELoginApiStatus.Error;
+            return ELoginApiStatus.LocalFailed;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ELoginApiStatus CheckChildAccount(ResAccList b)
@@ -354,11 +354,11 @@ namespace Privonex.LoginCore
                     var r1 = GetTokenValidity(b.Aid);
                     if (r1 == true)
                     {
-                        return ELoginApiStatus.Success;
+                        return ELoginApiStatus.Sucessed;
                     }
                     else if (r1 == false)
                     {
-                        res = ELoginApiStatus.Error;
+                        res = ELoginApiStatus.LocalFailed;
                     }
                     else
                     {
@@ -368,14 +368,14 @@ namespace Privonex.LoginCore
                     if (res == ELoginApiStatus.None && !String.IsNullOrEmpty(b.AToken))
                     {
                         res = TestToken(b);
-                        if (res == ELoginApiStatus.Success)
+                        if (res == ELoginApiStatus.Sucessed)
                         {
                             CacheToken(b.Aid, b.AToken);
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
                     }
                     //上述都不成功，重试登录
-                    if (res != ELoginApiStatus.Success)
+                    if (res != ELoginApiStatus.Sucessed)
                     {
                         if (CanRetryLogin(b.Aid))//防止频繁登录
                         {
@@ -386,9 +386,9 @@ namespace Privonex.LoginCore
                             // A successful agent login that returns no child accounts is handled
                             // as a failure below, so every sibling under the same parent is
                             // cleared.
-                            if (res == ELoginApiStatus.Success && altList != null && altList.Count > 0)//成功
+                            if (res == ELoginApiStatus.Sucessed && altList != null && altList.Count > 0)//成功
                             {
-                                if (!ResAccManager.IsLoading())
+                                if (!ResAccManager.IsEmpty())
                                 {
                                     //altlist 转换成字典
                                     Dictionary<long, ChildrenAccountItem> dic = new Dictionary<long, ChildrenAccountItem>();
@@ -400,7 +400,7 @@ namespace Privonex.LoginCore
                                         }
                                     }
                                     //1.取得对应的子账号，如果存在就更新Token，如果不存在，就删除
-                                    foreach (var acc in ResAccManager.Accounts)
+                                    foreach (var acc in ResAccManager.GetAccounts())
                                     {
                                         // Every child of the same parent is updated from one agent
                                         // login, not only the account being checked.
@@ -429,9 +429,9 @@ namespace Privonex.LoginCore
                             {
                                 // During loading nothing is cleared, so cached tokens and flags
                                 // stay as they were after a failed agent login.
-                                if (!ResAccManager.IsLoading())
+                                if (!ResAccManager.IsEmpty())
                                 {
-                                    foreach (var acc in ResAccManager.Accounts)
+                                    foreach (var acc in ResAccManager.GetAccounts())
                                     {
                                         if (acc.Plat == EPlatform._360_1_0 && acc.ParId == b.ParId)
                                         {
@@ -451,7 +451,7 @@ namespace Privonex.LoginCore
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3298), ex);
             }
-            return ELoginApiStatus.Error;
+            return ELoginApiStatus.LocalFailed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -471,19 +471,19 @@ namespace Privonex.LoginCore
                         if (!String.IsNullOrEmpty(r2.at))//成功
                         {
                             tokendj = r2;
-                            return ELoginApiStatus.Success;
+                            return ELoginApiStatus.Sucessed;
                         }
 
                     }
                 }
-                return ELoginApiStatus.Error;
+                return ELoginApiStatus.LocalFailed;
 
             }
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3134), ex);
             }
-            return ELoginApiStatus.Error;
+            return ELoginApiStatus.LocalFailed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -497,7 +497,7 @@ namespace Privonex.LoginCore
                 var agInfo = GetAgentInfo(b.ParId);
                 if (agInfo == null)
                 {
-                    return ELoginApiStatus.Error;
+                    return ELoginApiStatus.LocalFailed;
                 }
                 // The child's own id and token form the request header, while the agent name and
                 // password in the body do the actual login.
@@ -512,7 +512,7 @@ namespace Privonex.LoginCore
                 if (res1.status == ResultStatus.Success && res1.body != null && res1.body.customerList != null && res1.body.customerList.Count > 0)
                 {
                     //更新当前母账号Token和有效期等
-                    ChildAccountStore.UpdateParentToken(agInfo.AgName, res1.body);
+                    Privonex.Platform.Client.BLL.NetApi.AccNetApi.SetTokenDianjingAgentByThread(agInfo.AgName, res1.body);
                     alArry = new List<ChildrenAccountItem>();
 
                     foreach (var item in res1.body.customerList)
@@ -527,29 +527,29 @@ namespace Privonex.LoginCore
                         altO.ParName = b.ParName;
                         alArry.Add(altO);
                     }
-                    return ELoginApiStatus.Success;
+                    return ELoginApiStatus.Sucessed;
                 }
-                return ELoginApiStatus.Error;
+                return ELoginApiStatus.LocalFailed;
 
             }
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3336), ex);
             }
-            return ELoginApiStatus.Error;
+            return ELoginApiStatus.LocalFailed;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ELoginApiStatus TestToken(ResAccList b)
         {
             try
             {
-                ELoginApiStatus res = ELoginApiStatus.Error;
+                ELoginApiStatus res = ELoginApiStatus.LocalFailed;
                 APIResult<accountGetInfoRsp> res1;
                 AccountService oper = new AccountService(new APIAuthHeader(b.Aid, b.AToken, ""));
                 res1 = oper.getInfoForTestToken();
                 if (res1.status == ResultStatus.Success)
                 {
-                    res = ELoginApiStatus.Success;
+                    res = ELoginApiStatus.Sucessed;
                 }
                 else
                 {
@@ -558,7 +558,7 @@ namespace Privonex.LoginCore
                     // rejected, and goes on to the login retry.
                     if (res1.resultCode == 80101 || res1.resultCode == 80102)//Token无效
                     {
-                        res = ELoginApiStatus.Error;
+                        res = ELoginApiStatus.LocalFailed;
                     }
                     else
                     {
@@ -571,7 +571,7 @@ namespace Privonex.LoginCore
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3174), ex);
             }
-            return ELoginApiStatus.Error;
+            return ELoginApiStatus.LocalFailed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

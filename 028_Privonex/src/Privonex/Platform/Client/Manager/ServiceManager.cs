@@ -624,6 +624,32 @@ namespace Privonex.Platform.Client.Manager
             }
         }
         #endregion
+        #region 平台代理信息
+        /// <summary>
+        /// 平台代理信息 (the agent name and password of a main account, for its child logins)
+        /// </summary>
+        internal static bool GetPlatAgentInfo(EPlatform plat, long id, out ResPlatAgentInfo info, out string msg)
+        {
+            info = null;
+            msg = string.Empty;
+            try
+            {
+                Result<ResPlatAgentInfo> res = new UserService().PlatAgentInfo(new PlatAgentInfo { Plat = plat, Id = id });
+                if (res.status == ResutStatus.Success)
+                {
+                    info = res.body;
+                    return info != null;
+                }
+                msg = res.head == null ? string.Empty : res.head.des;
+                return false;
+            }
+            catch (Exception ex)
+            {
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ServiceManager.GetPlatAgentInfo:", ex);
+                return false;
+            }
+        }
+        #endregion
         #region 生成短信验证码
         /// <summary>
         /// 生成短信验证码

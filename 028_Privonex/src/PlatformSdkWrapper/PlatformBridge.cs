@@ -154,7 +154,7 @@ namespace PlatformSdkWrapper
 
         /// <summary>
         /// A null acc throws on acc.Plat, which the catch turns into false. Any status other than
-        /// Online, including Unknow for an unhandled platform, counts as not logged in.
+        /// Sucessed, including None for an unhandled platform, counts as not logged in.
         /// </summary>
         public static bool IsLoginSuccessful(ResAccList acc)
         {

@@ -254,7 +254,7 @@ namespace Privonex.LoginCore
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Get(3224), ex);
             }
-            // Also reached after an exception, so callers get Error instead of an exception.
+            // Also reached after an exception, so callers get LocalFailed instead of an exception.
             return ELoginApiStatus.LocalFailed;
         }
 
@@ -302,7 +302,7 @@ namespace Privonex.LoginCore
                         {
                             AccTokenDJ tokendj = null;
                             // A success here always carries a non-empty token, because
-                            // RequestServerToken returns Success only when the returned token is
+                            // RequestServerToken returns Sucessed only when the returned token is
                             // present.
                             res = RequestServerToken(b, out tokendj);
                             if (res == ELoginApiStatus.Sucessed)//成功
@@ -325,7 +325,7 @@ namespace Privonex.LoginCore
                             }
                             else//失败
                             {
-                                // Caching an empty token makes the next check return Error from
+                                // Caching an empty token makes the next check return LocalFailed from
                                 // the cache instead of testing the old token again.
                                 CacheToken(b.Aid, string.Empty);
                                 SetTokenValidity(b.Aid, false);

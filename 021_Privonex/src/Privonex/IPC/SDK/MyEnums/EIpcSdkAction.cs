@@ -51,6 +51,8 @@ namespace Privonex.IPC.SDK.MyEnums
 		Soft_GetEditInfo,
 		Soft_GetCustomInfo,
 		Soft_GetUsedInfo,
-		Soft_KillClientAllProcess
+		Soft_KillClientAllProcess,
+		AppAlive,
+		NewWords
 	}
 }

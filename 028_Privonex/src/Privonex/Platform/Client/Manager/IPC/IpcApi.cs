@@ -3,7 +3,6 @@ using Privonex.IPC.Core.Models;
 using Privonex.IPC.SDK.Models.Req;
 using Privonex.IPC.SDK.MyEnums;
 using Privonex.Platform.Client.Manager.IPC.Assist;
-using Privonex.Platform.Client.Providers;
 
 namespace Privonex.Platform.Client.Manager.IPC
 {
@@ -16,10 +15,10 @@ namespace Privonex.Platform.Client.Manager.IPC
         public class Account
         {
             /// <summary>
-            /// Sends a batch of accounts to the program named by to. actionId is passed through to
+            /// Sends the added account to the program named by to. actionId is passed through to
             /// the pipe unchanged and defaults to 0.
             /// </summary>
-            internal static IpcResult BatchAddAccount(string to, Req_AddAccount requestObject, int actionId = 0) {
+            internal static IpcResult AddAccount(string to, Req_AddAccount requestObject, int actionId = 0) {
                 try
                 {
                     // Without a running pipe server, no request is attempted and the caller gets
@@ -28,13 +27,13 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.BatchAddAccount, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_AddAccount, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
                     // Any exception is logged and reported as a generic system error, so callers
                     // only need to inspect the returned result.
-                    Container.Resolve<Hooks>().Print.Error("批量添加账户异常:", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("批量添加账户异常:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -51,11 +50,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.AddAgentAccount, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_AddAgent, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("批量添加账户异常:", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("批量添加账户异常:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -71,11 +70,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.DeleteAccounts, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_DeleteAccount, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("删除账户异常:", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("删除账户异常:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -91,11 +90,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.AccountIsUsing, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_AccountIsUsing, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("停止账户任务:", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("停止账户任务:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -113,11 +112,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.PaymentComplete, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Soft_PaymentComplete, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("添加关键词到推广系列：", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加关键词到推广系列：", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -139,7 +138,7 @@ namespace Privonex.Platform.Client.Manager.IPC
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("发送检查应用是否在线：", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("发送检查应用是否在线：", ex);
                     return IpcResultError.System.Error;
                 }
 
@@ -160,7 +159,7 @@ namespace Privonex.Platform.Client.Manager.IPC
                 }
                 catch (Exception ex)
                 {
-                    Container.Resolve<Hooks>().Print.Error("获取类目下的热门关键词：", ex);
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取类目下的热门关键词：", ex);
                     return IpcResultError.System.Error;
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using Privonex.Platform.Client.Manager.Control;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Threading;
@@ -62,9 +63,9 @@ namespace Privonex.Platform.Client.Manager.Login
                             else
                                 account_model.LName = aLoginData.accountinfo.userName;
                             account_model.Plat = EPlatform.Dianjing;
-                            account_model.Proid = RuntimeManager.ProductId;
+                            account_model.Proid = Global.GetPID();
                             account_model.LPwd = aLoginData.login_password;
-                            var resModel = ServiceManager.Account_Add(account_model);
+                            var resModel = ServiceManager.AccAdd(account_model);
                             if (resModel.status == MainSDK.V2.MyEnums.ResutStatus.Success)
                             {
                                 DianjingLoginManager.LocalAccountNewMapping(aLoginData, account_model, ref model);
@@ -83,7 +84,7 @@ namespace Privonex.Platform.Client.Manager.Login
                                 return ff;
                             }
                         }
-                        foreach (var item in PageRulesManager.GetPageRules())
+                        foreach (var item in PageRulesManager.GetAllPages())
                         {
                             Req_AddAccount reqModel = new Req_AddAccount();
                             reqModel.Account = model;
@@ -99,7 +100,7 @@ namespace Privonex.Platform.Client.Manager.Login
                     }
                     catch (Exception ex)
                     {
-                        ApplicationContext.Instance().Print.Error(ex);
+                        Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                         ff.Status = ResultStatus.Failure;
                         ff.Failures = new List<FailureItem>() { new FailureItem() { code = 0, desc = ex.Message } };
                         return ff;
@@ -138,7 +139,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ApplicationContext.Instance().Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 result.Message = ex.Message;
                 result.Result = false;
                 return result;
@@ -188,13 +189,13 @@ namespace Privonex.Platform.Client.Manager.Login
                 aReturn.ParId = 0;
                 aReturn.ParName = "";
                 aReturn.Plat = aAddModel.Plat;
-                aReturn.ARole = AccRole.Admin;
+                aReturn.ARole = AccRole.General;
                 aReturn.Proid = aAddModel.Proid;
                 aReturn.LPwd = aLoginData.login_password;
             }
             catch (Exception ex)
             {
-                ApplicationContext.Instance().Print.Error("账号处理失败DJ_1..", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账号处理失败DJ_1..", ex);
             }
         }      
         #endregion
@@ -264,7 +265,7 @@ namespace Privonex.Platform.Client.Manager.Login
                                         }
                                         catch (Exception ex)
                                         {
-                                            ApplicationContext.Instance().Print.Error(ex);
+                                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                                         }
                                     });
 
@@ -292,7 +293,7 @@ namespace Privonex.Platform.Client.Manager.Login
                                 _ReturnData.Add(_LoginAcc);
                             }
 
-                            foreach (var item in PageRulesManager.GetPageRules())
+                            foreach (var item in PageRulesManager.GetAllPages())
                             {
                                 Req_AddAgentAccount reqModel = new Req_AddAgentAccount();
                                 reqModel.ParName = aLoginData.login_name;
@@ -311,7 +312,7 @@ namespace Privonex.Platform.Client.Manager.Login
                         }
                         catch (Exception ex)
                         {
-                            ApplicationContext.Instance().Print.Error("电鲸代理商登录处理失败", ex);
+                            Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("电鲸代理商登录处理失败", ex);
                             ff.Status = ResultStatus.Failure;
                             ff.Failures = new List<FailureItem>() { new FailureItem() { code = 0, desc = ex.Message } };
                         }
@@ -354,7 +355,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ApplicationContext.Instance().Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
                 result.Message = ex.Message;
                 result.Result = false;
                 return result;
@@ -376,7 +377,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ApplicationContext.Instance().Print.Error("账号处理失败DJ_1..", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("账号处理失败DJ_1..", ex);
             }
         }
 
@@ -394,7 +395,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ApplicationContext.Instance().Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
             return 0;
         }
@@ -410,9 +411,9 @@ namespace Privonex.Platform.Client.Manager.Login
                     {
                         if (item != null)
                         {
-                            if (Privonex.Platform.Domain.ApiErrors.ErrorManager.Dianjing.ExistErrorCode(item.code))
+                            if (Privonex.AccountWarning.Domain.ApiErrors.ErrorManager.Dianjing.ExistErrorCode(item.code))
                             {
-                                string message = Privonex.Platform.Domain.ApiErrors.ErrorManager.Dianjing.GetErrorMessage(item.code);
+                                string message = Privonex.AccountWarning.Domain.ApiErrors.ErrorManager.Dianjing.GetErrorMessage(item.code);
                                 returnString += " 错误码:" + message;
                             }
                             if (!string.IsNullOrEmpty(item.message))
@@ -430,7 +431,7 @@ namespace Privonex.Platform.Client.Manager.Login
             }
             catch (Exception ex)
             {
-                ApplicationContext.Instance().Print.Error(ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
             }
             return returnString;
         }

@@ -1,4 +1,5 @@
 using System;
+using Privonex.Platform.Client.Manager.Control;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -10,7 +11,7 @@ using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Windows.AddAccount;
 using Privonex.Platform.Domain;
-using Privonex.Platform.Domain.ApiErrors;
+using Privonex.AccountWarning.Domain.ApiErrors;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Page;
@@ -125,15 +126,15 @@ namespace Privonex.Platform.Client.Manager.Login
                         _Item.LName = b.AccountName;
                     }
                     _Item.Plat = EPlatform.Velsalix;
-                    _Item.Proid = RuntimeManager.GetProjectID();
+                    _Item.Proid = Global.GetPID();
                     _Item.LPwd = b.AccountPassword;
-                    Result _Val = ServiceManager.AddAccount(_Item);
+                    Result _Val = ServiceManager.AccAdd(_Item);
                     // A failed registration stops the login before the open pages are told about
                     // the account. The service's status code and description become the first
                     // failure, which ClientLogin turns into the message.
                     if (_Val.status != ResutStatus.Success)
                     {
-                        _LoginResult.status = ResultStatus.SysFailure;
+                        _LoginResult.status = ResultStatus.SystemFail;
                         if (_Val.head != null)
                         {
                             _LoginResult.header = new ApiResHeader();
@@ -149,7 +150,7 @@ namespace Privonex.Platform.Client.Manager.Login
 
                 // Every open page is sent the account before the lists are refreshed, so pages do
                 // not wait for the reload to learn of it.
-                foreach (var _UI in PageRulesManager.GetAllIpcPage())
+                foreach (var _UI in PageRulesManager.GetAllPages())
                 {
                     Privonex.IPC.SDK.Models.Req.Req_AddAccount _Val = new Privonex.IPC.SDK.Models.Req.Req_AddAccount();
                     _Val.Account = _Account;
@@ -167,7 +168,7 @@ namespace Privonex.Platform.Client.Manager.Login
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ss", ex);
-                _LoginResult.status = ResultStatus.SysFailure;
+                _LoginResult.status = ResultStatus.SystemFail;
                 _LoginResult.header = VelsalixLoginManager.GetSystemFailure(ex.Message);
                 return _LoginResult;
             }
@@ -193,7 +194,7 @@ namespace Privonex.Platform.Client.Manager.Login
                 oData.ParId = 0;
                 oData.ParName = "";
                 oData.Plat = aResult.Plat;
-                oData.ARole = AccRole.App;
+                oData.ARole = AccRole.General;
                 oData.Proid = aResult.Proid;
                 oData.LPwd = b.AccountPassword;
                 oData.AppKey = b.AppKey;
@@ -371,7 +372,7 @@ namespace Privonex.Platform.Client.Manager.Login
                     _ReturnData.Add(_LoginAcc);
                 }
 
-                foreach (var _UI in PageRulesManager.GetAllIpcPage())
+                foreach (var _UI in PageRulesManager.GetAllPages())
                 {
                     Privonex.IPC.SDK.Models.Req.Req_AddAgentAccount _Val = new Privonex.IPC.SDK.Models.Req.Req_AddAgentAccount();
                     // The agency's login name and password travel with the list so receiving pages
@@ -392,7 +393,7 @@ namespace Privonex.Platform.Client.Manager.Login
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("err", ex);
-                _LoginResult.status = ResultStatus.SysFailure;
+                _LoginResult.status = ResultStatus.SystemFail;
                 _LoginResult.header = VelsalixLoginManager.GetSystemFailure(ex.Message);
                 return _LoginResult;
             }

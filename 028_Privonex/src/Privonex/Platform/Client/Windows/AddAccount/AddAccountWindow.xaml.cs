@@ -42,8 +42,8 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             var role = Manager.RuntimeManager.CurrrentUser.Role;
             switch (role)
             {
-                case UserRole.员工:
-                case UserRole.管理员:
+                case UserRole.Server:
+                case UserRole.Agent:
                     AddAccountType = Manager.SettingManager.LoadAccountType(EAddAccountType.中国区);
                     break;
                 default:

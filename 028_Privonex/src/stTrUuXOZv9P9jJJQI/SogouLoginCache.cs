@@ -2,8 +2,10 @@ using stTrUuXOZv9P9jJJQI;
 using Jw.Common;
 using Jw.Login.V3;
 using Jw.SDK.Sogou;
-using Jw.SDK.Ellanix;
-using static Jw.SDK.Ellanix.AccService;
+using Privonex.MainSDK.V2.MyModels.Acc;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.BLL.NetApi;
+using AccountGuards;
 using System;
 using System.Collections.Concurrent;
 
@@ -15,7 +17,7 @@ namespace stTrUuXOZv9P9jJJQI
         /// <summary>
         /// Uid-&gt;Uid+sogouAccountId
         /// </summary>
-        private static ConcurrentDictionary<decimal, LogonSogouResponse> logonCache = new ConcurrentDictionary<decimal, LogonSogouResponse>();
+        private static ConcurrentDictionary<decimal, ResLogonSogou> logonCache = new ConcurrentDictionary<decimal, ResLogonSogou>();
         /// <summary>
         /// 防重复保存账户ID
         /// </summary>
@@ -38,7 +40,7 @@ namespace stTrUuXOZv9P9jJJQI
         /// <param name="c"></param>
         /// <returns></returns>
 
-        internal static bool? TryGetCachedLogon(long b, out LogonSogouResponse c)
+        internal static bool? TryGetCachedLogon(long b, out ResLogonSogou c)
         {
             // The result has three states: true means a cached logon is present, false means a
             // failure was cached or the lookup threw, and null means there is no entry yet.
@@ -84,7 +86,7 @@ namespace stTrUuXOZv9P9jJJQI
         /// </summary>
         /// <param name="b">sogou账户ID</param>
         /// <param name="c">Token</param>
-        internal static void StoreLogon(long b, LogonSogouResponse c)
+        internal static void StoreLogon(long b, ResLogonSogou c)
         {
             // A null value is cached on purpose as the failure marker. Each store is also reported
             // as a Sogou login state for this account.
@@ -97,11 +99,11 @@ namespace stTrUuXOZv9P9jJJQI
                 if (c != null)
                 {
                     //通知登录成功
-                    PermissionGuard.ReportInitializer.ReportLoginState(EPlatform.Sogou, b, true);
+                    AccountStateSync.SetLoginStatusByForce(EPlatform.Sogou, b, true);
                 }
                 else
                 {
-                    PermissionGuard.ReportInitializer.ReportLoginState(EPlatform.Sogou, b, false);
+                    AccountStateSync.SetLoginStatusByForce(EPlatform.Sogou, b, false);
                 }
             }
             catch (Exception e)
@@ -184,14 +186,14 @@ namespace stTrUuXOZv9P9jJJQI
         /// </summary>
         /// <param name="b"></param>
         /// <returns></returns>
-        private static ELoginStatus RequestLogon(ResAccList b, out LogonSogouResponse c)
+        private static ELoginStatus RequestLogon(ResAccList b, out ResLogonSogou c)
         {
             c = null;
             try
             {
                 // A false result from TryGetSogouLogon counts as failure. Any other result goes on
                 // to the API check.
-                if (LogonService.LogonClient.TryGetSogouLogon(b.Aid, out c, out _) == false)
+                if (AccNetApi.GetLogonSogou(b.Aid, out c, out _) == false)
                 {
                     return ELoginStatus.Fail;
                 }

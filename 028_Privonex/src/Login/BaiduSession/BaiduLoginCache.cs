@@ -3,16 +3,18 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Jw.Common;
 using Jw.Login.V3;
-using Jw.SDK.Ellanix.AccService;
+using Privonex.MainSDK.V2.MyModels.Acc;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.BLL.NetApi;
+using AccountGuards;
 using Jw.SDK.Baidu;
 using Privonex.Platform.Client.Manager;
-using LoginBootstrap;
 
 namespace Login.BaiduSession
 {
     class BaiduLoginCache
     {
-        static ConcurrentDictionary<decimal, LogonBaiduResponse> _userLoginData = new ConcurrentDictionary<decimal, LogonBaiduResponse>();
+        static ConcurrentDictionary<decimal, ResLogonBaidu> _userLoginData = new ConcurrentDictionary<decimal, ResLogonBaidu>();
         static ConcurrentDictionary<decimal, bool> _accountNeedLogin = new ConcurrentDictionary<decimal, bool>();
         static ConcurrentDictionary<long, object> _accountLocks = new ConcurrentDictionary<long, object>();
         static object _accountHashCodeLock = MyGuid.NewGuid();
@@ -50,7 +52,7 @@ namespace Login.BaiduSession
         /// <summary>
         /// 获取缓存的登录信息
         /// </summary>
-        internal static bool? TryGetCachedLogon(long aid, out LogonBaiduResponse data)
+        internal static bool? TryGetCachedLogon(long aid, out ResLogonBaidu data)
         {
             data = null;
             try
@@ -80,14 +82,14 @@ namespace Login.BaiduSession
         /// </summary>
         internal static bool? GetCachedLogonState(long aid)
         {
-            LogonBaiduResponse data;
+            ResLogonBaidu data;
             return TryGetCachedLogon(aid, out data);
         }
 
         /// <summary>
         /// 设置缓存的账户登录信息
         /// </summary>
-        internal static void StoreLogon(long aid, LogonBaiduResponse data)
+        internal static void StoreLogon(long aid, ResLogonBaidu data)
         {
             try
             {
@@ -97,11 +99,11 @@ namespace Login.BaiduSession
                 // A null value clears the cached login and also reports the account as logged out.
                 if (data != null)
                 {
-                    AccountLoginDispatcher.SetAccountLoginStatus(EPlatform.Baidu, aid, true);
+                    AccountStateSync.SetLoginStatusByForce(EPlatform.Baidu, aid, true);
                 }
                 else
                 {
-                    AccountLoginDispatcher.SetAccountLoginStatus(EPlatform.Baidu, aid, false);
+                    AccountStateSync.SetLoginStatusByForce(EPlatform.Baidu, aid, false);
                 }
             }
             catch (Exception ex)
@@ -199,7 +201,7 @@ namespace Login.BaiduSession
                 //处理一个账户只能有一个登录
                 lock (_GetAccountLock(resAccList))
                 {
-                    LogonBaiduResponse logonResult;//缓存的登录
+                    ResLogonBaidu logonResult;//缓存的登录
                     bool? cachedLogin = TryGetCachedLogon(resAccList.Aid, out logonResult);
                     if (cachedLogin == true)
                     {
@@ -223,7 +225,7 @@ namespace Login.BaiduSession
                         return ELoginStatus.IsInvalid;
                     }
 
-                    LogonBaiduResponse res_logonBaiduResult = null;
+                    ResLogonBaidu res_logonBaiduResult = null;
                     ELoginStatus loginResult = Login_LoginServiceV3(resAccList, out res_logonBaiduResult);
                     // A failed login clears the cache and disables the account, so later calls
                     // return IsInvalid without contacting the server.
@@ -250,7 +252,7 @@ namespace Login.BaiduSession
             }
         }
 
-        static ELoginStatus Login_LoginServiceV3(ResAccList resAccList, out LogonBaiduResponse logonBaiduResponses)
+        static ELoginStatus Login_LoginServiceV3(ResAccList resAccList, out ResLogonBaidu logonBaiduResponses)
         {
             logonBaiduResponses = null;
 
@@ -258,7 +260,7 @@ namespace Login.BaiduSession
             {
                 string message1;
                 //尝试从服务端获取登录信息（尝试一次）
-                if (!AccountResolver.TryQueryClientLogResponseFromServer(resAccList.Aid, out logonBaiduResponses, out message1))
+                if (!AccNetApi.GetLogonBaidu(resAccList.Aid, out logonBaiduResponses, out message1))
                 {
                     return ELoginStatus.IsInvalid;
                 }

@@ -1,8 +1,12 @@
 using Login.Kuaishou;
 using Jw.Common;
 using Jw.Login.V3;
-using Jw.SDK.Ellanix;
-using static Jw.SDK.Ellanix.AccService;
+using Privonex.MainSDK.V2;
+using Privonex.MainSDK.V2.Api;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.Acc;
+using Privonex.MainSDK.V2.MyModels.User;
+using AccountGuards;
 using Privonex.Platform.Client.Manager;
 using System;
 using System.Collections.Concurrent;
@@ -93,11 +97,11 @@ namespace Login.Kuaishou
                 if (c != null)
                 {
                     //通知登录成功
-                    PermissionGuard.ReportInitializer.ReportLoginState(EPlatform.Kuaishou, b, true);
+                    AccountStateSync.SetLoginStatusByForce(EPlatform.Kuaishou, b, true);
                 }
                 else
                 {
-                    PermissionGuard.ReportInitializer.ReportLoginState(EPlatform.Kuaishou, b, false);
+                    AccountStateSync.SetLoginStatusByForce(EPlatform.Kuaishou, b, false);
                 }
             }
             catch (Exception e)
@@ -274,16 +278,14 @@ namespace Login.Kuaishou
         /// </summary>
         /// <param name="b"></param>
         /// <returns></returns>
-        private static ELoginStatus RefreshToken(ResAccList b, out AccTokenKuaishouResponse c)
+        private static ELoginStatus RefreshToken(ResAccList b, out KuaishouTokenRsp c)
         {
             c = null;
             try
             {
-                // The new instance is not kept. The token comes from the static Account.
-                new AccService();
-                var d = Account.GetTokenKuaiShou(b.Aid, 0L);
+                var d = new AccService().GetTokenKuaiShou(new KuaishouTokenReq { accid = b.Aid, appid = 0L });
                 // A call that succeeds but returns an empty body is treated as a failure.
-                if (d.status != ResutStatus.SUCCESS || d.body == null)
+                if (d.status != ResutStatus.Success || d.body == null)
                 {
                     return ELoginStatus.Fail;
                 }

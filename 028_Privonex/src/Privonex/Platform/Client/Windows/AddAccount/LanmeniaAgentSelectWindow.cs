@@ -14,7 +14,8 @@ using Jw.Login.V3;
 using Jw.SDK.Ellanix;
 using Jw.SDK.Ellanix.User;
 using Jw.SDK.Ellanix.UserService;
-using Jw.SDKV4.Ellanix.login;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.CustomControls.GridControl;
 using Privonex.Platform.Client.CustomControls.TextBoxControl;
 using Privonex.Platform.Client.CustomControls.TextBoxControl.Search;
@@ -207,7 +208,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     v_This_Account.Name = i.AccountName;
                     v_This_Account.ComName = i.CompanyName;
 
-                    if (ResAccManager.IsAccountImported(i.AccountId, EPlatform.LanmeniaAgent))
+                    if (ResAccManager.FindAccount(i.AccountId, EPlatform.LanmeniaAgent) != null)
                     {
                         v_This_Account.SelectStatus = "(已导入)";
                         // Imported accounts go to the top, in reverse input order. Imported A then
@@ -529,19 +530,19 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 // From here ReturnData and _LoginInfos are the same dictionary instance. The Clear
                 // on failure therefore also empties _LoginInfos, and the next submit rebuilds it.
                 this.ReturnData = this._LoginInfos;
-                List<AccAddRequest> v_Datas = new List<AccAddRequest>();
+                List<AccAdd> v_Datas = new List<AccAdd>();
                 // Walks the full list, not the dictionary, so requests follow the original load
                 // order and only hold IDs present in both.
                 foreach (ChildrenAccountItem v_This_Account in this._All_Customers)
                 {
                     if (this._LoginInfos.ContainsKey(v_This_Account.AccountId))
                     {
-                        AccAddRequest v_Data = new AccAddRequest();
+                        AccAdd v_Data = new AccAdd();
                         v_Data.Aid = v_This_Account.AccountId; //the account account_id
                         v_Data.AName = v_This_Account.AccountName; //the account name
                         v_Data.LName = this._LoginResultModel.LoginName; //login name
                         v_Data.Plat = EPlatform.LanmeniaAgent;
-                        v_Data.Proid = ProductInfo.ProductIdProvider.GetProductId();
+                        v_Data.Proid = Global.GetPID();
                         v_Data.AccessToken = this._LoginResultModel.AccessToken;
 
                         v_Datas.Add(v_Data);
@@ -550,20 +551,20 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
                 if (v_Datas != null && v_Datas.Count > 0)
                 {
-                    AccAddsRequest v_Request = new AccAddsRequest();
+                    AccAdds v_Request = new AccAdds();
                     // ParName is sent lowercased, while each account's LName at 491 keeps the
                     // login name's case.
                     v_Request.ParName = this._LoginResultModel.LoginName.ToLower(); //登录名
                     v_Request.ParPwd = this._LoginResultModel.LoginPassword; //登录密码
                     v_Request.AgentId = this._LoginResultModel.AccountId;
                     v_Request.Plat = EPlatform.LanmeniaAgent;
-                    v_Request.Proid = ProductInfo.ProductIdProvider.GetProductId();
+                    v_Request.Proid = Global.GetPID();
                     v_Request.Accs = v_Datas;
 
-                    Jw.SDK.Ellanix.Result<ResAccAddsResponse> v_AddResult =
-                        UserServiceApi.AccountAddClient.AddAccounts(v_Request);
+                    Privonex.MainSDK.V2.Result<ResAccAdds> v_AddResult =
+                        ServiceManager.AccAdds(v_Request);
 
-                    if (v_AddResult.status == ResutStatus.Success)
+                    if (v_AddResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         foreach (var keyValuePair in this._LoginInfos)
                         {

@@ -7,7 +7,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Jw.Control;
-using Privonex.Platform.Client.CustomControls.Controls;
 using Privonex.Platform.Client.CustomControls.GridControl;
 using Privonex.Platform.Client.CustomControls.TextBoxControl;
 using Privonex.Platform.Client.CustomControls.TextBoxControl.Search;
@@ -21,8 +20,8 @@ using Jw.SDK.Ellanix.User;
 using log4net;
 using Jw.SDK.Ellanix.UserService;
 using AppLogging;
-using ProductInfo;
-using UserServiceApi;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.Manager;
 
 namespace Privonex.Platform.Client.Windows.AddAccount
 {
@@ -242,7 +241,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
                     // Bound accounts are inserted at index 0, so they end up first but in reverse
                     // order. For example, input A(bound), B, C(bound) is shown as C, A, B.
-                    if (ResAccManager.IsAccountBound(_Data.AccountId, EPlatform.Tencent))
+                    if (ResAccManager.FindAccount(_Data.AccountId, EPlatform.Tencent) != null)
                     {
                         _MAgentSelectAcc.SelectStatus = "已绑定";
 
@@ -616,7 +615,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 // that dictionary on every submit.
                 ReturnData = _keyValuePairs;
 
-                List<AccAddRequest> _AccAddRequestArray = new List<AccAddRequest>();
+                List<AccAdd> _AccAddRequestArray = new List<AccAdd>();
 
                 // Walks the full _CustomerList, not the rows left by a search, and sends only the
                 // accounts whose AccountId was picked on submit.
@@ -624,12 +623,12 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 {
                     if (_keyValuePairs.ContainsKey(item.AccountId))
                     {
-                        AccAddRequest _Data = new AccAddRequest();
+                        AccAdd _Data = new AccAdd();
                         _Data.Aid = item.AccountId;
                         _Data.AName = item.AccountName;
                         _Data.LName = _LoginResultModel.LoginName;
                         _Data.Plat = Jw.Common.EPlatform.Tencent;
-                        _Data.Proid = ProductIdProvider.GetProductId();
+                        _Data.Proid = Global.GetPID();
                         _Data.AccessToken = _LoginResultModel.AccessToken;
                         
                         _AccAddRequestArray.Add(_Data);
@@ -639,19 +638,19 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
                 if (_AccAddRequestArray != null && _AccAddRequestArray.Count > 0)
                 {
-                    var _AddResult = AccountAddClient.AccAdds(new AccAddsRequest()
+                    var _AddResult = ServiceManager.AccAdds(new AccAdds()
                     {
                         ParName = _LoginResultModel.AccountName,
                         ParPwd = "",
                         Plat = Jw.Common.EPlatform.Tencent,
-                        Proid = ProductIdProvider.GetProductId(),
+                        Proid = Global.GetPID(),
                         AgentId = _LoginResultModel.AccountId,
                         Accs = _AccAddRequestArray
                     });
 
                     // On success every returned entry is given the ParId and ParName from the
                     // response, so the caller gets them along with each AccountId.
-                    if (_AddResult.status == Jw.SDK.Ellanix.ResutStatus.Status_OK)
+                    if (_AddResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         foreach (var item in _keyValuePairs)
                         {

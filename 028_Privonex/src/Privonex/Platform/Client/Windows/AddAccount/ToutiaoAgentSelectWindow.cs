@@ -1,7 +1,7 @@
-using Prilarix.SDK.Ellanix;
-using Prilarix.SDK.Ellanix.UserService;
-using Prilarix.SDK.Ellanix.User;
-using Prilarix.Login.V3;
+using Jw.SDK.Ellanix;
+using Jw.SDK.Ellanix.UserService;
+using Jw.SDK.Ellanix.User;
+using Jw.Login.V3;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Client.CustomControls.GridControl;
 using Privonex.Platform.Domain.Models.Window;
@@ -15,11 +15,11 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Prilarix.Control;
+using Jw.Control;
 using System.Windows.Controls.Primitives;
 using AppLogging;
-using ProductInfo;
-using UserServiceApi;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.Manager;
 
 namespace Privonex.Platform.Client.Windows.AddAccount {
     /// <summary>
@@ -218,7 +218,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                     g.ID = item.AccountId;
                     g.Name = item.AccountName;
                     g.ComName = item.CompanyName;
-                    if (Manager.Acc.ResAccManager.HasLoadByAccId(item.AccountId, Jw.Common.EPlatform.ToutiaoPlus)) {
+                    if (Manager.Acc.ResAccManager.FindAccount(item.AccountId, Jw.Common.EPlatform.ToutiaoPlus) != null) {
                         g.SelectStatus = "已授权";
                         // Authorized accounts go to the top in reverse input order. Authorized A
                         // then B, with C unauthorized, gives B, A, C.
@@ -476,17 +476,17 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 // ReturnData.Clear() on failure also empties _Data.
                 ReturnData = _Data;
                 #region 构建请求添加账户数据
-                List<AccAddRequest> _AccMsgs = new List<AccAddRequest>();
+                List<AccAdd> _AccMsgs = new List<AccAdd>();
                 // The request list follows _SourcList order and holds only the IDs picked in
                 // _Data.
                 foreach (var item in _SourcList) {
                     if (_Data.ContainsKey(item.AccountId)) {
-                        AccAddRequest _AccMsg = new AccAddRequest();
+                        AccAdd _AccMsg = new AccAdd();
                         _AccMsg.Aid = item.AccountId;
                         _AccMsg.AName = item.AccountName;
                         _AccMsg.LName = _LoginResultModel.LoginName;
                         _AccMsg.Plat = Jw.Common.EPlatform.ToutiaoPlus;
-                        _AccMsg.Proid = ProductIdProvider.GetProductId();
+                        _AccMsg.Proid = Global.GetPID();
                         _AccMsg.AccessToken = _LoginResultModel.AccessToken;
                         _AccMsgs.Add(_AccMsg);
                     }
@@ -494,15 +494,15 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
                 #endregion
 
                 if (_AccMsgs != null && _AccMsgs.Count > 0) {
-                    var _AddResult = AccountAddClient.AccAdds(new AccAddsRequest() {
+                    var _AddResult = ServiceManager.AccAdds(new AccAdds() {
                         ParName = _LoginResultModel.LoginName.ToLower(),
                         ParPwd = _LoginResultModel.LoginPassword,
                         AgentId = _LoginResultModel.AccountId,
                         Plat = Jw.Common.EPlatform.ToutiaoPlus,
-                        Proid = ProductIdProvider.GetProductId(),
+                        Proid = Global.GetPID(),
                         Accs = _AccMsgs
                     });
-                    if (_AddResult.status == ResutStatus.Success) {
+                    if (_AddResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success) {
                         //更新返回的父账户信息
                         foreach (var item in _Data) {
                             // On success each picked entry is stamped with the parent ID and name

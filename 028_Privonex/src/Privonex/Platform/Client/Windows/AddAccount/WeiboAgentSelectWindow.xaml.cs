@@ -9,6 +9,7 @@ using System.Windows.Input;
 using AppLogging;
 using Jw.Common;
 using Jw.Control;
+using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 using Jw.Login.V3;
 using Jw.SDK.Ellanix;
 using Jw.SDK.Ellanix.User;
@@ -19,8 +20,8 @@ using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Window;
-using ProductInfo;
-using UserServiceApi;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.Manager;
 
 namespace Privonex.Platform.Client.Windows.AddAccount
 {
@@ -208,7 +209,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     MAgentSelectAcc _OneMode = new MAgentSelectAcc();
                     _OneMode.ID = _OneData.AccountId;
                     _OneMode.Name = _OneData.AccountName;
-                    if (ResAccManager.GetHaveBindingStatus(_OneData.AccountId, EPlatform.Weibo))
+                    if (ResAccManager.FindAccount(_OneData.AccountId, EPlatform.Weibo) != null)
                     {
                         _OneMode.SelectStatus = "已授权归属关系";
                         // Rows that already have an ownership binding go to the top and the rest
@@ -563,7 +564,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                 // ReturnData on failure also empties selectedAccounts.
                 ReturnData = selectedAccounts;
 
-                List<AccAddRequest> _AddList = new List<AccAddRequest>();
+                List<AccAdd> _AddList = new List<AccAdd>();
                 // This walks the full loaded list rather than the filtered grid. Only IDs present
                 // in selectedAccounts become add requests.
                 foreach (var _One in accountList)
@@ -571,12 +572,12 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     //已选择的账户需要添加为子账户
                     if (selectedAccounts.ContainsKey(_One.AccountId))
                     {
-                        var _add = new AccAddRequest();
+                        var _add = new AccAdd();
                         _add.Aid = _One.AccountId;
                         _add.AName = _One.AccountName;
                         _add.LName = loginResultModel.LoginName;
                         _add.Plat = EPlatform.Weibo;
-                        _add.Proid = ProductIdProvider.GetProid();
+                        _add.Proid = Global.GetPID();
                         _add.AccessToken = loginResultModel.AccessToken;
                         _AddList.Add(_add);
                     }
@@ -584,18 +585,18 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
                 if (_AddList != null && _AddList.Count > 0)
                 {
-                    var request = new AccAddsRequest();
+                    var request = new AccAdds();
                     // The parent name is sent in lower case, while each child request carries
                     // LoginName unchanged.
                     request.ParName = loginResultModel.LoginName.ToLower();
                     request.ParPwd = "<PARENT_ACCOUNT_PASSWORD>";
                     request.Plat = EPlatform.Weibo;
-                    request.Proid = ProductIdProvider.GetProid();
+                    request.Proid = Global.GetPID();
                     request.AgentId = loginResultModel.AccountId;
                     request.Accs = _AddList;
 
-                    var _AddResult = AccountAddClient.AccAdds(request);
-                    if (_AddResult.status == ResutStatus.SUCCESS)
+                    var _AddResult = ServiceManager.AccAdds(request);
+                    if (_AddResult.status == Privonex.MainSDK.V2.MyEnums.ResutStatus.Success)
                     {
                         foreach (var _Info in selectedAccounts.Values)
                         {

@@ -18,6 +18,8 @@ namespace Privonex.Platform.Client.CustomControls.GridControl
         public Action<int, int> GridSelectCountChanged { get; set; }
         public Action<object, bool> GridSetSelectValue { get; set; }
         public Action<string, ListSortDirection?> GridSortBindingDataIndex { get; set; }
+        /// <summary>Called after the rows are cleared (the agent pickers reset their record count there).</summary>
+        public Action GridClearMateInfo { get; set; }
 
         private readonly object mKeyLocker = new object();
         private List<T> mBindingData = new List<T>();
@@ -74,6 +76,7 @@ namespace Privonex.Platform.Client.CustomControls.GridControl
         public void ToBindingDataClear()
         {
             lock (mKeyLocker) mBindingData = new List<T>();
+            GridClearMateInfo?.Invoke();
         }
 
         public void ToLoadBindingDataIndex(List<T> aSource)
@@ -100,6 +103,12 @@ namespace Privonex.Platform.Client.CustomControls.GridControl
                 mUpdating = false;
                 GridSelectCountChanged?.Invoke(rows.Count, ToGetSelectCount());
             }, "MemoryGridHelper.ToBindingDataUpdate", 0);
+        }
+
+        /// <summary>The agent pickers' form: rows and selection are always pushed, as ToBindingDataUpdate() does.</summary>
+        public void ToBindingDataUpdate(bool aForce)
+        {
+            ToBindingDataUpdate();
         }
 
         public void ToClearSelect()

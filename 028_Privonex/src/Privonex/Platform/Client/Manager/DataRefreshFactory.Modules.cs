@@ -15,6 +15,7 @@ using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Enums;
+using UserStatus = Privonex.Platform.Domain.Enums.UserStatus;
 
 using Pro.Common;
 

@@ -159,7 +159,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                         // can retry or cancel.
                         if (this.ReturnResult)
                         {
-                            Jw.Control.InvokeHelper.Invoke(this, delegate
+                            Privonex.Platform.Domain.Common.InvokeHelper.Invoke(this, delegate
                             {
                                 this.Close();
                             }, "", 0);
@@ -190,7 +190,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     mAgentSelectAcc.ComName = childrenAccountItem.CompanyName;
                     // Accounts already bound and logged in are moved to the front, so they appear
                     // first; Insert(0) reverses their relative order among themselves.
-                    if (ResAccManager.IsBindLogined(childrenAccountItem.AccountId, Jw.Common.EPlatform.SLanmeniaAgent))
+                    if (ResAccManager.FindAccount(childrenAccountItem.AccountId, Jw.Common.EPlatform.SLanmeniaAgent) != null)
                     {
                         mAgentSelectAcc.SelectStatus = Privonex.Platform.Client.Language.CultureInfo.ExCultureInfo.账户_已登录;
                         list.Insert(0, mAgentSelectAcc);
@@ -306,7 +306,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             {
                 // Marshalled through InvokeHelper because the grid helper may report counts from a
                 // non-UI thread.
-                Jw.Control.InvokeHelper.Invoke(this.MyRecordCount, delegate
+                Privonex.Platform.Domain.Common.InvokeHelper.Invoke(this.MyRecordCount, delegate
                 {
                     this.MyRecordCount.RecordCountTextStr = aTotalCount.ToString();
                     this.MyRecordCount.SelectedCountTextStr = aSelectCount.ToString();
@@ -356,7 +356,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
         private void SelectAllCheck_SetCheckValue(bool? value)
         {
-            Jw.Control.InvokeHelper.InvokeOnCheck(this.SelectAllCheck, delegate
+            Privonex.Platform.Domain.Common.InvokeHelper.InvokeOnCheck(this.SelectAllCheck, delegate
             {
                 // isDealData is raised while the header checkbox is set from code, so the
                 // Checked/Unchecked handlers this triggers do not re-run SelectAll or
@@ -459,7 +459,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
         private void ControlShuttleToAgent(bool IsEnable)
         {
-            Jw.Control.InvokeHelper.Invoke(this, delegate
+            Privonex.Platform.Domain.Common.InvokeHelper.Invoke(this, delegate
             {
                 this.Button_Submit.IsEnabled = IsEnable;
                 this.Button_Cancel.IsEnabled = IsEnable;
@@ -475,31 +475,31 @@ namespace Privonex.Platform.Client.Windows.AddAccount
             try
             {
                 this.ReturnData = this.dicAccounts;
-                List<AccAddsAgentChild> list = new List<AccAddsAgentChild>();
+                List<Privonex.MainSDK.V2.MyModels.User.AccAdd> list = new List<Privonex.MainSDK.V2.MyModels.User.AccAdd>();
                 // The request is built from caseDatas rather than the grid rows so the account
                 // name comes from the source item.
                 foreach (ChildrenAccountItem childrenAccountItem in this.caseDatas)
                 {
                     if (this.dicAccounts.ContainsKey(childrenAccountItem.AccountId))
                     {
-                        AccAddsAgentChild item = new AccAddsAgentChild
+                        Privonex.MainSDK.V2.MyModels.User.AccAdd item = new Privonex.MainSDK.V2.MyModels.User.AccAdd
                         {
-                            AccId = childrenAccountItem.AccountId,
-                            AccName = childrenAccountItem.AccountName
+                            Aid = childrenAccountItem.AccountId,
+                            AName = childrenAccountItem.AccountName
                         };
                         list.Add(item);
                     }
                 }
                 if (list != null && list.Count > 0)
                 {
-                    AccAddsAgentRequest _request = new AccAddsAgentRequest
+                    Privonex.MainSDK.V2.MyModels.User.AccAdds _request = new Privonex.MainSDK.V2.MyModels.User.AccAdds
                     {
-                        ParentId = this.loginResultModel.AccountId,
+                        AgentId = this.loginResultModel.AccountId,
                         Plat = Jw.Common.EPlatform.SLanmeniaAgent,
-                        ProId = ProductInfo.ProductIdProvider.GetUserNO(),
+                        Proid = Global.GetPID(),
                         Accs = list
                     };
-                    Result<AccAddsAgentResponse> _AddResult = UserServiceApi.AccountAddClient.AddChildAccounts(_request);
+                    Privonex.MainSDK.V2.Result<Privonex.MainSDK.V2.MyModels.User.ResAccAdds> _AddResult = Manager.ServiceManager.AccAdds(_request);
                     // A status of zero is treated as success; the parent ID and name returned by
                     // the service are stamped onto every selected account before it is handed
                     // back.
@@ -507,8 +507,8 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     {
                         foreach (KeyValuePair<long, MAccLoginInfo> keyValuePair in this.dicAccounts)
                         {
-                            keyValuePair.Value.ParId = _AddResult.body.ParentId;
-                            keyValuePair.Value.ParName = _AddResult.body.ParentName;
+                            keyValuePair.Value.ParId = _AddResult.body.Parid;
+                            keyValuePair.Value.ParName = _AddResult.body.ParName;
                         }
                         this.ReturnData = this.dicAccounts;
                         result = true;
@@ -516,7 +516,7 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     else
                     {
                         this.ReturnData.Clear();
-                        Jw.Control.InvokeHelper.Invoke(this, delegate
+                        Privonex.Platform.Domain.Common.InvokeHelper.Invoke(this, delegate
                         {
                             // The server description is shown when present, otherwise a generic
                             // message; a missing head falls back to the same generic message.

@@ -153,6 +153,30 @@ namespace Privonex.baiduapi
         {
             return new ApiRequest<RealTimeResultType>("ReportService", "getRealTimeData").Response(apiheader, new getRealTimeData { realTimeRequestType = aRequest });
         }
+
+        /// <summary>
+        /// 申请专业报告: the report id is body.data[0].reportId.
+        /// </summary>
+        public ApiResult<getProfessionalReportIdResponse> getProfessionalReportId(ReportRequestType aRequest)
+        {
+            return new ApiRequest<getProfessionalReportIdResponse>("ReportService", "getProfessionalReportId").Response(apiheader, new getProfessionalReportId { reportRequestType = aRequest });
+        }
+
+        /// <summary>
+        /// 报告生成状态: body.data[0].isGenerated.
+        /// </summary>
+        public ApiResult<getReportStateResponse> getReportState(string aReportId)
+        {
+            return new ApiRequest<getReportStateResponse>("ReportService", "getReportState").Response(apiheader, new ReportIdRequest { reportId = aReportId });
+        }
+
+        /// <summary>
+        /// 报告文件地址: body.data[0].reportFilePath.
+        /// </summary>
+        public ApiResult<getReportFileUrlResponse> getReportFileUrl(string aReportId)
+        {
+            return new ApiRequest<getReportFileUrlResponse>("ReportService", "getReportFileUrl").Response(apiheader, new ReportIdRequest { reportId = aReportId });
+        }
     }
 }
 

@@ -187,4 +187,52 @@ namespace Privonex.baiduapi.Model
         public string date { get; set; }
         public List<string> kpis { get; set; }
     }
+
+    /// <summary>专业报告请求：指标、日期范围、是否只要 id、粒度、报告类型、时间单位、统计范围、设备。</summary>
+    [Serializable]
+    public class ReportRequestType
+    {
+        public string[] performanceData { get; set; }
+        public string startDate { get; set; }
+        public string endDate { get; set; }
+        public bool idOnly { get; set; }
+        public int levelOfDetails { get; set; }
+        public int reportType { get; set; }
+        public int unitOfTime { get; set; }
+        public int statRange { get; set; }
+        public int device { get; set; }
+    }
+
+    /// <summary>getProfessionalReportId 的请求体。</summary>
+    [Serializable]
+    public class getProfessionalReportId
+    {
+        public ReportRequestType reportRequestType { get; set; }
+    }
+
+    /// <summary>getReportState / getReportFileUrl 的请求体：报告 id。</summary>
+    [Serializable]
+    public class ReportIdRequest
+    {
+        public string reportId { get; set; }
+    }
+
+    [Serializable]
+    public class getProfessionalReportIdResponse
+    {
+        public string reportId { get; set; }
+    }
+
+    /// <summary>报告状态：3 已生成，0 生成失败，其余为生成中。</summary>
+    [Serializable]
+    public class getReportStateResponse
+    {
+        public int isGenerated { get; set; }
+    }
+
+    [Serializable]
+    public class getReportFileUrlResponse
+    {
+        public string reportFilePath { get; set; }
+    }
 }

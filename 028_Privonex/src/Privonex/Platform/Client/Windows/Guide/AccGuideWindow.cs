@@ -7,6 +7,7 @@ using System.Windows.Markup;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Logging;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Client.Windows.AddAccount;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
@@ -43,7 +44,7 @@ namespace Privonex.Platform.Client.Windows.Guide
 				{
 					InnerPage = EInnerPageType.AccountList
 				};
-				PageRulesManager.OpenMainWindow(model);
+				PageRulesManager.CreatePageByInner(model);
 				InvokeHelper.BeginInvoke(ControlManager.MainWindow, delegate
 				{
 					new AddAccountWindow

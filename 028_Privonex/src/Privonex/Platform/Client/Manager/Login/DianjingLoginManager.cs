@@ -7,13 +7,13 @@ using Privonex.MainSDK;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.IPC.SDK.Models.Req;
+using Privonex.IPC.SDK.Models.Account;
 using Pro.PlatformQH360.LoginWindow;
 using Pro.ZENRIRIA.Common;
 using Privonex.Platform.Domain.Common;
 using Pro.PlatformQH360;
 using Privonex.Platform.Client.Windows.AddAccount;
-using Privonex.Platform.Client.Manager.IPC;
+using Privonex.Platform.Client.IPC.V1;
 using Pro.ZENRIRIA.Model.Response.AccountResponse;
 using Privonex.Platform.Domain.Models;
 using Jw.Common;
@@ -88,7 +88,7 @@ namespace Privonex.Platform.Client.Manager.Login
                         {
                             Req_AddAccount reqModel = new Req_AddAccount();
                             reqModel.Account = model;
-                            IpcApi.Account.AddAccount(item.Unique, reqModel);
+                            IpcRequestV1.Account.AddAccount(item.Unique, reqModel);
                         }
                         //推送给前端
                         DataSourceManager.Modules.Account.ToRefresh(false, null, true);
@@ -300,7 +300,7 @@ namespace Privonex.Platform.Client.Manager.Login
                                 reqModel.ParLoginPwd = aLoginData.login_password;
                                 reqModel.Platform = EPlatform.Dianjing;
                                 reqModel.AccountList = _ReturnData;
-                                IpcApi.Account.AddAgentAccount(item.Unique, reqModel);
+                                IpcRequestV1.Account.AddAgentAccount(item.Unique, reqModel);
                             }
                             //推送给前端
                             DataSourceManager.Modules.Account.ToRefresh(false, null, true);

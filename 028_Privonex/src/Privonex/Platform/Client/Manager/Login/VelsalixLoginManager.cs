@@ -152,9 +152,9 @@ namespace Privonex.Platform.Client.Manager.Login
                 // not wait for the reload to learn of it.
                 foreach (var _UI in PageRulesManager.GetAllPages())
                 {
-                    Privonex.IPC.SDK.Models.Req.Req_AddAccount _Val = new Privonex.IPC.SDK.Models.Req.Req_AddAccount();
+                    Privonex.IPC.SDK.Models.Account.Req_AddAccount _Val = new Privonex.IPC.SDK.Models.Account.Req_AddAccount();
                     _Val.Account = _Account;
-                    Privonex.Platform.Client.Manager.IPC.IpcApi.Account.AddAccount(_UI.Unique, _Val);
+                    Privonex.Platform.Client.IPC.V1.IpcRequestV1.Account.AddAccount(_UI.Unique, _Val);
                 }
 
                 // Both the account list and the recently-used list are reloaded, since a login can
@@ -374,14 +374,14 @@ namespace Privonex.Platform.Client.Manager.Login
 
                 foreach (var _UI in PageRulesManager.GetAllPages())
                 {
-                    Privonex.IPC.SDK.Models.Req.Req_AddAgentAccount _Val = new Privonex.IPC.SDK.Models.Req.Req_AddAgentAccount();
+                    Privonex.IPC.SDK.Models.Account.Req_AddAgentAccount _Val = new Privonex.IPC.SDK.Models.Account.Req_AddAgentAccount();
                     // The agency's login name and password travel with the list so receiving pages
                     // can tie the accounts to their parent.
                     _Val.ParName = c.LoginName;
                     _Val.ParLoginPwd = c.AccountPassword;
                     _Val.Platform = EPlatform.Velsalix;
                     _Val.AccountList = _ReturnData;
-                    Privonex.Platform.Client.Manager.IPC.IpcApi.Account.AddAgentAccount(_UI.Unique, _Val);
+                    Privonex.Platform.Client.IPC.V1.IpcRequestV1.Account.AddAgentAccount(_UI.Unique, _Val);
                 }
 
                 DataSourceManager.Modules.Account.ToRefresh();

@@ -71,8 +71,6 @@ namespace IpcServerHost
                 // The flag follows what ToStart reports; if it returns false, a later call builds
                 // a new server and tries again.
                 started = server.ToStart();
-                if (started)
-                    Privonex.Platform.Client.Manager.IPC.Assist.PipeManage.Instance.Server = server;
                 return started;
             }
             catch (Exception ex)

@@ -27,6 +27,8 @@ namespace Privonex.Platform.Client
             MainWindow = ControlManager.MainWindow;
             ControlManager.MainWindow.Show();
 
+            //IPC：V1 服务端与内部通道，再启动 V2
+            Privonex.Platform.Client.IPC.V1.IpcManagerV1.CheckPrerequisites();
             IpcHandlerSetup.IpcServerBootstrap.StartServer();
 
             StartupAppManager.StartBaseApp();

@@ -51,8 +51,6 @@ namespace Privonex.IPC.SDK.MyEnums
 		Soft_GetEditInfo,
 		Soft_GetCustomInfo,
 		Soft_GetUsedInfo,
-		Soft_KillClientAllProcess,
-		AppAlive,
-		NewWords
+		Soft_KillClientAllProcess
 	}
 }

@@ -3,6 +3,7 @@ using Privonex.IPC.Core.Models;
 using Privonex.IPC.SDK.Models.Req;
 using Privonex.IPC.SDK.MyEnums;
 using Privonex.Platform.Client.Manager.IPC.Assist;
+using Privonex.Platform.Client.Providers;
 
 namespace Privonex.Platform.Client.Manager.IPC
 {
@@ -15,10 +16,10 @@ namespace Privonex.Platform.Client.Manager.IPC
         public class Account
         {
             /// <summary>
-            /// Sends the added account to the program named by to. actionId is passed through to
+            /// Sends a batch of accounts to the program named by to. actionId is passed through to
             /// the pipe unchanged and defaults to 0.
             /// </summary>
-            internal static IpcResult AddAccount(string to, Req_AddAccount requestObject, int actionId = 0) {
+            internal static IpcResult BatchAddAccount(string to, Req_AddAccount requestObject, int actionId = 0) {
                 try
                 {
                     // Without a running pipe server, no request is attempted and the caller gets
@@ -27,13 +28,13 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_AddAccount, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.BatchAddAccount, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
                     // Any exception is logged and reported as a generic system error, so callers
                     // only need to inspect the returned result.
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("批量添加账户异常:", ex);
+                    Container.Resolve<Hooks>().Print.Error("批量添加账户异常:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -50,11 +51,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_AddAgent, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.AddAgentAccount, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("批量添加账户异常:", ex);
+                    Container.Resolve<Hooks>().Print.Error("批量添加账户异常:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -70,11 +71,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_DeleteAccount, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.DeleteAccounts, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("删除账户异常:", ex);
+                    Container.Resolve<Hooks>().Print.Error("删除账户异常:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -90,11 +91,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Account_AccountIsUsing, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.AccountIsUsing, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("停止账户任务:", ex);
+                    Container.Resolve<Hooks>().Print.Error("停止账户任务:", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -112,11 +113,11 @@ namespace Privonex.Platform.Client.Manager.IPC
                     {
                         return IpcResultError.Server.NotStart;
                     }
-                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.Soft_PaymentComplete, requestObject, actionId);
+                    return PipeManage.Instance.SendRequest(to, EIpcSdkAction.PaymentComplete, requestObject, actionId);
                 }
                 catch (Exception ex)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("添加关键词到推广系列：", ex);
+                    Container.Resolve<Hooks>().Print.Error("添加关键词到推广系列：", ex);
                     return IpcResultError.System.Error;
                 }
             }
@@ -138,7 +139,7 @@ namespace Privonex.Platform.Client.Manager.IPC
                 }
                 catch (Exception ex)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("发送检查应用是否在线：", ex);
+                    Container.Resolve<Hooks>().Print.Error("发送检查应用是否在线：", ex);
                     return IpcResultError.System.Error;
                 }
 
@@ -159,7 +160,7 @@ namespace Privonex.Platform.Client.Manager.IPC
                 }
                 catch (Exception ex)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取类目下的热门关键词：", ex);
+                    Container.Resolve<Hooks>().Print.Error("获取类目下的热门关键词：", ex);
                     return IpcResultError.System.Error;
                 }
             }

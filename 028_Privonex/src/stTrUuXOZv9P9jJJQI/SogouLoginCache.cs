@@ -1,7 +1,7 @@
 using stTrUuXOZv9P9jJJQI;
 using Jw.Common;
 using Jw.Login.V3;
-using Jw.SDK.Sogou;
+using Privonex.sogouapi;
 using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.BLL.NetApi;
@@ -231,19 +231,19 @@ namespace stTrUuXOZv9P9jJJQI
         {
             try
             {
-                // The credentials are sent as a password-type auth header. This is a live API call
-                // made while the per-account lock is held.
-                var sAuth = new AuthHeader(b.Aid, b.LName, b.LPwd, ETokenType.PASSWORD);
-                var ret = new Jw.SDK.Sogou.Api.AccountService().getAccountInfo(sAuth);
+                // The credentials are sent as a password-type auth header (Token_XL: plain password,
+                // token derived from it). This is a live API call made while the per-account lock is held.
+                var sAuth = new ApiHeader(b.Aid, b.LName, b.LPwd);
+                var ret = new Privonex.sogouapi.Api.AccountService(sAuth).getAccountInfo();
 
                 // A null response counts as success, the same as SUCCESS. Only an explicit failure
                 // code can reject the credentials.
-                if (ret == null || ret.status == ResultStatus.SUCCESS)
+                if (ret == null || ret.status == Privonex.sogouapi.MyEnum.ResultStatus.Success)
                 {
                     return ELoginStatus.Success;
                 }
                 // Only the first failure entry is inspected.
-                if (ret.failures != null && ret.failures.Length > 0)
+                if (ret.failures != null && ret.failures.Count > 0)
                 {
                     var failures = ret.failures[0];
                     //失效时

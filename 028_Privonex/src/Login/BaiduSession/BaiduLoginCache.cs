@@ -7,7 +7,8 @@ using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.BLL.NetApi;
 using AccountGuards;
-using Jw.SDK.Baidu;
+using Privonex.baiduapi;
+using Privonex.baiduapi.Model;
 using Privonex.Platform.Client.Manager;
 
 namespace Login.BaiduSession
@@ -298,19 +299,16 @@ namespace Login.BaiduSession
         {
             try
             {
-                AuthHeader authHeader = new AuthHeader();
-                authHeader.Username = resAccList.LName;
-                authHeader.Password = resAccList.LPwd;
-                authHeader.Token = resAccList.AToken;
-                Result<Jw.SDK.Baidu.Api.AccountService.AccountInfoType> result = new Jw.SDK.Baidu.Api.AccountService().getAccountInfo(authHeader);
-                if (result.status == ResultStatus.SUCCESS)
+                ApiHeader authHeader = new ApiHeader(resAccList.Aid, resAccList.LName, resAccList.LPwd, resAccList.AToken, null);
+                ApiResult<AccountInfoType> result = new AccountService(authHeader).getAccountInfo();
+                if (result.status == ResultStatus.Success)
                 {
                     return ELoginStatus.IsEffective;
                 }
 
                 // Only the first failure is inspected. For example, a first failure with code 8201
                 // gives IsInvalid, while a code outside the list gives IsEffective.
-                if (result.header != null && result.header.failures != null && result.header.failures.Length > 0)
+                if (result.header != null && result.header.failures != null && result.header.failures.Count > 0)
                 {
                     var failer = result.header.failures[0];
                     if (disableForeverCode.Contains(failer.code))

@@ -6,6 +6,7 @@ using System.Linq;
 using Jw.Common;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Domain.Models.Page;
+using Privonex.Platform.Domain.Common;
 
 namespace Privonex.Platform.Client.Manager
 {
@@ -162,9 +163,20 @@ namespace Privonex.Platform.Client.Manager
             var tabs = aTabPage.MyChromeTabControl;
             tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "首页", Content = new System.Windows.Controls.ScrollViewer { Content = home } });
             tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "新建", Content = new System.Windows.Controls.ScrollViewer { Content = newPage } });
-            //TMPHOME tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "报表", Content = new Privonex.Platform.Client.Report.ReportPage() });
             tabs.SelectedIndex = 0;
-            DataSourceManager.ToRefresh();
+            // 配置窗口改了插件设置后：重建插件列表
+            Acc.MainViewHub.AccDataSourceHolder.Current.UpdateDataSource = () =>
+            {
+                DataSourceManager.Modules.Plugin.ToRefresh(true, null, true);
+            };
+            // 主窗口登记并显示后，在后台刷新首页各数据源
+            System.Windows.RoutedEventHandler loaded = null;
+            loaded = (s, e) =>
+            {
+                aTabPage.Loaded -= loaded;
+                ThreadWorkHelper.Pool(() => DataSourceManager.ToRefresh(), "OpenShellPages");
+            };
+            aTabPage.Loaded += loaded;
         }
 
         private static void ShowMainWindow()

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Client.Modules.ReportPage;
@@ -20,18 +21,18 @@ namespace Privonex.Platform.Client.Report
         public ReportPage()
         {
             ControlManager.ReportPage = this;
-            var dashboards = new StackPanel();
-            dashboards.Children.Add(new DashboardTitle());
-            var controls = DashboardManager.InitializeDashboardControls();
-            if (controls != null)
-            {
-                foreach (var control in controls)
-                {
-                    if (control is UIElement element) dashboards.Children.Add(element);
-                }
-            }
-            mDashboardView.Content = dashboards;
-            mViews.Items.Add(new TabItem { Header = "看板", Content = mDashboardView });
+            var page = new DockPanel();
+            var title = new DashboardTitle();
+            DockPanel.SetDock(title, Dock.Top);
+            page.Children.Add(title);
+            // 看板设置：顺序与显示，确定后由 UpdateDataSource 重排
+            var config = new Button { Content = "看板设置", HorizontalAlignment = HorizontalAlignment.Right };
+            config.Click += (s, e) => new Privonex.Platform.Client.Windows.SystemWindow.DashboardConfigWindow { Owner = Window.GetWindow(this) }.ShowDialog();
+            DockPanel.SetDock(config, Dock.Top);
+            page.Children.Add(config);
+            page.Children.Add(mDashboardView);
+            ReloadDashboards();
+            mViews.Items.Add(new TabItem { Header = "看板", Content = page });
             mViews.Items.Add(new TabItem { Header = "账户报表", Content = mAccountView });
             mViews.SelectionChanged += (s, e) =>
             {
@@ -39,6 +40,27 @@ namespace Privonex.Platform.Client.Report
             };
             Content = mViews;
             Loaded += (s, e) => DashboardManager.InitializeOnce();
+        }
+
+        /// <summary>
+        /// 按看板设置的顺序摆放看板（设置改变后再调用）
+        /// </summary>
+        public void ReloadDashboards()
+        {
+            var dashboards = new StackPanel();
+            var controls = DashboardManager.InitializeDashboardControls();
+            if (controls != null)
+            {
+                foreach (var control in controls)
+                {
+                    if (control is UIElement element)
+                    {
+                        (VisualTreeHelper.GetParent(element) as Panel)?.Children.Remove(element);
+                        dashboards.Children.Add(element);
+                    }
+                }
+            }
+            mDashboardView.Content = dashboards;
         }
 
         /// <summary>

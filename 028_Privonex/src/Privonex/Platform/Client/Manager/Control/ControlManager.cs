@@ -27,15 +27,5 @@ namespace Privonex.Platform.Client.Manager.Control
         /// 页签区
         /// </summary>
         public static TabPageMain TabPageMain { get; set; }
-
-        /// <summary>
-        /// 看板标题（日期、终端、账户条件），由 DashboardTitle 构造时登记
-        /// </summary>
-        public static object/*TMPHOME*/ DashboardTitle { get; set; }
-
-        /// <summary>
-        /// 报表页（看板与账户报表），打开时登记
-        /// </summary>
-        public static object/*TMPHOME*/ ReportPage { get; set; }
     }
 }

@@ -1518,7 +1518,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 if (account != null)
                 {
 
-                    var reportDataList = ReportSourceManager.jeVOifiOkc(controller, account,
+                    var reportDataList = ReportSourceManager.取得缺少報表(controller, account,
                                 StartDate.Date, EndDate, device, null);
 
                     if (reportDataList != null && reportDataList.Count > 0)
@@ -1687,7 +1687,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 }
 
                 //当前周期报表
-                var resultCtrl = ReportSourceManager.jeVOifiOkc(controller, taskItem.Acc,
+                var resultCtrl = ReportSourceManager.取得缺少報表(controller, taskItem.Acc,
                                 taskItem.ReportRange.StartDate, taskItem.ReportRange.EndDate, taskItem.ReportRange.Device,
                                 null);
                 if (resultCtrl != null && resultCtrl.Count > 0)
@@ -1702,7 +1702,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                     }
                 }
                 //对比周期报表
-                var result = ReportSourceManager.jeVOifiOkc(controller, taskItem.Acc,
+                var result = ReportSourceManager.取得缺少報表(controller, taskItem.Acc,
                                taskItem.ReportRange.RatioStartDate, taskItem.ReportRange.RatioEndDate, taskItem.ReportRange.Device,
                                null);
                 foreach (var report in result)

@@ -605,7 +605,7 @@ using Jw.Common;
                 List<ResAccList> _SelectAccountList = this.ReportCondition.AccountList;
                 // SetMySpinnerContentPercent is passed in as the progress callback for the fetch,
                 // which runs on the pool thread started by BeginRefreshControl.
-                List<MReportData> _ListReportData_AllAccounts = ReportSourceManager.GetCompareDashboardData(DashboardManager.ReportTaskController, _SelectAccountList, this.ReportCondition.StartDate, this.ReportCondition.EndDate, this.ReportCondition.Device, this.SetMySpinnerContentPercent);
+                List<MReportData> _ListReportData_AllAccounts = ReportSourceManager.取得缺少報表(DashboardManager.ReportTaskController, _SelectAccountList, this.ReportCondition.StartDate, this.ReportCondition.EndDate, this.ReportCondition.Device, this.SetMySpinnerContentPercent);
 
                 // 判断任务标记
                 if (_CurrentTaskTag != DashboardManager.ReportTaskController.TaskTag)

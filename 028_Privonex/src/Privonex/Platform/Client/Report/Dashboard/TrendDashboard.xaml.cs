@@ -726,7 +726,7 @@ namespace Privonex.Platform.Client.Report.Dashboard
                 // worker thread and reports progress through RefreshProcess. The account list is
                 // also taken before the call, so the fetch uses the selection from the start of
                 // this refresh.
-                List<MReportData> tmpDataList = ReportSourceManager.GetReportList(
+                List<MReportData> tmpDataList = ReportSourceManager.取得缺少報表(
                    DashboardManager.ReportTaskController, _AccountList, this.ReportCondition.StartDate, this.ReportCondition.EndDate,
                    this.ReportCondition.Device, this.RefreshProcess);
 

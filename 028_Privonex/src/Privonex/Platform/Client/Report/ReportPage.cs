@@ -36,7 +36,10 @@ namespace Privonex.Platform.Client.Report
             mViews.Items.Add(new TabItem { Header = "账户报表", Content = mAccountView });
             mViews.SelectionChanged += (s, e) =>
             {
-                if (e.Source == mViews && mViews.SelectedIndex == (int)EReportPageType.Account) mAccountView.ModuleCreated();
+                if (e.Source != mViews || mViews.SelectedIndex != (int)EReportPageType.Account) return;
+                // 列设置与已有账户先上表，再重读账户列表（其刷新事件更新表格）
+                mAccountView.ModuleCreated();
+                mAccountView.RefreshControl(true, null, true);
             };
             Content = mViews;
             Loaded += (s, e) => DashboardManager.InitializeOnce();

@@ -8,13 +8,13 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Wrapper;
 using Privonex.Platform.Client.CustomControls.ButtonControl;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Setting;
 using Privonex.Platform.Domain.Models.Window;
-using Logging;
 using Pro.Common;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow {

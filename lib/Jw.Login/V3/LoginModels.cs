@@ -1,7 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows;
 
 namespace Jw.Login.V3
 {
@@ -13,61 +10,12 @@ namespace Jw.Login.V3
         NONE,
         Success,
         Fail,
-        Error,
         /// <summary>令牌有效</summary>
         IsEffective,
         /// <summary>令牌失效</summary>
         IsInvalid,
         /// <summary>校验超时（未能确认）</summary>
         IsTimeout,
-    }
-
-    /// <summary>
-    /// 登录账户角色
-    /// </summary>
-    public enum ELogonAccountRole
-    {
-        /// <summary>普通（客户）账户</summary>
-        Customer,
-        /// <summary>管理（代理）账户</summary>
-        Manager,
-    }
-
-    /// <summary>
-    /// 登录回调的结果
-    /// </summary>
-    public class LoginResult
-    {
-        public ELoginStatus status { get; set; }
-
-        public string des { get; set; }
-
-        public long code { get; set; }
-    }
-
-    /// <summary>
-    /// 登录窗口的结果，data 为登录成功的账户
-    /// </summary>
-    public class LoginResult<T> : LoginResult
-    {
-        public T data { get; set; }
-    }
-
-    /// <summary>
-    /// 打开登录窗口的请求
-    /// </summary>
-    public class MLoginAccountRequest
-    {
-        public string LoginName { get; set; }
-
-        public string LoginPassword { get; set; }
-
-        public ELogonAccountRole AccRole { get; set; }
-
-        public bool IsReLogin { get; set; }
-
-        /// <summary>登录成功后调用，其结果即窗口的结果</summary>
-        public Func<MLoginAccountResponse, LoginResult> LoginedCallback { get; set; }
     }
 
     /// <summary>
@@ -84,15 +32,6 @@ namespace Jw.Login.V3
         public string LoginName { get; set; }
 
         public string LoginPassword { get; set; }
-
-        public ELogonAccountRole AccRole { get; set; }
-
-        public bool IsReLogin { get; set; }
-
-        /// <summary>登录窗口（选择子账户的窗口以它为主窗口）</summary>
-        public Window Owner { get; set; }
-
-        public List<ChildrenAccountItem> ChildrenAccounts { get; set; }
     }
 
     /// <summary>
@@ -105,8 +44,6 @@ namespace Jw.Login.V3
         public string AccountName { get; set; }
 
         public string CompanyName { get; set; }
-
-        public string AccessToken { get; set; }
     }
 
     /// <summary>

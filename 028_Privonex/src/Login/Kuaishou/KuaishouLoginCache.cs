@@ -1,7 +1,6 @@
 using Login.Kuaishou;
 using Jw.Common;
 using Jw.Login.V3;
-using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Acc;

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using AccountGuards;
-using ApiHeaderFactories;
-using Diagnostics2;
-using ErrorFormatter;
+using Authentication;
+using ApiErrorMessages;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -12,13 +11,13 @@ using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.zenriria.Api;
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Model.MReportInfo;
+using static Privonex.zenriria.Model.MReportInfo;
 using Pro.Common;
 using Jw.Common;
 
 namespace AccountReports
 {
-    class AccountReportDownloader
+    class AltReportFetcher
     {
         /// <summary>
         /// 下载360部分报表
@@ -30,7 +29,7 @@ namespace AccountReports
         /// <param name="reportList">报表数据列表</param>
         /// <returns>成功：1，无数据：2，失败：0</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static EDownloadReportStatus GetAccountReport(ResAccList account, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MAccReportData> reportList)
+        internal static EDownloadReportStatus GetAccountReport(ResAccList account, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MReportData> reportList)
         {
             // Cleared first so every early return, including the one from the catch block, hands
             // back null rather than a partial list.
@@ -39,9 +38,9 @@ namespace AccountReports
             {
                 // The account has to pass this check before any request is made; if it fails, the
                 // call counts as a failure and not as "no data".
-                if (!AccountStateSync.GetDefine(EPlatform.Baidu, account.Aid))
+                if (!AccountStateSync.GetDefine(EPlatform.QH360, account.Aid))
                 {
-                    return EDownloadReportStatus.失败;
+                    return EDownloadReportStatus.Failed;
                 }
 
                 // A range that ends before today is served entirely from the daily report, so no
@@ -55,21 +54,21 @@ namespace AccountReports
                 // passed back as it is, even when the returned data is null.
                 if (startDate.Date == DateTime.Today.Date)
                 {
-                    MAccReportData todayData;
-                    var todayStatus = TodayReportSource.GetAccountToday(account, deviceType, out todayData);
-                    if (todayStatus == EDownloadReportStatus.成功 && null != todayData)
+                    MReportData todayData;
+                    var todayStatus = CampaignReportDownloader.DownloadCampaignReport(account, deviceType, out todayData);
+                    if (todayStatus == EDownloadReportStatus.Success && null != todayData)
                     {
-                        reportList = new List<MAccReportData> { todayData };
+                        reportList = new List<MReportData> { todayData };
                     }
                     return todayStatus;
                 }
 
                 /*非今日*/
-                MAccReportData liveData;
+                MReportData liveData;
                 /*实时*/
-                if (TodayReportSource.GetAccountToday(account, deviceType, out liveData) == EDownloadReportStatus.失败)
+                if (CampaignReportDownloader.DownloadCampaignReport(account, deviceType, out liveData) == EDownloadReportStatus.Failed)
                 {
-                    return EDownloadReportStatus.失败;
+                    return EDownloadReportStatus.Failed;
                 }
 
                 // A live call that succeeds may still return no data. That is not a failure;
@@ -77,12 +76,12 @@ namespace AccountReports
                 if (null != liveData)
                 {
                     if (null == reportList)
-                        reportList = new List<MAccReportData>();
+                        reportList = new List<MReportData>();
                     reportList.Add(liveData);
                 }
 
                 /*非实时*/
-                List<MAccReportData> historyList;
+                List<MReportData> historyList;
                 // The end date is moved back one day so that today appears only once, from the
                 // live row. For example, a range from the 1st to the 5th, where the 5th is today,
                 // asks history for the 1st to the 4th.
@@ -90,15 +89,15 @@ namespace AccountReports
                 // If either half fails, the whole call fails and discards whatever the other half
                 // gathered. A history result of "no data" is not a failure and still falls
                 // through.
-                if (historyStatus == EDownloadReportStatus.失败)
+                if (historyStatus == EDownloadReportStatus.Failed)
                 {
-                    return EDownloadReportStatus.失败;
+                    return EDownloadReportStatus.Failed;
                 }
 
                 if (null != historyList && historyList.Count > 0)
                 {
                     if (null == reportList)
-                        reportList = new List<MAccReportData>();
+                        reportList = new List<MReportData>();
                     reportList.AddRange(historyList);
                 }
 
@@ -106,17 +105,17 @@ namespace AccountReports
                 // returned nothing.
                 if (null == reportList || reportList.Count == 0)
                 {
-                    return EDownloadReportStatus.无数据;
+                    return EDownloadReportStatus.NoData;
                 }
 
-                return EDownloadReportStatus.成功;
+                return EDownloadReportStatus.Success;
             }
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Download360AccountReport", ex);
             }
 
-            return EDownloadReportStatus.失败;
+            return EDownloadReportStatus.Failed;
         }
 
         /// <summary>
@@ -130,17 +129,17 @@ namespace AccountReports
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static EDownloadReportStatus DownloadDailyReport(ResAccList account, DateTime startDate, DateTime endDate, EReportDeviceType deviceType,
-            out List<MAccReportData> reportList)
+            out List<MReportData> reportList)
         {
             reportList = null;
             try
             {
-                if (!AccountStateSync.GetDefine(EPlatform.Baidu, account.Aid))
+                if (!AccountStateSync.GetDefine(EPlatform.QH360, account.Aid))
                 {
-                    return EDownloadReportStatus.失败;
+                    return EDownloadReportStatus.Failed;
                 }
 
-                var header = ApiHeaderFactory.CreateQh360Header(account);
+                var header = AuthHeaderFactory.CreateQh360Header(account);
                 var request = new reportAccountDailyReq();
                 // Dates are sent as yyyyMMdd strings; for example, the 5th of March 2024 becomes
                 // 20240305.
@@ -159,23 +158,23 @@ namespace AccountReports
                 }
 
                 var result = new ReportService(header).accountDaily(request);
-                if (result.status != ResultStatus.操作成功)
+                if (result.status != ResultStatus.Success)
                 {
-                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360获取报表失败:" + ApiErrorFormatter.FormatFailures(result.failures));
-                    return EDownloadReportStatus.失败;
+                    Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("360获取报表失败:" + ApiErrorFormatter.FormatQh360Failures(result.failures));
+                    return EDownloadReportStatus.Failed;
                 }
 
                 // A successful call that has no body or an empty daily list is reported as "no
                 // data", not as a failure.
                 if (null == result.body || null == result.body.dailyList || result.body.dailyList.Count == 0)
                 {
-                    return EDownloadReportStatus.无数据;
+                    return EDownloadReportStatus.NoData;
                 }
 
-                reportList = new List<MAccReportData>();
+                reportList = new List<MReportData>();
                 foreach (var item in result.body.dailyList)
                 {
-                    var data = new MAccReportData();
+                    var data = new MReportData();
                     data.Aid = account.Aid;
                     data.Pt = account.Plat;
                     data.Dev = deviceType;
@@ -192,14 +191,14 @@ namespace AccountReports
                     reportList.Add(data);
                 }
 
-                return EDownloadReportStatus.成功;
+                return EDownloadReportStatus.Success;
             }
             catch (Exception ex)
             {
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Download360AccountReport", ex);
             }
 
-            return EDownloadReportStatus.失败;
+            return EDownloadReportStatus.Failed;
         }
     }
 }

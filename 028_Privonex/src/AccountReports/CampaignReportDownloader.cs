@@ -6,11 +6,10 @@ using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.zenriria.Api;
 using Privonex.zenriria.Common;
-using Privonex.zenriria.Model.MReportInfo;
-using oPM9RJ0niYSE9wTB33w;
-using vjarH9sv8EbK8Y9QRWq;
-using zs85EI0PP4XJrALjSCG;
-using zWflp75PmqpPeGDgue;
+using static Privonex.zenriria.Model.MReportInfo;
+using AccountGuards;
+using Authentication;
+using ApiErrorMessages;
 using Jw.Common;
 using EPlatform = Jw.Common.EPlatform;
 
@@ -22,36 +21,36 @@ namespace AccountReports
 	/// </summary>
 	internal class CampaignReportDownloader
 	{
-		internal static EDownloadReportStatus DownloadCampaignReport(ResAccList account, EReportDeviceType deviceType, out MAccReportData reportData)
+		internal static EDownloadReportStatus DownloadCampaignReport(ResAccList account, EReportDeviceType deviceType, out MReportData reportData)
 		{
 			reportData = null;
 			EDownloadReportStatus result;
 			try
 			{
-				if (!PlatformRegistry.jmShxSxDL1V4bHXJS1.YmQetzjIfKW(EPlatform._360SS, account.Aid))
+				if (!AccountStateSync.GetDefine(EPlatform.QH360, account.Aid))
 				{
 					result = EDownloadReportStatus.Failed;
 				}
 				else
 				{
-					APIAuthHeader authHeader = ApiClientFactory.X5ieAu4dLrA(account);
+					APIAuthHeader authHeader = AuthHeaderFactory.CreateQh360Header(account);
 					reportCampaignNowCountReq reportCampaignNowCountReq = new reportCampaignNowCountReq();
 					switch (deviceType)
 					{
-					case EReportDeviceType.PCSearch:
+					case EReportDeviceType.PC:
 						// The count request and every page request share this type string. An
 						// unlisted device type leaves it unset.
-						reportCampaignNowCountReq.type = ReportDeviceType.pc.ToString();
+						reportCampaignNowCountReq.type = ReportDeviceType.computer.ToString();
 						break;
-					case EReportDeviceType.MobileSearch:
-						reportCampaignNowCountReq.type = ReportDeviceType.mob.ToString();
+					case EReportDeviceType.Mobile:
+						reportCampaignNowCountReq.type = ReportDeviceType.mobile.ToString();
 						break;
 					}
 					ReportService reportService = new ReportService(authHeader);
 					APIResult<reportReportCountRsp> apiResult = reportService.campaignNowCount(reportCampaignNowCountReq);
 					if (apiResult.status != 0)
 					{
-						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(147220) + ResponseFormatter.z8teA1jnErb(apiResult.failures));
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(StringTable.Ujvy0KQjpKc(147220) + ApiErrorFormatter.FormatQh360Failures(apiResult.failures));
 						result = EDownloadReportStatus.Failed;
 					}
 					else if (apiResult.body.totalPage <= 0)
@@ -93,7 +92,7 @@ namespace AccountReports
 						}
 						else
 						{
-							reportData = new MAccReportData();
+							reportData = new MReportData();
 							reportData.Aid = account.Aid;
 							reportData.Pt = account.Plat;
 							reportData.Dev = deviceType;

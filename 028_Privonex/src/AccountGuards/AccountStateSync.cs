@@ -13,6 +13,14 @@ namespace AccountGuards
             account.AToken = token;
         }
 
+        /// <summary>
+        /// 账户是否在当前账户列表中（报表下载前的检查）
+        /// </summary>
+        internal static bool GetDefine(Jw.Common.EPlatform platform, long accId)
+        {
+            return Privonex.Platform.Client.Manager.Acc.ResAccManager.FindAccount(accId, platform) != null;
+        }
+
         internal static void SetLoginStatus(ResAccList account, bool login)
         {
             var list = RuntimeManager.CurrrentAccountList;

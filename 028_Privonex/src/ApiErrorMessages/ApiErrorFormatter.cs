@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Privonex.Platform.Client.Core;
-using Privonex.Platform.Domain.ApiErrors;
+using Privonex.AccountWarning.Domain.ApiErrors;
 
 namespace ApiErrorMessages
 {

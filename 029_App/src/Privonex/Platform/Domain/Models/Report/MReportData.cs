@@ -168,6 +168,11 @@ namespace Privonex.Platform.Domain.Models.Report
             mCtr = (mClick == 0 || mImp == 0) ? 0 : (double)mClick / mImp;
         }
 
+        public void SetCpm()
+        {
+            mCpm = (mImp == 0 || mCost == 0) ? 0 : mCost * 1000 / mImp;
+        }
+
         private double mCpm;
 
         //每千次廣告曝光成本

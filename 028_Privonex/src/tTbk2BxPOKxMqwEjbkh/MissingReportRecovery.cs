@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Bll.Report;
 using Privonex.Platform.Client.Manager;
-using Privonex.Platform.Client.Manager.Report;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Report;
@@ -204,7 +203,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                     // The gaps are read again after the lock is held, so ranges stored by an
                     // earlier holder of this lock can drop out. From here on the reassigned
                     // missData is used, not the argument.
-                    missData = AccReportSourceManager.GetMissData(missData.Acc, missData.StartDate, missData.EndDate, missData.Device);
+                    missData = ReportSourceManager.FindMissingReport(missData.Acc, missData.StartDate, missData.EndDate, missData.Device);
                     if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                     {
                         state.Cancel = true;
@@ -273,7 +272,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 }
                                 Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
                                 System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
-                                status = AltReportServices.AltReportFetcher.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData);
+                                status = AccountReports.AltReportFetcher.GetAccountReport(missData.Acc, startDate, endDate, missData.Device, out reportData);
                                 if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                 {
                                     state.Cancel = true;

@@ -8,13 +8,14 @@ using System.Threading;
 using CsvHelper;
 using Jw.Common;
 using Pro.Custom.HttpRequest;
-using Jw.Login.V3;
-using Jw.SDK.Baidu;
-using Jw.SDK.Baidu.Api;
-using static Jw.SDK.Baidu.Api.ReportService;
-using Jw.SDK.Ellanix.AccService;
+using AccountGuards;
+using ApiErrorMessages;
+using Authentication;
+using Privonex.baiduapi;
+using Privonex.baiduapi.Model;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Common.Config;
-using Privonex.Platform.Client.Common.Log4Net;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Report;
@@ -48,7 +49,7 @@ namespace ReportDownload
 		/// from a failure. reportData stays null unless parsing ran.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static EDownloadReportStatus DownloadAccountReport(ResAccList resAccList, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MAccReportData> reportData, bool deleteFile = true)
+		internal static EDownloadReportStatus DownloadAccountReport(ResAccList resAccList, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MReportData> reportData, bool deleteFile = true)
 		{
 			reportData = null;
 			EDownloadReportStatus result;
@@ -56,7 +57,7 @@ namespace ReportDownload
 			{
 				// Access is checked here and again before the download, so a direct call to the
 				// inner method is still guarded.
-				if (!PermissionGuard.ReportInitializer.vbet2RTdKyJ(Jw.Common.EPlatform.Baidu, resAccList.Aid))
+				if (!AccountStateSync.GetDefine(Jw.Common.EPlatform.Baidu, resAccList.Aid))
 				{
 					result = EDownloadReportStatus.None;
 				}
@@ -78,7 +79,7 @@ namespace ReportDownload
 		/// filter; any value other than PC or Mobile leaves device unset.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static EDownloadReportStatus DownloadDailyReport(ResAccList resAccList, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MAccReportData> reportData, bool deleteFile = true)
+		private static EDownloadReportStatus DownloadDailyReport(ResAccList resAccList, DateTime startDate, DateTime endDate, EReportDeviceType deviceType, out List<MReportData> reportData, bool deleteFile = true)
 		{
 			reportData = null;
 			EDownloadReportStatus result;
@@ -131,14 +132,14 @@ namespace ReportDownload
 		/// this method returns.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static EDownloadReportStatus DownloadAndParseReport(ResAccList resAccList, ReportRequestType requestType, out List<MAccReportData> reportData, bool deleteFile = true)
+		private static EDownloadReportStatus DownloadAndParseReport(ResAccList resAccList, ReportRequestType requestType, out List<MReportData> reportData, bool deleteFile = true)
 		{
 			reportData = null;
 			EDownloadReportStatus result;
 			try
 			{
 				AccountReportDownloader.ReportFileHolder fileHolder = new AccountReportDownloader.ReportFileHolder();
-				if (!PermissionGuard.ReportInitializer.vbet2RTdKyJ(Jw.Common.EPlatform.Baidu, resAccList.Aid))
+				if (!AccountStateSync.GetDefine(Jw.Common.EPlatform.Baidu, resAccList.Aid))
 				{
 					result = EDownloadReportStatus.None;
 				}
@@ -209,28 +210,28 @@ namespace ReportDownload
 			EDownloadReportStatus edownloadReportStatus;
 			try
 			{
-				AuthHeader accHeader = AuthProvider.Qg2oHd9TIdbhk61vSt0.acEgqkO7RDb(resAccList);
-				ReportService baidu = new ReportService();
-				Result<getProfessionalReportIdResponse> idResult = baidu.getProfessionalReportId(accHeader, requestType);
+				ApiHeader accHeader = AuthHeaderFactory.CreateBaiduHeader(resAccList);
+				ReportService baidu = new ReportService(accHeader);
+				ApiResult<getProfessionalReportIdResponse> idResult = baidu.getProfessionalReportId(requestType);
 				if (idResult.status != ResultStatus.Success)
 				{
-					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151178) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(idResult.header));
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151178) + ApiErrorFormatter.FormatBaiduFailure(idResult.header));
 					edownloadReportStatus = EDownloadReportStatus.None;
 				}
 				else
 				{
 					// Only the first entry of each response data array is used.
 					string reportId = idResult.body.data[0].reportId;
-					Result<getReportStateResponse> stateResult = new Result<getReportStateResponse>();
+					ApiResult<getReportStateResponse> stateResult = new ApiResult<getReportStateResponse>();
 					// There is no retry limit or timeout. The loop ends only when the state is 3
 					// or 0, or when a state call fails, and it blocks the calling thread in 1
 					// second steps.
 					while (true)
 					{
-						stateResult = baidu.getReportState(accHeader, reportId);
+						stateResult = baidu.getReportState(reportId);
 						if (stateResult.status != ResultStatus.Success)
 						{
-							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150754) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(stateResult.header));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150754) + ApiErrorFormatter.FormatBaiduFailure(stateResult.header));
 							return EDownloadReportStatus.None;
 						}
 						if (stateResult.body.data[0].isGenerated == 3 || stateResult.body.data[0].isGenerated == 0)
@@ -248,12 +249,12 @@ namespace ReportDownload
 					}
 					else
 					{
-						Result<getReportFileUrlResponse> pathResult = baidu.getReportFileUrl(accHeader, reportId);
+						ApiResult<getReportFileUrlResponse> pathResult = baidu.getReportFileUrl(reportId);
 						// Header failures are also treated as errors here, even when the call
 						// status is Success.
-						if (pathResult.status != ResultStatus.Success || (pathResult.header.failures != null && pathResult.header.failures.Length != 0))
+						if (pathResult.status != ResultStatus.Success || (pathResult.header.failures != null && pathResult.header.failures.Count != 0))
 						{
-							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151260) + HeaderFormatter.NccrQS9A05q85Zt9pTk.EHhgqYaEQ2P(pathResult.header));
+							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(151260) + ApiErrorFormatter.FormatBaiduFailure(pathResult.header));
 							edownloadReportStatus = EDownloadReportStatus.None;
 						}
 						else
@@ -342,12 +343,12 @@ namespace ReportDownload
 		/// null and empty as NoData.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static List<MAccReportData> ParseReportFile(string file, ResAccList resAccList, EReportDeviceType deviceType)
+		private static List<MReportData> ParseReportFile(string file, ResAccList resAccList, EReportDeviceType deviceType)
 		{
-			List<MAccReportData> result;
+			List<MReportData> result;
 			try
 			{
-				List<MAccReportData> list = new List<MAccReportData>();
+				List<MReportData> list = new List<MReportData>();
 				using (StreamReader streamReader = new StreamReader(file, AccountReportDownloader.fileEncoding))
 				{
 					using (CsvReader csvReader = new CsvReader(streamReader, CSVConfig.GetConfig(AccountReportDownloader.csvConfigKey)))
@@ -366,7 +367,7 @@ namespace ReportDownload
 						{
 							while (csvReader.Read())
 							{
-								MAccReportData maccReportData = new MAccReportData();
+								MReportData maccReportData = new MReportData();
 								maccReportData.Aid = resAccList.Aid;
 								maccReportData.Pt = resAccList.Plat;
 								maccReportData.Dev = deviceType;
@@ -374,7 +375,7 @@ namespace ReportDownload
 								// Numeric fields that are missing or unparsable default to 0
 								// instead of failing the whole file.
 								maccReportData.Cost = MyConvert.ToDouble(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151370)), 0.0);
-								maccReportData.Click = MyConvert.ToLong(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151378)), 0L);
+								maccReportData.Click = (int)MyConvert.ToLong(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151378)), 0L);
 								maccReportData.Imp = MyConvert.ToLong(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151388)), 0L);
 								string field = csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(51272));
 								// The click rate arrives as a percentage string. For example,
@@ -386,9 +387,9 @@ namespace ReportDownload
 										'%'
 									});
 								}
-								maccReportData.SetCtr(MyConvert.ToDouble(field, 0.0) / 100.0);
-								maccReportData.SetCpc(MyConvert.ToDouble(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151398)), 0.0));
-								maccReportData.SetCpm(MyConvert.ToDouble(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151414)), 0.0));
+								maccReportData.Ctr = (MyConvert.ToDouble(field, 0.0) / 100.0);
+								maccReportData.Cpc = (MyConvert.ToDouble(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151398)), 0.0));
+								maccReportData.Cpm = (MyConvert.ToDouble(csvReader.GetField(ErrorResources.StringTable.TH7gRpgx613(151414)), 0.0));
 								list.Add(maccReportData);
 							}
 							result = list;

@@ -1,18 +1,18 @@
-using System.Collections.Concurrent;
-
 namespace Privonex.Platform.Client.Common.Config
 {
     /// <summary>
-    /// CSV reader settings of the downloaded report files, one per name. The platforms' report
-    /// files are tab-separated (as ReportDownloads/ReportDownloader sets for the Baidu file).
+    /// CSV reader settings of the downloaded report files: the name given is the file's delimiter,
+    /// the first row is the header, short rows read as empty fields.
     /// </summary>
     internal class CSVConfig
     {
-        static ConcurrentDictionary<string, CsvHelper.Configuration.Configuration> configs = new ConcurrentDictionary<string, CsvHelper.Configuration.Configuration>();
-
-        internal static CsvHelper.Configuration.Configuration GetConfig(string aName)
+        internal static CsvHelper.Configuration.Configuration GetConfig(string aDelimiter = ",")
         {
-            return configs.GetOrAdd(aName ?? string.Empty, n => new CsvHelper.Configuration.Configuration { Delimiter = "\t" });
+            var config = new CsvHelper.Configuration.Configuration();
+            config.Delimiter = aDelimiter;
+            config.HasHeaderRecord = true;
+            config.MissingFieldFound = null;
+            return config;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace tTbk2BxPOKxMqwEjbkh
     {
         /// <summary>
         /// Called once per date range that gets downloaded, with every status including
-        /// HaveNotData. It runs inside the account lock, so a slow handler holds up other entries
+        /// NoData. It runs inside the account lock, so a slow handler holds up other entries
         /// for the same account.
         /// </summary>
         internal delegate void ReportDataCallback(Privonex.MainSDK.V2.MyModels.User.ResAccList aAcc, Privonex.MainSDK.V2.MyEnums.EReportDeviceType aDeviceType, System.DateTime aStartDate, System.DateTime aEndDate, Privonex.Platform.Domain.Enums.EDownloadReportStatus aResultStatus, System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> aReportDataList);
@@ -233,7 +233,7 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 }
                                 Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
                                 System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
-                                status = ReportServices.ReportFetcher.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
+                                status = ReportDownload.AccountReportDownloader.DownloadAccountReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
                                 // Checked again after the download, so a result that arrives after
                                 // cancellation is neither passed to the callback nor saved.
                                 if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
@@ -241,21 +241,21 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     state.Cancel = true;
                                     return;
                                 }
-                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResConvItem> convItems;
-                                TrackingServices.TrackingConverter.FetchConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
                                 // Conversions are merged into reportData before the callback and
                                 // the save, so both see the merged figures.
-                                TrackingServices.TrackingConverter.MergeConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                 System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccJimuyuData> jimuyuData;
                                 // Only Baidu merges this extra data. The other platforms go
                                 // straight from conversions to the callback.
                                 Privonex.Platform.Client.Bll.Report.BJimuyuReport.DownloadJimuyuData(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out jimuyuData);
                                 Privonex.Platform.Client.Bll.Report.BJimuyuReport.MergeJimuyuData(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, jimuyuData);
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
-                                // HaveNotData results still reach the callback but are not stored.
-                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
+                                // NoData results still reach the callback but are not stored.
+                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                 {
-                                    ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Baidu, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Baidu, missData.Acc, startDate, endDate, missData.Device, reportData);
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
@@ -278,13 +278,13 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     state.Cancel = true;
                                     return;
                                 }
-                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResConvItem> convItems;
-                                TrackingServices.TrackingConverter.FetchConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
-                                TrackingServices.TrackingConverter.MergeConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
-                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
+                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                 {
-                                    ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.QH360, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.QH360, missData.Acc, startDate, endDate, missData.Device, reportData);
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
@@ -307,13 +307,13 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     state.Cancel = true;
                                     return;
                                 }
-                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResConvItem> convItems;
-                                TrackingServices.TrackingConverter.FetchConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
-                                TrackingServices.TrackingConverter.MergeConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
-                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
+                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                 {
-                                    ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Velsalix, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Velsalix, missData.Acc, startDate, endDate, missData.Device, reportData);
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
@@ -334,19 +334,19 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 {
                                     Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
                                     System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
-                                    status = ReportSourceServicesB.ReportSourceFetcherB.DownloadReport(missData.Acc, startDate, endDate, out reportData, true);
+                                    status = App.Reports.ReportDownloader.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
                                     if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                     {
                                         state.Cancel = true;
                                         return;
                                     }
-                                    System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResConvItem> convItems;
-                                    TrackingServices.TrackingConverter.FetchConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
-                                    TrackingServices.TrackingConverter.MergeConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                    System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                    ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                    ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                     GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
-                                    if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
+                                    if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                     {
-                                        ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Sogou, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                        ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Sogou, missData.Acc, startDate, endDate, missData.Device, reportData);
                                     }
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
@@ -374,13 +374,13 @@ namespace tTbk2BxPOKxMqwEjbkh
                                         state.Cancel = true;
                                         return;
                                     }
-                                    System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResConvItem> convItems;
-                                    TrackingServices.TrackingConverter.FetchConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
-                                    TrackingServices.TrackingConverter.MergeConversions(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                    System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                    ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                    ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                     GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
-                                    if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.HaveNotData)
+                                    if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                     {
-                                        ReportPersistence.ReportSaver.SaveReport(Jw.Common.EPlatform.Tencent, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                        ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Tencent, missData.Acc, startDate, endDate, missData.Device, reportData);
                                     }
                                 }
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();

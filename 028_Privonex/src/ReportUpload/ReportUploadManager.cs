@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using Jw.Common;
-using Prilarix.SDK.Ellanix;
+using Privonex.MainSDK.V2.MyEnums;
+using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Platform.Client.BLL.NetApi;
 using Privonex.Platform.Client.Bll.Tasks;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain;
@@ -19,7 +21,7 @@ namespace ReportUpload
 		/// Only enqueues and returns at once. Errors raised while building or adding the task are
 		/// logged and never thrown to the caller.
 		/// </summary>
-		public static void QueueReportUpload(EPlatform platform, Prilarix.Login.V3.ResAccList account, DateTime startDate, DateTime endDate, AccService.EReportDeviceType reportDevice, List<Privonex.Platform.Domain.Models.Report.MAccReportData> reportData)
+		public static void QueueReportUpload(EPlatform platform, ResAccList account, DateTime startDate, DateTime endDate, EReportDeviceType reportDevice, List<Privonex.Platform.Domain.Models.Report.MReportData> reportData)
 		{
 			try
 			{
@@ -95,28 +97,28 @@ namespace ReportUpload
 						string text;
 						// The out message from each upload is discarded, so upload results are not
 						// reported back.
-						LogonService.LogonClient.DARtJyDypw2(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text);
+						AccNetApi.ReportAccountBaidu(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text);
 						break;
 					}
 
-					case EPlatform.EllaNix:
+					case EPlatform.Velsalix:
 					{
 						string text2;
-						LogonService.LogonClient.RsdtJZqOWHB(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text2);
+						AccNetApi.ReportAccountVelsalix(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text2);
 						break;
 					}
 
 					case EPlatform.Sogou:
 					{
 						string text3;
-						LogonService.LogonClient.lm1tJuVWRgd(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text3);
+						AccNetApi.ReportAccountSogou(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text3);
 						break;
 					}
 
-					case EPlatform.So360:
+					case EPlatform.QH360:
 					{
 						string text4;
-						LogonService.LogonClient.XuRtJRDMWsK(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text4);
+						AccNetApi.ReportAccountDianjing(task.Acc, task.StartDate, task.EndDate, task.ReportDevice, task.ReportData, out text4);
 						break;
 					}
 					}

@@ -22,8 +22,14 @@ namespace Privonex.Platform.Client.Manager
         /// </summary>
         public static event Action ExitEvent;
 
+        /// <summary>
+        /// 程序正在退出（RaiseExit 之后为 true）
+        /// </summary>
+        public static bool Exiting { get; private set; }
+
         internal static void RaiseExit()
         {
+            Exiting = true;
             ExitEvent?.Invoke();
         }
 

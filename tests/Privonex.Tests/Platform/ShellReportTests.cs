@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Jw.Common;
+using Newtonsoft.Json;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Manager;
@@ -18,6 +20,7 @@ namespace Privonex.Tests.Platform
     /// <summary>
     /// The shell's report downloaders, each against a local listener standing for the platform API.
     /// </summary>
+    [Collection("MainSdk settings")]
     public class ShellReportTests
     {
         /// <summary>Answers the replies in turn on a free local port (given the root URL) and hands back the request paths and bodies.</summary>
@@ -155,6 +158,52 @@ namespace Privonex.Tests.Platform
             List<MReportData> rows;
             Assert.Equal(EDownloadReportStatus.Failed, AccountReports.AltReportFetcher.GetAccountReport(acc, DateTime.Today.AddDays(-3), DateTime.Today.AddDays(-1), EReportDeviceType.PC, out rows));
             Assert.Null(rows);
+        }
+
+        [Fact]
+        public void GapDetection_BackFillsOnlyTheDaysTheServerDoesNotHold_PerDevice()
+        {
+            var acc = new ResAccList { Plat = EPlatform.QH360, Aid = 36077, AToken = "tok" };
+            DateTime d(int n) => DateTime.Today.AddDays(-n);
+            // the product server holds PC days d10..d7 (one row on d8) and no mobile days; the same reply serves the rows and the index
+            string server = JsonConvert.SerializeObject(new[] { new
+            {
+                plat = "QH360", aid = acc.Aid, pc = new[] { new object[] { d(8).ToString("yyyy-MM-dd"), 500, 10, 20.0 } }, mob = new object[0],
+                Raid = acc.Aid, Platform = "QH360", Type = "PC", ReportStart = d(10), ReportEnd = d(7),
+            } });
+            string daily = "{\"dailyList\":[{\"date\":\"" + d(5).ToString("yyyy-MM-dd") + "\",\"views\":900,\"clicks\":30,\"totalCost\":45}]}";
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            string host = Privonex.zenriria.Common.APIConfig.APIHost;
+            try
+            {
+                List<MReportData> rows = null;
+                List<string> asked = null;
+                ProductServer.Serve(server, "report-gap", productSeen =>
+                {
+                    asked = Serve(root => new[] { daily, daily }, root =>
+                    {
+                        Privonex.zenriria.Common.APIConfig.APIHost = root;
+                        rows = ReportSourceManager.取得缺少報表(new MReportTaskController(), acc, d(10), d(4), EReportDeviceType.PC);
+                    });
+                    // both back-filled ranges are queued for upload to the product server
+                    for (int i = 0; i < 100 && productSeen.Count < 8; i++) System.Threading.Thread.Sleep(100);
+                    Assert.Equal(8, productSeen.Count);
+                });
+
+                // PC: only the days after the server's index; mobile: the whole range
+                var ranges = asked.Select(a => (a.Contains("computer") ? "pc " : "mob ") + (a.Contains(d(6).ToString("yyyyMMdd")) ? "d6" : a.Contains(d(10).ToString("yyyyMMdd")) ? "d10" : "?")).OrderBy(s => s).ToArray();
+                Assert.Equal(new[] { "mob d10", "pc d6" }, ranges);
+                Assert.All(asked, a => Assert.Contains(d(4).ToString("yyyyMMdd"), a));
+                Assert.Equal(7, rows.Count);
+                Assert.Equal(10, rows.Single(r => r.Dt == d(8)).Click);
+                Assert.Equal(30, rows.Single(r => r.Dt == d(5)).Click);
+                Assert.Equal(40, rows.Sum(r => r.Click));
+            }
+            finally
+            {
+                Privonex.zenriria.Common.APIConfig.APIHost = host;
+                RuntimeManager.CurrrentAccountList.Remove(acc);
+            }
         }
     }
 }

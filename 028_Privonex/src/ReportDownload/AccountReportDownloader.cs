@@ -357,7 +357,7 @@ namespace ReportDownload
 						// from the current row.
 						csvReader.Read();
 						csvReader.ReadHeader();
-						string[] headerRecord = csvReader.Context.HeaderRecord;
+						string[] headerRecord = csvReader.HeaderRecord;
 						if (headerRecord == null || headerRecord.Length == 0)
 						{
 							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ErrorResources.StringTable.TH7gRpgx613(150652));

@@ -101,7 +101,7 @@ namespace Privonex.Tests.Platform
             }
         }
 
-        [Fact(Skip = "the test output holds 009's CsvHelper 25.0.0 while 028 is built on 12.2.2 (CsvHelper.Configuration.Configuration fails to load); passes with 12.2.2 beside it")]
+        [Fact]
         public void BaiduAccountReport_RequestsPollsAndDownloadsTheFile_ThenParsesTheRows()
         {
             var acc = new ResAccList { Plat = EPlatform.Baidu, Aid = 10001, LName = "u", LPwd = "p" };

@@ -6,9 +6,9 @@ namespace Privonex.Platform.Client.Common.Config
     /// </summary>
     internal class CSVConfig
     {
-        internal static CsvHelper.Configuration.Configuration GetConfig(string aDelimiter = ",")
+        internal static CsvHelper.Configuration.CsvConfiguration GetConfig(string aDelimiter = ",")
         {
-            var config = new CsvHelper.Configuration.Configuration();
+            var config = new CsvHelper.Configuration.CsvConfiguration(System.Globalization.CultureInfo.InvariantCulture);
             config.Delimiter = aDelimiter;
             config.HasHeaderRecord = true;
             config.MissingFieldFound = null;

@@ -2045,7 +2045,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 // system ANSI code page.
                 using (System.IO.FileStream fs = new System.IO.FileStream(item.FilePath, System.IO.FileMode.Create))
                 using (System.IO.StreamWriter sw = new StreamWriter(fs, Encoding.Default))
-                using (var csv = new CsvWriter(sw))
+                using (var csv = new CsvWriter(sw, System.Globalization.CultureInfo.CurrentCulture))
                 {
                     if (columnNameList == null || columnNameList.Count == 0)
                     {
@@ -2221,7 +2221,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
                 using (System.IO.FileStream fs = new System.IO.FileStream(item.FilePath, System.IO.FileMode.Create))
                 using (System.IO.StreamWriter sw = new StreamWriter(fs, Encoding.Default))
-                using (var csv = new CsvWriter(sw))
+                using (var csv = new CsvWriter(sw, System.Globalization.CultureInfo.CurrentCulture))
                 {
                     if (columnNameList == null || columnNameList.Count == 0)
                     {

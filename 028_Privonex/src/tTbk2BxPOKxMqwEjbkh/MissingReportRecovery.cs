@@ -280,8 +280,39 @@ namespace tTbk2BxPOKxMqwEjbkh
                             break;
                         // Velsalix has no case: no file holds a Velsalix account-report download
                         // (its caller named ReportSourceServices.ReportSourceFetcher, which exists nowhere).
-                        // Sogou and Tencent have no case yet: their account-report downloaders
-                        // (App.Reports.ReportDownloader on 006, ReportDownload.ReportDownloader on 031) do not build.
+                        case Jw.Common.EPlatform.Sogou:
+                            foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
+                            {
+                                DateTime startDate = range.Key.Date;
+                                DateTime endDate = range.Value.Date;
+                                if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
+                                {
+                                    state.Cancel = true;
+                                    return;
+                                }
+                                // Only Mobile is downloaded for Sogou. Other device types skip the
+                                // range without a callback or save.
+                                if (missData.Device == Privonex.MainSDK.V2.MyEnums.EReportDeviceType.Mobile)
+                                {
+                                    Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
+                                    System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
+                                    status = App.Reports.ReportDownloader.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
+                                    if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
+                                    {
+                                        state.Cancel = true;
+                                        return;
+                                    }
+                                    GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
+                                    if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
+                                    {
+                                        ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Sogou, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    }
+                                }
+                                Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
+                            }
+                            break;
+                        // Tencent has no case yet: its account-report downloader (ReportDownload.ReportDownloader)
+                        // waits on a report service 031 does not hold.
                     }
                 }
                 return;

@@ -2,14 +2,14 @@ using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Common.Config;
-using Privonex.Platform.Client.Utils;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Report;
 using Privonex.sogouapi;
 using Privonex.sogouapi.Api;
 using Privonex.sogouapi.MyEnum;
-using Privonex.sogouapi.Sougou.ReportService;
+using Privonex.sogouapi.Common;
+using Privonex.sogouapi.Model;
 using Pro.Common;
 using System;
 using System.Collections.Generic;
@@ -21,6 +21,7 @@ using System.Text;
 using System.Threading;
 using CsvHelper;
 using CsvHelper.Configuration;
+using System.Globalization;
 using Jw.Common;
 using MyConvert = Pro.Common.MyConvert;
 using MyCompression = Pro.Common.MyCompression;
@@ -43,44 +44,42 @@ namespace App.Reports
 			rsData = null;
 			try
 			{
-				if (!Core.IsAdapterPlatform(EPlatform.Sogou, acc.Aid))
+				if (!AccountGuards.AccountStateSync.GetDefine(EPlatform.Sogou, acc.Aid))
 				{
-					return EDownloadReportStatus.Error;
+					return EDownloadReportStatus.Failed;
 				}
-				ReportRequestType model = new ReportRequestType
+				reportGetReportIdReq model = new reportGetReportIdReq
 				{
 					startDate = Privonex.Platform.Domain.Common.ReportDateHelper.GetStartDate(startDate),
 					endDate = Privonex.Platform.Domain.Common.ReportDateHelper.GetEndDate(endDate),
 					idOnly = true,
-					levelOfDetails = 1,
-					reportType = 1,
-					unitOfTime = 1,
-					statRange = 1
+					levelOfDetails = ELevelOfDetails.WholeOrAccount,
+					reportType = EGenReportType.AccountReport,
+					unitOfTime = EUnitOfTime.Daily,
+					statRange = EGenStatRange.Account
 				};
-				// Device types other than Pc and Mobile leave platform unset, yet
-				// platformSpecified is still set to true below.
+				// Device types other than PC and Mobile leave platform unset.
 				switch (deviceType)
 				{
-				case EReportDeviceType.Pc:
-					model.platform = 1;
+				case EReportDeviceType.PC:
+					model.platform = ESogouPlatform.Computer;
 					break;
 				case EReportDeviceType.Mobile:
-					model.platform = 2;
+					model.platform = ESogouPlatform.Mobile;
 					break;
 				}
-				model.platformSpecified = true;
-				model.performanceData = new string[7] { "cost", "cpc", "click", "impression", "ctr", "mobileAppDownloadCount", "position" };
+				model.performanceData = new List<string> { "cost", "cpc", "click", "impression", "ctr", "mobileAppDownloadCount", "position" };
 				return DownloadSimpleReport(acc, model, out rsData, isDelTempFile);
 			}
 			catch (Exception ex)
 			{
 				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("搜狗下载简洁版数据报表异常", ex);
-				return EDownloadReportStatus.Error;
+				return EDownloadReportStatus.Failed;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static EDownloadReportStatus DownloadSimpleReport(ResAccList acc, ReportRequestType model, out List<MReportData> rsData, bool isDelTempFile = true)
+		private static EDownloadReportStatus DownloadSimpleReport(ResAccList acc, reportGetReportIdReq model, out List<MReportData> rsData, bool isDelTempFile = true)
 		{
 			rsData = null;
 			try
@@ -93,16 +92,16 @@ namespace App.Reports
 				}
 				if (string.IsNullOrEmpty(savePath) || !System.IO.File.Exists(savePath))
 				{
-					return EDownloadReportStatus.Error;
+					return EDownloadReportStatus.Failed;
 				}
-				// A platform other than 1 or 2 leaves rsData null, and that is reported as
-				// DataIsNotExit.
+				// A platform other than Computer or Mobile leaves rsData null, and that is reported as
+				// NoData.
 				switch (model.platform)
 				{
-				case 1:
-					rsData = Sougou2Report(savePath, acc, EReportDeviceType.Pc);
+				case ESogouPlatform.Computer:
+					rsData = Sougou2Report(savePath, acc, EReportDeviceType.PC);
 					break;
-				case 2:
+				case ESogouPlatform.Mobile:
 					rsData = Sougou2Report(savePath, acc, EReportDeviceType.Mobile);
 					break;
 				}
@@ -116,68 +115,68 @@ namespace App.Reports
 						Privonex.Platform.Domain.Common.FileHelper.DeleteFile(savePath, 1);
 					});
 				}
-				// A parse failure (null) and an empty file both map to DataIsNotExit, not Error.
+				// A parse failure (null) and an empty file both map to NoData, not Failed.
 				if (rsData == null || rsData.Count == 0)
 				{
-					return EDownloadReportStatus.DataIsNotExit;
+					return EDownloadReportStatus.NoData;
 				}
 				return EDownloadReportStatus.Success;
 			}
 			catch (Exception ex)
 			{
 				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗下载报表异常", ex);
-				return EDownloadReportStatus.Error;
+				return EDownloadReportStatus.Failed;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static EDownloadReportStatus DownloadNotDeal(ResAccList acc, ReportRequestType model, out string savePath)
+		private static EDownloadReportStatus DownloadNotDeal(ResAccList acc, reportGetReportIdReq model, out string savePath)
 		{
 			savePath = null;
 			try
 			{
-				ServiceReport apiReport = new ServiceReport(acc.ToSougouAcc());
-				ApiResult<getReportDownloadFile> reportIdResult = apiReport.getReportId(model);
+				ReportService apiReport = new ReportService(new ApiHeader(acc.Aid, acc.LName, acc.LPwd));
+				ApiResult<reportGetReportIdRsp> reportIdResult = apiReport.getReportId(model);
 				if (reportIdResult.status != 0)
 				{
-					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务ID失败，" + HtmlHelper.convert(reportIdResult.header));
-					return EDownloadReportStatus.Error;
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务ID失败，" + ApiErrorMessages.ApiErrorFormatter.GetFailureMessage(reportIdResult));
+					return EDownloadReportStatus.Failed;
 				}
-				string fileId = reportIdResult.body.FileInfo;
-				ApiResult<getReportDownloadFileStatus> apiResult = new ApiResult<getReportDownloadFileStatus>();
+				string fileId = reportIdResult.body.reportId;
+				ApiResult<reportGetReportStateRsp> apiResult = new ApiResult<reportGetReportStateRsp>();
 				// Polls once a second with no attempt limit; it leaves only on Error, Finished or
 				// a failed status call.
 				while (true)
 				{
-					apiResult = apiReport.getReportState(fileId);
+					apiResult = apiReport.getReportState(new reportGetReportStateReq { reportId = fileId });
 					if (apiResult.status != 0)
 					{
 						// This single failure code means no data rather than an error.
-						if (apiResult.header != null && apiResult.header.failures != null && apiResult.header.failures.Count > 0 && apiResult.header.failures[0].code == 1025009)
+						if (apiResult.failures != null && apiResult.failures.Count > 0 && apiResult.failures[0].code == 1025009)
 						{
-							return EDownloadReportStatus.DataIsNotExit;
+							return EDownloadReportStatus.NoData;
 						}
-						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务状态失败，" + HtmlHelper.convert(apiResult.header));
-						return EDownloadReportStatus.Error;
+						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务状态失败，" + ApiErrorMessages.ApiErrorFormatter.GetFailureMessage(apiResult));
+						return EDownloadReportStatus.Failed;
 					}
-					if (apiResult.body.status == EGeneratedStaus.Error || apiResult.body.status == EGeneratedStaus.Finished)
+					if (apiResult.body.isGenerated == EGeneratedStaus.erro || apiResult.body.isGenerated == EGeneratedStaus.finish)
 					{
 						break;
 					}
 					Thread.Sleep(1000);
 				}
-				if (apiResult.body.status != EGeneratedStaus.Finished)
+				if (apiResult.body.isGenerated != EGeneratedStaus.finish)
 				{
-					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务状态失败，" + apiResult.body.status);
-					return EDownloadReportStatus.Error;
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表任务状态失败，" + apiResult.body.isGenerated);
+					return EDownloadReportStatus.Failed;
 				}
-				ApiResult<getReportDownloadFile> pathResponse = apiReport.getReportPath(fileId);
-				if (pathResponse.status != 0 || (pathResponse.header.failures != null && pathResponse.header.failures.Count > 0))
+				ApiResult<reportGetReportPathRsp> pathResponse = apiReport.getReportPath(new reportGetReportPathReq { reportId = fileId });
+				if (pathResponse.status != 0 || (pathResponse.failures != null && pathResponse.failures.Count > 0))
 				{
-					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表下载地址失败，" + HtmlHelper.convert(pathResponse.header));
-					return EDownloadReportStatus.Error;
+					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表下载地址失败，" + ApiErrorMessages.ApiErrorFormatter.GetFailureMessage(pathResponse));
+					return EDownloadReportStatus.Failed;
 				}
-				string fileUrl = pathResponse.body.FileInfo;
+				string fileUrl = pathResponse.body.reportPath;
 				string saveDir = Sougou2ReportTempPath(model);
 				// saveDir is the path of the unpacked file, not a directory; the archive sits
 				// beside it with ".gz" appended.
@@ -212,7 +211,7 @@ namespace App.Reports
 				if (!MyCompression.UnMakeGZipFile(zipFile, saveDir))
 				{
 					Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("解压搜狗报表文件失败，" + zipFile);
-					return EDownloadReportStatus.Error;
+					return EDownloadReportStatus.Failed;
 				}
 				// The archive is deleted only after a successful unpack; on failure it stays on
 				// disk.
@@ -223,12 +222,12 @@ namespace App.Reports
 			catch (Exception ex)
 			{
 				Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("获取搜狗报表异常", ex);
-				return EDownloadReportStatus.Error;
+				return EDownloadReportStatus.Failed;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static string Sougou2ReportTempPath(ReportRequestType model)
+		private static string Sougou2ReportTempPath(reportGetReportIdReq model)
 		{
 			try
 			{
@@ -249,9 +248,10 @@ namespace App.Reports
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void CsvError(Exception ex, ICsvReader context)
+		private static bool CsvError(ReadingExceptionOccurredArgs args)
 		{
-			Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载csv文件异常出现异常", ex);
+			Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("加载csv文件异常出现异常", args.Exception);
+			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -264,13 +264,12 @@ namespace App.Reports
 				// must use that code page.
 				using (System.IO.StreamReader sr = new System.IO.StreamReader(savePath, encoding))
 				{
-					using (CsvReader csv = new CsvReader(sr))
+					// Reading errors go to CsvError, which only logs them.
+					using (CsvReader csv = new CsvReader(sr, new CsvConfiguration(CultureInfo.InvariantCulture) { ReadingExceptionOccurred = CsvError, Delimiter = split }))
 					{
-						// Reading errors go to CsvError, which only logs them.
-						csv.Configuration.ReadingExceptionCallback = CsvError;
-						csv.Configuration.Delimiter = split;
+						csv.Read();
 						csv.ReadHeader();
-						string[] rowNames = csv.FieldHeaders;
+						string[] rowNames = csv.HeaderRecord;
 						if (rowNames == null || rowNames.Length == 0)
 						{
 							Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("搜狗sem报表可读取的列表个数为0");

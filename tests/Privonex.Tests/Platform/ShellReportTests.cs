@@ -24,7 +24,7 @@ namespace Privonex.Tests.Platform
     public class ShellReportTests
     {
         /// <summary>Answers the replies in turn on a free local port (given the root URL) and hands back the request paths and bodies.</summary>
-        private static List<string> Serve(Func<string, string[]> replies, Action<string> run)
+        internal static List<string> Serve(Func<string, string[]> replies, Action<string> run)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -42,6 +42,13 @@ namespace Privonex.Tests.Platform
                     var ctx = listener.GetContext();
                     seen.Add(ctx.Request.Url.AbsolutePath + " " + new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd());
                     byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                    if (reply.StartsWith("gz:"))
+                    {
+                        var ms = new MemoryStream();
+                        using (var gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
+                            gz.Write(bytes, 3, bytes.Length - 3);
+                        bytes = ms.ToArray();
+                    }
                     ctx.Response.Headers.Add("Dianjing-Result-Code", "10000");
                     ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     ctx.Response.Close();
@@ -202,6 +209,56 @@ namespace Privonex.Tests.Platform
             finally
             {
                 Privonex.zenriria.Common.APIConfig.APIHost = host;
+                RuntimeManager.CurrrentAccountList.Remove(acc);
+            }
+        }
+    }
+    /// <summary>The Sogou account report over 006's report service (its address setting is shared with the 009 Sogou tests).</summary>
+    [Collection("SogouSettings")]
+    public class ShellSogouReportTests
+    {
+        [Fact]
+        public void SogouAccountReport_RequestsPollsAndDownloadsTheGzip_ThenParsesTheRows()
+        {
+            var acc = new ResAccList { Plat = EPlatform.Sogou, Aid = 20001, LName = "u", LPwd = "p" };
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            string url = Privonex.sogouapi.Properties.Settings.Default.ApiUrl;
+            try
+            {
+                List<MReportData> rows = null;
+                EDownloadReportStatus status = EDownloadReportStatus.None;
+                string file = "gz:编号,日期,账户,消费,平均点击价格,点击,展现,点击率,下载,排名\r\n"
+                    + "合计,,,160.5,,204,8100,,,\r\n"
+                    + "1,2026-12-01,u,150.5,0.75,200,8000,2.5%,3,1.5\r\n"
+                    + "2,2026-12-02,u,10,2.5,4,100,4%,0,2\r\n";
+                var seen = ShellReportTests.Serve(root => new[]
+                {
+                    "{\"status\":0,\"data\":{\"reportId\":\"r1\"}}",
+                    "{\"status\":0,\"data\":{\"isGenerated\":1}}",
+                    "{\"status\":0,\"data\":{\"reportPath\":\"" + root + "/files/r1.gz\"}}",
+                    file,
+                }, root =>
+                {
+                    Privonex.sogouapi.Properties.Settings.Default.ApiUrl = root;
+                    status = App.Reports.ReportDownloader.DownloadReport(acc, new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), EReportDeviceType.Mobile, out rows, true);
+                });
+
+                Assert.Equal(EDownloadReportStatus.Success, status);
+                Assert.Contains("\"platform\":2", seen[0]);
+                Assert.Contains("r1", seen[1]);
+                Assert.StartsWith("/files/r1.gz", seen[3]);
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(new DateTime(2026, 12, 1), rows[0].Dt);
+                Assert.Equal(EReportDeviceType.Mobile, rows[0].Dev);
+                Assert.Equal(150.5, rows[0].Cost, 6);
+                Assert.Equal(200, rows[0].Click);
+                Assert.Equal(8000, rows[0].Imp);
+                Assert.Equal(0.025, rows[0].Ctr, 6);
+                Assert.Equal(2.0, rows[1].Position, 6);
+            }
+            finally
+            {
+                Privonex.sogouapi.Properties.Settings.Default.ApiUrl = url;
                 RuntimeManager.CurrrentAccountList.Remove(acc);
             }
         }

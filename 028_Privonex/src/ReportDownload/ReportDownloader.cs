@@ -12,6 +12,7 @@ using Privonex.TencentAPI.MyEnum;
 using Pro.Common;
 using Jw.Common;
 using MyConvert = Pro.Common.MyConvert;
+using MAccReportData = Privonex.Platform.Domain.Models.Report.MReportData;
 
 namespace ReportDownload
 {
@@ -26,7 +27,7 @@ namespace ReportDownload
 			reportData = null;
 			try
 			{
-				if (!AccountAccess.PlatformAccountCheck.IsAccountEnabled(EPlatform.Tencent, account.Aid))
+				if (!AccountGuards.AccountStateSync.GetDefine(EPlatform.Tencent, account.Aid))
 				{
 					return EDownloadReportStatus.Failed;
 				}
@@ -44,7 +45,7 @@ namespace ReportDownload
 			reportData = null;
 			try
 			{
-				if (!AccountAccess.PlatformAccountCheck.IsAccountEnabled(EPlatform.Tencent, account.Aid))
+				if (!AccountGuards.AccountStateSync.GetDefine(EPlatform.Tencent, account.Aid))
 				{
 					return EDownloadReportStatus.Failed;
 				}
@@ -60,7 +61,7 @@ namespace ReportDownload
 				// page_info, only one page is fetched.
 				for (; page <= totalPages; page++)
 				{
-					ApiResult<Daily_ReportsType_getRsp> result = reportService.Daily_Reports_get(EReportLevel.Advertiser, account.Aid, dateRange, page, pageSize, null, null, null);
+					ApiResult<Daily_ReportsType_getRsp> result = reportService.Daily_Reports_get(EReportLevel.REPORT_LEVEL_ADVERTISER, account.Aid, dateRange, page, pageSize, null, null, null);
 					// A failure on any page fails the whole download, and rows gathered from
 					// earlier pages are dropped.
 					if (result.status != EResultStatus.Success)

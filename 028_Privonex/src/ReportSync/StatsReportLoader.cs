@@ -20,6 +20,7 @@ using Privonex.TrackingReportSDK.Service.Impl;
 using Privonex.TrackingReportSDK.Model.Request;
 using Privonex.TrackingReportSDK.Model.Response;
 using Privonex.MainSDK.V2.MyModels.User;
+using MAccReportData = Privonex.Platform.Domain.Models.Report.MReportData;
 namespace ReportSync
 {
     class StatsReportLoader

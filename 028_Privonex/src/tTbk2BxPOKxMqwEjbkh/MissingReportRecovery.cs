@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Privonex.MainSDK.V2.MyModels.User;
+//TMP using Privonex.Platform.Client.Bll.Report;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models;
@@ -240,9 +241,16 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     state.Cancel = true;
                                     return;
                                 }
-                                // The conversion merge (ReportSync.StatsReportLoader) and the landing-page merge (BJimuyuReport)
-                                // are not run: the program's MReportData holds no conversion or landing-page figures and no
-                                // file defines them; the download, callback and upload below do not depend on them.
+                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                // Conversions are merged into reportData before the callback and
+                                // the save, so both see the merged figures.
+                                ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MAccJimuyuData> jimuyuData;
+                                // Only Baidu merges this extra data. The other platforms go
+                                // straight from conversions to the callback.
+                                Privonex.Platform.Client.Bll.Report.BJimuyuReport.DownloadJimuyuData(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out jimuyuData);
+                                Privonex.Platform.Client.Bll.Report.BJimuyuReport.MergeJimuyuData(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, jimuyuData);
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                 // NoData results still reach the callback but are not stored.
                                 if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
@@ -270,6 +278,9 @@ namespace tTbk2BxPOKxMqwEjbkh
                                     state.Cancel = true;
                                     return;
                                 }
+                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                 GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                 if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                 {
@@ -278,8 +289,35 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
                             break;
-                        // Velsalix has no case: no file holds a Velsalix account-report download
-                        // (its caller named ReportSourceServices.ReportSourceFetcher, which exists nowhere).
+                        case Jw.Common.EPlatform.Velsalix:
+                            foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
+                            {
+                                DateTime startDate = range.Key.Date;
+                                DateTime endDate = range.Value.Date;
+                                if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
+                                {
+                                    state.Cancel = true;
+                                    return;
+                                }
+                                Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
+                                System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
+                                status = ReportSourceServices.ReportSourceFetcher.DownloadReport(missData.Acc, startDate, endDate, missData.Device, out reportData, true);
+                                if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
+                                {
+                                    state.Cancel = true;
+                                    return;
+                                }
+                                System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
+                                if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
+                                {
+                                    ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Velsalix, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                }
+                                Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
+                            }
+                            break;
                         case Jw.Common.EPlatform.Sogou:
                             foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
                             {
@@ -302,6 +340,9 @@ namespace tTbk2BxPOKxMqwEjbkh
                                         state.Cancel = true;
                                         return;
                                     }
+                                    System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                    ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                    ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
                                     GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
                                     if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
                                     {
@@ -311,8 +352,40 @@ namespace tTbk2BxPOKxMqwEjbkh
                                 Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
                             }
                             break;
-                        // Tencent has no case yet: its account-report downloader (ReportDownload.ReportDownloader)
-                        // waits on a report service 031 does not hold.
+                        case Jw.Common.EPlatform.Tencent:
+                            foreach (KeyValuePair<DateTime, DateTime> range in missData.DateList)
+                            {
+                                DateTime startDate = range.Key.Date;
+                                DateTime endDate = range.Value.Date;
+                                if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
+                                {
+                                    state.Cancel = true;
+                                    return;
+                                }
+                                // Same rule as Sogou: only Mobile ranges are downloaded for
+                                // Tencent.
+                                if (missData.Device == Privonex.MainSDK.V2.MyEnums.EReportDeviceType.Mobile)
+                                {
+                                    Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
+                                    System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
+                                    status = ReportDownload.ReportDownloader.DownloadAccountReport(missData.Acc, startDate, endDate, out reportData);
+                                    if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
+                                    {
+                                        state.Cancel = true;
+                                        return;
+                                    }
+                                    System.Collections.Generic.List<Privonex.TrackingReportSDK.Model.Response.ResListItem> convItems;
+                                    ReportSync.StatsReportLoader.TryLoadAccountStats(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, missData.Acc, startDate, endDate, missData.Device, true, out convItems);
+                                    ReportSync.StatsReportLoader.ApplyAccountConvertValues(RuntimeManager.CurrrentUser.UMid, RuntimeManager.CurrrentUser.Uid, reportData, convItems);
+                                    GetReportDataCallback()?.Invoke(missData.Acc, missData.Device, startDate, endDate, status, reportData);
+                                    if (status != Privonex.Platform.Domain.Enums.EDownloadReportStatus.NoData)
+                                    {
+                                        ReportUpload.ReportUploadManager.QueueReportUpload(Jw.Common.EPlatform.Tencent, missData.Acc, startDate, endDate, missData.Device, reportData);
+                                    }
+                                }
+                                Privonex.Platform.Domain.Common.DoEventHelper.DoEventAsync();
+                            }
+                            break;
                     }
                 }
                 return;

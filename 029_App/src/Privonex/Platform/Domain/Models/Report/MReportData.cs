@@ -224,5 +224,31 @@ namespace Privonex.Platform.Domain.Models.Report
                 mAppDownload = value;
             }
         }
+
+        /// <summary>转化数（由跟踪报表合并）</summary>
+        public int Conv { get; set; }
+
+        /// <summary>转化成本：Cost / Conv，无转化时为 0。</summary>
+        public double ConvCost { get; set; }
+
+        /// <summary>落地页访问次数与访客数（由落地页报表合并）</summary>
+        public long JimuyuPv { get; set; }
+
+        public long JimuyuUv { get; set; }
+
+        public void SetConvertValue(Privonex.TrackingReportSDK.Model.Response.ResListItem aItem)
+        {
+            Conv = aItem.conv ?? 0;
+        }
+
+        public void ClearConvertValue()
+        {
+            Conv = 0;
+        }
+
+        public void ComputeValue()
+        {
+            ConvCost = Conv == 0 ? 0 : Cost / Conv;
+        }
     }
 }

@@ -38,6 +38,7 @@ namespace Privonex.MainSDK.V2
         public static string GetTokenWeiBoAgent = "Acc/GetTokenWeiBoAgent";
         public static string ReportAccBaidu = "Acc/ReportAccBaidu";
         public static string ReportAccDianjing = "Acc/ReportAccDianjing";
+        public static string ReportAccJimuyu = "Acc/ReportAccJimuyu";
         public static string ReportAccSogou = "Acc/ReportAccSogou";
         public static string ReportAccVelsalix = "Acc/ReportAccVelsalix";
         public static string ReportAccountSimple = "Acc/ReportAccountSimple";

@@ -507,6 +507,16 @@ namespace Privonex.MainSDK.V2.Api
             return Request<List<MReportAccountBaiduItemRsp>>(URL.ReportAccBaidu, postData, AMToken.LogonAccessToken);
         }
         /// <summary>
+        /// 获取历史落地页（基木鱼）数据
+        /// </summary>
+        /// <param name="postData"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Result<List<MReportAccountJimuyuItemRsp>> ReportAccJimuyu(MReportAccountJimuyuReq postData)
+        {
+            return Request<List<MReportAccountJimuyuItemRsp>>(URL.ReportAccJimuyu, postData, AMToken.LogonAccessToken);
+        }
+        /// <summary>
         /// 设置历史推广数据百度
         /// </summary>
         /// <param name="postData"></param>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Privonex.MainSDK.V2.MyModels.User;
-//TMP using Privonex.Platform.Client.Bll.Report;
+using Privonex.Platform.Client.Bll.Report;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models;

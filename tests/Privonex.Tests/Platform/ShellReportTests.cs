@@ -180,6 +180,8 @@ namespace Privonex.Tests.Platform
             } });
             string daily = "{\"dailyList\":[{\"date\":\"" + d(5).ToString("yyyy-MM-dd") + "\",\"views\":900,\"clicks\":30,\"totalCost\":45}]}";
             RuntimeManager.CurrrentAccountList.Add(acc);
+            var user = RuntimeManager.CurrrentUser;
+            RuntimeManager.CurrrentUser = new MUserCache { UMid = 1, Uid = 2 };
             string host = Privonex.zenriria.Common.APIConfig.APIHost;
             try
             {
@@ -209,6 +211,7 @@ namespace Privonex.Tests.Platform
             finally
             {
                 Privonex.zenriria.Common.APIConfig.APIHost = host;
+                RuntimeManager.CurrrentUser = user;
                 RuntimeManager.CurrrentAccountList.Remove(acc);
             }
         }

@@ -266,4 +266,87 @@ namespace Privonex.Tests.Platform
             }
         }
     }
+
+    /// <summary>The Velsalix (Shenma) account report over 005's report service and the Tencent one over 031's.</summary>
+    public class ShellVelsalixTencentReportTests
+    {
+        [Fact]
+        public void VelsalixAccountReport_CreatesPollsAndDownloadsTheTask_ThenParsesTheRows()
+        {
+            var acc = new ResAccList { Plat = EPlatform.Velsalix, Aid = 30001, AToken = "sm-token", AppKey = "sm-app" };
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            var settings = Privonex.shenmaapi.Properties.Settings.Default;
+            string api = settings.ApiUrl, file = settings.FileDownloadUrl;
+            try
+            {
+                List<MReportData> rows = null;
+                EDownloadReportStatus status = EDownloadReportStatus.None;
+                var seen = ShellReportTests.Serve(root => new[]
+                {
+                    "{\"header\":{\"status\":0},\"body\":{\"taskId\":77}}",
+                    "{\"header\":{\"status\":0},\"body\":{\"taskId\":77,\"status\":\"FINISHED\"}}",
+                    "时间,账户,展现,点击,消费\r\n2026-12-01,sm,800,20,15.5\r\n2026-12-02,sm,100,4,2\r\n",
+                }, root =>
+                {
+                    settings.ApiUrl = root + "/api";
+                    settings.FileDownloadUrl = root + "/file/download";
+                    status = ReportSourceServices.ReportSourceFetcher.DownloadReport(acc, new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), EReportDeviceType.Mobile, out rows, true);
+                });
+
+                Assert.Equal(EDownloadReportStatus.Success, status);
+                Assert.StartsWith("/api/report/getReport", seen[0]);
+                Assert.Contains("\"taskId\":77", seen[1]);
+                Assert.StartsWith("/file/download", seen[2]);
+                Assert.Contains("\"fileId\":77", seen[2]);
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(new DateTime(2026, 12, 1), rows[0].Dt);
+                Assert.Equal(800, rows[0].Imp);
+                Assert.Equal(20, rows[0].Click);
+                Assert.Equal(15.5, rows[0].Cost, 6);
+                Assert.Equal(0.5, rows[1].Cpc, 6);
+            }
+            finally
+            {
+                settings.ApiUrl = api;
+                settings.FileDownloadUrl = file;
+                RuntimeManager.CurrrentAccountList.Remove(acc);
+            }
+        }
+
+        [Fact]
+        public void TencentAccountReport_ReadsEveryPage_CostFromCents()
+        {
+            var acc = new ResAccList { Plat = EPlatform.Tencent, Aid = 40001, AToken = "tc-token" };
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            var settings = Privonex.TencentAPI.Properties.Settings.Default;
+            string api = settings.ApiUrl;
+            try
+            {
+                List<MReportData> rows = null;
+                EDownloadReportStatus status = EDownloadReportStatus.None;
+                var seen = ShellReportTests.Serve(root => new[]
+                {
+                    "{\"code\":0,\"data\":{\"list\":[{\"date\":\"2026-12-01\",\"cost\":12345,\"click\":20,\"impression\":800}],\"page_info\":{\"page\":1,\"total_page\":2}}}",
+                    "{\"code\":0,\"data\":{\"list\":[{\"date\":\"2026-12-02\",\"cost\":100,\"click\":1,\"impression\":10}],\"page_info\":{\"page\":2,\"total_page\":2}}}",
+                }, root =>
+                {
+                    settings.ApiUrl = root;
+                    status = ReportDownload.ReportDownloader.DownloadAccountReport(acc, new DateTime(2026, 12, 1), new DateTime(2026, 12, 2), out rows);
+                });
+
+                Assert.Equal(EDownloadReportStatus.Success, status);
+                Assert.StartsWith("/daily_reports/get", seen[0]);
+                Assert.StartsWith("/daily_reports/get", seen[1]);
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(123.45, rows[0].Cost, 6);
+                Assert.Equal(EReportDeviceType.Mobile, rows[1].Dev);
+                Assert.Equal(0.1, rows[1].Ctr, 6);
+            }
+            finally
+            {
+                settings.ApiUrl = api;
+                RuntimeManager.CurrrentAccountList.Remove(acc);
+            }
+        }
+    }
 }

@@ -168,6 +168,38 @@ namespace Privonex.Tests.Platform
         }
 
         [Fact]
+        public void LandingPageFigures_LoadedFromTheProductServer_JoinTheRowsByDayAndDevice()
+        {
+            var acc = new ResAccList { Plat = EPlatform.Baidu, Aid = 50001 };
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            try
+            {
+                var day = new DateTime(2026, 12, 1);
+                var rows = new List<MReportData>
+                {
+                    new MReportData { Pt = EPlatform.Baidu, Aid = acc.Aid, Dev = EReportDeviceType.PC, Dt = day },
+                    new MReportData { Pt = EPlatform.Baidu, Aid = acc.Aid, Dev = EReportDeviceType.PC, Dt = day.AddDays(1), JimuyuPv = 9 },
+                };
+                string reply = JsonConvert.SerializeObject(new[] { new { Raid = acc.Aid, Type = EReportDeviceType.PC, Report_date = day, Pv = 120, Uv = 80 } });
+                ProductServer.Serve(reply, "jimuyu", seen =>
+                {
+                    Privonex.Platform.Client.Bll.Report.BJimuyuReport.DownloadJimuyuData(1, 2, acc, day, day.AddDays(1), EReportDeviceType.PC, true, out var data);
+                    Privonex.Platform.Client.Bll.Report.BJimuyuReport.MergeJimuyuData(1, 2, rows, data);
+                    Assert.Equal("Acc/ReportAccJimuyu", seen[0]);
+                    Assert.Contains("\"id\":50001", seen[1]);
+                });
+
+                Assert.Equal(120, rows[0].JimuyuPv);
+                Assert.Equal(80, rows[0].JimuyuUv);
+                Assert.Equal(0, rows[1].JimuyuPv);
+            }
+            finally
+            {
+                RuntimeManager.CurrrentAccountList.Remove(acc);
+            }
+        }
+
+        [Fact]
         public void GapDetection_BackFillsOnlyTheDaysTheServerDoesNotHold_PerDevice()
         {
             var acc = new ResAccList { Plat = EPlatform.QH360, Aid = 36077, AToken = "tok" };

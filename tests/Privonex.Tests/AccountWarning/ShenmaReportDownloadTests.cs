@@ -13,6 +13,7 @@ namespace Privonex.Tests.AccountWarning
     /// 009's Shenma report file download: the file id goes to the settings' download address
     /// (a local listener) and the reply is saved where the report reader looks.
     /// </summary>
+    [Collection("ShenmaSettings")]
     public class ShenmaReportDownloadTests
     {
         [Fact]

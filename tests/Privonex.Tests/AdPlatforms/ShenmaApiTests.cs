@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Privonex.Tests.AdPlatforms
 {
+    [Collection("ShenmaSettings")]
     public class ShenmaApiTests
     {
         [Fact]

@@ -300,6 +300,7 @@ namespace Privonex.Tests.Platform
     }
 
     /// <summary>The Velsalix (Shenma) account report over 005's report service and the Tencent one over 031's.</summary>
+    [Collection("ShenmaSettings")]
     public class ShellVelsalixTencentReportTests
     {
         [Fact]

@@ -1,12 +1,12 @@
 using Privonex.MainSDK;
 using Privonex.MainSDK.V2;
+using MyEnums = Privonex.MainSDK.V2.MyEnums;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Interface;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Controls;
 using Privonex.Platform.Domain.Models.Page;
-using Privonex.Platform.Domain.Models.Products;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -108,7 +108,7 @@ namespace Privonex.Platform.Client.Controls
 
                 // Click tracking runs on the UI thread before the app is opened, so it is recorded
                 // even if opening fails later.
-                TrackManager.ClickV2(MyEnums.EModuleCodeV2.HomePage, 2001002, Enums_Doc.Common_Str.f17247, ((int)ItemModel.Product).ToString(), true);
+                TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_首页, 2001002, Enums_Doc.Common_Str.f17247, ((int)ItemModel.Product).ToString(), true);
 
                 // Opening the app runs on a worker thread so the click handler returns at once;
                 // exceptions raised there are not caught by this try block.

@@ -1,6 +1,5 @@
 using Privonex.MainSDK;
 using Privonex.MainSDK.V2;
-using Privonex.Platform.Client.Common.Helper;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
 using Privonex.Platform.Domain.Models.Page;

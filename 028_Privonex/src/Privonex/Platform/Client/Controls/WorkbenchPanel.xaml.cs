@@ -7,12 +7,11 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using Privonex.MainSDK.V2;
+using MyEnums = Privonex.MainSDK.V2.MyEnums;
 using Privonex.Platform.Client.Controls.TabPageControl.Model;
-using Privonex.Platform.Client.Log;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Domain;
 using Privonex.Platform.Domain.Common;
-using Privonex.Platform.Domain.Models.Urls;
 using Privonex.Platform.Domain.Models.Window;
 using Pro.Common;
 
@@ -51,7 +50,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                MyLog.Print.Error("InitControl", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("InitControl", ex);
             }
         }
 
@@ -59,7 +58,7 @@ namespace Privonex.Platform.Client.Controls
         {
             try
             {
-                TrackManager.ClickV2(MyEnums.EModuleCodeV2.TabButton, 5001000L, "tap home_menu", "", true);
+                TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_工作台, 5001000L, "tap home_menu", "", true);
                 //重置workbench
                 this.itemsSource.Clear();
                 List<MWorkbenchItem> listresult = new List<MWorkbenchItem>();
@@ -154,7 +153,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                MyLog.Print.Error("WorkbenchPanel_Loaded", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("WorkbenchPanel_Loaded", ex);
             }
         }
 
@@ -171,9 +170,9 @@ namespace Privonex.Platform.Client.Controls
                 // The home entry is told apart by its tooltip text, so this string must match the
                 // one set in WorkbenchPanel_Loaded, or the click is tracked under the wrong code.
                 if (item.ToolTip == "返回菜单")
-                    TrackManager.ClickV2(MyEnums.EModuleCodeV2.TabButton, 5001001L, "tap home_menu", "", true);
+                    TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_工作台, 5001001L, "tap home_menu", "", true);
                 else
-                    TrackManager.ClickV2(MyEnums.EModuleCodeV2.TabButton, 5001002L, "tap pagemanagement", "", true);
+                    TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_工作台, 5001002L, "tap pagemanagement", "", true);
                 //点击列表项，跳转
                 PageRulesManager.ActiveBrowserItem(item.Guid);
 
@@ -186,7 +185,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                MyLog.Print.Error("Border_Click_MouseDown", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Border_Click_MouseDown", ex);
             }
         }
 
@@ -194,7 +193,7 @@ namespace Privonex.Platform.Client.Controls
         {
             try
             {
-                TrackManager.ClickV2(MyEnums.EModuleCodeV2.TabButton, 5001004L, "tap clear_all", "", true);
+                TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_工作台, 5001004L, "tap clear_all", "", true);
                 if (itemsSource == null || itemsSource.Count == 0)
                 { return; }
                 // Copies the items first because removing from itemsSource while enumerating it
@@ -227,7 +226,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                MyLog.Print.Error("Button_Clear_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Clear_Click", ex);
             }
         }
 
@@ -239,7 +238,7 @@ namespace Privonex.Platform.Client.Controls
         {
             try
             {
-                TrackManager.ClickV2(MyEnums.EModuleCodeV2.TabButton, 5001003L, "tap workbench close", "", true);
+                TrackManager.ClickV2(MyEnums.EModuleCodeV2.管家_工作台, 5001003L, "tap workbench close", "", true);
                 Button btn = sender as Button;
                 if (btn == null || btn.Tag == null)
                 { return; }
@@ -253,7 +252,7 @@ namespace Privonex.Platform.Client.Controls
             }
             catch (Exception ex)
             {
-                MyLog.Print.Error("Button_Close_Click", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("Button_Close_Click", ex);
             }
         }
 

@@ -117,6 +117,7 @@ namespace Privonex.Platform.Client.Manager
         internal static void AddPage(MPageInfo page)
         {
             lock (_lock) _pages.Add(page);
+            WorkbenchManager.RaiseCountChange();
         }
 
         /// <summary>
@@ -139,6 +140,52 @@ namespace Privonex.Platform.Client.Manager
         internal static void RemovePage(string unique)
         {
             lock (_lock) _pages.RemoveAll(c => c.Unique == unique);
+            WorkbenchManager.RaiseCountChange();
+        }
+
+        /// <summary>
+        /// 打开产品：未安装则先安装（安装进度交给 aOpenInfo.Control），已为该账户打开则前置主窗口，否则打开
+        /// </summary>
+        internal static void OpenApp(MOpenApp aOpenInfo)
+        {
+            if (InstallManager.CheckInstallStatus(aOpenInfo.Product) == Privonex.Platform.Domain.Enums.EInstallStatus.NONE)
+            {
+                aOpenInfo.Control?.StartInstall();
+                InstallManager.ToInstall(aOpenInfo.Product, (product, result) =>
+                {
+                    aOpenInfo.Control?.ComplateInstall(product, result);
+                    if (result == Privonex.Platform.Domain.Enums.EInstallResult.Success) OpenApp(aOpenInfo);
+                });
+                return;
+            }
+            if (!ExistOpenApp(aOpenInfo.Product, aOpenInfo.AccID)) OpenStandalone(aOpenInfo);
+            ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 产品最近一次打开所用的账户；未打开过时为 null
+        /// </summary>
+        internal static Privonex.Platform.Domain.Models.Controls.MAccountItem GetAccountItem(EProduct product)
+        {
+            var page = FindPagesByProduct(product).LastOrDefault(c => c.AccID != 0);
+            if (page == null) return null;
+            return new Privonex.Platform.Domain.Models.Controls.MAccountItem { AccID = page.AccID, AccName = page.AccName, Platform = page.Platform };
+        }
+
+        /// <summary>
+        /// 转到工作台中的一页：前置主窗口
+        /// </summary>
+        internal static void ActiveBrowserItem(string unique)
+        {
+            ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 关闭工作台中的一页（首页不关）
+        /// </summary>
+        internal static void ClosePageTabItem(string unique)
+        {
+            if (unique != TabsRuleManager.HomeGuid) StopPageRuleThread(unique);
         }
 
         internal static List<MPageInfo> GetAllPages()

@@ -36,7 +36,15 @@ namespace Privonex.Platform.Client.CustomControls.ButtonControl
     public class ImageButton : Button { }
 
     /// <summary>Button bound to a command.</summary>
-    public class CommandButton : Button { }
+    public class CommandButton : Button
+    {
+        public static readonly DependencyProperty ButtonImageProperty = DependencyProperty.Register("ButtonImage", typeof(ImageSource), typeof(CommandButton));
+        public ImageSource ButtonImage { get { return (ImageSource)GetValue(ButtonImageProperty); } set { SetValue(ButtonImageProperty, value); } }
+
+        /// <summary>角标图片</summary>
+        public static readonly DependencyProperty AdornerImageProperty = DependencyProperty.Register("AdornerImage", typeof(ImageSource), typeof(CommandButton));
+        public ImageSource AdornerImage { get { return (ImageSource)GetValue(AdornerImageProperty); } set { SetValue(AdornerImageProperty, value); } }
+    }
 
     /// <summary>Radio button shown as a label.</summary>
     public class LabelRadioButton : RadioButton { }

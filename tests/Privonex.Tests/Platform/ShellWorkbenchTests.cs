@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using AccountFetch;
+using Privonex.Platform.Client.Workbench.Bll.AccInfo;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -15,9 +18,7 @@ using Xunit;
 namespace Privonex.Tests.Platform
 {
     /// <summary>
-    /// Campaign/plan info of the workbench: an account's campaigns come from the Baidu API (a local
-    /// listener), are filtered to the asked plan ids and kept in PlanCache, so the next run for the
-    /// same account is served from the cache without a request.
+    /// Workbench plan and account info against the Baidu API (a local listener).
     /// </summary>
     public class ShellWorkbenchTests
     {
@@ -25,8 +26,7 @@ namespace Privonex.Tests.Platform
             + "{\"campaignId\":11,\"campaignName\":\"plan-a\",\"budget\":0,\"status\":0,\"pause\":false},"
             + "{\"campaignId\":12,\"campaignName\":\"plan-b\",\"budget\":50,\"status\":0,\"pause\":true}]}}";
 
-        [Fact]
-        public void AccPlanInfo_FetchesFiltersAndThenServesFromPlanCache()
+        static void Serve(string reply, Action<List<string>> act)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -44,7 +44,7 @@ namespace Privonex.Tests.Platform
                     try { ctx = listener.GetContext(); } catch { return; }
                     new StreamReader(ctx.Request.InputStream).ReadToEnd();
                     lock (paths) paths.Add(ctx.Request.Url.AbsolutePath);
-                    byte[] b = Encoding.UTF8.GetBytes(Campaigns);
+                    byte[] b = Encoding.UTF8.GetBytes(reply);
                     ctx.Response.OutputStream.Write(b, 0, b.Length);
                     ctx.Response.Close();
                 }
@@ -52,10 +52,32 @@ namespace Privonex.Tests.Platform
             try
             {
                 Privonex.baiduapi.Properties.Settings.Default.ApiUrl = "http://127.0.0.1:" + port;
-                var acc = new ResAccList { Aid = 9701, Plat = Jw.Common.EPlatform.Baidu, AName = "bd-acc", LName = "bd", LPwd = "pw" };
-                RuntimeManager.CurrrentAccountList.Add(acc);
-                var item = new MAccBase { Platform = acc.Plat, AccID = acc.Aid, Wb_AccData = acc };
-                var task = new List<MPlanModCondition> { new MPlanModCondition { AccItem = item, PlanIds = new List<long> { 12 } } };
+                act(paths);
+            }
+            finally
+            {
+                listener.Stop();
+                RuntimeManager.CurrrentAccountList.RemoveAll(c => c.AName == "bd-acc");
+            }
+        }
+
+        static MAccBase SignedInBaiduAccount(long aid)
+        {
+            var acc = new ResAccList { Aid = aid, Plat = Jw.Common.EPlatform.Baidu, AName = "bd-acc", LName = "bd", LPwd = "pw" };
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            return new MAccBase { Platform = acc.Plat, AccID = acc.Aid, Wb_AccData = acc };
+        }
+
+        /// <summary>
+        /// Campaign/plan info: an account's campaigns are filtered to the asked plan ids and kept in
+        /// PlanCache, so the next run for the same account is served without a request.
+        /// </summary>
+        [Fact]
+        public void AccPlanInfo_FetchesFiltersAndThenServesFromPlanCache()
+        {
+            Serve(Campaigns, paths =>
+            {
+                var task = new List<MPlanModCondition> { new MPlanModCondition { AccItem = SignedInBaiduAccount(9701), PlanIds = new List<long> { 12 } } };
 
                 var first = new Wb_BAccPlanInfo(new MReportTaskController(), task).GetAccPlanInfo();
                 var second = new Wb_BAccPlanInfo(new MReportTaskController(), task).GetAccPlanInfo();
@@ -68,12 +90,33 @@ namespace Privonex.Tests.Platform
                     Assert.Equal("50.00", plan.VBudget);
                     Assert.True(plan.PauseError);
                 }
-            }
-            finally
+            });
+        }
+
+        /// <summary>
+        /// Account info (the report page's info button): the account's Baidu info is fetched and
+        /// shown as the sum of its balances, an unlimited budget and the valid status (userStat 2).
+        /// </summary>
+        [Fact]
+        public void AccInfo_FetchesBaiduInfoAndShowsBalanceBudgetStatus()
+        {
+            Serve("{\"header\":{\"status\":0},\"body\":{\"data\":[{\"balance\":100,\"pcBalance\":50,\"budget\":0,\"userStat\":2}]}}", paths =>
             {
-                listener.Stop();
-                RuntimeManager.CurrrentAccountList.RemoveAll(c => c.Aid == 9701);
-            }
+                var item = SignedInBaiduAccount(9702);
+                var done = new ManualResetEvent(false);
+                object info = null;
+                var worker = new Wb_BAccInfo(4, (current, max, ok, acc, data) => { if (ok) info = data; done.Set(); });
+                SpinWait.SpinUntil(() => worker.IsStopped, 5000);
+
+                worker.LoadAccounts(new List<MAccBase> { item });
+
+                Assert.True(done.WaitOne(5000));
+                AccountInfoHelper.ApplyAccountInfo(item, info);
+                Assert.Equal("150.00", item.VBalance);
+                Assert.Equal("不限", item.VBudget);
+                Assert.Equal("有效", item.Status);
+                Assert.False(item.StatusError);
+            });
         }
     }
 }

@@ -94,7 +94,77 @@ namespace Privonex.Platform.Client.Manager
         /// </summary>
         internal static void CreatePageByForceAccID()
         {
+            Acc.MainViewHub.ip6uQQmp8q2mI65LSvJ.RaiseReset();
             ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 首页模块打开产品：打开并登记，成功时回调
+        /// </summary>
+        internal static void PageOpenApp(MOpenApp aOpenInfo)
+        {
+            var page = OpenStandalone(aOpenInfo);
+            if (page != null) aOpenInfo.OpenCallback?.Invoke(Privonex.Platform.Domain.Enums.EPageOpenStatus.Succed);
+        }
+
+        /// <summary>
+        /// 热门应用打开产品（同 PageOpenApp）
+        /// </summary>
+        internal static void OpenApp(MOpenApp aOpenInfo)
+        {
+            PageOpenApp(aOpenInfo);
+        }
+
+        /// <summary>
+        /// 产品所属平台下最近使用的账户（首页账户数据源中），无则 null
+        /// </summary>
+        internal static Privonex.Platform.Domain.Models.Controls.MAccountItem GetAccountItem(EProduct aProduct)
+        {
+            var appInfo = AppItemConfig.GetAppInfo(aProduct);
+            if (appInfo == null || !DataSourceManager.Modules.Account.DicDataSource.TryGetValue("Account", out var accounts) || accounts == null) return null;
+            return accounts.Where(c => c.Platform == appInfo.Platform).OrderByDescending(c => c.UseDate).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 新建页打开产品后回到首页
+        /// </summary>
+        internal static void BackToParentPage(string aNewPageUnique)
+        {
+            var tabs = Privonex.Platform.Client.Manager.Control.ControlManager.TabPageMain?.MyChromeTabControl;
+            if (tabs != null && tabs.Items.Count > 0) tabs.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 在页签中打开网页（如软件商城）
+        /// </summary>
+        internal static void ToLoadPageByAnyUrl(MOpenWeb aOpenWeb)
+        {
+            var tabs = Privonex.Platform.Client.Manager.Control.ControlManager.TabPageMain?.MyChromeTabControl;
+            if (tabs == null || string.IsNullOrEmpty(aOpenWeb?.Url)) return;
+            var browser = new System.Windows.Controls.WebBrowser();
+            browser.Navigate(aOpenWeb.Url);
+            tabs.SelectedIndex = tabs.Items.Add(new System.Windows.Controls.TabItem { Header = aOpenWeb.Url, Content = browser });
+        }
+
+        /// <summary>
+        /// 主窗口的页：首页（热门、插件）、新建页（竞价、账户、报表应用）、报表页（看板、账户报表），随后刷新首页数据源
+        /// </summary>
+        internal static void OpenShellPages(Privonex.Platform.Client.Controls.TabPageControl.TabPageMain aTabPage)
+        {
+            var home = new System.Windows.Controls.StackPanel();
+            home.Children.Add(new Privonex.Platform.Client.Modules.HomePage.HomePage_PopularMod());
+            home.Children.Add(new System.Windows.Controls.ItemsControl { ItemsSource = DataSourceManager.Modules.Plugin.DataSource });
+            var newPageUnique = Guid.NewGuid().ToString("N");
+            var newPage = new System.Windows.Controls.StackPanel();
+            newPage.Children.Add(new Privonex.Platform.Client.Modules.NewPage.NewPage_BidMod(newPageUnique));
+            newPage.Children.Add(new Privonex.Platform.Client.Modules.NewPage.NewPage_EditMod(newPageUnique));
+            newPage.Children.Add(new Privonex.Platform.Client.Modules.NewPage.NewPage_ReportMod(newPageUnique));
+            var tabs = aTabPage.MyChromeTabControl;
+            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "首页", Content = new System.Windows.Controls.ScrollViewer { Content = home } });
+            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "新建", Content = new System.Windows.Controls.ScrollViewer { Content = newPage } });
+            //TMPHOME tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "报表", Content = new Privonex.Platform.Client.Report.ReportPage() });
+            tabs.SelectedIndex = 0;
+            DataSourceManager.ToRefresh();
         }
 
         private static void ShowMainWindow()
@@ -144,39 +214,11 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
-        /// 打开产品：未安装则先安装（安装进度交给 aOpenInfo.Control），已为该账户打开则前置主窗口，否则打开
-        /// </summary>
-        internal static void OpenApp(MOpenApp aOpenInfo)
-        {
-            if (InstallManager.CheckInstallStatus(aOpenInfo.Product) == Privonex.Platform.Domain.Enums.EInstallStatus.NONE)
-            {
-                aOpenInfo.Control?.StartInstall();
-                InstallManager.ToInstall(aOpenInfo.Product, (product, result) =>
-                {
-                    aOpenInfo.Control?.ComplateInstall(product, result);
-                    if (result == Privonex.Platform.Domain.Enums.EInstallResult.Success) OpenApp(aOpenInfo);
-                });
-                return;
-            }
-            if (!ExistOpenApp(aOpenInfo.Product, aOpenInfo.AccID)) OpenStandalone(aOpenInfo);
-            ShowMainWindow();
-        }
-
-        /// <summary>
-        /// 产品最近一次打开所用的账户；未打开过时为 null
-        /// </summary>
-        internal static Privonex.Platform.Domain.Models.Controls.MAccountItem GetAccountItem(EProduct product)
-        {
-            var page = FindPagesByProduct(product).LastOrDefault(c => c.AccID != 0);
-            if (page == null) return null;
-            return new Privonex.Platform.Domain.Models.Controls.MAccountItem { AccID = page.AccID, AccName = page.AccName, Platform = page.Platform };
-        }
-
-        /// <summary>
-        /// 转到工作台中的一页：前置主窗口
+        /// 转到工作台中的一页：首页选回首页页签；前置主窗口
         /// </summary>
         internal static void ActiveBrowserItem(string unique)
         {
+            if (unique == TabsRuleManager.HomeGuid) BackToParentPage(unique);
             ShowMainWindow();
         }
 

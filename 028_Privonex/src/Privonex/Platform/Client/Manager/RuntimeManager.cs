@@ -18,6 +18,16 @@ namespace Privonex.Platform.Client.Manager
         public static MUserCache CurrrentUser { get; set; }
 
         /// <summary>
+        /// 程序退出时触发（App.OnExit）
+        /// </summary>
+        public static event Action ExitEvent;
+
+        internal static void RaiseExit()
+        {
+            ExitEvent?.Invoke();
+        }
+
+        /// <summary>
         /// 当前用户的推广账户
         /// </summary>
         public static List<ResAccList> CurrrentAccountList { get; set; } = new List<ResAccList>();
@@ -155,6 +165,14 @@ namespace Privonex.Platform.Client.Manager
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("ReloadMUserCache", ex);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 退出程序
+        /// </summary>
+        public static void ToExit()
+        {
+            System.Windows.Application.Current?.Dispatcher.Invoke(() => System.Windows.Application.Current.Shutdown());
         }
     }
 }

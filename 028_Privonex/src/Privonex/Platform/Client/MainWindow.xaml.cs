@@ -14,6 +14,7 @@ namespace Privonex.Platform.Client
         {
             InitializeComponent();
             ControlManager.TabPageMain = TabPage_Main;
+            Content_Workbench.Content = new Controls.WorkbenchPanel();
             Manager.PageRulesManager.OpenShellPages(TabPage_Main);
         }
 

@@ -199,6 +199,7 @@ namespace Privonex.Platform.Client.Manager
         internal static void AddPage(MPageInfo page)
         {
             lock (_lock) _pages.Add(page);
+            WorkbenchManager.RaiseCountChange();
         }
 
         /// <summary>
@@ -221,6 +222,24 @@ namespace Privonex.Platform.Client.Manager
         internal static void RemovePage(string unique)
         {
             lock (_lock) _pages.RemoveAll(c => c.Unique == unique);
+            WorkbenchManager.RaiseCountChange();
+        }
+
+        /// <summary>
+        /// 转到工作台中的一页：首页选回首页页签；前置主窗口
+        /// </summary>
+        internal static void ActiveBrowserItem(string unique)
+        {
+            if (unique == TabsRuleManager.HomeGuid) BackToParentPage(unique);
+            ShowMainWindow();
+        }
+
+        /// <summary>
+        /// 关闭工作台中的一页（首页不关）
+        /// </summary>
+        internal static void ClosePageTabItem(string unique)
+        {
+            if (unique != TabsRuleManager.HomeGuid) StopPageRuleThread(unique);
         }
 
         internal static List<MPageInfo> GetAllPages()

@@ -148,7 +148,7 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
-        /// 主窗口的页：首页（热门、插件）、新建页（竞价、账户、报表应用）、报表页（看板、账户报表），随后刷新首页数据源
+        /// 主窗口的页：首页（热门、插件）、新建页（竞价、账户、报表应用），随后刷新首页数据源
         /// </summary>
         internal static void OpenShellPages(Privonex.Platform.Client.Controls.TabPageControl.TabPageMain aTabPage)
         {

@@ -163,11 +163,13 @@ namespace Privonex.Platform.Client.Manager
             var tabs = aTabPage.MyChromeTabControl;
             tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "首页", Content = new System.Windows.Controls.ScrollViewer { Content = home } });
             tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "新建", Content = new System.Windows.Controls.ScrollViewer { Content = newPage } });
+            tabs.Items.Add(new System.Windows.Controls.TabItem { Header = "报表", Content = new Privonex.Platform.Client.Report.ReportPage() });
             tabs.SelectedIndex = 0;
-            // 配置窗口改了插件设置后：重建插件列表
+            // 配置窗口改了插件或看板设置后：重建插件列表、重排看板
             Acc.MainViewHub.AccDataSourceHolder.Current.UpdateDataSource = () =>
             {
                 DataSourceManager.Modules.Plugin.ToRefresh(true, null, true);
+                Privonex.Platform.Client.Manager.Control.ControlManager.ReportPage?.ReloadDashboards();
             };
             // 主窗口登记并显示后，在后台刷新首页各数据源
             System.Windows.RoutedEventHandler loaded = null;

@@ -14,7 +14,7 @@ namespace AppCatalogData
     /// Each fetch returns true on Success even when the body is null or empty, so callers must
     /// check the list. msg is set only on the failure paths and keeps its default on an exception.
     /// </summary>
-    internal class AppCatalogService : ApiServiceBase
+    internal class AppCatalogService : ServiceBase
     {
 
         internal static bool FetchAppCategories(out List<ResAppCategory> apps, out string msg)

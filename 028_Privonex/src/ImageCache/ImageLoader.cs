@@ -1,7 +1,6 @@
 using Jw.Common;
-using Jw.Control;
 using Jw.SDK.Ellanix;
-using Jw.SDK.Ellanix.MobjService;
+using Privonex.MainSDK.V2.MyModels.Mobj;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Domain.Common;
@@ -200,7 +199,8 @@ namespace ImageCache
     {
       try
       {
-        List<ResAppCategory> all = AppCatalog.AppInfoLookup.GetCategories();
+        List<ResAppCategory> all;
+        AppCatalogData.AppCatalogService.FetchAppCategories(out all, out _);
         if (all == null || all.Count == 0)
           return;
         foreach (ResAppCategory category in all)
@@ -263,7 +263,7 @@ namespace ImageCache
       try
       {
         // Returns null when the product has no catalog entry.
-        ResAppInfo app = AppCatalog.AppInfoLookup.GetAppInfo(product);
+        ResAppInfo app = Privonex.Platform.Client.Manager.App.ProductInfoService.GetProductInfo(product);
         if (app == null)
           return (BitmapImage) null;
         return ImageLoader.LoadImage(app._objid, url, onUiThread);

@@ -44,6 +44,11 @@ namespace Privonex.Platform.Client.Manager
         public static bool Debug_Log { get; set; }
 
         /// <summary>
+        /// 调试模式：应用目录中显示测试应用
+        /// </summary>
+        public static bool Debug_App { get; set; }
+
+        /// <summary>
         /// 启动参数指定要打开的产品
         /// </summary>
         public static Jw.Common.EProduct StartTarget { get; set; } = Jw.Common.EProduct.None;

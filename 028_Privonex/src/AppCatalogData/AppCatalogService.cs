@@ -14,7 +14,7 @@ namespace AppCatalogData
     /// Each fetch returns true on Success even when the body is null or empty, so callers must
     /// check the list. msg is set only on the failure paths and keeps its default on an exception.
     /// </summary>
-    internal class AppCatalogService : ApiServiceBase
+    internal class AppCatalogService : ServiceBase
     {
 
         internal static bool FetchAppCategories(out List<ResAppCategory> apps, out string msg)
@@ -40,7 +40,7 @@ namespace AppCatalogData
                     }
                     return true;
                 }
-                else if (request.status == ResutStatus.ERROR)
+                else if (request.status == ResutStatus.Failure)
                 {
                     msg = "没有分类数据";
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppCategary:没有分类数据:" + MyJson.SerializeObject(request));
@@ -99,7 +99,7 @@ namespace AppCatalogData
                     }
                     return true;
                 }
-                else if (request.status == ResutStatus.ERROR)
+                else if (request.status == ResutStatus.Failure)
                 {
                     msg = "没有应用数据";
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppInfo:没有应用数据:" + MyJson.SerializeObject(request));
@@ -137,7 +137,7 @@ namespace AppCatalogData
                     }
                     return true;
                 }
-                else if (request.status == ResutStatus.ERROR)
+                else if (request.status == ResutStatus.Failure)
                 {
                     msg = "没有竞价对比数据";
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppGuess:没有该数据:" + MyJson.SerializeObject(request));
@@ -175,7 +175,7 @@ namespace AppCatalogData
                     }
                     return true;
                 }
-                else if (request.status == ResutStatus.ERROR)
+                else if (request.status == ResutStatus.Failure)
                 {
                     msg = "没有推荐数据";
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetAppRecommend:没有应用数据:" + MyJson.SerializeObject(request));
@@ -209,7 +209,7 @@ namespace AppCatalogData
                     apps = res.body;
                     return true;
                 }
-                else if (res.status == ResutStatus.ERROR)
+                else if (res.status == ResutStatus.Failure)
                 {
                     msg = "没有推荐数据";
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("GetCustomAppInfo:没有应用数据:" + MyJson.SerializeObject(res));

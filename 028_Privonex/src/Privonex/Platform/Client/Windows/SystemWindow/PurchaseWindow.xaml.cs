@@ -122,7 +122,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                                         break;
                                 }
                                 var model = new MPurchaseItem();
-                                model.AppLogo = AppIconLoader.LoadIcon(modApp, modApp.Img_60, true);
+                                model.AppLogo = ImageCache.ImageLoader.GetAppImage(modApp, modApp.Img_60, true);
                                 model.AppName = modApp.NickName;
 
                                 model.DateRange = string.Format(StringTable.Get(91096), item.BDate.ToString(StringTable.Get(19816)), item.EDate.ToString(StringTable.Get(19816)));

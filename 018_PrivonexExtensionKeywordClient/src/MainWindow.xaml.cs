@@ -280,7 +280,7 @@ namespace Privonex.ExtensionKeyword.Client
                 {
                     // This branch returns at once when a user is already cached. Otherwise it
                     // shows a login window with zero opacity and returns that window's result.
-                    case EProduct.ConTab:
+                    case EProduct.Keyword_pc:
                         {
                             //如果是直接启动的是扩词工具或添加到账户或获取覆盖人群则自动
                             if (AppGlobal.CurrentUser != null) { return true; }
@@ -300,7 +300,7 @@ namespace Privonex.ExtensionKeyword.Client
                             //验证登陆
                             return UserLogin.ShowLogin();
                         }
-                    case EProduct.UserCache:
+                    case EProduct.ExtensionkeyWordClient:
                         {
                             var res = UserLogin.loginCallbackFun(AppGlobal.CurrentUser);
 
@@ -369,7 +369,7 @@ namespace Privonex.ExtensionKeyword.Client
 
         private void MyManager()
         {
-            if (AppGlobal.EProductStartType != EProduct.UserCache)
+            if (AppGlobal.EProductStartType != EProduct.ExtensionkeyWordClient)
             {
                 this.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                 this.Width = 1404;
@@ -2477,7 +2477,7 @@ namespace Privonex.ExtensionKeyword.Client
                         else
                         {
                             TextBlock_UserName.Text = AppGlobal.CurrentUser.Mobile;
-                            if (AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.General || AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.Agent)
+                            if (AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.Server || AppGlobal.CurrentUser.Role == Privonex.MainSDK.V2.UserRole.Agent)
                             {
                                 ToggleButton_UserName.Content = $"{AppGlobal.CurrentUser.AgName}";
                             }
@@ -2672,10 +2672,10 @@ namespace Privonex.ExtensionKeyword.Client
         private void PromotionButton_Click(object sender, RoutedEventArgs e)
         {
             TrackExtensionKeywordManager.ClickV2Async(EExtensionKeywordModuleCodeV2.新功能, 1001000L, "添加到账户", "");
-            if (AppGlobal.EProductStartType == EProduct.UserCache)
+            if (AppGlobal.EProductStartType == EProduct.ExtensionkeyWordClient)
             {
                 // With no platform accounts, the user is sent to account management instead.
-                // Outside UserCache mode, this button opens the manager login.
+                // Outside the ExtensionkeyWordClient start, this button opens the manager login.
                 if (AppGlobal.AllPlatAccountList.Count <= 0)
                 {
                     Privonex.ExtensionKeyword.Client.View.Keyword.GoToAccountManager goToAccountManager = new Privonex.ExtensionKeyword.Client.View.Keyword.GoToAccountManager();
@@ -2745,9 +2745,9 @@ namespace Privonex.ExtensionKeyword.Client
         // SDK脉搏事件监听
         private void SdkInitialize_PulseCallback(Privonex.MainSDK.V2.Result result)
         {
-            if (AppGlobal.EProductStartType == EProduct.UserCache) { return; }
-            // Only a pulse whose head.s is 2010 triggers the restart, and never in the UserCache
-            // start mode.
+            if (AppGlobal.EProductStartType == EProduct.ExtensionkeyWordClient) { return; }
+            // Only a pulse whose head.s is 2010 triggers the restart, and never in the
+            // ExtensionkeyWordClient start mode.
             if (result == null || result.head == null || result.head.s != 2010) { return; }
 
             Jw.Control.InvokeHelper.Invoke(this, () =>

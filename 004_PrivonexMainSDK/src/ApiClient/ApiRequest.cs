@@ -230,10 +230,10 @@ namespace ApiClient
 			}
 			catch (WebException webEx)
 			{
-				// GetResponse also raises this for non-success HTTP status codes. The caller is
-				// blocked 500 ms before returning.
+				// GetResponse also raises this for non-success HTTP status codes; 401 (the token not
+				// accepted) reads as Unauth. The caller is blocked 500 ms before returning.
 				Thread.Sleep(500);
-				result.status = ResutStatus.WebFailure;
+				result.status = (webEx.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.Unauthorized ? ResutStatus.Unauth : ResutStatus.WebFailure;
 				AppLog.Logger.Error("O#1028" + webEx.Message, webEx);
 			}
 			catch (Exception ex)

@@ -100,7 +100,7 @@ namespace Privonex.ExtensionKeyword.Common
                     oVipInfo = response.body[0];
                     return true;
                 }
-                else if (response.status == ResutStatus.Failure)
+                else if (response.status == ResutStatus.Unauth)
                 {
                     oError = "你已在其他地方登录该账号，请重新登录！";
                     return false;
@@ -342,13 +342,13 @@ namespace Privonex.ExtensionKeyword.Common
                 {
                     return response;
                 }
-                else if (response.status == ResutStatus.Failure)
+                else if (response.status == ResutStatus.Unauth)
                 {
                     CommonLog.ServicesAPI.Print.Error("RecordUsing returnData=" + MyJson.SerializeObject(response));
-                    // A failure is rewritten with a re-login message; head.s is left at its default.
+                    // An unaccepted token is rewritten with a re-login message; head.s is left at its default.
                     return new Result()
                     {
-                        status = ResutStatus.Failure,
+                        status = ResutStatus.Unauth,
                         head = new ResultHeader()
                         {
                             des = "你已在其他地方登录该账号，请重新登录！"

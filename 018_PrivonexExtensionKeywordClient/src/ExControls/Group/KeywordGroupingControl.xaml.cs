@@ -122,9 +122,9 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
 
         private void ComboBox_Account_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Outside the FKeyword product, opening the account list shows the platform login
+            // Outside the ExtensionkeyWordClient start, opening the account list shows the platform login
             // instead.
-            if (AppGlobal.EProductStartType != Jw.Common.EProduct.FKeyword) {
+            if (AppGlobal.EProductStartType != Jw.Common.EProduct.ExtensionkeyWordClient) {
                 UserLogin.ShowPlatManagerLogin();
                 return;
             }
@@ -142,7 +142,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
         /// </summary>
         private void Border_Account_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (AppGlobal.EProductStartType != Jw.Common.EProduct.FKeyword)
+            if (AppGlobal.EProductStartType != Jw.Common.EProduct.ExtensionkeyWordClient)
             {
                 UserLogin.ShowPlatManagerLogin();
                 return;

@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.MainSDK.V2.Common;
 using Privonex.MainSDK.V2.MyModels.User;
+using Privonex.Tests.AdPlatforms;
 using Xunit;
 
 namespace Privonex.Tests.Keyword
@@ -134,6 +135,34 @@ namespace Privonex.Tests.Keyword
                     Assert.Equal(50, view.MulitCount);
                 }
             });
+        }
+
+        // A token the product server refuses (401) reaches the caller as the re-login case; a failure
+        // status in the server's reply does not.
+        [Fact]
+        public void RefusedToken_IsTheReloginCase_AnotherFailureIsNot()
+        {
+            ApiConfigSet.SetSessionId("S1", "TOKEN-1");
+            try
+            {
+                using (var refused = new LocalApiListener("", 401))
+                {
+                    ApiConfigSet.SetHostUrl(refused.BaseUrl);
+                    Assert.False(APIServiceV2.GetVipInfo(out _, out string error));
+                    Assert.Equal("你已在其他地方登录该账号，请重新登录！", error);
+                }
+                using (var failed = new LocalApiListener("{\"head\":{\"ts\":1,\"s\":7,\"des\":\"x\"}}"))
+                {
+                    ApiConfigSet.SetHostUrl(failed.BaseUrl);
+                    Assert.False(APIServiceV2.GetVipInfo(out _, out string error));
+                    Assert.Equal("远程服务器返回错误(s = 7)，请稍后再试！", error);
+                }
+            }
+            finally
+            {
+                ApiConfigSet.SetHostUrl();
+                ApiConfigSet.SetSessionId(string.Empty);
+            }
         }
 
         // The per-user view setting is written to svcsys.ini and read back for that user only.

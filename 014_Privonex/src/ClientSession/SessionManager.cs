@@ -127,8 +127,8 @@ namespace ClientSession
                 // message and stops instead of offering payment.
                 if (AppGlobal.IsVip) { MessageDialog.Show(Strings.GetString(14324)); return false; }
                 if (!Privonex.Compete.Client.Common.PaymentManager.ShowPermissionDenied(Strings.GetString(14210), string.Format(Strings.GetString(14252), AppGlobal.ToolCompeteDetails.maxansyskcount), "", "", true)) { return false; }
-                // Recursion re-checks after the payment prompt returns true, so the prompt repeats
-                // until rights are upgraded or it returns false.
+                // The prompt returns true only after a paid upgrade (rights refreshed), and the
+                // recursion re-checks against the new rights.
                 return CheckUsageAllowed(rowCount, ruleCount);
             }
             //检测规则限制

@@ -102,7 +102,7 @@ namespace Privonex.Compete.Client
 
                 // Compete is the fallback only when neither branch set a start type; a non-http
                 // argument leaves InnerPublish.
-                if (Privonex.Compete.Common.AppGlobal.EProductStartType == Jw.Common.EProduct.UnDefine)
+                if (Privonex.Compete.Common.AppGlobal.EProductStartType == Jw.Common.EProduct.Unknow)
                 {
                     Privonex.Compete.Common.AppGlobal.EProductStartType = Jw.Common.EProduct.Compete;
                 }

@@ -234,6 +234,7 @@ namespace Privonex.Compete.Client
         private void analysisView_Loaded(object sender, RoutedEventArgs e)
         {
             // The host is told the app has loaded before the bootstrapper's immediate items run.
+            SessionManager.analysisView = analysisView;
             NotifyLoaded();
             Bootstrapper.RunImmediateItems();
         }

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace Privonex.Compete.Client.Common
 {
     /// <summary>
-    /// 权限不足提示：选择“去开通”时 ReturnResult 为 true
+    /// 权限不足提示：选择“去开通”时打开支付窗口，ReturnResult 为支付结果
     /// </summary>
     public class PermissionDenied : Window
     {
@@ -17,7 +17,7 @@ namespace Privonex.Compete.Client.Common
             ResizeMode = ResizeMode.NoResize;
             var go = new Button { Content = "去开通", Margin = new Thickness(5), MinWidth = 80 };
             var cancel = new Button { Content = "取消", Margin = new Thickness(5), MinWidth = 80, IsCancel = true };
-            go.Click += (s, e) => { ReturnResult = true; Close(); };
+            go.Click += (s, e) => { ReturnResult = PaymentManager.ShowPaymentWindow(); Close(); };
             cancel.Click += (s, e) => Close();
             var buttons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
             buttons.Children.Add(go);

@@ -1,7 +1,9 @@
+using ClientSession;
 using ClientStartup;
 using Logging;
 using Privonex.ClientShell.V2.Shell.Manager;
 using Privonex.Compete.Client.Config;
+using Privonex.Compete.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using System;
 using System.Windows;
@@ -31,6 +33,8 @@ namespace Privonex.Compete.Client.Popovers
                 MainWindow main = new MainWindow();
                 Application.Current.MainWindow = main;
                 main.Show();
+                // 宿主交来的登录用户：加载权限、分组树、执行队列和状态轮询
+                SessionManager.HandleLogin(AppGlobal.CurrentUser);
                 this.Close();
             }
             catch (Exception ex)

@@ -90,14 +90,14 @@ namespace Privonex.Compete.Client.Views.Analysis
             // order rather than adding a secondary one.
             ListCollectionView collectionView = (ListCollectionView)CollectionViewSource.GetDefaultView(TreeView_Record.ItemsSource);
             collectionView.SortDescriptions.Clear();
-            collectionView.SortDescriptions.Add(new SortDescription("CreateTime", ListSortDirection.Descending));
+            collectionView.SortDescriptions.Add(new SortDescription("UpdateTime", ListSortDirection.Descending));
         }
 
         private void OnMenuItemUTimeAscSortClick(object sender, RoutedEventArgs e)
         {
             ListCollectionView collectionView = (ListCollectionView)CollectionViewSource.GetDefaultView(TreeView_Record.ItemsSource);
             collectionView.SortDescriptions.Clear();
-            collectionView.SortDescriptions.Add(new SortDescription("CreateTime", ListSortDirection.Ascending));
+            collectionView.SortDescriptions.Add(new SortDescription("UpdateTime", ListSortDirection.Ascending));
         }
 
         private void OnMenuItemNameDescSortClick(object sender, RoutedEventArgs e)

@@ -15,7 +15,7 @@ using Privonex.Platform.Domain.Models.Page;
 
 namespace Privonex.Platform.Client.Windows.Guide
 {
-	public class AccGuideWindow : ProWindow, IComponentConnector
+	public partial class AccGuideWindow : ProWindow, IComponentConnector
 	{
 		public AccGuideWindow()
 		{
@@ -75,51 +75,9 @@ namespace Privonex.Platform.Client.Windows.Guide
 
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
 		[DebuggerNonUserCode]
-		public void InitializeComponent()
-		{
-			if (!this._contentLoaded)
-			{
-				this._contentLoaded = true;
-				Uri resourceLocator = new Uri("Client;component/windows/guide/accguidewindow.xaml", UriKind.Relative);
-				Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[DebuggerNonUserCode]
 		internal Delegate _CreateDelegate(Type delegateType, string handler)
 		{
 			return Delegate.CreateDelegate(delegateType, this, handler);
 		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		[DebuggerNonUserCode]
-		void IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-			case 1:
-				this.Label_Separator = (System.Windows.Controls.Label)target;
-				return;
-			case 2:
-				this.Button_Submit = (System.Windows.Controls.Button)target;
-				return;
-			case 3:
-				this.Button_Cancel = (System.Windows.Controls.Button)target;
-				return;
-			default:
-				this._contentLoaded = true;
-				return;
-			}
-		}
-
-		internal System.Windows.Controls.Label Label_Separator;
-
-		internal System.Windows.Controls.Button Button_Submit;
-
-		internal System.Windows.Controls.Button Button_Cancel;
-
-		private bool _contentLoaded;
 	}
 }

@@ -14,7 +14,7 @@ using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.Guide
 {
-	public class AppGuideWindow : ProWindow, IComponentConnector
+	public partial class AppGuideWindow : ProWindow, IComponentConnector
 	{
 		private bool IsCompleted { get; set; }
 
@@ -113,40 +113,11 @@ namespace Privonex.Platform.Client.Windows.Guide
 
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
 		[DebuggerNonUserCode]
-		public void InitializeComponent()
-		{
-			if (!this._contentLoaded)
-			{
-				this._contentLoaded = true;
-				Uri resourceLocator = new Uri("Client;component/windows/guide/appguidewindow.xaml", UriKind.Relative);
-				Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[DebuggerNonUserCode]
 		internal Delegate _CreateDelegate(Type delegateType, string handler)
 		{
 			return Delegate.CreateDelegate(delegateType, this, handler);
 		}
 
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		[DebuggerNonUserCode]
-		void IComponentConnector.Connect(int connectionId, object target)
-		{
-			if (connectionId == 1)
-			{
-				this.MyTransitioningContent = (TransitioningContentControl)target;
-				return;
-			}
-			this._contentLoaded = true;
-		}
-
 		private bool _returnResult;
-
-		internal TransitioningContentControl MyTransitioningContent;
-
-		private bool _contentLoaded;
 	}
 }

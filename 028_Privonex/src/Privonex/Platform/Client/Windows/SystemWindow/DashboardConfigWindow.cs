@@ -24,7 +24,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
   using global::Logging;
   using global::Pro.Common;
 
-  public class DashboardConfigWindow : ProWindow, IComponentConnector
+  public partial class DashboardConfigWindow : ProWindow, IComponentConnector
   {
     private ObservableCollection<MDashboardConfigItem> dashboardItems = new ObservableCollection<MDashboardConfigItem>();
 
@@ -334,69 +334,9 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
     [DebuggerNonUserCode]
     [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void InitializeComponent()
-    {
-      if (contentLoaded)
-      {
-        return;
-      }
-      contentLoaded = true;
-      Uri resourceLocator = new Uri("/Privonex.Client;component/windows/systemwindow/dashboardconfigwindow.xaml", UriKind.Relative);
-      Application.LoadComponent(this, resourceLocator);
-    }
-
-    [DebuggerNonUserCode]
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal Delegate CreateConfigHandler(Type delegateType, string handler)
     {
       return Delegate.CreateDelegate(delegateType, this, handler);
     }
-
-    [DebuggerNonUserCode]
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    [EditorBrowsable(EditorBrowsableState.Never)]
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    void IComponentConnector.Connect(int connectionId, object target)
-    {
-      switch (connectionId)
-      {
-        case 1:
-          Button_ItemUp = (LabelButton)target;
-          return;
-        case 2:
-          Button_ItemDown = (LabelButton)target;
-          return;
-        case 3:
-          ListBox_Dashboard = (ListBox)target;
-          return;
-        case 4:
-          Label_Separator = (Label)target;
-          return;
-        case 5:
-          Button_Submit = (Button)target;
-          return;
-        case 6:
-          Button_Cancel = (Button)target;
-          return;
-        default:
-          contentLoaded = true;
-          return;
-      }
-    }
-
-    internal Privonex.Platform.Client.CustomControls.ButtonControl.LabelButton Button_ItemUp;
-
-    internal Privonex.Platform.Client.CustomControls.ButtonControl.LabelButton Button_ItemDown;
-
-    internal System.Windows.Controls.ListBox ListBox_Dashboard;
-
-    internal System.Windows.Controls.Label Label_Separator;
-
-    internal System.Windows.Controls.Button Button_Submit;
-
-    internal System.Windows.Controls.Button Button_Cancel;
-
-    private bool contentLoaded;
   }
 }

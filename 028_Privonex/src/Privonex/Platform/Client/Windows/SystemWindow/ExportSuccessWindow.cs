@@ -12,7 +12,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
   using global::Privonex.Platform.Client.CustomControls.Windows;
   using global::Logging;
 
-  public class ExportSuccessWindow : ProWindow, IComponentConnector
+  public partial class ExportSuccessWindow : ProWindow, IComponentConnector
   {
     public bool ReturnResult {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -110,20 +110,6 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
     }
 
     [DebuggerNonUserCode]
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    public void InitializeComponent()
-    {
-      if (contentLoaded)
-      {
-        return;
-      }
-      contentLoaded = true;
-      System.Uri resourceLocator = new System.Uri("/Privonex.Client;component/windows/systemwindow/exportsuccesswindow.xaml", System.UriKind.Relative);
-      Application.LoadComponent(this, resourceLocator);
-    }
-
-    [DebuggerNonUserCode]
     [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal Delegate CreateExportHandler(Type delegateType, string handler)
@@ -131,44 +117,8 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
       return Delegate.CreateDelegate(delegateType, this, handler);
     }
 
-    [EditorBrowsable(EditorBrowsableState.Never)]
-    [DebuggerNonUserCode]
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    void IComponentConnector.Connect(int connectionId, object target)
-    {
-      switch (connectionId)
-      {
-        case 1:
-          Label_Content = (Label)target;
-          return;
-        case 2:
-          Label_Separator = (Label)target;
-          return;
-        case 3:
-          Button_Submit = (Button)target;
-          return;
-        case 4:
-          Button_Cancel = (Button)target;
-          return;
-        default:
-          contentLoaded = true;
-          return;
-      }
-    }
-
-    internal System.Windows.Controls.Label Label_Content;
-
-    internal System.Windows.Controls.Label Label_Separator;
-
-    internal System.Windows.Controls.Button Button_Submit;
-
-    internal System.Windows.Controls.Button Button_Cancel;
-
     private string filePath;
 
     private string content;
-
-    private bool contentLoaded;
   }
 }

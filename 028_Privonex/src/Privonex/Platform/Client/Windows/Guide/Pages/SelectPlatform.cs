@@ -13,7 +13,7 @@ using Jw.Common;
 
 namespace Privonex.Platform.Client.Windows.Guide.Pages
 {
-	public class SelectPlatform : UserControl, IComponentConnector
+	public partial class SelectPlatform : UserControl, IComponentConnector
 	{
 		public SelectPlatform()
 		{
@@ -76,61 +76,9 @@ namespace Privonex.Platform.Client.Windows.Guide.Pages
 
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
 		[DebuggerNonUserCode]
-		public void InitializeComponent()
-		{
-			if (!this._contentLoaded)
-			{
-				this._contentLoaded = true;
-				Uri resourceLocator = new Uri("Client;component/windows/guide/pages/selectplatform.xaml", UriKind.Relative);
-				Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[DebuggerNonUserCode]
 		internal Delegate _CreateDelegate(Type delegateType, string handler)
 		{
 			return Delegate.CreateDelegate(delegateType, this, handler);
 		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[DebuggerNonUserCode]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		void IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-			case 1:
-				this.Platform_Baidu = (PlatformItemControl)target;
-				return;
-			case 2:
-				this.Platform_Velsalix = (PlatformItemControl)target;
-				return;
-			case 3:
-				this.Platform_Dianjing = (PlatformItemControl)target;
-				return;
-			case 4:
-				this.Platform_Sogou = (PlatformItemControl)target;
-				return;
-			case 5:
-				this.Button_Next = (System.Windows.Controls.Button)target;
-				return;
-			default:
-				this._contentLoaded = true;
-				return;
-			}
-		}
-
-		internal PlatformItemControl Platform_Baidu;
-
-		internal PlatformItemControl Platform_Velsalix;
-
-		internal PlatformItemControl Platform_Dianjing;
-
-		internal PlatformItemControl Platform_Sogou;
-
-		internal System.Windows.Controls.Button Button_Next;
-
-		private bool _contentLoaded;
 	}
 }

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using App.Login;
 using AccountGateway;
+using UserCache;
 using Privonex.Login.Interface;
 using Privonex.Login.Manager;
 using Privonex.Login.Model;
@@ -15,7 +16,8 @@ using Privonex.MainSDK.V2.MyModels.User;
 namespace Privonex.Login.Pages
 {
     /// <summary>
-    /// 登录页：账号、密码、自动登录、记住密码（从登录设置读回）；登录成功先由产品回调校验，再交给 LoginController.OnLoginSucceeded。
+    /// 登录页：账号、密码、自动登录、记住密码（从登录设置读回），注册和找回密码的入口；自动登录开着且记住了密码时，首次加载即登录。
+    /// 登录成功后账号有多个身份时先选身份，否则先由产品回调校验，再交给 LoginController.OnLoginSucceeded。
     /// </summary>
     public class Login : UserControl, IPage
     {
@@ -24,7 +26,10 @@ namespace Privonex.Login.Pages
         internal CheckBox CheckBox_AutoLogin = new CheckBox { Content = "自动登录", IsChecked = false };
         internal CheckBox CheckBox_RememberPwd = new CheckBox { Content = "记住密码", IsChecked = false };
         internal Button Button_Login = new Button { Content = "登录" };
+        internal Button Button_Register = new Button { Content = "注册" };
+        internal Button Button_FindPwd = new Button { Content = "找回密码" };
         internal TextBlock TextBlock_Msg = new TextBlock();
+        private bool autoLoginTried;
 
         public Login()
         {
@@ -34,9 +39,14 @@ namespace Privonex.Login.Pages
             panel.Children.Add(CheckBox_AutoLogin);
             panel.Children.Add(CheckBox_RememberPwd);
             panel.Children.Add(Button_Login);
+            panel.Children.Add(Button_Register);
+            panel.Children.Add(Button_FindPwd);
             panel.Children.Add(TextBlock_Msg);
             Content = panel;
             Button_Login.Click += Button_Login_Click;
+            Button_Register.Click += (s, e) => LoginController.ShowRegisterPage(null);
+            Button_FindPwd.Click += (s, e) => LoginController.ShowFindPwdPage(null);
+            Loaded += Login_Loaded;
 
             AppSetting setting = LoginSettingManager.LoadAppSetting();
             CheckBox_AutoLogin.IsChecked = setting.IsAutoLogin;
@@ -60,6 +70,29 @@ namespace Privonex.Login.Pages
             return "Login";
         }
 
+        private void Login_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (autoLoginTried)
+                return;
+            autoLoginTried = true;
+            if (CheckBox_AutoLogin.IsChecked == true && !string.IsNullOrEmpty(PasswordBox_Pwd.Password))
+                Button_Login_Click(Button_Login, e);
+        }
+
+        /// <summary>
+        /// 记下登录用户并交给产品回调校验；通过时返回 null，否则返回要显示的原因。
+        /// </summary>
+        internal static string CheckUser(MUserCache cache)
+        {
+            LoginController.UserCache = cache;
+            if (LoginController.UserCacheLoader == null)
+                return null;
+            Result<MUserCache> checkedUser = LoginController.UserCacheLoader(cache);
+            if (checkedUser == null || checkedUser.status != ResutStatus.Success)
+                return checkedUser == null || checkedUser.head == null ? "登录失败" : checkedUser.head.des;
+            return null;
+        }
+
         private void Button_Login_Click(object sender, RoutedEventArgs e)
         {
             string un = TextBox_UserName.Text;
@@ -78,15 +111,20 @@ namespace Privonex.Login.Pages
                         TextBlock_Msg.Text = msg;
                         return;
                     }
-                    LoginController.UserCache = cache;
-                    if (LoginController.UserCacheLoader != null)
+                    if (cache.Users != null && cache.Users.Count > 1)
                     {
-                        Result<MUserCache> checkedUser = LoginController.UserCacheLoader(cache);
-                        if (checkedUser == null || checkedUser.status != ResutStatus.Success)
-                        {
-                            TextBlock_Msg.Text = checkedUser == null || checkedUser.head == null ? "登录失败" : checkedUser.head.des;
-                            return;
-                        }
+                        UserCacheData identities = new UserCacheData();
+                        identities.SetTitle(un);
+                        identities.SetSubtitle(up);
+                        identities.SetItems(cache.Users);
+                        LoginController.ShowSelectIdentityPage(identities);
+                        return;
+                    }
+                    string error = CheckUser(cache);
+                    if (error != null)
+                    {
+                        TextBlock_Msg.Text = error;
+                        return;
                     }
                     MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
                     LoginController.OnLoginSucceeded(un, up, user);

@@ -43,6 +43,8 @@ namespace Privonex.Login.Windows
             panel.Children.Add(host);
             Content = panel;
             Loaded += LoginWindow_Loaded;
+            // 页面是单实例：窗口关闭时放开它，下一个登录窗口才能再显示它。
+            Closed += (s, e) => host.Content = null;
         }
 
         private void LoginWindow_Loaded(object sender, RoutedEventArgs e)

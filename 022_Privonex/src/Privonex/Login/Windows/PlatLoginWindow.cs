@@ -35,6 +35,8 @@ namespace Privonex.Login.Windows
             data = aData;
             Content = host;
             Loaded += PlatLoginWindow_Loaded;
+            // 页面是单实例：窗口关闭时放开它，下一个登录窗口才能再显示它。
+            Closed += (s, e) => host.Content = null;
         }
 
         private void PlatLoginWindow_Loaded(object sender, RoutedEventArgs e)

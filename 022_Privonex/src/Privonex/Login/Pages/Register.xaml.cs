@@ -1,0 +1,89 @@
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using App.Login;
+using AccountGateway;
+using LoginPages;
+using Privonex.Login.Interface;
+using Privonex.MainSDK.V2.MyModels.User;
+
+namespace Privonex.Login.Pages
+{
+    /// <summary>
+    /// 注册页：手机号、短信验证码（与发送时服务器返回的验证码比对）、密码，经 UserAccountClient.RegisterByMobile 注册；
+    /// 注册成功回到登录页并填好账号和密码。
+    /// </summary>
+    public partial class Register : UserControl, IPage
+    {
+        private string sentCode;
+
+        public Register()
+        {
+            InitializeComponent();
+        }
+
+        public UserControl GetContent(object aData)
+        {
+            return this;
+        }
+
+        public string GetName()
+        {
+            return "Register";
+        }
+
+        private void Button_SendCode_Click(object sender, RoutedEventArgs e)
+        {
+            string mob = TextBox_Mobile.Text;
+            Button_SendCode.IsEnabled = false;
+            new Thread(() =>
+            {
+                string code;
+                string msg;
+                bool ok = UserAccountClient.SendSmsCode(mob, SmsType.Register, out code, out msg);
+                Dispatcher.Invoke(() =>
+                {
+                    Button_SendCode.IsEnabled = true;
+                    sentCode = ok ? code : null;
+                    TextBlock_Msg.Text = ok ? string.Empty : msg;
+                });
+            }) { IsBackground = true }.Start();
+        }
+
+        private void Button_Register_Click(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(sentCode) || TextBox_Code.Text != sentCode)
+            {
+                TextBlock_Msg.Text = "验证码不存在或者错误";
+                return;
+            }
+            string mob = TextBox_Mobile.Text;
+            string pwd = PasswordBox_Pwd.Password;
+            Button_Register.IsEnabled = false;
+            new Thread(() =>
+            {
+                long uid;
+                string msg;
+                bool ok = UserAccountClient.RegisterByMobile(LoginController.Product, mob, pwd, out uid, out msg);
+                Dispatcher.Invoke(() =>
+                {
+                    Button_Register.IsEnabled = true;
+                    if (!ok)
+                    {
+                        TextBlock_Msg.Text = msg;
+                        return;
+                    }
+                    Login login = PageInstances.GetLoginPage();
+                    login.TextBox_UserName.Text = mob;
+                    login.PasswordBox_Pwd.Password = pwd;
+                    LoginController.ShowLoginPage(null);
+                });
+            }) { IsBackground = true }.Start();
+        }
+
+        private void Button_Back_Click(object sender, RoutedEventArgs e)
+        {
+            LoginController.ShowLoginPage(null);
+        }
+    }
+}

@@ -14,10 +14,6 @@ using System.Windows;
 using System.Windows.Media;
 using Privonex.Compete.Client.Config;
 
-// the guest-bind dialog is the login window of Privonex.Login (sign in or register, then the account is bound)
-using GuestBindWindowData = Privonex.Login.Windows.LoginWindowData;
-using GuestBindWindow = Privonex.Login.Windows.LoginWindow;
-
 namespace ClientSession
 {
     internal class SessionManager

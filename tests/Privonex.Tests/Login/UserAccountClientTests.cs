@@ -189,5 +189,80 @@ namespace Privonex.Tests.Login
                 Assert.Equal(3, server.Count);
             }
         }
+
+        static T Sent<T>(Tuple<string, string, long> request)
+        {
+            return JsonConvert.DeserializeObject<T>(Decrypt(request.Item2.Substring(BodyPrefix.Length), request.Item3));
+        }
+
+        [Fact]
+        public void RegisterByMobile_RegistersTheMobileAndPasswordForTheProduct()
+        {
+            const long ts = 1700000004000;
+            using (var server = new Server((body, reqTs) => Reply(0, null, ts)))
+            {
+                ApiConfigSet.SetHostUrl(server.Url);
+                ApiConfigSet.SetSessionId("S1", "");
+
+                long uid;
+                string msg;
+                Assert.True(UserAccountClient.RegisterByMobile(Jw.Common.EProduct.FastClone, "13800000000", "pw1", out uid, out msg));
+
+                var sent = server.Single();
+                Assert.Equal("/User/Register", sent.Item1);
+                var req = Sent<Register>(sent);
+                Assert.Equal("13800000000", req.Mob);
+                Assert.Equal("pw1", req.Pwd);
+                Assert.Equal((int)Jw.Common.EProduct.FastClone, req.SProid);
+            }
+        }
+
+        [Fact]
+        public void ResetPasswordByMobile_SetsTheNewPassword_ThenAWrongSmsCodeReachesTheCallerAsFailure()
+        {
+            const long ts = 1700000005000;
+            using (var server = new Server((body, reqTs) =>
+                JsonConvert.DeserializeObject<EditPwdByMobile>(Decrypt(body.Substring(BodyPrefix.Length), reqTs)).Code == "1234"
+                    ? Reply(0, null, ts)
+                    : Reply(101702, null, ts)))
+            {
+                ApiConfigSet.SetHostUrl(server.Url);
+                ApiConfigSet.SetSessionId("S1", "");
+
+                string msg;
+                Assert.True(UserAccountClient.ResetPasswordByMobile(Jw.Common.EProduct.FastClone, "13800000000", "1234", "new1", out msg));
+                var req = Sent<EditPwdByMobile>(server.Seen.First());
+                Assert.Equal("/User/EditPwdByMobile", server.Seen.First().Item1);
+                Assert.Equal("13800000000", req.Mobile);
+                Assert.Equal("new1", req.Pwd);
+
+                Assert.False(UserAccountClient.ResetPasswordByMobile(Jw.Common.EProduct.FastClone, "13800000000", "9999", "new1", out msg));
+                Assert.Equal("验证码不存在或者错误", msg);
+            }
+        }
+
+        [Fact]
+        public void BindMobileAccount_BindsTheMobileToTheSignedInGuest_ThenTheBoundUserIsFetched()
+        {
+            const long ts = 1700000006000;
+            using (var server = new Server((body, reqTs) => Reply(0, Encrypt("{\"Uid\":9,\"Mobile\":\"13800000000\"}", ts), ts)))
+            {
+                ApiConfigSet.SetHostUrl(server.Url);
+                ApiConfigSet.SetSessionId("S1", "");
+
+                long uid;
+                MUserCache cache;
+                string msg;
+                Assert.True(UserAccountClient.BindMobileAccount(Jw.Common.EProduct.FastClone, "13800000000", "1234", "pw1", out uid, out msg));
+                Assert.True(UserAccountClient.GetCurrentUser(out cache, out msg));
+
+                Assert.Equal(new[] { "/User/BindMobile", "/User/Get" }, server.Seen.Select(x => x.Item1));
+                var req = Sent<BindMobile>(server.Seen.First());
+                Assert.Equal("13800000000", req.Mob);
+                Assert.Equal("1234", req.Code);
+                Assert.Equal("pw1", req.Pwd);
+                Assert.Equal(9, cache.Uid);
+            }
+        }
     }
 }

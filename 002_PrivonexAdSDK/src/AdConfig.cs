@@ -44,13 +44,13 @@ namespace Privonex.AdSDK
         public static string AdDBPath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ad.db");
 
         /// <summary>
-        /// Identity the host passes after sign-in: the user id, the machine key (sent as cid), the
-        /// OS key and the program version.
+        /// Identity the host passes after sign-in: the user id, the machine key (ClientSid, which
+        /// signs ad links), the OS key and the program version.
         /// </summary>
         public static void Initialize(long aUMid, long aUid, string aComputerKey, string aOSKey, string aVersion, bool aIsGuest)
         {
             UserId = aUid.ToString();
-            ChannelId = aComputerKey ?? string.Empty;
+            ClientSid = aComputerKey ?? string.Empty;
             OsId = aOSKey ?? string.Empty;
             Version = aVersion ?? string.Empty;
         }

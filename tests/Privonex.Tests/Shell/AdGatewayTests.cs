@@ -3,21 +3,26 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using AdRequestHelpers;
 using Privonex.AdSDK;
+using Privonex.AdSDK.Common;
 using Privonex.AdSDK.Controls.TrayControls;
 using Privonex.AdSDK.MyEnum;
 using Privonex.AdSDK.Tool;
+using Privonex.MainSDK.V2.Common;
 using Xunit;
 
 namespace Privonex.Tests.Shell
 {
     /// <summary>
     /// 002's ad service gateway and tray-ad task against a local ad service (HttpListener on
-    /// 127.0.0.1; the SDK's AdApiUrl setting points at it).
+    /// 127.0.0.1; the SDK's AdApiUrl setting points at it), and the ad link signed with the
+    /// MainSDK session.
     /// </summary>
+    [Collection("MainSdk settings")]
     public class AdGatewayTests : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
@@ -89,17 +94,41 @@ namespace Privonex.Tests.Shell
         }
 
         [Fact]
-        public void Initialize_IdentityTravelsWithTheAdRequest()
+        public void Initialize_IdentityTravelsWithTheAdRequest_ChannelKept()
         {
+            AdConfig.ChannelId = "ch-3";
             AdConfig.Initialize(5, 77, "pc-key", "os-key", "3.1.0", false);
 
             AdServiceGateway.FetchAds(7, EAdType.Image, "x1", 90, 300);
 
             string sent = Request("get");
             Assert.Contains("\"uid\":\"77\"", sent);
-            Assert.Contains("\"cid\":\"pc-key\"", sent);
+            Assert.Contains("\"cid\":\"ch-3\"", sent);
             Assert.Contains("\"osid\":\"os-key\"", sent);
             Assert.Contains("\"version\":\"3.1.0\"", sent);
+        }
+
+        [Fact]
+        public void Initialize_AdLinkIsSignedWithTheMachineKey()
+        {
+            AdConfig.Initialize(5, 77, "pc-key", "os-key", "3.1.0", false);
+            ApiConfigSet.SetSessionId("S-AD", "T-AD");
+            AdConfig.HasNoUserOrder = false;
+            try
+            {
+                string url = ClickUrlHelper.RransferUrl("http://sina.cn/ad");
+
+                string vid;
+                using (var md5 = MD5.Create())
+                    vid = BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes("T-ADS-ADpc-key"))).Replace("-", "").ToLower();
+                Assert.StartsWith("http://sina.cn/?vid=" + vid + "&ts=", url);
+                Assert.EndsWith("&gotourl=http://sina.cn/ad", url);
+            }
+            finally
+            {
+                AdConfig.HasNoUserOrder = true;
+                ApiConfigSet.SetSessionId(string.Empty);
+            }
         }
 
         [Fact]

@@ -1,22 +1,32 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Privonex.AdSDK.Actions.Payment;
 using Privonex.ClientShell.V2.Controls.Windows;
+using Privonex.MainSDK.V2.MyModels.Goods;
 
 namespace Privonex.AdSDK.Controls.ActionControls.Payment
 {
     /// <summary>
-    /// Purchase window: shows the goods of the request, orders the chosen one, shows its pay link
-    /// and waits for the payment. ReturnResult is true only when the order was paid.
+    /// Purchase window: lists the goods of the request (one GoodsNameItem each), shows the picked
+    /// goods' detail and amounts, orders the picked goods and amount, shows its pay link and waits
+    /// for the payment. ReturnResult is true only when the order was paid.
     /// </summary>
     public partial class PaymenWindow : ShellPopupNoMenuWindow
     {
         private readonly PaymentFlow mFlow;
 
         private DispatcherTimer mPaidTimer;
+
+        /// <summary>
+        /// 聚合支付: the one pay code any wallet scans.
+        /// </summary>
+        private const int PayWayAggregate = 1;
+
+        private MGoodsItem mPickedGoods;
 
         public bool ReturnResult => mFlow.ReturnResult;
 
@@ -32,21 +42,42 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
             this.Button_Buy.Click += Button_Buy_Click;
             this.Loaded += PaymenWindow_Loaded;
             this.Closing += PaymenWindow_Closing;
+            this.Closed += (s, e) => this.GoodsDetail_Goods.CloseGoodsDetailAsyncAdd();
         }
 
         private void PaymenWindow_Loaded(object sender, RoutedEventArgs e)
         {
             Task.Run(() => mFlow.LoadGoods()).ContinueWith(t =>
             {
-                this.GoodsDetailCompare_Goods.SetControlData(t.Result);
+                foreach (var goods in t.Result)
+                {
+                    var item = new GoodsNameItem() { GoodsName = goods.GoodsName, GroupName = "Goods" };
+                    item.Checked += (s, a) => ShowGoods(goods);
+                    this.StackPanel_Goods.Children.Add(item);
+                }
+                if (this.StackPanel_Goods.Children.Count > 0)
+                {
+                    ((GoodsNameItem)this.StackPanel_Goods.Children[0]).IsChecked = true;
+                }
             }, TaskScheduler.FromCurrentSynchronizationContext());
+        }
+
+        /// <summary>
+        /// The picked goods: its detail and its amounts, the first amount picked.
+        /// </summary>
+        private void ShowGoods(MGoodsItem aGoods)
+        {
+            mPickedGoods = aGoods;
+            this.GoodsDetail_Goods.SetControlData(aGoods);
+            this.ListBox_Amount.ItemsSource = (aGoods.AmountList ?? new List<AmountsItem>()).ConvertAll(a => new MAmountItem() { ID = a.ID, Unit = a.Unit, PayAmount = a.PayAmount, Discount = a.Discount });
+            this.ListBox_Amount.SelectedIndex = 0;
         }
 
         private void Button_Buy_Click(object sender, RoutedEventArgs e)
         {
-            if (mFlow.Goods.Count == 0) return;
-            var goods = mFlow.Goods[0];
-            if (!mFlow.PlaceOrder(goods, 0, 0)) return;
+            var amount = this.ListBox_Amount.SelectedItem as MAmountItem;
+            if (mPickedGoods == null || amount == null) return;
+            if (!mFlow.PlaceOrder(mPickedGoods, amount.ID, PayWayAggregate)) return;
             this.TextBox_PayUrl.Text = mFlow.CodeUrl;
             this.TextBox_PayUrl.Visibility = Visibility.Visible;
             if (mPaidTimer == null)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Goods;
@@ -7,8 +8,8 @@ using Privonex.MainSDK.V2.MyModels.Goods;
 namespace Privonex.AdSDK.Controls.ActionControls.Payment
 {
     /// <summary>
-    /// The steps behind PaymenWindow: the goods of the requested tags, the order for the chosen
-    /// goods (a pay link), and the paid check that ends the purchase.
+    /// The steps behind PaymenWindow: the goods of the requested tags and type, the order for the
+    /// chosen goods and amount (a pay link), and the paid check that ends the purchase.
     /// </summary>
     internal class PaymentFlow
     {
@@ -16,7 +17,7 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
 
         private readonly GoodsService mGoodsService = new GoodsService();
 
-        internal List<GoodsItem> Goods { get; private set; } = new List<GoodsItem>();
+        internal List<MGoodsItem> Goods { get; private set; } = new List<MGoodsItem>();
 
         /// <summary>
         /// Pay link of the placed order (shown for scanning).
@@ -36,21 +37,34 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
         }
 
         /// <summary>
-        /// The goods given with the request, else those of its tags.
+        /// The goods given with the request, else those of its tags: account packages for
+        /// EModType.Acc, goods for the other types.
         /// </summary>
-        internal List<GoodsItem> LoadGoods()
+        internal List<MGoodsItem> LoadGoods()
         {
             try
             {
                 if (mData.GoodsItems != null && mData.GoodsItems.Count > 0)
                 {
-                    Goods = mData.GoodsItems;
+                    Goods = mData.GoodsItems.ConvertAll(ToGoodsItem);
                     return Goods;
                 }
-                var result = mGoodsService.GoodsByTags(new GoodsByTags() { Tags = (mData.GoodsTags ?? new List<string>()).ToArray() });
-                if (result != null && result.status == ResutStatus.Success && result.body != null)
+                string[] tags = (mData.GoodsTags ?? new List<string>()).ToArray();
+                if (mData.GoodsType == EModType.Acc)
                 {
-                    Goods = result.body;
+                    var result = mGoodsService.AccPerByTags(new AccPerByTags() { Tags = tags });
+                    if (result != null && result.status == ResutStatus.Success && result.body != null)
+                    {
+                        Goods = result.body.ConvertAll(a => new MGoodsItem() { ID = a.Objid, GoodsName = a.GoodsName, AmountList = a.Amounts });
+                    }
+                }
+                else
+                {
+                    var result = mGoodsService.GoodsByTags(new GoodsByTags() { Tags = tags });
+                    if (result != null && result.status == ResutStatus.Success && result.body != null)
+                    {
+                        Goods = result.body.ConvertAll(ToGoodsItem);
+                    }
                 }
             }
             catch (Exception ex)
@@ -60,14 +74,19 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
             return Goods;
         }
 
+        private static MGoodsItem ToGoodsItem(GoodsItem aGoods)
+        {
+            return new MGoodsItem() { ID = aGoods.Objid, GoodsName = aGoods.GoodsName, AmountList = aGoods.Amounts, GoodsDetail = aGoods.GoodsDetail };
+        }
+
         /// <summary>
         /// Orders the goods at the chosen price; true when the service gave a pay link.
         /// </summary>
-        internal bool PlaceOrder(GoodsItem aGoods, long aAmountId, int aPayWay)
+        internal bool PlaceOrder(MGoodsItem aGoods, long aAmountId, int aPayWay)
         {
             try
             {
-                var result = mGoodsService.GoodsPayment(new GoodsPayment() { payway = aPayWay, objid = aGoods.Objid, amountid = aAmountId });
+                var result = mGoodsService.GoodsPayment(new GoodsPayment() { payway = aPayWay, objid = aGoods.ID, amountid = aAmountId });
                 if (result == null || result.status != ResutStatus.Success || result.body == null)
                 {
                     return false;

@@ -22,6 +22,7 @@ namespace Privonex.MainSDK.V2.MyModels.Goods
         public long Objid { get; set; }
         public string GoodsName { get; set; }
         public ResGoodsDetail GoodsDetail { get; set; }
+        public List<AmountsItem> Amounts { get; set; }
     }
 
     /// <summary>
@@ -46,11 +47,16 @@ namespace Privonex.MainSDK.V2.MyModels.Goods
     }
 
     /// <summary>
-    /// 价格项 of a permission (AccPerItem.Amounts)
+    /// 价格项 of a permission or goods (AccPerItem.Amounts, GoodsItem.Amounts): its id is the
+    /// amountid an order names; the payment window shows it as MAmountItem.
     /// </summary>
     [Serializable]
     public class AmountsItem
     {
+        public long ID { get; set; }
+        public string Unit { get; set; }
+        public string PayAmount { get; set; }
+        public string Discount { get; set; }
     }
 
     /// <summary>

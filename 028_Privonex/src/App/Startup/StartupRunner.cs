@@ -596,9 +596,10 @@ namespace App.Startup
 
                         // _ReturnResult is set inside the invoked delegate. It can only be true
                         // here if the delegate has already run when Invoke returns.
-                        if (_ReturnResult)
+                        if (_ReturnResult && RuntimeManager.ReloadMUserCache(out MUserCache UserInfo))
                         {
-                            RuntimeManager.ReloadMUserCache(out MUserCache UserInfo);
+                            ControlManager.WindowTitle.RefreshControl();
+                            ControlManager.WindowTitle.RefreshVIP(true);
                         }
                     }
                 }
@@ -648,9 +649,10 @@ namespace App.Startup
                         _WindowShow = true;
                     }, "InitEx_Error", 0);
 
-                    if (_ReturnResult)
+                    if (_ReturnResult && RuntimeManager.ReloadMUserCache(out MUserCache UserInfo))
                     {
-                        RuntimeManager.ReloadMUserCache(out MUserCache UserInfo);
+                        ControlManager.WindowTitle.RefreshControl();
+                        ControlManager.WindowTitle.RefreshVIP(true);
                     }
                 }
                 #endregion

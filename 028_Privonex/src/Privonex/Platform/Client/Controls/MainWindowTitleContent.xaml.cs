@@ -52,6 +52,16 @@ namespace Privonex.Platform.Client.Controls
             {
                 Button_Logon.Click += Button_Logon_Click;
 
+                //菜单：系统设置、插件设置、更新软件、意见反馈、关于；身份菜单：购买
+                Button_Menu.Click += (s, e) => Popup_Menu.IsOpen = true;
+                Button_Identity.Click += (s, e) => Popup_Identity.IsOpen = true;
+                Button_MenuConfig.Click += (s, e) => ShowMenuWindow(Popup_Menu, () => new Windows.SystemWindow.MenuConfigWindow());
+                Button_PluginConfig.Click += (s, e) => ShowMenuWindow(Popup_Menu, () => new Windows.SystemWindow.PluginConfigWindow());
+                Button_SoftUpdate.Click += (s, e) => { Popup_Menu.IsOpen = false; SoftUpdateManager.ShowPlatformUpdateWindow(false); };
+                Button_Suggest.Click += (s, e) => ShowMenuWindow(Popup_Menu, () => new Windows.SystemWindow.SuggestWindow());
+                Button_About.Click += (s, e) => ShowMenuWindow(Popup_Menu, () => new Windows.SystemWindow.About.AboutWindow());
+                Button_Purchase.Click += (s, e) => ShowMenuWindow(Popup_Identity, () => new Windows.SystemWindow.PurchaseWindow());
+
                 this.SizeChanged += MainWindowTitleContent_SizeChanged;
             }
             catch (Exception ex)
@@ -79,18 +89,40 @@ namespace Privonex.Platform.Client.Controls
             }
         }
 
+        /// <summary>
+        /// 菜单项：收起菜单，以主窗口为所有者打开窗口
+        /// </summary>
+        private void ShowMenuWindow(System.Windows.Controls.Primitives.Popup aPopup, Func<Window> aCreate)
+        {
+            try
+            {
+                aPopup.IsOpen = false;
+                var window = aCreate();
+                window.Owner = ControlManager.MainWindow;
+                window.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("标题栏菜单", ex);
+            }
+        }
+
         private void Button_Logon_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                // Returns when the logon check fails. When it passes, this handler only makes the
-                // URL lookup and does nothing with its result.
+                // Returns when the logon check fails. When it passes, the user is reloaded and the
+                // title bar shows the signed-in user.
                 if (!PageRulesManager.CheckLogon())
                 {
                     return;
                 }
                 ResGetInfo Url;
-                RuntimeManager.GetCodeDirUrlInfo(out Url);
+                if (RuntimeManager.GetCodeDirUrlInfo(out Url))
+                {
+                    RefreshControl();
+                    RefreshVIP(true);
+                }
             }
             catch (Exception ex)
             {

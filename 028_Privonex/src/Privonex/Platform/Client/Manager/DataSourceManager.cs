@@ -21,9 +21,21 @@ namespace Privonex.Platform.Client.Manager
             {
                 Modules.ToRefresh(aAsyn, aObj, aForce);
                 Plugins.ToRefresh(aAsyn, aObj, aForce);
+                // 首次刷新后账户列表已取回
+                if (System.Threading.Interlocked.Exchange(ref _refreshed, 1) == 0)
+                {
+                    FirstRefreshed?.Invoke();
+                }
             }
             catch (Exception ex) { Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("数据源刷新", ex); }
         }
+
+        private static int _refreshed;
+
+        /// <summary>
+        /// 首次刷新完成（账户列表已取回）时触发一次
+        /// </summary>
+        public static event Action FirstRefreshed;
 
         /// <summary>
         /// These static fields are created the first time the class is used, so each source exists

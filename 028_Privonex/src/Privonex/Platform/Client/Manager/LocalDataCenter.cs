@@ -10,10 +10,13 @@ namespace Privonex.Platform.Client.Manager
     {
         public class Settings
         {
-            /// <summary>建立设置所在的用户数据根目录</summary>
+            /// <summary>建立设置所在的用户数据根目录；应用保存的网络设置（代理、安全协议），同 017 的 AppSystemConfig</summary>
             public static void Initialize()
             {
                 Directory.CreateDirectory(PathConfig.ParentDomain.UserData_RootPath);
+                var setting = Privonex.Login.Manager.LoginSettingManager.LoadAppSetting();
+                Pro.Custom.HttpRequest.HttpRequestConfig.IsProxyOpen = setting.IsProxyOpen;
+                Pro.Custom.HttpRequest.HttpRequestBase.SetSecurityProtocol((Pro.Custom.HttpRequest.Enum.ESecurityProtocolType)setting.SecurityProtocolType, false);
             }
 
             /// <summary>旧版的根目录设置迁入当前用户的目录</summary>

@@ -91,11 +91,13 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
-        /// 用户缓存重载后刷新用户的页：前置主窗口
+        /// 用户缓存重载后刷新用户的页与标题栏：前置主窗口
         /// </summary>
         internal static void CreatePageByForceAccID()
         {
             Acc.MainViewHub.ip6uQQmp8q2mI65LSvJ.RaiseReset();
+            Privonex.Platform.Client.Manager.Control.ControlManager.WindowTitle?.RefreshControl();
+            Privonex.Platform.Client.Manager.Control.ControlManager.WindowTitle?.RefreshVIP(true);
             ShowMainWindow();
         }
 
@@ -188,7 +190,7 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
-        /// 游客先登录：弹出登录引导，登录成功才返回 true
+        /// 游客先登录：弹出登录引导，经登录窗口登录成功才返回 true
         /// </summary>
         internal static bool CheckLogon()
         {

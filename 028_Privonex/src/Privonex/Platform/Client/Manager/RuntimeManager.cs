@@ -76,10 +76,40 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
-        /// 登录所用的用户名与密码，子程序经 IPC 取用
+        /// 登录：aGuest 为 true 且没有记住的账号时以游客登录（同 018 的首次登录），否则打开 022 的登录窗口；
+        /// 登录成功时窗口的用户成为当前用户，取消或失败时返回 false
         /// </summary>
-        public static string LoginName { get; set; }
-        public static string LoginPwd { get; set; }
+        public static bool ShowLogin(bool aGuest)
+        {
+            var users = Privonex.Login.Manager.LoginSettingManager.LoadUserSetting();
+            if (aGuest && (users == null || users.Count == 0))
+            {
+                var guest = new Privonex.Login.Windows.GuestLoginWindow(new Privonex.Login.Windows.GuestLoginWindowData
+                {
+                    Product = Global.GetPID(),
+                    Guest = Privonex.Login.Manager.LoginSettingManager.LoadGuestSetting()
+                });
+                // 游客登录窗口没有界面，登录后即关闭：透明显示
+                guest.AllowsTransparency = true;
+                guest.WindowStyle = System.Windows.WindowStyle.None;
+                guest.Opacity = 0;
+                guest.ShowDialog();
+                return guest.ReturnResult && TakeLoginUser(guest.LoginUser);
+            }
+            var window = new Privonex.Login.Windows.LoginWindow(new Privonex.Login.Windows.LoginWindowData { Product = Global.GetPID() });
+            window.ShowDialog();
+            return window.ReturnResult && TakeLoginUser(window.LoginUser);
+        }
+
+        /// <summary>
+        /// 登录取回的用户成为当前用户；没有用户时返回 false
+        /// </summary>
+        internal static bool TakeLoginUser(MUserCache aUser)
+        {
+            if (aUser == null) return false;
+            CurrrentUser = aUser;
+            return true;
+        }
 
         /// <summary>
         /// “关于”信息；尚未取过时为 null

@@ -70,6 +70,14 @@ namespace Privonex.Platform.Client.Manager
         }
 
         /// <summary>
+        /// 本版本低于在线配置的最低版本（vcl）：需强制更新；尚无在线配置时为 false
+        /// </summary>
+        public static bool PlatformForceUpdate()
+        {
+            return OnlineConfig != null && !VersionHelper.CompareVersion(Global.GetSV().ToString(), OnlineConfig.vcl);
+        }
+
+        /// <summary>
         /// 显示窗口提示更新
         /// </summary>
         /// <param name="aForce"></param>

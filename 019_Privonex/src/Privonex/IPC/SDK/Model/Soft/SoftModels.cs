@@ -81,6 +81,7 @@ namespace Privonex.IPC.SDK.Model.Soft
     {
         public string Name { get; set; }
         public string Pwd { get; set; }
+        public string GuestToken { get; set; }
     }
 
     [Serializable]

@@ -41,7 +41,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 this._appSetting = LoginSettingManager.LoadAppSetting();
                 RadioButton_NoExit.IsChecked = this._appSetting.MinimizeValue;
                 RadioButton_Exit.IsChecked = this._appSetting.ExitValue;
-                CheckBox_IsTips.IsChecked = this._appSetting.TipsValue;
+                CheckBox_IsTips.IsChecked = !this._appSetting.TipsValue;
 
                 //事件
                 Button_Submit.Click += new RoutedEventHandler(Button_Submit_Click);

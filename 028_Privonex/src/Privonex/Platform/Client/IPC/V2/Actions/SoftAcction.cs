@@ -95,7 +95,11 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
 
         internal static void BindingGuest(IpcReqHead head)
         {
-            RuntimeManager.ReloadMUserCache(out _);
+            if (RuntimeManager.ReloadMUserCache(out _))
+            {
+                ControlManager.WindowTitle?.RefreshControl();
+                ControlManager.WindowTitle?.RefreshVIP(true);
+            }
         }
 
         internal static IpcResult<ResExistOpenApp> ExistOpenApp(IpcReqHead head, ReqExistOpenApp req)
@@ -103,9 +107,22 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
             return new IpcResult<ResExistOpenApp> { Status = EIpcStatus.Success, Body = new ResExistOpenApp { IsExist = PageRulesManager.ExistOpenApp((EProduct)req.Product, req.AccID) } };
         }
 
+        /// <summary>
+        /// 登录信息：游客答其令牌（游客设置），否则答登录所用的账号与密码（同 V1）
+        /// </summary>
         internal static IpcResult<ResGetLoginInfo> GetLoginInfo(IpcReqHead head)
         {
-            return new IpcResult<ResGetLoginInfo> { Status = EIpcStatus.Success, Body = new ResGetLoginInfo { Name = RuntimeManager.LoginName, Pwd = RuntimeManager.LoginPwd } };
+            var info = new ResGetLoginInfo();
+            if (RuntimeManager.CurrrentUser?.IsGuest ?? true)
+            {
+                info.GuestToken = Privonex.Login.Manager.LoginSettingManager.LoadGuestSetting()?.Token;
+            }
+            else
+            {
+                info.Name = Privonex.Login.Common.LoginInfo.un;
+                info.Pwd = Privonex.Login.Common.LoginInfo.up;
+            }
+            return new IpcResult<ResGetLoginInfo> { Status = EIpcStatus.Success, Body = info };
         }
 
         internal static void GotoApp(IpcReqHead head, ReqGotoApp req)

@@ -5,7 +5,7 @@ using Privonex.Platform.Client.Manager;
 namespace Privonex.Platform.Client.Windows.Guide.LoginGuide
 {
     /// <summary>
-    /// 登录引导：请游客登录；登录后 ReturnResult 为 true
+    /// 登录引导：请游客登录（022 的登录窗口）；登录后 ReturnResult 为 true
     /// </summary>
     public class GuideLoginWindow : Window
     {
@@ -21,7 +21,7 @@ namespace Privonex.Platform.Client.Windows.Guide.LoginGuide
             var button = new Button { Content = "登录", Width = 120 };
             button.Click += (s, e) =>
             {
-                ReturnResult = RuntimeManager.ReloadMUserCache(out _);
+                ReturnResult = RuntimeManager.ShowLogin(false);
                 Close();
             };
             panel.Children.Add(button);

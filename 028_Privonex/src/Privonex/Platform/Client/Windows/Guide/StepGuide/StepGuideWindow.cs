@@ -5,7 +5,7 @@ using Privonex.Platform.Client.Manager;
 namespace Privonex.Platform.Client.Windows.Guide.StepGuide
 {
     /// <summary>
-    /// 新手引导：逐页介绍，最后一页可登录；登录后 ReturnResult 为 true
+    /// 新手引导：逐页介绍，最后一页打开 022 的登录窗口；登录后 ReturnResult 为 true
     /// </summary>
     public class StepGuideWindow : Window
     {
@@ -24,7 +24,7 @@ namespace Privonex.Platform.Client.Windows.Guide.StepGuide
             next.Click += (s, e) =>
             {
                 if (++_step < Steps.Length) { _text.Text = Steps[_step]; return; }
-                ReturnResult = RuntimeManager.ReloadMUserCache(out _);
+                ReturnResult = RuntimeManager.ShowLogin(false);
                 Close();
             };
             _text.Text = Steps[0];

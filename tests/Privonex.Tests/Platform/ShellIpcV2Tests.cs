@@ -74,6 +74,39 @@ namespace Privonex.Tests.Platform
         }
 
         [Fact]
+        public void GetLoginInfo_AnswersTheSignedInAccount_OrTheGuestToken()
+        {
+            var before = Privonex.Platform.Client.Manager.RuntimeManager.CurrrentUser;
+            string guestFile = System.IO.Path.Combine(Privonex.Login.Manager.LoginSettingManager.SettingPath, "LoginGuestSetting.json");
+            bool hadGuest = System.IO.File.Exists(guestFile);
+            try
+            {
+                // as 022's login stores them after a sign-in
+                Privonex.Platform.Client.Manager.RuntimeManager.CurrrentUser = new Privonex.MainSDK.V2.MyModels.User.MUserCache { Uid = 5 };
+                Privonex.Login.Common.LoginInfo.un = "u5";
+                Privonex.Login.Common.LoginInfo.up = "p5";
+                using (var wire = Connect())
+                {
+                    var response = Send(wire, 2, IpcRoute.Soft.getlogininfo, null);
+                    Assert.Equal(EIpcStatus.Success, response.Status);
+                    var info = JsonConvert.DeserializeObject<ResGetLoginInfo>(Encoding.UTF8.GetString(response.Body));
+                    Assert.Equal(new[] { "u5", "p5", null }, new[] { info.Name, info.Pwd, info.GuestToken });
+
+                    Privonex.Platform.Client.Manager.RuntimeManager.CurrrentUser = new Privonex.MainSDK.V2.MyModels.User.MUserCache { Uid = 6, IsGuest = true };
+                    if (!hadGuest) Privonex.Login.Manager.LoginSettingManager.SaveGuestSetting(new Privonex.Login.Model.GuestSetting { Token = "G-6" });
+                    string token = Privonex.Login.Manager.LoginSettingManager.LoadGuestSetting().Token;
+                    info = JsonConvert.DeserializeObject<ResGetLoginInfo>(Encoding.UTF8.GetString(Send(wire, 3, IpcRoute.Soft.getlogininfo, null).Body));
+                    Assert.Equal(new[] { null, null, token }, new[] { info.Name, info.Pwd, info.GuestToken });
+                }
+            }
+            finally
+            {
+                Privonex.Platform.Client.Manager.RuntimeManager.CurrrentUser = before;
+                if (!hadGuest) System.IO.File.Delete(guestFile);
+            }
+        }
+
+        [Fact]
         public void GetStartParam_IsHandedOutOnce()
         {
             IpcBridge.ClientRegistry.SetStartParamHandler(4242, head => new IpcResult<ResGetStartParam>

@@ -19,7 +19,8 @@ namespace Privonex.Tests.Platform
     /// <summary>
     /// The shell's update check (SoftUpdateManager): it asks the product server for the shell's
     /// online configuration; a newer version is downloaded from the package address the server
-    /// names and unpacked, and the launcher settings record it; an older one downloads nothing.
+    /// names and unpacked, and the launcher settings record it; an older one downloads nothing. The
+    /// start prompts for the update only when this version is below the lowest one (vcl).
     /// </summary>
     [Collection("MainSdk settings")]
     public class ShellUpdateTests
@@ -36,7 +37,7 @@ namespace Privonex.Tests.Platform
         /// A local listener for the product server (the configuration call is sent and answered in
         /// clear) and for the package address it names: a zip holding one file. Records the paths.
         /// </summary>
-        static void Serve(string version, Action<List<string>> act)
+        static void Serve(string version, Action<List<string>> act, string lowest = null)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -47,7 +48,7 @@ namespace Privonex.Tests.Platform
             using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
             using (var w = new StreamWriter(zip.CreateEntry("update-test/new.txt").Open()))
                 w.Write("new version");
-            string config = JsonConvert.SerializeObject(new { vc = version, uup = host + "/pkg.zip" });
+            string config = JsonConvert.SerializeObject(new { vc = version, vcl = lowest, uup = host + "/pkg.zip" });
             string reply = JsonConvert.SerializeObject(new { head = new { ts = 1700000002000, s = 0 }, body = config });
             var listener = new HttpListener();
             listener.Prefixes.Add(host + "/");
@@ -95,6 +96,22 @@ namespace Privonex.Tests.Platform
             Assert.Equal("new version", File.ReadAllText(unpacked));
             var ini = new IniFileHelper(PathConfig.ParentDomain.LauncherSettingPath);
             Assert.Equal("99.0.0.0", ini.ReadString(iniBase.iniDoamin, udtVersions.Version, ""));
+        }
+
+        [Fact]
+        public void StartCheck_PromptsOnlyBelowTheLowestVersion()
+        {
+            string current = Privonex.Platform.Client.Global.GetSV().ToString();
+            Serve("99.0.0.0", seen =>
+            {
+                Assert.True(SoftUpdateManager.PlatformUpdateConfig());
+                Assert.True(SoftUpdateManager.PlatformForceUpdate());
+            }, "99.0.0.0");
+            Serve("99.0.0.0", seen =>
+            {
+                Assert.True(SoftUpdateManager.PlatformUpdateConfig());
+                Assert.False(SoftUpdateManager.PlatformForceUpdate());
+            }, current);
         }
 
         [Fact]

@@ -85,6 +85,8 @@ namespace IpcServerHost
 
         private static void OnClientDisconnected(Privonex.IPC.Core.Models.IpcClientConnInfo _ConnInfo)
         {
+            // 子程序断开（其进程已退出）：注销它的页
+            PageRulesManager.RemovePagesOfProcess(_ConnInfo.Pid);
         }
 
         private static void OnClientConnected(Privonex.IPC.Core.Models.IpcClientConnInfo _ConnInfo)

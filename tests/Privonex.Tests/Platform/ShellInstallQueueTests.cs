@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -7,6 +10,10 @@ using Jw.Common;
 using Privonex.MainSDK.V2.Common;
 using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.App;
+using Privonex.Platform.Domain.Enums;
+using Privonex.Platform.Domain.Interface;
+using Privonex.Platform.Domain.Models.Page;
 using Xunit;
 
 namespace Privonex.Tests.Platform
@@ -73,6 +80,57 @@ namespace Privonex.Tests.Platform
                 listener.Close();
                 ApiConfigSet.SetHostUrl();
                 ApiConfigSet.SetSessionId(string.Empty);
+            }
+        }
+
+        /// <summary>The tile a click opens from: records what the open path tells it.</summary>
+        class Tile : IInstallEvent
+        {
+            internal readonly List<string> Calls = new List<string>();
+            public void StartInstall() { lock (Calls) Calls.Add("start"); }
+            public void ComplateInstall(EProduct aProduct, EInstallResult aResult) { lock (Calls) Calls.Add(aProduct + " " + aResult); }
+        }
+
+        /// <summary>
+        /// A tile's click on a product whose program is missing: the tile shows the install, the
+        /// queue fetches the product's configuration from the product server and installs its package
+        /// (already downloaded for that version), the tile hears the result, and the installed
+        /// program is started (the opener's callback). The program is the restart helper built beside 009.
+        /// </summary>
+        [Fact]
+        public void OpenOfAMissingProduct_InstallsThroughTheQueue_ThenStartsIt()
+        {
+            var product = EProduct.SHENMASEM;
+            string folder = InstallManager.GetInstallFolder(product);
+            string package = AppInstallManager.GetInstallPackagePath(product, "9.9.9");
+            foreach (var dir in new[] { folder, Path.GetDirectoryName(package) }) if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(Path.GetDirectoryName(package));
+            using (var zip = ZipFile.Open(package, ZipArchiveMode.Create))
+                zip.CreateEntryFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Child.exe"), AppItemConfig.GetAppInfo(product).ExeName);
+            try
+            {
+                // the configuration request goes out unencrypted (no token) and its answer comes back as sent
+                using (var server = new Privonex.Tests.SmallLibs.LocalHttpServer(body => Tuple.Create(200, "{\"head\":{\"ts\":1,\"s\":0},\"body\":\"{\\\"vc\\\":\\\"9.9.9\\\"}\"}")))
+                {
+                    ApiConfigSet.SetHostUrl(server.Url.TrimEnd('/'));
+                    ApiConfigSet.SetSessionId("install-open");
+                    var tile = new Tile();
+                    var opened = new ManualResetEvent(false);
+                    Assert.True(InstallManager.Init());
+
+                    PageRulesManager.PageOpenApp(new MOpenApp { Product = product, Control = tile, OpenCallback = status => opened.Set() });
+
+                    Assert.True(opened.WaitOne(30000));
+                    Assert.Equal(new[] { "start", product + " " + EInstallResult.Success }, tile.Calls.ToArray());
+                    Assert.True(File.Exists(InstallManager.GetInstallPath(product)));
+                }
+            }
+            finally
+            {
+                ApiConfigSet.SetHostUrl();
+                ApiConfigSet.SetSessionId(string.Empty);
+                Directory.Delete(folder, true);
+                Directory.Delete(Path.GetDirectoryName(package), true);
             }
         }
     }

@@ -2,8 +2,12 @@ using System.Diagnostics;
 using Privonex.IPC.Core.Models;
 using Privonex.IPC.Core.MyEnums;
 using Privonex.IPC.SDK;
+using Privonex.IPC.SDK.Models;
+using Privonex.IPC.SDK.Models.Soft;
 using Privonex.IPC.SDK.MyEnums;
 using Privonex.Platform.Client.IPC.V1;
+using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Domain.Models.Page;
 using Xunit;
 
 namespace Privonex.Tests.Platform
@@ -35,6 +39,30 @@ namespace Privonex.Tests.Platform
             finally
             {
                 IpcManagerV1.UnregisterRoutes(pid);
+            }
+        }
+
+        /// <summary>
+        /// A sub-app's go-to-app request naming a product that is open (dispatched under the key the
+        /// program reads for it) finds that product's page and brings its process's window forward
+        /// (no window handle under Mono), instead of opening a second page or only raising the shell.
+        /// </summary>
+        [Fact]
+        public void GotoApp_OfAnOpenProduct_BringsUpItsPage()
+        {
+            var process = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
+            PageRulesManager.AddPage(new MPageInfo { Unique = "goto-test", Product = Jw.Common.EProduct.SHENMASEO, Pid = process.Id });
+            try
+            {
+                var answer = IpcManagerV1.Dispatch(ErrorCodes.StringTable.Get(101936),
+                    new IpcSdkRequest { Data = Pro.Common.MyJson.SerializeObject(new Req_GotoApp { ProductID = Jw.Common.EProduct.SHENMASEO }) });
+
+                Assert.Equal(EIpcStatus.Success, answer.Status);
+                Assert.Equal(new[] { "goto-test" }, PageRulesManager.FindPagesByProduct(Jw.Common.EProduct.SHENMASEO).ConvertAll(p => p.Unique).ToArray());
+            }
+            finally
+            {
+                PageRulesManager.StopPageRuleThread("goto-test");
             }
         }
     }

@@ -296,8 +296,7 @@ namespace Privonex.Platform.Client.Manager
                 }
                 // The path is the product's folder and exe name under AppPath. It is empty when
                 // the product is unknown.
-                string mFileName = mAppInfo.FolderName + "\\" + mAppInfo.ExeName;
-                return Path.Combine(PathConfig.ParentDomain.AppPath, mFileName);
+                return Path.Combine(PathConfig.ParentDomain.AppPath, mAppInfo.FolderName, mAppInfo.ExeName);
             }
             catch (Exception ex)
             {

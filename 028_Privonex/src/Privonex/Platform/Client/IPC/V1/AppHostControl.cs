@@ -15,14 +15,19 @@ namespace Privonex.Platform.Client.Controls.TabPageControl
     }
 
     /// <summary>
-    /// Host of one sub-app page in the page tabs.
+    /// Host of one sub-app page: in the page tabs, or (a product running in its own window) outside any window.
     /// </summary>
     public class AppHostControl : UserControl
     {
+        /// <summary>
+        /// The page's product process.
+        /// </summary>
+        public int Pid { get; set; }
+
         public ActivationTarget GetActivationTarget()
         {
             var window = Window.GetWindow(this);
-            return window == null || window == ControlManager.MainWindow ? ActivationTarget.MainWindow : ActivationTarget.HostWindow;
+            return window == ControlManager.MainWindow ? ActivationTarget.MainWindow : ActivationTarget.HostWindow;
         }
     }
 

@@ -88,6 +88,10 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                                         window.Activate();
                                         window.Focus();
                                     }
+                                    else
+                                    {
+                                        PageRulesManager.ActivePage(control.Pid); // 产品在自己的窗口中：按进程前置
+                                    }
                                     break;
                                 }
                             }

@@ -40,17 +40,17 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
 
         internal static void ShowAccPage(IpcReqHead head)
         {
-            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+            PageRulesManager.CreatePageByInner(new MOpenInner { InnerPage = Privonex.Platform.Domain.Enums.EInnerPageType.AccountList });
         }
 
         internal static void ShowHomePage(IpcReqHead head)
         {
-            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+            PageRulesManager.SwitchModule(Privonex.MainSDK.V2.MyEnums.EAppModule.Platform_HomePage);
         }
 
         internal static void ShowPaymentWindow(IpcReqHead head, ReqShowPaymentWindow req)
         {
-            OnMainWindow(() => ControlManager.MainWindow.Refresh());
+            OnMainWindow(() => new Privonex.Platform.Client.Windows.SystemWindow.PurchaseWindow { Owner = ControlManager.MainWindow, WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner }.ShowDialog());
         }
 
         #region 自动运行 / 开机启动
@@ -72,7 +72,12 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
 
         internal static void AddStartup(IpcReqHead head, ReqAddStartup req)
         {
-            SettingManager.SaveStartupAppSetting(With(SettingManager.LoadStartupAppSetting(), req.Product, true));
+            if (!Enum.IsDefined(typeof(EProduct), req.Product)) return;
+            StartupAppManager.AddBroadcastStartUp(req.Product, true);
+            if (!StartupAppManager.GetStartupState())
+            {
+                StartupAppManager.SetStartupState(true);
+            }
         }
 
         internal static void DeleteStartup(IpcReqHead head, ReqDeleteStartup req)
@@ -82,7 +87,8 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
 
         internal static IpcResult<ResCheckIsStartup> CheckIsStartup(IpcReqHead head, ReqCheckIsStartup req)
         {
-            return new IpcResult<ResCheckIsStartup> { Status = EIpcStatus.Success, Body = new ResCheckIsStartup { Startup = SettingManager.LoadStartupAppSetting().Contains(req.Product) } };
+            if (!Enum.IsDefined(typeof(EProduct), req.Product)) return new IpcResult<ResCheckIsStartup> { Status = EIpcStatus.Failure };
+            return new IpcResult<ResCheckIsStartup> { Status = EIpcStatus.Success, Body = new ResCheckIsStartup { Startup = StartupAppManager.GetStartupState() && StartupAppManager.IsTryOpenBroadcastStartUp(req.Product) } };
         }
 
         private static List<int> With(List<int> list, int product, bool add)
@@ -114,10 +120,11 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
         }
 
         /// <summary>
-        /// 支付完成：通知同一产品的其它页
+        /// 支付完成：刷新标题栏的会员标识，通知同一产品的其它页
         /// </summary>
         internal static void PayComplete(IpcReqHead head, ReqPayComplete req)
         {
+            ControlManager.MainWindowTitleContent.RefreshVIP(true);
             foreach (var page in PageRulesManager.FindPagesByProduct((EProduct)req.ProductID))
             {
                 if (page.Pid != head.Pid)

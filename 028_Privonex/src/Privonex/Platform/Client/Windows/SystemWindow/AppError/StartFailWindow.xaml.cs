@@ -4,6 +4,7 @@ using System;
 using System.Windows;
 using Jw.Common;
 using Privonex.Platform.Client.Manager.App;
+using Pro.Common;
 
 namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
 {
@@ -34,6 +35,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow.AppError
             ProductType = aProduct;
             // Must run before InitializeEvents, which needs the named buttons it creates.
             InitializeComponent();
+            Title = Privonex.Platform.Domain.Enums.EAppErrorType.StartFail.GetAttachBinderData();
             #region 初始化事件
             InitializeEvents();
             #endregion

@@ -56,12 +56,12 @@ namespace Privonex.TrackingReportSDK.Service
 namespace Privonex.TrackingReportSDK.Service.Impl
 {
     /// <summary>
-    /// Statistics of the tracking report server, whose address is the appSettings value "TrackingReport.Host"
-    /// (127.0.0.1 when not set).
+    /// Statistics of the tracking report server, whose address is the appSettings value "TrackingReport.Host";
+    /// without it a call fails before any request.
     /// </summary>
     public class StateService
     {
-        public static string Host => ConfigurationManager.AppSettings["TrackingReport.Host"] ?? "http://127.0.0.1/";
+        public static string Host = ConfigurationManager.AppSettings["TrackingReport.Host"];
 
         /// <summary>POSTs aReq as JSON; a failed call gives status 0 with the error as msg.</summary>
         public Service.StateResult<List<ResListItem>> StatsList(long aUMainId, long aUid, Req_List aReq)

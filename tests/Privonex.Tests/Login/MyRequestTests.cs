@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using Privonex.Loginapi;
 using Privonex.Loginapi.Model;
@@ -24,8 +26,12 @@ namespace Privonex.Tests.Login
         public void UnreachableHostIsReportedAsWebException()
         {
             string content;
-            // Port 9 on the loopback address has no listener.
-            Fail fail = MyRequest.Get("http://127.0.0.1:9/", Encoding.UTF8, null, out content);
+            // a free port, released again: no listener
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Fail fail = MyRequest.Get("http://127.0.0.1:" + port + "/", Encoding.UTF8, null, out content);
             Assert.Same(Fail.WebException, fail);
         }
     }

@@ -215,6 +215,9 @@ namespace Privonex.Tests.Platform
             var user = RuntimeManager.CurrrentUser;
             RuntimeManager.CurrrentUser = new MUserCache { UMid = 1, Uid = 2 };
             string host = Privonex.zenriria.Common.APIConfig.APIHost;
+            // the tracking report server's conversion statistics: none
+            var stats = new Privonex.Tests.Login.LoopbackServer((r, b) => "{\"status\":200,\"body\":[]}");
+            Privonex.TrackingReportSDK.Service.Impl.StateService.Host = stats.Url;
             try
             {
                 List<MReportData> rows = null;
@@ -239,9 +242,12 @@ namespace Privonex.Tests.Platform
                 Assert.Equal(10, rows.Single(r => r.Dt == d(8)).Click);
                 Assert.Equal(30, rows.Single(r => r.Dt == d(5)).Click);
                 Assert.Equal(40, rows.Sum(r => r.Click));
+                Assert.StartsWith("/State/StatsList", stats.LastPath);
             }
             finally
             {
+                stats.Dispose();
+                Privonex.TrackingReportSDK.Service.Impl.StateService.Host = null;
                 Privonex.zenriria.Common.APIConfig.APIHost = host;
                 RuntimeManager.CurrrentUser = user;
                 RuntimeManager.CurrrentAccountList.Remove(acc);

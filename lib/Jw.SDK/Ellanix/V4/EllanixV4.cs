@@ -23,11 +23,11 @@ namespace Jw.SDK.Ellanix.V4
 
     /// <summary>
     /// Where and as whom the SDK calls the Ellanix account service. The address is the appSettings value
-    /// "Ellanix.V4.Host" (127.0.0.1 when not set).
+    /// "Ellanix.V4.Host"; without it a call fails before any request.
     /// </summary>
     public static class EllanixConfig
     {
-        public static string Host => ConfigurationManager.AppSettings["Ellanix.V4.Host"] ?? "http://127.0.0.1/";
+        public static string Host = ConfigurationManager.AppSettings["Ellanix.V4.Host"];
         public static string AccessToken { get; private set; }
         public static Jw.Common.EProduct Product { get; internal set; }
         public static string Version { get; internal set; }

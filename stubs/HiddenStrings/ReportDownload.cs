@@ -1,9 +1,0 @@
-// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
-// each returns "hidden" + id, never the decoded text.
-namespace ReportDownload
-{
-    public static partial class ResourceStrings
-    {
-        public static string GetString(int id) { return "hidden" + id; }
-    }
-}

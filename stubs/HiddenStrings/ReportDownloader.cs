@@ -1,9 +1,0 @@
-// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
-// each returns "hidden" + id, never the decoded text.
-namespace ReportDownloader
-{
-    public static partial class StringTable
-    {
-        public static string Get(int id) { return "hidden" + id; }
-    }
-}

@@ -114,27 +114,6 @@ namespace Privonex.baiduapi
     }
 
     /// <summary>
-    /// 实时数据服务
-    /// </summary>
-    public class LiveReportService
-    {
-        private readonly ApiHeader apiheader;
-
-        public LiveReportService(ApiHeader reqHeader)
-        {
-            apiheader = reqHeader;
-        }
-
-        /// <summary>
-        /// 账户实时数据
-        /// </summary>
-        public ApiResult<getAccountLiveDataResponseInfo> getAccountLiveData(getAccountLiveDataRequestInfo aRequest)
-        {
-            return new ApiRequest<getAccountLiveDataResponseInfo>("LiveReportService", "getAccountLiveData").Response(apiheader, aRequest);
-        }
-    }
-
-    /// <summary>
     /// 报告服务
     /// </summary>
     public class ReportService

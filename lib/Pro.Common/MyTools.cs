@@ -88,14 +88,6 @@ namespace Pro.Common
         }
 
         /// <summary>
-        /// 是否全为数字。
-        /// </summary>
-        public static bool IsNum(string value)
-        {
-            return !string.IsNullOrEmpty(value) && Regex.IsMatch(value, "^[0-9]+$");
-        }
-
-        /// <summary>
         /// 是否含有汉字。
         /// </summary>
         public static bool IsExistChinese(string value)

@@ -13,8 +13,7 @@ namespace Aliyun.OSS
 {
     public enum SignHttpMethod
     {
-        Get,
-        Put
+        Get
     }
 
     public class ObjectMetadata

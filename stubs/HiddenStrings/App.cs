@@ -1,12 +1,5 @@
 // Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
 // each returns "hidden" + id, never the decoded text.
-namespace App.ErrorMessages
-{
-    public static partial class StringTable
-    {
-        public static string NbTTnDndkmR(int id) { return "hidden" + id; }
-    }
-}
 namespace App.Hashing
 {
     public static partial class ResourceStrings
@@ -29,20 +22,6 @@ namespace App.IpcBridge
     }
 }
 namespace App.Launcher
-{
-    public static partial class StringTable
-    {
-        public static string Get(int id) { return "hidden" + id; }
-    }
-}
-namespace App.Reports
-{
-    public static partial class StringTable
-    {
-        public static string NbTTnDndkmR(int id) { return "hidden" + id; }
-    }
-}
-namespace App.Strings
 {
     public static partial class StringTable
     {

@@ -1,9 +1,5 @@
 // Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
 // each returns "hidden" + id, never the decoded text.
-public static partial class BJv9yUd2XWI4iIVPg4
-{
-    public static string LBVcTG1Vsa(int id) { return "hidden" + id; }
-}
 public static partial class EncryptedStrings
 {
     public static string Get(int id) { return "hidden" + id; }
@@ -24,7 +20,6 @@ public static partial class LocalizedStrings
 public static partial class MessageTable
 {
     public static string BaOtgPkxSr(int id) { return "hidden" + id; }
-    public static string EwJbqNef77(int id) { return "hidden" + id; }
     public static string GetString(int id) { return "hidden" + id; }
     public static partial class Messages
     {
@@ -37,7 +32,6 @@ public static partial class StringDecryptor
 }
 public static partial class StringResolver
 {
-    public static string mvoDK5H97E(int id) { return "hidden" + id; }
     public static partial class h1G1U6afBmseGUMj5e
     {
         public static string hI7wrDjfV6(int id) { return "hidden" + id; }
@@ -46,10 +40,6 @@ public static partial class StringResolver
 public static partial class TextLookup
 {
     public static string Get(int id) { return "hidden" + id; }
-}
-public static partial class TextResources
-{
-    public static string GetString(int id) { return "hidden" + id; }
 }
 public static partial class UI
 {

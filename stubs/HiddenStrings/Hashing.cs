@@ -2,10 +2,6 @@
 // each returns "hidden" + id, never the decoded text.
 namespace Hashing
 {
-    public static partial class StringResources
-    {
-        public static string GetString(int id) { return "hidden" + id; }
-    }
     public static partial class StringTable
     {
         public static string GetString(int id) { return "hidden" + id; }

@@ -10,11 +10,6 @@ namespace KeyResolver
     {
         public static string GetKey(int id) { return "hidden" + id; }
         public static string Lookup(int id) { return "hidden" + id; }
-        public static string XXk6PFq2s9Z(int id) { return "hidden" + id; }
-    }
-    public static partial class Keys
-    {
-        public static string Resolve(int id) { return "hidden" + id; }
     }
     public static partial class pBY6sitQ9EHqOpFb2X
     {

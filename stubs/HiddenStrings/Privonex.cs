@@ -100,10 +100,6 @@ namespace Privonex.MainSDK.V2.Common
     {
         public static string oiUx03UD9q(int id) { return "hidden" + id; }
     }
-    public static partial class StringResources
-    {
-        public static string Get(int id) { return "hidden" + id; }
-    }
 }
 namespace Privonex.MainSDK.V2.MyModels.Permissions
 {
@@ -115,13 +111,6 @@ namespace Privonex.MainSDK.V2.MyModels.Permissions
 namespace Privonex.MainSDK.V2.Security
 {
     public static partial class StringResources
-    {
-        public static string Get(int id) { return "hidden" + id; }
-    }
-}
-namespace Privonex.Platform.Client.Manager.IPC.Actions
-{
-    public static partial class StringTable
     {
         public static string Get(int id) { return "hidden" + id; }
     }
@@ -138,7 +127,6 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
     public static partial class StringTable
     {
         public static string Get(int id) { return "hidden" + id; }
-        public static string GetString(int id) { return "hidden" + id; }
     }
 }
 namespace Privonex.sogouapi

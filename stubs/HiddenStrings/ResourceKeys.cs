@@ -4,15 +4,7 @@ namespace ResourceKeys
 {
     public static partial class BlobTable
     {
-        public static string Decode(int id) { return "hidden" + id; }
-        public static string Get(int id) { return "hidden" + id; }
-        public static string GetKey(int id) { return "hidden" + id; }
         public static string GetString(int id) { return "hidden" + id; }
-        public static string Vken03WOebm(int id) { return "hidden" + id; }
-    }
-    public static partial class Decoder
-    {
-        public static string GetKey(int id) { return "hidden" + id; }
     }
     public static partial class KeyDecoder
     {
@@ -28,7 +20,6 @@ namespace ResourceKeys
     }
     public static partial class KeyTable
     {
-        public static string Get(int id) { return "hidden" + id; }
         public static string GetKey(int id) { return "hidden" + id; }
         public static string uSGSrOlLLo8(int id) { return "hidden" + id; }
     }

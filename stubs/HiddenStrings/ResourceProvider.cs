@@ -2,10 +2,6 @@
 // each returns "hidden" + id, never the decoded text.
 namespace ResourceProvider
 {
-    public static partial class KeyStore
-    {
-        public static string GetKey(int id) { return "hidden" + id; }
-    }
     public static partial class KeyTable
     {
         public static string Lookup(int id) { return "hidden" + id; }

@@ -2,10 +2,6 @@
 // each returns "hidden" + id, never the decoded text.
 namespace ResourceStrings
 {
-    public static partial class ResourceStrings
-    {
-        public static string UP4469R91Xh(int id) { return "hidden" + id; }
-    }
     public static partial class StringTable
     {
         public static string EUB6NyYlX5(int id) { return "hidden" + id; }

@@ -4,8 +4,6 @@ namespace Resources2
 {
     public static partial class StringTable
     {
-        public static string Get(int id) { return "hidden" + id; }
         public static string IaScqeL5lv(int id) { return "hidden" + id; }
-        public static string odjLB7b2vhx(int id) { return "hidden" + id; }
     }
 }

@@ -2,13 +2,8 @@
 // each returns "hidden" + id, never the decoded text.
 namespace StringResources
 {
-    public static partial class Messages
-    {
-        public static string AV0kKLnBrx(int id) { return "hidden" + id; }
-    }
     public static partial class StringTable
     {
         public static string BC6kQcfTFC(int id) { return "hidden" + id; }
-        public static string Get(int id) { return "hidden" + id; }
     }
 }

@@ -6,7 +6,6 @@ namespace StringTable
     {
         public static string Get(int id) { return "hidden" + id; }
         public static string HycmofqsWSa(int id) { return "hidden" + id; }
-        public static string Ne3r5NknnF(int id) { return "hidden" + id; }
     }
     public static partial class Strings
     {

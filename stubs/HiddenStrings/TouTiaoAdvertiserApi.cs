@@ -4,7 +4,6 @@ namespace TouTiaoAdvertiserApi
 {
     public static partial class ResourceStrings
     {
-        public static string Get(int id) { return "hidden" + id; }
         public static partial class StringTable
         {
             public static string Get(int id) { return "hidden" + id; }

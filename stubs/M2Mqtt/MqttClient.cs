@@ -147,7 +147,7 @@ namespace uPLibrary.Networking.M2Mqtt
             Send((byte)(0x30 | (qosLevel << 1) | (retain ? 1 : 0)), body.ToArray());
             if (qosLevel == 0)
             {
-                RaisePublished(id);
+                RaisePublished();
             }
             return id;
         }
@@ -201,10 +201,10 @@ namespace uPLibrary.Networking.M2Mqtt
                     switch (header >> 4)
                     {
                         case 3: OnPublish(header, body); break;
-                        case 4: RaisePublished(ReadId(body, 0)); break; // PUBACK
+                        case 4: RaisePublished(); break; // PUBACK
                         case 5: Send(0x62, new[] { body[0], body[1] }); break; // PUBREC -> PUBREL
                         case 6: OnPubrel(ReadId(body, 0)); break; // PUBREL of an inbound QoS 2 message
-                        case 7: RaisePublished(ReadId(body, 0)); break; // PUBCOMP
+                        case 7: RaisePublished(); break; // PUBCOMP
                         case 9:
                             ManualResetEvent ack;
                             if (subAcks.TryGetValue(ReadId(body, 0), out ack)) ack.Set();
@@ -223,7 +223,6 @@ namespace uPLibrary.Networking.M2Mqtt
         {
             int qos = (header >> 1) & 0x03;
             int len = (body[0] << 8) | body[1];
-            string topic = Encoding.UTF8.GetString(body, 2, len);
             int pos = 2 + len;
             ushort id = 0;
             if (qos > 0)
@@ -233,7 +232,7 @@ namespace uPLibrary.Networking.M2Mqtt
             }
             byte[] payload = new byte[body.Length - pos];
             Buffer.BlockCopy(body, pos, payload, 0, payload.Length);
-            var args = new MqttMsgPublishEventArgs(topic, payload, (header & 0x08) != 0, (byte)qos, (header & 0x01) != 0);
+            var args = new MqttMsgPublishEventArgs(payload);
             if (qos == 2)
             {
                 // Delivered once, when the broker releases it.
@@ -268,12 +267,12 @@ namespace uPLibrary.Networking.M2Mqtt
             });
         }
 
-        void RaisePublished(ushort id)
+        void RaisePublished()
         {
             Dispatch(() =>
             {
                 var handler = MqttMsgPublished;
-                if (handler != null) handler(this, new MqttMsgPublishedEventArgs(id, true));
+                if (handler != null) handler(this, new MqttMsgPublishedEventArgs());
             });
         }
 

@@ -14,8 +14,6 @@ namespace WpfAnimatedGif
         public static readonly DependencyProperty AnimatedSourceProperty = DependencyProperty.RegisterAttached(
             "AnimatedSource", typeof(ImageSource), typeof(ImageBehavior), new PropertyMetadata(null, OnAnimatedSourceChanged));
 
-        public static ImageSource GetAnimatedSource(Image obj) { return (ImageSource)obj.GetValue(AnimatedSourceProperty); }
-
         public static void SetAnimatedSource(Image obj, ImageSource value) { obj.SetValue(AnimatedSourceProperty, value); }
 
         private static void OnAnimatedSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

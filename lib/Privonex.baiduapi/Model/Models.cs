@@ -146,20 +146,6 @@ namespace Privonex.baiduapi.Model
         public int competition { get; set; }
     }
 
-    [Serializable]
-    public class getAccountLiveDataRequestInfo
-    {
-        public int dataType { get; set; }
-        public int device { get; set; }
-    }
-
-    [Serializable]
-    public class getAccountLiveDataResponseInfo
-    {
-        public long todayTotalClick { get; set; }
-        public double todayTotalCost { get; set; }
-    }
-
     /// <summary>getRealTimeData 的请求体。</summary>
     [Serializable]
     public class getRealTimeData

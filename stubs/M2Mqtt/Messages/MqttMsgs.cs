@@ -12,37 +12,16 @@ namespace uPLibrary.Networking.M2Mqtt.Messages
     /// <summary>A PUBLISH received from the broker (raised once per message, QoS 2 after PUBREL).</summary>
     public class MqttMsgPublishEventArgs : EventArgs
     {
-        public MqttMsgPublishEventArgs(string topic, byte[] message, bool dupFlag, byte qosLevel, bool retain)
+        public MqttMsgPublishEventArgs(byte[] message)
         {
-            Topic = topic;
             Message = message;
-            DupFlag = dupFlag;
-            QosLevel = qosLevel;
-            Retain = retain;
         }
 
-        public string Topic { get; private set; }
-
         public byte[] Message { get; private set; }
-
-        public bool DupFlag { get; private set; }
-
-        public byte QosLevel { get; private set; }
-
-        public bool Retain { get; private set; }
     }
 
     /// <summary>An own PUBLISH finished its flow (sent for QoS 0, PUBACK for QoS 1, PUBCOMP for QoS 2).</summary>
     public class MqttMsgPublishedEventArgs : EventArgs
     {
-        public MqttMsgPublishedEventArgs(ushort messageId, bool isPublished)
-        {
-            MessageId = messageId;
-            IsPublished = isPublished;
-        }
-
-        public ushort MessageId { get; private set; }
-
-        public bool IsPublished { get; private set; }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Threading;
-using App.Strings;
 using Privonex.Login.Logging;
 
 namespace Privonex.Login.Common

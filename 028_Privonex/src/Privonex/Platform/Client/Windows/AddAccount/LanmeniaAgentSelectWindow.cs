@@ -12,8 +12,6 @@ using Jw.Common;
 using Jw.Control;
 using Jw.Login.V3;
 using Jw.SDK.Ellanix;
-using Jw.SDK.Ellanix.User;
-using Jw.SDK.Ellanix.UserService;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.CustomControls.GridControl;

@@ -1,7 +1,6 @@
 using Jw.Control;
 using Jw.Login.V3;
 using Jw.SDK.Ellanix;
-using Jw.SDK.Ellanix.UserService;
 using Privonex.Platform.Client.CustomControls.GridControl;
 using Privonex.Platform.Client.CustomControls.TextBoxControl.Search;
 using Privonex.Platform.Client.CustomControls.Windows;

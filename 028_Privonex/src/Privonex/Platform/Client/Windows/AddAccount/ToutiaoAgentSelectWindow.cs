@@ -1,6 +1,4 @@
 using Jw.SDK.Ellanix;
-using Jw.SDK.Ellanix.UserService;
-using Jw.SDK.Ellanix.User;
 using Jw.Login.V3;
 using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Client.CustomControls.GridControl;

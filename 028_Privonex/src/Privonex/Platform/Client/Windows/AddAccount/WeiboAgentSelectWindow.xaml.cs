@@ -12,8 +12,6 @@ using Jw.Control;
 using InvokeHelper = Privonex.Platform.Domain.Common.InvokeHelper;
 using Jw.Login.V3;
 using Jw.SDK.Ellanix;
-using Jw.SDK.Ellanix.User;
-using Jw.SDK.Ellanix.UserService;
 using Privonex.Platform.Client.CustomControls.GridControl;
 using Privonex.Platform.Client.CustomControls.TextBoxControl.Search;
 using Privonex.Platform.Client.CustomControls.Windows;

@@ -7,7 +7,6 @@ using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.CustomControls.Windows;
 using Privonex.Platform.Client.Manager;
-using Privonex.Platform.Client.Manager.IPC;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Window;
 using ResourceStrings;

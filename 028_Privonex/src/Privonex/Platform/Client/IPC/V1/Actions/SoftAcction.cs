@@ -12,7 +12,6 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
     using Privonex.Platform.Client.Manager.Acc;
     using Privonex.Platform.Client.Manager.App;
     using Privonex.Platform.Client.Manager.Control;
-    using Privonex.Platform.Client.Manager.IPC;
     using Privonex.Platform.Domain.Common;
     using Privonex.Platform.Domain.Enums;
     using Privonex.Platform.Domain.Models;

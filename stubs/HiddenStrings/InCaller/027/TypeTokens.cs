@@ -1,10 +1,10 @@
-// Stand-in for the obfuscator's type-token accessor that 027 calls (as 005's TokenResolution.MetadataTokenResolver):
-// it resolves the token in the module it is compiled into, the caller's (027 links this file in). The tokens
-// are those of the original module, so the handle is whatever type stands at that token now; nothing maps them.
+// Stand-in for the obfuscator's type-token accessor that 027 calls (as 005's TokenResolution.MetadataTokenResolver).
+// Its tokens are those of the original module; this build's module holds other types at those numbers and nothing
+// maps them, so it gives no answer: the empty handle, which Type.GetTypeFromHandle turns into null.
 internal static class TypeTokens
 {
     internal static System.RuntimeTypeHandle zGH9Q51ZavmNX(int token)
     {
-        return typeof(TypeTokens).Module.ModuleHandle.GetRuntimeTypeHandleFromMetadataToken(token);
+        return default(System.RuntimeTypeHandle);
     }
 }

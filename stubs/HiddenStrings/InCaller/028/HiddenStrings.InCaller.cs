@@ -1,6 +1,5 @@
-// Stand-ins for the obfuscator's string accessors that this folder calls from its own namespaces (each
-// returns "hidden" + id, never the decoded text). They are compiled into the caller's assembly: in
-// HiddenStrings.dll these namespaces would hide same-named types of other assemblies.
+// Stand-ins for the obfuscator's string accessors that this folder calls as internal members (each
+// returns "hidden" + id, never the decoded text). They are compiled into the caller's assembly.
 // The string table the workbench controls read as fields (Enums_Doc.Common_Str.f<id>).
 internal static class Enums_Doc
 {

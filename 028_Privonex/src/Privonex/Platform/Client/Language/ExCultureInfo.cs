@@ -1,8 +1,8 @@
 namespace Privonex.Platform.Client.Language.CultureInfo
 {
     /// <summary>
-    /// The shell's language strings that the SLanmenia agent picker reads. Their resource table is not
-    /// in the repo, so each string is its own key.
+    /// Stand-in for the shell's language strings that the SLanmenia agent picker reads: their resource table
+    /// is not in the repo, so each string is its own key.
     /// </summary>
     internal static class ExCultureInfo
     {

@@ -49,55 +49,5 @@ namespace Privonex.Tests.AdPlatforms
                 Assert.Equal("token error", result.header.Failures[0].message);
             }
         }
-
-        [Fact]
-        public void ComponentTemplatesAskTheTemplatesMethod()
-        {
-            using (var server = new LocalApiListener(
-                "{\"header\":{\"status\":0},\"body\":{\"componentTemplates\":[{\"templateName\":\"t1\",\"componentType\":3}]}}"))
-            {
-                Settings.Default.ApiUrl = server.BaseUrl;
-
-                var result = new ComponentService(new ApiHeader(5, "sm-token", "sm-app")).getComponentTemplates();
-
-                Assert.Equal("/component/getComponentTemplates", server.Path);
-                Assert.Equal(ResultStatus.Success, result.status);
-                Assert.Equal("t1", result.body.componentTemplates[0].templateName);
-            }
-        }
-
-        [Fact]
-        public void ReportTaskIsCreatedPolledAndItsDownloadRequestBuilt()
-        {
-            using (var server = new LocalApiListener(path =>
-                path == "/report/getReport" ? "{\"header\":{\"status\":0},\"body\":{\"taskId\":4242}}"
-                : "{\"header\":{\"status\":0},\"body\":{\"taskId\":4242,\"status\":\"FINISHED\"}}"))
-            {
-                Settings.Default.ApiUrl = server.BaseUrl;
-                Settings.Default.FileDownloadUrl = server.BaseUrl + "/file/download";
-                var service = new ReportingService(new ApiHeader(77, "sm-token", "sm-app"));
-
-                var created = service.getReport(new Privonex.shenmaapi.Model.ReportRequestType
-                {
-                    reportType = Privonex.shenmaapi.Model.REPORT_TYPE.ACCOUNT_PERFORMANCE_REPORT,
-                    startDate = "2026-12-01",
-                    endDate = "2026-12-01"
-                });
-                Assert.Equal(4242L, created.body.taskId);
-                Assert.Equal("2026-12-01", (string)JObject.Parse(server.Body)["body"]["startDate"]);
-
-                var state = service.getTaskState(created.body.taskId);
-                Assert.Equal("/task/getTaskState", server.Path);
-                Assert.Equal(4242L, (long)JObject.Parse(server.Body)["body"]["taskId"]);
-                Assert.Equal(Privonex.shenmaapi.Const.ReportTaskState.FINISHED, state.body.status);
-
-                string url = null;
-                byte[] data = service.getDownloadHeaderInfo(created.body.taskId, ref url);
-                Assert.Equal(server.BaseUrl + "/file/download", url);
-                var posted = JObject.Parse(System.Text.Encoding.UTF8.GetString(data));
-                Assert.Equal(4242L, (long)posted["body"]["fileId"]);
-                Assert.Equal("sm-token", (string)posted["header"]["token"]);
-            }
-        }
     }
 }

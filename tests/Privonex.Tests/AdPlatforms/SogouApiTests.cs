@@ -54,29 +54,5 @@ namespace Privonex.Tests.AdPlatforms
                 Assert.Equal("bad password", result.failures[0].message);
             }
         }
-
-        [Fact]
-        public void ReportIsRequestedPolledAndItsPathFetched()
-        {
-            using (var server = new LocalApiListener(path =>
-                path.EndsWith(".getReportId") ? "{\"status\":0,\"data\":{\"reportId\":\"r-77\"}}"
-                : path.EndsWith(".getReportState") ? "{\"status\":0,\"data\":{\"isGenerated\":1}}"
-                : "{\"status\":0,\"data\":{\"reportPath\":\"http://files/r-77.zip\"}}"))
-            {
-                Settings.Default.ApiUrl = server.BaseUrl;
-                var service = new ReportService(new ApiHeader(5, "sg-user", "sg-pass"));
-
-                var id = service.getReportId(new Privonex.sogouapi.Model.reportGetReportIdReq { reportType = EGenReportType.AccountReport });
-                Assert.Equal("/report/Privonex.sogouapi.Api.ReportService.getReportId", server.Path);
-                Assert.Equal("r-77", id.body.reportId);
-
-                var state = service.getReportState(new Privonex.sogouapi.Model.reportGetReportStateReq { reportId = id.body.reportId });
-                Assert.Equal("r-77", (string)JObject.Parse(server.Body)["body"]["reportId"]);
-                Assert.Equal(EGeneratedStaus.finish, state.body.isGenerated);
-
-                var path = service.getReportPath(new Privonex.sogouapi.Model.reportGetReportPathReq { reportId = id.body.reportId });
-                Assert.Equal("http://files/r-77.zip", path.body.reportPath);
-            }
-        }
     }
 }

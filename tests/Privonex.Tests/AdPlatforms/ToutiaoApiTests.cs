@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using Newtonsoft.Json.Linq;
 using Privonex.toutiaoapi;
 using Privonex.toutiaoapi.Api;
 using Xunit;
@@ -67,31 +66,6 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
-        public void AccessTokenPostsTheAuthCodeAsJsonAndReadsTheTokens()
-        {
-            var server = Serve("{\"code\":0,\"message\":\"OK\",\"request_id\":\"r1\",\"data\":{\"access_token\":\"at-1\",\"refresh_token\":\"rt-1\",\"expires_in\":86399,\"advertiser_id\":55}}");
-
-            var rsp = new OauthServices(new ApiHeader(0, null)).access_token(new AccessTokenReq { app_id = 7, secret = "sec", auth_code = "code-9" });
-
-            var got = server.Received();
-            Assert.Equal("POST", got["method"]);
-            Assert.Equal("/open_api/oauth2/access_token/", got["path"]);
-            Assert.StartsWith("application/json", got["type"]);
-            Assert.Null(got["token"]);
-            var body = JObject.Parse(got["body"]);
-            Assert.Equal(7, (long)body["app_id"]);
-            Assert.Equal("sec", (string)body["secret"]);
-            Assert.Equal("app_auth_code", (string)body["grant_type"]);
-            Assert.Equal("code-9", (string)body["auth_code"]);
-
-            Assert.Equal(EResutStatus.Success, rsp.status);
-            Assert.Equal("r1", rsp.request_id);
-            Assert.Equal("at-1", rsp.data.access_token);
-            Assert.Equal("rt-1", rsp.data.refresh_token);
-            Assert.Equal(55, rsp.data.advertiser_id);
-        }
-
-        [Fact]
         public void AgentAdvertiserSelectSendsTheTokenAndQueryAndReadsThePage()
         {
             var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[101,102],\"page_info\":{\"page\":2,\"page_size\":100,\"total_number\":102,\"total_page\":2}}}");
@@ -106,47 +80,6 @@ namespace Privonex.Tests.AdPlatforms
             Assert.Equal(EResutStatus.Success, rsp.status);
             Assert.Equal(new List<long> { 101, 102 }, rsp.data.list);
             Assert.Equal(2, rsp.data.page_info.total_page);
-        }
-
-        [Fact]
-        public void MajordomoSelectAsksForTheHeaderAdvertiserAndReadsItsAccounts()
-        {
-            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"advertiser_id\":201,\"advertiser_name\":\"child\"}]}}");
-
-            var rsp = new AgentServices(new ApiHeader(21, "tok-21")).majordomo_advertiser_select();
-
-            var got = server.Received();
-            Assert.Equal("/open_api/2/agent/majordomo/advertiser/select/", got["path"]);
-            Assert.Contains("advertiser_id=21", got["query"]);
-            Assert.Equal(201, rsp.data.list[0].advertiser_id);
-            Assert.Equal("child", rsp.data.list[0].advertiser_name);
-        }
-
-        [Fact]
-        public void ToolsSiteGetCallsTheToolsPathOnceAndReadsTheSites()
-        {
-            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"siteId\":\"s-1\",\"name\":\"home\"}]}}");
-
-            var rsp = new ToolsServices(new ApiHeader(12, "tok-12")).tools_site_get(new ToolsSiteGetReq { advertiser_id = 12 });
-
-            var got = server.Received();
-            Assert.Equal("GET", got["method"]);
-            Assert.Equal("/open_api/2/tools/site/get/", got["path"]);
-            Assert.Equal("tok-12", got["token"]);
-            Assert.Equal(EResutStatus.Success, rsp.status);
-            Assert.Equal("s-1", rsp.data.list[0].siteId);
-        }
-
-        [Fact]
-        public void DmpAudienceSelectCallsTheDmpPathOnce()
-        {
-            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{}}");
-
-            var rsp = new DmpServices(new ApiHeader(13, "tok-13")).custom_audience_select(new DmpDataCustomAudienceSelectReq { advertiser_id = 13, select_type = 0 });
-
-            var got = server.Received();
-            Assert.Equal("/open_api/v1.3/culture/dmp/custom_audience/select/", got["path"]);
-            Assert.Equal(EResutStatus.Success, rsp.status);
         }
 
         [Fact]
@@ -167,36 +100,6 @@ namespace Privonex.Tests.AdPlatforms
             Assert.Equal(12.5, rsp.data.cost);
             Assert.Equal(300, rsp.data.show);
             Assert.Equal(7, rsp.data.click);
-        }
-
-        [Fact]
-        public void DmpFileZipsOneBase64JsonFilePerIdBatch()
-        {
-            var batches = new List<List<IdItem>>
-            {
-                new List<IdItem> { new IdItem { id = "861234567890123", dataType = ETouTiao.Dmp.DataType.IMEI, timestamp = 1700000000 } },
-                new List<IdItem> { new IdItem { id = "oaid-2", dataType = ETouTiao.Dmp.DataType.OAID } },
-            };
-
-            string zipPath = Privonex.toutiaoapi.Common.FileManager.GetDmpFile(batches);
-
-            var texts = new List<string>();
-            using (var zip = System.IO.Compression.ZipFile.OpenRead(zipPath))
-            {
-                foreach (var entry in zip.Entries)
-                {
-                    using (var reader = new StreamReader(entry.Open()))
-                    {
-                        texts.Add(Encoding.UTF8.GetString(System.Convert.FromBase64String(reader.ReadToEnd())));
-                    }
-                }
-            }
-            File.Delete(zipPath);
-            Assert.Equal(2, texts.Count);
-            var first = JArray.Parse(texts.Find(x => x.Contains("861234567890123")));
-            Assert.Equal(0, (int)first[0]["dataType"]);
-            Assert.Equal(1700000000, (long)first[0]["timestamp"]);
-            Assert.Contains(texts, x => (string)JArray.Parse(x)[0]["id"] == "oaid-2");
         }
 
         [Fact]

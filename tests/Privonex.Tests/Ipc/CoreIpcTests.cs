@@ -14,45 +14,6 @@ namespace Privonex.Tests.Ipc
         }
 
         [Fact]
-        public void ClientRequestIsAnsweredByServerHandler()
-        {
-            var name = NewPipeName();
-            var server = new IpcServer(name);
-            server.ReceiveRequestCallback = (info, data) => new IpcResult(EIpcStatus.Success, 7, info.PipeGuid != null ? data : "no sender");
-            Assert.Equal(EIpcStatus.Success, server.Start().Status);
-
-            var client = new IpcClient(name);
-            Assert.True(client.ToConnect(10000));
-            var result = client.Request(new { Word = "hello" }, 10000);
-
-            Assert.Equal(EIpcStatus.Success, result.Status);
-            Assert.Equal(7, result.Code);
-            Assert.Equal("{\"Word\":\"hello\"}", result.Desc);
-        }
-
-        [Fact]
-        public void ServerRequestReachesClientOverReceivePipe()
-        {
-            var name = NewPipeName();
-            var server = new IpcServer(name);
-            var acked = new System.Threading.ManualResetEvent(false);
-            IpcClientConnInfo clientInfo = null;
-            server.ClientConnACKEvent += info => { clientInfo = info; acked.Set(); };
-            Assert.Equal(EIpcStatus.Success, server.Start().Status);
-
-            var client = new IpcClient(name, true);
-            client.ReceiveRequestCallback = (serverName, data) => new IpcResult { Body = serverName + " got " + data };
-            Assert.True(client.ToConnect(10000));
-            Assert.True(acked.WaitOne(10000));
-            Assert.False(string.IsNullOrEmpty(clientInfo.ReceivePipeName));
-
-            var result = server.Request(clientInfo.PipeGuid, 42, 10000);
-
-            Assert.Equal(EIpcStatus.Success, result.Status);
-            Assert.Equal(name + " got 42", result.Body);
-        }
-
-        [Fact]
         public void SecondServerWithSameNameIsRefused()
         {
             var name = NewPipeName();

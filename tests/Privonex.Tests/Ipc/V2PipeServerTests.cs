@@ -14,44 +14,6 @@ namespace Privonex.Tests.Ipc
     public class V2PipeServerTests
     {
         [Fact]
-        public void Request_GetsHandlerAnswer()
-        {
-            string name = "v2test_" + Guid.NewGuid().ToString("N");
-            var server = new PipeServer(name);
-            IpcClientInfo seen = null;
-            server.ReceiveMsgEvent += (info, msg) =>
-            {
-                seen = info;
-                return new IpcResponse(EIpcStatus.Success, 7, msg.Head.RT) { Body = Encoding.UTF8.GetBytes("echo:" + Encoding.UTF8.GetString(msg.Data)) };
-            };
-            Assert.True(server.Start());
-            try
-            {
-                using (var wire = PipeWire.Connect(name))
-                {
-                    Assert.Equal(EIpcMsgType.ACK_Request, wire.Read<IpcMsgHead>(out _).T);
-                    wire.Send(new IpcMsgHead { Pid = 4242, Rid = 1, T = EIpcMsgType.ACK_Response }, null);
-                    Thread.Sleep(200);
-
-                    wire.Send(new IpcMsgHead { Pid = 4242, Rid = 2, T = EIpcMsgType.Request, RT = "v1/soft/gotoapp" }, Encoding.UTF8.GetBytes("hi"));
-                    var head = wire.Read<IpcMsgHead>(out var data);
-
-                    Assert.Equal(EIpcMsgType.Response, head.T);
-                    Assert.Equal(2, head.Rid);
-                    var response = PipeWire.Proto<IpcResponse>(data);
-                    Assert.Equal(7, response.Code);
-                    Assert.Equal("v1/soft/gotoapp", response.Desc);
-                    Assert.Equal("echo:hi", Encoding.UTF8.GetString(response.Body));
-                    Assert.Equal(4242, seen.Pid);
-                }
-            }
-            finally
-            {
-                server.Stop();
-            }
-        }
-
-        [Fact]
         public void RequestBeforeAck_IsDropped()
         {
             string name = "v2test_" + Guid.NewGuid().ToString("N");

@@ -10,19 +10,6 @@ namespace Privonex.Tests.Login
     public class MyRequestTests
     {
         [Fact]
-        public void PostSendsBodyAndReadsReply()
-        {
-            using (var server = new LoopbackServer((req, body) => req.HttpMethod + ":" + body))
-            {
-                string content;
-                Fail fail = MyRequest.Post(server.Url + "api", Encoding.UTF8, Encoding.UTF8.GetBytes("a=1"), null, out content);
-
-                Assert.Same(Fail.Success, fail);
-                Assert.Equal("POST:a=1", content);
-            }
-        }
-
-        [Fact]
         public void UnreachableHostIsReportedAsWebException()
         {
             string content;

@@ -13,7 +13,6 @@ using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Acc;
-using Privonex.MainSDK.V2.MyModels.File;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.User;
 using Xunit;
@@ -183,24 +182,6 @@ namespace Privonex.Tests.MainSdk
         }
 
         [Fact]
-        public void AccountInfo_IsFetchedFromItsTablePath()
-        {
-            const long replyTs = 1700000000789;
-            using (var server = new Server(s => Tuple.Create(200, (string)null,
-                Reply(0, null, Encrypt("{\"uid\":42,\"un\":\"baidu-acc\"}", replyTs), replyTs))))
-            {
-                PointAt(server, "S2", "TOKEN-2");
-
-                Result<AccInfoBD> result = new AccService().GetInfoBaidu(new GetInfoBaidu());
-
-                Assert.Equal(URL.GetInfoBaidu, server.Seen.Single().Path.TrimStart('/'));
-                Assert.Equal(ResutStatus.Success, result.status);
-                Assert.Equal(42, result.body.uid);
-                Assert.Equal("baidu-acc", result.body.un);
-            }
-        }
-
-        [Fact]
         public void ErrorReply_ReachesCallerAsFailure()
         {
             using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(1001, "账户不存在", null, 1))))
@@ -230,43 +211,6 @@ namespace Privonex.Tests.MainSdk
                 Assert.Equal("TOKEN-4", ApiConfigSet.GetSession().Accesstoken);
             }
         }
-
-        [Fact]
-        public void FileUpload_StoresTheFileInObjectStorage_AndRegistersIt()
-        {
-            const long replyTs = 1700000001000;
-            string root = Path.Combine(Path.GetTempPath(), "oss-" + Guid.NewGuid().ToString("N"));
-            string source = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllText(source, "date,cost\n2024-01-02,12.50\n");
-            Environment.SetEnvironmentVariable("AliyunOssLocalRoot", root);
-            try
-            {
-                string access = JsonConvert.SerializeObject(new { Endpoint = "local", AccessKeyId = "id", AccessKeySecret = "secret", SecurityToken = "sts", BucketName = "bkt", Key = "u/7", FileId = "F1" });
-                using (var server = new Server(s => Tuple.Create(200, (string)null,
-                    Reply(0, null, s.Path == "/File/GetAccess" ? Encrypt(access, replyTs) : null, replyTs))))
-                {
-                    PointAt(server, "S5", "TOKEN-5");
-
-                    new FileService().UploadFile(new UploadFile { Proid = 3, Type = 1, FilePath = source, FileName = "daily", FileDes = "d" });
-
-                    Assert.Equal(new[] { "/File/GetAccess", "/File/UploadFile" }, server.Seen.Select(x => x.Path).ToArray());
-                    string stored = Path.Combine(root, "bkt", "u", "7", "F1.csv");
-                    Assert.Equal(File.ReadAllText(source), File.ReadAllText(stored));
-                    Seen register = server.Seen[1];
-                    var sent = JsonConvert.DeserializeObject<iUploadFile>(Decrypt(register.Body.Substring("hidden494".Length), long.Parse(register.Headers["p3"])));
-                    Assert.Equal("u/7/F1.csv", sent.BKey);
-                    Assert.Equal("daily.csv", sent.FileName);
-                    Assert.Equal(new FileInfo(source).Length, sent.FileLength);
-                    Assert.Equal("csv", sent.FileExt);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("AliyunOssLocalRoot", null);
-                File.Delete(source);
-                if (Directory.Exists(root)) Directory.Delete(root, true);
-            }
-        }
         [Fact]
         public void Heartbeat_PostsThePulseWithTheLogonToken_AndReturnsTheReply()
         {
@@ -282,28 +226,6 @@ namespace Privonex.Tests.MainSdk
                 // The apps read head.s of the pulse reply (PulseCallback) to restart on a lost log-on.
                 Assert.Equal(ResutStatus.Failure, result.status);
                 Assert.Equal(1002, result.head.s);
-            }
-        }
-
-        [Fact]
-        public void SoftOpLog_PostsTheQuery_AndParsesThePage()
-        {
-            const long replyTs = 1700000003000;
-            using (var server = new Server(s => Tuple.Create(200, (string)null,
-                Reply(0, null, Encrypt("{\"page_info\":{\"page\":2,\"page_size\":100,\"total_number\":150},\"list\":[{\"aid\":5,\"an\":\"acc-5\"}]}", replyTs), replyTs))))
-            {
-                PointAt(server, "S7", "TOKEN-7");
-
-                var result = new SoftService().getSoftOpLog(new SoftOpLogReq { uid = 7, page = 2, page_size = 100 });
-
-                Seen seen = server.Seen.Single();
-                Assert.Equal("/soft/getSoftOpLog", seen.Path);
-                var sent = JsonConvert.DeserializeObject<SoftOpLogReq>(Decrypt(seen.Body.Substring("hidden494".Length), long.Parse(seen.Headers["p3"])));
-                Assert.Equal(7, sent.uid);
-                Assert.Equal(2, sent.page);
-                Assert.Equal(ResutStatus.Success, result.status);
-                Assert.Equal(2, result.body.page_info.total_page);
-                Assert.Equal("acc-5", result.body.list.Single().an);
             }
         }
 

@@ -2372,8 +2372,8 @@ namespace Privonex.ExtensionKeyword.Client
         private void Platform_Checked(object sender, RoutedEventArgs e)
         {
             var edit = sender as RadioButton;
-            // The RadioButton Tag is cast straight to EPlatform. Baidu uses 0, QH360 uses 1, Sogou
-            // uses 2 and Velsalix uses 3, so each Tag must stay equal to its enum value.
+            // The RadioButton Tag is cast straight to EPlatform. Baidu uses 0, QH360 uses 3, Sogou
+            // uses 2 and Velsalix uses 14, so each Tag must stay equal to its enum value.
             platform = (EPlatform)edit.Tag.ToInt();
         }
 

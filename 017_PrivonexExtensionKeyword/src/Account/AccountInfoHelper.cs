@@ -93,7 +93,7 @@ namespace Privonex.ExtensionKeyword.Account
                     return GetQH360Plans(account);
                 case EPlatform.Sogou:
                     return GetSogouPlans(account);
-                case EPlatform.神马:
+                case EPlatform.Velsalix:
                     return GetVelsalixPlans(account);
                 default:
                     return new List<MPlan>();
@@ -247,7 +247,7 @@ namespace Privonex.ExtensionKeyword.Account
                     return GetQH360Groups(plan);
                 case EPlatform.Sogou:
                     return GetSogouGroups(plan);
-                case EPlatform.神马:
+                case EPlatform.Velsalix:
                     return GetVelsalixGroups(plan);
                 default:
                     return new List<MGroup>();

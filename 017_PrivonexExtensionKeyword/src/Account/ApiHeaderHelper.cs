@@ -69,7 +69,7 @@ namespace Privonex.ExtensionKeyword.Account
         /// </summary>
         public static Privonex.shenmaapi.ApiHeader GetVelsalixApiHeader(long accountId)
         {
-            if (!FindMAccount(EPlatform.神马, accountId, out MAccount account))
+            if (!FindMAccount(EPlatform.Velsalix, accountId, out MAccount account))
             {
                 return null;
             }

@@ -198,7 +198,7 @@ namespace Privonex.ExtensionKeyword.Common
                 // skips its work during a refresh; the finally block sets it back to true on every
                 // exit path, including a failed status or an exception.
                 AppGlobal.LoadPlatComplate = false;
-                var res = APIServiceV2.GetAccList(new List<EPlatform>() { EPlatform.Bid, EPlatform.Baidu, EPlatform.So, EPlatform.神马, EPlatform.S360 }, EProduct.ExtendKeyword);
+                var res = APIServiceV2.GetAccList(new List<EPlatform>() { EPlatform.Bid, EPlatform.Baidu, EPlatform.So, EPlatform.Velsalix, EPlatform.S360 }, EProduct.ExtendKeyword);
                 if (res.status != ResutStatus.Success)
                 {
                     MyLog.Common.Print.Error("更新平台账户缓存失败：" + res.GetFirstErroMsg());

@@ -2062,7 +2062,7 @@ namespace Privonex.ExtensionKeyword.Client.Extension
         private void RadioButton_SearchPlat_Checked(object sender, RoutedEventArgs e)
         {
             var rd = sender as RadioButton;
-            // The radio Tag values come from the XAML (Baidu 0, 360 1, Sogou 2, Velsalix 3) and are
+            // The radio Tag values come from the XAML (Baidu 0, 360 3, Sogou 2, Velsalix 14) and are
             // cast straight to EPlatform. They must stay in step with that enum.
             _SearchPlat = (EPlatform) (rd.Tag.ToInt());
         }

@@ -168,7 +168,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
                     case EPlatform.Sogou:
                         product = EProduct.Sogou;
                         break;
-                    case EPlatform.神马:
+                    case EPlatform.Velsalix:
                         product = EProduct.Sm;
                         break;
                     default:

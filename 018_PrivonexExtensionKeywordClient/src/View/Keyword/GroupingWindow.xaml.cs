@@ -323,7 +323,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                     return EProduct.搜狗PC关键词;
                 case EPlatform.QH360:
                     return EProduct.七奥360PC关键词;
-                case EPlatform.神马:
+                case EPlatform.Velsalix:
                     return EProduct.神马PC关键词;
             }
             // Platforms not listed here map to 0, not to a named product.
@@ -338,7 +338,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                     return "360管家";
                 case EPlatform.Sogou:
                     return "搜狗管家";
-                case EPlatform.神马:
+                case EPlatform.Velsalix:
                     return "神马管家";
                 case EPlatform.Baidu:
                     return "百度管家";

@@ -549,7 +549,7 @@ namespace Privonex.AccountWarning.Client.Manager
                     cs = cost,
                     vw = show,
                     ck = clicks,
-                    plat = EPlatform.神马,
+                    plat = EPlatform.Velsalix,
                     stat = accountInfo?.userStat ?? 0,
                     ts = GetTimeStamp_Millisecond(DateTime.Now),
                     valid = true,
@@ -558,7 +558,7 @@ namespace Privonex.AccountWarning.Client.Manager
 
                 var currDateTime = DateTime.Now;
                 var reportHour = GetVelsalixAccountDaily(aAcc, currDateTime.Date.AddDays(-7).ToString("yyyy-MM-dd"), currDateTime.ToString("yyyy-MM-dd"));
-                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.神马, reportHour, currDateTime.Date.AddDays(-7), currDateTime);
+                AccountManager.SetWarnRptHour(aAcc.Aid, accountInfo?.budget ?? 0, EPlatform.Velsalix, reportHour, currDateTime.Date.AddDays(-7), currDateTime);
 
                 #endregion
             }
@@ -924,7 +924,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 case EPlatform.Sogou:
                     CheckSogouAccount(MAcc);
                     break;
-                case EPlatform.神马:
+                case EPlatform.Velsalix:
                     CheckVelsalixAccount(MAcc);
                     break;
                 case EPlatform.TouTiao:

@@ -121,7 +121,7 @@ namespace Privonex.AccountWarning.Client.Manager{
             {
                 switch (aAlert.plat)
                 {
-                    case EPlatform.com:
+                    case EPlatform.Baidu:
                         return "com.smark.black";
                     case EPlatform.Sogou:
                         return "com.smark.Panda";
@@ -240,11 +240,11 @@ namespace Privonex.AccountWarning.Client.Manager{
                     {
                         lAlertDelItem.Add(item);
 
-                        // Each item on platform com is sent together with a baiduOAuth item that
+                        // Each Baidu item is sent together with a baiduOAuth item that
                         // has the same aid and uid, so both alert records are deleted.
                         switch (item.plat)
                         {
-                            case EPlatform.com:
+                            case EPlatform.Baidu:
                                 lAlertDelItem.Add(new WarnAlertDelItem() { plat = EPlatform.baiduOAuth, aid = item.aid, uid = item.uid });
                                 break;
                             default:
@@ -322,7 +322,7 @@ namespace Privonex.AccountWarning.Client.Manager{
             {
                 case EPlatform.Sogou:
                     return !(SogouLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);
-                case EPlatform.com:
+                case EPlatform.Baidu:
                     return !(BaiduLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);
                 case EPlatform.Velsalix:
                     return !(VelsalixLogin.CheckLoginStatus(accModel.AccountID, false) == ELoginApiStatus.Sucessed);

@@ -637,10 +637,10 @@ namespace Privonex.AccountWarning.Client
                 var eveModel = obj as AccountAlertModel;
 
                 // The platform filter is checked before the name. VPlatform holds an EPlatform
-                // name, so the model's VPlatform must use the same spelling or every row is
-                // hidden. A row that is not an AccountAlertModel, or has a null VPlatform or
-                // AccountName, throws here and the catch below excludes it.
-                if (VPlatform != null && !eveModel.VPlatform.Equals(VPlatform))
+                // name, compared with the name of the row's EPlatform. A row that is not an
+                // AccountAlertModel, or has a null AccountName, throws here and the catch below
+                // excludes it.
+                if (VPlatform != null && !eveModel.EPlatform.ToString().Equals(VPlatform))
                     return false;
 
                 if (string.IsNullOrEmpty(name))

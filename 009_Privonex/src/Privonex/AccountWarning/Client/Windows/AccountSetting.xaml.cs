@@ -31,7 +31,7 @@ namespace Privonex.AccountWarning.Client.Windows
 
         /// <summary>
         /// This is the row cap for each panel, applied to each of the six panels separately.
-        /// Example: Cost can hold 20 rows with cd Current plus 20 other rows, so up to 40 items end
+        /// Example: Cost can hold 20 rows with cd None plus 20 other rows, so up to 40 items end
         /// up in one CostPip list.
         /// </summary>
         private int maxLength = 20;
@@ -91,7 +91,7 @@ namespace Privonex.AccountWarning.Client.Windows
                                                 foreach (MainSDK.V2.MyModels.User.AccDaySpaceItem acc in items)
                                                 {
                                                     // The panel a loaded row goes to depends only on its
-                                                    // cd. Rows with cd Current go to the All panel and
+                                                    // cd. Rows with cd None go to the All panel and
                                                     // every other cd goes to the Part panel. On save the
                                                     // two panels are merged into one list per type, so
                                                     // cd is the only thing that separates them again.

@@ -227,7 +227,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
 
             accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Greater : EWarnConditon.Lesser;
 
-            accDaySpace.cd = EWarnCompareData.CompareLastWeek;
+            accDaySpace.cd = EWarnCompareData.None;
             accDaySpace.vt = EWarnValueType.Fix;
 
             return true;

@@ -212,7 +212,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
             // Index 0 is ">" and maps to more. Index 1 is "<" and maps to less, matching how
             // InitData restores it.
             accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Greater : EWarnConditon.Lesser;
-            accDaySpace.cd = EWarnCompareData.CompareTodayBudget;
+            accDaySpace.cd = EWarnCompareData.None;
             accDaySpace.vt = EWarnValueType.Fix;
             return true;
         }

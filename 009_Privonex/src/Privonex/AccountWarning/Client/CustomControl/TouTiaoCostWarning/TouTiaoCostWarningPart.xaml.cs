@@ -383,7 +383,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.TouTiaoCostWarning
             accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? EWarnConditon.LesserEqual : EWarnConditon.GreaterEqual;
             // Every row gets the same compare data and the Per value type. This fits the 0–100
             // clamp applied while typing.
-            accDaySpace.cd = EWarnCompareData.None;
+            accDaySpace.cd = EWarnCompareData.CompareTodayBudget;
             accDaySpace.vt = EWarnValueType.Percent;
 
             return true;

@@ -5,7 +5,6 @@ namespace Jw.Common
     /// </summary>
     public enum EModule
     {
-        SoftTool,
-        WorkRemind
+        WorkRemind = 1
     }
 }

@@ -20,13 +20,5 @@ namespace Jw.Common
                 return reader.ReadToEnd();
             }
         }
-
-        /// <summary>
-        /// 把 gzip 文件解压为 savePath 文件：与 Pro.Common.MyCompression 同一实现。
-        /// </summary>
-        public static bool UnMakeGZipFile(string gzipFile, string savePath)
-        {
-            return Pro.Common.MyCompression.UnMakeGZipFile(gzipFile, savePath);
-        }
     }
 }

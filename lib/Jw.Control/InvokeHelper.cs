@@ -27,22 +27,6 @@ namespace Jw.Control
             });
         }
 
-        /// <summary>Queues the action on the dispatcher; the caller does not wait.</summary>
-        public static void BeginInvoke(DispatcherObject aControl, Action aAction, string aMethodName = "")
-        {
-            Run("BeginInvoke", aControl, aAction, aMethodName, d => d.BeginInvoke(Guard("BeginInvoke", aAction, aMethodName)));
-        }
-
-        /// <summary>Runs the action inline when already on the dispatcher thread, else queues it.</summary>
-        public static void BeginInvokeOnCheck(DispatcherObject aControl, Action aAction, string aMethodName = "")
-        {
-            Run("BeginInvokeOnCheck", aControl, aAction, aMethodName, d =>
-            {
-                if (d.CheckAccess()) aAction();
-                else d.BeginInvoke(Guard("BeginInvokeOnCheck", aAction, aMethodName));
-            });
-        }
-
         private static void Run(string aInvokeName, DispatcherObject aControl, Action aAction, string aMethodName, Action<Dispatcher> aOnDispatcher)
         {
             try

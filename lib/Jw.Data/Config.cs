@@ -6,15 +6,11 @@ namespace Jw.Data
     /// <summary>Start of the local data layer: the SQLite files of every space live under one folder.</summary>
     public static class Config
     {
-        /// <summary>The timeout (seconds) given at the start.</summary>
-        public static int Timeout { get; private set; }
-
         /// <summary>Points the SQLite layer at aDBPath (created when missing).</summary>
         public static void ServerStart(string aDBPath, int aTimeout)
         {
             Directory.CreateDirectory(aDBPath);
             DBConfig.DBPath = aDBPath;
-            Timeout = aTimeout;
         }
     }
 }

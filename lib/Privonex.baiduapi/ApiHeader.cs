@@ -20,14 +20,11 @@ namespace Privonex.baiduapi
 
         public ApiHeader(long? aAccountId, string aUserName, string aPassword, string aToken, string aTarget)
         {
-            AccountId = aAccountId;
             UserName = aUserName;
             Password = aPassword;
             Token = aToken;
             Target = aTarget;
         }
-
-        public long? AccountId { get; set; }
 
         public string UserName { get; set; }
 

@@ -5,7 +5,6 @@ namespace Privonex.baiduapi
 {
     public enum ResultStatus
     {
-        UnKnow = -1,
         Success = 0,
         PartialSuccess = 1,
         Fail = 2,

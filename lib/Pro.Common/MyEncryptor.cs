@@ -7,14 +7,13 @@ using Pro.Common.Log;
 namespace Pro.Common
 {
     /// <summary>
-    /// 加解密：本地存储用 (Local)、接口数据用 (Main、Deploy)，以及 MD5。
+    /// 加解密：本地存储用 (Local)、接口数据用 (Deploy)，以及 MD5。
     /// 密串 = 随机前缀 + DES(明文) 的十六进制 + 随机后缀；动态密钥密串 = 随机令牌 + MD5(安全令牌+时间戳) + DES(明文)。
     /// 密钥与 Privonex.MainSDK 中同一加密类一样，只放占位值 (真实密钥不在仓库中)。
     /// </summary>
     public class MyEncryptor
     {
         public static readonly MyEncryptor Local = new MyEncryptor("YOUR_SECURITY_TOKEN", "YOUR_KEY", 6, 5, 5);
-        public static readonly MyEncryptor Main = new MyEncryptor("YOUR_SECURITY_TOKEN", "YOUR_KEY", 6, 5, 5);
         public static readonly MyEncryptor Deploy = new MyEncryptor("YOUR_SECURITY_TOKEN", "YOUR_KEY", 6, 5, 5);
 
         private readonly string _securitytoken;//安全令牌

@@ -47,27 +47,11 @@ namespace Pro.Common
         }
 
         /// <summary>
-        /// 当前时间距 1970-01-01 (UTC) 的毫秒数。
-        /// </summary>
-        public static long TotalMilliseconds()
-        {
-            return GetDatatimeToJavaCalendarTimeInMillis(DateTime.Now);
-        }
-
-        /// <summary>
         /// 时间距 1970-01-01 (UTC) 的毫秒数，同 Java 的 Calendar.getTimeInMillis()。
         /// </summary>
         public static long GetDatatimeToJavaCalendarTimeInMillis(DateTime time)
         {
             return (long)(time.ToUniversalTime() - UnixEpoch).TotalMilliseconds;
-        }
-
-        /// <summary>
-        /// 两个时间相差的毫秒数 (end - start)。
-        /// </summary>
-        public static long GetDateTimeTicks(DateTime start, DateTime end)
-        {
-            return (long)(end - start).TotalMilliseconds;
         }
 
         /// <summary>

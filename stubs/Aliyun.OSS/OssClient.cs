@@ -1,7 +1,7 @@
 // Stand-in for the Aliyun.OSS client (NuGet does not serve the package): only the members the
 // SDK calls. Objects are files under a local folder, {root}/{bucket}/{key}; the root is the
 // setting "AliyunOssLocalRoot" (app config or environment), else {temp}/AliyunOSS. Nothing is
-// sent over the network; the endpoint and credentials are kept but not used.
+// sent over the network; the endpoint and credentials are not used.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -51,12 +51,10 @@ namespace Aliyun.OSS
         {
             BucketName = bucketName;
             Key = key;
-            Method = method;
         }
 
         public string BucketName { get; set; }
         public string Key { get; set; }
-        public SignHttpMethod Method { get; set; }
         public DateTime Expiration { get; set; }
 
         public IDictionary<string, string> QueryParams { get { return queryParams; } }
@@ -69,17 +67,8 @@ namespace Aliyun.OSS
 
     public class OssClient
     {
-        readonly string endpoint;
-        readonly string accessKeyId;
-        readonly string accessKeySecret;
-        readonly string securityToken;
-
         public OssClient(string endpoint, string accessKeyId, string accessKeySecret, string securityToken)
         {
-            this.endpoint = endpoint;
-            this.accessKeyId = accessKeyId;
-            this.accessKeySecret = accessKeySecret;
-            this.securityToken = securityToken;
         }
 
         /// <summary>The local folder that holds the buckets.</summary>

@@ -14,7 +14,7 @@ using LiveCharts.Defaults;
 
 namespace LiveCharts
 {
-    public enum LegendLocation { None, Top, Bottom, Left, Right }
+    public enum LegendLocation { None, Top, Bottom }
 
     /// <summary>Values a series plots.</summary>
     public interface IChartValues : System.Collections.IList, INotifyCollectionChanged
@@ -24,7 +24,6 @@ namespace LiveCharts
 
     public class ChartValues<T> : ObservableCollection<T>, IChartValues
     {
-        public void AddRange(IEnumerable<T> items) { foreach (var i in items) Add(i); }
         void IChartValues.AddRange(IEnumerable<object> values) { foreach (var v in values) Add((T)v); }
     }
 
@@ -33,7 +32,6 @@ namespace LiveCharts
     public interface ISeriesView
     {
         IChartValues Values { get; set; }
-        string Title { get; set; }
     }
 
     public class SeriesCollection : ObservableCollection<ISeriesView> { }
@@ -43,7 +41,6 @@ namespace LiveCharts.Defaults
 {
     public class ScatterPoint
     {
-        public ScatterPoint() { }
         public ScatterPoint(double x, double y) { X = x; Y = y; }
         public double X { get; set; }
         public double Y { get; set; }

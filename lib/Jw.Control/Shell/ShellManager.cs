@@ -17,13 +17,9 @@ namespace Jw.Control.Shell
     /// <summary>Start and end of a program hosted by the platform shell.</summary>
     public static class ShellManager
     {
-        /// <summary>Whether the program was started by the platform.</summary>
-        public static bool StartFromPlatform { get; private set; }
-
-        /// <summary>Records how the program was started; false when no WPF application runs.</summary>
+        /// <summary>False when no WPF application runs.</summary>
         public static bool Init(bool aStartFromPlatform)
         {
-            StartFromPlatform = aStartFromPlatform;
             return Application.Current != null;
         }
 

@@ -93,23 +93,20 @@ namespace Privonex.baiduapi.Model
     public class AdgroupType
     {
         public long adgroupId { get; set; }
-        public long campaignId { get; set; }
         public string adgroupName { get; set; }
     }
 
     /// <summary>
-    /// What the ids of getAdgroup are: campaign ids (3) or adgroup ids (5).
+    /// What the ids of getAdgroup are: campaign ids (3).
     /// </summary>
     public enum EGetAdgroupIdType
     {
-        campaignId = 3,
-        adgroupId = 5
+        campaignId = 3
     }
 
     public enum EAdgroupField
     {
         adgroupId,
-        campaignId,
         adgroupName
     }
 
@@ -130,8 +127,6 @@ namespace Privonex.baiduapi.Model
     [Serializable]
     public class getKRFileIdByWordsRequestInfo
     {
-        public string[] seedWords { get; set; }
-        public SeedFilter seedFilter { get; set; }
     }
 
     [Serializable]

@@ -13,8 +13,6 @@ namespace Pro.Common.ExAttachedProperty
         public static readonly DependencyProperty IsBackgroundProperty = DependencyProperty.RegisterAttached(
             "IsBackground", typeof(bool), typeof(ExWindow), new PropertyMetadata(false, OnIsBackgroundChanged));
 
-        public static bool GetIsBackground(DependencyObject obj) { return (bool)obj.GetValue(IsBackgroundProperty); }
-
         public static void SetIsBackground(DependencyObject obj, bool value) { if (obj != null) obj.SetValue(IsBackgroundProperty, value); }
 
         private static void OnIsBackgroundChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -69,12 +69,9 @@ namespace Jw.SDK.Ellanix.V4
     /// <summary>The signed-in user of the account service.</summary>
     public static class User
     {
-        public static Result<object> Current { get; private set; }
-
         public static Result<object> GetUser()
         {
-            Current = EllanixConfig.Get<object>("user");
-            return Current;
+            return EllanixConfig.Get<object>("user");
         }
     }
 }

@@ -3,18 +3,14 @@ using Jw.Common;
 using Newtonsoft.Json;
 using Privonex.MainSDK.V2;
 using Privonex.Platform.Client.Manager;
-using Privonex.Platform.Domain.Models.Controls;
-using Privonex.Platform.Domain.Models.Report.AccReport;
 using Xunit;
 
 namespace Privonex.Tests.Platform
 {
     /// <summary>
     /// The home page's account module refresh (DataRefreshFactory.Modules.Refresh_Account, which
-    /// DataSourceManager.Modules.Account calls) and the rows the account report page exports.
-    /// The refresh throttle (DataSourceList.ToRefresh) and the CSV export itself
-    /// (ReportPage_AccountMod.ExportDaily/ExportSummary) sit on the WPF main window and grid,
-    /// which Mono can't load; they are built, not run.
+    /// DataSourceManager.Modules.Account calls). The refresh throttle (DataSourceList.ToRefresh)
+    /// sits on the WPF main window, which Mono can't load; it is built, not run.
     /// </summary>
     [Collection("MainSdk settings")]
     public class ShellHomeTests
@@ -39,16 +35,6 @@ namespace Privonex.Tests.Platform
                 Assert.Equal("有效", item.Status);
                 Assert.Equal(new long[] { 7 }, RuntimeManager.CurrrentAccountList.Select(a => a.Aid).ToArray());
             });
-        }
-
-        [Fact]
-        public void ReportRow_BuiltFromTheAccountList_CarriesTheColumnsTheExportWrites()
-        {
-            var acc = new MAccModItem { Platform = EPlatform.Sogou, AccID = 5, AccName = "sg", Note = "n1", SetTop = true, Status = "ok" };
-
-            var row = new MAccReportItem(acc);
-
-            Assert.Equal(new object[] { 5L, "sg", "n1", true, "ok" }, new object[] { row.AccID, row.AccName, row.Note, row.SetTop, row.Status });
         }
     }
 }

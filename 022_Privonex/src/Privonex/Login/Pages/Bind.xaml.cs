@@ -32,19 +32,7 @@ namespace Privonex.Login.Pages
 
         private void Button_SendCode_Click(object sender, RoutedEventArgs e)
         {
-            string mob = TextBox_Mobile.Text;
-            Button_SendCode.IsEnabled = false;
-            new Thread(() =>
-            {
-                string code;
-                string msg;
-                bool ok = UserAccountClient.SendSmsCode(mob, SmsType.Register, out code, out msg);
-                Dispatcher.Invoke(() =>
-                {
-                    Button_SendCode.IsEnabled = true;
-                    TextBlock_Msg.Text = ok ? string.Empty : msg;
-                });
-            }) { IsBackground = true }.Start();
+            Login.SendSmsCode(Button_SendCode, TextBlock_Msg, TextBox_Mobile.Text, SmsType.Register);
         }
 
         private void Button_Bind_Click(object sender, RoutedEventArgs e)

@@ -1,8 +1,6 @@
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using App.Login;
-using AccountGateway;
 using Annotations;
 using Privonex.Login.Interface;
 using Privonex.MainSDK.V2.MyModels.User;
@@ -31,19 +29,7 @@ namespace Privonex.Login.Pages
 
         private void Button_SendCode_Click(object sender, RoutedEventArgs e)
         {
-            string mob = TextBox_Mobile.Text;
-            Button_SendCode.IsEnabled = false;
-            new Thread(() =>
-            {
-                string code;
-                string msg;
-                bool ok = UserAccountClient.SendSmsCode(mob, SmsType.EditPwd, out code, out msg);
-                Dispatcher.Invoke(() =>
-                {
-                    Button_SendCode.IsEnabled = true;
-                    TextBlock_Msg.Text = ok ? string.Empty : msg;
-                });
-            }) { IsBackground = true }.Start();
+            Login.SendSmsCode(Button_SendCode, TextBlock_Msg, TextBox_Mobile.Text, SmsType.EditPwd);
         }
 
         private void Button_Next_Click(object sender, RoutedEventArgs e)

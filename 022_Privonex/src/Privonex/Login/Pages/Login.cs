@@ -93,6 +93,26 @@ namespace Privonex.Login.Pages
             return null;
         }
 
+        /// <summary>
+        /// 发短信验证码（注册、找回密码、绑定共用）：发送时按钮不可用，失败原因显示在页上；发出后把验证码交给 onSent。
+        /// </summary>
+        internal static void SendSmsCode(Button button, TextBlock msgBlock, string mob, SmsType type, System.Action<string> onSent = null)
+        {
+            button.IsEnabled = false;
+            new Thread(() =>
+            {
+                string code;
+                string msg;
+                bool ok = UserAccountClient.SendSmsCode(mob, type, out code, out msg);
+                button.Dispatcher.Invoke(() =>
+                {
+                    button.IsEnabled = true;
+                    onSent?.Invoke(ok ? code : null);
+                    msgBlock.Text = ok ? string.Empty : msg;
+                });
+            }) { IsBackground = true }.Start();
+        }
+
         private void Button_Login_Click(object sender, RoutedEventArgs e)
         {
             string un = TextBox_UserName.Text;

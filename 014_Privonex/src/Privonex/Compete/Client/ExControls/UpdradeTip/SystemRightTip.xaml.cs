@@ -1,3 +1,4 @@
+using Privonex.Compete.Client.Common;
 using Privonex.Compete.Enum;
 using Logging;
 using System;
@@ -64,6 +65,7 @@ namespace Privonex.Compete.Client.ExControls.UpdradeTip
 
         private void Button_OK_Click(object sender, RoutedEventArgs e)
         {
+            this.Close();
         }
 
         private void Button_TsExe_Click(object sender, RoutedEventArgs e)
@@ -80,6 +82,9 @@ namespace Privonex.Compete.Client.ExControls.UpdradeTip
                     case ERightType.LW1500:
                     case ERightType.WH1800:
                     case ERightType.WLGJ1500:
+                    default:
+                        PaymentManager.ShowPaymentWindow();
+                        this.Close();
                         break;
                 }
             }

@@ -54,7 +54,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 saveFileDialog.AddExtension = true;
                 saveFileDialog.RestoreDirectory = true;
                 saveFileDialog.Title = "选择导出的文件名";
-                saveFileDialog.Filter = "Excel 文件(*.csv)|*.csv)|";
+                saveFileDialog.Filter = "Excel 文件(*.csv)|*.csv";
                 saveFileDialog.FileName = "关键词拓展结果导出_" + DateTime.Now.ToString("yyyyMMdd") + ".csv";
                 if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
                 string strFullFileName = saveFileDialog.FileName;

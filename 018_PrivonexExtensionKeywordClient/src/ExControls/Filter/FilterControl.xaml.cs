@@ -35,6 +35,8 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Filter
         public FilterControl()
         {
             InitializeComponent();
+            FilterTemplate.ConditionCloseEvent += FilterTemplate_ConditionCloseEvent;
+            FilterText.ConditionCloseEvent += FilterText_ConditionCloseEvent;
             FilterTemplate.Visibility = Visibility.Collapsed;
             FilterText.Visibility = Visibility.Collapsed;
             FilterHeader.Visibility = Visibility.Collapsed;

@@ -29,9 +29,11 @@ namespace ICSharpCode.AvalonEdit
             _box.TextWrapping = TextWrapping.NoWrap;
             _box.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
             _box.HorizontalScrollBarVisibility = ScrollBarVisibility.Auto;
-            _box.TextChanged += (s, e) => { if (Document.Text != _box.Text) Document.Text = _box.Text; };
+            _box.TextChanged += (s, e) => { if (Document.Text != _box.Text) Document.Text = _box.Text; TextChanged?.Invoke(this, EventArgs.Empty); };
             Content = _box;
         }
+
+        public event EventHandler TextChanged;
 
         public TextDocument Document { get; set; }
 

@@ -1,4 +1,4 @@
 using System.Windows;
 
-// The goods picker's default style (GoodsNameItem) is in Themes/Generic.xaml of this assembly.
+// The default styles of the goods picker (GoodsNameItem) and of AutoHideScrollView are in Themes/Generic.xaml of this assembly.
 [assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]

@@ -45,11 +45,13 @@ namespace Privonex.AdSDK
                 lock (mLock)
                 {
                     Items[aName] = aData;
-                    if (!mControls.TryGetValue(aName, out control))
-                    {
-                        control = new TrayControl(aName, new AdModel() { AdInfo = aMenuData.data, PositionInfo = aMenuData.conf });
-                        mControls[aName] = control;
-                    }
+                    mControls.TryGetValue(aName, out control);
+                }
+                if (control == null)
+                {
+                    // Built outside mLock, which CloseTray takes on the UI thread.
+                    control = NewControl(aName, aMenuData);
+                    lock (mLock) mControls[aName] = control;
                 }
                 control.ShowTray(aData);
             }
@@ -57,6 +59,15 @@ namespace Privonex.AdSDK
             {
                 LogHelper.TaskLog.Error("TrayManager.SetItem", ex);
             }
+        }
+
+        /// <summary>
+        /// The control subscribes Application.Current.Exit, which only the UI thread may do, so it
+        /// is built on the application's dispatcher.
+        /// </summary>
+        private static TrayControl NewControl(string aName, TrayMenuData aMenuData)
+        {
+            return System.Windows.Application.Current.Dispatcher.Invoke(() => new TrayControl(aName, new AdModel() { AdInfo = aMenuData.data, PositionInfo = aMenuData.conf }));
         }
 
         internal static void CloseTray(string aName)

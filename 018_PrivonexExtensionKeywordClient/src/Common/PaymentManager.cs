@@ -132,6 +132,8 @@ namespace Privonex.ExtensionKeyword.Client.Common
                    {
                        // UserID is read after any login above, so a guest who just logged in is
                        // billed under the new account.
+                       // The payment window's 首页 goes to the host; its other links have no route there.
+                       Privonex.AdSDK.Common.ClickUrlHelper.ClientUrlEvent = aName => { if (aName == "首页") Privonex.IPC.SDK.IpcClient.Request.Soft.ShowHomePage(); };
                        var dlgPayment = new PaymenWindow(new MPaymentData()
                        {
                            GoodsTags = new List<string> { ((int)EProduct.ExtensionKeyword).ToString() },

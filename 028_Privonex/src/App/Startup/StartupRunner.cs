@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows;
 using App.PlanCaching;
 using Privonex.AdSDK;
+using Privonex.AdSDK.Common;
 using Privonex.AdSDK.Model.Notification;
 using Privonex.AdSDK.MyEnum;
 using Privonex.MainSDK.V2.Common;
@@ -19,6 +20,7 @@ using Privonex.Platform.Client.Windows.Guide.LoginGuide;
 using Privonex.Platform.Client.Windows.Guide.StepGuide;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Enums;
+using Privonex.Platform.Domain.Models.Page;
 using Logging;
 using Pro.Common.FileHelper;
 
@@ -523,6 +525,13 @@ namespace App.Startup
             try
             {
                 AdConfig.Initialize(Convert.ToInt64(RuntimeManager.CurrrentUser.UMid), RuntimeManager.CurrrentUser.Uid, ApiConfigSet.GetComputerKeySyn(), ApiConfigSet.GetOSKey(), ClientInfo.GetVersionNumber().ToString(), RuntimeManager.CurrrentUser.IsGuest);
+                // The payment window's 首页 selects the home tab; 客服中心 and 入网协议 open their pages.
+                ClickUrlHelper.ClientUrlEvent = aName =>
+                {
+                    if (aName == "首页") PageRulesManager.SwitchModule(Privonex.MainSDK.V2.MyEnums.EAppModule.Platform_HomePage);
+                    else if (aName == "客服中心") PageRulesManager.ToLoadPageByAnyUrl(new MOpenWeb() { Url = UrlConfig.OnlineSupport });
+                    else if (aName == "入网协议") PageRulesManager.ToLoadPageByAnyUrl(new MOpenWeb() { Url = UrlConfig.Agreement });
+                };
 
                 var userSesion = ApiConfigSet.GetSession();
                 string sessionId = string.Empty;

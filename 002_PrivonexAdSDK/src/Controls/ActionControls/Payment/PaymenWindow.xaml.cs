@@ -12,8 +12,9 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
 {
     /// <summary>
     /// Purchase window: lists the goods of the request (one GoodsNameItem each), shows the picked
-    /// goods' detail and amounts, orders the picked goods and amount, shows its pay link and waits
-    /// for the payment. ReturnResult is true only when the order was paid.
+    /// goods' detail and amounts (or, by 对比, the goods with details side by side), orders the
+    /// picked goods and amount, shows its pay link and waits for the payment. ReturnResult is true
+    /// only when the order was paid.
     /// </summary>
     public partial class PaymenWindow : ShellPopupNoMenuWindow
     {
@@ -40,6 +41,8 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
             this.Border_Title.MouseLeftButtonDown += (s, e) => { try { DragMove(); } catch (Exception) { } };
             this.Button_Close.Click += (s, e) => Close();
             this.Button_Buy.Click += Button_Buy_Click;
+            this.Button_Compare.Click += (s, e) => this.GoodsDetailCompare_Goods.Visibility = Visibility.Visible;
+            this.GoodsDetailCompare_Goods.Button_Back.Click += (s, e) => this.GoodsDetailCompare_Goods.Visibility = Visibility.Collapsed;
             this.Loaded += PaymenWindow_Loaded;
             this.Closing += PaymenWindow_Closing;
             this.Closed += (s, e) => this.GoodsDetail_Goods.CloseGoodsDetailAsyncAdd();
@@ -58,6 +61,12 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
                 if (this.StackPanel_Goods.Children.Count > 0)
                 {
                     ((GoodsNameItem)this.StackPanel_Goods.Children[0]).IsChecked = true;
+                }
+                // The goods that carry details side by side, reached by the picker's 对比.
+                if (mFlow.DetailGoods.Count > 0)
+                {
+                    this.GoodsDetailCompare_Goods.SetControlData(mFlow.DetailGoods);
+                    this.Button_Compare.Visibility = Visibility.Visible;
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
         }

@@ -20,6 +20,12 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
         internal List<MGoodsItem> Goods { get; private set; } = new List<MGoodsItem>();
 
         /// <summary>
+        /// The listed goods that carry a detail, as the service gave them: the comparison view's
+        /// items (account packages have none).
+        /// </summary>
+        internal List<GoodsItem> DetailGoods { get; private set; } = new List<GoodsItem>();
+
+        /// <summary>
         /// Pay link of the placed order (shown for scanning).
         /// </summary>
         internal string CodeUrl { get; private set; }
@@ -47,6 +53,7 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
                 if (mData.GoodsItems != null && mData.GoodsItems.Count > 0)
                 {
                     Goods = mData.GoodsItems.ConvertAll(ToGoodsItem);
+                    DetailGoods = mData.GoodsItems.FindAll(g => g.GoodsDetail != null);
                     return Goods;
                 }
                 string[] tags = (mData.GoodsTags ?? new List<string>()).ToArray();
@@ -64,6 +71,7 @@ namespace Privonex.AdSDK.Controls.ActionControls.Payment
                     if (result != null && result.status == ResutStatus.Success && result.body != null)
                     {
                         Goods = result.body.ConvertAll(ToGoodsItem);
+                        DetailGoods = result.body.FindAll(g => g.GoodsDetail != null);
                     }
                 }
             }

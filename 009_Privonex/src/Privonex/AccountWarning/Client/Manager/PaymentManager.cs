@@ -111,6 +111,8 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
+                // The payment window's 首页 goes to the host; its other links have no route there.
+                Privonex.AdSDK.Common.ClickUrlHelper.ClientUrlEvent = aName => { if (aName == "首页") Privonex.IPC.SDK.IpcClient.Request.Soft.ShowHomePage(); };
                 PaymenWindow _Win = new PaymenWindow(new MPaymentData()
                 {
                     GoodsTags = new List<string>() { (104).ToString() },

@@ -59,6 +59,8 @@ namespace Privonex.Compete.Client.Common {
                 bool _Result = false;
                 InvokeHelper.Invoke(SessionManager.ParentWindow, new Action(() => {
                     try {
+                        // The payment window's 首页 goes to the host; its other links have no route there.
+                        Privonex.AdSDK.Common.ClickUrlHelper.ClientUrlEvent = aName => { if (aName == "首页") Privonex.IPC.SDK.IpcClient.Request.Soft.ShowHomePage(); };
                         PaymenWindow payment = new PaymenWindow(new MPaymentData() {
                             GoodsTags = new List<string> { ((int)EProduct.AppCompete).ToString() },
                             Title = title,

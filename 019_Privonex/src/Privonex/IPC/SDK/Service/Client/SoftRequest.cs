@@ -30,7 +30,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // that picks the handler. Renaming the method does not change the route, and
                 // changing the route breaks the call.
                 return BaseRequest.RequestClient(
-                    IpcClient.GetPipeClient(), "app/softRequest/addAutoRun", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.addautorun, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -59,7 +59,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClient(
-                    IpcClient.GetPipeClient(), "app/softRequest/addStartup", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.addstartup, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -86,7 +86,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // No payload is sent for this route, so the body is null. The NoResponseBytes
                 // variant is used for the routes that carry no request data.
                 return BaseRequest.RequestClientNoResponseBytes(
-                IpcClient.GetPipeClient(), "app/softRequest/bindingGuest", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.bindingguest, null,
                 EPipeProtocol.Pipe, 0
                 );
             }
@@ -115,7 +115,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // RequestClient. Switching variants may change what the returned IpcResult holds,
                 // so keep the pairing used for each route.
                 return BaseRequest.RequestClientNoResponse(
-                    IpcClient.GetPipeClient(), "app/softRequest/changeAppAcc", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.changeappacc, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -144,7 +144,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // value the action calls always pass. Any other meaning of the value is decided
                 // inside BaseRequest.
                 return BaseRequest.RequestClientTypedObject<ResCheckIsAutoRun>(
-                    IpcClient.GetPipeClient(), "app/softRequest/checkIsAutoRun", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.checkisautorun, aPostData,
                     EPipeProtocol.Pipe, aTimeout
                 );
             }
@@ -172,7 +172,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClientTypedObject<ResCheckIsStartup>(
-                    IpcClient.GetPipeClient(), "app/softRequest/checkIsStartup", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.checkisstartup, aPostData,
                     EPipeProtocol.Pipe, aTimeout
                 );
             }
@@ -198,7 +198,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClient(
-                    IpcClient.GetPipeClient(), "app/softRequest/deleteAutoRun", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.deleteautorun, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -224,7 +224,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClient(
-                    IpcClient.GetPipeClient(), "app/softRequest/deleteStartup", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.deletestartup, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -248,10 +248,8 @@ namespace Privonex.IPC.SDK.Service.Client
         {
             try
             {
-                // The route is "isActivated" although the method is named Activated. The host
-                // matches on the route, so keep the string even if the method is renamed.
                 return BaseRequest.RequestClientNoResponseBytes(
-                IpcClient.GetPipeClient(), "app/softRequest/isActivated", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.activated, null,
                 EPipeProtocol.Pipe, 0
                 );
             }
@@ -277,7 +275,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClientTypedObject<ResExistOpenApp>(
-                    IpcClient.GetPipeClient(), "app/softRequest/existOpenApp", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.existopenapp, aPostData,
                     EPipeProtocol.Pipe, aTimeout
                 );
             }
@@ -305,7 +303,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // TypedObject instead. The generic type must match the data the host returns for
                 // this route.
                 return BaseRequest.RequestClientTyped<ResGetLoginInfo>(
-                IpcClient.GetPipeClient(), "app/softRequest/getLoginInfo", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.getlogininfo, null,
                 EPipeProtocol.Pipe, aTimeout
                 );
             }
@@ -330,10 +328,9 @@ namespace Privonex.IPC.SDK.Service.Client
         {
             try
             {
-                // The route "gotoAppForTheWindow" does not follow the method name. aPostData
-                // selects which app's window the host brings forward.
+                // aPostData selects which app's window the host brings forward.
                 return BaseRequest.RequestClient(
-                    IpcClient.GetPipeClient(), "app/softRequest/gotoAppForTheWindow", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.gotoapp, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -360,7 +357,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // No payload is sent, so the host acts on the calling client's own window, not a
                 // window chosen by the caller.
                 return BaseRequest.RequestClientNoResponseBytes(
-                IpcClient.GetPipeClient(), "app/softRequest/gotoWindowForTop", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.gotowindow, null,
                 EPipeProtocol.Pipe, 0
                 );
             }
@@ -388,7 +385,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // A payment notice goes out with the NoResponse variant, so the result shows only
                 // whether the request was handled, not any data from the host.
                 return BaseRequest.RequestClientNoResponse(
-                    IpcClient.GetPipeClient(), "app/softRequest/payComplete", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.paycomplete, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -414,7 +411,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClientNoResponse(
-                    IpcClient.GetPipeClient(), "app/softRequest/showPaymentWindow", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.showpaymentwindow, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -440,7 +437,7 @@ namespace Privonex.IPC.SDK.Service.Client
             // the pipe client or the request reaches the caller instead of becoming a Failure
             // result.
             return BaseRequest.RequestClientNoResponseBytes(
-                IpcClient.GetPipeClient(), "app/softRequest/exit", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.exit, null,
                 EPipeProtocol.Pipe, 0
             );
         }
@@ -454,7 +451,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClientNoResponseBytes(
-                IpcClient.GetPipeClient(), "app/softRequest/showAccPage", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.showaccpage, null,
                 EPipeProtocol.Pipe, 0
                 );
             }
@@ -479,7 +476,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClientNoResponseBytes(
-                IpcClient.GetPipeClient(), "app/softRequest/showHomePage", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.showhomepage, null,
                 EPipeProtocol.Pipe, 0
                 );
             }
@@ -505,7 +502,7 @@ namespace Privonex.IPC.SDK.Service.Client
             try
             {
                 return BaseRequest.RequestClientNoResponse(
-                    IpcClient.GetPipeClient(), "app/softRequest/updateAppAcc", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.updateappacc, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -533,7 +530,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // The host is told loading has finished so it can hide the startup screen. If this
                 // call fails it is only logged, and nothing here retries it.
                 return BaseRequest.RequestClientNoResponse(
-                    IpcClient.GetPipeClient(), "app/softRequest/appLoadComplete", aPostData,
+                    IpcClient.GetPipeClient(), IpcRoute.Soft.apploadcomplete, aPostData,
                     EPipeProtocol.Pipe, 0
                 );
             }
@@ -560,7 +557,7 @@ namespace Privonex.IPC.SDK.Service.Client
                 // The start parameters come back typed as ResGetStartParam. On any exception the
                 // result's data stays at its default, so check Status before reading it.
                 return BaseRequest.RequestClientTyped<ResGetStartParam>(
-                IpcClient.GetPipeClient(), "app/softRequest/getStartParam", null,
+                IpcClient.GetPipeClient(), IpcRoute.Soft.getstartparam, null,
                 EPipeProtocol.Pipe, aTimeout
                 );
             }

@@ -25,7 +25,6 @@ namespace Jw.Common
         InQH360Mob,
         InSogouMob,
         InVelsalixMob,
-        AccountWarning,
         BAIDUCORPORATION,
         BAIDUSEM,
         BAIDUSEO,
@@ -137,6 +136,7 @@ namespace Jw.Common
         神马PC关键词,
         设计原创_Photoshop营销设计版,
         Unknow = UnDefine,
+        AccountWarning = AccountWarn,
         AppCompete = 159,
         ExtensionKeyword = 183,
     }

@@ -431,7 +431,7 @@ namespace Privonex.AccountWarning.Client.Windows
                                 needW.uid = UserManager.CurrrentUser.Uid;
                                 AccountManager.SetAccWarn(needW);
                             }
-                            Tag = "okClicked";
+                            Tag = "1";
                             Close();
                         }
                     }
@@ -460,7 +460,7 @@ namespace Privonex.AccountWarning.Client.Windows
                         needW.uid = UserManager.CurrrentUser.Uid;
                         AccountManager.SetAccWarn(needW);
                     }
-                    Tag = "okClicked";
+                    Tag = "1";
                     IsOpenAccSetWindow = true;
                 }
                 Close();

@@ -15,6 +15,7 @@ namespace Privonex.Platform.Client.Manager.App
             if (info == null) return null;
             return new ResAppInfo
             {
+                NickName = info.ProductInfo?.NickName,
                 ProductInfo = new ResProductInfo { Proid = aProduct },
                 Img_Icon = info.Logo_Ico,
                 Img_16 = info.Logo_16,

@@ -5,6 +5,7 @@ using Privonex.IPC.Core.Enums;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Model.Soft;
 using Privonex.Platform.Client.Manager;
+using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Manager.Control;
 using Privonex.Platform.Domain.Common;
 using Privonex.Platform.Domain.Models.Page;
@@ -131,9 +132,21 @@ namespace Privonex.Platform.Client.IPC.V2.Actions
             return new IpcResult<ResGetLoginInfo> { Status = EIpcStatus.Success, Body = info };
         }
 
+        /// <summary>
+        /// 转到产品（同 V1）：带账户时只开外壳持有的账户，不带账户时转到已打开的产品或打开它
+        /// </summary>
         internal static void GotoApp(IpcReqHead head, ReqGotoApp req)
         {
-            PageRulesManager.OpenStandalone(new MOpenApp { Product = (EProduct)req.ProductID, AccID = req.AccID, Selected = true });
+            if (req == null) return;
+            if (req.AccID != 0L)
+            {
+                if (ResAccManager.IsEmpty() || ResAccManager.GetAccounts().Find(a => a.Aid == req.AccID) == null) return;
+                PageRulesManager.OpenPageByUrlScheme((EProduct)req.ProductID, req.AccID);
+            }
+            else
+            {
+                PageRulesManager.SwitchProduct((EProduct)req.ProductID, null, null, true);
+            }
         }
 
         /// <summary>

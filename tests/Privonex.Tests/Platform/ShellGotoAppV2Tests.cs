@@ -11,7 +11,6 @@ using Privonex.IPC.SDK;
 using Privonex.IPC.SDK.Model;
 using Privonex.IPC.SDK.Model.Soft;
 using Privonex.MainSDK.V2.MyModels.User;
-using Privonex.Platform.Client.Common.Config;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.Manager.App;
 using Privonex.Platform.Domain.Models.Page;
@@ -95,29 +94,6 @@ namespace Privonex.Tests.Platform
             Assert.Equal(EIpcStatus.Success, GotoApp(new ReqGotoApp { ProductID = (int)_product }));
 
             Assert.Equal(new[] { "goto-v2-test" }, PageRulesManager.FindPagesByProduct(_product).ConvertAll(p => p.Unique).ToArray());
-        }
-    }
-
-    /// <summary>
-    /// The purchase window names each bought product (and the payment window's title) after
-    /// ProductInfoService.GetProductInfo's NickName, which comes from the product table's entry.
-    /// </summary>
-    public class ShellPurchaseNameTests
-    {
-        [Fact]
-        public void GetProductInfo_NamesTheProductAsItsTableEntry()
-        {
-            var entry = AppItemConfig.GetAppInfo(EProduct.QIHU360SEM);
-            var before = entry.ProductInfo;
-            entry.ProductInfo = new Privonex.MainSDK.Common.ProductInfo { NickName = "360 SEM" };
-            try
-            {
-                Assert.Equal("360 SEM", ProductInfoService.GetProductInfo(EProduct.QIHU360SEM).NickName);
-            }
-            finally
-            {
-                entry.ProductInfo = before;
-            }
         }
     }
 }

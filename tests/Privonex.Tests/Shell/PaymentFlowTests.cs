@@ -8,9 +8,9 @@ namespace Privonex.Tests.Shell
 {
     /// <summary>
     /// 002's payment flow (behind PaymenWindow) against a local product server: the goods listed
-    /// for the type asked, the order for the goods and amount picked (a pay link); the payment
-    /// service's stand-in answers unpaid, so the purchase ends unpaid and the caller's
-    /// PaymentSucceed never runs.
+    /// for the type asked (those with a detail also to the comparison view), the order for the goods
+    /// and amount picked (a pay link); the payment service's stand-in answers unpaid, so the purchase
+    /// ends unpaid and the caller's PaymentSucceed never runs.
     /// </summary>
     [Collection("MainSdk settings")]
     public class PaymentFlowTests
@@ -55,18 +55,20 @@ namespace Privonex.Tests.Shell
         }
 
         [Fact]
-        public void OtherTypes_ListedByGoodsByTags_WithTheirDetailAndAmounts()
+        public void OtherTypes_ListedByGoodsByTags_WithTheirDetailAndAmounts_DetailedOnesCompared()
         {
             var flow = new PaymentFlow(new MPaymentData { GoodsTags = new List<string> { "5" }, GoodsType = EModType.Goods });
-            ProductServer.Serve("[{\"Objid\":3,\"GoodsName\":\"VIP\",\"GoodsDetail\":{\"Title\":\"VIP\"},\"Amounts\":[{\"ID\":21}]}]", "pay", seen =>
+            ProductServer.Serve("[{\"Objid\":3,\"GoodsName\":\"VIP\",\"GoodsDetail\":{\"Title\":\"VIP\"},\"Amounts\":[{\"ID\":21}]},{\"Objid\":4,\"GoodsName\":\"Plain\"}]", "pay", seen =>
             {
-                var goods = Assert.Single(flow.LoadGoods());
+                var goods = flow.LoadGoods();
 
                 Assert.Equal("Goods/GoodsByTags", seen[0]);
-                Assert.Equal(3, goods.ID);
-                Assert.Equal("VIP", goods.GoodsDetail.Title);
-                Assert.Equal(21, Assert.Single(goods.AmountList).ID);
+                Assert.Equal(new long[] { 3, 4 }, goods.ConvertAll(g => g.ID).ToArray());
+                Assert.Equal("VIP", goods[0].GoodsDetail.Title);
+                Assert.Equal(21, Assert.Single(goods[0].AmountList).ID);
             });
+            // only the goods that carry a detail go to the comparison view (对比)
+            Assert.Equal(3, Assert.Single(flow.DetailGoods).Objid);
         }
     }
 }

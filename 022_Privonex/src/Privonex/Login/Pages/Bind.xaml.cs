@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using App.Login;
@@ -40,27 +39,19 @@ namespace Privonex.Login.Pages
             string mob = TextBox_Mobile.Text;
             string code = TextBox_Code.Text;
             string pwd = PasswordBox_Pwd.Password;
-            Button_Bind.IsEnabled = false;
-            new Thread(() =>
+            MUserCache cache = null;
+            Login.Request(Button_Bind, TextBlock_Msg, (out string msg) => UserAccountClient.BindMobileAccount(LoginController.Product, mob, code, pwd, out long uid, out msg)
+                && UserAccountClient.GetCurrentUser(out cache, out msg), () =>
             {
-                long uid;
-                MUserCache cache = null;
-                string msg;
-                bool ok = UserAccountClient.BindMobileAccount(LoginController.Product, mob, code, pwd, out uid, out msg)
-                    && UserAccountClient.GetCurrentUser(out cache, out msg);
-                Dispatcher.Invoke(() =>
+                string error = Login.CheckUser(cache);
+                if (error != null)
                 {
-                    Button_Bind.IsEnabled = true;
-                    string error = ok ? Login.CheckUser(cache) : msg;
-                    if (error != null)
-                    {
-                        TextBlock_Msg.Text = error;
-                        return;
-                    }
-                    MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
-                    LoginController.OnLoginSucceeded(mob, pwd, user);
-                });
-            }) { IsBackground = true }.Start();
+                    TextBlock_Msg.Text = error;
+                    return;
+                }
+                MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
+                LoginController.OnLoginSucceeded(mob, pwd, user);
+            });
         }
     }
 }

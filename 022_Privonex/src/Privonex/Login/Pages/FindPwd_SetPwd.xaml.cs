@@ -1,4 +1,3 @@
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using App.Login;
@@ -42,25 +41,13 @@ namespace Privonex.Login.Pages
             string mob = mobileCode.GetLabel();
             string code = mobileCode.GetNote();
             string pwd = PasswordBox_Pwd.Password;
-            Button_SetPwd.IsEnabled = false;
-            new Thread(() =>
+            Login.Request(Button_SetPwd, TextBlock_Msg, (out string msg) => UserAccountClient.ResetPasswordByMobile(LoginController.Product, mob, code, pwd, out msg), () =>
             {
-                string msg;
-                bool ok = UserAccountClient.ResetPasswordByMobile(LoginController.Product, mob, code, pwd, out msg);
-                Dispatcher.Invoke(() =>
-                {
-                    Button_SetPwd.IsEnabled = true;
-                    if (!ok)
-                    {
-                        TextBlock_Msg.Text = msg;
-                        return;
-                    }
-                    Login login = PageInstances.GetLoginPage();
-                    login.TextBox_UserName.Text = mob;
-                    login.PasswordBox_Pwd.Password = pwd;
-                    LoginController.ShowLoginPage(null);
-                });
-            }) { IsBackground = true }.Start();
+                Login login = PageInstances.GetLoginPage();
+                login.TextBox_UserName.Text = mob;
+                login.PasswordBox_Pwd.Password = pwd;
+                LoginController.ShowLoginPage(null);
+            });
         }
 
         private void Button_Back_Click(object sender, RoutedEventArgs e)

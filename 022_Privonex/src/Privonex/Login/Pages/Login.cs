@@ -113,43 +113,57 @@ namespace Privonex.Login.Pages
             }) { IsBackground = true }.Start();
         }
 
+        internal delegate bool AccountCall(out string msg);
+
+        /// <summary>
+        /// 页上的一次账号请求（登录、选身份、注册、找回密码、绑定共用）：call 在后台线程运行，期间按钮不可用；
+        /// 失败时把原因显示在页上，成功后在界面线程执行 onDone。
+        /// </summary>
+        internal static void Request(Button button, TextBlock msgBlock, AccountCall call, System.Action onDone)
+        {
+            button.IsEnabled = false;
+            new Thread(() =>
+            {
+                string msg;
+                bool ok = call(out msg);
+                button.Dispatcher.Invoke(() =>
+                {
+                    button.IsEnabled = true;
+                    if (!ok)
+                    {
+                        msgBlock.Text = msg;
+                        return;
+                    }
+                    onDone();
+                });
+            }) { IsBackground = true }.Start();
+        }
+
         private void Button_Login_Click(object sender, RoutedEventArgs e)
         {
             string un = TextBox_UserName.Text;
             string up = PasswordBox_Pwd.Password;
-            Button_Login.IsEnabled = false;
-            new Thread(() =>
+            MUserCache cache = null;
+            Request(Button_Login, TextBlock_Msg, (out string msg) => UserAccountClient.LogOn(un, up, out cache, out msg), () =>
             {
-                MUserCache cache;
-                string msg;
-                bool ok = UserAccountClient.LogOn(un, up, out cache, out msg);
-                Dispatcher.Invoke(() =>
+                if (cache.Users != null && cache.Users.Count > 1)
                 {
-                    Button_Login.IsEnabled = true;
-                    if (!ok)
-                    {
-                        TextBlock_Msg.Text = msg;
-                        return;
-                    }
-                    if (cache.Users != null && cache.Users.Count > 1)
-                    {
-                        UserCacheData identities = new UserCacheData();
-                        identities.SetTitle(un);
-                        identities.SetSubtitle(up);
-                        identities.SetItems(cache.Users);
-                        LoginController.ShowSelectIdentityPage(identities);
-                        return;
-                    }
-                    string error = CheckUser(cache);
-                    if (error != null)
-                    {
-                        TextBlock_Msg.Text = error;
-                        return;
-                    }
-                    MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
-                    LoginController.OnLoginSucceeded(un, up, user);
-                });
-            }) { IsBackground = true }.Start();
+                    UserCacheData identities = new UserCacheData();
+                    identities.SetTitle(un);
+                    identities.SetSubtitle(up);
+                    identities.SetItems(cache.Users);
+                    LoginController.ShowSelectIdentityPage(identities);
+                    return;
+                }
+                string error = CheckUser(cache);
+                if (error != null)
+                {
+                    TextBlock_Msg.Text = error;
+                    return;
+                }
+                MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
+                LoginController.OnLoginSucceeded(un, up, user);
+            });
         }
     }
 }

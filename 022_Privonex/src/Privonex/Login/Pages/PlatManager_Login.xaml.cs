@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using App.Login;
@@ -33,25 +32,13 @@ namespace Privonex.Login.Pages
         {
             string un = TextBox_UserName.Text;
             string up = PasswordBox_Pwd.Password;
-            Button_Login.IsEnabled = false;
-            new Thread(() =>
+            MUserCache cache = null;
+            Login.Request(Button_Login, TextBlock_Msg, (out string msg) => UserAccountClient.LogOn(un, up, out cache, out msg), () =>
             {
-                MUserCache cache;
-                string msg;
-                bool ok = UserAccountClient.LogOn(un, up, out cache, out msg);
-                Dispatcher.Invoke(() =>
-                {
-                    Button_Login.IsEnabled = true;
-                    if (!ok)
-                    {
-                        TextBlock_Msg.Text = msg;
-                        return;
-                    }
-                    LoginController.UserCache = cache;
-                    MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
-                    LoginController.OnLoginSucceeded(un, up, user);
-                });
-            }) { IsBackground = true }.Start();
+                LoginController.UserCache = cache;
+                MUserCacheItem user = cache.Users.FirstOrDefault(u => u.Uid == cache.Uid) ?? new MUserCacheItem { Uid = cache.Uid };
+                LoginController.OnLoginSucceeded(un, up, user);
+            });
         }
     }
 }

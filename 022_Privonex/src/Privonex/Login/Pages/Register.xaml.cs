@@ -1,4 +1,3 @@
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using App.Login;
@@ -46,26 +45,13 @@ namespace Privonex.Login.Pages
             }
             string mob = TextBox_Mobile.Text;
             string pwd = PasswordBox_Pwd.Password;
-            Button_Register.IsEnabled = false;
-            new Thread(() =>
+            Login.Request(Button_Register, TextBlock_Msg, (out string msg) => UserAccountClient.RegisterByMobile(LoginController.Product, mob, pwd, out long uid, out msg), () =>
             {
-                long uid;
-                string msg;
-                bool ok = UserAccountClient.RegisterByMobile(LoginController.Product, mob, pwd, out uid, out msg);
-                Dispatcher.Invoke(() =>
-                {
-                    Button_Register.IsEnabled = true;
-                    if (!ok)
-                    {
-                        TextBlock_Msg.Text = msg;
-                        return;
-                    }
-                    Login login = PageInstances.GetLoginPage();
-                    login.TextBox_UserName.Text = mob;
-                    login.PasswordBox_Pwd.Password = pwd;
-                    LoginController.ShowLoginPage(null);
-                });
-            }) { IsBackground = true }.Start();
+                Login login = PageInstances.GetLoginPage();
+                login.TextBox_UserName.Text = mob;
+                login.PasswordBox_Pwd.Password = pwd;
+                LoginController.ShowLoginPage(null);
+            });
         }
 
         private void Button_Back_Click(object sender, RoutedEventArgs e)

@@ -1,4 +1,3 @@
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using App.Login;
@@ -46,24 +45,17 @@ namespace Privonex.Login.Pages
                 return;
             string un = data.GetTitle();
             string up = data.GetSubtitle();
-            Button_Select.IsEnabled = false;
-            new Thread(() =>
+            MUserCache cache = null;
+            Login.Request(Button_Select, TextBlock_Msg, (out string msg) => UserAccountClient.SaveUserProfile(user, out msg) && UserAccountClient.GetCurrentUser(out cache, out msg), () =>
             {
-                MUserCache cache = null;
-                string msg;
-                bool ok = UserAccountClient.SaveUserProfile(user, out msg) && UserAccountClient.GetCurrentUser(out cache, out msg);
-                Dispatcher.Invoke(() =>
+                string error = Login.CheckUser(cache);
+                if (error != null)
                 {
-                    Button_Select.IsEnabled = true;
-                    string error = ok ? Login.CheckUser(cache) : msg;
-                    if (error != null)
-                    {
-                        TextBlock_Msg.Text = error;
-                        return;
-                    }
-                    LoginController.OnLoginSucceeded(un, up, user);
-                });
-            }) { IsBackground = true }.Start();
+                    TextBlock_Msg.Text = error;
+                    return;
+                }
+                LoginController.OnLoginSucceeded(un, up, user);
+            });
         }
     }
 }

@@ -142,13 +142,7 @@ namespace Privonex.Tests.Platform
                 Assert.Contains("\"device\":1", seen[0]);
                 Assert.Contains("r1", seen[1]);
                 Assert.StartsWith("/files/r1.csv", seen[3]);
-                Assert.Equal(2, rows.Count);
-                Assert.Equal(new DateTime(2026, 12, 1), rows[0].Dt);
-                Assert.Equal(EReportDeviceType.PC, rows[0].Dev);
-                Assert.Equal(150.5, rows[0].Cost, 6);
-                Assert.Equal(200, rows[0].Click);
-                Assert.Equal(8000, rows[0].Imp);
-                Assert.Equal(0.025, rows[0].Ctr, 6);
+                AssertFirstOfTwoRows(rows, EReportDeviceType.PC);
                 Assert.Equal(100, rows[1].Cpm, 6);
             }
             finally
@@ -156,6 +150,18 @@ namespace Privonex.Tests.Platform
                 Privonex.baiduapi.Properties.Settings.Default.ApiUrl = url;
                 RuntimeManager.CurrrentAccountList.Remove(acc);
             }
+        }
+
+        /// <summary>Both downloaded files carry two rows; the first is 1 Dec: 150.5 spent, 200 clicks, 8000 impressions.</summary>
+        internal static void AssertFirstOfTwoRows(List<MReportData> rows, EReportDeviceType device)
+        {
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(new DateTime(2026, 12, 1), rows[0].Dt);
+            Assert.Equal(device, rows[0].Dev);
+            Assert.Equal(150.5, rows[0].Cost, 6);
+            Assert.Equal(200, rows[0].Click);
+            Assert.Equal(8000, rows[0].Imp);
+            Assert.Equal(0.025, rows[0].Ctr, 6);
         }
 
         [Fact]
@@ -288,13 +294,7 @@ namespace Privonex.Tests.Platform
                 Assert.Contains("\"platform\":2", seen[0]);
                 Assert.Contains("r1", seen[1]);
                 Assert.StartsWith("/files/r1.gz", seen[3]);
-                Assert.Equal(2, rows.Count);
-                Assert.Equal(new DateTime(2026, 12, 1), rows[0].Dt);
-                Assert.Equal(EReportDeviceType.Mobile, rows[0].Dev);
-                Assert.Equal(150.5, rows[0].Cost, 6);
-                Assert.Equal(200, rows[0].Click);
-                Assert.Equal(8000, rows[0].Imp);
-                Assert.Equal(0.025, rows[0].Ctr, 6);
+                ShellReportTests.AssertFirstOfTwoRows(rows, EReportDeviceType.Mobile);
                 Assert.Equal(2.0, rows[1].Position, 6);
             }
             finally

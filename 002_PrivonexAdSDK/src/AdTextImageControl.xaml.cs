@@ -710,6 +710,7 @@ namespace Privonex.AdSDK
                     {
                         AdLoadedCallback(mAdObj.GetConf(), mAdObj.GetAd());
                     }
+                    IsFirst = false;
                 }
                 #endregion
             }

@@ -13,8 +13,7 @@ namespace Privonex.AdSDK.Common
     public partial class ClickUrlHelper
     {
         /// <summary>
-        /// Matched as plain substrings anywhere in the URL, so a path or query containing one of
-        /// these also matches.
+        /// Matched against the URL host, either exactly or as a parent domain of it.
         /// </summary>
         private static List<string> aSpecialDomain = new List<string> { "sina.cn", "dangdang.com" };
 
@@ -47,7 +46,10 @@ namespace Privonex.AdSDK.Common
                 // The first matching entry is enough; the order of the list does not matter.
                 foreach (var item in aSpecialDomain)
                 {
-                    if (aClickUrl.Contains(item))
+                    Uri parsedUri;
+                    if (Uri.TryCreate(aClickUrl, UriKind.Absolute, out parsedUri)
+                        && (string.Equals(parsedUri.Host, item, StringComparison.OrdinalIgnoreCase)
+                            || parsedUri.Host.EndsWith("." + item, StringComparison.OrdinalIgnoreCase)))
                     {
                         isSpecialDomain = true;
                         break;
@@ -136,9 +138,8 @@ namespace Privonex.AdSDK.Common
 
                 // The timestamp comes from local time and is sent as ts beside vid.
                 long curTimestamp = Utilts.CstTimeToStamp(DateTime.Now);
-                string gotoUrl = aAdUrl;
-                // gotourl is added as it is, without escaping, so an '&' or '#' inside the ad URL
-                // ends up in the outer query.
+                string gotoUrl = Uri.EscapeDataString(aAdUrl);
+                // gotourl is escaped, so an '&' or '#' inside the ad URL stays within its value.
                 string resultUrl = string.Format(aRedictDomain + "?vid={0}&ts={1}&gotourl={2}", validString, curTimestamp, gotoUrl);
                 SdkLogManager.Instance().Logger.Error("点击地址转换:" + aRedictDomain + " " + aAdUrl);
                 return resultUrl;

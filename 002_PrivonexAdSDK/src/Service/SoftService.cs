@@ -39,7 +39,7 @@ namespace Privonex.AdSDK.Service
                 requestHttp.TYPE = "application/x-www-form-urlencoded";
                 requestHttp.isAutoRedirect = true;
                 requestHttp.httpVersion = HttpVersion.Version11;
-                requestHttp.securityProtocolType = SecurityProtocolType.Tls;
+                requestHttp.securityProtocolType = SecurityProtocolType.Tls12;
                 requestHttp.HttpCloseConnection = true;
                 var requestResult = SyncHttpSender.getRequest(requestHttp, 3);
                 if (requestResult.ErrorCode == ERequestErrorCode.success)

@@ -16,7 +16,7 @@ namespace Privonex.MainSDK.V2.MyModels.Compete
         /// <summary>
         /// 客户端进度完毕
         /// </summary>
-        ClientProcessFinish = 10,
+        ClientProcessFinish = 20,
 
         /// <summary>
         /// 开启统计流程

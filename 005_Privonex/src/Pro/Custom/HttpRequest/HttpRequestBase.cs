@@ -421,7 +421,7 @@ namespace Pro.Custom.HttpRequest
 							requestHandlerEvent.ReadedBytes += (long)num;
 							AsyncDownCallback(requestHandlerEvent);
 						}
-						flag = true;
+						flag = requestHandlerEvent.State != ERequestState.Cancel;
 					}
 				}
 			}
@@ -463,7 +463,7 @@ namespace Pro.Custom.HttpRequest
 						requestHandlerEvent.State = ERequestState.Success;
 						AsyncDownCallback(requestHandlerEvent);
 					}
-					else
+					else if (requestHandlerEvent.State != ERequestState.Cancel)
 					{
 						requestHandlerEvent.State = ERequestState.Failure;
 						AsyncDownCallback(requestHandlerEvent);

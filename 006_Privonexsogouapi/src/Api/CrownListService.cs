@@ -206,7 +206,7 @@ namespace Privonex.sogouapi.Api
         {
             var apiResultVo = new ApiResult<crownListAddCrownListRsp>();
             // The operation name is sent as it stands and decides which platform call runs.
-            methodType = "CrownList.addCrownList";
+            methodType = "crownList.addCrownList";
 
             try
             {

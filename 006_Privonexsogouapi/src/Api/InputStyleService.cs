@@ -138,7 +138,7 @@ namespace Privonex.sogouapi.Api
             var apiResultVo = new ApiResult<List<inputStyleRspType>>();
             // The operation name is sent as it stands; the platform routes the call by this
             // string.
-            methodType = "Modifiy.updateModi";
+            methodType = "inputStyle.updatePauseForInputGroup";
 
             try
             {
@@ -183,7 +183,7 @@ namespace Privonex.sogouapi.Api
         {
             var apiResultVo = new ApiResult<List<inputStyleRspType>>();
             // The operation name is sent as it stands and decides which platform call runs.
-            methodType = "InputStyle.deleteInputStyle";
+            methodType = "inputStyle.deleteInputGroups";
 
             try
             {
@@ -317,7 +317,7 @@ namespace Privonex.sogouapi.Api
 
             var apiResultVo = new ApiResult<List<long>>();
             // The operation name is sent as it stands and decides which platform call runs.
-            methodType = "InputStyle.updateInputStyle";
+            methodType = "InputStyle.deleteInputStyle";
 
             try
             {

@@ -36,14 +36,17 @@ namespace Privonex.sogouapi.Common
                 // passed.
                 this.semaphore.WaitOne();
 
-                while (stopwatch.ElapsedMilliseconds < intervalTime)
+                lock (this.lockObject)
                 {
-                    int sleepTime = (int)( intervalTime - stopwatch.ElapsedMilliseconds ) + 1;
-                    Thread.Sleep(sleepTime);
+                    while (stopwatch.ElapsedMilliseconds < intervalTime)
+                    {
+                        int sleepTime = (int)( intervalTime - stopwatch.ElapsedMilliseconds ) + 1;
+                        Thread.Sleep(sleepTime);
+                    }
+                    // Restarted just before func runs, so the interval is measured between call
+                    // starts, not ends.
+                    stopwatch?.Restart();
                 }
-                // Restarted just before func runs, so the interval is measured between call
-                // starts, not ends.
-                stopwatch?.Restart();
 
                 return func.Invoke();
             }
@@ -61,12 +64,15 @@ namespace Privonex.sogouapi.Common
             {
                 this.semaphore.WaitOne();
 
-                while (stopwatch.ElapsedMilliseconds < intervalTime)
+                lock (this.lockObject)
                 {
-                    int sleepTime = (int)( intervalTime - stopwatch.ElapsedMilliseconds ) + 1;
-                    Thread.Sleep(sleepTime);
+                    while (stopwatch.ElapsedMilliseconds < intervalTime)
+                    {
+                        int sleepTime = (int)( intervalTime - stopwatch.ElapsedMilliseconds ) + 1;
+                        Thread.Sleep(sleepTime);
+                    }
+                    stopwatch?.Restart();
                 }
-                stopwatch?.Restart();
 
                 func.Invoke();
             }
@@ -99,15 +105,13 @@ namespace Privonex.sogouapi.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private MySemaphore GetSemaphore(long id)
         {
-            // A missing id is created under the lock and rechecked, so each id gets a single
+            // Lookup and creation of a missing id happen under the lock, so each id gets a single
             // MySemaphore. Entries are never removed.
-            if (false == this.semDics.TryGetValue(id, out var semaphore))
+            MySemaphore semaphore;
+            lock(this.lockObject)
             {
-                lock(this.lockObject)
-                {
-                    if (false == this.semDics.TryGetValue(id, out semaphore))
-                        this.semDics[id] = semaphore = new MySemaphore(this.initialCount, this.maximumCount, this.intervalTime);
-                }
+                if (false == this.semDics.TryGetValue(id, out semaphore))
+                    this.semDics[id] = semaphore = new MySemaphore(this.initialCount, this.maximumCount, this.intervalTime);
             }
 
             return semaphore;

@@ -580,14 +580,14 @@ namespace Privonex.sogouapi.Common
         {
             // The order of these group names is the order of the returned list.
             List<string> lstMyArea = new List<string>();
-            lstMyArea.Add("华北");
-            lstMyArea.Add("东北");
-            lstMyArea.Add("华东");
-            lstMyArea.Add("华中");
-            lstMyArea.Add("华南");
-            lstMyArea.Add("西南");
-            lstMyArea.Add("西北");
-            lstMyArea.Add("港澳台");
+            lstMyArea.Add("华北(北京,天津,河北,山西,内蒙古)");
+            lstMyArea.Add("东北(辽宁,吉林,黑龙江)");
+            lstMyArea.Add("华东(上海,江苏,浙江,安徽,福建,江西,山东)");
+            lstMyArea.Add("华中(河南,湖北,湖南)");
+            lstMyArea.Add("华南(广东,广西,海南)");
+            lstMyArea.Add("西南(重庆,四川,贵州,云南,西藏)");
+            lstMyArea.Add("西北(陕西,甘肃,青海,宁夏,新疆)");
+            lstMyArea.Add("港澳台(香港,澳门,台湾)");
 
             List<MRegionAreaItem> lstMallRegion = new List<MRegionAreaItem>();
             foreach (string myAreaName in lstMyArea)

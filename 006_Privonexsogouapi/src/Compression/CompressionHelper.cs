@@ -501,6 +501,7 @@ namespace Privonex.sogouapi.Compression
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 

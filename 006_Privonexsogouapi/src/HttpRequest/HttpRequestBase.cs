@@ -339,7 +339,7 @@ namespace Privonex.sogouapi.HttpRequest
                     result.Location = response.Headers["Location"] as string;
                     result.HeaderCookie = response.Headers["Set-Cookie"] as string;
                     result.AbsoluteUri = response.ResponseUri.AbsoluteUri;
-                    using (Stream responseStream = response.GetResponseStream())
+                    using (Stream responseStream = string.Equals(response.Headers["Content-Encoding"], "GZIP", StringComparison.OrdinalIgnoreCase) ? new System.IO.Compression.GZipStream(response.GetResponseStream(), CompressionMode.Decompress) : response.GetResponseStream())
                     {
                         using (MemoryStream ms = new MemoryStream())
                         {
@@ -464,7 +464,7 @@ namespace Privonex.sogouapi.HttpRequest
                             arg.ReadedBytes += offset;
                             handler(arg);
                         }
-                        readResponseCompleted = true;
+                        readResponseCompleted = arg.State != ERequestState.Cancel;
                     }
                 }
             }
@@ -508,7 +508,7 @@ namespace Privonex.sogouapi.HttpRequest
                         arg.State = ERequestState.Success;
                         handler(arg);
                     }
-                    else
+                    else if (arg.State != ERequestState.Cancel)
                     {
                         arg.State = ERequestState.Failure;
                         handler(arg);

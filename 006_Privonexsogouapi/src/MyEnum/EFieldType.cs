@@ -22,9 +22,8 @@ namespace Privonex.sogouapi.MyEnum
         /// </summary>
         ctr,
         /// <summary>
-        /// avgPrice has the same value as ctr, so the two cannot be told apart once stored or
-        /// switched on, and ToString may give either name.
+        /// 平均点击价格
         /// </summary>
-        avgPrice = ctr,
+        avgPrice,
     }
 }

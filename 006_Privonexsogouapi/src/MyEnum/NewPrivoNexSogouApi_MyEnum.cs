@@ -200,7 +200,7 @@ namespace Privonex.sogouapi.MyEnum
 
 
         //指定接口
-        public const string getWaitingCount = "getAccountFileStatus";
+        public const string getWaitingCount = "getWaitingCount";
         // 物料总量查询
         public const string getMaterialCount = "getMaterialCount";
         // 获取账户数据（分户包）状态

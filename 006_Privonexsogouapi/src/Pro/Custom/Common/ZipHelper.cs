@@ -146,7 +146,9 @@ namespace Pro.Custom.Common
                 case GzipType.GZip:
                     return new GZipOutputStream(baseStream);
                 case GzipType.Zip:
-                    return new ZipOutputStream(baseStream);
+                    var zipOutStream = new ZipOutputStream(baseStream);
+                    zipOutStream.PutNextEntry(new ZipEntry("data"));
+                    return zipOutStream;
                 case GzipType.BZip2:
                     return new BZip2OutputStream(baseStream);
                 default:
@@ -519,9 +521,9 @@ namespace Pro.Custom.Common
                 Regex re = new Regex(@"\\[^\\]*\.zip$");
                 if (re.Match(ZipedFile).Success)
                 {
-                    // OpenOrCreate does not truncate, so an existing larger file keeps leftover
-                    // bytes after the new archive.
-                    FileStream ZipFile = System.IO.File.Open(ZipedFile, FileMode.OpenOrCreate);
+                    // Create truncates an existing file, so no leftover bytes remain after the new
+                    // archive.
+                    FileStream ZipFile = System.IO.File.Open(ZipedFile, FileMode.Create);
                     //压缩文件为只写模式
                     ZipOutputStream s = new ZipOutputStream(ZipFile);
 

@@ -64,8 +64,12 @@ namespace HttpHelpers
 				{
 					requestStream.Write(bytes, 0, bytes.Length);
 				}
-				httpWebRequest.BeginGetResponse(null, null);
-				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+				IAsyncResult asyncResult = httpWebRequest.BeginGetResponse(null, null);
+				if (!asyncResult.AsyncWaitHandle.WaitOne(httpWebRequest.Timeout))
+				{
+					httpWebRequest.Abort();
+				}
+				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(asyncResult))
 				{
 					using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), encoding))
 					{
@@ -129,8 +133,12 @@ namespace HttpHelpers
 				{
 					requestStream.Write(bytes, 0, bytes.Length);
 				}
-				httpWebRequest.BeginGetResponse(null, null);
-				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+				IAsyncResult asyncResult = httpWebRequest.BeginGetResponse(null, null);
+				if (!asyncResult.AsyncWaitHandle.WaitOne(httpWebRequest.Timeout))
+				{
+					httpWebRequest.Abort();
+				}
+				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(asyncResult))
 				{
 					using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), encoding))
 					{

@@ -13,15 +13,21 @@ namespace App.DeferredCommands
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Enqueue(DbCommand o)
 		{
-			string text = CommandBatcher.keyAlternator.CurrentKey();
-			CommandBatcher.pendingCommands[text].Add(o);
+			lock (CommandBatcher.queueLock)
+			{
+				string text = CommandBatcher.keyAlternator.CurrentKey();
+				CommandBatcher.pendingCommands[text].Add(o);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EnqueueRange(List<DbCommand> o)
 		{
-			string text = CommandBatcher.keyAlternator.CurrentKey();
-			CommandBatcher.pendingCommands[text].AddRange(o);
+			lock (CommandBatcher.queueLock)
+			{
+				string text = CommandBatcher.keyAlternator.CurrentKey();
+				CommandBatcher.pendingCommands[text].AddRange(o);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -38,7 +44,11 @@ namespace App.DeferredCommands
 		{
 			// Swaps the current key before draining, so commands queued during this flush land in
 			// the other list and wait for the next tick.
-			string text = CommandBatcher.keyAlternator.TakeCurrentKey();
+			string text;
+			lock (CommandBatcher.queueLock)
+			{
+				text = CommandBatcher.keyAlternator.TakeCurrentKey();
+			}
 			try
 			{
 				Dictionary<string, List<DbCommand>> dictionary = new Dictionary<string, List<DbCommand>>();
@@ -107,6 +117,8 @@ namespace App.DeferredCommands
 		};
 
 		private static CommandBatcher.KeyAlternator keyAlternator = new CommandBatcher.KeyAlternator("Se20W1NsV");
+
+		private static readonly object queueLock = new object();
 
 		/// <summary>
 		/// First run after 100 ms; period -1 means it fires once until OnTimerTick rearms it.

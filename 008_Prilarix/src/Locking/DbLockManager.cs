@@ -34,7 +34,7 @@ namespace Locking
                 //尝试添加
                 if (!_cacheLock.TryAdd(key, rwLock))
                 {
-                    throw new Exception("同时添加缓存锁发生异常" + key);
+                    rwLock = _cacheLock[key];
                 }
             }
 
@@ -69,7 +69,7 @@ namespace Locking
                 //尝试添加
                 if (!_cacheLock.TryAdd(key, rwLock))
                 {
-                    throw new Exception("发生使用缓存锁进行线程保护失败的异常：" + key);
+                    rwLock = _cacheLock[key];
                 }
             }
 

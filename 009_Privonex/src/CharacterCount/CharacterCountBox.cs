@@ -14,8 +14,7 @@ namespace CharacterCount
     internal class CharacterCountBox : Control
     {
         /// <summary>
-        /// Changing either limit rebuilds ShowNum but does not recalculate Count or IsWarning;
-        /// those are only refreshed when Text changes.
+        /// Changing either limit rebuilds ShowNum and also recalculates Count and IsWarning.
         /// </summary>
         public static readonly DependencyProperty MaxNumProperty = DependencyProperty.Register("MaxNum", typeof(int), typeof(CharacterCountBox), new PropertyMetadata(0, UpdateShowNum));
         /// <summary>
@@ -30,8 +29,8 @@ namespace CharacterCount
         /// latest text.
         /// </summary>
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(CharacterCountBox), new PropertyMetadata(string.Empty, RecalculateCount));
-        public static readonly DependencyProperty WildCardProperty = DependencyProperty.Register("WildCard", typeof(bool), typeof(CharacterCountBox), new PropertyMetadata(false));
-        public static readonly DependencyProperty BreakCardProperty = DependencyProperty.Register("BreakCard", typeof(bool), typeof(CharacterCountBox), new PropertyMetadata(false));
+        public static readonly DependencyProperty WildCardProperty = DependencyProperty.Register("WildCard", typeof(bool), typeof(CharacterCountBox), new PropertyMetadata(false, RecalculateCount));
+        public static readonly DependencyProperty BreakCardProperty = DependencyProperty.Register("BreakCard", typeof(bool), typeof(CharacterCountBox), new PropertyMetadata(false, RecalculateCount));
 
         /// <summary>
         /// 最大字符数
@@ -135,7 +134,7 @@ namespace CharacterCount
         /// </summary>
         public static void RecalculateCount(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            // Registered only on this type's Text property, so the sender is always a
+            // Registered only on this type's own properties, so the sender is always a
             // CharacterCountBox here.
             CharacterCountBox box = sender as CharacterCountBox;
             if (!string.IsNullOrEmpty(box.Text))
@@ -197,6 +196,7 @@ namespace CharacterCount
             {
                 box.ShowNum = box.MinNum.ToString() + StringLookup.StringTable.bYwMcIsN1R(9332) + box.MaxNum.ToString();
             }
+            RecalculateCount(sender, args);
         }
         static CharacterCountBox()
         {

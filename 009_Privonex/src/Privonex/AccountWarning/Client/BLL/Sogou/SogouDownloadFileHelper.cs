@@ -62,11 +62,11 @@ namespace Privonex.AccountWarning.Client.BLL.Sogou
                 //返回结果：reportPath:  下载地址和位置
                 var i_Result = l_ReportService.getReportPath(new reportGetReportPathReq { reportId = aFileId });
 
-                // A non-success status ends the call with that status. So does any entry in
-                // failures.
+                // A non-success status ends the call with that status. A success status
+                // with entries in failures ends it as Fail.
                 if (i_Result.status != Privonex.sogouapi.MyEnum.ResultStatus.Success || (i_Result.failures != null && i_Result.failures.Count > 0))
                 {
-                    i_ApiResult.status = i_Result.status;
+                    i_ApiResult.status = i_Result.status == Privonex.sogouapi.MyEnum.ResultStatus.Success ? MyEnum.ResultStatus.Fail : i_Result.status;
                     return i_ApiResult;
                 }
 

@@ -150,7 +150,7 @@ namespace Privonex.AccountWarning.Client.Common.Config
         {
             get
             {
-                var url = "member/dashboard";
+                var url = "https://looka.partner.example/member/dashboard";
                 // Here the safe-hcode page is on the partner host, not on BaseUrl.
                 return AppendSsoParams("https://looka.partner.example/", url);
             }
@@ -162,7 +162,7 @@ namespace Privonex.AccountWarning.Client.Common.Config
         {
             get
             {
-                var url = "member/dashboard";
+                var url = BaseUrl + "member/dashboard";
                 return AppendSsoParams(BaseUrl, url);
             }
         }

@@ -74,7 +74,7 @@ namespace Privonex.AccountWarning.Client.Common
                     // Take blocks until a task arrives, so the loop never ends and the thread
                     // lives as long as the process.
                     var mode = taskQueue.Take();
-                    if (mode.TaskFun != null)
+                    if (mode.TaskFun != null && !mode.TaskCancel)
                     {
                         mode.TaskFun(mode.TaskParam);
                     }

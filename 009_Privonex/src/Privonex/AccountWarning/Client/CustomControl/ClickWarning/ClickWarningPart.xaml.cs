@@ -66,9 +66,14 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
             AddAction = addAction;
             DelAction = delAction;
             // Values are loaded before BindEvents, so filling the fields does not run the text
-            // handler. This constructor skips InitComboBoxes, so the selection handlers are never
-            // attached and the field values are left as loaded.
+            // handler. This constructor skips InitComboBoxes, so the selection handlers are
+            // attached here after the field values are loaded.
             LoadAccDaySpace(accDaySpace);
+            cmb_Start.SelectionChanged += cmb_Start_SelectionChanged;
+            cmb_End.SelectionChanged += cmb_End_SelectionChanged;
+            cmb_Date.SelectionChanged += cmb_SelectionChanged;
+            cmb_Condition.SelectionChanged += cmb_SelectionChanged;
+            cmb_Symbol.SelectionChanged += cmb_Symbol_SelectionChanged;
             BindEvents();
         }
         #region 事件绑定

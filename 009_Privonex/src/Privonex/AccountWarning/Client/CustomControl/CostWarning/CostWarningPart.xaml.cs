@@ -78,8 +78,9 @@ namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
             InitializeComponent();
             AddAction = addAction;
             DelAction = delAction;
-            // Initialize is not called here. UpdateUI assigns the item sources and selections
-            // itself.
+            // Initialize sets the defaults and attaches the selection handlers. UpdateUI then
+            // applies the saved item's selections.
+            Initialize();
             UpdateUI(accDaySpace);
             Click();
         }

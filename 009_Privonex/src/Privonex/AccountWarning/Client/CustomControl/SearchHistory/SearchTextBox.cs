@@ -213,6 +213,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.SearchHistory {
                 AppLog.Log.Print.Error(ex);
             }
             finally {
+                this.IsEnabled = true;
                 m_timer.Stop();
             }
         }

@@ -191,8 +191,8 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
                 return false;
             }
 
-            accDaySpace.hs = MyConvert.ToInt(cmb_Start.Text.Replace("：", ""));
-            accDaySpace.he = MyConvert.ToInt(cmb_End.Text.Replace("：", ""));
+            accDaySpace.hs = cmb_Start.SelectedIndex;
+            accDaySpace.he = cmb_End.SelectedIndex + 1;
             accDaySpace.wv = value;
             accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Lesser : EWarnConditon.Greater;
             accDaySpace.cd = EWarnCompareData.None;

@@ -55,10 +55,14 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
             InitializeComponent();
             AddAction = addAction;
             DelAction = delAction;
-            // This path never calls SetForm, so the selection handlers for the combo boxes are not
-            // attached and a loaded row does not clamp hours or auto-check itself on combo
-            // changes.
+            // This path never calls SetForm, so the selection handlers for the combo boxes are
+            // attached here, after the saved values are filled in.
             SetDate(accDaySpace);
+            this.cmb_Start.SelectionChanged += Cmb_Start_SelectionChanged;
+            this.cmb_End.SelectionChanged += Cmb_End_SelectionChanged;
+            this.cmb_Date.SelectionChanged += Cmb_Cmb_SelectionChanged;
+            this.cmb_Condition.SelectionChanged += Cmb_Cmb_SelectionChanged;
+            this.cmb_Symbol.SelectionChanged += Cmb_Symbol_SelectionChanged;
             BindControlEvnet();
         }
 

@@ -184,10 +184,9 @@ namespace Privonex.AccountWarning.Client
                 ClickTracker.Click(EModuleCodeV2.软件, 3001000, "btn_Check", "", true);
 
                 var sd = sender as Button;
-                var selected = grid_AccountAlert.SelectedItem as AccountAlertModel;
-                // The settings dialog is built from the row's Tag, but the warning content is
-                // refreshed for the grid's selected item. Nothing happens unless a row is selected
-                // as well.
+                var selected = sd?.Tag as AccountAlertModel;
+                // The settings dialog is built from the row's Tag, and the warning content is
+                // refreshed for the same row.
                 if (sd == null || sd.Tag == null || !(sd.Tag is AccountAlertModel) || selected == null)
                     return;
 
@@ -230,7 +229,7 @@ namespace Privonex.AccountWarning.Client
             {
                 ClickTracker.Click(EModuleCodeV2.软件, 3002000, "btn_Check", "", true);
 
-                var arr = grid_AccountAlert.SelectedItem as AccountAlertModel;
+                var arr = (sender as Button)?.Tag as AccountAlertModel;
                 if (arr == null)
                     return;
 
@@ -283,7 +282,7 @@ namespace Privonex.AccountWarning.Client
                 AccountAlertModel arr = null;
                 InvokeHelper.Invoke(this, () =>
                 {
-                    arr = grid_AccountAlert.SelectedItem as AccountAlertModel;
+                    arr = (sender as Button)?.Tag as AccountAlertModel;
                 }, "", 0);
 
                 AccountManager.DelWarnAcc(new WarnAlertDelReq() {

@@ -84,16 +84,19 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                bool? rData = null;
-                if (mDicLoginStatus.ContainsKey(aID))
+                lock (mObjLock)
                 {
-                    rData = mDicLoginStatus[aID];
+                    bool? rData = null;
+                    if (mDicLoginStatus.ContainsKey(aID))
+                    {
+                        rData = mDicLoginStatus[aID];
+                    }
+                    else
+                    {
+                        rData = null;
+                    }
+                    return rData;
                 }
-                else
-                {
-                    rData = null;
-                }
-                return rData;
             }
             catch (Exception ex)
             {
@@ -115,7 +118,10 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                mDicLoginStatus[aID] = aResult;
+                lock (mObjLock)
+                {
+                    mDicLoginStatus[aID] = aResult;
+                }
             }
             catch (Exception ex)
             {
@@ -133,18 +139,21 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                bool rData = false;
-                if (mDicClientRefreshStatus.ContainsKey(aID))
+                lock (mObjLock)
                 {
-                    rData = mDicClientRefreshStatus[aID];
+                    bool rData = false;
+                    if (mDicClientRefreshStatus.ContainsKey(aID))
+                    {
+                        rData = mDicClientRefreshStatus[aID];
+                    }
+                    else
+                    {
+                        // An account never recorded may refresh. The flag turns false only after a
+                        // failed refresh.
+                        rData = true;
+                    }
+                    return rData;
                 }
-                else
-                {
-                    // An account never recorded may refresh. The flag turns false only after a
-                    // failed refresh.
-                    rData = true;
-                }
-                return rData;
             }
             catch (Exception ex)
             {
@@ -164,7 +173,10 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                mDicClientRefreshStatus[aID] = aResult;
+                lock (mObjLock)
+                {
+                    mDicClientRefreshStatus[aID] = aResult;
+                }
             }
             catch (Exception ex)
             {
@@ -183,18 +195,21 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                bool rData = false;
-                if (mDicManagerRefreshStatus.ContainsKey(aAgentName))
+                lock (mObjLock)
                 {
-                    rData = mDicManagerRefreshStatus[aAgentName];
+                    bool rData = false;
+                    if (mDicManagerRefreshStatus.ContainsKey(aAgentName))
+                    {
+                        rData = mDicManagerRefreshStatus[aAgentName];
+                    }
+                    else
+                    {
+                        // Keyed by parent name and shared by all children of one agent. An unknown
+                        // name allows refresh.
+                        rData = true;
+                    }
+                    return rData;
                 }
-                else
-                {
-                    // Keyed by parent name and shared by all children of one agent. An unknown
-                    // name allows refresh.
-                    rData = true;
-                }
-                return rData;
             }
             catch (Exception ex)
             {
@@ -213,7 +228,10 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                mDicManagerRefreshStatus[aAgentName] = aResult;
+                lock (mObjLock)
+                {
+                    mDicManagerRefreshStatus[aAgentName] = aResult;
+                }
             }
             catch (Exception ex)
             {
@@ -668,6 +686,7 @@ namespace Privonex.AccountWarning.Client.Manager
                 // Refresh goes ahead only when AccountManager holds a login entry for the parent
                 // id. Only the presence of the entry decides this; the stored value is not
                 // consulted.
+                lock (AccountManager.mDicLoginStatus)
                 if (!AccountManager.mDicLoginStatus.TryGetValue(aUser.ParId, out tLoginStatus))
                 {
                     return ELoginApiStatus.LoginCallFailed;
@@ -676,10 +695,10 @@ namespace Privonex.AccountWarning.Client.Manager
                 //调用登录
                 accountLoginReq tReqData = new accountLoginReq()
                 {
-                    username = aUser.AName,
+                    username = aUser.LName,
                     passwd = aUser.LPwd,
                 };
-                // Logs in with the account's AName and LPwd, using a fresh header rather than a
+                // Logs in with the agent's LName and LPwd, using a fresh header rather than a
                 // shared one.
                 var tManagerLoginRsp11 = new UCService(new APIAuthHeader()).managerLogin(tReqData);
 
@@ -813,7 +832,7 @@ namespace Privonex.AccountWarning.Client.Manager
                         ResAccList tUser = AccountManager.MResAccList.Find(a=>a.Aid==_TokenItem.accountId);
                         if(tUser==null)
                         {
-                            break;
+                            continue;
                         }
                         tUser.AToken = _TokenItem.accessToken;
                     }

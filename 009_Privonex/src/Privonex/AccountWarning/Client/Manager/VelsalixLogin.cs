@@ -59,6 +59,7 @@ namespace Privonex.AccountWarning.Client.Manager
             try
             {
                 bool tResult = false;
+                lock (dictClientTestResult)
                 if (dictClientTestResult.ContainsKey(aID))
                 {
                     tResult = dictClientTestResult[aID];
@@ -85,7 +86,7 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                dictClientTestResult[aID] = aResult;
+                lock (dictClientTestResult) dictClientTestResult[aID] = aResult;
             }
             catch (Exception e)
             {
@@ -103,6 +104,7 @@ namespace Privonex.AccountWarning.Client.Manager
             try
             {
                 bool tResult = false;
+                lock (dictManagerTestResult)
                 if (dictManagerTestResult.ContainsKey(aAgentName))
                 {
                     tResult = dictManagerTestResult[aAgentName];
@@ -129,7 +131,7 @@ namespace Privonex.AccountWarning.Client.Manager
         {
             try
             {
-                dictManagerTestResult[aAgentName] = aResult;
+                lock (dictManagerTestResult) dictManagerTestResult[aAgentName] = aResult;
             }
             catch (Exception e)
             {

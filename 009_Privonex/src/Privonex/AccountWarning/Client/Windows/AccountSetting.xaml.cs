@@ -180,6 +180,13 @@ namespace Privonex.AccountWarning.Client.Windows
                         TextBox_Balance.Text = item.wv;
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                AppLogging.AppLog.Log.Print.Error(StringLookup.StringTable.Get(2646), ex);
+            }
+            try
+            {
                 // Each of the six panels gets one blank row if nothing was loaded into it. The
                 // delete handlers never remove the last row, so every panel always holds at least
                 // one row. GetAccDaySpaceItems depends on this, because it reports failure for an
@@ -394,7 +401,8 @@ namespace Privonex.AccountWarning.Client.Windows
             }
             if (CheckBox_IsChargeBudge.IsChecked == true)
             {
-                if (string.IsNullOrWhiteSpace(TextBox_Budge.Text))
+                double budge;
+                if (string.IsNullOrWhiteSpace(TextBox_Budge.Text) || !double.TryParse(TextBox_Budge.Text, out budge))
                 {
                     this.TextBlock_BudgeError.Visibility = Visibility.Visible;
                     return false;
@@ -421,7 +429,8 @@ namespace Privonex.AccountWarning.Client.Windows
             TextBlock_BudgeError.Visibility = Visibility.Collapsed;
             if (CheckBox_IsChargeBalance.IsChecked == true)
             {
-                if (string.IsNullOrWhiteSpace(TextBox_Balance.Text))
+                double balance;
+                if (string.IsNullOrWhiteSpace(TextBox_Balance.Text) || !double.TryParse(TextBox_Balance.Text, out balance))
                 {
                     TextBox_BalanceError.Visibility = Visibility.Visible;
                     return false;
@@ -435,7 +444,8 @@ namespace Privonex.AccountWarning.Client.Windows
             TextBox_BalanceError.Visibility = Visibility.Collapsed;
             if (CheckBox_IsChargeDays.IsChecked == true)
             {
-                if (string.IsNullOrWhiteSpace(TextBox_Days.Text))
+                double days;
+                if (string.IsNullOrWhiteSpace(TextBox_Days.Text) || !double.TryParse(TextBox_Days.Text, out days))
                 {
                     TextBox_DaysError.Visibility = Visibility.Visible;
                     return false;

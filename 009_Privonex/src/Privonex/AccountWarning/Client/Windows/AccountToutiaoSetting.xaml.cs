@@ -269,18 +269,26 @@ namespace Privonex.AccountWarning.Client.Windows
         /// <param name="e"></param>
         private void SelectionChanged(Object sender, SelectionChangedEventArgs e)
         {
-            List<WarnAlertItem> warnAlertItems;
-
-            // A tab switch is allowed only if the current input passes validation. The item list
-            // is discarded; only the error labels are shown.
-            if (!GetWarnAlertItems(out warnAlertItems))
+            try
             {
-                // Reverting raises SelectionChanged again. That pass still fails and sets the same
-                // index, so it ends there.
-                tabControl.SelectedIndex = LastIndex;
-                return;
+                List<WarnAlertItem> warnAlertItems;
+
+                // A tab switch is allowed only if the current input passes validation. The item list
+                // is discarded; only the error labels are shown.
+                if (!GetWarnAlertItems(out warnAlertItems))
+                {
+                    // Reverting raises SelectionChanged again. That pass still fails and sets the same
+                    // index, so it ends there.
+                    tabControl.SelectedIndex = LastIndex;
+                    return;
+                }
+                LastIndex = tabControl.SelectedIndex;
             }
-            LastIndex = tabControl.SelectedIndex;
+            catch (Exception ex)
+            {
+                AppLog.Log.Print.Error("AccountToutiaoSetting SelectionChanged() Exception:", ex);
+                tabControl.SelectedIndex = LastIndex;
+            }
         }
 
         #region AddCostWarningPanel  添加消费预警panel到界面

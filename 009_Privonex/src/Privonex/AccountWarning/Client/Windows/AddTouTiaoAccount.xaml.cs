@@ -403,9 +403,9 @@ namespace Privonex.AccountWarning.Client.Windows
                     return;
                 }
 
-                // Accounts are saved only if some are selected and mWarnAlert has at least one
+                // Accounts are saved only if some are selected and mToutiaoWarnAlert has at least one
                 // entry in ais. Otherwise the window closes without saving and Tag is left unset.
-                if (mCheckedPubInfoLists.Count > 0 && AccWarnManager.mWarnAlert.ais.Count > 0)
+                if (mCheckedPubInfoLists.Count > 0 && AccWarnManager.mToutiaoWarnAlert.ais.Count > 0)
                 {
                     //新增账户微预警
                     foreach (var item in mCheckedPubInfoLists)

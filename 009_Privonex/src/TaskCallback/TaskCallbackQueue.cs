@@ -18,15 +18,15 @@ namespace TaskCallback
         private Thread _workerThread;
         private bool _stopRequested;
         /// <summary>
-        /// Only one worker thread is ever created. Calling this again just clears the stop flag,
-        /// which lets the existing loop keep running.
+        /// A new worker thread is created only when none is running. Calling this while the loop
+        /// is still running just clears the stop flag, which lets the existing loop keep running.
         /// </summary>
         internal void StartWorker()
         {
             try
             {
                 SetStopRequested(false);
-                if (GetWorkerThread() == null)
+                if (GetWorkerThread() == null || !GetWorkerThread().IsAlive)
                 {
                     // A background thread does not keep the process alive when the application
                     // exits.

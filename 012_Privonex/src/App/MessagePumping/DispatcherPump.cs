@@ -16,7 +16,7 @@ namespace App.MessagePumping
 
         internal static void RunPumpInBackground()
         {
-            BackgroundRunner.RunInBackground(() => RunDoEvent(), "");
+            RunDoEvent();
         }
 
         internal static void RunDoEvent()

@@ -64,11 +64,11 @@ namespace Privonex.ClientShell.V2.Controls.GeneralWindows
                 }
 
                 // Keeps the form's opacity in step with the owner window.
-                DependencyPropertyDescriptor
-                    .FromProperty(UIElement.OpacityProperty, typeof(Window))
-                    .AddValueChanged(
-                        rootWindow,
-                        (s, e) => this._borderlessWindow.Opacity = _window.Opacity);
+                var opacityDescriptor = DependencyPropertyDescriptor
+                    .FromProperty(UIElement.OpacityProperty, typeof(Window));
+                EventHandler opacityChanged = (s, e) => this._borderlessWindow.Opacity = _window.Opacity;
+                opacityDescriptor.AddValueChanged(rootWindow, opacityChanged);
+                rootWindow.Closed += (s, e) => opacityDescriptor.RemoveValueChanged(rootWindow, opacityChanged);
 
                 _window.IsVisibleChanged += _window_IsVisibleChanged;
 
@@ -171,6 +171,7 @@ namespace Privonex.ClientShell.V2.Controls.GeneralWindows
 
                 this._borderlessWindow.Show(window);
                 this._isShown = true;
+                this.UpdatePosition();
                 // Releases the wrapper so the WPF window's handle is not tied to the temporary
                 // object.
                 window.ReleaseHandle();

@@ -69,6 +69,7 @@ public class ShellWebBrowserWindow
             // Opacity changes raise no event on Window, so a property descriptor is used to mirror
             // them onto the form.
             prop.AddValueChanged(window, Window_OpacityChanged);
+            window.Closed += Window_Closed;
 
             _Window.IsVisibleChanged += Window_IsVisibleChanged;
 
@@ -103,6 +104,7 @@ public class ShellWebBrowserWindow
 
             _WindowsForm.Show(win);
             _IsLoader = true;
+            UpdateWindowSize();
 
             // Detaches the wrapper only; the handle still belongs to the WPF window.
             win.ReleaseHandle();
@@ -165,6 +167,11 @@ public class ShellWebBrowserWindow
     private void Window_SourceInitialized(object sender, EventArgs e)
     {
         LoadWebBrowser();
+    }
+
+    private void Window_Closed(object sender, EventArgs e)
+    {
+        DependencyPropertyDescriptor.FromProperty(Window.OpacityProperty, typeof(Window)).RemoveValueChanged(_Window, Window_OpacityChanged);
     }
 
     private void Window_OpacityChanged(object sender, EventArgs e)

@@ -59,7 +59,10 @@ namespace Privonex.Compete.CompeteSDK.Common
 
             if (RequiresSession(action))
             {
-                CommingRequests.Add(this);
+                lock (CommingRequests)
+                {
+                    CommingRequests.Add(this);
+                }
             }
         }
 
@@ -266,12 +269,15 @@ namespace Privonex.Compete.CompeteSDK.Common
         /// </summary>
         public static void CloseOldApiRequest()
         {
-            foreach (ApiRequest request in CommingRequests)
+            lock (CommingRequests)
             {
-                request.Cancel = true;
-            }
+                foreach (ApiRequest request in CommingRequests)
+                {
+                    request.Cancel = true;
+                }
 
-            CommingRequests.Clear();
+                CommingRequests.Clear();
+            }
         }
     }
 }

@@ -29,9 +29,9 @@ namespace App.TaskDispatch
             try
             {
                 this._stopped = false;
-                if(this._workerThread == null)
+                if(this._workerThread == null || !this._workerThread.IsAlive)
                 {
-                    // Calling Start2 again after Stop only clears the flag; if the old thread is
+                    // Calling Start2 again after Stop clears the flag; if the old thread is
                     // still blocked in Take it keeps serving, and no second thread is created.
                     this._workerThread = new Thread(ProcessLoop);
                     this._workerThread.IsBackground = true;

@@ -117,7 +117,10 @@ namespace CompeteGroups
                 // maximum.
                 if (null != chartsData.Domains && chartsData.Domains.Count > 0)
                 {
-                    chartsData.KoverIndexscale = 100.00 / chartsData.AnalysisDetails.Keywords.Count;
+                    if (null != chartsData.AnalysisDetails)
+                    {
+                        chartsData.KoverIndexscale = 100.00 / chartsData.AnalysisDetails.Keywords.Count;
+                    }
                     chartsData.SIndexscale = 100.00 / chartsData.Domains.Max(x => x.SIndex);
                     // Radarkavgrank and Radariavgrank are already inverted in GetRecordDomains, so
                     // the best average rank has the largest value here.
@@ -959,9 +962,9 @@ namespace CompeteGroups
         /// <returns></returns>
         public static MUserCache RefreshUserCache()
         {
-            // Only a null result is checked. The body is deserialized whatever the status.
+            // A null or unsuccessful result returns null; otherwise the body is deserialized.
             Result result =CompeteApi.UpdateUser();
-            if(result == null)
+            if(result == null || result.status != ResutStatus.Success)
             {
                 return null;
             }

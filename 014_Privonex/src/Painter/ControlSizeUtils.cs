@@ -56,7 +56,7 @@ namespace Painter
                         // device-independent pixels: an advance of 0.5 at size 12 is 6.
                         double width = glyphTypeface.AdvanceWidths[glyphIndex] * textFontsize;
                         double height = glyphTypeface.AdvanceHeights[glyphIndex] * textFontsize;
-                        charactorHeight = Math.Max(strTotalHeight, height);
+                        charactorHeight = Math.Max(charactorHeight, height);
                         lineWidth += width;
                     }
                     catch (Exception)
@@ -68,7 +68,7 @@ namespace Painter
                     counter++;
                 }
                 strTotalWidth = Math.Max(strTotalWidth, lineWidth);
-                strTotalHeight = Math.Max(strTotalHeight, charactorHeight);
+                strTotalHeight += charactorHeight;
             }
             if (strTotalWidth< 5)
             {

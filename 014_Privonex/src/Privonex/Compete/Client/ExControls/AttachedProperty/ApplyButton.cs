@@ -48,7 +48,7 @@ namespace Privonex.Compete.Client.ExControls.AttachedProperty
             obj.SetValue(TerrTextProperty, value);
         }
 
-        public static readonly DependencyProperty TerrLineVisibilityProperty = DependencyProperty.RegisterAttached("TerrLineVisibility", typeof(Visibility), typeof(ApplyButton), new UIPropertyMetadata(null));
+        public static readonly DependencyProperty TerrLineVisibilityProperty = DependencyProperty.RegisterAttached("TerrLineVisibility", typeof(Visibility), typeof(ApplyButton), new UIPropertyMetadata(default(Visibility)));
 
 
         public static Visibility GetTerrLineVisibility(DependencyObject obj)
@@ -63,7 +63,7 @@ namespace Privonex.Compete.Client.ExControls.AttachedProperty
         }
 
         //是否是选中状态
-        public static readonly DependencyProperty TerrSelectedProperty = DependencyProperty.RegisterAttached("TerrSelected", typeof(bool), typeof(ApplyButton), new UIPropertyMetadata(null));
+        public static readonly DependencyProperty TerrSelectedProperty = DependencyProperty.RegisterAttached("TerrSelected", typeof(bool), typeof(ApplyButton), new UIPropertyMetadata(false));
 
 
         public static bool GetTerrSelected(DependencyObject obj)
@@ -103,7 +103,7 @@ namespace Privonex.Compete.Client.ExControls.AttachedProperty
                "FontAwesomeIcon",
                typeof(FontAwesomeIcon),
                typeof(ApplyButton),
-               new UIPropertyMetadata(null));
+               new UIPropertyMetadata(default(FontAwesomeIcon)));
 
         /// <summary>
         /// The stored object is cast back to the FontAwesome.WPF enum, so only values of that enum

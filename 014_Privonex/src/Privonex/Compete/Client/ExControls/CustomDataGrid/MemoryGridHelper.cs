@@ -143,7 +143,7 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
 
         /// <summary>
         /// Keys are row positions in ABindingDatas, and the grid writes to this same dictionary
-        /// instance. A filter or an insertion changes which row a key points to.
+        /// instance. A filter changes which row a key points to.
         /// </summary>
         private ConcurrentDictionary<long, int> ASelectIndexDic = new ConcurrentDictionary<long, int>();
 
@@ -204,7 +204,28 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             {
                 // Only the first row equal to aModel is removed, and the rows after it move up one
                 // position.
-                this.ABindingDatas.Remove(aModel);
+                int index = this.ABindingDatas.IndexOf(aModel);
+                if (index >= 0)
+                {
+                    this.ABindingDatas.RemoveAt(index);
+                    int removed;
+                    ASelectIndexDic.TryRemove(index, out removed);
+                    ShiftSelectKeys(index + 1, -1);
+                }
+            }
+        }
+
+        private void ShiftSelectKeys(long from, int delta)
+        {
+            List<KeyValuePair<long, int>> moved = ASelectIndexDic.Where(kv => kv.Key >= from).ToList();
+            int old;
+            foreach (var kv in moved)
+            {
+                ASelectIndexDic.TryRemove(kv.Key, out old);
+            }
+            foreach (var kv in moved)
+            {
+                ASelectIndexDic[kv.Key + delta] = kv.Value;
             }
         }
         /// <summary>
@@ -216,9 +237,9 @@ namespace Privonex.Compete.Client.ExControls.CustomDataGrid
             if (ABindingDatas != null)
             {
                 // Inserting at the top shifts every existing row down by one. Selection keys are
-                // positions, so each selected key then refers to the row above the one that was
-                // chosen.
+                // positions, so each selected key is moved down by one as well.
                 this.ABindingDatas.Insert(0, aModel);
+                ShiftSelectKeys(0, 1);
             }
         }
         /// <summary>

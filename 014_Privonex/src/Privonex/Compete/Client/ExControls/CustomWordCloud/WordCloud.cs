@@ -6,6 +6,7 @@ using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Privonex.Compete.Client.ExControls.CustomWordCloud;
 
 namespace Privonex.Compete.Client.ExControls.CustomWordCloud
@@ -119,16 +120,28 @@ namespace Privonex.Compete.Client.ExControls.CustomWordCloud
                 }
             }
 
-            BitmapSource bs = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                Image.Image.GetHbitmap(),
-                IntPtr.Zero,
-                System.Windows.Int32Rect.Empty,
-                BitmapSizeOptions.FromEmptyOptions());
+            IntPtr hBitmap = Image.Image.GetHbitmap();
+            BitmapSource bs;
+            try
+            {
+                bs = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                    hBitmap,
+                    IntPtr.Zero,
+                    System.Windows.Int32Rect.Empty,
+                    BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
             // The backing image is disposed here, so each WordCloud instance produces only one
             // picture. A second Draw call would work on a disposed bitmap.
             Image.Dispose();
             return bs;
         }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         private Color GetRandomColor()
         {

@@ -219,23 +219,24 @@ namespace Privonex.Compete.Client.ExControls.Paging
 			// The load runs on a thread-pool thread, and every button change is marshalled back
 			// with Dispatcher.Invoke. isLock is cleared in finally, so the early returns release
 			// it too.
+			isLock = true;
 			ThreadPool.QueueUserWorkItem((obj) =>
 			{
 				try
 				{
-					isLock = true;
 					if(search == null || loadDataFunc == null)
 					{
 						return;
 					}
 
 					// The callback runs on the worker thread, not the UI thread.
-					iPageInfo = loadDataFunc(search);
+					var loadedPageInfo = loadDataFunc(search);
 
-					if(iPageInfo == null)
+					if(loadedPageInfo == null)
 					{
 						return;
 					}
+					iPageInfo = loadedPageInfo;
 
 					// The buttons are rebuilt only when asked, because total_page may have
 					// changed. A plain page move only relabels the existing buttons.

@@ -461,6 +461,10 @@ namespace Privonex.Compete.Client
 
                 //根据默认账户加载权限
                 result = SessionManager.HandleLogin(muser);
+                if (result.status != ResutStatus.Success)
+                {
+                    return result;
+                }
 
                 //显示窗体
                 Dispatcher.Invoke(() =>
@@ -468,8 +472,8 @@ namespace Privonex.Compete.Client
                     Visibility = Visibility.Visible;
                 });
 
-                // This overwrites whatever status HandleLogin returned. The result is Success
-                // whenever no exception is thrown, and only the catch path returns Error.
+                // This is reached only when HandleLogin succeeded. A failed HandleLogin result is
+                // returned above, and the catch path returns Error.
                 result.status = ResutStatus.Success;
 
                 return result;

@@ -648,7 +648,10 @@ namespace Privonex.Compete.Client.Views.Analysis
                                     }
                                     try
                                     {
-                                        success = CompeteGateway.DeleteRecord(child.GroupAID);
+                                        if (!CompeteGateway.DeleteRecord(child.GroupAID))
+                                        {
+                                            success = false;
+                                        }
                                     }
                                     catch (Exception ex)
                                     {

@@ -393,6 +393,11 @@ namespace Privonex.Compete.Client.Views.AnalysisLog
                     if (_mWhere.DeviceType == EDeviceType.Computer)
                     {
                         Update_Platform(EPlatform.Baidu, Visibility.Collapsed);
+                        foreach (RadioButton platRdb in _platRdbs)
+                            platRdb.Checked -= MRdb_Computer_Checked;
+                        Update_Platform();
+                        foreach (RadioButton platRdb in _platRdbs)
+                            platRdb.Checked += MRdb_Computer_Checked;
                         return;
                     }
                     Update_Platform(EPlatform.Baidu, Visibility.Visible);

@@ -107,9 +107,8 @@ namespace Privonex.Compete.Client.Views.Component
 
                 TrackCompeteManager.ClickV2Async(ECompeteModuleCodeV2.分析词组, 3002000, "开始分析", "");
 
-                // Records are fetched for agroupId, the id last set by GetInstance, not
-                // group.GroupId.
-                var result = CompeteGateway.GetActiveGroupRecords(new List<long> { agroupId });
+                // Records are fetched for group.GroupId, the group being analysed.
+                var result = CompeteGateway.GetActiveGroupRecords(new List<long> { group.GroupId });
 
                 // Stays -1 when the result is empty, and OnTick then receives -1.
                 long rtval = -1;

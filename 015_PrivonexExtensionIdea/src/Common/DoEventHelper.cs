@@ -7,9 +7,9 @@ namespace Privonex.ExtensionIdea.Common
     {
         public static void DoEventPro()
         {
-            // Work runs on a thread-pool thread, so Dispatcher.CurrentDispatcher below is that
-            // thread's dispatcher, not the UI thread's.
-            System.Threading.ThreadPool.QueueUserWorkItem(delegate (object o)
+            // Work runs on the calling thread, so Dispatcher.CurrentDispatcher below is the
+            // caller's dispatcher (the UI thread's when called from it).
+            new Action<object>(delegate (object o)
             {
                 try
                 {
@@ -36,7 +36,7 @@ namespace Privonex.ExtensionIdea.Common
                     // Errors are logged and swallowed; the caller is never told.
                     MyLog.Log.Print.Error("DoEventHelper.DoEventPro异常", ex);
                 }
-            });
+            })(null);
         }
     }
 }

@@ -138,9 +138,9 @@ namespace Privonex.ExtensionKeyword.Account
                     var accounts = AppGlobal.AllPlatAccountList.Where(c => c.Plat == plat).ToList();
                     foreach (var item in accounts)
                     {
-                        // This header is built from AName rather than the LName used by
+                        // This header is built from LName, the same as in
                         // GetSogouApiHeader.
-                        var sogouApiHeader = new SogouApiHeader(item.Aid, item.AName, item.LPwd);
+                        var sogouApiHeader = new SogouApiHeader(item.Aid, item.LName, item.LPwd);
                         // Each candidate costs one API call; an exception from one account ends
                         // the whole search with null instead of moving on to the next account.
                         var count = new sogouapi.Api.AccountService(sogouApiHeader).getAccountInfo(true);

@@ -188,11 +188,11 @@ namespace Privonex.ExtensionKeyword.Common
                 postData.osid = ApiConfigSet.GetOSKey();
                 postData.sv = AppGlobal.ProgramVersion.ToString();
 
-                // The cache key joins module and function ids as plain strings, so it ignores
-                // user, machine and version; a user switch still gets the first cached link.
+                // The cache key joins the user id with module and function ids as plain strings,
+                // so it ignores machine and version.
                 // Different id pairs can also join to the same text, for example "1"+"23" and
                 // "12"+"3".
-                string lKey = postData.mid + postData.fid;
+                string lKey = postData.uid + "_" + postData.mid + postData.fid;
 
                 //检查微信缓存
                 if (_dicSoftGetWeixinCode.ContainsKey(lKey))

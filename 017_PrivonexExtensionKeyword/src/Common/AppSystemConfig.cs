@@ -134,7 +134,7 @@ namespace Privonex.ExtensionKeyword.Common
         public static bool GetCookiesIsOpen()
         {
             // The result depends on where it stops. A missing user data folder gives true, a
-            // missing key gives false, and any exception also gives false.
+            // missing key also gives true, and any exception gives false.
             try
             {
                 String SaveConfigPath = ManagerFile.CurrentUserDataPath;
@@ -148,7 +148,7 @@ namespace Privonex.ExtensionKeyword.Common
 
                 var iniO = new Pro.Common.FileHelper.IniFileHelper(SaveConfigPath);
 
-                string retCookieClosedStr = iniO.ReadString("APP", "CookiesIsOpen", "false");
+                string retCookieClosedStr = iniO.ReadString("APP", "CookiesIsOpen", string.Empty);
 
                 if (String.IsNullOrEmpty(retCookieClosedStr))
                 {
@@ -156,9 +156,9 @@ namespace Privonex.ExtensionKeyword.Common
                     return true;
                 }
 
-                // Only a stored "false", in any letter case, turns cookies off. A missing key also
-                // reads as "false" because of the default passed to ReadString, while an empty
-                // stored value reads as on.
+                // Only a stored "false", in any letter case, turns cookies off. A missing key
+                // reads as empty because of the default passed to ReadString, and like an empty
+                // stored value it reads as on.
                 if (retCookieClosedStr.ToString().ToLower() == "false")
                 {
                     return false;

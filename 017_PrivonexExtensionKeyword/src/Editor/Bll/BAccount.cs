@@ -226,8 +226,8 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 					return;
 				}
 
-				// Columns are read by name only when no explicit column list is given. With custom
-				// columns the model is left unfilled.
+				// Columns are read by name when no explicit column list is given. With custom
+				// columns only the selected fields are filled.
 				if (aColumns == null || aColumns.Length == 0)
 				{
 					// If the query did not select XKeId, XId or XName, the indexer throws. That
@@ -235,6 +235,25 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 					aTargetModel.SqlSetUUID(aReader[DAccount.Tags.XKeId.ToString()]);
 					aTargetModel.SqlSetID(aReader[DAccount.Tags.XId.ToString()]);
 					aTargetModel.SqlSetName(aReader[DAccount.Tags.XName.ToString()]);
+				}
+				else
+				{
+					for (int i = 0; i < aReader.FieldCount; i++)
+					{
+						string name = aReader.GetName(i);
+						if (name == DAccount.Tags.XKeId.ToString())
+						{
+							aTargetModel.SqlSetUUID(aReader[i]);
+						}
+						else if (name == DAccount.Tags.XId.ToString())
+						{
+							aTargetModel.SqlSetID(aReader[i]);
+						}
+						else if (name == DAccount.Tags.XName.ToString())
+						{
+							aTargetModel.SqlSetName(aReader[i]);
+						}
+					}
 				}
 
 				return;

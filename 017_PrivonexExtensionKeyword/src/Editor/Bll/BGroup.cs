@@ -288,10 +288,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
         {
             try
             {
-                // The select is built over the UUID column, and the scalar result is converted to
+                // The select counts the UUID column, and the scalar result is converted to
                 // int. On any failure 0 is returned, which looks the same as an empty result.
                 SqlColumn lColumn = new SqlColumn();
-                lColumn.ColumnName = MGroup.COL_UUID;
+                lColumn.ColumnName = "Count(" + MGroup.COL_UUID + ")";
                 DbCommand lComm = mDal.GetSelectCommand(aConn, aWheres, null, null, lColumn);
                 int lValue = Pro.Common.MyConvert.ToInt(mDal.ExecuteScalar(lComm));
                 return lValue;
@@ -440,8 +440,8 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 {
                     return;
                 }
-                // All six columns are mapped only when no column list is given. With a non-empty
-                // aColumns, no field is set on the model.
+                // All six columns are mapped when no column list is given. With a non-empty
+                // aColumns, only the listed columns are set on the model.
                 if (aColumns == null || aColumns.Length == 0)
                 {
                     // The reader must expose every COL_ column by name. A missing column throws,
@@ -452,6 +452,36 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                     aTargetModel.SqlSetPlanID(aReader[MGroup.COL_PlanID]);
                     aTargetModel.SqlSetName(aReader[MGroup.COL_Name]);
                     aTargetModel.SqlSetTag(aReader[MGroup.COL_Tag]);
+                }
+                else
+                {
+                    foreach (SqlColumn lColumn in aColumns)
+                    {
+                        if (lColumn.ColumnName == MGroup.COL_UUID)
+                        {
+                            aTargetModel.SqlSetUUID(aReader[MGroup.COL_UUID]);
+                        }
+                        else if (lColumn.ColumnName == MGroup.COL_ID)
+                        {
+                            aTargetModel.SqlSetID(aReader[MGroup.COL_ID]);
+                        }
+                        else if (lColumn.ColumnName == MGroup.COL_PlanUUID)
+                        {
+                            aTargetModel.SqlSetPlanUUID(aReader[MGroup.COL_PlanUUID]);
+                        }
+                        else if (lColumn.ColumnName == MGroup.COL_PlanID)
+                        {
+                            aTargetModel.SqlSetPlanID(aReader[MGroup.COL_PlanID]);
+                        }
+                        else if (lColumn.ColumnName == MGroup.COL_Name)
+                        {
+                            aTargetModel.SqlSetName(aReader[MGroup.COL_Name]);
+                        }
+                        else if (lColumn.ColumnName == MGroup.COL_Tag)
+                        {
+                            aTargetModel.SqlSetTag(aReader[MGroup.COL_Tag]);
+                        }
+                    }
                 }
             }
             catch (Exception ex)

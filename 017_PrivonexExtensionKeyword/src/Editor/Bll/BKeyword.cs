@@ -1067,7 +1067,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 // still released.
                 if (aComm.IsCancel) return false;
 
-                // GuidFactory must be loaded for aKey before any GetGuid call made in the workers.
+                // GuidFactory must be loaded for aKey before any GetGuid call made in the chunks below.
                 GuidFactory.Load(aKey);
 
                 bool _TaskResult = true;
@@ -1084,16 +1084,16 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 
                 int _TaskCurrentCount = 0;
 
-                // Groups are cut into chunks of EditorConfig.TaskCount and each chunk runs on its
-                // own worker. Every worker uses the same _DBHelper.Conn and its one open
+                // Groups are cut into chunks of EditorConfig.TaskCount and the chunks run one at a
+                // time. Every chunk uses the same _DBHelper.Conn and its one open
                 // transaction, so all inserted rows are committed or rolled back together.
-                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), delegate (List<MGroup> taskUuid)
+                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), new ParallelOptions { MaxDegreeOfParallelism = 1 }, delegate (List<MGroup> taskUuid)
                 {
                     try
                     {
-                        // _TaskResult is shared by all workers. Once one worker sets it to false,
-                        // the others stop at their next check, and the whole batch is rolled back
-                        // below.
+                        // _TaskResult is shared by all chunks. Once one chunk sets it to false,
+                        // the later chunks stop at their first check, and the whole batch is rolled
+                        // back below.
                         if (!_TaskResult) return;
 
                         if (aComm.IsCancel) return;
@@ -1188,9 +1188,9 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 
                                         _Dal.ExecuteNonQuery(comm);
 
-                                        // The counter is shared by all workers and is passed by
-                                        // ref to CountIncrement. The value reported next may
-                                        // therefore include rows added by other workers.
+                                        // The counter is shared by all chunks and is passed by
+                                        // ref to CountIncrement, so the value reported also
+                                        // counts rows added by earlier chunks.
                                         MyTools.CountIncrement(ref _TaskCurrentCount);
 
                                         aComm.ReportValue(_TaskCurrentCount, _TaskTotalCount);
@@ -1282,7 +1282,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 
                 int _TaskCurrentCount = 0;
 
-                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), delegate (List<MGroup> taskUuid)
+                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), new ParallelOptions { MaxDegreeOfParallelism = 1 }, delegate (List<MGroup> taskUuid)
                 {
                     try
                     {
@@ -1461,7 +1461,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 
                 int _TaskCurrentCount = 0;
 
-                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), delegate (List<MGroup> taskUuid)
+                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), new ParallelOptions { MaxDegreeOfParallelism = 1 }, delegate (List<MGroup> taskUuid)
                 {
                     try
                     {
@@ -1630,7 +1630,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 
                 int _TaskCurrentCount = 0;
 
-                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), delegate (List<MGroup> taskUuid)
+                Parallel.ForEach(TaskSplitHelper<MGroup>.SplitCollectionsByPer(aParents, EditorConfig.TaskCount), new ParallelOptions { MaxDegreeOfParallelism = 1 }, delegate (List<MGroup> taskUuid)
                 {
                     try
                     {
@@ -2415,10 +2415,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 //Pro参数异常
                 if (aParentUuids == null || aParentUuids.Count == 0) return;
 
-                // Each chunk of groups runs on its own worker on the shared connection. A failure
+                // The chunks of groups run one at a time on the shared connection. A failure
                 // is logged inside its chunk and is never passed to the caller, so the caller's
                 // commit still goes ahead.
-                Parallel.ForEach(TaskSplitHelper<long>.SplitCollectionsByPer(aParentUuids, EditorConfig.TaskCount), delegate (List<long> ParentUuidList)
+                Parallel.ForEach(TaskSplitHelper<long>.SplitCollectionsByPer(aParentUuids, EditorConfig.TaskCount), new ParallelOptions { MaxDegreeOfParallelism = 1 }, delegate (List<long> ParentUuidList)
                 {
                     try
                     {

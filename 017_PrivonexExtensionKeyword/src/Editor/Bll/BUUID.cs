@@ -324,10 +324,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             {
                 DbCommand comm = aDal.GetSelectCommand(aConn, aWheres,
                                                        null, null,
-                                                       new SqlColumn { ColumnName = Model.ColumnName.CUUID.UUID, });
+                                                       new SqlColumn { ColumnName = "Count(" + Model.ColumnName.CUUID.UUID + ")", });
 
-                // The scalar is converted to int. A failure returns 0, the same as an empty
-                // result.
+                // The scalar is the count, converted to int. A failure returns 0, the same as an
+                // empty result.
                 return MyConvert.ToInt(aDal.ExecuteScalar(comm));
             }
             catch (Exception ex)

@@ -256,7 +256,14 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Base
 
 					adapter.SelectCommand = aComm;
 					// Fill adds one DataTable per result set the SQL returns.
-					adapter.Fill(set);
+					try
+					{
+						adapter.Fill(set);
+					}
+					finally
+					{
+						adapter.SelectCommand = null;
+					}
 				}
 			}
 			else
@@ -328,7 +335,14 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Base
 
 					adapter.SelectCommand = aComm;
 					// Only the first result set is loaded into the table.
-					adapter.Fill(table);
+					try
+					{
+						adapter.Fill(table);
+					}
+					finally
+					{
+						adapter.SelectCommand = null;
+					}
 				}
 			}
 			else

@@ -151,7 +151,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 // online and mobile statuses.
                 ListParam.Add(new SQLiteParameter { ParameterName = "OnlineStatus", Value = EQH360OnlineStatus.Keyword_Effective });
                 ListParam.Add(new SQLiteParameter { ParameterName = "MobileOnlineStatus", Value = EQH360OnlineStatus.KeywordMobile_Pass });
-                ListParam.Add(new SQLiteParameter { ParameterName = "isDelete", Value = 1 });
+                ListParam.Add(new SQLiteParameter { ParameterName = "isDelete", Value = 0 });
                 ListParam.Add(new SQLiteParameter { ParameterName = "SmartSplit", Value = 1 });
                 // AddTime is taken once when the command is built, not when it runs, so a command
                 // executed later carries the earlier time.

@@ -33,10 +33,15 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             lSqlString.Append($",[{Model.JW_QH360_Keyword.Column_UploadResultID}] = -1" );
             lSqlString.Append($",[{Model.JW_QH360_Keyword.Column_Discribe}] = '默认标签状态，由用户手动更新'" );
             lSqlString.Append($",[{Model.JW_QH360_Keyword.Column_DeleteTag}] = 1" );
-            lSqlString.Append($" Where [{Model.JW_QH360_Keyword.Column_Index}] LIKE :cvrjgfmndl");
-            // The index list goes in as one comma-joined text value, so indexes 3, 7 and 9 are
-            // sent as "3,7,9". An empty list sends an empty string.
-            lParameters.Add(new SQLiteParameter() { ParameterName = "cvrjgfmndl", Value = string.Join(",", aIndexs) });
+            // Each index goes in as its own parameter inside an IN list, so indexes 3, 7 and 9
+            // become three bound values. An empty list matches no rows.
+            List<string> lNames = new List<string>();
+            for (int i = 0; i < aIndexs.Count; i++)
+            {
+                lNames.Add($":cvrjgfmndl{i}");
+                lParameters.Add(new SQLiteParameter() { ParameterName = $"cvrjgfmndl{i}", Value = aIndexs[i] });
+            }
+            lSqlString.Append($" Where [{Model.JW_QH360_Keyword.Column_Index}] IN ({string.Join(",", lNames)})");
             DbCommand lDbCmd = new SQLiteCommand();
             lDbCmd.Connection = aConn;
             lDbCmd.CommandText = lSqlString.ToString();
@@ -97,7 +102,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             lSqlString.Append($",'{""}'");
             lSqlString.Append($",:wvijfgd");
             lSqlString.Append($",:jkflx");
-            lSqlString.Append($",:dfsagek");
+            lSqlString.Append($",:dfsagek ");
             lSqlString.Remove(lSqlString.Length - 1, 1);
             lSqlString.Append($");");
             lParameters.Add(new SQLiteParameter() { ParameterName = "kqvthm", Value = 0L });
@@ -149,7 +154,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             lSqlString.Append($",'{""}'");
             lSqlString.Append($",{-1}");
             lSqlString.Append($",'{""}'");
-            lSqlString.Append($",{0}");
+            lSqlString.Append($",{0} ");
             lSqlString.Remove(lSqlString.Length - 1, 1);
             lSqlString.Append($");");
             // Bound to the keyword ID column and filled with the current time from

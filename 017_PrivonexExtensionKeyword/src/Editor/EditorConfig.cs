@@ -345,9 +345,9 @@ namespace Privonex.ExtensionKeyword.Editor
         public static string EditorLogCsvPath(DBKey dkey)
         {
 
-            // dkey.Key is appended under EditorLogDataPath, which ends in "EditorLog.s3db". The
-            // result is therefore a path below the database file name, not a sibling of it.
-            return Path.Combine(EditorLogDataPath, dkey.Key);
+            // dkey.Key is appended to the folder that holds EditorLogDataPath, which ends in
+            // "EditorLog.s3db". The result is therefore a sibling of the database file.
+            return Path.Combine(Path.GetDirectoryName(EditorLogDataPath), dkey.Key);
         }
 
         /// <summary>

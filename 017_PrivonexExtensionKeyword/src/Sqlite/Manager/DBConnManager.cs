@@ -400,35 +400,38 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool ClearConnByPath(string aPath, DbConnection aConn)
         {
-            // A missing file returns true without closing aConn or removing the cached entry.
-            if (!File.Exists(aPath))
+            lock (LockObj)
             {
+                // A missing file returns true without closing aConn or removing the cached entry.
+                if (!File.Exists(aPath))
+                {
+                    return true;
+                }
+
+                if (aConn != null)
+                {
+                    DataReaderManager.Clear(aConn.ConnectionString);
+                    if (aConn.State != ConnectionState.Closed)
+                    {
+                        aConn.Close();
+                    }
+                    if (aConn.State == ConnectionState.Closed)
+                    {
+                        aConn.Dispose();
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
+                    }
+                }
+
+                // The cache entry is removed even when aConn is a different object from the one cached
+                // for aPath.
+                if (PathConnDict.ContainsKey(aPath))
+                {
+                    SQLiteConnection outConn = null;
+                    PathConnDict.TryRemove(aPath, out outConn);
+                }
                 return true;
             }
-
-            if (aConn != null)
-            {
-                DataReaderManager.Clear(aConn.ConnectionString);
-                if (aConn.State != ConnectionState.Closed)
-                {
-                    aConn.Close();
-                }
-                if (aConn.State == ConnectionState.Closed)
-                {
-                    aConn.Dispose();
-                    GC.Collect();
-                    GC.WaitForPendingFinalizers();
-                }
-            }
-
-            // The cache entry is removed even when aConn is a different object from the one cached
-            // for aPath.
-            if (PathConnDict.ContainsKey(aPath))
-            {
-                SQLiteConnection outConn = null;
-                PathConnDict.TryRemove(aPath, out outConn);
-            }
-            return true;
         }
     }
 }

@@ -132,7 +132,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
                 // The lock object must exist before GetGuid or Commit lock on mTagLock[key].
                 if (!GuidFactory.mTagLock.ContainsKey(key))
                 {
-                    GuidFactory.mTagLock[key] = MyTools.NewGuid();
+                    GuidFactory.mTagLock.GetOrAdd(key, MyTools.NewGuid());
                 }
                 lock (GuidFactory.mGlobalLock)
                 {
@@ -165,7 +165,13 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
                 string key = aKey.ToString();
                 if (!GuidFactory.mTagLock.ContainsKey(key) || !GuidFactory.mDic.ContainsKey(key))
                 {
-                    Load(aKey);
+                    lock (GuidFactory.mGlobalLock)
+                    {
+                        if (!GuidFactory.mTagLock.ContainsKey(key) || !GuidFactory.mDic.ContainsKey(key))
+                        {
+                            Load(aKey);
+                        }
+                    }
                 }
             }
             catch (Exception ex)

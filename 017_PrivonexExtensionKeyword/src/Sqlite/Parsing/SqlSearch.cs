@@ -62,7 +62,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Parsing
             string ColumnName = SqlHaveParentheses(sqlWhere.ColumnName);
             string NewColumnName = "";
 
-            if (NewParameterList.Find(p => p.ParameterName == sqlWhere.ColumnName) != null)
+            if (NewParameterList.Find(p => p.ParameterName == sqlWhere.ColumnName || p.ParameterName == sqlWhere.ColumnName + "1") != null)
             {
                 NewColumnName = sqlWhere.ColumnName + ColumnOrder;
             }
@@ -170,7 +170,7 @@ namespace Privonex.ExtensionKeyword.Sqlite.Parsing
                         }
                         else
                         {
-                            object[] obj = (object[])sqlWhere.Value;
+                            object[] obj = ((Array)sqlWhere.Value)?.Cast<object>().ToArray();
                             if (obj == null || obj.Length != 2) return;
                             SqlWhereTheme.Append($"{TableName}{ColumnName} BETWEEN @{NewColumnName}1 AND @{NewColumnName}2 ");
                             NewParameterList.Add(new SQLiteParameter { ParameterName = NewColumnName + "1", Value = obj[0] });
@@ -178,22 +178,22 @@ namespace Privonex.ExtensionKeyword.Sqlite.Parsing
                         }
                         break;
                     case Enum.ESqlSearchSign.IsNull:
-                        SqlWhereTheme.Append($"{TableName}{ColumnName} is null");
+                        SqlWhereTheme.Append($"{TableName}{ColumnName} is null ");
                         break;
                     case Enum.ESqlSearchSign.NotNull:
-                        SqlWhereTheme.Append($"{TableName}{ColumnName} is not null");
+                        SqlWhereTheme.Append($"{TableName}{ColumnName} is not null ");
                         break;
                     case Enum.ESqlSearchSign.Contain:
                         {
                             if (sqlWhere.Value == null) return;
                             StringBuilder StrBui = SqlWhereParameterJoint(sqlWhere);
-                            SqlWhereTheme.Append($"{TableName}{ColumnName} in ( {StrBui.ToString()} )");
+                            SqlWhereTheme.Append($"{TableName}{ColumnName} in ( {StrBui.ToString()} ) ");
                         }
                         break;
                     case Enum.ESqlSearchSign.NotContain:
                         if (string.IsNullOrEmpty(sqlWhere.Tag))
                         {
-                            object[] obj = (object[])sqlWhere.Value;
+                            object[] obj = ((Array)sqlWhere.Value)?.Cast<object>().ToArray();
                             if (obj == null) return;
                             StringBuilder StrBui = new StringBuilder();
                             for (int u = 0; u < obj.Length; u++)
@@ -202,16 +202,16 @@ namespace Privonex.ExtensionKeyword.Sqlite.Parsing
                                 StrBui.Append(MyTools.SqlStringGetValue(obj[u]));
                             }
                             StrBui.Append(" ");
-                            SqlWhereTheme.Append($"{TableName}{ColumnName} not in ( {StrBui.ToString()} )");
+                            SqlWhereTheme.Append($"{TableName}{ColumnName} not in ( {StrBui.ToString()} ) ");
                         }
                         else
                         {
-                            SqlWhereTheme.Append($"{TableName}{ColumnName} not in ( {sqlWhere.Tag} )");
+                            SqlWhereTheme.Append($"{TableName}{ColumnName} not in ( {sqlWhere.Tag} ) ");
                         }
                         break;
 
                     case Enum.ESqlSearchSign.NotExists:
-                        SqlWhereTheme.Append($" not exists ( {sqlWhere.Tag} )");
+                        SqlWhereTheme.Append($" not exists ( {sqlWhere.Tag} ) ");
                         break;
 
                     case Enum.ESqlSearchSign.None:

@@ -123,6 +123,7 @@ namespace Privonex.ExtensionKeyword.Client
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HandleException(Exception exception)
 		{
+			Privonex.ExtensionKeyword.Client.Common.ExLog.Client.Print.Error("Unhandled exception", exception);
 		}
 
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]

@@ -221,12 +221,14 @@ namespace Privonex.ExtensionKeyword.Client.Command
                 foreach (var item in aDic)
                 {
                     aKeyModel = item.Key;
+                    bool aMarked = false;
                     try
                     {
                         // The dialog is checked before this code marks the account busy itself.
                         // The check can only see accounts already marked elsewhere.
                         if (aDialog?.AccountIsBusy(item.Key.Key.ToLong(), GetPlat(item.Key.PlatformType)) == true) { aRetStatus = null; break; }
                         PlanUpdateLogic.GetInstance().PlatAccountBusy(item.Key.Key.ToLong(), GetProduct(item.Key.PlatformType), GetPlat(item.Key.PlatformType), true);
+                        aMarked = true;
 
                         foreach (MGroup mGroup in item.Value)
                         {
@@ -271,16 +273,20 @@ namespace Privonex.ExtensionKeyword.Client.Command
                     }
                     catch (Exception ex)
                     {
-                        // An exception here is only logged. The loop moves on to the next account,
-                        // carrying whatever aRetStatus held before the exception.
+                        // An exception here is logged and counts as a failure, which stops the loop.
                         MyLog.Log.Print.Error(ex);
+                        aRetStatus = false;
+                        break;
                     }
                     finally
                     {
                         // The connection is closed and the busy flag cleared for every account the
-                        // loop entered, including on break and after exceptions.
-                        Sqlite.Manager.DalFactory.DBManager.DBConn.JustCloseConn(aKeyModel);
-                        PlanUpdateLogic.GetInstance().PlatAccountBusy(item.Key.Key.ToLong(), GetProduct(item.Key.PlatformType), GetPlat(item.Key.PlatformType), false);
+                        // loop marked busy, including on break and after exceptions.
+                        if (aMarked)
+                        {
+                            Sqlite.Manager.DalFactory.DBManager.DBConn.JustCloseConn(aKeyModel);
+                            PlanUpdateLogic.GetInstance().PlatAccountBusy(item.Key.Key.ToLong(), GetProduct(item.Key.PlatformType), GetPlat(item.Key.PlatformType), false);
+                        }
                     }
 
 

@@ -128,10 +128,9 @@ namespace Privonex.ExtensionKeyword.Client.Common
                     });
                     if (result.status == ResutStatus.Success)
                     {
-                        // Writes to the field, not the property, so it throws if
-                        // PlatformAccountInfoDic has not been read yet; the catch then returns
-                        // false. Only the first returned account is kept.
-                        platformAccountInfo[EPlatform.Baidu] = new AccountInfo
+                        // Writes through the property, so the dictionary is built if needed.
+                        // Only the first returned account is kept.
+                        PlatformAccountInfoDic[EPlatform.Baidu] = new AccountInfo
                         {
                             aid = result.body[0].aid,
                             an = result.body[0].an,

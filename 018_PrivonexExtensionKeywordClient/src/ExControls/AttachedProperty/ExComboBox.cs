@@ -119,9 +119,9 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
                 visualBrush.ViewportUnits = BrushMappingMode.Absolute;
                 double textWidth = MyMeasure.MeasureTextWidth(ExComboBox.GetDefaultText(d), d.FontSize, d.FontFamily.ToString());
                 // The hint begins 8 pixels from the left edge and is exactly as wide as the
-                // measured text. For example, text 60 wide on a control with Height 30 gives a
-                // viewport of (8, 0, 60, 30). Height is NaN unless it is set explicitly.
-                visualBrush.Viewport = new Rect(8, 0, textWidth, d.Height);  //设置viewport作用 将所要显示的范围固定（不设置时不生效）
+                // measured text. For example, text 60 wide on a control rendered 30 high gives a
+                // viewport of (8, 0, 60, 30). The rendered height is used, as Height may be NaN.
+                visualBrush.Viewport = new Rect(8, 0, textWidth, d.ActualHeight);  //设置viewport作用 将所要显示的范围固定（不设置时不生效）
                 d.Background = visualBrush;
             }
             else

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
@@ -53,9 +54,9 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 				}
 				else
 				{
-					// The handlers live in static fields, so each true assignment replaces the
-					// shared delegate; a later false only detaches the most recent one, not those
-					// hooked to earlier boxes.
+					// The handlers live in static fields and are created once, so every box shares
+					// the same delegates and a later false detaches them from that box.
+					if (ExDigTextBox.NumUpDown_PreviewKeyDown == null)
 					ExDigTextBox.NumUpDown_PreviewKeyDown = delegate(object _d, KeyEventArgs _e)
 					{
 						try
@@ -106,6 +107,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 					// Backs up the key filter for pasted or programmatic text: if the result no
 					// longer parses as a double, the inserted span is removed and the caret put
 					// back at its start.
+					if (ExDigTextBox.Text_TextChanged == null)
 					ExDigTextBox.Text_TextChanged = delegate(object _d, TextChangedEventArgs _e)
 					{
 						try
@@ -118,7 +120,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 							if (array[0].AddedLength > 0)
 							{
 								double num = 0.0;
-								if (!double.TryParse(textBox2.Text, out num))
+								if (!double.TryParse(textBox2.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out num))
 								{
 									textBox2.Text = textBox2.Text.Remove(offset, array[0].AddedLength);
 									textBox2.Select(offset, 0);
@@ -183,7 +185,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 							if (ExDigTextBox.GetIsDigital(textBox2) && round != -1 && !string.IsNullOrEmpty(textBox2.Text))
 							{
 								double num = 0.0;
-								if (double.TryParse(textBox2.Text.Trim(), out num))
+								if (double.TryParse(textBox2.Text.Trim(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out num))
 								{
 									if (round < 0)
 									{
@@ -191,7 +193,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.AttachedProperty
 									}
 									// Fixed-point format, e.g. Round 2 turns "3.14159" into "3.14"
 									// and "5" into "5.00".
-									textBox2.Text = num.ToString("f" + round.ToString());
+									textBox2.Text = num.ToString("f" + round.ToString(), CultureInfo.InvariantCulture);
 								}
 							}
 						}

@@ -9,8 +9,8 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Controls
     /// </summary>
     public class CountLabel : Control
     { 
-        public static readonly DependencyProperty TotalProperty = DependencyProperty.Register("Total", typeof(int), typeof(CountLabel), new PropertyMetadata(0));
-        public static readonly DependencyProperty NumberProperty = DependencyProperty.Register("Number", typeof(int), typeof(CountLabel), new PropertyMetadata(0));
+        public static readonly DependencyProperty TotalProperty = DependencyProperty.Register("Total", typeof(int), typeof(CountLabel), new PropertyMetadata(0, OnCountChanged));
+        public static readonly DependencyProperty NumberProperty = DependencyProperty.Register("Number", typeof(int), typeof(CountLabel), new PropertyMetadata(0, OnCountChanged));
         public static readonly DependencyProperty NumberFontWeightProperty = DependencyProperty.Register("NumberFontWeight", typeof(FontWeight), typeof(CountLabel), new PropertyMetadata(FontWeights.Normal));
         /// <summary>
         /// The default unit text is "个".
@@ -22,9 +22,15 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Controls
             DefaultStyleKeyProperty.OverrideMetadata(typeof(CountLabel), new FrameworkPropertyMetadata(typeof(CountLabel)));
         }
 
+        private static void OnCountChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var label = (CountLabel)d;
+            label.Foreground = label.Number <= label.Total ? Brushes.Black : Brushes.Red;
+        }
+
         /// <summary>
-        /// The colour is set only through these CLR setters. Bindings or styles that call SetValue
-        /// directly skip them and leave the colour unchanged. For example, Number 5 with Total 3 is
+        /// The colour is set by these CLR setters and by a property-changed callback, so bindings or
+        /// styles that call SetValue directly update it too. For example, Number 5 with Total 3 is
         /// red, and Total 5 with Number 5 is black.
         /// </summary>
         public int Total

@@ -129,7 +129,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Group
                 return;
             }
 
-            if (AppGlobal.AllPlatAccountList.Count < 0 && AppGlobal.LoadPlatComplate)
+            if (AppGlobal.AllPlatAccountList.Count <= 0 && AppGlobal.LoadPlatComplate)
             {
                 new GoToAccountManager() { Owner = _Window }.ShowDialog();
                 return;

@@ -299,12 +299,18 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.Search
                     //执行搜索前设置搜索框不可选择，为了等待搜索结束时不可输入，
                     //防止搜索过程中、触发搜索选择的信息与当前搜索框的Text冲突
                     IsEnabled = false;
-                    //执行搜索事件
-                    SearchEvent(currentTex);
-                    //添加搜索记录
-                    Recode_Add(currentTex);
-                    //搜索结束后，恢复搜索框可用状态
-                    IsEnabled = true;
+                    try
+                    {
+                        //执行搜索事件
+                        SearchEvent(currentTex);
+                        //添加搜索记录
+                        Recode_Add(currentTex);
+                    }
+                    finally
+                    {
+                        //搜索结束后，恢复搜索框可用状态
+                        IsEnabled = true;
+                    }
                     //搜索结束后，如果刚才有焦点，则搜索框重新获得焦点
                     if (isFocus)
                     {

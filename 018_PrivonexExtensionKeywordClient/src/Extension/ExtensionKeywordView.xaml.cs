@@ -345,8 +345,8 @@ namespace Privonex.ExtensionKeyword.Client.Extension
                     });
                     var lst2 = string.Join("||", lst.ToArray()).Split(new[]
                     {
-                        ','
-                    }).ToList();
+                        "||"
+                    }, StringSplitOptions.None).ToList();
                     var lstcheck = new List<string>();
                     new ObservableCollection<FilterItem>();
                     foreach (var i in lst2)
@@ -477,13 +477,13 @@ namespace Privonex.ExtensionKeyword.Client.Extension
                     if (lstAlldes.Count == 0)
                         bo1 = str1.Contains("");
                     else
-                        bo1 = str1.Contains(o.PVText);
+                        bo1 = str1.Contains(o.competitionText);
 
                     var bo2 = false;
                     if (lstPVdes.Count == 0)
                         bo2 = str2.Contains("");
                     else
-                        bo2 = str2.Contains(o.competitionText);
+                        bo2 = str2.Contains(o.PVText);
 
 
                     if (bo1)
@@ -570,8 +570,9 @@ namespace Privonex.ExtensionKeyword.Client.Extension
             FilterControl.MainWrapPanel.Children.RemoveRange(0, FilterControl.HeaderList.Count);
             FilterControl.HeaderList.Clear();
             aFilterControl.Visibility = Visibility.Collapsed;
-            // Only the checks in the collection most recently given to the popup are cleared here.
+            // The filter sources are rebuilt, so every column's checks and ranges are reset.
             foreach (var item in SearchWorldCountPopup.FilterItemSource) item.Check = false;
+            _Set_FilterItemSource();
             ToLoad(SearchResult);
             CountLabel_KeywordCount.Total = _dGridHelper.ToGetAllDatas().Count;
         }
@@ -1547,7 +1548,7 @@ namespace Privonex.ExtensionKeyword.Client.Extension
                     if (containwords.Count > 0)
                     {
                         foreach (var krResult in result)
-                            if (krResult.word.Contains(string.Join("||", containwords.ToArray())))
+                            if (containwords.Any(w => krResult.word.Contains(w)))
                                 _Set_ExtensionKeyword(krResult, item);
                     }
                     else
@@ -1637,19 +1638,19 @@ namespace Privonex.ExtensionKeyword.Client.Extension
                     if (!string.IsNullOrEmpty(str_innerwords) && !string.IsNullOrEmpty(str_exceptwords))
                     {
                         foreach (var krResult in apiResult.body[0].krResultTypes)
-                            if (krResult.word.Contains(str_innerwords) && !krResult.word.Contains(str_exceptwords))
+                            if (containwords.Any(w => krResult.word.Contains(w)) && !excludewordlist.Any(w => krResult.word.Contains(w)))
                                 _SetSougouData(krResult, item);
                     }
                     else if (!string.IsNullOrEmpty(str_innerwords))
                     {
                         foreach (var krResult in apiResult.body[0].krResultTypes)
-                            if (krResult.word.Contains(str_innerwords))
+                            if (containwords.Any(w => krResult.word.Contains(w)))
                                 _SetSougouData(krResult, item);
                     }
                     else if (!string.IsNullOrEmpty(str_exceptwords))
                     {
                         foreach (var krResult in apiResult.body[0].krResultTypes)
-                            if (!krResult.word.Contains(str_exceptwords))
+                            if (!excludewordlist.Any(w => krResult.word.Contains(w)))
                                 _SetSougouData(krResult, item);
                     }
                     else
@@ -1779,20 +1780,20 @@ namespace Privonex.ExtensionKeyword.Client.Extension
 
                         string.Join("||", excludewordlist);
                         foreach (var krResult in lst)
-                            if (krResult.Contains(str_innerwords) &&
-                                !krResult.Contains(str_exceptwords))
+                            if (containwords.Any(w => krResult.Contains(w)) &&
+                                !excludewordlist.Any(w => krResult.Contains(w)))
                                 _Set360Data(krResult, item);
                     }
                     else if (!string.IsNullOrEmpty(str_innerwords))
                     {
                         foreach (var krResult in lst)
-                            if (krResult.Contains(str_innerwords))
+                            if (containwords.Any(w => krResult.Contains(w)))
                                 _Set360Data(krResult, item);
                     }
                     else if (!string.IsNullOrEmpty(str_exceptwords))
                     {
                         foreach (var krResult in lst)
-                            if (!krResult.Contains(str_exceptwords))
+                            if (!excludewordlist.Any(w => krResult.Contains(w)))
                                 _Set360Data(krResult, item);
                     }
                     else
@@ -1860,19 +1861,19 @@ namespace Privonex.ExtensionKeyword.Client.Extension
                     if (!string.IsNullOrEmpty(str_innerwords) && !string.IsNullOrEmpty(str_exceptwords))
                     {
                         foreach (var krResult in lst)
-                            if (krResult.Contains(str_innerwords) && !krResult.Contains(str_exceptwords))
+                            if (containwords.Any(w => krResult.Contains(w)) && !excludewordlist.Any(w => krResult.Contains(w)))
                                 _SetVelsalixData(krResult, item);
                     }
                     else if (!string.IsNullOrEmpty(str_innerwords))
                     {
                         foreach (var krResult in lst)
-                            if (krResult.Contains(str_innerwords))
+                            if (containwords.Any(w => krResult.Contains(w)))
                                 _SetVelsalixData(krResult, item);
                     }
                     else if (!string.IsNullOrEmpty(str_exceptwords))
                     {
                         foreach (var krResult in lst)
-                            if (!krResult.Contains(str_exceptwords))
+                            if (!excludewordlist.Any(w => krResult.Contains(w)))
                                 _SetVelsalixData(krResult, item);
                     }
                     else

@@ -220,6 +220,7 @@ namespace Privonex.ExtensionKeyword.Client
                 // the window stays open.
                 if (!HandleLogin())
                 {
+                    e.Cancel = true;
                     return;
                 }
                 ExportKeywordClass.ExportKeyword(dataGridHelper.ToGetAllDatas());
@@ -232,6 +233,7 @@ namespace Privonex.ExtensionKeyword.Client
 
                 return;
             }
+            e.Cancel = true;
         }
         private void NavigationButton()
         {
@@ -754,11 +756,23 @@ namespace Privonex.ExtensionKeyword.Client
             FilterControl.MainWrapPanel.Children.RemoveRange(0, FilterControl.HeaderList.Count);
             FilterControl.HeaderList.Clear();
             aFilterControl.Visibility = Visibility.Collapsed;
-            // Only the items of the popup's current source are unchecked here. The grid is then
+            // The items of every column are unchecked and range bounds restored. The grid is then
             // reloaded from the full, unfiltered result.
             foreach (var item in popupFilter_control.FilterItemSource)
             {
                 item.Check = false;
+            }
+            foreach (var source in filterItemSource)
+            {
+                foreach (var item in source.Value)
+                {
+                    item.Check = false;
+                }
+                if (source.Key == "推荐出价" || source.Key == "周搜索量" || source.Key == "PC周搜索量" || source.Key == "移动端周搜索量" || source.Key == "竞争烈度")
+                {
+                    source.Value[0].Value = 0;
+                    source.Value[1].Value = Double.PositiveInfinity;
+                }
             }
             ToLoad(mySearchResult);
             CountLabel_KeywordCount.Total = this.dataGridHelper.ToGetAllDatas().Count;
@@ -2505,9 +2519,9 @@ namespace Privonex.ExtensionKeyword.Client
                 {
                     if (isChangeAccount)
                     {
-                        // The page is cleared when HandleCloseLogin returns false, which covers
-                        // both a page already in the default state and a user who answered No.
-                        if (!HandleCloseLogin())
+                        // The page is cleared when HandleCloseLogin returns true, which means the
+                        // user answered Yes.
+                        if (HandleCloseLogin())
                         {
                             TextBox_WordList.Clear();
                             RadioButton_Baidu.IsChecked = true;

@@ -355,17 +355,17 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                             {
                                 if (treeView.ParentItem != null && !treeView.ParentItem.IsSelecting)
                                 {
-                                    // This loop stops at the first group that is false. So i
-                                    // counts the leading checked groups, and only i == 0 and i ==
-                                    // Count decide false or true. For example, 4 groups with the
-                                    // first two checked give i = 2, which yields null. Groups with
-                                    // a null state are counted as not false.
+                                    // This loop counts the checked groups in i, so i == 0 gives
+                                    // false, i == Count gives true, and any other count gives
+                                    // null. For example, 4 groups with two checked give i = 2,
+                                    // which yields null. Groups with a null state are not counted
+                                    // as checked.
                                     int i = 0;
-                                    for (; i < treeView.ParentItem.Items.Count; i++)
+                                    for (int k = 0; k < treeView.ParentItem.Items.Count; k++)
                                     {
-                                        if (treeView.ParentItem.Items[i].IsSelected == false)
+                                        if (treeView.ParentItem.Items[k].IsSelected == true)
                                         {
-                                            break;
+                                            i++;
                                         }
                                     }
                                     if (i == 0)
@@ -668,7 +668,7 @@ namespace Privonex.ExtensionKeyword.Client.View.Keyword
                 {
                     if (hasSerachContent)
                     {
-                        if (a.IsSelected == true && this.groups.Contains(a.Id))
+                        if (b.IsSelected == true && this.groups.Contains(a.Id))
                         {
                             tr.Add(new MGroup()
                             {

@@ -54,10 +54,12 @@ namespace Diagnostics
             {
                 foreach (FileInfo fi in TheFolder.GetFiles())
                 {
-                    if (fi.Name.IndexOf(_datePattern) != -1) //普通的log文件
+                    string fullPattern = _datePattern + ".log";
+                    int patternLength = DateTime.MinValue.ToString(fullPattern, CultureInfo.InvariantCulture).Length;
+                    if (fi.Name.Length > patternLength && DateTime.TryParseExact(fi.Name.Substring(fi.Name.Length - patternLength), fullPattern, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _)) //普通的log文件
                     {
-                        string dt = fi.Name.Substring(0, _datePattern.Length);
-                        string datePattern = _datePattern;
+                        string dt = fi.Name.Substring(fi.Name.Length - patternLength);
+                        string datePattern = fullPattern;
                         try
                         {
                             DateTime dtFile = DateTime.ParseExact(dt, datePattern, System.Globalization.CultureInfo.InvariantCulture);

@@ -79,7 +79,7 @@ namespace PipeTransport
 
                     //③ 根据长度读取包体数据
                     byte[] bData_;
-                    nReadLen = stream.Read(bData_ = new byte[nMsgLen], 0, nMsgLen);
+                    nReadLen = PipeReadFull(stream, bData_ = new byte[nMsgLen], nMsgLen);
                     if (nReadLen == 0 || nReadLen != nMsgLen)
                     {
                         LoggerHost.GetLogger().GetLog().Error($"读取字符串数据失败");
@@ -279,7 +279,7 @@ namespace PipeTransport
                             case EPipeProtocol.Pipe:
                                 {
                                     byte[] bBody = new byte[nMsgBodyMsgLen];
-                                    nReadLen = stream.Read(bBody, 0, nMsgBodyMsgLen);
+                                    nReadLen = PipeReadFull(stream, bBody, nMsgBodyMsgLen);
                                     if (nReadLen == 0) //DISCONNECTED
                                     {
                                         return null;
@@ -396,6 +396,25 @@ namespace PipeTransport
             catch (System.Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// 循环读取直到读满指定长度或管道断开
+        /// </summary>
+        /// <param name="stream"></param>
+        /// <param name="bBuffer"></param>
+        /// <param name="nCount"></param>
+        /// <returns></returns>
+        private static int PipeReadFull(PipeStream stream, byte[] bBuffer, int nCount)
+        {
+            int nTotal = 0;
+            while (nTotal < nCount)
+            {
+                int nRead = stream.Read(bBuffer, nTotal, nCount - nTotal);
+                if (nRead == 0) break;
+                nTotal += nRead;
+            }
+            return nTotal;
         }
 
         #endregion

@@ -255,8 +255,8 @@ namespace Privonex.IPC.Core
 
 
         /// <summary>
-        /// The timer is one-shot; SendPulse re-arms it itself, and an existing timer is kept, so
-        /// repeated connects do not start a second pulse chain.
+        /// The timer is one-shot; SendPulse re-arms it itself, and an existing timer is kept and
+        /// re-armed, so repeated connects do not start a second pulse chain.
         /// </summary>
         private void SetupPulse()
         {
@@ -264,6 +264,7 @@ namespace Privonex.IPC.Core
             {
                 if (this.mPulseTimer != null)
                 {
+                    this.mPulseTimer.Change(mPulseTime, -1);
                     return;
                 }
                 // A period of -1 disables automatic repeats; the first pulse fires after
@@ -302,7 +303,7 @@ namespace Privonex.IPC.Core
             finally
             {
                 // The timer is re-armed only while connected, so after a disconnect the pulse
-                // chain stops; SetupPulse will not restart it because the timer field stays set.
+                // chain stops until SetupPulse re-arms the kept timer on the next connect.
                 if (this.mPulseTimer != null)
                 {
                     if (Instance != null && Instance.IsConnected())

@@ -2,6 +2,7 @@ using Logging;
 using SharedMemory;
 using SharedMemoryRegistry;
 using System;
+using System.Collections.Generic;
 using System.Threading;
 
 namespace Privonex.IPC.Core.SharedMemory
@@ -11,6 +12,8 @@ namespace Privonex.IPC.Core.SharedMemory
     /// </summary>
     public class SharedMemoryHelper
     {
+        private static readonly Dictionary<string, object> sWriteTokens = new Dictionary<string, object>();
+
         #region 写入
 
         /// <summary>
@@ -45,6 +48,18 @@ namespace Privonex.IPC.Core.SharedMemory
                     return false;
                 }
 
+                var token = new object();
+                lock (sWriteTokens)
+                {
+                    if (aAutoCloseDelay > 0)
+                    {
+                        sWriteTokens[aUnique] = token;
+                    }
+                    else
+                    {
+                        sWriteTokens.Remove(aUnique);
+                    }
+                }
                 BufferRegistry.CloseBuffer(aUnique); // 先关闭已存在的，清理旧的
                 var buffer = BufferRegistry.CreateBuffer(aUnique, aData.Length);
                 if (buffer == null)
@@ -61,7 +76,14 @@ namespace Privonex.IPC.Core.SharedMemory
                     ThreadPool.QueueUserWorkItem(o =>
                     {
                         Thread.Sleep(aAutoCloseDelay);
-                        BufferRegistry.CloseBuffer(aUnique);
+                        lock (sWriteTokens)
+                        {
+                            if (sWriteTokens.TryGetValue(aUnique, out var current) && ReferenceEquals(current, token))
+                            {
+                                sWriteTokens.Remove(aUnique);
+                                BufferRegistry.CloseBuffer(aUnique);
+                            }
+                        }
                     });
                 }
 

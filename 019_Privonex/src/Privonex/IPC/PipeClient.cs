@@ -232,6 +232,10 @@ namespace Privonex.IPC
                     // previous pulse.
                     pulseTimer = new Timer(OnPulseTimer, null, PulseInterval, Timeout.Infinite);
                 }
+                else
+                {
+                    pulseTimer.Change(PulseInterval, Timeout.Infinite);
+                }
             }
             catch (Exception ex)
             {

@@ -631,6 +631,7 @@ namespace Privonex.IPC.Core
         private void OnDisconnected(NamedPipeConnection<byte[], byte[]> aConn)
         {
             IsConnected = false;
+            ConnectedSignal.Reset();
             // Every waiter on this connection is woken so that pending requests do not sit out
             // their full timeout. Their payload is then normally empty, so SendRequest returns
             // DataIsNull instead of IsTimeout.

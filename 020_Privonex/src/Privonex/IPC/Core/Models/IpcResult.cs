@@ -70,7 +70,7 @@ namespace Privonex.IPC.Core.Models
         {
             if (aResult != null)
             {
-                Body = JsonConvert.DeserializeObject<T>(aResult.Body);
+                Body = aResult.Body == null ? null : JsonConvert.DeserializeObject<T>(aResult.Body);
                 if (Body == null)
                 {
                     Body = new T();

@@ -24,7 +24,7 @@ namespace RequestCoordination
 			{
 				if (!_manualResetEvents.ContainsKey(id))
 				{
-					_manualResetEvents[id] = new ConcurrentDictionary<string, ResultSlot>();
+					_manualResetEvents.GetOrAdd(id, _ => new ConcurrentDictionary<string, ResultSlot>());
 				}
 
 				if (!_manualResetEvents[id].ContainsKey(key))

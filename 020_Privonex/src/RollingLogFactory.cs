@@ -32,7 +32,7 @@ internal class RollingLogFactory
             MaxSizeRollBackups = -1,
             MaximumFileSize = "10MB",
             RollingStyle = RollingFileAppender.RollingMode.Date,
-            DatePattern = datePattern + ".log",
+            DatePattern = datePattern + "'.log'",
             StaticLogFileName = false,
             LockingModel = new FileAppender.MinimalLock()
         };

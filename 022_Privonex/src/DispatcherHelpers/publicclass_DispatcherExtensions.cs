@@ -166,9 +166,19 @@ namespace DispatcherHelpers
             {
                 if (c != null)
                 {
-                    // This path passes the action directly without a wrapping catch, so its
-                    // exceptions are not logged here.
-                    c.Dispatcher.BeginInvoke(o);
+                    // Queued work runs later on the interface thread, so its exceptions
+                    // need their own catch there.
+                    c.Dispatcher.BeginInvoke(new Action(delegate
+                    {
+                        try
+                        {
+                            o();
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHost.Current().MainLog().Error(@"ui线程BeginInvoke", ex);
+                        }
+                    }));
                 }
                 else
                 {

@@ -417,7 +417,7 @@ namespace LoginFlow
 						appSetting.IsRememberPWD = PageManager.Login.CheckBox_RememberPwd.IsChecked.Value;
 					}
 					LoginSettingManager.SaveAppSetting(appSetting);
-					List<UserSetting> list = LoginSettingManager.LoadUserSetting();
+					List<UserSetting> list = LoginSettingManager.LoadUserSetting() ?? new List<UserSetting>();
 					bool found = false;
 					if (list != null)
 					{

@@ -54,7 +54,7 @@ namespace App.Security
             catch (Exception ex)
             {
                 LogHelper.Log.Error(UI.sr(25016), ex);
-                return original;
+                return string.Empty;
             }
         }
 

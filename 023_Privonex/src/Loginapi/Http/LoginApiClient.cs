@@ -47,9 +47,9 @@ namespace Loginapi.Http
                 resetCount--;
                 if (resetCount > 0)
                 {
-                    // The retry passes only five arguments, so convertToJson falls back to true on
-                    // every retry even if the caller passed false.
-                    return PostLoginRequest<T1, T2>(postHeader, url, post, resetCount, false);
+                    // The retry passes convertToJson through, so the caller's choice is kept on
+                    // every retry.
+                    return PostLoginRequest<T1, T2>(postHeader, url, post, resetCount, false, convertToJson);
                 }
 
                 // Reached only after the last retry fails; execution then falls through to the
@@ -68,7 +68,8 @@ namespace Loginapi.Http
                 s.AppendLine("url=" + url);
                 Logger.Log.Error(s.ToString(), ex);
                 // Errors other than WebException are not retried and return a result whose status
-                // is the enum default.
+                // is SystemFail.
+                result.status = MLoginApiResultStatus.SystemFail;
                 return result;
             }
 

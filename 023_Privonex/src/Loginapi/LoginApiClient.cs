@@ -62,6 +62,7 @@ namespace LoginApi
                 _sb.AppendLine("登录api代码异常");
                 _sb.AppendLine("Url:" + _url);
                 sUtilityLog.Error(_sb.ToString(), _ex);
+                _result.status = MLoginApiResultStatus.SystemFail;
                 return _result;
             }
             // An empty reply is logged as DataIsEmpty, including one whose gzip decoding failed.
@@ -107,7 +108,7 @@ namespace LoginApi
             }
             // The header's numeric status is cast straight to MLoginApiResultStatus, so the
             // server's codes must match the enum values.
-            _result.status = (MLoginApiResultStatus)_result.header.status;
+            _result.status = _result.header == null ? MLoginApiResultStatus.Fail : (MLoginApiResultStatus)_result.header.status;
             if (_result.status != MLoginApiResultStatus.Success)
             {
                 long _code = -1;

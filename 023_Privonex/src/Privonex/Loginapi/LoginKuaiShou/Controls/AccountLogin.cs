@@ -205,9 +205,9 @@ public partial class AccountLogin
         }
         try
         {
-            // Five polls one second apart, so after about 5 s with no answer the result is status
+            // Thirty polls one second apart, so after about 30 s with no answer the result is status
             // 2.
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < 30; i++)
             {
                 System.Threading.Thread.Sleep(1000);
 

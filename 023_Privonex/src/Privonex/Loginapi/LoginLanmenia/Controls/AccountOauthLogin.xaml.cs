@@ -184,7 +184,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
             // Only one token-polling thread runs per account key, so repeated clicks for the same
             // name reuse the running one. The entry is removed only on the failed-confirmation
             // path below.
-            if (!dictThread.ContainsKey(thisKey))
+            if (!dictThread.TryGetValue(thisKey, out Thread existingPoller) || !existingPoller.IsAlive)
             {
                 dictThread[thisKey] = new Thread(loadLanmeNiaRemote)
                 {

@@ -50,7 +50,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
             if (req.AccRole == EAccRole.Agent)
             {
                 // Agent logins get an extra path segment before the lowercased GUID. The URI is
-                // built once here and reused by every click until SetLoginInf is called again.
+                // built here and rebuilt the same way for every sign-in attempt.
                 this.ApiRequestUri = ApiConfig.SecondSettingText + MyResource.AgentLogin_Tencent + MyGuid.NewGuid().ToLower();
             }
             else
@@ -177,6 +177,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
             string defaultRedirectUri = ApiConfig.FifthSettingText;
             // This opens the platform sign-in in the default browser, filling the URI template
             // with the app id, the redirect URI and ApiRequestUri, in that order.
+            this.ApiRequestUri = ApiConfig.SecondSettingText + (d.AccRole == EAccRole.Agent ? MyResource.AgentLogin_Tencent : "") + MyGuid.NewGuid().ToLower();
             System.Diagnostics.Process.Start(
                 string.Format(TencentApiConstants.oauth_uri, appId, defaultRedirectUri, this.ApiRequestUri));
             // 参数会顶号 顶号后 再次请求 需要重新生成新的参数。
@@ -340,15 +341,14 @@ namespace Privonex.Loginapi.LoginTencent.Controls
             }
             try
             {
-                // 重试次数，5次
-                for (int i = 0; i < 5; i++)
+                // 轮询，直到获取到token或窗体关闭
+                while (true)
                 {
-                    // Polls at most 5 times, 200 ms apart (about 1 s in total). Only a null
-                    // response is retried; the first non-null response ends the loop.
+                    // Polls every 200 ms until a token arrives or the window is closed.
                     Thread.Sleep(200);
                     MTencentOauthTokenRsp tencentOauthTokenRsp = TencentApiClient.GetOauthToken(d.GetSessionKey());
                     //code验证 检测
-                    if (tencentOauthTokenRsp == null)
+                    if (tencentOauthTokenRsp == null && !d.GetSilentLogin())
                     {
                         continue;
                     }
@@ -356,7 +356,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                     {
                        
                         // Returned only when a token is present and the window was not closed. A
-                        // response without a token yields null, which the caller maps to Fail.
+                        // response without a token keeps the polling going.
                         if (tencentOauthTokenRsp != null && !string.IsNullOrEmpty(tencentOauthTokenRsp.access_token) && !d.GetSilentLogin())
                         {
                             return tencentOauthTokenRsp;
@@ -374,7 +374,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                             }
                             else
                             {
-                                return null;
+                                continue;
                             }
                         } 
                     }
@@ -385,7 +385,7 @@ namespace Privonex.Loginapi.LoginTencent.Controls
                 Logger.Log.Error(MyResource.AcquireAccessToKenError, ex);
             }
 
-            // Reached after 5 null responses or an exception, reporting Fail.
+            // Reached after an exception, reporting Fail.
             return new MTencentOauthTokenRsp()
             {
                 login_status = EUserLoginStatus.Fail,

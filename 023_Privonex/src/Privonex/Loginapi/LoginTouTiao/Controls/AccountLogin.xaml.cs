@@ -280,9 +280,9 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
             }
             try
             {
-                // At most 5 polls, 1 s apart (about 5 s). The first non-empty reply decides the
-                // outcome.
-                for (int i = 0; i < 5; i++)
+                // Polls 1 s apart until a reply arrives or the window is closed. The first
+                // non-empty reply decides the outcome.
+                while (!d.GetIsAutoLogin())
                 {
                     Thread.Sleep(1000);
                     var html = this.GetRedirectHtml(d.GetSessionKey());
@@ -311,7 +311,14 @@ namespace Privonex.Loginapi.LoginTouTiao.Controls
             {
                 Logger.Log.Error("【轮询登录结果】" ,ex);
             }
-            // Reached after five empty replies or an exception.
+            // Reached after the window is closed or an exception.
+            if (d.GetIsAutoLogin())
+            {
+                return new MTouTiaoOauthTokenRsp()
+                {
+                    login_status = EUserLoginStatus.UserCancel
+                };
+            }
             return new MTouTiaoOauthTokenRsp()
             {
                 login_status = EUserLoginStatus.Fail

@@ -41,7 +41,7 @@ namespace Privonex.Loginapi.LoginTouTiao.TouTiaoApi
 				/// <summary>
 				/// 代理商
 				/// </summary>
-				public const string ROLE_CHILD_AGENT = "ROLE_ADVERTISER";
+				public const string ROLE_CHILD_AGENT = "ROLE_CHILD_AGENT";
 				/// <summary>
 				/// 代理商
 				/// </summary>

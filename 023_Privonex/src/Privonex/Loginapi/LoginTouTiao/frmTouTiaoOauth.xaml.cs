@@ -103,6 +103,7 @@ namespace Privonex.Loginapi.LoginTouTiao
                     LoginApiStatus = ELoginApiStatus.LocalFailed;
                     return;
                 }
+                OauthTokenRsp = tokenRsp;
                 LoginApiStatus = ELoginApiStatus.Sucessed;
             }
             catch (Exception ex)

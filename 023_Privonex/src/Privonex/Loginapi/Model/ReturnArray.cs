@@ -20,8 +20,8 @@ namespace Privonex.Loginapi.Model
         /// <param name="data"></param>
         public ReturnArray(ReturnArray<object> data)
         {
-            // A null source leaves every member at its default, so Fails and Datas stay null and
-            // later Add or GetDefaultStatus calls need them assigned first.
+            // A null source leaves every member at its default, so Fails and Datas stay null; the
+            // Add methods replace them with empty arrays, but GetDefaultStatus needs them assigned first.
             if (data == null) { return; }
 
             Code = data.Code;
@@ -138,6 +138,9 @@ namespace Privonex.Loginapi.Model
             if (Datas == null) { Datas = new T[] { }; }
             if (data.Datas == null) { data.Datas = new T[] { }; }
 
+            if (Fails == null) { Fails = new Fail[] { }; }
+            if (data.Fails == null) { data.Fails = new Fail[] { }; }
+
             var fs = Fails.Merge(data.Fails);
             //数据位置后移
             if (raMode == EReturnAddMode.AppendFail)
@@ -174,8 +177,9 @@ namespace Privonex.Loginapi.Model
 
             // The given fails come first and the existing ones follow. The caller's list is
             // modified in place, and positions are left as they are.
-            datas.AddRange(Fails);
+            if (Fails != null) { datas.AddRange(Fails); }
             Fails = datas.ToArray();
+            if (Datas == null) { Datas = new T[] { }; }
 
             //基于新的数据设置状态
             this.Status = GetDefaultStatus();
@@ -194,6 +198,7 @@ namespace Privonex.Loginapi.Model
 
             if (Datas == null) { Datas = new T[] { }; }
             if (data.Datas == null) { data.Datas = new T1[] { }; }
+            if (Fails == null) { Fails = new Fail[] { }; }
             // Items are converted before the merge, so duplicates are judged on the converted
             // values.
             this.Datas = Datas.Union(data.Datas.Select(d => convert(d)).ToArray()).ToArray();

@@ -131,9 +131,9 @@ namespace Privonex.Loginapi
                                     {
                                         System.IO.Directory.CreateDirectory(fileInfo.DirectoryName);
                                     }
-                                    // OpenOrCreate does not truncate: a longer existing file keeps
-                                    // its old trailing bytes after a shorter download.
-                                    using (FileStream fileStream = new FileStream(saveFile, FileMode.OpenOrCreate, FileAccess.Write))
+                                    // Create truncates an existing file, so a shorter download
+                                    // leaves no old trailing bytes.
+                                    using (FileStream fileStream = new FileStream(saveFile, FileMode.Create, FileAccess.Write))
                                     {
                                         // Reads in 100 KB chunks (102400 bytes); a read of zero
                                         // marks the end of the stream.
@@ -164,7 +164,7 @@ namespace Privonex.Loginapi
                                     // from the server fails before the file is touched.
                                     using (GZipStream gZipStream = new GZipStream(stream, CompressionMode.Decompress))
                                     {
-                                        using (FileStream fileStream = new FileStream(saveFile, FileMode.OpenOrCreate, FileAccess.Write))
+                                        using (FileStream fileStream = new FileStream(saveFile, FileMode.Create, FileAccess.Write))
                                         {
                                             var by = new byte[1024 * 100];
                                             int size;
@@ -325,7 +325,7 @@ namespace Privonex.Loginapi
                                     {
                                         System.IO.Directory.CreateDirectory(fileInfo.DirectoryName);
                                     }
-                                    using (FileStream fileStream = new FileStream(saveFile, FileMode.OpenOrCreate, FileAccess.Write))
+                                    using (FileStream fileStream = new FileStream(saveFile, FileMode.Create, FileAccess.Write))
                                     {
                                         var by = new byte[1024 * 100];
                                         int size;
@@ -359,7 +359,7 @@ namespace Privonex.Loginapi
                                     }
                                     using (GZipStream gZipStream = new GZipStream(stream, CompressionMode.Decompress))
                                     {
-                                        using (FileStream fileStream = new FileStream(saveFile, FileMode.OpenOrCreate, FileAccess.Write))
+                                        using (FileStream fileStream = new FileStream(saveFile, FileMode.Create, FileAccess.Write))
                                         {
                                             var by = new byte[1024 * 100];
                                             int size;

@@ -146,7 +146,7 @@ namespace Privonex.Loginapi.ZenriRia.Common
 
         /// <summary>
         /// aKey needs at least 32 characters: the first 16 are the AES key and the next 16 the IV.
-        /// A shorter key makes Substring throw, and the input is returned as is. Otherwise the MD5
+        /// A shorter key makes Substring throw, and the exception reaches the caller. Otherwise the MD5
         /// hex of the input is encrypted, giving 64 lowercase hex characters.
         /// </summary>
         public static string MyEncryption(string pToEncrypt, string aKey)
@@ -161,7 +161,7 @@ namespace Privonex.Loginapi.ZenriRia.Common
             }
             catch
             {
-                  return pToEncrypt;
+                  throw;
             }
         }
     }

@@ -23,8 +23,8 @@ namespace Privonex.Loginapi.baiduapi
         {
             get
             {
-                Match matchStr = Regex.Match(this.position, @"^\d{1,9}(.*?) (?<position>\d{1,9})");
-                if (matchStr != null)
+                Match matchStr = Regex.Match(this.position ?? string.Empty, @"^\d{1,9}(.*?) (?<position>\d{1,9})");
+                if (matchStr.Success)
                 {
                     int parseInit = -1;
                     if (int.TryParse(matchStr.Groups["position"].Value, out parseInit))

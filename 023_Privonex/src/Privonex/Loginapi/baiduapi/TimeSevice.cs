@@ -36,7 +36,7 @@ namespace Privonex.Loginapi.baiduapi
                     Headers = { { "PASSPORT-APP", "YOUR_PASSPORT_APP" }, { "Pro-Smart-Request-ID", MyTools.NewGuid() } },
                     OpenSecurityProtocol = true,
                     HttpwebVersion = HttpVersion.Version11,
-                    SecurityProtocol = SecurityProtocolType.Tls,
+                    SecurityProtocol = SecurityProtocolType.Tls12,
                     Expect100Continue = true
                 };
                 RequestResult ret = HttpRequestBase.HttpWebRequestHtml(param);

@@ -40,7 +40,7 @@ namespace SecureTokens
             catch (Exception ex)
             {
                 App.Logging.Logger.Log.Error(nameof(EncryptWithRetry), ex);
-                return orginal;
+                return string.Empty;
             }
         }
         

@@ -25,14 +25,14 @@ namespace Privonex.MainSDK.V2.Api
         {
             // The upload needs four steps in a fixed order: get temporary storage credentials,
             // append the file to the bucket, then register the object with the service. Every
-            // exception is logged and swallowed, so callers get no signal of failure.
+            // exception is logged and then rethrown to the caller.
             try
             {
                 var req = new GetAccess() { Proid = data.Proid, Type = data.Type };
                 var resAccess = Request<ResAccess>("/File/GetAccess", req);
-                // If credentials are refused, the method returns quietly and the file is neither
+                // If credentials are refused, the method throws and the file is neither
                 // uploaded nor registered.
-                if (resAccess.status != ResutStatus.Success) return;
+                if (resAccess.status != ResutStatus.Success) throw new InvalidOperationException("获取上传凭证失败");
                 var res = resAccess.body;
                 var ext = Path.GetExtension(data.FilePath);
                 // The object key is prefix + FileId + extension, so the prefix must end in a
@@ -72,9 +72,8 @@ namespace Privonex.MainSDK.V2.Api
                 long nextAppendPosition = appendResult.NextAppendPosition;
 
                 // After a single append of the whole file, NextAppendPosition equals the byte
-                // count written, so it is sent as the file length. The result of this registration
-                // call is not checked.
-                Request("/File/UploadFile", new iUploadFile()
+                // count written, so it is sent as the file length. A failed registration throws.
+                var resUpload = Request("/File/UploadFile", new iUploadFile()
                 {
                     ProId = data.Proid,
                     Type = data.Type,
@@ -87,11 +86,13 @@ namespace Privonex.MainSDK.V2.Api
                     ETag = eTag,
                     FileLength = nextAppendPosition
                 });
+                if (resUpload.status != ResutStatus.Success) throw new InvalidOperationException("上传文件登记失败");
             }
             catch (Exception ex)
             {
                 ILog logger = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);
                 logger.Error("上传投放数据发生异常", ex);
+                throw;
             }
         }
 

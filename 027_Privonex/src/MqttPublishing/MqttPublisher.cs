@@ -66,11 +66,20 @@ namespace MqttPublishing
                         return false;
                     }
 
-                    // Only the host part of "host:port" is used, so the client connects on the
-                    // library's default port and any port given is ignored.
+                    // "host:port" is split; without a port the client connects on the library's
+                    // default port.
                     string[] brokerPort = Tasker.broker.Split(':');
 
-                    MyMqttClient = new MqttClient(brokerPort[0]);
+                    MyMqttClient = new MqttClient(
+                        brokerPort[0],
+                        brokerPort.Length > 1
+                            ? int.Parse(brokerPort[1])
+                            : MqttSettings.MQTT_BROKER_DEFAULT_PORT,
+                        false,
+                        null,
+                        null,
+                        MqttSslProtocols.None
+                    );
 
                     MyMqttClient.MqttMsgPublished += Client_MqttMsgPublished;
 

@@ -106,7 +106,16 @@ namespace MqttSubscriptions
 
                     string[] brokerPort = Tasker.broker.Split(':');
 
-                    MyMqttClient = new MqttClient(brokerPort[0]);
+                    MyMqttClient = brokerPort.Length > 1
+                        ? new MqttClient(
+                            brokerPort[0],
+                            int.Parse(brokerPort[1]),
+                            false,
+                            null,
+                            null,
+                            MqttSslProtocols.None
+                        )
+                        : new MqttClient(brokerPort[0]);
 
                     MyMqttClient.MqttMsgPublishReceived += Client_MqttMsgPublishReceived;
 

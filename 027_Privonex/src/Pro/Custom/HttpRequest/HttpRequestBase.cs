@@ -145,7 +145,7 @@ public class HttpRequestBase
 		{
 			if (protocolType == ESecurityProtocolType.NoSecurity || protocolType == ESecurityProtocolType.TLS_SSL)
 			{
-				ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 			}
 			else if (protocolType == ESecurityProtocolType.TLS)
 			{
@@ -161,7 +161,7 @@ public class HttpRequestBase
 			}
 			else
 			{
-				ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 			}
 			return true;
 		}
@@ -428,7 +428,7 @@ public class HttpRequestBase
 					requestHandlerEvent.ReadedBytes += num;
 					AsyncDownCallback(requestHandlerEvent);
 				}
-				flag = true;
+				flag = num <= 0;
 			}
 		}
 		catch (WebException ex)

@@ -558,7 +558,7 @@ namespace AccountControls
                         if (_appModel != null)
                         {
                             var _productInfo = AppInfoSource.CacheHelperMobj.GetProductInfo(_appModel.Product);
-                            if (_appModel != null)
+                            if (_productInfo != null)
                             {
                                 //多开
                                 if (_productInfo.ProductInfo.MultiTabMode == EMultiTabMode.独立账户登录)

@@ -434,10 +434,10 @@ namespace AccountSync
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static decimal BuildKey(EPlatform b, long c)
         {
-            // The key is built as the text "accountId_platformNumber" and then converted to
-            // decimal, with zero as the fallback. It combines the account id with the platform's
-            // enum value, so the same id on two platforms is meant to map to two entries.
-            return MyConvert.ToDecimal(string.Format("{0}_{1}", c, (int)b), decimal.Zero);
+            // The key packs the 64 bits of the account id into the low and middle words of the
+            // decimal and the platform's enum value into the high word. It combines the account id
+            // with the platform's enum value, so the same id on two platforms maps to two entries.
+            return new decimal((int)c, (int)(c >> 32), (int)b, false, 0);
         }
     }
 }

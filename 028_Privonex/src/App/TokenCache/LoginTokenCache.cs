@@ -306,8 +306,9 @@ namespace App.TokenCache
                         return ELoginApiStatus.InternalException;
                     }
                     SetAgentValid(b.ParId, true);
-                    // Unlike the user path, the fetched token is not written to b.AToken. Only the
+                    // As in the user path, the fetched token is written to b.AToken and the
                     // cache is updated.
+                    b.AToken = tokenRsp.at;
                     SetToken(b.Aid, tokenRsp.at);
                     return ELoginApiStatus.Ok;
                 }

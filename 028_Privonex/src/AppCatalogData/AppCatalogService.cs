@@ -82,10 +82,10 @@ namespace AppCatalogData
                         {
                             string Category = cate.Name;
                             // The composite index is built as text and then parsed. Category 2,
-                            // app 3 gives "2.3", which is 2.3. App 10 gives 2.10, which equals
-                            // 2.1, the same value as app 1, so ordering is only distinct for fewer
-                            // than 10 apps per category.
-                            double Index = MyConvert.ToDouble($"{cate.Index}.{i}");
+                            // app 3 gives "2.3", which is 2.3. The app part is zero-padded to the
+                            // width of the largest app number, so with 10 or more apps app 1 gives
+                            // 2.01 and app 10 gives 2.10, keeping ordering distinct.
+                            double Index = MyConvert.ToDouble($"{cate.Index}.{i.ToString().PadLeft((apps.Count - 1).ToString().Length, '0')}");
                             apps[i].Category = Category;
                             apps[i].Index = Index;
                             // ProductInfo is optional; when present it gets the same category and

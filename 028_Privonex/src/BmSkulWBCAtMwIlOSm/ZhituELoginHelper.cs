@@ -255,8 +255,8 @@ namespace BmSkulWBCAtMwIlOSm
                         _Sta = GetTokenVelsalixAgent(aAcc, out _Acctoken, out _ChildList);
                         if (_Sta == ELoginApiStatus.Sucessed)
                         {
-                            // If the current list is null or empty, Success is still returned, but
-                            // no sibling token or flag is written.
+                            // If the current list is null or empty, no sibling token or flag is
+                            // written, and the checked account then reports ReLogin.
                             if (RuntimeManager.CurrrentAccountList != null && RuntimeManager.CurrrentAccountList.Count > 0)
                             {
                                 Dictionary<long, Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model.ChildrenAccount> _TokenInfoDic = new Dictionary<long, Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model.ChildrenAccount>();
@@ -291,6 +291,8 @@ namespace BmSkulWBCAtMwIlOSm
                                     }
                                 }
                             }
+                            if (FindLoginFlag(aAcc.Aid) != true)
+                                _Sta = ELoginApiStatus.ReLogin;
                         }
                         else
                         {

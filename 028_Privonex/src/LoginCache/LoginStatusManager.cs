@@ -278,7 +278,7 @@ namespace LoginCache
         {
             try
             {
-                // Authenticates with AName and LPwd rather than AToken. This method returns only
+                // Authenticates with AName and LPwd rather than AToken. This method returns Suc,
                 // Err or abc.
                 var value = new ServiceAccount(new SogouAuthHeader(a.AName, a.LPwd)).getAccountInfo(true);
                 if (value == null || value.status == Privonex.sogouapi.MyEnum.ResultStatus.Failed)
@@ -302,7 +302,7 @@ namespace LoginCache
                         return ELoginApiStatus.abc;
                     }
                 }
-                return ELoginApiStatus.abc;
+                return ELoginApiStatus.Suc;
             }
             catch (Exception ex)
             {

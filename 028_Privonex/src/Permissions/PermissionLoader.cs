@@ -155,15 +155,15 @@ namespace Permissions
                 }
 
                 // Reset before the request so a failed or empty response never leaves the previous
-                // account's rights behind. Unlike Platform, ksres is dereferenced without a null
-                // check; a null here is caught below and reported as failure.
+                // account's rights behind. As with Platform, a null ksres is treated as an empty
+                // result.
                 KuaiShouPermission = new Permission_KuaiShou();
                 if (!ApiClient.UserApi.GetPermission_Platform(Jw.Common.EProduct.KS, out ResPersResponse ksres, out string failMsg_ks))
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error($"获取账号信息失败:" + failMsg_ks);
                     return false;
                 }
-                if (!string.IsNullOrEmpty(ksres.Details))
+                if (ksres != null && !string.IsNullOrEmpty(ksres.Details))
                 {
                     KuaiShouPermission = Jw.Common.MyJson.Deserialize<Permission_KuaiShou>(ksres.Details);
                 }

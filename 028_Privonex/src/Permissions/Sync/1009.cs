@@ -187,7 +187,7 @@ namespace Permissions.Sync
                     return false;
                 }
 
-                if (!string.IsNullOrEmpty(rRes4.Details))
+                if (rRes4 != null && !string.IsNullOrEmpty(rRes4.Details))
                     KuaiShouPermission = MyJson.Deserialize<Permission_KuaiShou>(rRes4.Details);
 
 

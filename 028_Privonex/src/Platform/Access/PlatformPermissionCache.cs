@@ -12,14 +12,14 @@ namespace Platform.Access
     /// </summary>
     class PlatformPermissionCache
     {
-        private static readonly ConcurrentDictionary<decimal, bool> s_permissionCacheData = new ConcurrentDictionary<decimal, bool>();
+        private static readonly ConcurrentDictionary<Tuple<long, EPlatform, long>, bool> s_permissionCacheData = new ConcurrentDictionary<Tuple<long, EPlatform, long>, bool>();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsPlatformAllowed(long audit_status, long account_id, EPlatform platform, long audienceId)
         {
             try
             {
-                var cacheKey = GetKey(account_id, platform, audienceId);
+                var cacheKey = Tuple.Create(account_id, platform, audienceId);
                 bool permissionFlag;
                 // Both true and false results are cached, so a later change in the check's answer
                 // is not seen until restart.
@@ -40,23 +40,6 @@ namespace Platform.Access
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RPH.Read_A", ex);
                 // Any failure reads as not allowed and is not cached.
                 return false;
-            }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static decimal GetKey(long audit_status, EPlatform platform, long account_id)
-        {
-            try
-            {
-                // Joins the digits as text, without separators, into one decimal, e.g. 12,
-                // platform 3 and 45 give 12345.
-                return Convert.ToDecimal($"{account_id}{(int) platform}{audit_status}");
-            }
-            catch (Exception ex)
-            {
-                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("RPH.GetKey", ex);
-                // -1 is returned when conversion fails.
-                return -1M;
             }
         }
     }

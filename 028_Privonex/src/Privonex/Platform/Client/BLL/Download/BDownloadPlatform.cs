@@ -49,19 +49,20 @@ namespace Privonex.Platform.Client.Bll.Download
                 RequestResult requestHandlerEvent = HttpRequestBase.HttpWebRequestFile(paramenter, RequestHandler);
                 if (requestHandlerEvent.State == EWebStatus.Success)
                 {
+                    string sOldFolder = null;
                     var FileSetting = new IniFileHelper(PathConfig.ParentDomain.LauncherSettingPath);
                     if (FileSetting != null)
                     {
                         //获取目标文件夹名称  
                         string sName = FileSetting.ReadString(iniBase.iniDoamin, iniBase.iniFolder, string.Empty);
-                        //老的文件夹不为空目删除在来做
+                        //老的文件夹不为空则记录,解压成功后删除
                         if (!string.IsNullOrEmpty(sName))
                         {
                             string sFolder = Path.Combine(PathConfig.ParentDomain.ParentDomainPath, sName);
                             if (Directory.Exists(sFolder))
                             {
-                                //删除老文件
-                                ThreadWorkHelper.Pool(() => FileHelper.DeleteDirectory(sFolder, false, null), "老文件删除间步处理");
+                                //记录老文件
+                                sOldFolder = sFolder;
                             }
                         }
                     }
@@ -107,6 +108,9 @@ namespace Privonex.Platform.Client.Bll.Download
                         FileSetting.WriteString(iniBase.iniDoamin, udtVersions.Version, _config.vc);
                         FileSetting.WriteString(iniBase.iniDoamin, iniBase.iniFolder, Global.GetSV().ToString());//文件夹
                         FileSetting.ReadBool(iniBase.iniDoamin, iniBase.iniIsFrist, true);
+                        //删除老文件
+                        if (!string.IsNullOrEmpty(sOldFolder) && !string.Equals(Path.GetFileName(sOldFolder), Global.GetSV().ToString(), StringComparison.OrdinalIgnoreCase))
+                            ThreadWorkHelper.Pool(() => FileHelper.DeleteDirectory(sOldFolder, false, null), "老文件删除间步处理");
                     }
                     return true;
                 }

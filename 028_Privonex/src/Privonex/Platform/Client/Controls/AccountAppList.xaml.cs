@@ -21,7 +21,7 @@ namespace Privonex.Platform.Client.Controls
 
         /// <summary>
         /// Rebuilds one AccountAppItem per account whenever AppList is replaced. A null or empty
-        /// list returns early, so the previous items stay on screen.
+        /// list clears the previous items and returns early.
         /// </summary>
         private static void GetAppList(DependencyObject aControlOBJ, DependencyPropertyChangedEventArgs aArgument)
         {
@@ -35,6 +35,7 @@ namespace Privonex.Platform.Client.Controls
                 }
                 if (oControl.AppList == null || oControl.AppList.Count == 0)
                 {
+                    oControl.ListBox_AccountApp.ItemsSource = null;
                     return;
                 }
 

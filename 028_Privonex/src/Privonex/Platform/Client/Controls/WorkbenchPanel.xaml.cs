@@ -124,11 +124,10 @@ namespace Privonex.Platform.Client.Controls
                         listSecond.Sort((x, y) => { return x.Title.CompareTo(y.Title); });
 
                         #region 统计排序数字
-                        // Max throws InvalidOperationException on an empty sequence, so when no
-                        // tab pages are open but unopened pages exist, this throws and the catch
-                        // below leaves the list unbound. Unopened pages get indexes after the
+                        // DefaultIfEmpty keeps Max from throwing when no tab pages are open but
+                        // unopened pages exist. Unopened pages get indexes after the
                         // highest open-page index, so they always sort after every open page.
-                        int maxIndex = listFirst.Max(c => c.Index);
+                        int maxIndex = listFirst.Select(c => c.Index).DefaultIfEmpty().Max();
                         foreach (MWorkbenchItem item in listSecond)
                         {
                             MyTools.CountIncrement(ref maxIndex);

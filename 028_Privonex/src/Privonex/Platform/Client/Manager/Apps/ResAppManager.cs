@@ -166,9 +166,8 @@ namespace Privonex.Platform.Client.Manager.Apps
         {
             try
             {
-                // Only Create apps are considered here. Every Create app reached through this
-                // filter went through the Create branch in Load, so ProductInfo is expected to be
-                // set below.
+                // Only Create apps are considered here. A Create app can still lack ProductInfo,
+                // so such apps are skipped below.
                 List<Privonex.MainSDK.V2.MyModels.Mobj.ResAppInfo> apps = GetAppsByCategory(category, EAppAction.Create);
                 if (apps == null || apps.Count == 0)
                 {
@@ -180,7 +179,10 @@ namespace Privonex.Platform.Client.Manager.Apps
                 List<EProduct> result = new List<EProduct>();
                 foreach (Privonex.MainSDK.V2.MyModels.Mobj.ResAppInfo app in apps)
                 {
-                    result.Add(app.ProductInfo.Proid);
+                    if (app.ProductInfo != null)
+                    {
+                        result.Add(app.ProductInfo.Proid);
+                    }
                 }
 
                 // Several apps can share one product, so duplicates are removed. Distinct keeps
@@ -217,7 +219,10 @@ namespace Privonex.Platform.Client.Manager.Apps
                 List<EProduct> result = new List<EProduct>();
                 foreach (Privonex.MainSDK.V2.MyModels.Mobj.ResAppInfo app in apps)
                 {
-                    result.Add(app.ProductInfo.Proid);
+                    if (app.ProductInfo != null)
+                    {
+                        result.Add(app.ProductInfo.Proid);
+                    }
                 }
 
                 result = result.Distinct().ToList();

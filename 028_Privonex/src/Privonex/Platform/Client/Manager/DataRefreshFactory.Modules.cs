@@ -432,6 +432,10 @@ namespace Privonex.Platform.Client.Manager
                             if (WhiteListManager.InWhiteList(item.Proid))
                             {
                                 var appInfo = AppItemConfig.GetAppInfo(item.Proid);
+                                if (appInfo == null)
+                                {
+                                    continue;
+                                }
                                 var recentItem = new MRecentlyItem();
                                 recentItem.AppName = appInfo.ProductInfo.NickName;
                                 recentItem.AppLog = appInfo.Logo_Recently;

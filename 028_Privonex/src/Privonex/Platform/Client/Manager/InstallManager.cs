@@ -67,6 +67,7 @@ namespace Privonex.Platform.Client.Manager
         private static EInstallResult InstallApp(MInstallTaskModel aTask)
         {
             EInstallResult _WorkState = EInstallResult.Fail;
+            MInstall _CurrentInfo = InstallList.Get(aTask.Product);
             try
             {
                 #region
@@ -76,8 +77,7 @@ namespace Privonex.Platform.Client.Manager
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("currentapp is null");
                     return EInstallResult.Fail;
                 }
-                var _CurrentInfo = InstallList.Get(aTask.Product);
-                if (_CurrentInfo.Cancel)
+                if (_CurrentInfo == null || _CurrentInfo.Cancel)
                 {
                     return EInstallResult.Cancel;
                 }
@@ -126,10 +126,9 @@ namespace Privonex.Platform.Client.Manager
                     }
                     _WorkState = EInstallResult.Success;
                 }
-                // The entry is read again because ToCancel may have set Cancel during the
+                // The Cancel flag is checked again because ToCancel may have set it during the
                 // download. ToCancel has already fired the Cancel callback then, so skipping it
                 // here avoids a second notice.
-                _CurrentInfo = InstallList.Get(aTask.Product);
                 if (_CurrentInfo != null)
                 {
                     if (!_CurrentInfo.Cancel)
@@ -148,8 +147,18 @@ namespace Privonex.Platform.Client.Manager
             finally
             {
                 // Removing the entry here, even after a failure or cancel, clears IsInstalling and
-                // lets the next ToInstall or ToUpdate for this product queue a new task.
-                InstallList.Remove(aTask.Product);
+                // lets the next ToInstall or ToUpdate for this product queue a new task. An entry
+                // that a newer request has put in place of a cancelled one is kept, and its task
+                // starts now that this one has ended.
+                var _Latest = InstallList.Get(aTask.Product);
+                if (ReferenceEquals(_Latest, _CurrentInfo))
+                {
+                    InstallList.Remove(aTask.Product);
+                }
+                else if (_Latest != null)
+                {
+                    InstallTaskQue.Add(new MInstallTaskModel() { Product = aTask.Product, WithClean = true, WithInstll = true });
+                }
                 mInstallSemaphore.Release();
             }
         }
@@ -192,10 +201,10 @@ namespace Privonex.Platform.Client.Manager
                 Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("无此产品");
                 return;
             }
-            // While a task for this product is pending or running, another request only adds its
-            // callback and no second task is queued.
+            // While a task for this product is pending or running and not cancelled, another
+            // request only adds its callback and no second task is queued.
             var _Install = InstallList.Get(aProduct);
-            if (_Install != null)
+            if (_Install != null && !_Install.Cancel)
             {
                 if (aComplateCallback != null)
                 {
@@ -203,6 +212,9 @@ namespace Privonex.Platform.Client.Manager
                 }
                 return;
             }
+            // A cancelled entry's task is still pending or running; it hands over to the new entry
+            // when it ends, so one task runs per product.
+            bool _TaskPending = _Install != null;
             _Install = new MInstall() { Product = aProduct };
             if (aComplateCallback != null)
             {
@@ -211,6 +223,10 @@ namespace Privonex.Platform.Client.Manager
 
             // The entry is stored before the task is queued, so InstallApp finds it when it runs.
             InstallList.Set(aProduct, _Install);
+            if (_TaskPending)
+            {
+                return;
+            }
             #region 安装
 
             InstallTaskQue.Add(new MInstallTaskModel()

@@ -41,7 +41,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                     LoginName = aUserName,
                     LoginPassword = string.Empty,
                     AccRole = ELogonAccountRole.幕眀Agent,
-                    IsReLogin = false,
+                    IsReLogin = aIsRelogin,
                     LoginedCallback = B =>
                     {
                         // This runs after sign-in succeeds. Its result decides what the login view

@@ -64,7 +64,15 @@ namespace Privonex.Platform.Client.Modules.NewPage
                 // its view, never copied.
                 this.ListBox_Account.ItemsSource = DataSourceManager.Modules.Account.DicDataSource["Account"];
 
-                DataSourceManager.Modules.Account.DataSourceRefreshEvent += () => { this.UpdateData(); };
+                DataSourceManager.Modules.Account.DataSourceRefreshEvent += this.UpdateData;
+                this.Loaded += (s, e) =>
+                {
+                    DataSourceManager.Modules.Account.DataSourceRefreshEvent -= this.UpdateData;
+                    DataSourceManager.Modules.Account.DataSourceRefreshEvent += this.UpdateData;
+                    // Refreshes missed while unloaded: this page's filter and count are applied again.
+                    this.UpdateData();
+                };
+                this.Unloaded += (s, e) => { DataSourceManager.Modules.Account.DataSourceRefreshEvent -= this.UpdateData; };
             }
             catch (Exception ex)
             {

@@ -1705,10 +1705,13 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 var result = ReportSourceManager.取得缺少報表(controller, taskItem.Acc,
                                taskItem.ReportRange.RatioStartDate, taskItem.ReportRange.RatioEndDate, taskItem.ReportRange.Device,
                                null);
-                foreach (var report in result)
+                if (result != null && result.Count > 0)
                 {
-                    var key = GetDailyReportKey(report);
-                    mReportDataModLock[key] = report;
+                    foreach (var report in result)
+                    {
+                        var key = GetDailyReportKey(report);
+                        mReportDataModLock[key] = report;
+                    }
                 }
 
                 // Both periods are summed from the cache rather than from the fetch results, so

@@ -328,7 +328,7 @@ using Jw.Common;
 
                 // The dialog gets every runtime account and the current selection. Only a true
                 // ReturnResult replaces the selection and starts a refresh.
-                SelectAccountWindow _SelectAccountWindow = new (RuntimeManager.CurrrentAccountList, RuntimeManager.CurrrentAccountList.Count, this.ReportCondition.AccountList);
+                SelectAccountWindow _SelectAccountWindow = new (RuntimeManager.CurrrentAccountList, this.m_MaxAccCompare, this.ReportCondition.AccountList);
                 _SelectAccountWindow.Owner = Window.GetWindow(this);
                 _SelectAccountWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 _SelectAccountWindow.ShowDialog();
@@ -860,6 +860,7 @@ using Jw.Common;
                     decimal _AccountKey = this.BindAccountKey(_AccountItem.Aid, _AccountItem.Plat);
                     if (aAccountReportData.TryGetValue(_AccountKey, out List<MReportData> _ListData))
                     {
+                        _ListData = this.AlignReportDataByDay(_ListData);
                         // Values are collected here and added to the series in one AddRange call
                         // on the UI thread.
                         List<object> _ListValues = new ();
@@ -877,7 +878,7 @@ using Jw.Common;
                                 }, String.Empty);
                                 foreach (var _ReportDataItem in _ListData)
                                 {
-                                    long _Value = _ReportDataItem.Imp;
+                                    long _Value = _ReportDataItem?.Imp ?? 0;
                                     _ListValues.Add(_Value);
                                 }
 
@@ -891,7 +892,7 @@ using Jw.Common;
                                 }, String.Empty);
                                 foreach (var _ReportDataItem in _ListData)
                                 {
-                                    long _Value = _ReportDataItem.Click;
+                                    long _Value = _ReportDataItem?.Click ?? 0;
                                     _ListValues.Add(_Value);
                                 }
 
@@ -905,7 +906,7 @@ using Jw.Common;
                                 }, String.Empty);
                                 foreach (var _ReportDataItem in _ListData)
                                 {
-                                    double _Value = this.HanleWithDoubleValue(_ReportDataItem.Cost);
+                                    double _Value = this.HanleWithDoubleValue(_ReportDataItem?.Cost ?? 0);
                                     _ListValues.Add(_Value);
                                 }
 
@@ -919,7 +920,7 @@ using Jw.Common;
                                 }, String.Empty);
                                 foreach (var _ReportDataItem in _ListData)
                                 {
-                                    double _Value = this.HanleWithDoubleValue(_ReportDataItem.Cpc);
+                                    double _Value = this.HanleWithDoubleValue(_ReportDataItem?.Cpc ?? 0);
                                     _ListValues.Add(_Value);
                                 }
 
@@ -935,7 +936,7 @@ using Jw.Common;
                                 }, String.Empty);
                                 foreach (var _ReportDataItem in _ListData)
                                 {
-                                    double _Value = this.HanleWithDoubleCtrValue(_ReportDataItem.Ctr);
+                                    double _Value = this.HanleWithDoubleCtrValue(_ReportDataItem?.Ctr ?? 0);
                                     _ListValues.Add(_Value);
                                 }
 
@@ -970,6 +971,17 @@ using Jw.Common;
 
         // 账户主健Key
         private decimal BindAccountKey(long aAccountId, EPlatform aSearchEngine) => MyConvert.ToDecimal(string.Format(MReportData.All_Report_Key_Format, aAccountId, (int)aSearchEngine));
+
+        // 按日期对齐数据，缺失日期为null
+        private List<MReportData> AlignReportDataByDay(List<MReportData> aListData)
+        {
+            List<MReportData> _AlignedData = new ();
+            for (DateTime _Day = this.ReportCondition.StartDate.Date; _Day <= this.ReportCondition.EndDate.Date; _Day = _Day.AddDays(1))
+            {
+                _AlignedData.Add(aListData.FirstOrDefault(x => x != null && x.Dt.Date == _Day));
+            }
+            return _AlignedData;
+        }
     }
 }
 

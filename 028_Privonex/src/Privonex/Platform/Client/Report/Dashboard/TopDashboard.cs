@@ -1193,16 +1193,16 @@ using Jw.Common;
                 // The sign is taken before the checks so that a change too small to survive
                 // two-decimal rounding still keeps its direction further down.
                 int signFlag = aCurrNum >= aComputeNum ? 1 : -1;
-                // The zero-base check comes before the equality check, so (0, 0) gives 100 here,
-                // while CalTrendValueChangeRate gives 0 for the same pair. Any rise from zero is
+                // The equality check comes before the zero-base check, so (0, 0) gives 0 here,
+                // as CalTrendValueChangeRate does for the same pair. Any rise from zero is
                 // reported as 100, whatever its size.
-                if (aComputeNum == 0)
-                {
-                    return 100;
-                }
-                else if (aCurrNum == aComputeNum)
+                if (aCurrNum == aComputeNum)
                 {
                     return 0;
+                }
+                else if (aComputeNum == 0)
+                {
+                    return 100;
                 }
                 else
                 {

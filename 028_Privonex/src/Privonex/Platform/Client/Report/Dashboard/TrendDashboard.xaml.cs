@@ -779,6 +779,17 @@ namespace Privonex.Platform.Client.Report.Dashboard
                     // chart places points by position against day labels that start at StartDate,
                     // so the points must be in ascending date order.
                     List<MReportData> tmpReportData_List = _TempMapData.Values.ToList();
+
+                    // A day in the range that returned no rows gets an empty row, so there is one
+                    // point for each day label.
+                    for (DateTime day = this.ReportCondition.StartDate.Date; day <= this.ReportCondition.EndDate.Date; day = day.AddDays(1))
+                    {
+                        if (!tmpReportData_List.Any(x => x.Dt.Date == day))
+                        {
+                            tmpReportData_List.Add(new MReportData() { Dt = day });
+                        }
+                    }
+
                     tmpReportData_List.Sort(
                         (x, y) =>
                         {

@@ -490,14 +490,14 @@ namespace Privonex.Platform.Client.Windows.AddAccount
 
                     // string.Contains is ordinal and case-sensitive. An exception in any field
                     // aborts the whole search and leaves the grid as it was.
-                    if (!v_IsBreak && !string.IsNullOrEmpty(children.AccountName.ToString()) &&
+                    if (!v_IsBreak && children.AccountName != null && !string.IsNullOrEmpty(children.AccountName.ToString()) &&
                         children.AccountName.ToString().Contains(aSearchWord))
                     {
                         //搜索账户名
                         v_IsBreak = true;
                     }
 
-                    if (!v_IsBreak && !string.IsNullOrEmpty(children.CompanyName.ToString()) &&
+                    if (!v_IsBreak && children.CompanyName != null && !string.IsNullOrEmpty(children.CompanyName.ToString()) &&
                         children.CompanyName.ToString().Contains(aSearchWord))
                     {
                         //搜索公司名

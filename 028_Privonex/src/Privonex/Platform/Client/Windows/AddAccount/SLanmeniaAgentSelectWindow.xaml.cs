@@ -435,11 +435,11 @@ namespace Privonex.Platform.Client.Windows.AddAccount
                     {
                         flag = true;
                     }
-                    if (!flag && !string.IsNullOrEmpty(childrenAccountItem.AccountName.ToString()) && childrenAccountItem.AccountName.ToString().Contains(txt))
+                    if (!flag && !string.IsNullOrEmpty(childrenAccountItem.AccountName?.ToString()) && childrenAccountItem.AccountName.ToString().Contains(txt))
                     {
                         flag = true;
                     }
-                    if (!flag && !string.IsNullOrEmpty(childrenAccountItem.CompanyName.ToString()) && childrenAccountItem.CompanyName.ToString().Contains(txt))
+                    if (!flag && !string.IsNullOrEmpty(childrenAccountItem.CompanyName?.ToString()) && childrenAccountItem.CompanyName.ToString().Contains(txt))
                     {
                         flag = true;
                     }

@@ -139,6 +139,12 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 // position, so inserting there lands before it. Moving down, the target has
                 // shifted up by one, so +1 lands after it. Example: A,B,C,D with B dragged onto D
                 // gives A,C,D (D now at 2) and then B at 3, which is A,C,D,B.
+                // Up/Down change only Index, so the collection is first put into the shown order.
+                var aOrdered = _columnItems.OrderBy(c => c.Index).ToList();
+                for (int i = 0; i < aOrdered.Count; i++)
+                {
+                    _columnItems.Move(_columnItems.IndexOf(aOrdered[i]), i);
+                }
                 if (ListBox_Column.Items.IndexOf(aItem) < ListBox_Column.Items.IndexOf(aData))
                 {
                     _columnItems.Remove(aData);
@@ -307,6 +313,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                     TextBox_Num.TextChanged -= TextBox_Num_TextChanged;
                     TextBox_Num.Text = aValue.ToString();
                     TextBox_Num.TextChanged += TextBox_Num_TextChanged;
+                    TextBox_Num.CaretIndex = Math.Min(aCaretIndex, TextBox_Num.Text.Length);
                 }
             }
             catch (Exception ex)

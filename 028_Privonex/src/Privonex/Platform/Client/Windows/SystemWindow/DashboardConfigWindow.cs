@@ -253,6 +253,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
         {
           dashboardConfigItem.DashboardIndex++;
           _ConfigItem.DashboardIndex--;
+          dashboardItems.Move(dashboardItems.IndexOf(_ConfigItem), dashboardItems.IndexOf(dashboardConfigItem));
         }
         dashboardView.Refresh();
       }
@@ -281,6 +282,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
         {
           _ConfigItem.DashboardIndex++;
           dashboardConfigItem.DashboardIndex--;
+          dashboardItems.Move(dashboardItems.IndexOf(_ConfigItem), dashboardItems.IndexOf(dashboardConfigItem));
         }
         dashboardView.Refresh();
       }

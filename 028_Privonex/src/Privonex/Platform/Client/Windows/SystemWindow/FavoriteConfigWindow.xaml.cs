@@ -138,6 +138,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
 
                 // The reorder already happened in DragEnter, so Drop only renumbers and re-sorts
                 // once more.
+                SyncDataSourceOrder();
                 ViewSourceRefresh();
             }
             catch (Exception ex)
@@ -192,6 +193,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 // Insert positions are read from the view after the removal. Example: view [A, B,
                 // C], drag A onto C. C is below A, so A is removed and C's index drops to 1. A is
                 // inserted at 2, giving [B, C, A].
+                SyncDataSourceOrder();
                 if (ListBox_Favorite.Items.IndexOf(_item) < ListBox_Favorite.Items.IndexOf(data))
                 {
                     _DataSource.Remove(data);
@@ -300,6 +302,22 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
         #endregion
 
         #region 游标索引
+
+        /// <summary>
+        /// 方法_按视图顺序同步数据源
+        /// </summary>
+        void SyncDataSourceOrder()
+        {
+            List<MFavoriteConfigItem> viewOrder = ListBox_Favorite.Items.OfType<MFavoriteConfigItem>().ToList();
+            for (int i = 0; i < viewOrder.Count; i++)
+            {
+                int oldIndex = _DataSource.IndexOf(viewOrder[i]);
+                if (oldIndex != i)
+                {
+                    _DataSource.Move(oldIndex, i);
+                }
+            }
+        }
 
         /// <summary>
         /// 方法_重新编号并刷新视图
@@ -466,7 +484,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                             && MainViewHub.AccDataSourceHolder.Favorite.DataSource.Count > 0)
                         {
                             AppFavoriteItem tmp = MainViewHub.AccDataSourceHolder.Favorite.DataSource.FirstOrDefault(
-                                c => !c.Pinned && c.ControlData.AppInfo != null &&
+                                c => !c.Pinned && c.ControlData != null && c.ControlData.AppInfo != null &&
                                      c.ControlData.AppInfo._objid == _ControlItem.FavoriteId);
                             if (tmp != null)
                             {
@@ -501,7 +519,10 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                             if (!app.Pinned)
                             {
                                 app.Sort = index;
-                                app.ControlData.Sort = index;
+                                if (app.ControlData != null)
+                                {
+                                    app.ControlData.Sort = index;
+                                }
                                 index++;
                             }
                         }

@@ -296,6 +296,10 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
                 // Reloading from disk keeps any fields this dialog does not edit at their stored
                 // values.
                 SetAppSetting(LoginSettingManager.LoadAppSetting());
+                if (GetAppSetting() == null)
+                {
+                    SetAppSetting(new AppSetting());
+                }
                 GetAppSetting().IsAutoSystemStart = CheckBox_AutoComputerStart.IsChecked.Value;
                 // Startup registration is applied to the system right away, before the remaining
                 // settings are saved.

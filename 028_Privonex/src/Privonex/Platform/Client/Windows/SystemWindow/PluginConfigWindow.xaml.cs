@@ -22,8 +22,8 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
         #region 变量属性
 
         /// <summary>
-        /// Backing list for the ListBox. Display order comes from the sort on PluginIndex, not from
-        /// this collection's order, so the two can differ after Up or Down moves.
+        /// Backing list for the ListBox. Display order comes from the sort on PluginIndex; Up and
+        /// Down also move items here, so this collection's order matches it.
         /// </summary>
         private readonly ObservableCollection<MPluginConfigItem> Itemsource =
             new ObservableCollection<MPluginConfigItem>();
@@ -258,6 +258,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 if (lastItem != null) {
                     lastItem.PluginIndex++;
                     curritem.PluginIndex--;
+                    Itemsource.Move(Itemsource.IndexOf(curritem), Itemsource.IndexOf(lastItem));
                 }
 
                 // A sorted view does not re-sort when a property changes, so Refresh is required.
@@ -283,6 +284,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow {
                 if (nextItem != null) {
                     curritem.PluginIndex++;
                     nextItem.PluginIndex--;
+                    Itemsource.Move(Itemsource.IndexOf(curritem), Itemsource.IndexOf(nextItem));
                 }
 
                 _itemssource.Refresh();

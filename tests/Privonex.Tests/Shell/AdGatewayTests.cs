@@ -122,7 +122,7 @@ namespace Privonex.Tests.Shell
                 using (var md5 = MD5.Create())
                     vid = BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes("T-ADS-ADpc-key"))).Replace("-", "").ToLower();
                 Assert.StartsWith("http://sina.cn/?vid=" + vid + "&ts=", url);
-                Assert.EndsWith("&gotourl=http://sina.cn/ad", url);
+                Assert.EndsWith("&gotourl=http%3A%2F%2Fsina.cn%2Fad", url);
             }
             finally
             {

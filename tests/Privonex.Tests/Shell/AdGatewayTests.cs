@@ -132,6 +132,23 @@ namespace Privonex.Tests.Shell
         }
 
         [Fact]
+        public void RransferUrl_OtherHostNamingAListedDomain_LinkUnchanged()
+        {
+            AdConfig.Initialize(5, 77, "pc-key", "os-key", "3.1.0", false);
+            ApiConfigSet.SetSessionId("S-AD", "T-AD");
+            AdConfig.HasNoUserOrder = false;
+            try
+            {
+                Assert.Equal("http://example.com/go?from=sina.cn", ClickUrlHelper.RransferUrl("http://example.com/go?from=sina.cn"));
+            }
+            finally
+            {
+                AdConfig.HasNoUserOrder = true;
+                ApiConfigSet.SetSessionId(string.Empty);
+            }
+        }
+
+        [Fact]
         public void FetchAdConfig_ServiceDown_ReturnsFailure()
         {
             listener.Stop();

@@ -529,7 +529,7 @@ namespace Privonex.zenriria.HttpRequest
                             oHandler(oHandlerEvent);
                         }
 
-                        isSuccess = true;
+                        isSuccess = oHandlerEvent.State != ERequestState.Cancel;
                     }
                 }
             }
@@ -573,7 +573,7 @@ namespace Privonex.zenriria.HttpRequest
                         oHandlerEvent.State = ERequestState.Success;
                         oHandler(oHandlerEvent);
                     }
-                    else
+                    else if (oHandlerEvent.State != ERequestState.Cancel)
                     {
                         oHandlerEvent.State = ERequestState.Failure;
                         oHandler(oHandlerEvent);

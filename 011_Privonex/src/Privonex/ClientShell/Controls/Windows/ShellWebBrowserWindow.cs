@@ -117,6 +117,7 @@ namespace Privonex.ClientShell.Controls.Windows
                 // Window has no OpacityChanged event, so a DependencyPropertyDescriptor
                 // value-changed hook keeps the form's opacity following the owner.
                 System.ComponentModel.DependencyPropertyDescriptor.FromProperty(Window.OpacityProperty, typeof(Window)).AddValueChanged(owner, new EventHandler(ownerOpacity_Changed));
+                owner.Closed += new EventHandler(owner_Closed);
                 this.owner.IsVisibleChanged += new DependencyPropertyChangedEventHandler(owner_IsVisibleChanged);
                 
                 // Closing the browser form also closes the owner window.
@@ -166,6 +167,7 @@ namespace Privonex.ClientShell.Controls.Windows
                 }
                 shellWindow.Show(nw);
                 this.isShow = true;
+                LocationShellWindow();
                 // The handle is released as soon as ownership is set, so the NativeWindow stops
                 // subclassing the owner's window.
                 nw.ReleaseHandle();
@@ -263,6 +265,15 @@ namespace Privonex.ClientShell.Controls.Windows
         void ownerOpacity_Changed(object sender, EventArgs e)
         {
             shellWindow.Opacity = owner.Opacity;
+        }
+
+        /// <summary>
+        /// 拥有者窗口关闭后移除透明度监听
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        void owner_Closed(object sender, EventArgs e)
+        {
+            System.ComponentModel.DependencyPropertyDescriptor.FromProperty(Window.OpacityProperty, typeof(Window)).RemoveValueChanged(this.owner, new EventHandler(ownerOpacity_Changed));
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using uPLibrary.Networking.M2Mqtt.Messages;
@@ -25,7 +26,7 @@ namespace uPLibrary.Networking.M2Mqtt
         /// <summary>A message given to Publish finished its QoS flow.</summary>
         public event MqttMsgPublishedEventHandler MqttMsgPublished;
 
-        const int DefaultPort = 1883;
+        const int DefaultPort = MqttSettings.MQTT_BROKER_DEFAULT_PORT;
         const ushort KeepAliveSeconds = 60;
         const int TimeoutMs = 30000;
 
@@ -46,6 +47,16 @@ namespace uPLibrary.Networking.M2Mqtt
         {
             host = brokerHostName;
             port = DefaultPort;
+        }
+
+        /// <summary>
+        /// Broker on the given port, as M2Mqtt's full constructor; the stand-in speaks plain TCP, as 027 asks. M2Mqtt's
+        /// enums stand in 027 itself (the library was merged into that assembly), so its MqttSslProtocols comes as Enum.
+        /// </summary>
+        public MqttClient(string brokerHostName, int brokerPort, bool secure, X509Certificate caCert, X509Certificate clientCert, Enum sslProtocol)
+        {
+            host = brokerHostName;
+            port = brokerPort;
         }
 
         public bool IsConnected

@@ -560,14 +560,14 @@ namespace Pro.Custom.Common
                     }
                     //Finish/Close arent the same, so make sure to call Finish
                     s.Finish();
-                    // Any exception leaves the output file and stream unclosed, and the error is
-                    // swallowed.
+                    // Any exception leaves the output file and stream unclosed, and the error goes
+                    // to the caller.
                     s.Close();
                 }
             }
             catch (Exception ex)
             {
-                //do nothing
+                throw;
             }
 
         }

@@ -143,7 +143,9 @@ namespace Privonex.sogouapi.Compression
 				result = new BZip2OutputStream(c);
 				return result;
 			case CompressionOptions.ZipType.Zip:
-				result = new ZipOutputStream(c);
+				ZipOutputStream zipOutputStream = new ZipOutputStream(c);
+				zipOutputStream.PutNextEntry(new ZipEntry("data"));
+				result = zipOutputStream;
 				return result;
 			// GZip breaks out of the switch to the same GZipOutputStream the default case builds.
 			case CompressionOptions.ZipType.GZip:
@@ -740,7 +742,9 @@ namespace Privonex.sogouapi.Compression
 			case CompressionOptions.ZipType.GZip:
 				return new GZipOutputStream(strm);
 			case CompressionOptions.ZipType.Zip:
-				return new ZipOutputStream(strm);
+				ZipOutputStream zipOutputStream = new ZipOutputStream(strm);
+				zipOutputStream.PutNextEntry(new ZipEntry("data"));
+				return zipOutputStream;
 			default:
 				return new GZipOutputStream(strm);
 			}

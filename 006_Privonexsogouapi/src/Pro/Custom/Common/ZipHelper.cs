@@ -862,7 +862,9 @@ namespace Pro.Custom.Common
                 case GzipType.GZip:
                     return new GZipOutputStream(resultStream);
                 case GzipType.Zip:
-                    return new ZipOutputStream(resultStream);
+                    var zipOutStream = new ZipOutputStream(resultStream);
+                    zipOutStream.PutNextEntry(new ZipEntry("data"));
+                    return zipOutStream;
                 default:
                     return new GZipOutputStream(resultStream);
             }

@@ -186,7 +186,7 @@ namespace Privonex.zenriria.HttpRequest
             {
                 if (eType == ESecurityProtocolType.TLS_SSL)
                 {
-                    ServicePointManager.SecurityProtocol = (SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12);
+                    ServicePointManager.SecurityProtocol = (SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12);
                 }
                 else if (eType == ESecurityProtocolType.TLS)
                 {
@@ -202,7 +202,7 @@ namespace Privonex.zenriria.HttpRequest
                 }
                 else
                 {
-                    ServicePointManager.SecurityProtocol = (SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12);
+                    ServicePointManager.SecurityProtocol = (SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12);
                 }
 
                 return true;

@@ -22,7 +22,7 @@ namespace Privonex.Tests.SqliteMq
 {
     public sealed class BrokerFixture : IDisposable
     {
-        // The SDK keeps only the host of a task user's "host:port" broker, so the broker listens on MQTT's default port.
+        // The task users name this broker as "host:port".
         public const int Port = 1883;
         public const string User = "task-user";
         public const string Password = "task-pwd";
@@ -90,6 +90,21 @@ namespace Privonex.Tests.SqliteMq
             Assert.Equal(159, got.productid);
             // One-shot: the publisher drops its connection once the message is through.
             Assert.True(SpinWait.SpinUntil(() => !publisher.Publish2("task/none", "{}"), 5000));
+        }
+
+        [Fact]
+        public void PublisherConnectsOnThePortItsBrokerNames()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (new MqttBrokerProcess(port, "port-user", "port-pwd"))
+            {
+                var user = new Res_Task_User { broker = "127.0.0.1:" + port, type = EClientType.Publish, user = "port-user", pwd = "port-pwd" };
+
+                Assert.True(new MqttPublisher(user).Publish2("task/port", "{}"));
+            }
         }
 
         [Fact]

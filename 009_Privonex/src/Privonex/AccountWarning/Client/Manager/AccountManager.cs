@@ -84,6 +84,7 @@ namespace Privonex.AccountWarning.Client.Manager{
             {
                 bool? lRet = null;
 
+                lock (mDicLoginStatus)
                 if (mDicLoginStatus.ContainsKey(aID))
                 {
                     lRet = mDicLoginStatus[aID];
@@ -103,7 +104,7 @@ namespace Privonex.AccountWarning.Client.Manager{
         {
             try
             {
-                mDicLoginStatus[aID] = aResult;
+                lock (mDicLoginStatus) mDicLoginStatus[aID] = aResult;
             }
             catch (Exception exc)
             {

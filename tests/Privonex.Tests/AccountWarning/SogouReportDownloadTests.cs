@@ -96,5 +96,17 @@ namespace Privonex.Tests.AccountWarning
             Assert.Equal(ResultStatus.Fail, result.status);
             Assert.False(File.Exists(save));
         }
+
+        [Fact]
+        public void SuccessStatusWithFailuresDownloadsNothing()
+        {
+            pathReply = "{\"status\":0,\"failures\":[{\"code\":9,\"message\":\"no report\"}],\"data\":{\"reportPath\":\"" + baseUrl + "/files/r-3.gz\"}}";
+            string save = Path.Combine(dir, "r-3.zip");
+
+            var result = SogouDownloadFileHelper.Download(null, new ApiHeader(5, "sg-user", "sg-pass"), "r-3", save, Path.Combine(dir, "r-3.gz"));
+
+            Assert.Equal(ResultStatus.Fail, result.status);
+            Assert.False(File.Exists(save));
+        }
     }
 }

@@ -242,8 +242,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 lstWhere.Add(where);
                 List<MPlan> lstRes = new List<MPlan>();
                 // Passing null sorts and groups leaves the query unsorted and ungrouped. When
-                // aColumns is non-empty, ReaderToModel fills nothing, so the returned model keeps
-                // its defaults.
+                // aColumns is non-empty, ReaderToModel fills only the listed columns.
                 DbCommand command = _DTable.GetSelectCommand(aConn, lstWhere, null, null, aColumns);
                 using (DbDataReader reader = _DTable.ExecuteReader(command))
                 {
@@ -424,9 +423,8 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 {
                     return;
                 }
-                // The three fields are mapped only for a full-table query, meaning no columns or
-                // an empty array. With specific columns nothing is copied and the model is left
-                // unchanged.
+                // The three fields are mapped for a full-table query, meaning no columns or
+                // an empty array. With specific columns only the listed fields are copied.
                 if (aColumns == null || aColumns.Length == 0)/*全表查询*/
                 {
                     // Raw reader values go through the SqlSet methods, which take object values,
@@ -434,6 +432,24 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                     aTargetModel.SqlSetUUID(aReader[JW_Plan.CII.UUID_N]);
                     aTargetModel.SqlSetID(aReader[JW_Plan.CII.ID_N]);
                     aTargetModel.SqlSetName(aReader[JW_Plan.CII.Name_N]);
+                }
+                else
+                {
+                    foreach (SqlColumn lColumn in aColumns)
+                    {
+                        if (lColumn.ColumnName == JW_Plan.CII.UUID_N)
+                        {
+                            aTargetModel.SqlSetUUID(aReader[JW_Plan.CII.UUID_N]);
+                        }
+                        else if (lColumn.ColumnName == JW_Plan.CII.ID_N)
+                        {
+                            aTargetModel.SqlSetID(aReader[JW_Plan.CII.ID_N]);
+                        }
+                        else if (lColumn.ColumnName == JW_Plan.CII.Name_N)
+                        {
+                            aTargetModel.SqlSetName(aReader[JW_Plan.CII.Name_N]);
+                        }
+                    }
                 }
             }
             catch (Exception ex)

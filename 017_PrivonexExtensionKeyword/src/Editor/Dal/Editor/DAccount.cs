@@ -110,7 +110,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 aB.Remove(aB.Length - 1, 1);
             }
 
-            aB.Append("from " + JW_Account.TableName + " ");
+            aB.Append(" from " + JW_Account.TableName + " ");
 
             // The filter, sort and group pieces are appended in this order. Filter values are
             // collected into lParams as they are written.

@@ -10,6 +10,8 @@ using Privonex.ExtensionKeyword.Editor;
 using Privonex.ExtensionKeyword.Editor.Bll;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
+using Privonex.ExtensionKeyword.Sqlite.Enum;
+using Privonex.ExtensionKeyword.Sqlite.Model;
 using Xunit;
 
 namespace Privonex.Tests.Keyword
@@ -104,6 +106,65 @@ namespace Privonex.Tests.Keyword
                 if (File.Exists(dbPath)) File.Delete(dbPath);
                 if (File.Exists(template)) File.Delete(template);
                 DBKey.UserIndex = oldIndex;
+            }
+        }
+
+        // The group count is the number of matching rows, not the first row's UUID.
+        [Fact]
+        public void GroupCount_IsTheNumberOfRows()
+        {
+            using (var conn = new SQLiteConnection("Data Source=:memory:"))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "CREATE TABLE JxwGroup (UUID INTEGER, ID INTEGER); INSERT INTO JxwGroup VALUES (11, 1), (12, 2), (13, 3);";
+                    cmd.ExecuteNonQuery();
+                }
+
+                Assert.Equal(3, BGroup.GetCount(conn, null));
+            }
+        }
+
+        // Accounts read with an explicit column list come back with those columns filled.
+        [Fact]
+        public void AccountList_WithColumns_FillsThoseColumns()
+        {
+            using (var conn = new SQLiteConnection("Data Source=:memory:"))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, 'a');";
+                    cmd.ExecuteNonQuery();
+                }
+
+                var list = BAccount.GetList(conn, null, null, null, new SqlColumn { ColumnName = "Name" });
+
+                Assert.Single(list);
+                Assert.Equal("a", list[0].Name);
+            }
+        }
+
+        // A null check followed by another condition gives a query that runs.
+        [Fact]
+        public void NullCheck_FollowedByAnotherCondition_Runs()
+        {
+            using (var conn = new SQLiteConnection("Data Source=:memory:"))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, NULL), (2, 8, NULL), (3, 7, 'b');";
+                    cmd.ExecuteNonQuery();
+                }
+                var wheres = new List<SqlWhere>
+                {
+                    new SqlWhere { ColumnName = "Name", Search = ESqlSearchSign.IsNull },
+                    new SqlWhere { ColumnName = "ID", Search = ESqlSearchSign.Equal, Value = 7, Connection = ESqlConnectionSign.And },
+                };
+
+                Assert.Equal(1, BAccount.GetCount(conn, wheres));
             }
         }
     }

@@ -75,5 +75,42 @@ namespace Privonex.Tests.Ipc
                 server.Stop();
             }
         }
+
+        /// <summary>
+        /// 019's v1 server (Privonex.IPC.PipeServer, framed by PipeTransport.PipeMessenger) takes a
+        /// request body that arrives in two parts whole.
+        /// </summary>
+        [Fact]
+        public void V1Server_RequestBodyArrivingInTwoParts_IsReadWhole()
+        {
+            string name = "v1test_" + Guid.NewGuid().ToString("N");
+            var server = new Privonex.IPC.PipeServer(name);
+            var registered = new ManualResetEventSlim(false);
+            var received = new ManualResetEventSlim(false);
+            byte[] got = null;
+            server.ConnectedEvent += info => registered.Set();
+            server.ReceiveMsgEvent += (info, msg) => { got = msg.Data; received.Set(); return new Privonex.IPC.Model.IpcResponse(); };
+            Assert.True(server.Start());
+            try
+            {
+                using (var wire = PipeWire.Connect(name))
+                {
+                    wire.Read<Privonex.IPC.Model.IpcMsgHead>(out _);
+                    wire.Send(new Privonex.IPC.Model.IpcMsgHead { Pid = 5152, Rid = 1, T = Privonex.IPC.Enums.EIpcMsgType.ACK_Response }, null);
+                    Assert.True(registered.Wait(5000));
+
+                    var body = new byte[4096];
+                    new Random(5).NextBytes(body);
+                    wire.SendInTwoParts(new Privonex.IPC.Model.IpcMsgHead { Pid = 5152, Rid = 2, T = Privonex.IPC.Enums.EIpcMsgType.Request, RT = "x" }, body);
+
+                    Assert.True(received.Wait(5000));
+                    Assert.Equal(body, got);
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
     }
 }

@@ -40,6 +40,28 @@ namespace Privonex.Tests.Ipc
 
         internal void Send<THead>(THead head, byte[] data)
         {
+            var b = Frame(head, data);
+            _out.Write(b, 0, b.Length);
+            _out.Flush();
+        }
+
+        /// <summary>
+        /// Sends one frame in two writes with a pause between, so the reader sees its body arrive
+        /// in two parts.
+        /// </summary>
+        internal void SendInTwoParts<THead>(THead head, byte[] data)
+        {
+            var b = Frame(head, data);
+            int half = b.Length / 2;
+            _out.Write(b, 0, half);
+            _out.Flush();
+            System.Threading.Thread.Sleep(300);
+            _out.Write(b, half, b.Length - half);
+            _out.Flush();
+        }
+
+        private static byte[] Frame<THead>(THead head, byte[] data)
+        {
             var ms = new MemoryStream();
             Serializer.Serialize(ms, head);
             var h = ms.ToArray();
@@ -48,9 +70,7 @@ namespace Privonex.Tests.Ipc
             WriteInt(buf, data == null ? 0 : data.Length);
             if (data != null) buf.Write(data, 0, data.Length);
             WriteInt(buf, -1);
-            var b = buf.ToArray();
-            _out.Write(b, 0, b.Length);
-            _out.Flush();
+            return buf.ToArray();
         }
 
         internal THead Read<THead>(out byte[] data)

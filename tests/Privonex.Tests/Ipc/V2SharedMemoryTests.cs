@@ -24,5 +24,19 @@ namespace Privonex.Tests.Ipc
             SharedMemoryHelper.CloseWriteBuffer(key);
             Assert.False(SharedMemoryHelper.ReadBuffer(key, out byte[] _));
         }
+
+        [Fact]
+        public void Rewrite_IsNotClosedByTheEarlierWritesDelayedClose()
+        {
+            string key = "shm_" + Guid.NewGuid().ToString("N");
+
+            Assert.True(SharedMemoryHelper.WriteBuffer(key, new byte[] { 1 }, 200));
+            Assert.True(SharedMemoryHelper.WriteBuffer(key, new byte[] { 2 }, -1));
+            System.Threading.Thread.Sleep(600);
+
+            Assert.True(SharedMemoryHelper.ReadBuffer(key, out byte[] read));
+            Assert.Equal(new byte[] { 2 }, read);
+            SharedMemoryHelper.CloseWriteBuffer(key);
+        }
     }
 }

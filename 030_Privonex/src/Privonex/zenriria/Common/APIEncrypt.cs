@@ -51,7 +51,7 @@ namespace Privonex.zenriria.Common
         }
 
         /// <summary>
-        /// aKey至少32位：前16位为Key，其后16位为IV；更短时原样返回输入
+        /// aKey至少32位：前16位为Key，其后16位为IV；更短时异常抛给调用方
         /// </summary>
         public static string MyEncryption(string pToEncrypt, string aKey)
         {
@@ -62,7 +62,7 @@ namespace Privonex.zenriria.Common
             }
             catch
             {
-                return pToEncrypt;
+                throw;
             }
         }
     }

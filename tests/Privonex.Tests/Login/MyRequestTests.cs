@@ -1,3 +1,4 @@
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -20,6 +21,27 @@ namespace Privonex.Tests.Login
             probe.Stop();
             Fail fail = MyRequest.Get("http://127.0.0.1:" + port + "/", Encoding.UTF8, null, out content);
             Assert.Same(Fail.WebException, fail);
+        }
+
+        [Fact]
+        public void DownloadOverLongerFileLeavesOnlyTheNewContent()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "myrequest-" + System.Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(path, "an older and much longer file");
+            try
+            {
+                using (var server = new LoopbackServer((req, body) => "new"))
+                {
+                    var state = MyRequest.GetDown(new Progress(), server.Url + "file", Encoding.UTF8, path);
+
+                    Assert.Equal(ProgressState.Success, state);
+                    Assert.Equal("new", File.ReadAllText(path));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
     }
 }

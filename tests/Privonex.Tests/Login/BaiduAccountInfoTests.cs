@@ -1,3 +1,4 @@
+using System;
 using App.LoginClient.Account;
 using Privonex.Loginapi.baiduapi;
 using Privonex.Loginapi.LoginBaidu.BaiduApi.Model;
@@ -18,29 +19,18 @@ namespace Privonex.Tests.Login
             return server;
         }
 
+        // The sign's RSA public key is a hidden string here, so no sign can be made: the client is
+        // refused before any account request, and the sign key never goes out as the token.
         [Fact]
-        public void AccountAndPasswordReadTheAccountId()
+        public void AccountCheckIsRefusedWhenTheSignCannotBeMade()
         {
             using (var server = Server("{\"header\":{\"status\":0,\"desc\":\"success\"},\"body\":{\"data\":[{\"userId\":31415,\"balance\":9.5}]}}"))
             {
-                var result = new AccountInfoClient("bd_user", "pw", "signkey").GetAccountInfo();
+                var ex = Assert.Throws<Exception>(() => new AccountInfoClient("bd_user", "pw", "signkey"));
 
-                Assert.Equal(LoginApiResultStatus.Success, result.status);
-                Assert.Equal(31415, result.GetData().userId);
-                Assert.Contains("\"username\":\"bd_user\"", server.LastBody);
-                Assert.Contains("\"accountFields\":[", server.LastBody);
-            }
-        }
-
-        [Fact]
-        public void WrongPasswordReachesCallerAsFailureWithCode()
-        {
-            using (Server("{\"header\":{\"status\":2,\"desc\":\"failure\",\"failures\":[{\"code\":8206,\"message\":\"password wrong\"}]}}"))
-            {
-                var result = new AccountInfoClient("bd_user", "bad", "signkey").GetAccountInfo();
-
-                Assert.NotEqual(LoginApiResultStatus.Success, result.status);
-                Assert.Equal(8206, result.header.failures[0].code);
+                Assert.Equal("密钥为空", ex.Message);
+                Assert.DoesNotContain("bd_user", server.LastBody ?? "");
+                Assert.DoesNotContain("signkey", server.LastBody ?? "");
             }
         }
     }

@@ -569,11 +569,11 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
         {
             try
             {
-                // The key is the account ID's digits followed by the platform's enum value, parsed
-                // back as a number. An ID of 12345 on a platform whose value is 2 gives 123452.
-                // Decimal holds up to 28 digits, so a full-length long ID plus the platform digits
-                // still converts.
-                return Convert.ToDecimal(string.Format("{0}{1}", accountID, (int)platform).ToString());
+                // The key is the account ID's digits followed by the platform's enum value as three
+                // digits, parsed back as a number. An ID of 12345 on a platform whose value is 2
+                // gives 12345002. Decimal holds up to 28 digits, so a full-length long ID plus the
+                // platform digits still converts.
+                return Convert.ToDecimal(string.Format("{0}{1:D3}", accountID, (int)platform).ToString());
             }
             catch (Exception ex)
             {

@@ -661,10 +661,10 @@ namespace Privonex.Platform.Client.Manager
         {
             try
             {
-                // The key is the decimal of Aid, device, platform and the day as yyyyMMdd, joined
-                // with no separator. Example: Aid 123, device 1 and platform 2 give 12312 followed
-                // by the eight date digits. Any failure gives -1.
-                return Convert.ToDecimal(string.Format("{0}{1}{2}{3}", a, (int)e, (int)pt, dt.Date.ToString("yyyyMMdd")));
+                // The key is the decimal of Aid, device, platform as three digits and the day as
+                // yyyyMMdd, joined with no separator. Example: Aid 123, device 1 and platform 2 give
+                // 1231002 followed by the eight date digits. Any failure gives -1.
+                return Convert.ToDecimal(string.Format("{0}{1}{2:D3}{3}", a, (int)e, (int)pt, dt.Date.ToString("yyyyMMdd")));
             }
             catch (Exception ex)
             {
@@ -682,9 +682,9 @@ namespace Privonex.Platform.Client.Manager
         {
             try
             {
-                // Aid digits followed by platform digits, so Aid 123 on platform 2 gives 1232. Any
-                // failure gives -1.
-                return Convert.ToDecimal(string.Format("{0}{1}", a.Aid, (int)a.Plat));
+                // Aid digits followed by platform digits as three digits, so Aid 123 on platform 2
+                // gives 123002. Any failure gives -1.
+                return Convert.ToDecimal(string.Format("{0}{1:D3}", a.Aid, (int)a.Plat));
             }
             catch (Exception ex)
             {

@@ -945,11 +945,9 @@ namespace AccountControls
         }
         static decimal GetAccCacheKey(long accid, Jw.Common.EPlatform platform)
         {
-            // The key is the decimal digits of accid followed by the platform's integer value,
-            // with no separator. For example, accid 12345 on a platform with value 6 gives 123456.
-            // This means accid 1234 on platform 56 would give the same key, so distinct accounts
-            // can share one entry, and the last write wins in RegisterAccount.
-            return MyConvert.ToDecimal(string.Format("{0}{1}", accid, (int)platform));
+            // The key is the decimal digits of accid followed by the platform's integer value as
+            // three digits. For example, accid 12345 on a platform with value 6 gives 12345006.
+            return MyConvert.ToDecimal(string.Format("{0}{1:D3}", accid, (int)platform));
         }
 
         #endregion

@@ -1177,11 +1177,11 @@ using Jw.Common;
         /// </summary>
         private decimal GetKey(long aAid, EPlatform aPlat)
         {
-            // The key is the decimal formed by the Aid digits followed by the platform number. For
-            // example, Aid 12345 with platform 2 gives 123452. Report rows and the account list
-            // must both be keyed through this method, or the padding step adds separate empty
-            // entries for the same account.
-            return Pro.Common.MyConvert.ToDecimal(string.Format("{0}{1}", aAid, (int)aPlat));
+            // The key is the decimal formed by the Aid digits followed by the platform number as
+            // three digits. For example, Aid 12345 with platform 2 gives 12345002. Report rows
+            // and the account list must both be keyed through this method, or the padding step
+            // adds separate empty entries for the same account.
+            return Pro.Common.MyConvert.ToDecimal(string.Format("{0}{1:D3}", aAid, (int)aPlat));
         }
         /// <summary>
         /// 计算选择天数和与当前天的差值天数的增率

@@ -443,16 +443,14 @@ namespace Privonex.Platform.Client.Windows.AddAccount {
 
                     //账户名称
                     if (!isFind) {
-                        // A null name or company throws here. The catch logs it and leaves the
-                        // grid as it was.
-                        if (!string.IsNullOrEmpty(_CustomerItem.AccountName.ToString()) && _CustomerItem.AccountName.ToString().Contains(Value)) {
+                        if (!string.IsNullOrEmpty(_CustomerItem.AccountName?.ToString()) && _CustomerItem.AccountName.ToString().Contains(Value)) {
                             isFind = true;
                         }
                     }
 
                     //客户公司
                     if (!isFind) {
-                        if (!string.IsNullOrEmpty(_CustomerItem.CompanyName.ToString()) && _CustomerItem.CompanyName.ToString().Contains(Value)) {
+                        if (!string.IsNullOrEmpty(_CustomerItem.CompanyName?.ToString()) && _CustomerItem.CompanyName.ToString().Contains(Value)) {
                             isFind = true;
                         }
                     }

@@ -101,6 +101,51 @@ namespace Privonex.Tests.Platform
         public void OpenOfAMissingProduct_InstallsThroughTheQueue_ThenStartsIt()
         {
             var product = EProduct.SHENMASEM;
+            WithDownloadedPackage(product, "install-open", 0, () =>
+            {
+                var tile = new Tile();
+                var opened = new ManualResetEvent(false);
+
+                PageRulesManager.PageOpenApp(new MOpenApp { Product = product, Control = tile, OpenCallback = status => opened.Set() });
+
+                Assert.True(opened.WaitOne(30000));
+                Assert.Equal(new[] { "start", product + " " + EInstallResult.Success }, tile.Calls.ToArray());
+                Assert.True(File.Exists(InstallManager.GetInstallPath(product)));
+            });
+        }
+
+        /// <summary>
+        /// An install the user cancels and then asks for again: the second request is queued and
+        /// its caller hears how it ended (the package of the version the product server names is
+        /// already downloaded, so it installs).
+        /// </summary>
+        [Fact]
+        public void InstallAskedAgainAfterCancel_RunsAndReportsItsResult()
+        {
+            var product = EProduct.SHENMASEM;
+            WithDownloadedPackage(product, "install-again", 300, () =>
+            {
+                var first = new List<EInstallResult>();
+                var again = new List<EInstallResult>();
+                var heard = new ManualResetEvent(false);
+
+                InstallManager.ToInstall(product, (p, r) => { lock (first) first.Add(r); });
+                InstallManager.ToCancel(product);
+                InstallManager.ToInstall(product, (p, r) => { lock (again) again.Add(r); heard.Set(); });
+
+                Assert.True(heard.WaitOne(30000));
+                Assert.Equal(new[] { EInstallResult.Cancel }, first.ToArray());
+                Assert.Equal(new[] { EInstallResult.Success }, again.ToArray());
+            });
+        }
+
+        /// <summary>
+        /// Runs an install test with the product's install folder empty, the package of version 9.9.9
+        /// already downloaded (its program is the restart helper built beside 009) and a product server
+        /// whose configuration answer names that version after the given delay.
+        /// </summary>
+        private static void WithDownloadedPackage(EProduct product, string session, int answerDelay, Action test)
+        {
             string folder = InstallManager.GetInstallFolder(product);
             string package = AppInstallManager.GetInstallPackagePath(product, "9.9.9");
             foreach (var dir in new[] { folder, Path.GetDirectoryName(package) }) if (Directory.Exists(dir)) Directory.Delete(dir, true);
@@ -110,19 +155,12 @@ namespace Privonex.Tests.Platform
             try
             {
                 // the configuration request goes out unencrypted (no token) and its answer comes back as sent
-                using (var server = new Privonex.Tests.SmallLibs.LocalHttpServer(body => Tuple.Create(200, "{\"head\":{\"ts\":1,\"s\":0},\"body\":\"{\\\"vc\\\":\\\"9.9.9\\\"}\"}")))
+                using (var server = new Privonex.Tests.SmallLibs.LocalHttpServer(body => { Thread.Sleep(answerDelay); return Tuple.Create(200, "{\"head\":{\"ts\":1,\"s\":0},\"body\":\"{\\\"vc\\\":\\\"9.9.9\\\"}\"}"); }))
                 {
                     ApiConfigSet.SetHostUrl(server.Url.TrimEnd('/'));
-                    ApiConfigSet.SetSessionId("install-open");
-                    var tile = new Tile();
-                    var opened = new ManualResetEvent(false);
+                    ApiConfigSet.SetSessionId(session);
                     Assert.True(InstallManager.Init());
-
-                    PageRulesManager.PageOpenApp(new MOpenApp { Product = product, Control = tile, OpenCallback = status => opened.Set() });
-
-                    Assert.True(opened.WaitOne(30000));
-                    Assert.Equal(new[] { "start", product + " " + EInstallResult.Success }, tile.Calls.ToArray());
-                    Assert.True(File.Exists(InstallManager.GetInstallPath(product)));
+                    test();
                 }
             }
             finally

@@ -44,8 +44,8 @@ namespace Privonex.AccountWarning.Client.CustomControl.UnitPage
         //当进入搜索时
         public delegate MainSDK.V2.MyModels.Search.iPageInfo LoadDataFunc(MainSDK.V2.MyModels.Search.iSearch isearch);
         /// <summary>
-        /// Called on a thread-pool thread with the requested page and page size. Its result
-        /// replaces iPageInfo, and a null result ends the load without touching the controls.
+        /// Called on a thread-pool thread with the requested page and page size. A non-null result
+        /// replaces iPageInfo; a null result ends the load without touching it or the controls.
         /// </summary>
         public LoadDataFunc loadDataFunc;
 
@@ -248,13 +248,13 @@ namespace Privonex.AccountWarning.Client.CustomControl.UnitPage
         {
             // Loads on a thread-pool thread so the UI stays responsive. Every control update below
             // goes through Dispatcher.Invoke.
+            // Makes the click handlers return until finally clears it, which also happens
+            // on an early return or an exception.
+            Loading = true;
             System.Threading.ThreadPool.QueueUserWorkItem(obj =>
             {
                 try
                 {
-                    // Makes the click handlers return until finally clears it, which also happens
-                    // on an early return or an exception.
-                    Loading = true;
                     if (search == null)
                         return;
 
@@ -262,10 +262,11 @@ namespace Privonex.AccountWarning.Client.CustomControl.UnitPage
                     if (loadDataFunc == null)
                         return;
 
-                    iPageInfo = loadDataFunc(search);
+                    var loadedPageInfo = loadDataFunc(search);
 
-                    if (iPageInfo == null)
+                    if (loadedPageInfo == null)
                         return;
+                    iPageInfo = loadedPageInfo;
 
                     if (isUpdateButtons)
                     {

@@ -115,7 +115,14 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.CustomDataGrid
             {
                 // Removes the first item equal to aModel. Every later row index moves down by one,
                 // and the grid is not refreshed here.
-                mBindingData.Remove(aModel);
+                int index = mBindingData.IndexOf(aModel);
+                if (index >= 0)
+                {
+                    mBindingData.RemoveAt(index);
+                    int removed;
+                    mSelectIndexDic.TryRemove(index, out removed);
+                    ShiftSelectKeys(index + 1, -1);
+                }
             }
         }
         public void ToInsertBindingData(T aModel)
@@ -125,6 +132,7 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.CustomDataGrid
                 // Inserting at the front moves every existing row index up by one. Call
                 // ToBindingDataUpdate to show the change.
                 mBindingData.Insert(0, aModel);
+                ShiftSelectKeys(0, 1);
             }
         }
         /// <summary>
@@ -282,6 +290,19 @@ namespace Privonex.ExtensionKeyword.Client.ExControls.CustomDataGrid
         }
         #endregion
         #region InternalMethod
+        private void ShiftSelectKeys(long from, int delta)
+        {
+            List<KeyValuePair<long, int>> moved = mSelectIndexDic.Where(kv => kv.Key >= from).ToList();
+            int old;
+            foreach (var kv in moved)
+            {
+                mSelectIndexDic.TryRemove(kv.Key, out old);
+            }
+            foreach (var kv in moved)
+            {
+                mSelectIndexDic[kv.Key + delta] = kv.Value;
+            }
+        }
         /// <summary>
         /// 清空数据
         /// 为集合减少内存占用

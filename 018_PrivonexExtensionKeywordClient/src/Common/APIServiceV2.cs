@@ -113,9 +113,9 @@ namespace Privonex.ExtensionKeyword.Client.Common
                 getPara.osid = ApiConfigSet.GetOSKey();
                 getPara.sv = AppGlobal.ProgramVersion.ToString();
 
-                // Key is the two id strings joined without a separator, so uid, computer and
-                // version do not take part in the cache key.
-                string buffKey = getPara.mid + getPara.fid;
+                // Key is the uid and the two id strings, so computer and version do not take
+                // part in the cache key.
+                string buffKey = getPara.uid + "_" + getPara.mid + getPara.fid;
                 if (_buffWeiXinCode.ContainsKey(buffKey))
                 {
                     return _buffWeiXinCode[buffKey].url;

@@ -988,7 +988,7 @@ namespace CompeteGroups
                 req.uid = AppGlobal.CurrentUser.Uid;
                 req.pid = EProduct.斯莱姆竞价快照;
                 // mid is always the 正版软件 code, so in practice the cache key varies only with
-                // funcode.
+                // the user and funcode.
                 req.mid = ((int)EFunCode.JWWKZHYJ).ToString();
                 req.fid = ((int)funcode).ToString();
                 req.cid = ApiConfigSet.GetComputerKey();
@@ -997,9 +997,9 @@ namespace CompeteGroups
 
                 // Plain concatenation with no separator, so different mid/fid pairs could form the
                 // same key.
-                string key = string.Concat(req.mid, req.fid);
-                // A cached entry is returned without a service call, even if the user or computer
-                // key has changed since.
+                string key = string.Concat(req.uid, "_", req.mid, req.fid);
+                // A cached entry is returned without a service call, even if the computer key has
+                // changed since.
                 if (imgCache.ContainsKey(key))
                 {
                     return imgCache[key].url;

@@ -26,7 +26,7 @@ namespace Diagnostics
             appender.MaxSizeRollBackups = -1;
             appender.MaximumFileSize = "30MB"; //每个文件最大30MB
             appender.RollingStyle = RollingFileAppender.RollingMode.Date;
-            appender.DatePattern = $@"{_datePattern}.log";
+            appender.DatePattern = _datePattern;
             appender.StaticLogFileName = false;
             appender.LockingModel = new FileAppender.MinimalLock();
             appender.Layout = new PatternLayout($@"%date{{yyyy-MM-dd HH:mm:ss.fff}}[%thread] %-5level %logger - %message %newline");
@@ -54,7 +54,7 @@ namespace Diagnostics
             {
                 foreach (FileInfo fi in TheFolder.GetFiles())
                 {
-                    string fullPattern = _datePattern + ".log";
+                    string fullPattern = _datePattern;
                     int patternLength = DateTime.MinValue.ToString(fullPattern, CultureInfo.InvariantCulture).Length;
                     if (fi.Name.Length > patternLength && DateTime.TryParseExact(fi.Name.Substring(fi.Name.Length - patternLength), fullPattern, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _)) //普通的log文件
                     {

@@ -54,6 +54,14 @@ namespace Privonex.Login.Windows
             LoginController.Window = this;
             LoginController.Product = data.Product;
             LoginController.UserCacheLoader = data.LoginedCallback;
+            ShowFirstPage();
+        }
+
+        /// <summary>
+        /// 流程的第一页：登录页。
+        /// </summary>
+        protected virtual void ShowFirstPage()
+        {
             LoginController.ShowLoginPage(null);
         }
 

@@ -65,9 +65,9 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             this.FThreadMax = 4;
             this.ThreadCount = aThreadCount;
             this.FCallbackFun = aCallbackFun;
-            // The flag is set on a background task, so LoadAccounts called right after
-            // construction may see false and cancel every account.
-            Task.Factory.StartNew(new Action(this.Initialize));
+            // The flag is set before the constructor returns, so LoadAccounts may be called
+            // right after construction.
+            this.Initialize();
         }
         private void Initialize()
         {

@@ -539,7 +539,7 @@ namespace TencentAccountSession
                             resp.message = StringLookup.AQ2aVAIBO2Q(80686);
                         }
                         dto = resp;
-                        break;
+                        return dto;
                     }
                     if (resp.data == null || resp.data.list == null || resp.data.list.Count == 0)
                     {

@@ -238,7 +238,7 @@ namespace eZHoB2CVRlYAIsihGoG
                 {
                     if (aSuperAcc._Result.data != null)
                     {
-                        AccountSync.AccountCache.SaveSogouAccount(aSuperAcc.Account.Id, aSuperAcc.Account.AName, aSuperAcc._Result.data.accountInfoType);
+                        AccountSync.AccountCache.SaveSogouAccount(aSuperAcc.Account.Aid, aSuperAcc.Account.AName, aSuperAcc._Result.data.accountInfoType);
                         c = aSuperAcc._Result.data.accountInfoType;
                         ThreadWorkHelper.Pool(aSuperAcc.SaveSogouInfo);
                     }

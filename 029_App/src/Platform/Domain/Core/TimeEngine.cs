@@ -38,8 +38,9 @@ namespace Platform.Domain.Core {
 					    SetRunning (true);
                         // One-shot timer: period -1 disables repeating, so runs never overlap. The
                         // next run is armed only in DoSomething's finally, after the action
-                        // returns. The first run comes one Interval after Start.
-                        timer = new System.Threading.Timer (DoSomething, arg,  Pro.Common.MyConvert.ToInt(Interval.TotalMilliseconds), -1);
+                        // returns. The first run comes one Interval after Start, or one Interval
+                        // after a run still in progress from before a Stop ends.
+                        timer = new System.Threading.Timer (DoSomething, arg,  busy ? -1 : Pro.Common.MyConvert.ToInt(Interval.TotalMilliseconds), -1);
                     }
             } catch (Exception ex) {
                 Pro.Common.MyLog4Net.Error ("时间引擎->Start-->",ex);
@@ -51,6 +52,7 @@ namespace Platform.Domain.Core {
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DoSomething (object arg) {
             try {
+              lock(syncRoot){ busy = true; }
               // Skips the run when stopped or when no action is set.
               if (IsRunning() && GetAction() != null && IsRunning()) {
                 GetAction() (arg);
@@ -62,6 +64,7 @@ namespace Platform.Domain.Core {
                 // after a failed run. A Stop during the run clears running, and the timer is
                 // disposed here instead.
                 lock(syncRoot){
+                    busy = false;
                     if (IsRunning()) {
                         if (timer != null) {
                             timer.Change (Pro.Common.MyConvert.ToInt(Interval.TotalMilliseconds), -1);
@@ -78,6 +81,7 @@ namespace Platform.Domain.Core {
             }
         }
         private bool running ;
+        private bool busy ;
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool IsRunning() {
     		return this.running ;

@@ -202,10 +202,13 @@ namespace Privonex.Platform.Domain.Common
           {
             try
             {
-              // A locked file is read through a sharing stream and always rewritten, ignoring
-              // aOverwrite, and an empty locked file is skipped by CreateFile.
+              // A locked file is read through a sharing stream and rewritten through CreateFile,
+              // unless overwrite is off and the target already exists.
+              string path = aTargetPath + ha4k3Ign7C7WcFfjrn.js4ZEQx9V584ACMBit.Ju2pvp1JAU0(32804) + fileSystemInfo.Name;
               if (FileHelper.IsFaileInUse(fileSystemInfo.FullName))
               {
+                if (!aOverwrite && File.Exists(path))
+                  continue;
                 FileStream fileStream = new FileStream(fileSystemInfo.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] buffer = new byte[fileStream.Length];
                 fileStream.Read(buffer, 0, buffer.Length);
@@ -215,7 +218,6 @@ namespace Privonex.Platform.Domain.Common
               }
               else
               {
-                string path = aTargetPath + ha4k3Ign7C7WcFfjrn.js4ZEQx9V584ACMBit.Ju2pvp1JAU0(32804) + fileSystemInfo.Name;
                 // With overwrite off an existing target is skipped rather than letting File.Copy
                 // throw.
                 if (!aOverwrite && File.Exists(path))
@@ -263,8 +265,8 @@ namespace Privonex.Platform.Domain.Common
     {
       try
       {
-        // Null or empty buffers create no file.
-        if (buffer == null || buffer.Length == 0)
+        // Null buffers create no file.
+        if (buffer == null)
           return;
         FileStream fileStream = new FileStream(filePath, FileMode.Create);
         fileStream.Write(buffer, 0, buffer.Length);

@@ -96,8 +96,9 @@ namespace Privonex.Platform.Domain.Common
                         foreach (var i in collection)
                             Items.Remove(i);
 
-                        // Only CollectionChanged is raised here; no Count or Item[] property
-                        // notice is raised.
+                        // Count and Item[] property notices are raised, then a single Reset.
+                        OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
+                        OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
                         OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
                         return;
                     }

@@ -29,11 +29,11 @@ namespace Privonex.zenriria.Common
 			if (DateTime.TryParse(text, out dateTime) && !string.IsNullOrEmpty(format))
 			{
 				format = format.ToUpper();
-				if (format == DateFormat.yyyyMMddHHmmss.ToString())
+				if (format == DateFormat.yyyyMMddHHmmss.ToString().ToUpper())
 				{
 					text = dateTime.ToString("yyyy年MM月dd日 HH时mm分ss秒");
 				}
-				else if (format == DateFormat.hhmmss.ToString())
+				else if (format == DateFormat.hhmmss.ToString().ToUpper())
 				{
 					text = dateTime.ToString("HH时mm分ss秒");
 				}

@@ -29,6 +29,10 @@ namespace Privonex.toutiaoapi.Api
         /// </summary>
         public long campaigin_id { get; set; }
         /// <summary>
+        /// 推广计划 ID（与 JSON 键 campaign_id 对应，写入 campaigin_id）
+        /// </summary>
+        public long campaign_id { set { campaigin_id = value; } }
+        /// <summary>
         /// 广告名称
         /// </summary>
         public string ad_name { get; set; }

@@ -23,12 +23,12 @@ public string pricing { get; set; }
         /// <summary>
         /// 计划ID，计划模型必填。建议传入，传入会根据计划的结算方式等进行数据指标拉取
         /// </summary>
-public int? campaign_id { get; set; }
+public long? campaign_id { get; set; }
 
         /// <summary>
         /// 广告ID，广告模型必填。传入后会根据广告的投放情况等自动拉取最匹配的数据指标
         /// </summary>
-public int? ad_id { get; set; }
+public long? ad_id { get; set; }
 
         /// <summary>
         /// 出价方式。枚举值如下：

@@ -69,7 +69,7 @@ namespace Privonex.toutiaoapi.Api
 		/// <summary>
 		/// 流量包ID列表，非必填
 		/// </summary>
-		public List<int> flow_package_ids { get; set; }
+		public List<long> flow_package_ids { get; set; }
 	}
 	#endregion
 

@@ -263,12 +263,12 @@ public string superior_popularity_type { get; set; }
         /// <summary>
         /// 网络运营商流量包定向。参照型号描述中的运营商流量包定向枚举值
         /// </summary>
-public List<int> flow_package { get; set; }
+public List<long> flow_package { get; set; }
 
         /// <summary>
         /// 排除流量包定向，不投放所选流量包设置的用户。flow_package和exclude_flow_package只能二选一，不可同时使用。传入值参考翻页接口返回的值
         /// </summary>
-public List<int> exclude_flow_package { get; set; }
+public List<long> exclude_flow_package { get; set; }
 
         /// <summary>
         /// 系统优化的智能出价转化行为，仅在bid_mode为智能出价时使用，枚举值参考GET https://ad.oceanengine.com/open_api/2/tools/bid/suggest/的返回值

@@ -145,13 +145,13 @@ namespace Privonex.toutiaoapi.Api
         /// 网络流量定向
         /// </summary>
 
-        public List<int> flow_package { get; set; }
+        public List<long> flow_package { get; set; }
         /// <summary>
         /// 排除开发者分类
         /// - 社交关系：当社交关系选择人群包后，人群包id需要传该字段
         /// </summary>
 
-        public List<int> exclude_flow_package { get; set; }
+        public List<long> exclude_flow_package { get; set; }
         /// <summary>
         /// 包含的该营销场景的自定义转化类型 transform "action_category": "4",  "include_custom_actions": [ "856" ],选择包含后 排除的设置为不生效
         /// </summary>

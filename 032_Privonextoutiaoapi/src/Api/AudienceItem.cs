@@ -287,13 +287,13 @@ namespace Privonex.toutiaoapi.Api
         /// 流量包
         /// 非必须字段，响应体为非必须字段，若要使用则判断有该属性值则进行赋值
         /// </summary>
-        public List<int> flow_package { get; set; }
+        public List<long> flow_package { get; set; }
 
         /// <summary>
         /// 排除流量包
         /// 非必须字段，响应体为非必须字段，若要使用则判断有该属性值则进行赋值
         /// </summary>
-        public List<int> exclude_flow_package { get; set; }
+        public List<long> exclude_flow_package { get; set; }
 
         /// <summary>
         /// 机型

@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Manager;
 using Privonex.Platform.Client.Workbench.Bll.PlanInfo;
@@ -117,6 +118,28 @@ namespace Privonex.Tests.Platform
                 Assert.Equal("有效", item.Status);
                 Assert.False(item.StatusError);
             });
+        }
+
+        /// <summary>
+        /// Account info loaded right after the worker is made (as the report page does), while
+        /// other queued work has not run yet: every account is still worked and reported.
+        /// </summary>
+        [Fact]
+        public void AccInfo_LoadedRightAfterConstruction_ReportsEveryAccount()
+        {
+            int reported = 0;
+            var busy = new ConcurrentExclusiveSchedulerPair().ExclusiveScheduler;
+            Task.Factory.StartNew(() =>
+            {
+                var worker = new Wb_BAccInfo(10, (current, max, ok, acc, data) => Interlocked.Increment(ref reported));
+                worker.LoadAccounts(new List<MAccBase>
+                {
+                    new MAccBase { Wb_AccData = new ResAccList { Aid = 9703, Plat = Jw.Common.EPlatform.TouTiao } },
+                    new MAccBase { Wb_AccData = new ResAccList { Aid = 9704, Plat = Jw.Common.EPlatform.TouTiao } }
+                });
+            }, CancellationToken.None, TaskCreationOptions.None, busy).Wait();
+
+            Assert.Equal(2, reported);
         }
     }
 }

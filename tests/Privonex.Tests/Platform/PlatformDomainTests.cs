@@ -109,6 +109,30 @@ namespace Privonex.Tests.Platform
         }
 
         [Fact]
+        public void CopyDirectory_WithOverwriteOff_KeepsAnExistingTarget_EvenWhenTheSourceIsInUse()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pd-" + Guid.NewGuid().ToString("N"));
+            string src = Path.Combine(dir, "src");
+            Directory.CreateDirectory(src);
+            File.WriteAllText(Path.Combine(src, "a.txt"), "old");
+            try
+            {
+                FileHelper.CopyDirectory(src, Path.Combine(dir, "dst"));
+                File.WriteAllText(Path.Combine(src, "a.txt"), "new");
+                using (new FileStream(Path.Combine(src, "a.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    FileHelper.CopyDirectory(src, Path.Combine(dir, "dst"), false);
+
+                // The copy is looked up wherever it landed, whatever the path separator's text.
+                var copies = Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Where(f => !f.StartsWith(src)).ToArray();
+                Assert.Equal(new[] { "old" }, copies.Select(File.ReadAllText).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void ListSplit_ByCountFillsBatchesInOrder_ByGroupDealsRoundRobin()
         {
             var items = Enumerable.Range(1, 7).ToList();

@@ -103,6 +103,18 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void IntegratedReportRowReadsTheCampaignId()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"dimensions\":{\"campaign_id\":1712345678901234,\"ad_id\":5},\"metrics\":{}}]}}");
+
+            var rsp = new ReportServices(new ApiHeader(66, "tok-66")).integrated_get(new ReportIntegratedGetReq { advertiser_id = 66, start_date = System.DateTime.Today, end_date = System.DateTime.Today });
+
+            server.Received();
+            Assert.Equal(EResutStatus.Success, rsp.status);
+            Assert.Equal(1712345678901234L, rsp.data.list[0].dimensions.campaigin_id);
+        }
+
+        [Fact]
         public void PlatformErrorCodeReachesTheCallerAsFail()
         {
             var server = Serve("{\"code\":40105,\"message\":\"access token expired\",\"request_id\":\"r2\",\"data\":{}}");

@@ -49,8 +49,8 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                     {
                         // The token is forwarded before the flag and before the list refreshes, so
                         // the refreshed lists see the new account state.
-                        PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_reqData.Account.Plat, tmp_reqData.Account.Id, tmp_reqData.Account.AToken);
-                        PlatformSdkWrapper.PlatformBridge.ForwardFlagToPlatform(tmp_reqData.Account.Plat, tmp_reqData.Account.Id, true);
+                        PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_reqData.Account.Plat, tmp_reqData.Account.Aid, tmp_reqData.Account.AToken);
+                        PlatformSdkWrapper.PlatformBridge.ForwardFlagToPlatform(tmp_reqData.Account.Plat, tmp_reqData.Account.Aid, true);
                         Manager.Acc.MainViewHub.AccDataSourceHolder.AccDataSource.ToRefresh(true, null, true);
                         Manager.Acc.MainViewHub.AccDataSourceHolder.AutoLoginSource.ToRefresh(true, null, true);
 

@@ -106,7 +106,7 @@ namespace Privonex.toutiaoapi.Api
         /// 排除标签，大搜：二级行业标签人群；
         /// 非必需。响应体为必须字段。
         /// </summary>
-        public List<int> retargeting_tags_exclude { get; set; }
+        public List<long> retargeting_tags_exclude { get; set; }
 
         /// <summary>
         /// 定向性别，非必需。

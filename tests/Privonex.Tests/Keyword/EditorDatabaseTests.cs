@@ -113,15 +113,8 @@ namespace Privonex.Tests.Keyword
         [Fact]
         public void GroupCount_IsTheNumberOfRows()
         {
-            using (var conn = new SQLiteConnection("Data Source=:memory:"))
+            using (var conn = MemoryDb("CREATE TABLE JxwGroup (UUID INTEGER, ID INTEGER); INSERT INTO JxwGroup VALUES (11, 1), (12, 2), (13, 3);"))
             {
-                conn.Open();
-                using (var cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = "CREATE TABLE JxwGroup (UUID INTEGER, ID INTEGER); INSERT INTO JxwGroup VALUES (11, 1), (12, 2), (13, 3);";
-                    cmd.ExecuteNonQuery();
-                }
-
                 Assert.Equal(3, BGroup.GetCount(conn, null));
             }
         }
@@ -130,15 +123,8 @@ namespace Privonex.Tests.Keyword
         [Fact]
         public void AccountList_WithColumns_FillsThoseColumns()
         {
-            using (var conn = new SQLiteConnection("Data Source=:memory:"))
+            using (var conn = MemoryDb("CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, 'a');"))
             {
-                conn.Open();
-                using (var cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = "CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, 'a');";
-                    cmd.ExecuteNonQuery();
-                }
-
                 var list = BAccount.GetList(conn, null, null, null, new SqlColumn { ColumnName = "Name" });
 
                 Assert.Single(list);
@@ -150,14 +136,8 @@ namespace Privonex.Tests.Keyword
         [Fact]
         public void NullCheck_FollowedByAnotherCondition_Runs()
         {
-            using (var conn = new SQLiteConnection("Data Source=:memory:"))
+            using (var conn = MemoryDb("CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, NULL), (2, 8, NULL), (3, 7, 'b');"))
             {
-                conn.Open();
-                using (var cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = "CREATE TABLE JW_Account (UUID INTEGER, ID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (1, 7, NULL), (2, 8, NULL), (3, 7, 'b');";
-                    cmd.ExecuteNonQuery();
-                }
                 var wheres = new List<SqlWhere>
                 {
                     new SqlWhere { ColumnName = "Name", Search = ESqlSearchSign.IsNull },
@@ -166,6 +146,19 @@ namespace Privonex.Tests.Keyword
 
                 Assert.Equal(1, BAccount.GetCount(conn, wheres));
             }
+        }
+
+        // An open in-memory database with the given tables and rows.
+        private static SQLiteConnection MemoryDb(string sql)
+        {
+            var conn = new SQLiteConnection("Data Source=:memory:");
+            conn.Open();
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+            return conn;
         }
     }
 }

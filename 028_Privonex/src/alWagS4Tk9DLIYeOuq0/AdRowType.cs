@@ -1,6 +1,6 @@
 using System.Windows.Controls;
 
-namespace alWagS4Tk9DLIYeOuq0
+namespace AdRows
 {
     /// <summary>
     /// Row kinds; Header uses -1, outside non-negative index range.

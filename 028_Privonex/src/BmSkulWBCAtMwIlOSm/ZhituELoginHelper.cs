@@ -15,7 +15,7 @@ using Privonex.shenmaapi.Model;
 using Privonex.Loginapi.MyEnum;
 using Jw.Common;
 
-namespace BmSkulWBCAtMwIlOSm
+namespace ZhituELogin
 {
     /// <summary>
     /// 智投E登录相关

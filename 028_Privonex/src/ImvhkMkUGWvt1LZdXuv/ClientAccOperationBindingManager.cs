@@ -15,7 +15,7 @@ using Privonex.Platform.Domain.Models.Page;
 using System;
 using System.Collections.Generic;
 
-namespace ImvhkMkUGWvt1LZdXuv
+namespace AccountOperationBindings
 {
     class ClientAccOperationBindingManager
     {

@@ -11,7 +11,7 @@ using System.Windows;
 using System.Windows.Media;
 using static Jw.Control.InvokeHelper;
 
-namespace R66nXRo1ew61uKdy7EC
+namespace AppRecommendations
 {
     /// <summary>
     /// Picks up to five general apps in random order for the "recommended" strip.

@@ -21,7 +21,7 @@ using Authentication;
 using Diagnostics;
 using Permissions;
 
-namespace TSlmM13wN6pNtFDCeyp
+namespace SogouPlanReports
 {
     /// <summary>
     /// 报表

@@ -5,7 +5,7 @@ using Jw.SDK.Ellanix;
 using System;
 using System.Collections.Generic;
 
-namespace Wf4BCT6ncSSm9vijBw
+namespace StartupSequence
 {
     class FirstRun
     {

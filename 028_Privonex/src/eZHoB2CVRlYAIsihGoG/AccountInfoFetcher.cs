@@ -12,7 +12,7 @@ using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using Baidu = Jw.SDK.Baidu;
 using TencentMarketingApi = Jw.SDK.Tencent;
-namespace eZHoB2CVRlYAIsihGoG
+namespace AccountInfoFetching
 {
     internal class AccountInfoFetcher
     {

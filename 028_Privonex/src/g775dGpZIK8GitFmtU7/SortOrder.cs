@@ -1,6 +1,6 @@
 using Jw.Common;
 
-namespace g775dGpZIK8GitFmtU7
+namespace SortOrders
 {
     /// <summary>
     /// 排序方式

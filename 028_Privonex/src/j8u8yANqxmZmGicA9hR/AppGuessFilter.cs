@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Diagnostics;
 using Privonex.MainSDK.V2.MyModels.Mobj;
 
-namespace j8u8yANqxmZmGicA9hR
+namespace AppGuessFiltering
 {
     internal class AppGuessFilter
     {

@@ -25,7 +25,7 @@ using MyConvert = Pro.Common.MyConvert;
 using MyCompression = Pro.Common.MyCompression;
 using EPlatform = Jw.Common.EPlatform;
 
-namespace jSX2u8sI0ZXOljR1pGm
+namespace SogouReports
 {
 	/// <summary>
 	/// Requests a generated account-level report, polls until it is ready, downloads and unpacks

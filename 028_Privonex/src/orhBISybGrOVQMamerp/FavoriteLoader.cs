@@ -1,4 +1,4 @@
-namespace orhBISybGrOVQMamerp
+namespace WorkbenchFavorites
 {
     /// <summary>
     /// Builds the workbench favourites bar from the server list, seeding defaults once per user

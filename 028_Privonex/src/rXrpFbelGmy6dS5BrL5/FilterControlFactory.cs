@@ -1,4 +1,4 @@
-namespace rXrpFbelGmy6dS5BrL5 {
+namespace FilterPopups {
 
     using System;
     using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using stTrUuXOZv9P9jJJQI;
+using Login.SogouSession;
 using Jw.Common;
 using Jw.Login.V3;
 using Privonex.sogouapi;
@@ -9,7 +9,7 @@ using AccountGuards;
 using System;
 using System.Collections.Concurrent;
 
-namespace stTrUuXOZv9P9jJJQI
+namespace Login.SogouSession
 {
     /// <summary> 请求sogou帐户Token  </summary>
     class SogouLoginCache

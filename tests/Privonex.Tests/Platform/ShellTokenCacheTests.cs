@@ -7,7 +7,7 @@ using Privonex.MainSDK.V2.MyModels.Acc;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.Platform.Client.Manager;
 using Privonex.Tests.Login;
-using stTrUuXOZv9P9jJJQI;
+using Login.SogouSession;
 using Xunit;
 
 namespace Privonex.Tests.Platform

@@ -9,7 +9,7 @@ using Privonex.Platform.Domain.Models;
 using Privonex.Platform.Domain.Models.Report;
 using Pro.Common;
 
-namespace tTbk2BxPOKxMqwEjbkh
+namespace ReportRecovery
 {
     /// <summary>
     /// Fills reported gaps for a list of account/date entries. Each entry is handled by

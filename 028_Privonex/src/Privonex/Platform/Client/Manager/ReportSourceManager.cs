@@ -717,7 +717,7 @@ namespace Privonex.Platform.Client.Manager
                     // Read before the runner starts. If it differs afterwards, the downloaded
                     // result is not assembled.
                     var taskTag = a.TaskTag;
-                    var x = new tTbk2BxPOKxMqwEjbkh.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
+                    var x = new ReportRecovery.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
                     var xxx = x.StartRecovery(1);
 
                     //開始後看一下有否終止，如有被別的原因終止，同時停止
@@ -753,7 +753,7 @@ namespace Privonex.Platform.Client.Manager
                 if (aReportMissingData != null && aReportMissingData.Count > 0)
                 {
                     var taskTag = a.TaskTag;
-                    var x = new tTbk2BxPOKxMqwEjbkh.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
+                    var x = new ReportRecovery.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
                     var xxx = x.StartRecovery(1);
 
                     //開始後看一下有否終止，如有被別的原因終止，同時停止
@@ -787,7 +787,7 @@ namespace Privonex.Platform.Client.Manager
                 if (aReportMissingData != null && aReportMissingData.Count > 0)
                 {
                     var taskTag = a.TaskTag;
-                    var x = new tTbk2BxPOKxMqwEjbkh.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
+                    var x = new ReportRecovery.MissingReportRecovery(a, aReportMissingData, 下載Acc的報表, actionTick);
                     var xxx = x.StartRecovery(2);
 
                     //開始後看一下有否終止，如有被別的原因終止，同時停止

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Threading;
 
-namespace yopwCTlxZoxn48TjjSR
+namespace RequestParams
 {
   /// <summary>
   /// Builds the standard request parameter dictionaries and cache keys.

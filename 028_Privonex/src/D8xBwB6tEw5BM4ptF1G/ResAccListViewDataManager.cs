@@ -46,7 +46,7 @@ using Privonex.Platform.Domain.Utils;
 using LoginBootstrap;
 using LogWriter = o190LIp1abCZvgpIIjc.uR0a7gp2ZK9FFhsNcrK.LogWriter;
 
-namespace D8xBwB6tEw5BM4ptF1G
+namespace AccountListViews
 {
     internal class ResAccListViewDataManager
     {

@@ -215,7 +215,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                     {
                         // Runs only after all selected accounts are built, so the check sees the
                         // complete new set.
-                        D8xBwB6tEw5BM4ptF1G.AccManager.CheckLinkedAccounts(ltmp_AddAccList);
+                        AccountListViews.AccManager.CheckLinkedAccounts(ltmp_AddAccList);
                     }
                 }
                 else

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using D8xBwB6tEw5BM4ptF1G;
+using AccountListViews;
 using Jw.Login.V3;
 using Privonex.Platform.Client.Manager.Acc;
 using Privonex.Platform.Client.Manager.Control;

@@ -16,7 +16,7 @@ using Privonex.Platform.Domain.Models.Controls;
 using AccountReports;
 using AuthHeaders;
 
-namespace AccountReports2
+namespace AccountReports
 {
     /// <summary>
     /// 拉取账户报表数据

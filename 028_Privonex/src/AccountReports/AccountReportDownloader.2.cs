@@ -17,7 +17,7 @@ using Jw.Common;
 
 namespace AccountReports
 {
-    class AltReportFetcher
+    class AccountDailyReportDownloader
     {
         /// <summary>
         /// 下载360部分报表

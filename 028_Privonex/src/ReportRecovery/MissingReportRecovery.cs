@@ -272,7 +272,7 @@ namespace ReportRecovery
                                 }
                                 Privonex.Platform.Domain.Enums.EDownloadReportStatus status;
                                 System.Collections.Generic.List<Privonex.Platform.Domain.Models.Report.MReportData> reportData;
-                                status = AccountReports.AltReportFetcher.GetAccountReport(missData.Acc, startDate, endDate, missData.Device, out reportData);
+                                status = AccountReports.AccountDailyReportDownloader.GetAccountReport(missData.Acc, startDate, endDate, missData.Device, out reportData);
                                 if (_taskTag != GetTaskController().TaskTag || RuntimeManager.Exiting)
                                 {
                                     state.Cancel = true;

@@ -85,7 +85,7 @@ namespace Privonex.Tests.Platform
                 }, root =>
                 {
                     Privonex.zenriria.Common.APIConfig.APIHost = root;
-                    status = AccountReports.AltReportFetcher.GetAccountReport(acc, DateTime.Today.AddDays(-1), DateTime.Today, EReportDeviceType.PC, out rows);
+                    status = AccountReports.AccountDailyReportDownloader.GetAccountReport(acc, DateTime.Today.AddDays(-1), DateTime.Today, EReportDeviceType.PC, out rows);
                     Privonex.zenriria.Common.APIConfig.APIHost = host;
                 });
 
@@ -169,7 +169,7 @@ namespace Privonex.Tests.Platform
         {
             var acc = new ResAccList { Plat = EPlatform.QH360, Aid = 36002, AToken = "tok" };
             List<MReportData> rows;
-            Assert.Equal(EDownloadReportStatus.Failed, AccountReports.AltReportFetcher.GetAccountReport(acc, DateTime.Today.AddDays(-3), DateTime.Today.AddDays(-1), EReportDeviceType.PC, out rows));
+            Assert.Equal(EDownloadReportStatus.Failed, AccountReports.AccountDailyReportDownloader.GetAccountReport(acc, DateTime.Today.AddDays(-3), DateTime.Today.AddDays(-1), EReportDeviceType.PC, out rows));
             Assert.Null(rows);
         }
 

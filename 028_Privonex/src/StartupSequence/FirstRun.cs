@@ -9,20 +9,20 @@ namespace StartupSequence
 {
     class FirstRun
     {
-        private static List<mDFvnPuJskHbHvnPY4.StartupTask> SetFirst1 { get; set; }
+        private static List<mDFvnPuJskHbHvnPY4.StartupTask> StartupTasks { get; set; }
 
-        private static List<mDFvnPuJskHbHvnPY4.StartupTask> SetFirst2 { get; set; }
+        private static List<mDFvnPuJskHbHvnPY4.StartupTask> LoginTasks { get; set; }
 
-        private static List<mDFvnPuJskHbHvnPY4.StartupTask> SetFirst3 { get; set; }
+        private static List<mDFvnPuJskHbHvnPY4.StartupTask> PostLoginTasks { get; set; }
 
-        private static List<mDFvnPuJskHbHvnPY4.StartupTask> SetLast1 { get; set; }
+        private static List<mDFvnPuJskHbHvnPY4.StartupTask> MainWindowTasks { get; set; }
 
-        private static List<mDFvnPuJskHbHvnPY4.StartupTask> SetLast5 { get; set; }
+        private static List<mDFvnPuJskHbHvnPY4.StartupTask> BackgroundTasks { get; set; }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static FirstRun()
         {
-            SetFirst1 = new List<mDFvnPuJskHbHvnPY4.StartupTask>
+            StartupTasks = new List<mDFvnPuJskHbHvnPY4.StartupTask>
             {
                 new mDFvnPuJskHbHvnPY4.StartupTask
                 {
@@ -161,7 +161,7 @@ namespace StartupSequence
                     Check = false
                 }
             };
-            SetFirst2 = new List<mDFvnPuJskHbHvnPY4.StartupTask>
+            LoginTasks = new List<mDFvnPuJskHbHvnPY4.StartupTask>
             {
                 new mDFvnPuJskHbHvnPY4.StartupTask
                 {
@@ -237,7 +237,7 @@ namespace StartupSequence
                     Check = false
                 }
             };
-            SetFirst3 = new List<mDFvnPuJskHbHvnPY4.StartupTask>
+            PostLoginTasks = new List<mDFvnPuJskHbHvnPY4.StartupTask>
             {
                 new mDFvnPuJskHbHvnPY4.StartupTask
                 {
@@ -324,7 +324,7 @@ namespace StartupSequence
             // The main window stage shows at most one of three windows, in this order: the
             // first-run guide, the opening ad, then the login prompt for guests. windowShow
             // ensures that only one of them is shown.
-            SetLast1 = new List<mDFvnPuJskHbHvnPY4.StartupTask>
+            MainWindowTasks = new List<mDFvnPuJskHbHvnPY4.StartupTask>
             {
                 new mDFvnPuJskHbHvnPY4.StartupTask
                 {
@@ -501,7 +501,7 @@ namespace StartupSequence
                     Check = false
                 }
             };
-            SetLast5 = new List<mDFvnPuJskHbHvnPY4.StartupTask>
+            BackgroundTasks = new List<mDFvnPuJskHbHvnPY4.StartupTask>
             {
                 new mDFvnPuJskHbHvnPY4.StartupTask()
                 {
@@ -536,7 +536,7 @@ namespace StartupSequence
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void SetFirst(List<mDFvnPuJskHbHvnPY4.StartupTask> firsts)
+        private static void RunTasks(List<mDFvnPuJskHbHvnPY4.StartupTask> firsts)
         {
             try
             {
@@ -624,9 +624,9 @@ namespace StartupSequence
         {
             try
             {
-                if (SetFirst1 != null && SetFirst1.Count > 0)
+                if (StartupTasks != null && StartupTasks.Count > 0)
                 {
-                    SetFirst(SetFirst1);
+                    RunTasks(StartupTasks);
                 }
             }
             catch (Exception ex)
@@ -641,9 +641,9 @@ namespace StartupSequence
         {
             try
             {
-                if (SetFirst2 != null && SetFirst2.Count > 0)
+                if (LoginTasks != null && LoginTasks.Count > 0)
                 {
-                    SetFirst(SetFirst2);
+                    RunTasks(LoginTasks);
                 }
             }
             catch (Exception ex)
@@ -658,9 +658,9 @@ namespace StartupSequence
         {
             try
             {
-                if (SetFirst3 != null && SetFirst3.Count > 0)
+                if (PostLoginTasks != null && PostLoginTasks.Count > 0)
                 {
-                    SetFirst(SetFirst3);
+                    RunTasks(PostLoginTasks);
                 }
             }
             catch (Exception ex)
@@ -675,9 +675,9 @@ namespace StartupSequence
         {
             try
             {
-                if (SetLast1 != null && SetLast1.Count > 0)
+                if (MainWindowTasks != null && MainWindowTasks.Count > 0)
                 {
-                    SetFirst(SetLast1);
+                    RunTasks(MainWindowTasks);
                 }
             }
             catch (Exception ex)
@@ -692,9 +692,9 @@ namespace StartupSequence
         {
             try
             {
-                if (SetLast5 != null && SetLast5.Count > 0)
+                if (BackgroundTasks != null && BackgroundTasks.Count > 0)
                 {
-                    SetFirst(SetLast5);
+                    RunTasks(BackgroundTasks);
                 }
             }
             catch (Exception ex)

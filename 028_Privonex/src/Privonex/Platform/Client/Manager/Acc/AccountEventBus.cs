@@ -13,15 +13,15 @@ namespace Privonex.Platform.Client.Manager.Acc
         private static event Action<List<MAccBase>> NoteChanged;
 
         /// <summary>登记置顶改变的接收者</summary>
-        public static void h5x0yKpPr5(Action<List<MAccBase>> aAction) { SetTopChanged += aAction; }
+        public static void AddSetTopListener(Action<List<MAccBase>> aAction) { SetTopChanged += aAction; }
 
         /// <summary>登记备注改变的接收者</summary>
-        public static void gwS0z4ApSu(Action<List<MAccBase>> aAction) { NoteChanged += aAction; }
+        public static void AddNoteListener(Action<List<MAccBase>> aAction) { NoteChanged += aAction; }
 
         /// <summary>发布置顶改变</summary>
-        public static void Ryx0AQwDgp(List<MAccBase> aChange) { SetTopChanged?.Invoke(aChange); }
+        public static void RaiseSetTopChanged(List<MAccBase> aChange) { SetTopChanged?.Invoke(aChange); }
 
         /// <summary>发布备注改变</summary>
-        public static void xxm0QkqHB0(List<MAccBase> aChange) { NoteChanged?.Invoke(aChange); }
+        public static void RaiseNoteChanged(List<MAccBase> aChange) { NoteChanged?.Invoke(aChange); }
     }
 }

@@ -205,9 +205,9 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 //账户切换时
                 MainViewHub.AccDataSourceHolder.AccDataSource.Refreshed += AccountListRefreshChanged;
                 //需要判断是否更新来自外部的改变(置顶)
-                AccountEventBus.h5x0yKpPr5(AddBatchInfoActionForSetTop);
+                AccountEventBus.AddSetTopListener(AddBatchInfoActionForSetTop);
                 //需要判断是否更新来自外部的改变(备注)
-                AccountEventBus.gwS0z4ApSu(AddBatchInfoActionForNote);
+                AccountEventBus.AddNoteListener(AddBatchInfoActionForNote);
 
                 //搜索区域加载时间
 
@@ -1413,7 +1413,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 // ignore pin changes made elsewhere.
                 needChangeSetTop = true;
 
-                AccountEventBus.Ryx0AQwDgp(change);
+                AccountEventBus.RaiseSetTopChanged(change);
 
                 needChangeSetTop = false;
 
@@ -1983,7 +1983,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 // ignore note changes made elsewhere.
                 needChangeNote = true;
                 {
-                    AccountEventBus.xxm0QkqHB0(change);
+                    AccountEventBus.RaiseNoteChanged(change);
                 }
                 needChangeNote = false;
 

@@ -13,13 +13,13 @@ namespace Privonex.Platform.Client.Manager.Acc
         private static string Key(MAccBase aAcc) { return aAcc.Platform + "_" + aAcc.AccID; }
 
         /// <summary>保存这些账户的置顶</summary>
-        public static void tWd1Elf9pS(List<MAccBase> aChange)
+        public static void SaveSetTop(List<MAccBase> aChange)
         {
             Save(aChange, (acc, mark) => new KeyValuePair<bool, string>(acc.SetTop, mark.Value));
         }
 
         /// <summary>保存这些账户的备注</summary>
-        public static void aHK1JLx0DB(List<MAccBase> aChange)
+        public static void SaveNote(List<MAccBase> aChange)
         {
             Save(aChange, (acc, mark) => new KeyValuePair<bool, string>(mark.Key, acc.Note));
         }

@@ -1417,7 +1417,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
 
                 needChangeSetTop = false;
 
-                PlatformAgentLookup.tWd1Elf9pS(change);
+                PlatformAgentLookup.SaveSetTop(change);
 
             }
             catch (Exception ex)
@@ -1987,7 +1987,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 }
                 needChangeNote = false;
 
-                PlatformAgentLookup.aHK1JLx0DB(change);
+                PlatformAgentLookup.SaveNote(change);
 
             }
             catch (Exception ex)

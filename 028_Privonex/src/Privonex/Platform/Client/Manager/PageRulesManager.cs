@@ -154,7 +154,7 @@ namespace Privonex.Platform.Client.Manager
         /// </summary>
         internal static void CreatePageByForceAccID()
         {
-            Acc.MainViewHub.ip6uQQmp8q2mI65LSvJ.RaiseReset();
+            Acc.MainViewHub.DataReset.RaiseReset();
             Privonex.Platform.Client.Manager.Control.ControlManager.WindowTitle?.RefreshControl();
             Privonex.Platform.Client.Manager.Control.ControlManager.WindowTitle?.RefreshVIP(true);
             ShowMainWindow();

@@ -55,12 +55,12 @@ namespace Privonex.Platform.Client.Manager.Acc
         /// <summary>
         /// 数据重置（用户重载）时通知各页
         /// </summary>
-        public class ip6uQQmp8q2mI65LSvJ
+        public class DataReset
         {
             private static event Action Reset;
 
             /// <summary>登记重置的接收者</summary>
-            public static void KbLVJQBTck(Action aAction) { Reset += aAction; }
+            public static void AddResetListener(Action aAction) { Reset += aAction; }
 
             /// <summary>通知重置</summary>
             public static void RaiseReset() { Reset?.Invoke(); }

@@ -201,7 +201,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                 //设置数据源
 
                 //数据重置时
-                MainViewHub.ip6uQQmp8q2mI65LSvJ.KbLVJQBTck(new Action(MyModuleManager_BySetted));
+                MainViewHub.DataReset.AddResetListener(new Action(MyModuleManager_BySetted));
                 //账户切换时
                 MainViewHub.AccDataSourceHolder.AccDataSource.Refreshed += AccountListRefreshChanged;
                 //需要判断是否更新来自外部的改变(置顶)

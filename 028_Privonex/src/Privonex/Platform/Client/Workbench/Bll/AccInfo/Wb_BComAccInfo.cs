@@ -31,7 +31,7 @@ namespace Privonex.Platform.Client.Workbench.Bll.AccInfo
             ThreadCount = aThreadCount;
             CallbackFun = aCallbackFun;
             // The stop handler is registered with the refresh service once per instance.
-            Privonex.Platform.Client.Manager.Acc.MainViewHub.ip6uQQmp8q2mI65LSvJ.KbLVJQBTck(OnStopRequested);
+            Privonex.Platform.Client.Manager.Acc.MainViewHub.DataReset.AddResetListener(OnStopRequested);
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace Privonex.Platform.Client.Report
         /// <summary>
         /// 切换视图（账户报表页的“查看看板”调用）
         /// </summary>
-        public void JCDbhZLeQa(EReportPageType aType)
+        public void SelectView(EReportPageType aType)
         {
             mViews.SelectedIndex = (int)aType;
         }

@@ -281,7 +281,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                     DashboardManager.UpdateTitleCondition(reportCondition);
                 }
 
-                ControlManager.ReportPage.JCDbhZLeQa(EReportPageType.Dashboard);
+                ControlManager.ReportPage.SelectView(EReportPageType.Dashboard);
 
             }
             catch (Exception ex)

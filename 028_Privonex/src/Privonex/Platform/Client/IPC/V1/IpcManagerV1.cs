@@ -126,9 +126,9 @@ namespace Privonex.Platform.Client.IPC.V1
                 if (actionstr == ErrorCodes.StringTable.Get(101428))
                     return SoftAcction.RefreshMainWindow(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101462))
-                    return SoftAcction.OpenInnerPageType0(req);
+                    return SoftAcction.OpenAppStore(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101500))
-                    return SoftAcction.OpenInnerPageType1(req);
+                    return SoftAcction.OpenAddAccount(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101544))
                     return SoftAcction.NotifyPaymentComplete(req);
                 if (actionstr == ErrorCodes.StringTable.Get(101588))

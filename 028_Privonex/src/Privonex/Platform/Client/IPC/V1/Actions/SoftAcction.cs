@@ -154,7 +154,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
         }
 
-        internal static IpcResult OpenInnerPageType0(IpcSdkRequest request)
+        internal static IpcResult OpenAppStore(IpcSdkRequest request)
         {
             try
             {
@@ -169,7 +169,7 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
             }
         }
 
-        internal static IpcResult OpenInnerPageType1(IpcSdkRequest request)
+        internal static IpcResult OpenAddAccount(IpcSdkRequest request)
         {
             try
             {

@@ -97,12 +97,12 @@ namespace PlatformSdkWrapper
                         }
                     case EPlatform.Jd:
                         {
-                            Platform2Adapter.CacheToken(accid, accPwd);
+                            JdAdapter.CacheToken(accid, accPwd);
                             break;
                         }
                     case EPlatform.VelsaLixSem:
                         {
-                            Platform3Adapter.CacheToken(accid, accPwd);
+                            VelsalixSemAdapter.CacheToken(accid, accPwd);
                             break;
                         }
                 }
@@ -135,12 +135,12 @@ namespace PlatformSdkWrapper
                         }
                     case EPlatform.Jd:
                         {
-                            Platform2Adapter.SetTokenValidity(accid, flag);
+                            JdAdapter.SetTokenValidity(accid, flag);
                             break;
                         }
                     case EPlatform.VelsaLixSem:
                         {
-                            Platform3Adapter.SetTokenValidity(accid, flag);
+                            VelsalixSemAdapter.SetTokenValidity(accid, flag);
                             break;
                         }
                 }
@@ -170,10 +170,10 @@ namespace PlatformSdkWrapper
                         apistatus = AccountLoginManager.CheckLoginStatus(acc);
                         break;
                     case EPlatform.Jd:
-                        apistatus = Platform2Adapter.CheckLoginStatus(acc);
+                        apistatus = JdAdapter.CheckLoginStatus(acc);
                         break;
                     case EPlatform.VelsaLixSem:
-                        apistatus = Platform3Adapter.CheckLoginStatus(acc);
+                        apistatus = VelsalixSemAdapter.CheckLoginStatus(acc);
                         break;
                 }
                 if (apistatus == ELoginApiStatus.Sucessed)
@@ -217,10 +217,10 @@ namespace PlatformSdkWrapper
                         apistatus = AccountLoginManager.CheckLoginStatus(acc);
                         break;
                     case EPlatform.Jd:
-                        apistatus = Platform2Adapter.CheckLoginStatus(acc);
+                        apistatus = JdAdapter.CheckLoginStatus(acc);
                         break;
                     case EPlatform.VelsaLixSem:
-                        apistatus = Platform3Adapter.CheckLoginStatus(acc);
+                        apistatus = VelsalixSemAdapter.CheckLoginStatus(acc);
                         break;
                 }
                 if (apistatus == ELoginApiStatus.Sucessed)
@@ -257,10 +257,10 @@ namespace PlatformSdkWrapper
                         status = AccountLoginManager.GetTokenValidity(accid);
                         break;
                     case EPlatform.Jd:
-                        status = Platform2Adapter.GetTokenValidity(accid);
+                        status = JdAdapter.GetTokenValidity(accid);
                         break;
                     case EPlatform.VelsaLixSem:
-                        status = Platform3Adapter.GetTokenValidity(accid);
+                        status = VelsalixSemAdapter.GetTokenValidity(accid);
                         break;
                 }
                 // A comparison of a bool? with false is false when the value is null, so an

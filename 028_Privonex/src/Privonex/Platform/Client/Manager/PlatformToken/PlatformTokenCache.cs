@@ -43,7 +43,7 @@ namespace Privonex.Platform.Client.Manager.PlatformToken
         }
     }
 
-    internal class Platform2Adapter : PlatformTokenCache<Platform2Adapter> { }
+    internal class JdAdapter : PlatformTokenCache<JdAdapter> { }
 
-    internal class Platform3Adapter : PlatformTokenCache<Platform3Adapter> { }
+    internal class VelsalixSemAdapter : PlatformTokenCache<VelsalixSemAdapter> { }
 }

@@ -15,7 +15,7 @@ namespace LogonCache
     /// <summary>
     /// 搜狗账户登录缓存
     /// </summary>
-    internal class LogonCache2
+    internal class SogouLogonCache
     {
         /// <summary>
         /// 搜狗账户授权登录对象

@@ -51,7 +51,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                                 // Queues the password-based logon save on a worker thread before
                                 // the account is registered. It runs even if the registration
                                 // below fails.
-                                Login2(b);
+                                SaveLogonInBackground(b);
                             }
                             //返回成功后，保存数据到本地
 
@@ -108,7 +108,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
                             Privonex.Platform.Client.Manager.Control.ControlManager.PlatAccountControl.ToRefresh();
                             Privonex.Platform.Client.Manager.Control.ControlManager.AccountRankControl.ToRefresh();
 
-                            // Reports success without waiting for the queued Login2 work, which
+                            // Reports success without waiting for the queued SaveLogonInBackground work, which
                             // may still be running or may fail silently.
                             return new V3.LoginResult()
                             {
@@ -173,7 +173,7 @@ namespace Privonex.Platform.Client.Manager.PlatformLogin
         /// <summary>
         /// 在后台保存搜狗登录信息
         /// </summary>
-        private static void Login2(V3.MLoginAccountResponse aLoginData)
+        private static void SaveLogonInBackground(V3.MLoginAccountResponse aLoginData)
         {
             try
             {

@@ -25,7 +25,7 @@ namespace Callbacks
         /// The flag is true when stopping, despite its name; the worker loops while it is false.
         /// </summary>
         private bool isRunning = false;
-        internal void Start2()
+        internal void Start()
         {
             try
             {

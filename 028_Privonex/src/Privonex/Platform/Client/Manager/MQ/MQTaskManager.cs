@@ -18,7 +18,7 @@ namespace Privonex.Platform.Client.Manager.MQ
                 if (_Dispatcher == null)
                 {
                     _Dispatcher = new CallbackDispatcher();
-                    _Dispatcher.Start2();
+                    _Dispatcher.Start();
                 }
             }
             _Dispatcher.Enqueue(aTask);

@@ -265,14 +265,14 @@ using Jw.Common;
 
                 #region 事件推动
 
-                this.Button_Menu_Account.Click += this.EventClick_Handler;
-                this.Button_AccountEmpty.Click += this.EventClick_Handler;
-                this.LinkButton_Condition_Account.Click += this.EventClick_Handler;
-                this.LinkButton_Condition_EmptyAccount.Click += this.EventClick_Handler;
+                this.Button_Menu_Account.Click += this.Linkbutton_SelectAccount_Handle;
+                this.Button_AccountEmpty.Click += this.Linkbutton_SelectAccount_Handle;
+                this.LinkButton_Condition_Account.Click += this.Linkbutton_SelectAccount_Handle;
+                this.LinkButton_Condition_EmptyAccount.Click += this.Linkbutton_SelectAccount_Handle;
 
-                this.Button_Menu_Condition.Click += this.EventClick_Handler1;
-                this.LinkButton_Condition_Device.Click += this.EventClick_Handler1;
-                this.LinkButton_Condition_DateRange.Click += this.EventClick_Handler1;
+                this.Button_Menu_Condition.Click += this.Linkbutton_SelectCondition_Handle;
+                this.LinkButton_Condition_Device.Click += this.Linkbutton_SelectCondition_Handle;
+                this.LinkButton_Condition_DateRange.Click += this.Linkbutton_SelectCondition_Handle;
 
                 List<MReportAxisItem> _ReportAxisItems = new ();
                 _ReportAxisItems.Add(new MReportAxisItem() { Value = EReportAxisType.Cost, Desc = EReportAxisType.Cost.GetAttachBinderData() });
@@ -316,7 +316,7 @@ using Jw.Common;
         /// <summary>
         /// 事件处理
         /// </summary>
-        private void EventClick_Handler(object sender, RoutedEventArgs e)
+        private void Linkbutton_SelectAccount_Handle(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -348,7 +348,7 @@ using Jw.Common;
         /// <summary>
         /// 事件处理
         /// </summary>
-        private void EventClick_Handler1(object sender, RoutedEventArgs e)
+        private void Linkbutton_SelectCondition_Handle(object sender, RoutedEventArgs e)
         {
             try
             {

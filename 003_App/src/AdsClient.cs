@@ -85,7 +85,7 @@ class AdsClient
     {
         RequestContext header = new RequestContext();
         header.SetAppKey(AppName);
-        header.SetTimestamp(zPHoMJvU8LsAhyU9o0.CommonUtils.ToUnixMilliseconds(DateTime.Now));
+        header.SetTimestamp(App.Common.CommonUtils.ToUnixMilliseconds(DateTime.Now));
         header.SetAppToken(SharedTokens.TokenCodecAccess.Instance.Encrypt(AccessKey, header.GetTimestamp()));
         return header;
     }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 
-namespace zPHoMJvU8LsAhyU9o0
+namespace App.Common
 {
     class CommonUtils
     {

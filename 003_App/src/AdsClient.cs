@@ -66,7 +66,7 @@ class AdsClient
         }
     }
 
-    internal bool EnableLogging
+    internal bool UseProxy
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         get

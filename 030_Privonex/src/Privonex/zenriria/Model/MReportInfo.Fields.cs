@@ -1,30 +1,25 @@
 namespace Privonex.zenriria.Model
 {
     /// <summary>
-    /// Backing fields of the seam classes whose properties (in MReportInfo.4, .7 and the reportKeywordRspMiddle chunk) read and
-    /// write them under these names.
+    /// Backing fields of the properties of reportQuerywordItem (MReportInfo.QuerywordCreative.cs)
+    /// and reportInvalidClickItem (MReportInfo.InvalidClickFengwu.cs).
     /// </summary>
     public partial class MReportInfo
     {
         public partial class reportQuerywordItem
         {
-            private string QCfaQovD1R;
-            private string UKIa9dutFO;
-            private string SeoaH90Uff;
-            private int MZMaFEOtAB;
-            private int ACOa6lAUTZ;
-            private double mU8aCKYAuA;
-        }
-
-        public partial class reportKeywordRspMiddle
-        {
-            private System.Collections.Generic.List<reportKeywordItemMiddle> qQ9ohkn6wM;
+            private string _keyword;
+            private string _triggerType;
+            private string _queryword;
+            private int _views;
+            private int _clicks;
+            private double _totalCost;
         }
 
         public partial class reportInvalidClickItem
         {
-            private double kQBydoFYB8;
-            private string UDjyypOZLY;
+            private double _invalidCost;
+            private string _date;
         }
     }
 }

@@ -15,8 +15,8 @@ namespace Privonex.zenriria.Model
             /// </summary>
             public List<reportKeywordItemMiddle> keywordList
             {
-                [MethodImpl(MethodImplOptions.NoInlining)] get => this.qQ9ohkn6wM;
-                [MethodImpl(MethodImplOptions.NoInlining)] set => this.qQ9ohkn6wM = value;
+                [MethodImpl(MethodImplOptions.NoInlining)] get => this._keywordList;
+                [MethodImpl(MethodImplOptions.NoInlining)] set => this._keywordList = value;
             }
 
             /// <summary>

@@ -16,8 +16,8 @@ namespace Privonex.zenriria.Model
             /// </summary>
             public double invalidCost
             {
-                get { return kQBydoFYB8; }
-                set { kQBydoFYB8 = value; }
+                get { return _invalidCost; }
+                set { _invalidCost = value; }
             }
 
             /// <summary>
@@ -25,8 +25,8 @@ namespace Privonex.zenriria.Model
             /// </summary>
             public String date
             {
-                get { return UDjyypOZLY; }
-                set { UDjyypOZLY = value; }
+                get { return _date; }
+                set { _date = value; }
             }
         }
 

@@ -17,11 +17,11 @@ namespace Privonex.zenriria.Model
 			{
 				get
 				{
-					return QCfaQovD1R;
+					return _keyword;
 				}
 				set
 				{
-					QCfaQovD1R = value;
+					_keyword = value;
 				}
 			}
 
@@ -29,11 +29,11 @@ namespace Privonex.zenriria.Model
 			{
 				get
 				{
-					return UKIa9dutFO;
+					return _triggerType;
 				}
 				set
 				{
-					UKIa9dutFO = value;
+					_triggerType = value;
 				}
 			}
 
@@ -41,11 +41,11 @@ namespace Privonex.zenriria.Model
 			{
 				get
 				{
-					return SeoaH90Uff;
+					return _queryword;
 				}
 				set
 				{
-					SeoaH90Uff = value;
+					_queryword = value;
 				}
 			}
 
@@ -53,11 +53,11 @@ namespace Privonex.zenriria.Model
 			{
 				get
 				{
-					return MZMaFEOtAB;
+					return _views;
 				}
 				set
 				{
-					MZMaFEOtAB = value;
+					_views = value;
 				}
 			}
 
@@ -65,11 +65,11 @@ namespace Privonex.zenriria.Model
 			{
 				get
 				{
-					return ACOa6lAUTZ;
+					return _clicks;
 				}
 				set
 				{
-					ACOa6lAUTZ = value;
+					_clicks = value;
 				}
 			}
 
@@ -80,11 +80,11 @@ namespace Privonex.zenriria.Model
 			{
 				get
 				{
-					return mU8aCKYAuA;
+					return _totalCost;
 				}
 				set
 				{
-					mU8aCKYAuA = value;
+					_totalCost = value;
 				}
 			}
 		}

@@ -103,7 +103,7 @@ namespace Privonex.sogouapi
             {
                 // The derived password depends on the user name as well, so changing UserName
                 // later leaves Password out of step with it.
-                Password = TokenLibrary.TQuokQNjJY(_username, _password);
+                Password = TokenLibrary.GetClientPassword(_username, _password);
                 // Client headers share one fixed token and blank agent name and user type, rather
                 // than a token derived per password.
                 Token = TokenLibrary.Token_SG_Client;
@@ -116,7 +116,7 @@ namespace Privonex.sogouapi
                 // so setting Password later does not refresh Token.
                 Password = _password;
                 Token = TokenLibrary.GetToken_XL(_password);
-                AgentUserName = TokenLibrary.V1noqSxKrV;
+                AgentUserName = TokenLibrary.AgentUserName;
                 // The user type "org" matches the default that ApiPostHeader sets, so both headers
                 // agree for this branch.
                 ApiUserType = "org";

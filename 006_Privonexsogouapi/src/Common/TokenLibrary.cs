@@ -21,7 +21,7 @@ namespace Privonex.sogouapi.Common
         /// <summary>
         /// Agent user name sent with non-client headers.
         /// </summary>
-        public static string V1noqSxKrV
+        public static string AgentUserName
         {
             get { return Settings.Default.AgentUserName; }
         }
@@ -46,7 +46,7 @@ namespace Privonex.sogouapi.Common
         /// Password of a client-token header, derived from user name and password through the
         /// server's one-time key.
         /// </summary>
-        internal static string TQuokQNjJY(string aUserName, string aPassword)
+        internal static string GetClientPassword(string aUserName, string aPassword)
         {
             return new ApiGetPassword().GeneratePwd(aUserName, aPassword);
         }

@@ -44,7 +44,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi.Common
             // Token is derived once, here, from the password. Assigning Password later leaves
             // Token and AgentUserName as they were.
             Token = TokenLibrary.GetToken_XL(_password);
-            AgentUserName = TokenLibrary.V1noqSxKrV;
+            AgentUserName = TokenLibrary.AgentUserName;
             ApiUserType = "Account";
         }
         public long? AccountId

@@ -5,7 +5,6 @@ namespace Privonex.toutiaoapi.templet.logHelper
     using log4net.Appender;
     using log4net.Config;
     using log4net.Layout;
-    using NgELnJduTDEfeqU3fl;
     using log4net.Repository;
     using log4net.Repository.Hierarchy;
     using System;
@@ -18,7 +17,7 @@ namespace Privonex.toutiaoapi.templet.logHelper
         private static string dateFormat;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ILog CreateLogger(RQsyuK2VnV5N4YYLtd level, string prefix, string name)
+        internal static ILog CreateLogger(LogLevel level, string prefix, string name)
         {
             // Each call gets a fresh repository, named by a GUID, so several loggers never share
             // appenders or root levels.

@@ -16,10 +16,10 @@ namespace Privonex.toutiaoapi.templet.logHelper
     internal class LogHelper
     {
         private static readonly string loggerName;
-        private static NgELnJduTDEfeqU3fl.RQsyuK2VnV5N4YYLtd level;
+        private static LogLevel level;
         private static RollingFileLogger logger;
 
-        internal static NgELnJduTDEfeqU3fl.RQsyuK2VnV5N4YYLtd Level { [MethodImpl(MethodImplOptions.NoInlining)] get => 
+        internal static LogLevel Level { [MethodImpl(MethodImplOptions.NoInlining)] get => 
                 level; [MethodImpl(MethodImplOptions.NoInlining)] set => 
                 level = value; }
 

@@ -1,9 +1,9 @@
-namespace NgELnJduTDEfeqU3fl
+namespace Privonex.toutiaoapi.templet.logHelper
 {
     /// <summary>
     /// 日志级别；名称与log4net的级别名一致（Ext_Log4Net按名称查LevelMap）
     /// </summary>
-    internal enum RQsyuK2VnV5N4YYLtd
+    internal enum LogLevel
     {
         ALL,
         DEBUG,

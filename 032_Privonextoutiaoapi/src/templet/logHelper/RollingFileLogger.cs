@@ -2,7 +2,6 @@ namespace Privonex.toutiaoapi.templet.logHelper
 {
     using log4net;
     using System.Runtime.CompilerServices;
-    using NgELnJduTDEfeqU3fl;
 
     /// <summary>
     /// Wraps one log4net logger that Ext_Log4Net creates with its own repository and rolling file
@@ -10,7 +9,7 @@ namespace Privonex.toutiaoapi.templet.logHelper
     /// </summary>
     internal class RollingFileLogger
     {
-        internal static RQsyuK2VnV5N4YYLtd DefaultLevel;
+        internal static LogLevel DefaultLevel;
         private ILog log;
 
         internal ILog Log { [MethodImpl(MethodImplOptions.NoInlining)] get => 
@@ -18,7 +17,7 @@ namespace Privonex.toutiaoapi.templet.logHelper
                 this.log = value; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal RollingFileLogger(RQsyuK2VnV5N4YYLtd level, string prefix, string name)
+        internal RollingFileLogger(LogLevel level, string prefix, string name)
         {
             this.Log = Ext_Log4Net.CreateLogger(level, prefix, name);
         }
@@ -27,7 +26,7 @@ namespace Privonex.toutiaoapi.templet.logHelper
         {
             // The default threshold is WARN, so debug and info messages are dropped unless the
             // level is lowered before the first use.
-            DefaultLevel = RQsyuK2VnV5N4YYLtd.WARN;
+            DefaultLevel = LogLevel.WARN;
         }
     }
 }

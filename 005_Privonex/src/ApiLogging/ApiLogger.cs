@@ -3,7 +3,7 @@ using K8HCmuHejgY0V5OeT3;
 using SB48NAbQmOvkHBOW8p;
 using log4net;
 
-namespace WjUGw1Y9KCyEqhLWqO
+namespace ApiLogging
 {
 	internal class ApiLogger
 	{

@@ -268,9 +268,9 @@ namespace Privonex.zenriria.Api
                     return result;
                 }
 
-                // platformHitlineRealtime uses the "2" builder, so its string argument is sent as
-                // platType, not as data.
-                List<APIHttpParameter> parameters = getParametesByDataRequired2(dataReq);
+                // platformHitlineRealtime uses the platType builder, so its string argument is sent
+                // as platType, not as data.
+                List<APIHttpParameter> parameters = getParametesByPlatType(dataReq);
 
 
                 result = serverApiRequest<toolPlatformHitlineRsp>(parameters);
@@ -489,7 +489,7 @@ namespace Privonex.zenriria.Api
         /// This has a separate name because it takes a string, like the "data" overload. It sends
         /// the string as platType instead of data.
         /// </summary>
-        private List<APIHttpParameter> getParametesByDataRequired2(string data)
+        private List<APIHttpParameter> getParametesByPlatType(string data)
         {
             return new List<APIHttpParameter>(new APIHttpParameter[]{
                          new APIHttpParameter("platType", data),

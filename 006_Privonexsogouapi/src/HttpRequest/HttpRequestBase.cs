@@ -95,7 +95,7 @@ namespace Privonex.sogouapi.HttpRequest
                 if (!c)
                     if (IsSetSecurityProtocol)
                         return;
-                if (IsOperatingSystemOrWindows8() && SetTLSSecurityProtocol(ESecurityProtocolType.TLS_SSL))
+                if (IsOSVersion6OrAbove() && SetTLSSecurityProtocol(ESecurityProtocolType.TLS_SSL))
                 {
                     SystemOrBackType = false;
                 }
@@ -117,7 +117,7 @@ namespace Privonex.sogouapi.HttpRequest
         /// 判断操作系统主版本号是否不低于6
         /// </summary>
         /// <returns></returns>
-        private static bool IsOperatingSystemOrWindows8()
+        private static bool IsOSVersion6OrAbove()
         {
             try
             {

@@ -99,7 +99,7 @@ namespace Privonex.zenriria.HttpRequest
                     return;
                 }
 
-                var isUsable = IsOperatingVersionThreeTo6_0() && SetSecurityProtocolByAll(ESecurityProtocolType.TLS_SSL);
+                var isUsable = IsOSVersion6OrAbove() && SetSecurityProtocolByAll(ESecurityProtocolType.TLS_SSL);
 
                 if (isUsable)
                 {
@@ -123,7 +123,7 @@ namespace Privonex.zenriria.HttpRequest
         /// 操作系统版本是否为6.0及以上
         /// </summary>
         /// <returns></returns>
-        private static bool IsOperatingVersionThreeTo6_0()
+        private static bool IsOSVersion6OrAbove()
         {
             try
             {

@@ -59,24 +59,21 @@ namespace Privonex.sogouapi.Compression
 			// The string is encoded as UTF-16, which is what DecompressBase64String expects when
 			// decoding.
 			byte[] array = CompressionHelper.CompressUnicodeString(c);
-			string text = Convert.ToBase64String(array);
-			return text;
+			return Convert.ToBase64String(array);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static byte[] CompressUnicodeString(string c)
 		{
 			byte[] bytes = Encoding.Unicode.GetBytes(c);
-			byte[] result = CompressionHelper.Compress(bytes);
-			return result;
+			return CompressionHelper.Compress(bytes);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static byte[] CompressUtf8String(string c)
 		{
 			byte[] bytes = Encoding.UTF8.GetBytes(c);
-			byte[] result = CompressionHelper.Compress(bytes);
-			return result;
+			return CompressionHelper.Compress(bytes);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -708,8 +705,7 @@ namespace Privonex.sogouapi.Compression
 		internal static byte[] GZipString(string data)
 		{
 			byte[] bytes = Encoding.UTF8.GetBytes(data);
-			byte[] result = CompressionHelper.CompressBytes(CompressionOptions.ZipType.GZip, bytes);
-			return result;
+			return CompressionHelper.CompressBytes(CompressionOptions.ZipType.GZip, bytes);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -206,7 +206,7 @@ namespace Privonex.toutiaoapi.Api
         }
         //修改
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public Dictionary<string, object> getParam1(AudiencePackageUpdateReq req)
+        public Dictionary<string, object> getParam(AudiencePackageUpdateReq req)
         {
             // The update body differs from the create body: "landing_type" is replaced by
             // "audience_package_id". Only these four keys are sent.
@@ -224,8 +224,8 @@ namespace Privonex.toutiaoapi.Api
         {
             this.ServiceAction = "2/audience_package/update/";
             ApiRequest<AudiencePackageCurrencyRsp> Request = new ApiRequest<AudiencePackageCurrencyRsp>(this, "");
-            // As with create, only the keys listed in getParam1 reach the server.
-            return Request.Response(getParam1(req), Common.HttpMethod.POST, null);
+            // As with create, only the keys listed in getParam(AudiencePackageUpdateReq) reach the server.
+            return Request.Response(getParam(req), Common.HttpMethod.POST, null);
         }
         //删除
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

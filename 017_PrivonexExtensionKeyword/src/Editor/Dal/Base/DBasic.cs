@@ -16,7 +16,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Base
 		/// <summary>
 		/// 表名 (set by the derived class's constructor)
 		/// </summary>
-		protected string KJW06oj2id;
+		protected string mTable;
 		private int mReaderCount;
 
 		/// <summary>

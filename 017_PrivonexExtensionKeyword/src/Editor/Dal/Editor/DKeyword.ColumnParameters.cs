@@ -19,7 +19,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         {
             // The table name is taken from JW_QH360_Keyword.TableName, so the model's constant and
             // this data access class always refer to the same table.
-            this.KJW06oj2id = JW_QH360_Keyword.TableName;
+            this.mTable = JW_QH360_Keyword.TableName;
         }
 
         /// <summary>

@@ -173,7 +173,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // quoted identifier, so a name with a quote stays one identifier. On an empty table
             // MAX returns NULL, and the result is whatever MyConvert.ToLong gives for a null
             // scalar.
-            string lSqlString = string.Format("Select Max(\"{0}\") From \"{1}\"", aColumn?.Replace("\"", "\"\""), KJW06oj2id);
+            string lSqlString = string.Format("Select Max(\"{0}\") From \"{1}\"", aColumn?.Replace("\"", "\"\""), mTable);
             return MyConvert.ToLong(ExecuteScalar(aConn, lSqlString));
         }
         /// <summary>
@@ -182,66 +182,66 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         /// </summary>
         public SqlWhere GetWhereEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.Equal, aValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.Equal, aValue);
         }
         public SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.UnEqual, aValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.UnEqual, aValue);
         }
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, long aLeft, long aRight)
         {
             // Both bounds go as a two-element array, lower bound first. The same shape is used for
             // every BETWEEN overload.
             long[] lValue = { aLeft, aRight};
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
         }
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, string aLeft, string aRight)
         {
             string[] lValue = { aLeft, aRight };
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
         }
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, int aLeft, int aRight)
         {
             int[] lValue = { aLeft, aRight };
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
         }
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, double aLeft, double aRight)
         {
             double[] lValue = { aLeft, aRight };
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
         }
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, DateTime aLeft, DateTime aRight)
         {
             // Date bounds are turned into strings with SqliteDateTimeToString, so the comparison
             // uses that string form, not a DateTime value.
             string[] lValue = { aLeft.SqliteDateTimeToString(), aRight.SqliteDateTimeToString() };
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, lValue);
         }
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue)
         {
             // The list is copied to an array, so later changes to the list do not affect the
             // filter. A null list throws here.
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
         /// <summary>
         /// This overload passes no values, only a text tag. It leaves the contents of the condition
@@ -249,13 +249,13 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
         /// </summary>
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, null, false, aTag);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, null, false, aTag);
         }
         public SqlWhere GetWhereCustom(ESqlConnectionSign aConnectionSign, string aTag)
         {
             // A custom condition has no column, so an empty column name is passed and the tag
             // carries the whole condition.
-            return GetWhere(KJW06oj2id, "", aConnectionSign, ESqlSearchSign.Custom, null, false, aTag);
+            return GetWhere(mTable, "", aConnectionSign, ESqlSearchSign.Custom, null, false, aTag);
         }
         public SqlWhere GetWhereLike(ESqlConnectionSign aConnectionSign, string aColumnName, string aValue)
         {
@@ -263,26 +263,26 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // and matches any text containing "shoe". A null value throws on Trim before any query
             // is built.
             string lValueString = $"%{aValue.Trim()}%";
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.Like, lValueString);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.Like, lValueString);
         }
         public SqlWhere GetWhereNotExists(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag)
         {
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.NotExists, null, false, aTag);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.NotExists, null, false, aTag);
         }
         public SqlWhere GetWhereNotLike(ESqlConnectionSign aConnectionSign, string aColumnName, string aValue)
         {
             // Trimmed and wrapped the same way as GetWhereLike, so " shoe " becomes "%shoe%". Rows
             // whose column contains that text are the ones left out.
             string lValueString = $"%{aValue.Trim()}%";
-            return GetWhere(KJW06oj2id, aColumnName, aConnectionSign, ESqlSearchSign.NotLike, lValueString);
+            return GetWhere(mTable, aColumnName, aConnectionSign, ESqlSearchSign.NotLike, lValueString);
         }
         public SqlSort GetSort(string aColumnName, ESqlOrder aOrder)
         {
-            return GetSort(KJW06oj2id, aColumnName, aOrder);
+            return GetSort(mTable, aColumnName, aOrder);
         }
         public SqlGroup GetGroup(string aColumnName)
         {
-            return GetGroup(KJW06oj2id, aColumnName);
+            return GetGroup(mTable, aColumnName);
         }
         public SqlColumn[] GetColumns(params string[] aColumnName)
         {
@@ -297,7 +297,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             {
                 // Each name becomes one column entry in the order given. Duplicate names are kept
                 // as separate entries.
-                SqlColumn lSqlColumn = GetColumn(KJW06oj2id,item);
+                SqlColumn lSqlColumn = GetColumn(mTable,item);
                 lSqlColumns.Add(lSqlColumn);
             }
             return lSqlColumns.ToArray();

@@ -38,7 +38,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                         var arg = File.ReadAllLines(filePath);
                         if (arg.Length > 0 && arg[0].ToInt(0) == 1)
                         {
-                            _Enable2 = true;
+                            _HideActiveRequestLogs = true;
                         }
                     }
                     else
@@ -49,7 +49,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
 
                 if (aEvent != null && _Enable == true)
                 {
-                    if (_Enable2 == true &&
+                    if (_HideActiveRequestLogs == true &&
                         !string.IsNullOrEmpty(aEvent.pnum) &&
                         aEvent.pnum.StartsWith(SecurityString.GetEncryptString("T96sXBtmQwONVDcRj+RVnw==")))
                     {
@@ -86,11 +86,11 @@ namespace Privonex.ExtensionKeyword.Client.Common
             }
         }
         /// <summary>
-        /// Null means not yet checked; _Enable2 stays null unless the file exists and its first
+        /// Null means not yet checked; _HideActiveRequestLogs stays null unless the file exists and its first
         /// line is 1.
         /// </summary>
         private static bool? _Enable;
-        private static bool? _Enable2;
+        private static bool? _HideActiveRequestLogs;
 
         /// <summary>
         /// 点击行为

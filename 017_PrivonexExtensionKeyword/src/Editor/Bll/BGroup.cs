@@ -91,8 +91,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 // The conditions in aWheres are passed straight to the delete command builder.
                 // This method adds no row filter of its own.
                 DbCommand lComm = mDal.GetDeleteCommand(aConn, aWheres);
-                int lCount = mDal.ExecuteNonQuery(lComm);
-                return lCount;
+                return mDal.ExecuteNonQuery(lComm);
             }
             catch (Exception ex)
             {
@@ -149,8 +148,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 // command runs once, unlike the list overload.
                 DbCommand lComm = mDal.GetUpdateCommand(aConn, aWheres, aValueColumn);
                 mDal.SetParameter(lComm, aValueColumn, aValue);
-                int lCount = mDal.ExecuteNonQuery(lComm);
-                return lCount;
+                return mDal.ExecuteNonQuery(lComm);
             }
             catch (Exception ex)
             {
@@ -191,8 +189,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 }
                 DbCommand lComm = mDal.GetUpdateCommand(aConn, lWheres, aValueColumn);
                 mDal.SetParameter(lComm, aValueColumn, aValue);
-                int lCount = mDal.ExecuteNonQuery(lComm);
-                return lCount;
+                return mDal.ExecuteNonQuery(lComm);
             }
             catch (Exception ex)
             {
@@ -219,8 +216,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 lWheres.Add(lWhere);
                 DbCommand lComm = mDal.GetUpdateCommand(aConn, lWheres, aValueColumn);
                 mDal.SetParameter(lComm, aValueColumn, aValue);
-                int lCount = mDal.ExecuteNonQuery(lComm);
-                return lCount;
+                return mDal.ExecuteNonQuery(lComm);
             }
             catch (Exception ex)
             {
@@ -293,8 +289,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 SqlColumn lColumn = new SqlColumn();
                 lColumn.ColumnName = "Count(" + MGroup.COL_UUID + ")";
                 DbCommand lComm = mDal.GetSelectCommand(aConn, aWheres, null, null, lColumn);
-                int lValue = Pro.Common.MyConvert.ToInt(mDal.ExecuteScalar(lComm));
-                return lValue;
+                return Pro.Common.MyConvert.ToInt(mDal.ExecuteScalar(lComm));
             }
             catch (Exception ex)
             {
@@ -361,8 +356,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                 // The first column of the first row is returned by ExecuteScalar. Null is returned
                 // on any exception.
                 DbCommand lComm = mDal.GetSelectCommand(aConn, aWheres, aSorts, aGroups, aColumns);
-                object result = mDal.ExecuteScalar(lComm);
-                return result;
+                return mDal.ExecuteScalar(lComm);
             }
             catch (Exception ex)
             {

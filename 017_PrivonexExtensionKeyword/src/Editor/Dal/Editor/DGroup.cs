@@ -775,8 +775,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             // "%abc%", which matches any value containing abc. A null aValue throws on Trim. Any %
             // or _ inside the value still acts as a wildcard.
             string vals = "%" + aValue.Trim() + "%";
-            SqlWhere cWhere = this.GetWhere(_tableName, aColumnName, aConnectionSign, ESqlSearchSign.Like, vals, false, "");
-            return cWhere;
+            return this.GetWhere(_tableName, aColumnName, aConnectionSign, ESqlSearchSign.Like, vals, false, "");
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace Privonex.ExtensionKeyword.Client.Class
                             int osize = 0;
                             // Copies in 1024-byte chunks until Read returns 0, which marks the end
                             // of the response stream.
-                            osize = resStream.Read(by, 0, (int)1024);
+                            osize = resStream.Read(by, 0, 1024);
                             while (osize > 0)
                             {
                                 stream.Write(by, 0, osize);

@@ -247,9 +247,9 @@ namespace Privonex.ExtensionKeyword.Client
                 {
                     this._selectAll.Command = selectAll;
                     this._selectAll.Executed += SelectAllCommand;
-                    this._kb2.Key = hotkeyModel_select.Key;
-                    this._kb2.Modifiers = hotkeyModel_select.Modifier;
-                    this._kb2.Command = this._selectAll.Command;
+                    this._selectAllKey.Key = hotkeyModel_select.Key;
+                    this._selectAllKey.Modifiers = hotkeyModel_select.Modifier;
+                    this._selectAllKey.Command = this._selectAll.Command;
                 }
 
                 dataGridHelper = new MemoryGridHelper<KRResultView>(this, this.DataGrid_ExtensionResult, MyScrollBar);

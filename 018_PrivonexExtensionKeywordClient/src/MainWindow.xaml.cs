@@ -2721,7 +2721,7 @@ namespace Privonex.ExtensionKeyword.Client
         }
 
 
-        private void Button_KeywordGroup_Click_1(object sender, RoutedEventArgs e)
+        private void Button_KeywordGroup_Click(object sender, RoutedEventArgs e)
         {
             TrackExtensionKeywordManager.ClickV2Async(EExtensionKeywordModuleCodeV2.新功能, 1003000L, "关键词分组", "");
             var list = this.dataGridHelper.ToGetSelectedDatas();

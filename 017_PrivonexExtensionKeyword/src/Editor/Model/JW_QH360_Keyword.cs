@@ -1215,7 +1215,7 @@ namespace Privonex.ExtensionKeyword.Editor.Model
         }
         public static readonly String TableName;
         public static readonly List<string> Primarykey;
-        // Column names of the upload/default-tag commands in DKeyword.9.cs, named as the
+        // Column names of the upload/default-tag commands in DKeyword.TagUploadWhere.cs, named as the
         // column-name classes name theirs (Editor/Model/ColumnName): the constant's text is its name.
         public const string Column_CreateTime = "CreateTime";
         public const string Column_DefaultTag = "DefaultTag";

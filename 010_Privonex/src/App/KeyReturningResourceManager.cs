@@ -6,7 +6,7 @@ namespace App
 {
     /// <summary>
     /// The resource manager of this assembly's resource classes. The compiled .resx data of these
-    /// classes is not in the repository (shared/BUILD.md, "Hidden strings"): a lookup that finds no
+    /// classes is not in the repository: a lookup that finds no
     /// embedded resource set answers with the key it was asked for, as a lookup behind a hidden key
     /// does; an embedded entry, when there is one, is returned as usual.
     /// </summary>

@@ -1,7 +1,6 @@
 using System.Reflection;
 using log4net;
 using Logging;
-using h0IfbTnlyT5UX7jbmR;
 
 namespace Bootstrap
 {

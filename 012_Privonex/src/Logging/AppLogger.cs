@@ -1,5 +1,4 @@
 using log4net;
-using h0IfbTnlyT5UX7jbmR;
 
 namespace Logging
 {

@@ -1,7 +1,7 @@
 using System.IO;
 using System;
 using log4net;
-using h0IfbTnlyT5UX7jbmR;
+using Logging;
 
 namespace LoggingConfiguration
 {

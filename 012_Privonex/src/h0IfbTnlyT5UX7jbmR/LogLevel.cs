@@ -1,4 +1,4 @@
-namespace h0IfbTnlyT5UX7jbmR
+namespace Logging
 {
     /// <summary>
     /// Log levels of the shell's own loggers; the names are log4net's level names, which

@@ -8,7 +8,7 @@ using Privonex.IPCSDK.V2.Model.Soft;
 using ReqSetWindowPos = Privonex.IPC.SDK.Model.Soft.ReqSetWindowPos;
 using Privonex.ClientShell.V2.Manager;
 using Privonex.ClientShell.V2.Shell.Manager;
-using jl8uHF5wupQXEV95sX;
+using DispatcherHelpers;
 using App.BackgroundExecution;
 using WindowVisibility;
 using System;
@@ -33,7 +33,7 @@ namespace IpcHandlers
                 if (aPostData == null) return;
                 // Runs on the UI thread at Send priority, because WPF window properties can only
                 // be set from the thread that owns the window.
-                DispatcherHelper.zJSEl5QvPj(null, () =>
+                DispatcherHelper.Invoke(null, () =>
                 {
                     // The four properties are set one after another, so the window can briefly
                     // show a mixed old and new position or size.
@@ -76,7 +76,7 @@ namespace IpcHandlers
                 // The handle is read on the UI thread. If Application or MainWindow is missing,
                 // the handle stays IntPtr.Zero and is still reported as success with the value
                 // "0".
-                DispatcherHelper.ROyEoIM0HZ(null, () =>
+                DispatcherHelper.Invoke(null, () =>
                 {
                     if (Application.Current != null && Application.Current.MainWindow != null)
                     {
@@ -104,7 +104,7 @@ namespace IpcHandlers
             {
                 BackgroundRunner.RunInBackground(() =>
                 {
-                    DispatcherHelper.afCExowgaJ(null, () => PopupWindowManager.PopupClose(), System.Windows.Threading.DispatcherPriority.Send, nameof(SchedulePopupClose), 3000);
+                    DispatcherHelper.Invoke(null, () => PopupWindowManager.PopupClose(), System.Windows.Threading.DispatcherPriority.Send, nameof(SchedulePopupClose), 3000);
                 }, "");
             }
             catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(SchedulePopupClose), ex); }

@@ -2,7 +2,6 @@
 using Bootstrap;
 using DispatcherHelpers;
 using Interop;
-using jl8uHF5wupQXEV95sX;
 using Privonex.ClientShell.V2.Manager;
 using Privonex.IPC.Core;
 using Privonex.IPCSDK.V2.Model.Soft;
@@ -68,7 +67,7 @@ namespace WindowVisibility
             try
             {
                 DispatcherPump.SchedulePump();
-                DispatcherHelper.afCExowgaJ(null, () =>
+                DispatcherHelper.Invoke(null, () =>
                 {
                     //窗口弹出事件
                     PopupWindowManager.DeactivatePopups();
@@ -92,7 +91,7 @@ namespace WindowVisibility
             try
             {
                 DispatcherPump.SchedulePump();
-                DispatcherHelper.afCExowgaJ(null, () =>
+                DispatcherHelper.Invoke(null, () =>
                 {
                     //窗口关闭事件
                     PopupWindowManager.ExcuteShowEvent();

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Threading;
 using Bootstrap;
 
-namespace jl8uHF5wupQXEV95sX
+namespace DispatcherHelpers
 {
     /// <summary>
     /// Runs window work on the UI thread: on the owner's dispatcher, else on the application's.
@@ -16,23 +16,23 @@ namespace jl8uHF5wupQXEV95sX
         /// <summary>
         /// Synchronous run at the given priority.
         /// </summary>
-        internal static void zJSEl5QvPj(DispatcherObject aOwner, Action aAction, DispatcherPriority aPriority, string aName)
+        internal static void Invoke(DispatcherObject aOwner, Action aAction, DispatcherPriority aPriority, string aName)
         {
-            afCExowgaJ(aOwner, aAction, aPriority, aName, -1);
+            Invoke(aOwner, aAction, aPriority, aName, -1);
         }
 
         /// <summary>
         /// Synchronous run at Normal priority, waiting at most aTimeOut milliseconds.
         /// </summary>
-        internal static void ROyEoIM0HZ(DispatcherObject aOwner, Action aAction, string aName, int aTimeOut)
+        internal static void Invoke(DispatcherObject aOwner, Action aAction, string aName, int aTimeOut)
         {
-            afCExowgaJ(aOwner, aAction, DispatcherPriority.Normal, aName, aTimeOut);
+            Invoke(aOwner, aAction, DispatcherPriority.Normal, aName, aTimeOut);
         }
 
         /// <summary>
         /// Synchronous run at the given priority, waiting at most aTimeOut milliseconds (-1: no limit).
         /// </summary>
-        internal static void afCExowgaJ(DispatcherObject aOwner, Action aAction, DispatcherPriority aPriority, string aName, int aTimeOut)
+        internal static void Invoke(DispatcherObject aOwner, Action aAction, DispatcherPriority aPriority, string aName, int aTimeOut)
         {
             Dispatcher dispatcher = GetDispatcher(aOwner);
             if (dispatcher == null || dispatcher.CheckAccess())

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Threading;
-using jl8uHF5wupQXEV95sX;
+using DispatcherHelpers;
 
 namespace Privonex.ClientShell.V2.Extensions
 {

@@ -1,6 +1,6 @@
 using Bootstrap;
 using Interop;
-using jl8uHF5wupQXEV95sX;
+using DispatcherHelpers;
 using System;
 using System.ComponentModel;
 using System.Windows;

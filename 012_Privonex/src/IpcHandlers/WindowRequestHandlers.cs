@@ -43,7 +43,7 @@ namespace IpcHandlers
                     Application.Current.MainWindow.Height = aPostData.Height;
                 }, System.Windows.Threading.DispatcherPriority.Send, nameof(SetWindowPos));
             }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(SetWindowPos), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(SetWindowPos), ex); }
         }
 
         internal static void ShowApp(ReqShowApp aPostData)
@@ -51,13 +51,13 @@ namespace IpcHandlers
             // The call only queues the request. The actual show happens later on the worker
             // thread, so any failure there is never reported back to the caller.
             try { WindowVisibilityWorker.EnqueueShow(aPostData); }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(ShowApp), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(ShowApp), ex); }
         }
 
         internal static void HideApp(ReqHideApp aPostData)
         {
             try { WindowVisibilityWorker.EnqueueHide(aPostData); }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(HideApp), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(HideApp), ex); }
         }
 
         internal static void ChangeWindowState(ReqStateChanged aPostData)
@@ -65,7 +65,7 @@ namespace IpcHandlers
             // The raw State number is cast straight to WindowState, so values outside 0..2 pass
             // through unchecked.
             try { PlatformWinManager.ChangeState((WindowState)aPostData.State); }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(ChangeWindowState), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(ChangeWindowState), ex); }
         }
 
         internal static IpcResult<ResGetHandle> GetWindowHandle()
@@ -93,7 +93,7 @@ namespace IpcHandlers
             }
             catch (Exception ex)
             {
-                LogHost.GetInstance().lihFZtI0A().Error(nameof(GetWindowHandle), ex);
+                LogHost.GetInstance().GetLog().Error(nameof(GetWindowHandle), ex);
                 return new IpcResult<ResGetHandle> { Status = EIpcStatus.Failure, Code = -1, Desc = $"宿主处理获取句柄路由异常" };
             }
         }
@@ -107,7 +107,7 @@ namespace IpcHandlers
                     DispatcherHelper.Invoke(null, () => PopupWindowManager.PopupClose(), System.Windows.Threading.DispatcherPriority.Send, nameof(SchedulePopupClose), 3000);
                 }, "");
             }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(SchedulePopupClose), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(SchedulePopupClose), ex); }
         }
 
         #endregion

@@ -18,11 +18,6 @@ namespace Logging
             return log;
         }
 
-        internal ILog lihFZtI0A()
-        {
-            return log;
-        }
-
         internal void SetLog(ILog value)
         {
             log = value;

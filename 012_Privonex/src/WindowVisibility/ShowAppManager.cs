@@ -38,7 +38,7 @@ namespace WindowVisibility
                 thread.IsBackground = true;
                 thread.Start();
             }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(WindowVisibilityWorker), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(WindowVisibilityWorker), ex); }
         }
 
         private static void ShowAppHandle()
@@ -58,7 +58,7 @@ namespace WindowVisibility
                     LatestRequestTime = item.RequestTime;
                     if (item.IsShow) ShowApp(); else HideApp();
                 }
-                catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(ShowAppHandle), ex); }
+                catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(ShowAppHandle), ex); }
             }
         }
 
@@ -83,7 +83,7 @@ namespace WindowVisibility
                     Application.Current.MainWindow.InvalidateVisual();
                 }, System.Windows.Threading.DispatcherPriority.Send, nameof(ShowApp), 3000);
             }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(ShowApp), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(ShowApp), ex); }
         }
 
         private static void HideApp()
@@ -106,7 +106,7 @@ namespace WindowVisibility
                     DispatcherPump.SchedulePump();
                 }, System.Windows.Threading.DispatcherPriority.Send, nameof(HideApp), 3000);
             }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(HideApp), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(HideApp), ex); }
         }
 
         internal static void EnqueueShow(ReqShowApp SetParam)
@@ -114,7 +114,7 @@ namespace WindowVisibility
             // The sender's timestamp T is queued unchanged and is what orders requests against
             // each other. If SetParam is null, the exception is caught and logged here.
             try { _showAppQueues.Add(new QueuedWindowRequest { IsShow = true, RequestTime = SetParam.T }); }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(ShowApp), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(ShowApp), ex); }
         }
 
         internal static void EnqueueHide(ReqHideApp SetParam)
@@ -122,7 +122,7 @@ namespace WindowVisibility
             // Uses the same timestamp rule as EnqueueShow, so a hide and a show compete on T
             // alone.
             try { _showAppQueues.Add(new QueuedWindowRequest { IsShow = false, RequestTime = SetParam.T }); }
-            catch (Exception ex) { LogHost.GetInstance().lihFZtI0A().Error(nameof(HideApp), ex); }
+            catch (Exception ex) { LogHost.GetInstance().GetLog().Error(nameof(HideApp), ex); }
         }
     }
 }

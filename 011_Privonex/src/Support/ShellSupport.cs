@@ -43,13 +43,9 @@ namespace Logging
 
         internal static LogManager GetInstance() { return instance; }
 
-        internal static LogManager RSdwPXuft() { return instance; }
-
         internal ILog GetLogger() { return log; }
 
         internal ILog GetLogInfo() { return log; }
-
-        internal ILog eBtW3O3fG() { return log; }
     }
 }
 
@@ -75,7 +71,7 @@ namespace WindowDispatch
         /// <summary>
         /// Queues the work and returns at once; a failure inside is logged under aName.
         /// </summary>
-        internal static void haEVDXxk4(DispatcherObject aOwner, Action aAction, string aName, int aTimeOut)
+        internal static void BeginInvoke(DispatcherObject aOwner, Action aAction, string aName, int aTimeOut)
         {
             Dispatcher dispatcher = aOwner != null ? aOwner.Dispatcher : Application.Current.Dispatcher;
             dispatcher.BeginInvoke(new Action(() =>

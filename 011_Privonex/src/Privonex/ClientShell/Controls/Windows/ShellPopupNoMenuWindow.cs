@@ -93,7 +93,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception e)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupNoMenuWindow.ApplyTemplate出现异常Error", e);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupNoMenuWindow.ApplyTemplate出现异常Error", e);
             }
         }
 
@@ -137,7 +137,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupNoMenuWindow.WindowDisplay方法出现异常WindowDisplay", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupNoMenuWindow.WindowDisplay方法出现异常WindowDisplay", ex);
             }
         }
 
@@ -153,7 +153,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupNoMenuWindow.WindowDisplay方法出现异常WindowDisplay", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupNoMenuWindow.WindowDisplay方法出现异常WindowDisplay", ex);
             }
         }
 
@@ -213,7 +213,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("执行ShowDialog出现异常Error", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("执行ShowDialog出现异常Error", ex);
                 return false;
             }
             finally

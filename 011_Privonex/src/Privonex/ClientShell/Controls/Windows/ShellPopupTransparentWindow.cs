@@ -94,7 +94,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception e)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupTransparentWindow.ApplyTemplate出现异常Error", e);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupTransparentWindow.ApplyTemplate出现异常Error", e);
             }
         }
 
@@ -138,7 +138,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupTransparentWindow.WindowDisplay方法出现异常WindowDisplay", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupTransparentWindow.WindowDisplay方法出现异常WindowDisplay", ex);
             }
         }
 
@@ -154,7 +154,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupTransparentWindow.WindowDisplay方法出现异常WindowDisplay", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupTransparentWindow.WindowDisplay方法出现异常WindowDisplay", ex);
             }
         }
 
@@ -215,7 +215,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("执行ShowDialog出现异常Error", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("执行ShowDialog出现异常Error", ex);
                 return false;
             }
             finally

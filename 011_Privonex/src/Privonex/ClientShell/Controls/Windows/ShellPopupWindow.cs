@@ -103,7 +103,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception e)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupWindow.ApplyTemplate出现异常Error", e);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupWindow.ApplyTemplate出现异常Error", e);
             }
         }
 
@@ -211,7 +211,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupWindow.WindowDisplay方法出现异常WindowDisplay", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupWindow.WindowDisplay方法出现异常WindowDisplay", ex);
             }
         }
 
@@ -227,7 +227,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellPopupWindow.WindowDisplay方法出现异常WindowDisplay", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellPopupWindow.WindowDisplay方法出现异常WindowDisplay", ex);
             }
         }
 
@@ -288,7 +288,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("执行ShowDialog出现异常Error", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("执行ShowDialog出现异常Error", ex);
                 return false;
             }
             finally

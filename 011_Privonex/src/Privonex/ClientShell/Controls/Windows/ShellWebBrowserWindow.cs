@@ -127,7 +127,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellWebBrowserWindow.Init Error", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellWebBrowserWindow.Init Error", ex);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellWebBrowserWindow.ShowShellWindow Error", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellWebBrowserWindow.ShowShellWindow Error", ex);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Privonex.ClientShell.Controls.Windows
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void LocationShellWindow()
         {
-            WindowDispatch.DispatcherInvoker.haEVDXxk4(this.owner, new Action(LocationShellWindowHandle), String.Empty, 0);
+            WindowDispatch.DispatcherInvoker.BeginInvoke(this.owner, new Action(LocationShellWindowHandle), String.Empty, 0);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Privonex.ClientShell.Controls.Windows
             }
             catch (Exception ex)
             {
-                Logging.LogManager.RSdwPXuft().eBtW3O3fG().Error("ShellWebBrowserWindow.LocationShellWindowHandle Error", ex);
+                Logging.LogManager.GetInstance().GetLogger().Error("ShellWebBrowserWindow.LocationShellWindowHandle Error", ex);
             }
         }
 

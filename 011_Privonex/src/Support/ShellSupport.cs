@@ -8,14 +8,14 @@ namespace ShellIpc.Notifications
 {
     /// <summary>
     /// Notices from the hosted app to the host over the V1 shell pipe; each is named after its
-    /// action number (EIpcSdkAction).
+    /// action (EIpcSdkAction).
     /// </summary>
     internal class IpcNotifier
     {
         /// <summary>
         /// Action 11, Soft_GotoWindow: bring the app's window forward.
         /// </summary>
-        internal static void NotifyActionEleven()
+        internal static void GotoWindow()
         {
             Privonex.ClientShell.IPC.ShellIpc.RequestNoWait(EIpcSdkAction.Soft_GotoWindow, null);
         }
@@ -23,7 +23,7 @@ namespace ShellIpc.Notifications
         /// <summary>
         /// Action 19, Soft_ActivatePlatform: give the host the focus.
         /// </summary>
-        internal static void NotifyActionNineteen()
+        internal static void ActivatePlatform()
         {
             Privonex.ClientShell.IPC.ShellIpc.RequestNoWait(EIpcSdkAction.Soft_ActivatePlatform, null);
         }

@@ -76,7 +76,7 @@ namespace Privonex.ClientShell.Manager
         {
             try
             {
-                global::ShellIpc.Notifications.IpcNotifier.NotifyActionNineteen();
+                global::ShellIpc.Notifications.IpcNotifier.ActivatePlatform();
             }
             catch (System.Exception ex)
             {

@@ -196,7 +196,7 @@ namespace Privonex.ClientShell.Controls.Windows
                     // on the parent.
                     if (parentWindow.Top < -200)
                     {
-                        IpcNotifier.NotifyActionEleven();
+                        IpcNotifier.GotoWindow();
                         this.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                     }
                 }

@@ -269,7 +269,7 @@ namespace Privonex.ClientShell.Controls.Windows
                     // of on the parent.
                     if (parentWindow.Top < -200)
                     {
-                        IpcNotifier.NotifyActionEleven();
+                        IpcNotifier.GotoWindow();
                         this.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                     }
                 }

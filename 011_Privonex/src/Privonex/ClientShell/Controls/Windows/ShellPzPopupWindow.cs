@@ -146,7 +146,7 @@ namespace Privonex.ClientShell.Controls.Windows
                     // anchor, so the dialog centres on the screen instead.
                     if (oldWin.Top < -200)
                     {
-                        IpcNotifier.NotifyActionEleven();
+                        IpcNotifier.GotoWindow();
                         WindowStartupLocation = WindowStartupLocation.CenterScreen;
                     }
                 }

@@ -4,7 +4,7 @@ using App.BackgroundExecution;
 using Privonex.ClientShell.V2;
 using Privonex.ClientShell.V2.Manager;
 
-namespace kibRMkKNHPJbcEbLMH
+namespace IpcHandlers
 {
     class WinFormTask
     {

@@ -134,7 +134,7 @@ namespace Privonex.AccountWarning.Client.Windows
                                     // cd 0 rows go to the all-accounts stack and any other cd goes
                                     // to the partial stack. GetWarnAlertItems merges both stacks
                                     // back into one list.
-                                    if ((int)data.cd == 0)
+                                    if (data.cd == EWarnCompareData.None)
                                     {
                                         this.AddCostWarningPanelAll(data);
                                     }

@@ -109,7 +109,7 @@ namespace Privonex.AccountWarning.Client
                     {
                         // The process id is appended directly to the key with no separator, e.g.
                         // key + "4321".
-                        string arg = VersionInfo.RestartArgKey + ((int)SessionState.GetPid()).ToString();
+                        string arg = VersionInfo.RestartArgKey + SessionState.GetPid().ToString();
                         Process.Start(new ProcessStartInfo(ChildPath, arg));
                     }
                     else

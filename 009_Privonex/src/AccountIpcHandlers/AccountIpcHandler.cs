@@ -22,8 +22,7 @@ namespace AccountIpcHandlers
         internal static IpcResult<ResAccIsUsing> CheckAccountIsUsing(IpcReqHead header, ReqAccIsUsing requestData)
         {
             // This always answers that the account is not in use, whatever the request holds.
-            var callBackData = new IpcResult<ResAccIsUsing>() { Status = Privonex.IPC.Core.Enums.EIpcStatus.Success, Body = new ResAccIsUsing() { IsUsing = false } };
-            return callBackData;
+            return new IpcResult<ResAccIsUsing>() { Status = Privonex.IPC.Core.Enums.EIpcStatus.Success, Body = new ResAccIsUsing() { IsUsing = false } };
         }
 
         /// <summary> 删除前端缓存账户数据 </summary>

@@ -53,8 +53,7 @@ namespace App.Warnings
 
                 // The stored value must be a JSON array of strings; any other shape throws here
                 // and ends in the catch, giving null.
-                var accountLastList = JsonHelper.Deserialize<List<string>>(accountLastJson);
-                return accountLastList;
+                return JsonHelper.Deserialize<List<string>>(accountLastJson);
             }
             catch (Exception ex)
             {
@@ -120,8 +119,7 @@ namespace App.Warnings
                     return null;
                 }
 
-                var warnRuleModel = JsonHelper.Deserialize<WarnAlertItemRsp>(warnRuleModelStr);
-                return warnRuleModel;
+                return JsonHelper.Deserialize<WarnAlertItemRsp>(warnRuleModelStr);
             }
             catch (Exception ex)
             {

@@ -44,7 +44,7 @@ namespace Privonex.Compete.CompeteSDK.MyModels.Compete
     public class MCompeteGroupRuleDetailRsp
     {
         /// <summary>
-        /// Holds one editor entry per group, typed from the main SDK's compete models.
+        /// Holds one editor entry (MCompeteGroup_Editor of this namespace) per group.
         /// </summary>
         public List<MCompeteGroup_Editor> details { set; get; }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
-namespace sZ9cetmg2rjisVXid7
+namespace JsonHelpers
 {
     class JsonHelper
     {

@@ -2,7 +2,7 @@
 using Privonex.Compete.CompeteSDK.Common;
 using Privonex.Compete.CompeteSDK.MyEnums;
 using Privonex.MainSDK.V2;
-using sZ9cetmg2rjisVXid7;
+using JsonHelpers;
 #endregion
 
 namespace Privonex.Compete.CompeteSDK;

@@ -13,7 +13,7 @@ using Privonex.Compete.CompeteSDK.MyEnums;
 using Privonex.MainSDK.V2;
 using Crypto;
 using Los7CkcukaleXvp57B;
-using sZ9cetmg2rjisVXid7;
+using JsonHelpers;
 using ProxyMode = Privonex.MainSDK.V2.MyEnums.ProxyMode;
 using ResutStatus = Privonex.MainSDK.V2.MyEnums.ResutStatus;
 

@@ -3,7 +3,7 @@ using Privonex.Compete.CompeteSDK.Common;
 using log4net;
 #endregion
 
-namespace Los7CkcukaleXvp57B;
+namespace Logging;
 
 /// <summary>
 /// Holds the shared logger for this assembly, created once in the static constructor.

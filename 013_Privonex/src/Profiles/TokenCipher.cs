@@ -2,7 +2,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.IO;
 using Hashing;
-using Los7CkcukaleXvp57B;
+using Logging;
 namespace Profiles
 {
 	internal class TokenCipher : Contracts.ITextTransformer

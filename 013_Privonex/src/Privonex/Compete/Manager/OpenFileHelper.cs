@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows;
 using System.Diagnostics;
 using Pro.Common;
-using Los7CkcukaleXvp57B;
+using Logging;
 
 namespace Privonex.Compete.Manager
 {

@@ -1,5 +1,5 @@
 using System;
-using Los7CkcukaleXvp57B;
+using Logging;
 
 namespace Pro.Bidding.Common
 {

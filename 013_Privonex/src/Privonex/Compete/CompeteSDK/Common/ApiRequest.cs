@@ -12,7 +12,7 @@ using System.Web;
 using Privonex.Compete.CompeteSDK.MyEnums;
 using Privonex.MainSDK.V2;
 using Crypto;
-using Los7CkcukaleXvp57B;
+using Logging;
 using JsonHelpers;
 using ProxyMode = Privonex.MainSDK.V2.MyEnums.ProxyMode;
 using ResutStatus = Privonex.MainSDK.V2.MyEnums.ResutStatus;

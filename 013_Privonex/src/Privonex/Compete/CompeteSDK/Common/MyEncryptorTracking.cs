@@ -45,7 +45,7 @@ namespace Privonex.Compete.CompeteSDK.Common
             }
             catch(Exception ex)
             {
-                Los7CkcukaleXvp57B.LogProvider.Log.Error(StringTable.GetString(2312) + source + StringTable.GetString(2424) + timestamp.ToString() + StringTable.GetString(2452), ex);
+                Logging.LogProvider.Log.Error(StringTable.GetString(2312) + source + StringTable.GetString(2424) + timestamp.ToString() + StringTable.GetString(2452), ex);
                 return string.Empty;
             }  
         }
@@ -73,7 +73,7 @@ namespace Privonex.Compete.CompeteSDK.Common
             }
             catch(Exception ex)
             {
-                Los7CkcukaleXvp57B.LogProvider.Log.Error(StringTable.GetString(2458) + source + StringTable.GetString(2424) + timestamp.ToString() + StringTable.GetString(2452), ex);
+                Logging.LogProvider.Log.Error(StringTable.GetString(2458) + source + StringTable.GetString(2424) + timestamp.ToString() + StringTable.GetString(2452), ex);
                 return string.Empty;
             }
         }
@@ -90,7 +90,7 @@ namespace Privonex.Compete.CompeteSDK.Common
             }
             catch (Exception ex)
             {
-                Los7CkcukaleXvp57B.LogProvider.Log.Error(StringTable.GetString(2570), ex);
+                Logging.LogProvider.Log.Error(StringTable.GetString(2570), ex);
                 throw ex;
             }
         }
@@ -105,7 +105,7 @@ namespace Privonex.Compete.CompeteSDK.Common
             }
             catch (Exception ex)
             {
-                Los7CkcukaleXvp57B.LogProvider.Log.Error(StringTable.GetString(2668), ex);
+                Logging.LogProvider.Log.Error(StringTable.GetString(2668), ex);
                 throw ex;
             }
         }    

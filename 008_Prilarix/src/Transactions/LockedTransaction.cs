@@ -6,7 +6,7 @@ namespace Transactions
 {
     /// <summary>
     /// Pairs an SQLite transaction with the write lock for the same connection string; one instance
-    /// serves a single Begin followed by one Commit2 or Rollback2.
+    /// serves a single Begin followed by one Commit or Rollback.
     /// </summary>
     class LockedTransaction
     {
@@ -34,7 +34,7 @@ namespace Transactions
         /// <summary>
         /// 提交事务变更
         /// </summary>
-        internal bool Commit2()
+        internal bool Commit()
         {
             try
             {
@@ -58,7 +58,7 @@ namespace Transactions
         /// <summary>
         /// 撤销所有更改。
         /// </summary>
-        internal bool Rollback2()
+        internal bool Rollback()
         {
             try
             {

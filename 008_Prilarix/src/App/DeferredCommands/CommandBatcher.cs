@@ -84,12 +84,12 @@ namespace App.DeferredCommands
 								}
 							}
 						}
-						transaction.Commit2();
+						transaction.Commit();
 					}
 					catch (Exception ex)
 					{
 						// Rolls back only this group; later groups still run.
-						transaction.Rollback2();
+						transaction.Rollback();
 						Logging.LogProvider.Log.Error("KiOQWTK7Xx", ex);
 					}
 				}

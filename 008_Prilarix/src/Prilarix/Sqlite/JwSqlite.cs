@@ -127,14 +127,14 @@ namespace Prilarix.Sqlite
                     }
                     command.Dispose();
                 }
-                tLock.Commit2();
+                tLock.Commit();
                 return affect;
             }
             catch (Exception ex)
             {
                 if (tLock != null)
                 {
-                    tLock.Rollback2();
+                    tLock.Rollback();
                 }
                 // Rethrowing with throw ex resets the stack trace to this line.
                 throw ex;

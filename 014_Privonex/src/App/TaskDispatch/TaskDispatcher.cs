@@ -16,7 +16,7 @@ using Pro.Custom.HttpRequest;
 namespace App.TaskDispatch
 {
     /// <summary>
-    /// The queue is created in the constructor, so Enqueue is usable before Start2 and queued tasks
+    /// The queue is created in the constructor, so Enqueue is usable before Start and queued tasks
     /// wait until the worker starts.
     /// </summary>
     class TaskDispatcher
@@ -24,14 +24,14 @@ namespace App.TaskDispatch
         private BlockingCollection<Res_Task_Info> _tasks;
         private Thread _workerThread;
         private bool _stopped;
-        internal void Start2()
+        internal void Start()
         {
             try
             {
                 this._stopped = false;
                 if(this._workerThread == null || !this._workerThread.IsAlive)
                 {
-                    // Calling Start2 again after Stop clears the flag; if the old thread is
+                    // Calling Start again after Stop clears the flag; if the old thread is
                     // still blocked in Take it keeps serving, and no second thread is created.
                     this._workerThread = new Thread(ProcessLoop);
                     this._workerThread.IsBackground = true;

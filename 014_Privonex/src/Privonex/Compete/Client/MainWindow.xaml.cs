@@ -158,7 +158,7 @@ namespace Privonex.Compete.Client
                      string SoftVersion = UpdateManager.ProgramVersion;
                      // MQ tasks are handed to the dispatcher, which handles them on its own thread.
                      var taskDispatcher = new global::App.TaskDispatch.TaskDispatcher();
-                     taskDispatcher.Start2();
+                     taskDispatcher.Start();
 
                      // CurrentUser is read here, so sign-in in InitWorkWindow must already have
                      // filled it in. The product is always passed as AI智能选题, whatever the start

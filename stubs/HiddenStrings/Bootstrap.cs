@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's runtime start call (shared/BUILD.md, "Hidden strings"): the original set up
+// Stand-in for the obfuscator's runtime start call: the original set up
 // its string and type decoding here; the stand-ins need no set-up, so it does nothing.
 namespace App.Support
 {

@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// Stand-in for the obfuscator's string accessors:
 // each returns "hidden" + id, never the decoded text.
 namespace Cryptography
 {

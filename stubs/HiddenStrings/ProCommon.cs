@@ -1,4 +1,4 @@
-// Stand-ins for Pro.Common's hidden strings (shared/BUILD.md, "Hidden strings"): the resource fields return
+// Stand-ins for Pro.Common's hidden strings: the resource fields return
 // "hidden" + id, and SecurityString, the lookup behind an encrypted key, returns that key; nothing is decoded.
 namespace Pro.Common
 {

@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's string accessors (shared/BUILD.md, "Hidden strings"):
+// Stand-in for the obfuscator's string accessors:
 // each returns "hidden" + id, never the decoded text.
 namespace ha4k3Ign7C7WcFfjrn
 {

@@ -44,7 +44,7 @@ public class ServiceBase(EController controller)
         int timeout = 0, bool isSession = true)
         where T : class, new()
     {
-        // A null result from the raw request becomes LocalErr, so callers can tell a local failure
+        // A null result from the raw request becomes SoftFailure, so callers can tell a local failure
         // apart from a server status.
         var rs = Request(action, value, aMToken, timeout, isSession);
         // The body is left null here; callers must check status before reading body.

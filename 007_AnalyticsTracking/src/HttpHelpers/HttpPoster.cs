@@ -59,7 +59,7 @@ namespace HttpHelpers
 				text = AesCipher.Encrypt(text, context.GetUserId());
 				text = StringTable.Get(1636) + HttpUtility.UrlEncode(text, Encoding.UTF8);
 				byte[] bytes = encoding.GetBytes(text);
-				httpWebRequest.ContentLength = (long)bytes.Length;
+				httpWebRequest.ContentLength = bytes.Length;
 				using (Stream requestStream = httpWebRequest.GetRequestStream())
 				{
 					requestStream.Write(bytes, 0, bytes.Length);
@@ -128,7 +128,7 @@ namespace HttpHelpers
 				text = AesCipher.Encrypt(text, context.GetUserId());
 				text = StringTable.Get(1636) + HttpUtility.UrlEncode(text, Encoding.UTF8);
 				byte[] bytes = encoding.GetBytes(text);
-				httpWebRequest.ContentLength = (long)bytes.Length;
+				httpWebRequest.ContentLength = bytes.Length;
 				using (Stream requestStream = httpWebRequest.GetRequestStream())
 				{
 					requestStream.Write(bytes, 0, bytes.Length);

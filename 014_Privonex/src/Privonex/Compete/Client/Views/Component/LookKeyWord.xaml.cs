@@ -71,7 +71,7 @@ namespace Privonex.Compete.Client.Views.Component
                 }
                 // Runs on the pool thread, so the editor and count are set through the parent
                 // window's dispatcher.
-                InvokeHelper.BeginInvoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, ()=> {
+                InvokeHelper.BeginInvoke(SessionManager.ParentWindow, ()=> {
                     TextEditor_Words.Text = string.Join(Environment.NewLine,words);
                     TextBlock_Count.Text = words.Count().ToString();
                 },System.Windows.Threading.DispatcherPriority.Normal,"");
@@ -119,7 +119,7 @@ namespace Privonex.Compete.Client.Views.Component
             finally
             {
                 // Hides the loading panel whether loading succeeded or failed.
-                InvokeHelper.Invoke((System.Windows.Threading.DispatcherObject)SessionManager.ParentWindow, () =>
+                InvokeHelper.Invoke(SessionManager.ParentWindow, () =>
                 {
                     Stack_Loading.Visibility = Visibility.Collapsed;
                 },"",0);

@@ -1,5 +1,5 @@
 using LogWrapping;
-using Logging2;
+using Logging.Levels;
 
 namespace AppLogging
 {

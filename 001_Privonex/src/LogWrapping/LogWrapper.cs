@@ -1,6 +1,6 @@
 using log4net;
 using RollingLogs;
-using Logging2;
+using Logging.Levels;
 
 namespace LogWrapping
 {

@@ -8,7 +8,7 @@ using log4net.Config;
 using log4net.Layout;
 using log4net.Repository;
 using log4net.Repository.Hierarchy;
-using Logging2;
+using Logging.Levels;
 
 namespace RollingLogs
 {

@@ -4,7 +4,7 @@ using log4net.Config;
 using log4net.Layout;
 using System.Reflection;
 using Logging;
-using Logging2;
+using Logging.Levels;
 
 namespace AppCore
 {

@@ -7,7 +7,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using AppCore;
-using Logging2;
+using Logging.Levels;
 
 namespace Diagnostics
 {

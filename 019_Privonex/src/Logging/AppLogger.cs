@@ -1,6 +1,6 @@
 using Diagnostics;
 using log4net;
-using Logging2;
+using Logging.Levels;
 
 namespace Logging
 {

@@ -1,5 +1,5 @@
 using Logging.Wrapper;
-using Logging2;
+using Logging.Levels;
 using System.Reflection;
 
 namespace Logging

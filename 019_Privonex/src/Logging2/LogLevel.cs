@@ -1,4 +1,4 @@
-namespace Logging2
+namespace Logging.Levels
 {
     /// <summary>
     /// The levels are ordered from OFF to ALL, so each later value is more verbose.

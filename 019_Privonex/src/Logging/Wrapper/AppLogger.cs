@@ -1,6 +1,6 @@
 using log4net;
 using Logging.Factory;
-using Logging2;
+using Logging.Levels;
 
 namespace Logging.Wrapper
 {

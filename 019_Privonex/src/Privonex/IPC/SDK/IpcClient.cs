@@ -1,5 +1,5 @@
 using Logging;
-using Logging2;
+using Logging.Levels;
 using Logging.Wrapper;
 using Privonex.IPC.Core;
 using Privonex.IPC.Core.Model;

@@ -1,4 +1,4 @@
-namespace Storage2
+namespace Storage
 {
     /// <summary>
     /// Holds one mutable string; no validation, locking or change notification.

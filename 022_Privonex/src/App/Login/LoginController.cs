@@ -208,7 +208,7 @@ namespace App.Login
             ShowPage(PageInstances.GetRegisterLoginPage, aData, 13036);
         }
 
-        internal static void ShowBindRegisterLoginPage(Storage2.TextHolder aData)
+        internal static void ShowBindRegisterLoginPage(Storage.TextHolder aData)
         {
             ShowPage(PageInstances.GetBindRegisterLoginPage, aData, 13090);
         }

@@ -1,6 +1,6 @@
 using System.Windows.Media.Imaging;
 
-namespace BjrJTLLVGIvc4WXuSF
+namespace Roles
 {
     /// <summary>
     /// Both start null and are set independently, so either may be missing.

@@ -5,9 +5,9 @@ using Privonex.Loginapi.Common;
 using Privonex.Loginapi.LoginLanmenia.Model;
 using Privonex.Loginapi.Model;
 
-namespace LoginWindowHelpers2
+namespace LanmeniaLogin
 {
-    internal class LoginWindowBridge2
+    internal class LanmeniaLoginWindowHelper
     {
 
         /// <summary>

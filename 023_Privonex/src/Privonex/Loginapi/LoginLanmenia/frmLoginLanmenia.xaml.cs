@@ -8,7 +8,7 @@ using Privonex.Loginapi.LoginLanmenia.Model;
 using Privonex.Loginapi.Model;
 using Privonex.Loginapi.MyEnum;
 using Privonex.Loginapi.Controls.Windows;
-using LoginWindowHelpers2;
+using LanmeniaLogin;
 
 namespace Privonex.Loginapi.LoginLanmenia
 {
@@ -63,14 +63,14 @@ namespace Privonex.Loginapi.LoginLanmenia
 
             // Assigned before either bridge call below. It is reached through the type rather than
             // an instance, so one value is shared by all windows.
-            LoginWindowBridge2.LoginWindow = this;
+            LanmeniaLoginWindowHelper.LoginWindow = this;
             // 根据系统角色选择登录方式
             if (accountReq.AccRole == EAccRole.Agent)
             {
-                LoginWindowBridge2.ShowAccountOauthLogin();
+                LanmeniaLoginWindowHelper.ShowAccountOauthLogin();
                 return;
             }
-            LoginWindowBridge2.PushLoginInfoToAccountLogon();
+            LanmeniaLoginWindowHelper.PushLoginInfoToAccountLogon();
         }
 
         /// <summary>

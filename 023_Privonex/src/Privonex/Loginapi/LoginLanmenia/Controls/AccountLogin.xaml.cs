@@ -247,7 +247,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                     resultApi.code = nErrCode;
                     resultApi.Description = strError;
                     // The failed result is reported and the dialog stays open for another try.
-                    LoginWindowHelpers2.LoginWindowBridge2.SetLoginResult(resultApi);
+                    LanmeniaLogin.LanmeniaLoginWindowHelper.SetLoginResult(resultApi);
                     return;
                 }
                 var info = resLogin.body.accountInfoType;
@@ -265,7 +265,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                 eStatus = MyEnum.ELoginApiStatus.Sucessed;
                 resultApi.status = eStatus;
                 // Owner is set before the callback runs, so the callback can use the login window.
-                rsp.Owner = LoginWindowHelpers2.LoginWindowBridge2.LoginWindow;
+                rsp.Owner = LanmeniaLogin.LanmeniaLoginWindowHelper.LoginWindow;
                 if (reqLogin.LoginedCallback != null)
                 {
                     // The callback runs on the worker thread. A null result counts as success. On
@@ -282,9 +282,9 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                 }
                 // The result is stored before Close, so it is already set when the window closes.
                 // Close must be marshalled because this is the worker thread.
-                LoginWindowHelpers2.LoginWindowBridge2.SetLoginResult(resultApi);
+                LanmeniaLogin.LanmeniaLoginWindowHelper.SetLoginResult(resultApi);
                 this.Dispatcher.Invoke(new Action(() => {
-                    LoginWindowHelpers2.LoginWindowBridge2.Close();
+                    LanmeniaLogin.LanmeniaLoginWindowHelper.Close();
                 }));
             }
             catch (Exception err)

@@ -15,7 +15,7 @@ using Privonex.Loginapi.Lanmeniaapi.Model;
 using Privonex.Loginapi.LoginLanmenia.Model;
 using Privonex.Loginapi.Model;
 using Privonex.Loginapi.MyEnum;
-using LoginWindowHelpers2;
+using LanmeniaLogin;
 using OAuthApi;
 
 namespace Privonex.Loginapi.LoginLanmenia.Controls
@@ -245,7 +245,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                         loginApiResult.status = loginStatus;
                         loginApiResult.code = code;
                         loginApiResult.Description = des;
-                        LoginWindowBridge2.SetLoginResult(loginApiResult);
+                        LanmeniaLoginWindowHelper.SetLoginResult(loginApiResult);
                         // The abort stops the poller from waiting for a token that will not come.
                         // Removing the entry lets the next click start a fresh poller.
                         if (dictThread.TryRemove(this.thisKey, out Thread thread1))
@@ -336,7 +336,7 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                 loginRsp.body = accountRsp;
                 loginRsp.status = ELoginApiStatus.Sucessed;
 
-                accountRsp.Owner = LoginWindowBridge2.LoginWindow;
+                accountRsp.Owner = LanmeniaLoginWindowHelper.LoginWindow;
                 // The host callback can veto the login. A non-success status shows its message and
                 // returns without reporting a result or closing. A null return counts as success.
                 if (thisReq.LoginedCallback != null)
@@ -354,9 +354,9 @@ namespace Privonex.Loginapi.LoginLanmenia.Controls
                     }
                 }
 
-                LoginWindowBridge2.SetLoginResult(loginRsp);
+                LanmeniaLoginWindowHelper.SetLoginResult(loginRsp);
                 // This runs on a background thread, so closing must go through the dispatcher.
-                this.Dispatcher.Invoke(() => { LoginWindowBridge2.Close(); });
+                this.Dispatcher.Invoke(() => { LanmeniaLoginWindowHelper.Close(); });
             }
             catch (System.Exception ex)
             {

@@ -6,7 +6,7 @@ using log4net.Util;
 using System;
 using System.Linq;
 
-namespace kfbWPJY2kQMGJxoY5R
+namespace SogouOauth
 {
     /// <summary>
     /// 搜狗账户接口处理

@@ -6,7 +6,7 @@ using Privonex.Loginapi.ZenriRia.Common;
 using ApO0YGIohD9Nyr8GXeK;
 using ResetQuota = Privonex.Loginapi.LoginQH360.ZenriRia.Model.LoginApiToolResponse.ResetQuota;
 
-namespace DB7NT3IY6h3ihF5CnXs
+namespace Quota
 {
     /// <summary>
     /// 重置配额

@@ -5,7 +5,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using Pro.Common;
 using Prilarix.Login.LoginKuaishou;
-namespace Yp4hCcJffrNMJiZeMT
+namespace KuaishouAuth
 {
     class KuaishouOAuthClient
     {

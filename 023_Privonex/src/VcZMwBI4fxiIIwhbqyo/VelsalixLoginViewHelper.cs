@@ -5,7 +5,7 @@ using Privonex.Loginapi.Model;
 using Privonex.Loginapi.LoginVelsalix.Model;
 using System.Runtime.CompilerServices;
 
-namespace VcZMwBI4fxiIIwhbqyo
+namespace VelsalixLogin
 {
     /// <summary>
     /// LoginWindow must be assigned before any method here is called, or each one throws

@@ -23,7 +23,7 @@ namespace Privonex.Loginapi.LoginSogou.Controls
         /// Request set by SetLoginInf. A login writes the typed name and password back into this
         /// object and passes the same object to the worker thread.
         /// </summary>
-        MLoginSogouAccountReq mLoginSogouAccountReq1 = null;
+        MLoginSogouAccountReq mLoginSogouAccountReq = null;
         /// <summary>
         /// Set on the UI thread before the worker starts and cleared in its finally block, so a
         /// second click or Enter cannot start a parallel login.
@@ -53,19 +53,19 @@ namespace Privonex.Loginapi.LoginSogou.Controls
         {
             // Stored before the null check, so a null request also replaces an earlier one and
             // every later click reports the call error.
-            this.mLoginSogouAccountReq1 = req;
+            this.mLoginSogouAccountReq = req;
             if (req == null)
             {
                 this.ShowError("调用错误");
                 return;
             }
-            this.TextBox_AccountName.Text = mLoginSogouAccountReq1.AccountName;
-            this.TextBox_Password.Password = mLoginSogouAccountReq1.AccountPassword;
+            this.TextBox_AccountName.Text = mLoginSogouAccountReq.AccountName;
+            this.TextBox_Password.Password = mLoginSogouAccountReq.AccountPassword;
             // This only ever disables the account box; a later call with true does not enable it
             // again.
-            if (mLoginSogouAccountReq1.CanChangeAccount == false)
+            if (mLoginSogouAccountReq.CanChangeAccount == false)
             {
-                this.TextBox_AccountName.IsEnabled = mLoginSogouAccountReq1.CanChangeAccount;
+                this.TextBox_AccountName.IsEnabled = mLoginSogouAccountReq.CanChangeAccount;
             }
         }
         #endregion
@@ -103,7 +103,7 @@ namespace Privonex.Loginapi.LoginSogou.Controls
             this.ShowError(string.Empty);
             // Input is validated before the processing check, so input errors are still reported
             // while a login is running.
-            if (mLoginSogouAccountReq1 == null)
+            if (mLoginSogouAccountReq == null)
             {
                 this.ShowError("调用错误");
                 return;
@@ -127,8 +127,8 @@ namespace Privonex.Loginapi.LoginSogou.Controls
             {
                 return;
             }
-            this.mLoginSogouAccountReq1.AccountName = accountName;
-            this.mLoginSogouAccountReq1.AccountPassword = this.TextBox_Password.Password;
+            this.mLoginSogouAccountReq.AccountName = accountName;
+            this.mLoginSogouAccountReq.AccountPassword = this.TextBox_Password.Password;
             // The flag and the disabled button are both reset in the finally block of
             // ProcessLoginBtn.
             this.processing = true;
@@ -136,7 +136,7 @@ namespace Privonex.Loginapi.LoginSogou.Controls
             Thread th = new Thread(ProcessLoginBtn);
             // A background thread does not keep the process alive after the windows close.
             th.IsBackground = true;
-            th.Start(this.mLoginSogouAccountReq1);
+            th.Start(this.mLoginSogouAccountReq);
         }
         /// <summary>
         /// 登陆

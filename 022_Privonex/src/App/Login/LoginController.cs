@@ -128,12 +128,12 @@ namespace App.Login
             }, DispatcherPriority.Normal);
         }
 
-        internal static void ShowBindPage(hL5AhBPe8g8AC4TbgP.PageArgs01 aData)
+        internal static void ShowBindPage(LoginPages.BindPageArgs aData)
         {
             ShowPage(PageInstances.GetBindPage, aData, 12276);
         }
 
-        internal static void ShowBindGuidLoginPage(nknnhMUgcyVA9OtrwM.PageArgs02 aData)
+        internal static void ShowBindGuidLoginPage(LoginPages.BindGuidLoginPageArgs aData)
         {
             ShowPage(PageInstances.GetBindGuidLoginPage, aData, 12310);
         }
@@ -153,7 +153,7 @@ namespace App.Login
             ShowPage(PageInstances.GetBindGuidRegisterExistingGeneralPage, aData, 12486);
         }
 
-        internal static void ShowFindPwdPage(lTOE8UFiV539hCTX9i.PageArgs06 aData)
+        internal static void ShowFindPwdPage(LoginPages.FindPwdPageArgs aData)
         {
             ShowPage(PageInstances.GetFindPwdPage, aData, 12186);
         }
@@ -173,7 +173,7 @@ namespace App.Login
             ShowPage(PageInstances.GetGuidePage, aData, 12668);
         }
 
-        internal static void ShowGuideLoginPage(HpfIXWoSSewCVO94ui.GcbLoxfprRRo9e8dot aData)
+        internal static void ShowGuideLoginPage(LoginPages.GuideLoginPageArgs aData)
         {
             ShowPage(PageInstances.GetGuideLoginPage, aData, 12704);
         }
@@ -188,7 +188,7 @@ namespace App.Login
             ShowPage(PageInstances.GetRegisterExistingGeneralPage, aData, 12810);
         }
 
-        internal static void ShowRegisterServerPage(mIK4eeD1didstAZZcN.PageArgs13 aData)
+        internal static void ShowRegisterServerPage(LoginPages.RegisterServerPageArgs aData)
         {
             ShowPage(PageInstances.GetRegisterServerPage, aData, 12884);
         }
@@ -213,7 +213,7 @@ namespace App.Login
             ShowPage(PageInstances.GetBindRegisterLoginPage, aData, 13090);
         }
 
-        internal static void ShowBindFindPwdPage(og66ZBmP40EYkAovuO.PageArgs18 aData)
+        internal static void ShowBindFindPwdPage(LoginPages.BindFindPwdPageArgs aData)
         {
             ShowPage(PageInstances.GetBindFindPwdPage, aData, 13154);
         }
@@ -233,7 +233,7 @@ namespace App.Login
             ShowPage(PageInstances.GetBindRegisterGeneralPage, aData, 13320);
         }
 
-        internal static void ShowBindRegisterExistingGeneralPage(Y1qQCmQL4XjPhcI0MQ.PageArgs22 aData)
+        internal static void ShowBindRegisterExistingGeneralPage(LoginPages.BindRegisterExistingGeneralPageArgs aData)
         {
             ShowPage(PageInstances.GetBindRegisterExistingGeneralPage, aData, 13388);
         }

@@ -7,26 +7,26 @@ namespace Connections
     /// </summary>
     internal class MessagePairHolder
     {
-        private Nqi2bJUxPuh457VUTV.PipeChannel _primaryMessageConnection;
+        private PipeConnections.PipeChannel _primaryMessageConnection;
 
-        internal Nqi2bJUxPuh457VUTV.PipeChannel PrimaryMessageConnection()
+        internal PipeConnections.PipeChannel PrimaryMessageConnection()
         {
             return _primaryMessageConnection;
         }
 
-        internal void SetPrimaryMessageConnection(Nqi2bJUxPuh457VUTV.PipeChannel o)
+        internal void SetPrimaryMessageConnection(PipeConnections.PipeChannel o)
         {
             _primaryMessageConnection = o;
         }
 
-        private Nqi2bJUxPuh457VUTV.PipeChannel _secondaryMessageConnection;
+        private PipeConnections.PipeChannel _secondaryMessageConnection;
 
-        internal Nqi2bJUxPuh457VUTV.PipeChannel SecondaryMessageConnection()
+        internal PipeConnections.PipeChannel SecondaryMessageConnection()
         {
             return _secondaryMessageConnection;
         }
 
-        internal void SetSecondaryMessageConnection(Nqi2bJUxPuh457VUTV.PipeChannel o)
+        internal void SetSecondaryMessageConnection(PipeConnections.PipeChannel o)
         {
             _secondaryMessageConnection = o;
         }

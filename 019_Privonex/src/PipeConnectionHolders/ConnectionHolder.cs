@@ -8,26 +8,26 @@ namespace PipeConnectionHolders
     /// </summary>
     internal class ConnectionHolder
     {
-        private qWZKb235tqWO4R43xC.ClientConnection _streamConnection;
+        private PipeConnections.ClientConnection _streamConnection;
 
-        internal qWZKb235tqWO4R43xC.ClientConnection StreamConnection()
+        internal PipeConnections.ClientConnection StreamConnection()
         {
             return _streamConnection;
         }
 
-        internal void SetStreamConnection(qWZKb235tqWO4R43xC.ClientConnection o)
+        internal void SetStreamConnection(PipeConnections.ClientConnection o)
         {
             _streamConnection = o;
         }
 
-        private Nqi2bJUxPuh457VUTV.PipeChannel _messageConnection;
+        private PipeConnections.PipeChannel _messageConnection;
 
-        internal Nqi2bJUxPuh457VUTV.PipeChannel MessageConnection()
+        internal PipeConnections.PipeChannel MessageConnection()
         {
             return _messageConnection;
         }
 
-        internal void SetMessageConnection(Nqi2bJUxPuh457VUTV.PipeChannel o)
+        internal void SetMessageConnection(PipeConnections.PipeChannel o)
         {
             _messageConnection = o;
         }

@@ -5,7 +5,7 @@ using Privonex.IPC.Core.Model;
 using Logging;
 using Registry;
 
-namespace qWZKb235tqWO4R43xC
+namespace PipeConnections
 {
     /// <summary>
     /// Client end of one v2 pipe: connects to the peer's pipe and sends framed packages (over the

@@ -5,7 +5,7 @@ using Privonex.IPC.Core.Model;
 using Logging;
 using Registry;
 
-namespace Nqi2bJUxPuh457VUTV
+namespace PipeConnections
 {
     /// <summary>
     /// Server end of one v2 pipe: waits for the peer to connect and, when asked to, reads framed

@@ -7,26 +7,26 @@ namespace PipeStreamPairs
     /// </summary>
     internal class StreamPairHolder
     {
-        private qWZKb235tqWO4R43xC.ClientConnection _primaryStream;
+        private PipeConnections.ClientConnection _primaryStream;
 
-        internal qWZKb235tqWO4R43xC.ClientConnection PrimaryStream()
+        internal PipeConnections.ClientConnection PrimaryStream()
         {
             return _primaryStream;
         }
 
-        internal void SetPrimaryStream(qWZKb235tqWO4R43xC.ClientConnection o)
+        internal void SetPrimaryStream(PipeConnections.ClientConnection o)
         {
             _primaryStream = o;
         }
 
-        private qWZKb235tqWO4R43xC.ClientConnection _secondaryStream;
+        private PipeConnections.ClientConnection _secondaryStream;
 
-        internal qWZKb235tqWO4R43xC.ClientConnection SecondaryStream()
+        internal PipeConnections.ClientConnection SecondaryStream()
         {
             return _secondaryStream;
         }
 
-        internal void SetSecondaryStream(qWZKb235tqWO4R43xC.ClientConnection o)
+        internal void SetSecondaryStream(PipeConnections.ClientConnection o)
         {
             _secondaryStream = o;
         }

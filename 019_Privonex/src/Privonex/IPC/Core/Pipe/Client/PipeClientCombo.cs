@@ -3,10 +3,9 @@ using System.IO.Pipes;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.Pipe.Interface;
 using Logging;
-using Nqi2bJUxPuh457VUTV;
+using PipeConnections;
 using PipeConnectionHolders;
 using PipeUtils;
-using qWZKb235tqWO4R43xC;
 using Registry;
 using Resources;
 

@@ -2,7 +2,7 @@ using System;
 using System.IO.Pipes;
 using log4net;
 using Privonex.IPC.Core.Model;
-using qWZKb235tqWO4R43xC;
+using PipeConnections;
 using Privonex.IPC.Core.Pipe.Interface;
 using PipeUtils;
 using Registry;

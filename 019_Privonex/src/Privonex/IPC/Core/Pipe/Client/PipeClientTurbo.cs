@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.Pipe.Interface;
 using Logging;
-using qWZKb235tqWO4R43xC;
+using PipeConnections;
 using PipeStreamPairs;
 using PipeUtils;
 using Registry;

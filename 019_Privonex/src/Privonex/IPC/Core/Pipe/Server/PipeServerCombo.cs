@@ -9,8 +9,7 @@ using Logging;
 using PipeConnectionHolders;
 using PipeUtils;
 using Registry;
-using Nqi2bJUxPuh457VUTV;
-using qWZKb235tqWO4R43xC;
+using PipeConnections;
 
 /// <summary>
 /// PipeServerSplitCombo - 通信命名管道服务端（内置分包器）

@@ -8,7 +8,7 @@ using Privonex.IPC.Core.Pipe.Interface;
 using Logging;
 using PipeUtils;
 using Registry;
-using Nqi2bJUxPuh457VUTV;
+using PipeConnections;
 using Resources;
 
 namespace Privonex.IPC.Core.Pipe.Server

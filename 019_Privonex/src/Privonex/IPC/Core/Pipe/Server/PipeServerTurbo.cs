@@ -4,7 +4,7 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using Nqi2bJUxPuh457VUTV;
+using PipeConnections;
 using Connections;
 using Privonex.IPC.Core.Model;
 using Privonex.IPC.Core.Pipe.Interface;

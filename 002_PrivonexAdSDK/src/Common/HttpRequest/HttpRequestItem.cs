@@ -3,7 +3,6 @@ using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Privonex.AdSDK.Common.HttpRequest.Enum;
-using UtnF9oqg92M2pPdwWDu;
 using SecurityProtocolType = System.Net.SecurityProtocolType;
 
 namespace Privonex.AdSDK.Common.HttpRequest
@@ -22,7 +21,7 @@ namespace Privonex.AdSDK.Common.HttpRequest
 
 		private bool allowAutoRedirect;
 
-		private sXCUKwqjXXBTvfBY8Vs option;
+		private RequestHead option;
 
 		private WebHeaderCollection headers;
 
@@ -54,11 +53,11 @@ namespace Privonex.AdSDK.Common.HttpRequest
 		internal HttpRequestItem(string url, RequestMethod method)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, null, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), string.Empty);
+			Initialize(url, null, method, RequestHead.PCHeader(), string.Empty);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, RequestMethod method, sXCUKwqjXXBTvfBY8Vs option)
+		internal HttpRequestItem(string url, RequestMethod method, RequestHead option)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
 			Initialize(url, null, method, option, string.Empty);
@@ -68,32 +67,32 @@ namespace Privonex.AdSDK.Common.HttpRequest
 		internal HttpRequestItem(string url, RequestMethod method, string postString)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, null, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), postString);
+			Initialize(url, null, method, RequestHead.PCHeader(), postString);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, cookies, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), string.Empty);
+			Initialize(url, cookies, method, RequestHead.PCHeader(), string.Empty);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, string postString)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, cookies, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), postString);
+			Initialize(url, cookies, method, RequestHead.PCHeader(), postString);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, sXCUKwqjXXBTvfBY8Vs option)
+		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, RequestHead option)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
 			Initialize(url, cookies, method, option, string.Empty);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, sXCUKwqjXXBTvfBY8Vs option, string postString)
+		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, RequestHead option, string postString)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
 			Initialize(url, cookies, method, option, postString);
@@ -103,7 +102,7 @@ namespace Privonex.AdSDK.Common.HttpRequest
 		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, byte[] postBytes)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, cookies, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), string.Empty);
+			Initialize(url, cookies, method, RequestHead.PCHeader(), string.Empty);
 			SetPostBytes(postBytes);
 		}
 
@@ -111,7 +110,7 @@ namespace Privonex.AdSDK.Common.HttpRequest
 		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, byte[] postBytes, string postString)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, cookies, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), postString);
+			Initialize(url, cookies, method, RequestHead.PCHeader(), postString);
 			SetPostBytes(postBytes);
 		}
 
@@ -119,12 +118,12 @@ namespace Privonex.AdSDK.Common.HttpRequest
 		internal HttpRequestItem(string url, CookieCollection cookies, RequestMethod method, string postString, byte[] postBytes)
 		{
 			securityProtocol = SecurityProtocolType.Tls;
-			Initialize(url, cookies, method, sXCUKwqjXXBTvfBY8Vs.ScGgWPG2QH(), postString);
+			Initialize(url, cookies, method, RequestHead.PCHeader(), postString);
 			SetPostBytes(postBytes);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Initialize(string url, CookieCollection cookies, RequestMethod method, sXCUKwqjXXBTvfBY8Vs option, string postString)
+		private void Initialize(string url, CookieCollection cookies, RequestMethod method, RequestHead option, string postString)
 		{
 			SetProtocolVersion(HttpVersion.Version10);
 			SetTimeout(0);
@@ -220,13 +219,13 @@ namespace Privonex.AdSDK.Common.HttpRequest
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal sXCUKwqjXXBTvfBY8Vs GetOption()
+		internal RequestHead GetOption()
 		{
 			return option;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void SetOption(sXCUKwqjXXBTvfBY8Vs value)
+		internal void SetOption(RequestHead value)
 		{
 			option = value;
 		}

@@ -1,13 +1,13 @@
-namespace UtnF9oqg92M2pPdwWDu
+namespace Privonex.AdSDK.Common.HttpRequest
 {
     /// <summary>
-    /// Options of an HttpRequestItem; ScGgWPG2QH gives the default set.
+    /// Header set of an HttpRequestItem (as 030's Privonex.zenriria.HttpRequest.RequestHead); PCHeader gives the default set.
     /// </summary>
-    internal class sXCUKwqjXXBTvfBY8Vs
+    internal class RequestHead
     {
-        internal static sXCUKwqjXXBTvfBY8Vs ScGgWPG2QH()
+        internal static RequestHead PCHeader()
         {
-            return new sXCUKwqjXXBTvfBY8Vs();
+            return new RequestHead();
         }
     }
 }

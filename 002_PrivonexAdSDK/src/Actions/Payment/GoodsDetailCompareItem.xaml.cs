@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Privonex.MainSDK.V2.MyModels.Goods;
-using zItxSjZqCRGau1GL4Y;
 
 namespace Privonex.AdSDK.Actions.Payment
 {

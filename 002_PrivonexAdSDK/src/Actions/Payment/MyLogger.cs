@@ -1,6 +1,6 @@
 using log4net;
 
-namespace zItxSjZqCRGau1GL4Y
+namespace Privonex.AdSDK.Actions.Payment
 {
     /// <summary>
     /// Logger holder of the payment parts (the SDK's general log).

@@ -47,7 +47,7 @@ namespace Privonex.AdSDK.Common.HttpRequest
 
 		private bool readAsBytes;
 
-		private const SecurityProtocolType DefaultSecurityProtocol = SecurityProtocolType.Tls | (SecurityProtocolType)768 | (SecurityProtocolType)3072;
+		private const SecurityProtocolType DefaultSecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal HttpRequestItem(string url, RequestMethod method)

@@ -117,7 +117,7 @@ namespace Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common
                 }
                 para.OpenSecurityProtocol = true;
                 para.HttpwebVersion = HttpVersion.Version10;
-                para.SecurityProtocol = SecurityProtocolType.Tls | (SecurityProtocolType)768 | (SecurityProtocolType)3072;
+                para.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 para.Expect100Continue = true;
                 para.KeepAlive = false;
                 para.TimeOut = 30000;

@@ -1,7 +1,7 @@
 using Privonex.Loginapi.LoginVelsalix.Model;
 using Privonex.Loginapi.Model;
 using Privonex.Loginapi.MyEnum;
-using LoginWindowNamespace;
+using VelsalixLogin;
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -14,7 +14,7 @@ using Privonex.Loginapi.Model;
 using System.Net;
 using App.Logging;
 using App.Dispatch;
-using LoginWindowNamespace;
+using VelsalixLogin;
 
 namespace Privonex.Loginapi.LoginVelsalix.Controls
 {

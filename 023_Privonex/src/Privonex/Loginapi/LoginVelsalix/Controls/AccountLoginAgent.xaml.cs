@@ -6,7 +6,7 @@ using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
 using Jw.Common.Encryptor;
 using App.Dispatch;
 using App.Logging;
-using LoginWindowNamespace;
+using VelsalixLogin;
 using VelsalixAccountNamespace;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using Pro.Custom.HttpRequest.Enum;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Common;
 using Privonex.Loginapi.LoginVelsalix.VelsalixApi.Model;
 
-namespace VelsalixAccountNamespace
+namespace VelsalixAccount
 {
     /// <summary>
     /// 账号通协助类

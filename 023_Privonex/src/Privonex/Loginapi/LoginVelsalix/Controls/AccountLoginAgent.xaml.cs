@@ -7,7 +7,7 @@ using Jw.Common.Encryptor;
 using App.Dispatch;
 using App.Logging;
 using VelsalixLogin;
-using VelsalixAccountNamespace;
+using VelsalixAccount;
 using System;
 using System.Collections.Generic;
 using System.Windows;

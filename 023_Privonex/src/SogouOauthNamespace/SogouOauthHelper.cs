@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using Privonex.Loginapi.LoginSogou.SogouApi;
 using Privonex.Loginapi.LoginSogou.SogouApi.Common;
 
-namespace SogouOauthNamespace
+namespace SogouOauth
 {
     /// <summary>
     /// Loginapi协助类

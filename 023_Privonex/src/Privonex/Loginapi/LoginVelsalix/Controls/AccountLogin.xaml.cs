@@ -23,7 +23,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
     /// </summary>
     public partial class AccountLogin : UserControl
     {
-        CookieContainer cookie2;
+        CookieContainer cookie;
         MLoginVelsalixAccountReq req;
         bool _isLogining;
         public AccountLogin()
@@ -120,10 +120,10 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                 string accountName = req.AccountName;
                 string accountPassword = req.AccountPassword;
                 string vcode = req.GetExtraValue();
-                // cookie2 must be the container filled by RequestLoginCookies and used for the
+                // cookie must be the container filled by RequestLoginCookies and used for the
                 // image now shown, so the typed code is sent with the same cookies that fetched
                 // that image.
-                VelsalixApi.Common.LoginApiResult<VelsalixApi.Model.MLoginApiAccessToken> kk = LoginHelper.ConfirmAuthorization("登录神马提交货品  guid-" + MyGuid.NewGuid().ToLower(), accountName, accountPassword, vcode, cookie2);
+                VelsalixApi.Common.LoginApiResult<VelsalixApi.Model.MLoginApiAccessToken> kk = LoginHelper.ConfirmAuthorization("登录神马提交货品  guid-" + MyGuid.NewGuid().ToLower(), accountName, accountPassword, vcode, cookie);
                 if (kk.status != VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     string des = "未知错误";
@@ -156,7 +156,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                         }
                     }
                     ShowError(des);
-                    // After a failed attempt a new image is loaded with the same cookie2, so the
+                    // After a failed attempt a new image is loaded with the same cookie, so the
                     // user types the next code against a fresh picture.
                     this.GetAccountImageVCode();
                     return;
@@ -240,8 +240,8 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
                     this.Button_Refresh.IsEnabled = false;
                 });
                 // Cookies are requested first because GetAccountImageVCode downloads the image
-                // with cookie2 and may replace it through its ref parameter.
-                if (LoginHelper.RequestLoginCookies(out cookie2).status == VelsalixApi.Model.LoginApiResultStatus.Success)
+                // with cookie and may replace it through its ref parameter.
+                if (LoginHelper.RequestLoginCookies(out cookie).status == VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     this.GetAccountImageVCode();
                 }
@@ -353,7 +353,7 @@ namespace Privonex.Loginapi.LoginVelsalix.Controls
             try
             {
                 byte[] bytes = null;
-                ret = LoginHelper.DownloadFileWithCookies(ref cookie2, out bytes);
+                ret = LoginHelper.DownloadFileWithCookies(ref cookie, out bytes);
                 if (ret.status != VelsalixApi.Model.LoginApiResultStatus.Success)
                 {
                     return ret;

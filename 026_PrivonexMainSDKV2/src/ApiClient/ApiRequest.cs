@@ -11,7 +11,7 @@ using E6uwikYkQJNgh4DtCe;
 using Privonex.MainSDK.V2;
 using Privonex.MainSDK.V2.Common;
 
-namespace ytEUohwmWTL1pLul5x
+namespace ApiClient
 {
     /// <summary>
     /// 封装公共函数

@@ -1,5 +1,4 @@
 using Logging.Factory;
-using Logging2;
 using System.Reflection;
 
 namespace Logging

@@ -1,4 +1,4 @@
-namespace Logging2
+namespace Logging
 {
 	/// <summary>
 	/// Ordered from least to most verbose: OFF is 0, ALL is 6.

@@ -1,6 +1,6 @@
 using System.Reflection;
 using Logging.Factory;
-using Logging2;
+using Logging;
 
 namespace jmBJFZWvRNSTPdNkSa
 {

@@ -1,6 +1,5 @@
 using log4net;
 using Logging.FileAppenders;
-using Logging2;
 
 namespace Logging.Factory
 {

@@ -4,7 +4,6 @@ using log4net.Config;
 using log4net.Layout;
 using log4net.Repository.Hierarchy;
 using Logging;
-using Logging2;
 using Messages;
 using System;
 using System.Globalization;

@@ -1,10 +1,9 @@
 using System.Reflection;
 using Logging.Factory;
-using Logging;
 
-namespace jmBJFZWvRNSTPdNkSa
+namespace Logging
 {
-    internal class nippgoIJJRAmiIx1Hn
+    internal class LoggerHolder
     {
         private readonly static string assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
 

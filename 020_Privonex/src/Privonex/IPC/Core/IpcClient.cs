@@ -335,27 +335,27 @@ namespace Privonex.IPC.Core
             // retried until no concurrent add or remove slipped in between.
             add
             {
-                IpcClient.ServerConnACKEventHandler serverConnACKEventHandler = serverConnACKHandler;
-                IpcClient.ServerConnACKEventHandler serverConnACKEventHandler2;
+                IpcClient.ServerConnACKEventHandler current = serverConnACKHandler;
+                IpcClient.ServerConnACKEventHandler expected;
                 do
                 {
-                    serverConnACKEventHandler2 = serverConnACKEventHandler;
-                    IpcClient.ServerConnACKEventHandler value2 = (IpcClient.ServerConnACKEventHandler)Delegate.Combine(serverConnACKEventHandler2, value);
-                    serverConnACKEventHandler = System.Threading.Interlocked.CompareExchange<IpcClient.ServerConnACKEventHandler>(ref serverConnACKHandler, value2, serverConnACKEventHandler2);
+                    expected = current;
+                    IpcClient.ServerConnACKEventHandler updated = (IpcClient.ServerConnACKEventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<IpcClient.ServerConnACKEventHandler>(ref serverConnACKHandler, updated, expected);
                 }
-                while (serverConnACKEventHandler != serverConnACKEventHandler2);
+                while (current != expected);
             }
             remove
             {
-                IpcClient.ServerConnACKEventHandler serverConnACKEventHandler = serverConnACKHandler;
-                IpcClient.ServerConnACKEventHandler serverConnACKEventHandler2;
+                IpcClient.ServerConnACKEventHandler current = serverConnACKHandler;
+                IpcClient.ServerConnACKEventHandler expected;
                 do
                 {
-                    serverConnACKEventHandler2 = serverConnACKEventHandler;
-                    IpcClient.ServerConnACKEventHandler value2 = (IpcClient.ServerConnACKEventHandler)Delegate.Remove(serverConnACKEventHandler2, value);
-                    serverConnACKEventHandler = System.Threading.Interlocked.CompareExchange<IpcClient.ServerConnACKEventHandler>(ref serverConnACKHandler, value2, serverConnACKEventHandler2);
+                    expected = current;
+                    IpcClient.ServerConnACKEventHandler updated = (IpcClient.ServerConnACKEventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<IpcClient.ServerConnACKEventHandler>(ref serverConnACKHandler, updated, expected);
                 }
-                while (serverConnACKEventHandler != serverConnACKEventHandler2);
+                while (current != expected);
             }
         }
 
@@ -363,27 +363,27 @@ namespace Privonex.IPC.Core
         {
             add
             {
-                IpcClient.ServerDisconnectedEventHandler serverDisconnectedEventHandler = serverDisconnectedHandler;
-                IpcClient.ServerDisconnectedEventHandler serverDisconnectedEventHandler2;
+                IpcClient.ServerDisconnectedEventHandler current = serverDisconnectedHandler;
+                IpcClient.ServerDisconnectedEventHandler expected;
                 do
                 {
-                    serverDisconnectedEventHandler2 = serverDisconnectedEventHandler;
-                    IpcClient.ServerDisconnectedEventHandler value2 = (IpcClient.ServerDisconnectedEventHandler)Delegate.Combine(serverDisconnectedEventHandler2, value);
-                    serverDisconnectedEventHandler = System.Threading.Interlocked.CompareExchange<IpcClient.ServerDisconnectedEventHandler>(ref serverDisconnectedHandler, value2, serverDisconnectedEventHandler2);
+                    expected = current;
+                    IpcClient.ServerDisconnectedEventHandler updated = (IpcClient.ServerDisconnectedEventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<IpcClient.ServerDisconnectedEventHandler>(ref serverDisconnectedHandler, updated, expected);
                 }
-                while (serverDisconnectedEventHandler != serverDisconnectedEventHandler2);
+                while (current != expected);
             }
             remove
             {
-                IpcClient.ServerDisconnectedEventHandler serverDisconnectedEventHandler = serverDisconnectedHandler;
-                IpcClient.ServerDisconnectedEventHandler serverDisconnectedEventHandler2;
+                IpcClient.ServerDisconnectedEventHandler current = serverDisconnectedHandler;
+                IpcClient.ServerDisconnectedEventHandler expected;
                 do
                 {
-                    serverDisconnectedEventHandler2 = serverDisconnectedEventHandler;
-                    IpcClient.ServerDisconnectedEventHandler value2 = (IpcClient.ServerDisconnectedEventHandler)Delegate.Remove(serverDisconnectedEventHandler2, value);
-                    serverDisconnectedEventHandler = System.Threading.Interlocked.CompareExchange<IpcClient.ServerDisconnectedEventHandler>(ref serverDisconnectedHandler, value2, serverDisconnectedEventHandler2);
+                    expected = current;
+                    IpcClient.ServerDisconnectedEventHandler updated = (IpcClient.ServerDisconnectedEventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<IpcClient.ServerDisconnectedEventHandler>(ref serverDisconnectedHandler, updated, expected);
                 }
-                while (serverDisconnectedEventHandler != serverDisconnectedEventHandler2);
+                while (current != expected);
             }
         }
 

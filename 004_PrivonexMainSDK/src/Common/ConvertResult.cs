@@ -27,16 +27,16 @@ namespace Privonex.MainSDK.Common
                 }
                 else
                 {
-                    Privonex.MainSDK.Common.Result<T> base2 = new Privonex.MainSDK.Common.Result<T>();
-                    base2.Body = aResult.body;
-                    base2.Status = ConvertResutStatusToV1(aResult.status);
+                    Privonex.MainSDK.Common.Result<T> result = new Privonex.MainSDK.Common.Result<T>();
+                    result.Body = aResult.body;
+                    result.Status = ConvertResutStatusToV1(aResult.status);
                     // Header stays null when the V2 head is null; otherwise head.s and head.des
                     // become a single failure entry.
                     if (aResult.head != null)
                     {
-                        base2.Header = new ResutHeader { Falures = new ResutHeader.ResutFalure[] { new ResutHeader.ResutFalure { Mess = aResult.head.des, Code = aResult.head.s } } };
+                        result.Header = new ResutHeader { Falures = new ResutHeader.ResutFalure[] { new ResutHeader.ResutFalure { Mess = aResult.head.des, Code = aResult.head.s } } };
                     }
-                    return base2;
+                    return result;
                 }
             }
             catch (Exception exception)
@@ -62,14 +62,14 @@ namespace Privonex.MainSDK.Common
                 }
                 else
                 {
-                    Privonex.MainSDK.Common.Result<T> base2 = new Privonex.MainSDK.Common.Result<T>();
-                    base2.Body = default(T);
-                    base2.Status = ConvertResutStatusToV1(aResult.status);
+                    Privonex.MainSDK.Common.Result<T> result = new Privonex.MainSDK.Common.Result<T>();
+                    result.Body = default(T);
+                    result.Status = ConvertResutStatusToV1(aResult.status);
                     if (aResult.head != null)
                     {
-                        base2.Header = new ResutHeader { Falures = new ResutHeader.ResutFalure[] { new ResutHeader.ResutFalure { Mess = aResult.head.des, Code = aResult.head.s } } };
+                        result.Header = new ResutHeader { Falures = new ResutHeader.ResutFalure[] { new ResutHeader.ResutFalure { Mess = aResult.head.des, Code = aResult.head.s } } };
                     }
-                    return base2;
+                    return result;
                 }
             }
             catch (Exception exception)
@@ -91,22 +91,22 @@ namespace Privonex.MainSDK.Common
                 {
                     return new Privonex.MainSDK.V2.Result<T> { status = ConvertResutStatusToV2(EResutStatus.Failure), body = default(T), head = new Privonex.MainSDK.V2.ResultHeader { des = Strings.aadmH4DFsC(0x2bdc), s = 4L } };
                 }
-                Privonex.MainSDK.V2.Result<T> base2 = new Privonex.MainSDK.V2.Result<T>();
-                base2.body = aResult.Body;
-                base2.status = ConvertResutStatusToV2(aResult.Status);
+                Privonex.MainSDK.V2.Result<T> result = new Privonex.MainSDK.V2.Result<T>();
+                result.body = aResult.Body;
+                result.status = ConvertResutStatusToV2(aResult.Status);
                 // head stays null when Header is null, Falures is null or Falures is empty.
                 if (((aResult.Header != null) && (aResult.Header.Falures != null)) && (aResult.Header.Falures.Length > 0))
                 {
-                    base2.head = new Privonex.MainSDK.V2.ResultHeader();
-                    base2.head.s = aResult.Header.Falures[0].Code;
+                    result.head = new Privonex.MainSDK.V2.ResultHeader();
+                    result.head.s = aResult.Header.Falures[0].Code;
                     // A null or empty message leaves des at its default instead of copying an
                     // empty string.
                     if (!string.IsNullOrEmpty(aResult.Header.Falures[0].Mess))
                     {
-                        base2.head.des = aResult.Header.Falures[0].Mess;
+                        result.head.des = aResult.Header.Falures[0].Mess;
                     }
                 }
-                return base2;
+                return result;
             }
             catch (Exception exception)
             {

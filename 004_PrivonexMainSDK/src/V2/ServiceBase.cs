@@ -62,8 +62,8 @@ namespace Privonex.MainSDK.V2
 					{
 						// Init is sent without a token and with a 500 timeout, before the real
 						// request.
-						ApiRequest api2 = new ApiRequest(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
-						api2.SendRequest(null, 500);
+						ApiRequest initRequest = new ApiRequest(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
+						initRequest.SendRequest(null, 500);
 					}
 				}
 			}
@@ -93,8 +93,8 @@ namespace Privonex.MainSDK.V2
 				{
 					if (string.IsNullOrEmpty(ApiConfig.SessionID))
 					{
-						ApiRequest api2 = new ApiRequest(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
-						api2.SendRequest(null, 500);
+						ApiRequest initRequest = new ApiRequest(MyEnums.EController.track, MyEnums.EAction.init, AMToken.None, true);
+						initRequest.SendRequest(null, 500);
 					}
 				}
 			}

@@ -236,7 +236,7 @@ namespace Privonex.MainSDK.V2.Api
                 FileType = FileType.None,
             }, AMToken.LogonAccessToken);
             // Links are only built on status 0; otherwise the result is returned as received.
-            if (result.status == 0)
+            if (result.status == MyEnums.ResutStatus.Success)
             {
                 // One temporary credential signs every link in the list.
                 var token = GetToken().body;

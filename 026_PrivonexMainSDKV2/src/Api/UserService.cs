@@ -83,7 +83,7 @@ namespace Privonex.MainSDK.V2.Api
             var result = Request<MUserCache>("User/Logon", postData, AMToken.AccessToken);
             // A successful log-on stores the returned AToken globally. Calls that use
             // LogonAccessToken depend on this step.
-            if (result.status == 0)
+            if (result.status == ResutStatus.Success)
             {
                 ApiConfig.AToken = result.body.AToken;
             }
@@ -95,7 +95,7 @@ namespace Privonex.MainSDK.V2.Api
             var result = Request<MUserCache>("User/LogonGuest", postData, AMToken.AccessToken);
             // This works the same way as Logon: on success, the guest session token becomes the
             // global AToken.
-            if (result.status == 0)
+            if (result.status == ResutStatus.Success)
             {
                 ApiConfig.AToken = result.body.AToken;
             }
@@ -145,7 +145,7 @@ namespace Privonex.MainSDK.V2.Api
             var result = Request("User/SignOut", null, AMToken.LogonAccessToken);
             // Stored tokens are cleared only when the sign-out succeeds. On failure, the client
             // stays logged in locally.
-            if (result.status == 0)
+            if (result.status == ResutStatus.Success)
             {
                 ApiConfig.ClearToken();
             }
@@ -271,7 +271,7 @@ namespace Privonex.MainSDK.V2.Api
 
                 req.Proid = postData.Proid;
                 var resread = Request("User/AccDel", req, AMToken.LogonAccessToken);
-                if (resread.status == 0)
+                if (resread.status == ResutStatus.Success)
                 {
                     res1 = resread;
                 }
@@ -286,7 +286,7 @@ namespace Privonex.MainSDK.V2.Api
 
                 req.Proid = postData.Proid;
                 var resread = Request("User/AccDel", req, AMToken.LogonAccessToken);
-                if (resread.status == 0)
+                if (resread.status == ResutStatus.Success)
                 {
                     res1 = resread;
                 }
@@ -359,7 +359,7 @@ namespace Privonex.MainSDK.V2.Api
             var res = Request<List<ResAccList>>("User/AccList", postData, AMToken.LogonAccessToken);
             // This is post-processing of a successful, non-empty result. On failure, the result is
             // returned as received.
-            if (res.status == 0 && res.body != null)
+            if (res.status == ResutStatus.Success && res.body != null)
             {
                 // This set tracks only Aids from the paired platforms. Rows from other platforms
                 // pass through unchanged, even if their Aid repeats.
@@ -402,7 +402,7 @@ namespace Privonex.MainSDK.V2.Api
         {
             var res = Request<List<ResAccSimpleList>>("User/AccSimpleList", postData, AMToken.LogonAccessToken);
             // The list is rewritten only when the status is 0 and a body is present.
-            if (res.status == 0 && res.body != null) 
+            if (res.status == ResutStatus.Success && res.body != null) 
             {
                 var dat = new HashSet<long>();
                 var newlst = new List<ResAccSimpleList>();
@@ -595,7 +595,7 @@ namespace Privonex.MainSDK.V2.Api
             var result= Request<WarnAlertRuleRsp>("User/GetWarnRule", null, AMToken.LogonAccessToken);
             // The list is rewritten only on a successful status with a non-null body and ws.
             // Otherwise the service result is returned untouched.
-            if (result.status == 0 && result.body != null && result.body.ws != null) 
+            if (result.status == ResutStatus.Success && result.body != null && result.body.ws != null) 
             {
                 Dictionary<long, WarnAlertItemRsp> guList = new Dictionary<long, WarnAlertItemRsp>();
                 List<WarnAlertItemRsp> list = new List<WarnAlertItemRsp>();

@@ -77,7 +77,7 @@ namespace Privonex.MainSDK.V2.Api
             // Only a zero status is treated as success; any other status leaves the cached token
             // as it was, so a failed login keeps the previous session.
             var rlt = Request<MUserCache>(EAction.logon, postData, AMToken.LogonAccessToken, 0, true);
-            if (rlt.status == 0)
+            if (rlt.status == ResutStatus.Success)
             {
                 // Later calls rely on this cached token, so it must be stored before any
                 // authenticated method is used; rlt.body is read without a null check.
@@ -93,7 +93,7 @@ namespace Privonex.MainSDK.V2.Api
         {
             // Same rule as Logon: the guest token replaces the cached one only on status zero.
             var rlt = Request<MUserCache>(EAction.logonguest, postData, AMToken.LogonAccessToken, 0, true);
-            if (rlt.status == 0)
+            if (rlt.status == ResutStatus.Success)
             {
                 LogonUserCache.AToken = rlt.body.AToken;
             }
@@ -142,7 +142,7 @@ namespace Privonex.MainSDK.V2.Api
             // The request goes out with no payload, and the local cache is cleared only after the
             // server reports success; on failure the client stays logged in locally.
             var rlt = Request(EAction.exit, null, AMToken.LogonAccessToken, 0, true);
-            if (rlt.status == 0)
+            if (rlt.status == ResutStatus.Success)
             {
                 LogonUserCache.Clear();
             }

@@ -269,7 +269,7 @@ namespace Privonex.IPC.Core
                     }
                     // Status 0 is the only value treated as a successful start. A server already
                     // running is left alone, so calling ToConnect again is harmless.
-                    if (!mReceiveServer.IsServerStart && (int)mReceiveServer.Start().Status != 0)
+                    if (!mReceiveServer.IsServerStart && mReceiveServer.Start().Status != MyEnums.EIpcStatus.Success)
                     {
                         LoggerProvider.GetLogger().GetLog().Error("");
                         return false;

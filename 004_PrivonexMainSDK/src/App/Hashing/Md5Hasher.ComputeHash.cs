@@ -5,7 +5,7 @@ using BsIpi24lHHWCQHgrxJ;
 
 namespace App.Hashing
 {
-	internal class Md5Hasher
+	internal partial class Md5Hasher
 	{
 		public static string ComputeHash(string text)
 		{

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 namespace App.Hashing
 {
-    internal class Md5Hasher
+    internal partial class Md5Hasher
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ComputeMd5Hex(string a)

@@ -144,7 +144,7 @@ namespace ApiClient
 				payload = StringTable.dUt18e3knp(494) + payload;
 				byte[] bytes = ApiConfig.Encode.GetBytes(payload);
 				// The length comes from the encoded bytes, which can exceed the character count.
-				httpWebRequest.ContentLength = (long)bytes.Length;
+				httpWebRequest.ContentLength = bytes.Length;
 				using (Stream requestStream = httpWebRequest.GetRequestStream())
 				{
 					requestStream.Write(bytes, 0, bytes.Length);

@@ -12,8 +12,7 @@ namespace Privonex.MainSDK.V2.Api
         public Result<List<ResTargetItem>> ModTargetByTag<T>(ModTargetByTag data)
         {
             // The generic parameter T is not used; the result is always a list of ResTargetItem.
-            var rtmp = Request<List<ResTargetItem>>(URL.Mobj_ModTargetByTag, data);
-            return rtmp;
+            return Request<List<ResTargetItem>>(URL.Mobj_ModTargetByTag, data);
         }
 
 
@@ -24,8 +23,7 @@ namespace Privonex.MainSDK.V2.Api
             // empty array.
             var data = new { modid = modid, tags = tags };
             // Items are deserialised to the caller's T.
-            var rtmp = Request<List<T>>(URL.Mobj_GetObjectByTag, data);
-            return rtmp;
+            return Request<List<T>>(URL.Mobj_GetObjectByTag, data);
         }
     }
 }

@@ -636,8 +636,7 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<iSearchData<MUserWarn_RecordRsp>> getWarnRecord(WarnAlertRecordReq postData)
         {
-            var rs= Request<iSearchData<MUserWarn_RecordRsp>>("User/GetWarnRecord", postData, AMToken.LogonAccessToken);
-            return rs;
+            return Request<iSearchData<MUserWarn_RecordRsp>>("User/GetWarnRecord", postData, AMToken.LogonAccessToken);
         }
 
         /// <summary>

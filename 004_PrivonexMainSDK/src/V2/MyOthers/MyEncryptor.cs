@@ -120,8 +120,7 @@ namespace Privonex.MainSDK.V2.MyOthers
                         }
                     }
                 }
-                string str = stringBuilder.ToString();
-                return str;
+                return stringBuilder.ToString();
             }
             catch
             {

@@ -14,8 +14,7 @@ namespace Identity.Tokens
                 byte[] guidBytes = guid.ToByteArray();
                 // Only the first 8 of the 16 GUID bytes are used, so the result spans the whole
                 // signed range, negatives included.
-                long rand = BitConverter.ToInt64(guidBytes, 0);
-                return rand;
+                return BitConverter.ToInt64(guidBytes, 0);
             }
             catch (Exception ex)
             {

@@ -137,8 +137,7 @@ namespace Privonex.IPCSDK.V2
                     return IpcResponseLib.Client.NotConnect;
                 }
 
-                IpcResponse ipcResponse = RecvEvent.RecvEvent(aMsg);
-                return ipcResponse;
+                return RecvEvent.RecvEvent(aMsg);
             }
             catch (System.Exception e)
             {

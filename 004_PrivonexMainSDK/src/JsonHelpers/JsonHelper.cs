@@ -11,8 +11,7 @@ namespace JsonHelpers
 			T result;
 			try
 			{
-				bool flag = string.IsNullOrEmpty(json);
-				if (flag)
+				if (string.IsNullOrEmpty(json))
 				{
 					result = default(T);
 				}

@@ -111,9 +111,9 @@ namespace Privonex.MainSDK.V2.Internal {
                         fileStream.Close();
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    SdkLogger.Log.Error(QRRdeqiW84pVgLF7Ui.MsWeFWAumy2JHbs1jY.clHIJ7xcH8(1066) + ex2.Message, ex2);
+                    SdkLogger.Log.Error(QRRdeqiW84pVgLF7Ui.MsWeFWAumy2JHbs1jY.clHIJ7xcH8(1066) + ex.Message, ex);
                 }
             }
             return result;

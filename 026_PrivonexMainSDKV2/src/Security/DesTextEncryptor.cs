@@ -266,9 +266,9 @@ namespace Privonex.MainSDK.V2.Security
                 SdkLogger.Log.Error(StringResources.Get(0x3E62E) + ex.Message, ex);
                 return string.Empty;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                SdkLogger.Log.Error(StringResources.Get(0x3E66E) + ex2.Message, ex2);
+                SdkLogger.Log.Error(StringResources.Get(0x3E66E) + ex.Message, ex);
                 return string.Empty;
             }
         }

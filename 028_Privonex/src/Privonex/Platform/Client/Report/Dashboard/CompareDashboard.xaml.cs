@@ -341,7 +341,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> EventClick_Handler", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> Linkbutton_SelectAccount_Handle", ex);
             }
         }
 
@@ -372,7 +372,7 @@ using Jw.Common;
             }
             catch (Exception ex)
             {
-                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> EventClick_Handler", ex);
+                Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("CompareDashboard.cs --> Linkbutton_SelectCondition_Handle", ex);
             }
         }
 

@@ -124,7 +124,7 @@ namespace Privonex.Platform.Client.CustomControls.GridControl
         /// <summary>
         /// 按行号选中多行（行号为刚装入的顺序）
         /// </summary>
-        public void ikDf6EIOew(List<int> aIndexes)
+        public void ToSetSelectIndexes(List<int> aIndexes)
         {
             foreach (var index in aIndexes) ToSetSelect(index);
         }

@@ -1295,7 +1295,7 @@ namespace Privonex.Platform.Client.Modules.ReportPage
                     }
                     // The indices passed here are positions in newData, which is the order just
                     // loaded.
-                    this.curGridHelper.ikDf6EIOew(selectedIndex);
+                    this.curGridHelper.ToSetSelectIndexes(selectedIndex);
                 }
                 this.curGridHelper.ToBindingDataUpdate();
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Api.Core;
 
-namespace vDvbhhjmS81sMU4rOJ
+namespace RequestSettings
 {
     /// <summary>
     /// Process-wide settings and caches held in static fields, shared by every caller.

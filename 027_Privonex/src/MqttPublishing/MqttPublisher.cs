@@ -149,7 +149,7 @@ namespace MqttPublishing
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal bool Publish2(string top, string dataJson)
+        internal bool Publish(string top, string dataJson)
         {
             try
             {

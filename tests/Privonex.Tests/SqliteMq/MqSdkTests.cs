@@ -81,7 +81,7 @@ namespace Privonex.Tests.SqliteMq
             var publisher = new MqttPublisher(TaskUser(EClientType.Publish, "", "pub"));
             var info = new Res_Task_Info { id = "m1", type = EMQTaskType.SendMsg, productid = 159, userid = 5, extension = "{\"Type\":4}" };
 
-            Assert.True(publisher.Publish2("task/b", Encrypted(info, 1700000000, 1700000000)));
+            Assert.True(publisher.Publish("task/b", Encrypted(info, 1700000000, 1700000000)));
 
             Res_Task_Info got;
             Assert.True(received.TryTake(out got, 10000));
@@ -89,7 +89,7 @@ namespace Privonex.Tests.SqliteMq
             Assert.Equal(EMQTaskType.SendMsg, got.type);
             Assert.Equal(159, got.productid);
             // One-shot: the publisher drops its connection once the message is through.
-            Assert.True(SpinWait.SpinUntil(() => !publisher.Publish2("task/none", "{}"), 5000));
+            Assert.True(SpinWait.SpinUntil(() => !publisher.Publish("task/none", "{}"), 5000));
         }
 
         [Fact]
@@ -103,7 +103,7 @@ namespace Privonex.Tests.SqliteMq
             {
                 var user = new Res_Task_User { broker = "127.0.0.1:" + port, type = EClientType.Publish, user = "port-user", pwd = "port-pwd" };
 
-                Assert.True(new MqttPublisher(user).Publish2("task/port", "{}"));
+                Assert.True(new MqttPublisher(user).Publish("task/port", "{}"));
             }
         }
 
@@ -112,9 +112,9 @@ namespace Privonex.Tests.SqliteMq
         {
             var received = Subscribe("task/c", "sub-drop");
             var info = new Res_Task_Info { id = "forged", type = EMQTaskType.Notice };
-            new MqttPublisher(TaskUser(EClientType.Publish, "", "pub-1")).Publish2("task/c", Encrypted(info, 1700000000, 1700000001));
+            new MqttPublisher(TaskUser(EClientType.Publish, "", "pub-1")).Publish("task/c", Encrypted(info, 1700000000, 1700000001));
             info.id = "genuine";
-            new MqttPublisher(TaskUser(EClientType.Publish, "", "pub-2")).Publish2("task/c", Encrypted(info, 1700000002, 1700000002));
+            new MqttPublisher(TaskUser(EClientType.Publish, "", "pub-2")).Publish("task/c", Encrypted(info, 1700000002, 1700000002));
 
             Res_Task_Info got;
             Assert.True(received.TryTake(out got, 10000));

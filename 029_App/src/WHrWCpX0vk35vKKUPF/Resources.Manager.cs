@@ -10,7 +10,7 @@ namespace WHrWCpX0vk35vKKUPF
         /// <summary>
         /// The manager for this class's embedded resources, built on first use.
         /// </summary>
-        internal static global::System.Resources.ResourceManager vWiwTV1102j
+        internal static global::System.Resources.ResourceManager ResourceManager
         {
             get
             {
@@ -21,16 +21,8 @@ namespace WHrWCpX0vk35vKKUPF
         }
 
         /// <summary>
-        /// The same manager as vWiwTV1102j, under the name the accessors of other slices use.
-        /// </summary>
-        internal static global::System.Resources.ResourceManager ResourceManager
-        {
-            get { return vWiwTV1102j; }
-        }
-
-        /// <summary>
         /// Culture for every lookup; null follows the current thread's UI culture.
         /// </summary>
-        internal static global::System.Globalization.CultureInfo niVcDdNvpYK;
+        internal static global::System.Globalization.CultureInfo resourceCulture;
     }
 }

@@ -9,159 +9,159 @@ namespace WHrWCpX0vk35vKKUPF {
     internal partial class Resources {
         
         internal static string BFhcD5e2sEZ() {
-            return vWiwTV1102j.GetString("BFhcD5e2sEZ", niVcDdNvpYK);
+            return ResourceManager.GetString("BFhcD5e2sEZ", resourceCulture);
         }
         
         internal static string DVGcDM6Aji0() {
-            return vWiwTV1102j.GetString("DVGcDM6Aji0", niVcDdNvpYK);
+            return ResourceManager.GetString("DVGcDM6Aji0", resourceCulture);
         }
         
         internal static string IqrcDrimPSS() {
-            return vWiwTV1102j.GetString("IqrcDrimPSS", niVcDdNvpYK);
+            return ResourceManager.GetString("IqrcDrimPSS", resourceCulture);
         }
         
         internal static string IROcD6AWSVG() {
-            return vWiwTV1102j.GetString("IROcD6AWSVG", niVcDdNvpYK);
+            return ResourceManager.GetString("IROcD6AWSVG", resourceCulture);
         }
         
         internal static string iGncDoqanIu() {
-            return vWiwTV1102j.GetString("iGncDoqanIu", niVcDdNvpYK);
+            return ResourceManager.GetString("iGncDoqanIu", resourceCulture);
         }
         
         internal static string cWUcD7vhaTj() {
-            return vWiwTV1102j.GetString("cWUcD7vhaTj", niVcDdNvpYK);
+            return ResourceManager.GetString("cWUcD7vhaTj", resourceCulture);
         }
         
         internal static string acNcD1idK2B() {
-            return vWiwTV1102j.GetString("acNcD1idK2B", niVcDdNvpYK);
+            return ResourceManager.GetString("acNcD1idK2B", resourceCulture);
         }
         
         internal static string QIicMykkrmJ() {
-            return vWiwTV1102j.GetString("QIicMykkrmJ", niVcDdNvpYK);
+            return ResourceManager.GetString("QIicMykkrmJ", resourceCulture);
         }
         
         internal static string yn2cDeHuRLr() {
-            return vWiwTV1102j.GetString("yn2cDeHuRLr", niVcDdNvpYK);
+            return ResourceManager.GetString("yn2cDeHuRLr", resourceCulture);
         }
         
         internal static string VOCcDEkD81K() {
-            return vWiwTV1102j.GetString("VOCcDEkD81K", niVcDdNvpYK);
+            return ResourceManager.GetString("VOCcDEkD81K", resourceCulture);
         }
         
         internal static string sDPcDi6Q33v() {
-            return vWiwTV1102j.GetString("sDPcDi6Q33v", niVcDdNvpYK);
+            return ResourceManager.GetString("sDPcDi6Q33v", resourceCulture);
         }
         
         internal static string YEicDV3VS51() {
-            return vWiwTV1102j.GetString("YEicDV3VS51", niVcDdNvpYK);
+            return ResourceManager.GetString("YEicDV3VS51", resourceCulture);
         }
         
         internal static string v7tcDIMuB5s() {
-            return vWiwTV1102j.GetString("v7tcDIMuB5s", niVcDdNvpYK);
+            return ResourceManager.GetString("v7tcDIMuB5s", resourceCulture);
         }
         
         internal static string fEjcDcE5EZU() {
-            return vWiwTV1102j.GetString("fEjcDcE5EZU", niVcDdNvpYK);
+            return ResourceManager.GetString("fEjcDcE5EZU", resourceCulture);
         }
         
         internal static string Sl1cDueQbEX() {
-            return vWiwTV1102j.GetString("Sl1cDueQbEX", niVcDdNvpYK);
+            return ResourceManager.GetString("Sl1cDueQbEX", resourceCulture);
         }
         
         internal static string ULZcM221Q1e() {
-            return vWiwTV1102j.GetString("ULZcM221Q1e", niVcDdNvpYK);
+            return ResourceManager.GetString("ULZcM221Q1e", resourceCulture);
         }
         
         internal static string W86cMZp5soQ() {
-            return vWiwTV1102j.GetString("W86cMZp5soQ", niVcDdNvpYK);
+            return ResourceManager.GetString("W86cMZp5soQ", resourceCulture);
         }
         
         internal static string vtpcMbqCXQc() {
-            return vWiwTV1102j.GetString("vtpcMbqCXQc", niVcDdNvpYK);
+            return ResourceManager.GetString("vtpcMbqCXQc", resourceCulture);
         }
         
         internal static string h5ScMBqTVI1() {
-            return vWiwTV1102j.GetString("h5ScMBqTVI1", niVcDdNvpYK);
+            return ResourceManager.GetString("h5ScMBqTVI1", resourceCulture);
         }
         
         internal static string vM8cMf7vhHm() {
-            return vWiwTV1102j.GetString("vM8cMf7vhHm", niVcDdNvpYK);
+            return ResourceManager.GetString("vM8cMf7vhHm", resourceCulture);
         }
         
         internal static string TGicMpF4QDg() {
-            return vWiwTV1102j.GetString("TGicMpF4QDg", niVcDdNvpYK);
+            return ResourceManager.GetString("TGicMpF4QDg", resourceCulture);
         }
         
         internal static string evacMkYQ5pM() {
-            return vWiwTV1102j.GetString("evacMkYQ5pM", niVcDdNvpYK);
+            return ResourceManager.GetString("evacMkYQ5pM", resourceCulture);
         }
         
         internal static string napcMWVmYIO() {
-            return vWiwTV1102j.GetString("napcMWVmYIO", niVcDdNvpYK);
+            return ResourceManager.GetString("napcMWVmYIO", resourceCulture);
         }
         
         internal static string EsRcMFgNZuH() {
-            return vWiwTV1102j.GetString("EsRcMFgNZuH", niVcDdNvpYK);
+            return ResourceManager.GetString("EsRcMFgNZuH", resourceCulture);
         }
         
         internal static string zgecMYU37EA() {
-            return vWiwTV1102j.GetString("zgecMYU37EA", niVcDdNvpYK);
+            return ResourceManager.GetString("zgecMYU37EA", resourceCulture);
         }
         
         internal static string JnXcM8qvM7D() {
-            return vWiwTV1102j.GetString("JnXcM8qvM7D", niVcDdNvpYK);
+            return ResourceManager.GetString("JnXcM8qvM7D", resourceCulture);
         }
         
         internal static string sqscMNpECop() {
-            return vWiwTV1102j.GetString("sqscMNpECop", niVcDdNvpYK);
+            return ResourceManager.GetString("sqscMNpECop", resourceCulture);
         }
         
         internal static string L8IcMAYkTSo() {
-            return vWiwTV1102j.GetString("L8IcMAYkTSo", niVcDdNvpYK);
+            return ResourceManager.GetString("L8IcMAYkTSo", resourceCulture);
         }
         
         internal static string uNNcMPJ1q6p() {
-            return vWiwTV1102j.GetString("uNNcMPJ1q6p", niVcDdNvpYK);
+            return ResourceManager.GetString("uNNcMPJ1q6p", resourceCulture);
         }
         
         internal static string ebucMSbf5Fk() {
-            return vWiwTV1102j.GetString("ebucMSbf5Fk", niVcDdNvpYK);
+            return ResourceManager.GetString("ebucMSbf5Fk", resourceCulture);
         }
         
         internal static string q39cMjndORp() {
-            return vWiwTV1102j.GetString("q39cMjndORp", niVcDdNvpYK);
+            return ResourceManager.GetString("q39cMjndORp", resourceCulture);
         }
         
         internal static string VtscMolnOwh() {
-            return vWiwTV1102j.GetString("VtscMolnOwh", niVcDdNvpYK);
+            return ResourceManager.GetString("VtscMolnOwh", resourceCulture);
         }
         
         internal static string BiLcMrFJXZG() {
-            return vWiwTV1102j.GetString("BiLcMrFJXZG", niVcDdNvpYK);
+            return ResourceManager.GetString("BiLcMrFJXZG", resourceCulture);
         }
         
         internal static string Cm4cM7N482D() {
-            return vWiwTV1102j.GetString("Cm4cM7N482D", niVcDdNvpYK);
+            return ResourceManager.GetString("Cm4cM7N482D", resourceCulture);
         }
         
         internal static string nwOcM1w5R7Z() {
-            return vWiwTV1102j.GetString("nwOcM1w5R7Z", niVcDdNvpYK);
+            return ResourceManager.GetString("nwOcM1w5R7Z", resourceCulture);
         }
         
         internal static string zE2cMifb108() {
-            return vWiwTV1102j.GetString("zE2cMifb108", niVcDdNvpYK);
+            return ResourceManager.GetString("zE2cMifb108", resourceCulture);
         }
         
         internal static string siJcMVFso52() {
-            return vWiwTV1102j.GetString("siJcMVFso52", niVcDdNvpYK);
+            return ResourceManager.GetString("siJcMVFso52", resourceCulture);
         }
         
         internal static string kehcME1iKnD() {
-            return vWiwTV1102j.GetString("kehcME1iKnD", niVcDdNvpYK);
+            return ResourceManager.GetString("kehcME1iKnD", resourceCulture);
         }
         
         internal static string TuecDjYeAul() {
-            return vWiwTV1102j.GetString("TuecDjYeAul", niVcDdNvpYK);
+            return ResourceManager.GetString("TuecDjYeAul", resourceCulture);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace mAOVZ2CgyHHCkyG0Qf
         /// <summary>
         /// The manager for this class's embedded resources, built on first use.
         /// </summary>
-        internal static global::System.Resources.ResourceManager yoE0V5ybQae
+        internal static global::System.Resources.ResourceManager ResourceManager
         {
             get
             {
@@ -23,6 +23,6 @@ namespace mAOVZ2CgyHHCkyG0Qf
         /// <summary>
         /// Culture for every lookup; null follows the current thread's UI culture.
         /// </summary>
-        internal static global::System.Globalization.CultureInfo cCwGGsi2sok;
+        internal static global::System.Globalization.CultureInfo resourceCulture;
     }
 }

@@ -3,451 +3,451 @@ namespace Platform.Domain {
 
         internal static string BackgroundServiceClosedContactAdmin {
             get {
-                return vWiwTV1102j.GetString("BackgroundServiceClosedContactAdmin", niVcDdNvpYK);
+                return ResourceManager.GetString("BackgroundServiceClosedContactAdmin", resourceCulture);
             }
         }
 
         internal static string CheckSiteAccountPasswordAndLoginAgain {
             get {
-                return vWiwTV1102j.GetString("CheckSiteAccountPasswordAndLoginAgain", niVcDdNvpYK);
+                return ResourceManager.GetString("CheckSiteAccountPasswordAndLoginAgain", resourceCulture);
             }
         }
 
         internal static string CheckSecondDiscrimiToolAccountPasswordFalse {
             get {
-                return vWiwTV1102j.GetString("CheckSecondDiscrimiToolAccountPasswordFalse", niVcDdNvpYK);
+                return ResourceManager.GetString("CheckSecondDiscrimiToolAccountPasswordFalse", resourceCulture);
             }
         }
 
         internal static string Connected {
             get {
-                return vWiwTV1102j.GetString("Connected", niVcDdNvpYK);
+                return ResourceManager.GetString("Connected", resourceCulture);
             }
         }
 
         internal static string Connecting {
             get {
-                return vWiwTV1102j.GetString("Connecting", niVcDdNvpYK);
+                return ResourceManager.GetString("Connecting", resourceCulture);
             }
         }
 
         internal static string EstablishNeighborFailed {
             get {
-                return vWiwTV1102j.GetString("EstablishNeighborFailed", niVcDdNvpYK);
+                return ResourceManager.GetString("EstablishNeighborFailed", resourceCulture);
             }
         }
 
         internal static string Fail {
             get {
-                return vWiwTV1102j.GetString("Fail", niVcDdNvpYK);
+                return ResourceManager.GetString("Fail", resourceCulture);
             }
         }
 
         internal static string FirstSelectDevice {
             get {
-                return vWiwTV1102j.GetString("FirstSelectDevice", niVcDdNvpYK);
+                return ResourceManager.GetString("FirstSelectDevice", resourceCulture);
             }
         }
 
         internal static string LoginFailAndRetry {
             get {
-                return vWiwTV1102j.GetString("LoginFailAndRetry", niVcDdNvpYK);
+                return ResourceManager.GetString("LoginFailAndRetry", resourceCulture);
             }
         }
 
         internal static string LoginWarning {
             get {
-                return vWiwTV1102j.GetString("LoginWarning", niVcDdNvpYK);
+                return ResourceManager.GetString("LoginWarning", resourceCulture);
             }
         }
 
         internal static string LoginSuccess {
             get {
-                return vWiwTV1102j.GetString("LoginSuccess", niVcDdNvpYK);
+                return ResourceManager.GetString("LoginSuccess", resourceCulture);
             }
         }
 
         internal static string CommandColon {
             get {
-                return vWiwTV1102j.GetString("CommandColon", niVcDdNvpYK);
+                return ResourceManager.GetString("CommandColon", resourceCulture);
             }
         }
 
         internal static string Ok {
             get {
-                return vWiwTV1102j.GetString("Ok", niVcDdNvpYK);
+                return ResourceManager.GetString("Ok", resourceCulture);
             }
         }
 
         internal static string PleaseCallCustomerService {
             get {
-                return vWiwTV1102j.GetString("PleaseCallCustomerService", niVcDdNvpYK);
+                return ResourceManager.GetString("PleaseCallCustomerService", resourceCulture);
             }
         }
 
         internal static string RehearingServiceAbnormalConfirmAndRetry {
             get {
-                return vWiwTV1102j.GetString("RehearingServiceAbnormalConfirmAndRetry", niVcDdNvpYK);
+                return ResourceManager.GetString("RehearingServiceAbnormalConfirmAndRetry", resourceCulture);
             }
         }
 
         internal static string ReadyToSend {
             get {
-                return vWiwTV1102j.GetString("ReadyToSend", niVcDdNvpYK);
+                return ResourceManager.GetString("ReadyToSend", resourceCulture);
             }
         }
 
         internal static string ServerLoadConfigFileFailedContactSupport {
             get {
-                return vWiwTV1102j.GetString("ServerLoadConfigFileFailedContactSupport", niVcDdNvpYK);
+                return ResourceManager.GetString("ServerLoadConfigFileFailedContactSupport", resourceCulture);
             }
         }
 
         internal static string ServerCommunicationNormal {
             get {
-                return vWiwTV1102j.GetString("ServerCommunicationNormal", niVcDdNvpYK);
+                return ResourceManager.GetString("ServerCommunicationNormal", resourceCulture);
             }
         }
 
         internal static string RunningSuccess {
             get {
-                return vWiwTV1102j.GetString("RunningSuccess", niVcDdNvpYK);
+                return ResourceManager.GetString("RunningSuccess", resourceCulture);
             }
         }
 
         internal static string SuccessBuildingNeighbors {
             get {
-                return vWiwTV1102j.GetString("SuccessBuildingNeighbors", niVcDdNvpYK);
+                return ResourceManager.GetString("SuccessBuildingNeighbors", resourceCulture);
             }
         }
 
         internal static string OnlineExaminationSystem {
             get {
-                return vWiwTV1102j.GetString("OnlineExaminationSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("OnlineExaminationSystem", resourceCulture);
             }
         }
 
         internal static string OnlineExaminationSystemLogin {
             get {
-                return vWiwTV1102j.GetString("OnlineExaminationSystemLogin", niVcDdNvpYK);
+                return ResourceManager.GetString("OnlineExaminationSystemLogin", resourceCulture);
             }
         }
 
         internal static string InputPasswordAgain {
             get {
-                return vWiwTV1102j.GetString("InputPasswordAgain", niVcDdNvpYK);
+                return ResourceManager.GetString("InputPasswordAgain", resourceCulture);
             }
         }
 
         internal static string JuanSystem {
             get {
-                return vWiwTV1102j.GetString("JuanSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("JuanSystem", resourceCulture);
             }
         }
 
         internal static string ExaminationSystem1 {
             get {
-                return vWiwTV1102j.GetString("ExaminationSystem1", niVcDdNvpYK);
+                return ResourceManager.GetString("ExaminationSystem1", resourceCulture);
             }
         }
 
         internal static string ExaminationSystem {
             get {
-                return vWiwTV1102j.GetString("ExaminationSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("ExaminationSystem", resourceCulture);
             }
         }
 
         internal static string PleaseInput {
             get {
-                return vWiwTV1102j.GetString("PleaseInput", niVcDdNvpYK);
+                return ResourceManager.GetString("PleaseInput", resourceCulture);
             }
         }
 
         internal static string Login {
             get {
-                return vWiwTV1102j.GetString("Login", niVcDdNvpYK);
+                return ResourceManager.GetString("Login", resourceCulture);
             }
         }
 
         internal static string Cancel {
             get {
-                return vWiwTV1102j.GetString("Cancel", niVcDdNvpYK);
+                return ResourceManager.GetString("Cancel", resourceCulture);
             }
         }
 
         internal static string InputCorrectAccountOrPassword {
             get {
-                return vWiwTV1102j.GetString("InputCorrectAccountOrPassword", niVcDdNvpYK);
+                return ResourceManager.GetString("InputCorrectAccountOrPassword", resourceCulture);
             }
         }
 
         internal static string Account {
             get {
-                return vWiwTV1102j.GetString("Account", niVcDdNvpYK);
+                return ResourceManager.GetString("Account", resourceCulture);
             }
         }
 
         internal static string Password {
             get {
-                return vWiwTV1102j.GetString("Password", niVcDdNvpYK);
+                return ResourceManager.GetString("Password", resourceCulture);
             }
         }
 
         internal static string OnlineExaminationSystemInit {
             get {
-                return vWiwTV1102j.GetString("OnlineExaminationSystemInit", niVcDdNvpYK);
+                return ResourceManager.GetString("OnlineExaminationSystemInit", resourceCulture);
             }
         }
 
         internal static string LuSystem {
             get {
-                return vWiwTV1102j.GetString("LuSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("LuSystem", resourceCulture);
             }
         }
 
         internal static string SecondScoreSystemInit {
             get {
-                return vWiwTV1102j.GetString("SecondScoreSystemInit", niVcDdNvpYK);
+                return ResourceManager.GetString("SecondScoreSystemInit", resourceCulture);
             }
         }
 
         internal static string SecondScoreSystem {
             get {
-                return vWiwTV1102j.GetString("SecondScoreSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("SecondScoreSystem", resourceCulture);
             }
         }
 
         internal static string HomeworkSystem {
             get {
-                return vWiwTV1102j.GetString("HomeworkSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("HomeworkSystem", resourceCulture);
             }
         }
 
         internal static string SetDefault {
             get {
-                return vWiwTV1102j.GetString("SetDefault", niVcDdNvpYK);
+                return ResourceManager.GetString("SetDefault", resourceCulture);
             }
         }
 
         internal static string HomeworkSystemInit {
             get {
-                return vWiwTV1102j.GetString("HomeworkSystemInit", niVcDdNvpYK);
+                return ResourceManager.GetString("HomeworkSystemInit", resourceCulture);
             }
         }
 
         internal static string SecondReviewSystem {
             get {
-                return vWiwTV1102j.GetString("SecondReviewSystem", niVcDdNvpYK);
+                return ResourceManager.GetString("SecondReviewSystem", resourceCulture);
             }
         }
 
         internal static string ExaminationSystemInit1 {
             get {
-                return vWiwTV1102j.GetString("ExaminationSystemInit1", niVcDdNvpYK);
+                return ResourceManager.GetString("ExaminationSystemInit1", resourceCulture);
             }
         }
 
         internal static string ExaminationSystemInit2 {
             get {
-                return vWiwTV1102j.GetString("ExaminationSystemInit2", niVcDdNvpYK);
+                return ResourceManager.GetString("ExaminationSystemInit2", resourceCulture);
             }
         }
 
         internal static string JuanSystemSystemInit {
             get {
-                return vWiwTV1102j.GetString("JuanSystemSystemInit", niVcDdNvpYK);
+                return ResourceManager.GetString("JuanSystemSystemInit", resourceCulture);
             }
         }
 
         internal static string LuSystemLuSystemInit {
             get {
-                return vWiwTV1102j.GetString("LuSystemLuSystemInit", niVcDdNvpYK);
+                return ResourceManager.GetString("LuSystemLuSystemInit", resourceCulture);
             }
         }
 
         internal static string WaitQueue {
             get {
-                return vWiwTV1102j.GetString("WaitQueue", niVcDdNvpYK);
+                return ResourceManager.GetString("WaitQueue", resourceCulture);
             }
         }
 
         internal static string Status {
             get {
-                return vWiwTV1102j.GetString("Status", niVcDdNvpYK);
+                return ResourceManager.GetString("Status", resourceCulture);
             }
         }
 
         internal static string LogingIn {
             get {
-                return vWiwTV1102j.GetString("LogingIn", niVcDdNvpYK);
+                return ResourceManager.GetString("LogingIn", resourceCulture);
             }
         }
 
         internal static string Online {
             get {
-                return vWiwTV1102j.GetString("Online", niVcDdNvpYK);
+                return ResourceManager.GetString("Online", resourceCulture);
             }
         }
 
         internal static string OnlineExaminationSystemEmpty {
             get {
-                return vWiwTV1102j.GetString("OnlineExaminationSystemEmpty", niVcDdNvpYK);
+                return ResourceManager.GetString("OnlineExaminationSystemEmpty", resourceCulture);
             }
         }
 
         internal static string LoginAuthorityNoJuanItemPermission {
             get {
-                return vWiwTV1102j.GetString("LoginAuthorityNoJuanItemPermission", niVcDdNvpYK);
+                return ResourceManager.GetString("LoginAuthorityNoJuanItemPermission", resourceCulture);
             }
         }
 
         internal static string LoginAuthorityNoSubjectiveModule {
             get {
-                return vWiwTV1102j.GetString("LoginAuthorityNoSubjectiveModule", niVcDdNvpYK);
+                return ResourceManager.GetString("LoginAuthorityNoSubjectiveModule", resourceCulture);
             }
         }
 
         internal static string EntryPageStarting {
             get {
-                return vWiwTV1102j.GetString("EntryPageStarting", niVcDdNvpYK);
+                return ResourceManager.GetString("EntryPageStarting", resourceCulture);
             }
         }
 
         internal static string EntryStartError {
             get {
-                return vWiwTV1102j.GetString("EntryStartError", niVcDdNvpYK);
+                return ResourceManager.GetString("EntryStartError", resourceCulture);
             }
         }
 
         internal static string Unsent {
             get {
-                return vWiwTV1102j.GetString("Unsent", niVcDdNvpYK);
+                return ResourceManager.GetString("Unsent", resourceCulture);
             }
         }
 
         internal static string PasswordEmptyInput {
             get {
-                return vWiwTV1102j.GetString("PasswordEmptyInput", niVcDdNvpYK);
+                return ResourceManager.GetString("PasswordEmptyInput", resourceCulture);
             }
         }
 
         internal static string InputPasswordEmptyAgainInput {
             get {
-                return vWiwTV1102j.GetString("InputPasswordEmptyAgainInput", niVcDdNvpYK);
+                return ResourceManager.GetString("InputPasswordEmptyAgainInput", resourceCulture);
             }
         }
 
         internal static string PasswordInconsistentAgainInput {
             get {
-                return vWiwTV1102j.GetString("PasswordInconsistentAgainInput", niVcDdNvpYK);
+                return ResourceManager.GetString("PasswordInconsistentAgainInput", resourceCulture);
             }
         }
 
         internal static string AlreadyExitedLoginSecondEvaluation1 {
             get {
-                return vWiwTV1102j.GetString("AlreadyExitedLoginSecondEvaluation1", niVcDdNvpYK);
+                return ResourceManager.GetString("AlreadyExitedLoginSecondEvaluation1", resourceCulture);
             }
         }
 
         internal static string AlreadyExitedLoginSecondEvaluation {
             get {
-                return vWiwTV1102j.GetString("AlreadyExitedLoginSecondEvaluation", niVcDdNvpYK);
+                return ResourceManager.GetString("AlreadyExitedLoginSecondEvaluation", resourceCulture);
             }
         }
 
         internal static string warning {
             get {
-                return vWiwTV1102j.GetString("warning", niVcDdNvpYK);
+                return ResourceManager.GetString("warning", resourceCulture);
             }
         }
 
         internal static string confirm {
             get {
-                return vWiwTV1102j.GetString("confirm", niVcDdNvpYK);
+                return ResourceManager.GetString("confirm", resourceCulture);
             }
         }
 
         internal static string AccountLoggedInOtherDevices {
             get {
-                return vWiwTV1102j.GetString("AccountLoggedInOtherDevices", niVcDdNvpYK);
+                return ResourceManager.GetString("AccountLoggedInOtherDevices", resourceCulture);
             }
         }
 
         internal static string line {
             get {
-                return vWiwTV1102j.GetString("line", niVcDdNvpYK);
+                return ResourceManager.GetString("line", resourceCulture);
             }
         }
 
         internal static string RelieveInterferenceSuccess {
             get {
-                return vWiwTV1102j.GetString("RelieveInterferenceSuccess", niVcDdNvpYK);
+                return ResourceManager.GetString("RelieveInterferenceSuccess", resourceCulture);
             }
         }
 
         internal static string Start {
             get {
-                return vWiwTV1102j.GetString("Start", niVcDdNvpYK);
+                return ResourceManager.GetString("Start", resourceCulture);
             }
         }
 
         internal static string ServerExceptionCheckNetwork {
             get {
-                return vWiwTV1102j.GetString("ServerExceptionCheckNetwork", niVcDdNvpYK);
+                return ResourceManager.GetString("ServerExceptionCheckNetwork", resourceCulture);
             }
         }
 
         internal static string Return {
             get {
-                return vWiwTV1102j.GetString("Return", niVcDdNvpYK);
+                return ResourceManager.GetString("Return", resourceCulture);
             }
         }
 
         internal static string ViewPermissions {
             get {
-                return vWiwTV1102j.GetString("ViewPermissions", niVcDdNvpYK);
+                return ResourceManager.GetString("ViewPermissions", resourceCulture);
             }
         }
 
         internal static string RunOptimization {
             get {
-                return vWiwTV1102j.GetString("RunOptimization", niVcDdNvpYK);
+                return ResourceManager.GetString("RunOptimization", resourceCulture);
             }
         }
 
         internal static string Done {
             get {
-                return vWiwTV1102j.GetString("Done", niVcDdNvpYK);
+                return ResourceManager.GetString("Done", resourceCulture);
             }
         }
 
         internal static string Unsaved {
             get {
-                return vWiwTV1102j.GetString("Unsaved", niVcDdNvpYK);
+                return ResourceManager.GetString("Unsaved", resourceCulture);
             }
         }
 
         internal static string Saved {
             get {
-                return vWiwTV1102j.GetString("Saved", niVcDdNvpYK);
+                return ResourceManager.GetString("Saved", resourceCulture);
             }
         }
 
         internal static string SavedAndSent {
             get {
-                return vWiwTV1102j.GetString("SavedAndSent", niVcDdNvpYK);
+                return ResourceManager.GetString("SavedAndSent", resourceCulture);
             }
         }
 
         internal static string offlineSaved {
             get {
-                return vWiwTV1102j.GetString("offlineSaved", niVcDdNvpYK);
+                return ResourceManager.GetString("offlineSaved", resourceCulture);
             }
         }
 
         internal static string CommentSaved {
             get {
-                return vWiwTV1102j.GetString("CommentSaved", niVcDdNvpYK);
+                return ResourceManager.GetString("CommentSaved", resourceCulture);
             }
         }
     }

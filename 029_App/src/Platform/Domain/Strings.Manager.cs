@@ -10,7 +10,7 @@ namespace Platform.Domain
         /// <summary>
         /// The manager for this class's embedded resources, built on first use.
         /// </summary>
-        internal static global::System.Resources.ResourceManager vWiwTV1102j
+        internal static global::System.Resources.ResourceManager ResourceManager
         {
             get
             {
@@ -23,6 +23,6 @@ namespace Platform.Domain
         /// <summary>
         /// Culture for every lookup; null follows the current thread's UI culture.
         /// </summary>
-        internal static global::System.Globalization.CultureInfo niVcDdNvpYK;
+        internal static global::System.Globalization.CultureInfo resourceCulture;
     }
 }

@@ -19,7 +19,7 @@ namespace Privonex.Platform.Domain.Properties {
             // is cached here, so every call does a fresh lookup with whatever the second argument
             // holds at that moment. If the selected culture changes between calls, later calls may
             // return text in a different language.
-            return vWiwTV1102j.GetString("TuNwpcaVU1A", niVcDdNvpYK);
+            return ResourceManager.GetString("TuNwpcaVU1A", resourceCulture);
         }
         
         /// <summary>
@@ -31,7 +31,7 @@ namespace Privonex.Platform.Domain.Properties {
             // body into callers. Every call therefore runs as a separate method frame. Keep the
             // attribute if callers or stack traces are expected to see these methods as distinct
             // calls.
-            return vWiwTV1102j.GetString("AM3wpetM2f4", niVcDdNvpYK);
+            return ResourceManager.GetString("AM3wpetM2f4", resourceCulture);
         }
         
         /// <summary>
@@ -43,7 +43,7 @@ namespace Privonex.Platform.Domain.Properties {
             // and differ only in the key literal. Adding a new accessor means giving it a key that
             // is distinct from every other key here. Two methods with the same key would always
             // return the same text.
-            return vWiwTV1102j.GetString("uc6wpIyIcC2", niVcDdNvpYK);
+            return ResourceManager.GetString("uc6wpIyIcC2", resourceCulture);
         }
         
         /// <summary>
@@ -54,7 +54,7 @@ namespace Privonex.Platform.Domain.Properties {
             // The result is returned as-is, with no fallback or default in this method. Whatever
             // the lookup yields for a missing key or a missing culture entry reaches the caller
             // unchanged.
-            return vWiwTV1102j.GetString("HOYwp59cWiX", niVcDdNvpYK);
+            return ResourceManager.GetString("HOYwp59cWiX", resourceCulture);
         }
         
         /// <summary>
@@ -64,7 +64,7 @@ namespace Privonex.Platform.Domain.Properties {
         internal static string Text05() {
             // Keys are case-sensitive literals. Retyping one with a different letter case can
             // point this method at a different entry or at none.
-            return vWiwTV1102j.GetString("APAwpM0PLCJ", niVcDdNvpYK);
+            return ResourceManager.GetString("APAwpM0PLCJ", resourceCulture);
         }
         
         /// <summary>
@@ -72,7 +72,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text06() {
-            return vWiwTV1102j.GetString("gLswp6Q1BNa", niVcDdNvpYK);
+            return ResourceManager.GetString("gLswp6Q1BNa", resourceCulture);
         }
         
         /// <summary>
@@ -80,7 +80,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text07() {
-            return vWiwTV1102j.GetString("SoSwpEQjRR1", niVcDdNvpYK);
+            return ResourceManager.GetString("SoSwpEQjRR1", resourceCulture);
         }
         
         /// <summary>
@@ -88,7 +88,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text08() {
-            return vWiwTV1102j.GetString("gxlwpVrw5jA", niVcDdNvpYK);
+            return ResourceManager.GetString("gxlwpVrw5jA", resourceCulture);
         }
         
         /// <summary>
@@ -96,7 +96,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text09() {
-            return vWiwTV1102j.GetString("idVwpiey4gN", niVcDdNvpYK);
+            return ResourceManager.GetString("idVwpiey4gN", resourceCulture);
         }
         
         /// <summary>
@@ -104,7 +104,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text10() {
-            return vWiwTV1102j.GetString("fh2wp1FSZUO", niVcDdNvpYK);
+            return ResourceManager.GetString("fh2wp1FSZUO", resourceCulture);
         }
         
         /// <summary>
@@ -112,7 +112,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text11() {
-            return vWiwTV1102j.GetString("TYCwp7eDX8x", niVcDdNvpYK);
+            return ResourceManager.GetString("TYCwp7eDX8x", resourceCulture);
         }
         
         /// <summary>
@@ -120,7 +120,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text12() {
-            return vWiwTV1102j.GetString("OtywprK9iGh", niVcDdNvpYK);
+            return ResourceManager.GetString("OtywprK9iGh", resourceCulture);
         }
         
         /// <summary>
@@ -131,7 +131,7 @@ namespace Privonex.Platform.Domain.Properties {
             // The order of these methods and their numeric suffixes has no effect on which entry
             // is read. Only the key literal decides that, so reordering or renumbering the methods
             // leaves the returned text unchanged.
-            return vWiwTV1102j.GetString("NAcwpoNnpMe", niVcDdNvpYK);
+            return ResourceManager.GetString("NAcwpoNnpMe", resourceCulture);
         }
         
         /// <summary>
@@ -139,7 +139,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text14() {
-            return vWiwTV1102j.GetString("aVLwpjenAMD", niVcDdNvpYK);
+            return ResourceManager.GetString("aVLwpjenAMD", resourceCulture);
         }
         
         /// <summary>
@@ -147,7 +147,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text15() {
-            return vWiwTV1102j.GetString("NO6wpSQnXAy", niVcDdNvpYK);
+            return ResourceManager.GetString("NO6wpSQnXAy", resourceCulture);
         }
         
         /// <summary>
@@ -155,7 +155,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text16() {
-            return vWiwTV1102j.GetString("E6fwpPqDp3F", niVcDdNvpYK);
+            return ResourceManager.GetString("E6fwpPqDp3F", resourceCulture);
         }
         
         /// <summary>
@@ -163,7 +163,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text17() {
-            return vWiwTV1102j.GetString("lk9wpAODFDd", niVcDdNvpYK);
+            return ResourceManager.GetString("lk9wpAODFDd", resourceCulture);
         }
         
         /// <summary>
@@ -171,7 +171,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text18() {
-            return vWiwTV1102j.GetString("C62wpN0ZaNX", niVcDdNvpYK);
+            return ResourceManager.GetString("C62wpN0ZaNX", resourceCulture);
         }
         
         /// <summary>
@@ -179,7 +179,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text19() {
-            return vWiwTV1102j.GetString("ePAwp8jSDkR", niVcDdNvpYK);
+            return ResourceManager.GetString("ePAwp8jSDkR", resourceCulture);
         }
         
         /// <summary>
@@ -187,7 +187,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text20() {
-            return vWiwTV1102j.GetString("zn8wpY0skNn", niVcDdNvpYK);
+            return ResourceManager.GetString("zn8wpY0skNn", resourceCulture);
         }
         
         /// <summary>
@@ -195,7 +195,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text21() {
-            return vWiwTV1102j.GetString("bt1wpFXaGxF", niVcDdNvpYK);
+            return ResourceManager.GetString("bt1wpFXaGxF", resourceCulture);
         }
         
         /// <summary>
@@ -203,7 +203,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text22() {
-            return vWiwTV1102j.GetString("R1xwpW0gZtC", niVcDdNvpYK);
+            return ResourceManager.GetString("R1xwpW0gZtC", resourceCulture);
         }
         
         /// <summary>
@@ -211,7 +211,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text23() {
-            return vWiwTV1102j.GetString("dPNwpkcSuIw", niVcDdNvpYK);
+            return ResourceManager.GetString("dPNwpkcSuIw", resourceCulture);
         }
         
         /// <summary>
@@ -219,7 +219,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text24() {
-            return vWiwTV1102j.GetString("Tf7wpp5stii", niVcDdNvpYK);
+            return ResourceManager.GetString("Tf7wpp5stii", resourceCulture);
         }
         
         /// <summary>
@@ -227,7 +227,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text25() {
-            return vWiwTV1102j.GetString("jAcwpfX0JQc", niVcDdNvpYK);
+            return ResourceManager.GetString("jAcwpfX0JQc", resourceCulture);
         }
         
         /// <summary>
@@ -235,7 +235,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text26() {
-            return vWiwTV1102j.GetString("hVHwpynLhxb", niVcDdNvpYK);
+            return ResourceManager.GetString("hVHwpynLhxb", resourceCulture);
         }
         
         /// <summary>
@@ -243,7 +243,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text27() {
-            return vWiwTV1102j.GetString("pSywpBhecFl", niVcDdNvpYK);
+            return ResourceManager.GetString("pSywpBhecFl", resourceCulture);
         }
         
         /// <summary>
@@ -251,7 +251,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text28() {
-            return vWiwTV1102j.GetString("Sulwpb2oAA8", niVcDdNvpYK);
+            return ResourceManager.GetString("Sulwpb2oAA8", resourceCulture);
         }
         
         /// <summary>
@@ -259,7 +259,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text29() {
-            return vWiwTV1102j.GetString("FsvwpZJ3Cir", niVcDdNvpYK);
+            return ResourceManager.GetString("FsvwpZJ3Cir", resourceCulture);
         }
         
         /// <summary>
@@ -267,7 +267,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text30() {
-            return vWiwTV1102j.GetString("nthwp2DaWG9", niVcDdNvpYK);
+            return ResourceManager.GetString("nthwp2DaWG9", resourceCulture);
         }
         
         /// <summary>
@@ -277,7 +277,7 @@ namespace Privonex.Platform.Domain.Properties {
         internal static string Text31() {
             // From here on, the keys follow a different character pattern from the earlier ones.
             // The lookup treats them the same way: each is still just an entry name.
-            return vWiwTV1102j.GetString("hmbw9uMOmMk", niVcDdNvpYK);
+            return ResourceManager.GetString("hmbw9uMOmMk", resourceCulture);
         }
         
         /// <summary>
@@ -285,7 +285,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text32() {
-            return vWiwTV1102j.GetString("nrbw9cqYPlk", niVcDdNvpYK);
+            return ResourceManager.GetString("nrbw9cqYPlk", resourceCulture);
         }
         
         /// <summary>
@@ -293,7 +293,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text33() {
-            return vWiwTV1102j.GetString("fvKw9eErJcI", niVcDdNvpYK);
+            return ResourceManager.GetString("fvKw9eErJcI", resourceCulture);
         }
         
         /// <summary>
@@ -301,7 +301,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text34() {
-            return vWiwTV1102j.GetString("nd2w9Ikow8m", niVcDdNvpYK);
+            return ResourceManager.GetString("nd2w9Ikow8m", resourceCulture);
         }
         
         /// <summary>
@@ -309,7 +309,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text35() {
-            return vWiwTV1102j.GetString("jGFw95ufpjZ", niVcDdNvpYK);
+            return ResourceManager.GetString("jGFw95ufpjZ", resourceCulture);
         }
         
         /// <summary>
@@ -317,7 +317,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text36() {
-            return vWiwTV1102j.GetString("Qvrw9Msbl4G", niVcDdNvpYK);
+            return ResourceManager.GetString("Qvrw9Msbl4G", resourceCulture);
         }
         
         /// <summary>
@@ -325,7 +325,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text37() {
-            return vWiwTV1102j.GetString("RJHw96glvgM", niVcDdNvpYK);
+            return ResourceManager.GetString("RJHw96glvgM", resourceCulture);
         }
         
         /// <summary>
@@ -333,7 +333,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text38() {
-            return vWiwTV1102j.GetString("MJgw9EishUR", niVcDdNvpYK);
+            return ResourceManager.GetString("MJgw9EishUR", resourceCulture);
         }
         
         /// <summary>
@@ -341,7 +341,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text39() {
-            return vWiwTV1102j.GetString("s9Lw9VT3YxO", niVcDdNvpYK);
+            return ResourceManager.GetString("s9Lw9VT3YxO", resourceCulture);
         }
         
         /// <summary>
@@ -349,7 +349,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text40() {
-            return vWiwTV1102j.GetString("RrPw9iiLkND", niVcDdNvpYK);
+            return ResourceManager.GetString("RrPw9iiLkND", resourceCulture);
         }
         
         /// <summary>
@@ -357,7 +357,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text41() {
-            return vWiwTV1102j.GetString("CmJw91ygpwe", niVcDdNvpYK);
+            return ResourceManager.GetString("CmJw91ygpwe", resourceCulture);
         }
         
         /// <summary>
@@ -365,7 +365,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text42() {
-            return vWiwTV1102j.GetString("GT8w97918e5", niVcDdNvpYK);
+            return ResourceManager.GetString("GT8w97918e5", resourceCulture);
         }
         
         /// <summary>
@@ -373,7 +373,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text43() {
-            return vWiwTV1102j.GetString("pHLw9r06Dn5", niVcDdNvpYK);
+            return ResourceManager.GetString("pHLw9r06Dn5", resourceCulture);
         }
         
         /// <summary>
@@ -381,7 +381,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text44() {
-            return vWiwTV1102j.GetString("SOFw9oEGTtF", niVcDdNvpYK);
+            return ResourceManager.GetString("SOFw9oEGTtF", resourceCulture);
         }
         
         /// <summary>
@@ -389,7 +389,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text45() {
-            return vWiwTV1102j.GetString("Eofw9jHlpOm", niVcDdNvpYK);
+            return ResourceManager.GetString("Eofw9jHlpOm", resourceCulture);
         }
         
         /// <summary>
@@ -397,7 +397,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text46() {
-            return vWiwTV1102j.GetString("jMmw9SLs0ch", niVcDdNvpYK);
+            return ResourceManager.GetString("jMmw9SLs0ch", resourceCulture);
         }
         
         /// <summary>
@@ -405,7 +405,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text47() {
-            return vWiwTV1102j.GetString("QcKw9POZoNp", niVcDdNvpYK);
+            return ResourceManager.GetString("QcKw9POZoNp", resourceCulture);
         }
         
         /// <summary>
@@ -413,7 +413,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text48() {
-            return vWiwTV1102j.GetString("fb4w9APqDns", niVcDdNvpYK);
+            return ResourceManager.GetString("fb4w9APqDns", resourceCulture);
         }
         
         /// <summary>
@@ -421,7 +421,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text49() {
-            return vWiwTV1102j.GetString("NsTw9NFN08j", niVcDdNvpYK);
+            return ResourceManager.GetString("NsTw9NFN08j", resourceCulture);
         }
         
         /// <summary>
@@ -429,7 +429,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text50() {
-            return vWiwTV1102j.GetString("sY0w98uXhLr", niVcDdNvpYK);
+            return ResourceManager.GetString("sY0w98uXhLr", resourceCulture);
         }
         
         /// <summary>
@@ -437,7 +437,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text51() {
-            return vWiwTV1102j.GetString("g6kw9YkaXbh", niVcDdNvpYK);
+            return ResourceManager.GetString("g6kw9YkaXbh", resourceCulture);
         }
         
         /// <summary>
@@ -445,7 +445,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text52() {
-            return vWiwTV1102j.GetString("QI4w9F1i6du", niVcDdNvpYK);
+            return ResourceManager.GetString("QI4w9F1i6du", resourceCulture);
         }
         
         /// <summary>
@@ -453,7 +453,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text53() {
-            return vWiwTV1102j.GetString("LrPw9WPkMnf", niVcDdNvpYK);
+            return ResourceManager.GetString("LrPw9WPkMnf", resourceCulture);
         }
         
         /// <summary>
@@ -461,7 +461,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text54() {
-            return vWiwTV1102j.GetString("ySPw9k31CNY", niVcDdNvpYK);
+            return ResourceManager.GetString("ySPw9k31CNY", resourceCulture);
         }
         
         /// <summary>
@@ -469,7 +469,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text55() {
-            return vWiwTV1102j.GetString("iwRw9pG6wCi", niVcDdNvpYK);
+            return ResourceManager.GetString("iwRw9pG6wCi", resourceCulture);
         }
         
         /// <summary>
@@ -477,7 +477,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text56() {
-            return vWiwTV1102j.GetString("nITw9fy0YR4", niVcDdNvpYK);
+            return ResourceManager.GetString("nITw9fy0YR4", resourceCulture);
         }
         
         /// <summary>
@@ -485,7 +485,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text57() {
-            return vWiwTV1102j.GetString("TAww9yQt05j", niVcDdNvpYK);
+            return ResourceManager.GetString("TAww9yQt05j", resourceCulture);
         }
         
         /// <summary>
@@ -493,7 +493,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text58() {
-            return vWiwTV1102j.GetString("MYUw9BNTp4U", niVcDdNvpYK);
+            return ResourceManager.GetString("MYUw9BNTp4U", resourceCulture);
         }
         
         /// <summary>
@@ -501,7 +501,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text59() {
-            return vWiwTV1102j.GetString("fLdw9bHTsLK", niVcDdNvpYK);
+            return ResourceManager.GetString("fLdw9bHTsLK", resourceCulture);
         }
         
         /// <summary>
@@ -509,7 +509,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text60() {
-            return vWiwTV1102j.GetString("GlXw9ZTJ8O4", niVcDdNvpYK);
+            return ResourceManager.GetString("GlXw9ZTJ8O4", resourceCulture);
         }
         
         /// <summary>
@@ -517,7 +517,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text61() {
-            return vWiwTV1102j.GetString("kVOw92D7sDF", niVcDdNvpYK);
+            return ResourceManager.GetString("kVOw92D7sDF", resourceCulture);
         }
         
         /// <summary>
@@ -528,7 +528,7 @@ namespace Privonex.Platform.Domain.Properties {
             // Each call is a separate static lookup, so callers that need the same text many times
             // in a tight loop pay the lookup cost every time. A caller can hold the returned
             // string in a local if the culture is known not to change during that work.
-            return vWiwTV1102j.GetString("a5hwfut5qMK", niVcDdNvpYK);
+            return ResourceManager.GetString("a5hwfut5qMK", resourceCulture);
         }
         
         /// <summary>
@@ -536,7 +536,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text63() {
-            return vWiwTV1102j.GetString("GvxwfcZxK8B", niVcDdNvpYK);
+            return ResourceManager.GetString("GvxwfcZxK8B", resourceCulture);
         }
         
         /// <summary>
@@ -544,7 +544,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text64() {
-            return vWiwTV1102j.GetString("UxhwfeljFye", niVcDdNvpYK);
+            return ResourceManager.GetString("UxhwfeljFye", resourceCulture);
         }
         
         /// <summary>
@@ -552,7 +552,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text65() {
-            return vWiwTV1102j.GetString("yIfwfIJ6WSV", niVcDdNvpYK);
+            return ResourceManager.GetString("yIfwfIJ6WSV", resourceCulture);
         }
         
         /// <summary>
@@ -560,7 +560,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text66() {
-            return vWiwTV1102j.GetString("tyawf5mXC2I", niVcDdNvpYK);
+            return ResourceManager.GetString("tyawf5mXC2I", resourceCulture);
         }
         
         /// <summary>
@@ -568,7 +568,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text67() {
-            return vWiwTV1102j.GetString("dc0wfM5VFZZ", niVcDdNvpYK);
+            return ResourceManager.GetString("dc0wfM5VFZZ", resourceCulture);
         }
         
         /// <summary>
@@ -576,7 +576,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text68() {
-            return vWiwTV1102j.GetString("zlHwf6bZfDi", niVcDdNvpYK);
+            return ResourceManager.GetString("zlHwf6bZfDi", resourceCulture);
         }
         
         /// <summary>
@@ -584,7 +584,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text69() {
-            return vWiwTV1102j.GetString("gnEwfEup63s", niVcDdNvpYK);
+            return ResourceManager.GetString("gnEwfEup63s", resourceCulture);
         }
         
         /// <summary>
@@ -592,7 +592,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text70() {
-            return vWiwTV1102j.GetString("G0xwfVP7Ui0", niVcDdNvpYK);
+            return ResourceManager.GetString("G0xwfVP7Ui0", resourceCulture);
         }
         
         /// <summary>
@@ -600,7 +600,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text71() {
-            return vWiwTV1102j.GetString("smTwfiZSRTZ", niVcDdNvpYK);
+            return ResourceManager.GetString("smTwfiZSRTZ", resourceCulture);
         }
         
         /// <summary>
@@ -608,7 +608,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text72() {
-            return vWiwTV1102j.GetString("GFIwf1JsFxk", niVcDdNvpYK);
+            return ResourceManager.GetString("GFIwf1JsFxk", resourceCulture);
         }
         
         /// <summary>
@@ -616,7 +616,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text73() {
-            return vWiwTV1102j.GetString("ri3wf7tII9T", niVcDdNvpYK);
+            return ResourceManager.GetString("ri3wf7tII9T", resourceCulture);
         }
         
         /// <summary>
@@ -624,7 +624,7 @@ namespace Privonex.Platform.Domain.Properties {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string Text74() {
-            return vWiwTV1102j.GetString("nQbwfrOyubu", niVcDdNvpYK);
+            return ResourceManager.GetString("nQbwfrOyubu", resourceCulture);
         }
         
         /// <summary>
@@ -634,7 +634,7 @@ namespace Privonex.Platform.Domain.Properties {
         internal static string Text75() {
             // This is the last accessor in the class. A new entry added to the resource table has
             // no typed access until a matching method with its exact key is added alongside these.
-            return vWiwTV1102j.GetString("Db3wfoYevc4", niVcDdNvpYK);
+            return ResourceManager.GetString("Db3wfoYevc4", resourceCulture);
         }
     }
 }

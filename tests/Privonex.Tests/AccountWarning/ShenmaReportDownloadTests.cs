@@ -1,8 +1,10 @@
 using System.IO;
 using System.Text;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Privonex.AccountWarning.Client.BLL.Velsalix;
 using Privonex.shenmaapi;
+using Privonex.shenmaapi.Model;
 using Privonex.shenmaapi.Properties;
 using Privonex.Tests.AdPlatforms;
 using Xunit;
@@ -34,6 +36,22 @@ namespace Privonex.Tests.AccountWarning
                     Assert.Equal(csv, File.ReadAllText(save, Encoding.UTF8));
                 }
                 finally { File.Delete(save); }
+            }
+        }
+
+        [Fact]
+        public void FailedReportTaskEndsThePollAsFail()
+        {
+            using (var server = new LocalApiListener(path => path.EndsWith("/getReport")
+                ? "{\"header\":{\"status\":0},\"body\":{\"taskId\":77}}"
+                : "{\"header\":{\"status\":0},\"body\":{\"taskId\":77,\"status\":\"FAILED\"}}"))
+            {
+                Settings.Default.ApiUrl = server.BaseUrl;
+
+                var poll = Task.Run(() => new VelsalixReportHelper().DownloadCustom(new ApiHeader(5, "sm-token", "sm-tag"), new ReportRequestType()));
+
+                Assert.True(poll.Wait(10000));
+                Assert.Equal(ResultStatus.Fail, poll.Result.status);
             }
         }
     }

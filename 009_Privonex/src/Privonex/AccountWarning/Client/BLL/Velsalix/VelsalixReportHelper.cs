@@ -4,6 +4,7 @@ using Privonex.AccountWarning.Client.Common.Config;
 using Privonex.MainSDK.V2.MyModels.User;
 using Privonex.shenmaapi;
 using Privonex.shenmaapi.Api;
+using Privonex.shenmaapi.Const;
 using Privonex.shenmaapi.Model;
 using Pro.Common;
 using System;
@@ -63,7 +64,7 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
 
                 ApiResult<getTaskStateResponse> aStateCtx = new ApiResult<getTaskStateResponse>();
                 // Polls every 500 ms with no limit on attempts. The loop ends only on a
-                // non-success call or the finished status.
+                // non-success call, the failed status (returned as Fail) or the finished status.
                 while (true)
                 {
                     aStateCtx = service.getTaskState(creatObjId);
@@ -72,6 +73,14 @@ namespace Privonex.AccountWarning.Client.BLL.Velsalix
                         return new ApiResult<object>()
                         {
                             status = aStateCtx.status,
+                            header = aStateCtx.header
+                        };
+                    }
+                    if (aStateCtx.body.status == ReportTaskState.FAILED)
+                    {
+                        return new ApiResult<object>()
+                        {
+                            status = ResultStatus.Fail,
                             header = aStateCtx.header
                         };
                     }

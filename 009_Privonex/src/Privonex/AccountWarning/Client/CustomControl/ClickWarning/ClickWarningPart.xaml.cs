@@ -246,7 +246,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
                 // index 17.
                 cmb_End.SelectedIndex = accDaySpace.he - 1;
                 tbox_Data.Text = accDaySpace.wv.ToString();
-                cmb_Symbol.SelectedIndex = accDaySpace.vt == EWarnValueType.Percent ? 1 : 0;
+                cmb_Symbol.SelectedIndex = accDaySpace.vt == EWarnValueType.Percent ? 0 : 1;
                 cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.Lesser ? 0 : 1;
                 cmb_Date.SelectedIndex = accDaySpace.cd == EWarnCompareData.CompareLastWeek ? 1 : 0;
             }
@@ -283,7 +283,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
                 : EWarnConditon.Greater;
             accDaySpace.cd =
                 cmb_Date.SelectedIndex == 0 ? EWarnCompareData.CompareYesterday : EWarnCompareData.CompareLastWeek;
-            accDaySpace.vt = cmb_Symbol.SelectedIndex == 1 ? EWarnValueType.Percent : EWarnValueType.Fix;
+            accDaySpace.vt = cmb_Symbol.SelectedIndex == 0 ? EWarnValueType.Percent : EWarnValueType.Fix;
 
             return true;
         }

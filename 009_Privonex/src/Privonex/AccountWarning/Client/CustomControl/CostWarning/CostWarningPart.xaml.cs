@@ -244,7 +244,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
                 cmb_End.SelectedIndex = accDaySpace.he - 1;
                 tbox_Data.Text = accDaySpace.wv.ToString();
                 cmb_Symbol.SelectedIndex = accDaySpace.vt == Privonex.MainSDK.V2.MyModels.User.EWarnValueType.Fix ? 1 : 0;
-                cmb_Condition.SelectedIndex = accDaySpace.wc == Privonex.MainSDK.V2.MyModels.User.EWarnConditon.Lesser ? 0 : 1;
+                cmb_Condition.SelectedIndex = accDaySpace.wc == Privonex.MainSDK.V2.MyModels.User.EWarnConditon.Greater ? 0 : 1;
                 cmb_Date.SelectedIndex = accDaySpace.cd == Privonex.MainSDK.V2.MyModels.User.EWarnCompareData.CompareLastWeek ? 1 : 0;
             }
         }
@@ -273,7 +273,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.CostWarning
             accDaySpace.hs = Pro.Common.MyConvert.ToInt(cmb_Start.Text.Replace(":00", ""));
             accDaySpace.he = Pro.Common.MyConvert.ToInt(cmb_End.Text.Replace(":00", ""));
             accDaySpace.wv = wv;
-            accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? Privonex.MainSDK.V2.MyModels.User.EWarnConditon.Lesser : Privonex.MainSDK.V2.MyModels.User.EWarnConditon.Greater;
+            accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? Privonex.MainSDK.V2.MyModels.User.EWarnConditon.Greater : Privonex.MainSDK.V2.MyModels.User.EWarnConditon.Lesser;
             accDaySpace.cd = cmb_Date.SelectedIndex == 0 ? Privonex.MainSDK.V2.MyModels.User.EWarnCompareData.CompareYesterday : Privonex.MainSDK.V2.MyModels.User.EWarnCompareData.CompareLastWeek;
             accDaySpace.vt = cmb_Symbol.SelectedIndex == 1 ? Privonex.MainSDK.V2.MyModels.User.EWarnValueType.Fix : Privonex.MainSDK.V2.MyModels.User.EWarnValueType.Percent;
             return true;

@@ -166,7 +166,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
                 // index.
                 cmb_End.SelectedIndex = a.he - 1;
                 tbox_Data.Text = a.wv.ToString();
-                cmb_Condition.SelectedIndex = a.wc == EWarnConditon.Lesser ? 0 : 1;
+                cmb_Condition.SelectedIndex = a.wc == EWarnConditon.Greater ? 0 : 1;
             }
         }
         /// <summary>
@@ -194,7 +194,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.ShowWarning
             accDaySpace.hs = cmb_Start.SelectedIndex;
             accDaySpace.he = cmb_End.SelectedIndex + 1;
             accDaySpace.wv = value;
-            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Lesser : EWarnConditon.Greater;
+            accDaySpace.wc = this.cmb_Condition.SelectedIndex == 0 ? EWarnConditon.Greater : EWarnConditon.Lesser;
             accDaySpace.cd = EWarnCompareData.None;
             accDaySpace.vt = EWarnValueType.Fix;
             return true;

@@ -337,9 +337,9 @@ namespace Privonex.AccountWarning.Client.CustomControl.TouTiaoCostWarning
                 // example, he = 18 selects index 17, "18".
                 cmb_End.SelectedIndex = accDaySpace.he - 1;
                 tbox_Data.Text = accDaySpace.wv.ToString();
-                // Index 0 maps to Elt and index 1 to Egt. This must match both the order of
+                // Index 0 maps to Egt and index 1 to Elt. This must match both the order of
                 // mConditonSource and the mapping in TryGetAccDaySpaceItem.
-                cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.LesserEqual ? 0 : 1;
+                cmb_Condition.SelectedIndex = accDaySpace.wc == EWarnConditon.GreaterEqual ? 0 : 1;
                 
             }
            
@@ -380,7 +380,7 @@ namespace Privonex.AccountWarning.Client.CustomControl.TouTiaoCostWarning
             // gives 18.
             accDaySpace.he = MyConvert.ToInt(cmb_End.Text.Replace("点之前", ""));
             accDaySpace.wv = balance;
-            accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? EWarnConditon.LesserEqual : EWarnConditon.GreaterEqual;
+            accDaySpace.wc = cmb_Condition.SelectedIndex == 0 ? EWarnConditon.GreaterEqual : EWarnConditon.LesserEqual;
             // Every row gets the same compare data and the Per value type. This fits the 0–100
             // clamp applied while typing.
             accDaySpace.cd = EWarnCompareData.CompareTodayBudget;

@@ -33,11 +33,11 @@ namespace Privonex.AccountWarning.Client.CustomControl.ClickWarning
         };
 
         private List<string> mConditionSource = new List<string> {
-            "相对昨日", "相对环比"
+            "降低", "增加"
         };
 
         private List<string> mDateSource = new List<string> {
-            "降低", "增加"
+            "相对昨日", "相对环比"
         };
         private List<string> mSymbolSource = new List<string> {
             "%", ""

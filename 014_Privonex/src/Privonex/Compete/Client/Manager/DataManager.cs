@@ -595,7 +595,10 @@ namespace Privonex.Compete.Client.Manager
                                             {
                                                 // Clearing the pending entry on failure lets the
                                                 // same ID be requested again.
-                                                mFreezeTaskGroup.Remove(ID);
+                                                lock (objCond)
+                                                {
+                                                    mFreezeTaskGroup.Remove(ID);
+                                                }
                                                 return;
                                             }
                                             var mGroups = retGroup.Where(p => p.GroupId == ID).ToList();
@@ -619,7 +622,10 @@ namespace Privonex.Compete.Client.Manager
                                             string groupInfo = GetGroupInfo(ID, aWhere);
                                             if (!(ret is MChartsData mChart))
                                             {
-                                                mFreezeTaskChart.Remove(groupInfo);
+                                                lock (objCond)
+                                                {
+                                                    mFreezeTaskChart.Remove(groupInfo);
+                                                }
                                                 return;
                                             }
                                             if (!mChartsData.ContainsKey(groupInfo))
@@ -634,7 +640,10 @@ namespace Privonex.Compete.Client.Manager
                                                 }
                                                 else
                                                 {
-                                                    mFreezeTaskChart.Remove(groupInfo);
+                                                    lock (objCond)
+                                                    {
+                                                        mFreezeTaskChart.Remove(groupInfo);
+                                                    }
                                                 }
                                             }
 
@@ -644,7 +653,10 @@ namespace Privonex.Compete.Client.Manager
                                         {
                                             if (!(ret is MAnalysisDescribe aData))
                                             {
-                                                mFreezeTaskRule.Remove(ID);
+                                                lock (objCond)
+                                                {
+                                                    mFreezeTaskRule.Remove(ID);
+                                                }
                                                 return;
                                             }
                                             // The first rule result is kept. mFreezeTaskRule is

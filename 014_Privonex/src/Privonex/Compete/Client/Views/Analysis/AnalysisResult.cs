@@ -1423,10 +1423,6 @@ namespace Privonex.Compete.Client.Views.Analysis
         {
             try
             {
-                // A new selection drops queued work and open requests from the previous one before
-                // anything new is queued.
-                fIFOTaskQueueManager.ClearTask();
-                ApiRequest.CloseOldApiRequest();
                 var chartDomains = domains;
                 // Charts take at most five domains. With nothing selected, the first five of all
                 // rows are charted instead.
@@ -1472,6 +1468,10 @@ namespace Privonex.Compete.Client.Views.Analysis
                         return;
                     }
                 }
+                // A new selection drops queued work and open requests from the previous one before
+                // anything new is queued.
+                fIFOTaskQueueManager.ClearTask();
+                ApiRequest.CloseOldApiRequest();
                 lastChartDomains = chartDomains;
                 // Chart, keyword and idea tasks are added in this order, with the spinner hide
                 // added last. LoadIdeas receives the full selection, not only the first five.

@@ -530,9 +530,12 @@ namespace Privonex.Compete.Client.Manager
                     // requested and loaded again.
                     mChartsData.TryRemove(groupInfo, out _);
                 }
-                if (mFreezeTaskChart.Contains(groupInfo))
+                lock (objCond)
                 {
-                    mFreezeTaskChart.Remove(groupInfo);
+                    if (mFreezeTaskChart.Contains(groupInfo))
+                    {
+                        mFreezeTaskChart.Remove(groupInfo);
+                    }
                 }
             }
             catch (Exception ex)
@@ -554,9 +557,12 @@ namespace Privonex.Compete.Client.Manager
                     mWordGroup.TryRemove(aGroupid, out _);
                 }
 
-                if (mFreezeTaskGroup.Contains(aGroupid))
+                lock (objCond)
                 {
-                    mFreezeTaskGroup.Remove(aGroupid);
+                    if (mFreezeTaskGroup.Contains(aGroupid))
+                    {
+                        mFreezeTaskGroup.Remove(aGroupid);
+                    }
                 }
             }
             catch (Exception ex)
@@ -903,7 +909,10 @@ namespace Privonex.Compete.Client.Manager
                     }
 
                     mChartsData.Clear();
-                    mFreezeTaskChart.Clear();
+                    lock (objCond)
+                    {
+                        mFreezeTaskChart.Clear();
+                    }
 
                     if (GroupNames != null)
                     {
@@ -915,7 +924,10 @@ namespace Privonex.Compete.Client.Manager
                     mReqDataQueue = new BlockingCollection<MReqData>();
 
                     mWordGroup.Clear();
-                    mFreezeTaskGroup.Clear();
+                    lock (objCond)
+                    {
+                        mFreezeTaskGroup.Clear();
+                    }
 
                 });
 

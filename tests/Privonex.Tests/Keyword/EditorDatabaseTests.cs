@@ -148,6 +148,18 @@ namespace Privonex.Tests.Keyword
             }
         }
 
+        // An update by an empty ID list changes no row.
+        [Fact]
+        public void UpdateByEmptyIdList_ChangesNoRow()
+        {
+            using (var conn = MemoryDb("CREATE TABLE JxwGroup (UUID INTEGER, Name TEXT); INSERT INTO JxwGroup VALUES (11, 'a'), (12, 'b');"))
+            {
+                BGroup.Update(conn, new List<long>(), "z", "Name");
+
+                Assert.Equal(0, BGroup.GetCount(conn, new List<SqlWhere> { new SqlWhere { ColumnName = "Name", Search = ESqlSearchSign.Equal, Value = "z" } }));
+            }
+        }
+
         // An open in-memory database with the given tables and rows.
         private static SQLiteConnection MemoryDb(string sql)
         {

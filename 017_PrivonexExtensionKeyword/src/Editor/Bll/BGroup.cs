@@ -169,8 +169,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
         {
             try
             {
-                // A null or empty aIndexs leaves lWheres empty, so no UUID condition is added to
-                // the update.
+                // A null or empty aIndexs matches no row, so nothing is updated and 0 is returned.
                 List<SqlWhere> lWheres = new List<SqlWhere>();
                 if (aIndexs != null && aIndexs.Count > 0)
                 {
@@ -186,6 +185,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                         SqlWhere lWhere = mDal.GetWhereContain(ESqlConnectionSign.And, MGroup.COL_UUID, aIndexs);
                         lWheres.Add(lWhere);
                     }
+                }
+                else
+                {
+                    return 0;
                 }
                 DbCommand lComm = mDal.GetUpdateCommand(aConn, lWheres, aValueColumn);
                 mDal.SetParameter(lComm, aValueColumn, aValue);

@@ -196,8 +196,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             try
             {
                 List<SqlWhere> wheres = new List<SqlWhere>();
-                // A null or empty list adds no condition, and the update is issued with an empty
-                // condition list.
+                // A null or empty list matches no row, so nothing is updated and 0 is returned.
                 if (aIndexs != null && aIndexs.Count > 0)
                 {
                     // A single ID uses an equality test, and several IDs use a Contain test.
@@ -213,6 +212,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
 
                         wheres.Add(where);
                     }
+                }
+                else
+                {
+                    return 0;
                 }
 
                 DbCommand comm = _Dal.GetUpdateCommand(aConn, wheres,aValueColumn);

@@ -171,8 +171,8 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             try
             {
                 List<SqlWhere> wheres = new List<SqlWhere>();
-                // A null or empty index list adds no condition, so the update is built with an
-                // empty condition list.
+                // A null or empty index list matches no row, so nothing is updated and 0 is
+                // returned.
                 if (aIndexs != null && aIndexs.Count > 0)
                 {
                     // A single index uses an equality test on UUID. Two or more indexes use a
@@ -187,6 +187,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                         SqlWhere where = _DTable.GetWhereContain(ESqlConnectionSign.And, JW_Plan.CII.UUID_N, aIndexs);
                         wheres.Add(where);
                     }
+                }
+                else
+                {
+                    return 0;
                 }
                 DbCommand command = _DTable.GetUpdateCommand(aConn, wheres, aValueColumn);
                 _DTable.SetParameter(command, aValueColumn, aValue);

@@ -195,8 +195,7 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
             try
             {                
                 List<SqlWhere> aWheres = new List<SqlWhere>();
-                // With a null or empty aIndexs no condition is added. The update then goes out
-                // with an empty where list.
+                // A null or empty aIndexs matches no row, so nothing is updated and 0 is returned.
                 if(aIndexs != null && aIndexs.Count > 0)
                 {
                     // One id uses an equality condition and several use a contain condition. For
@@ -212,6 +211,10 @@ namespace Privonex.ExtensionKeyword.Editor.Bll
                         SqlWhere aWhere = aDal.GetWhereContain(ESqlConnectionSign.And, Model.ColumnName.CUUID.UUID, aIndexs);
                         aWheres.Add(aWhere);
                     }
+                }
+                else
+                {
+                    return 0;
                 }
 
                 DbCommand comm = aDal.GetUpdateCommand(aConn, aWheres, aValueColumn);

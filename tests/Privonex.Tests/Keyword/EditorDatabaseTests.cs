@@ -2,12 +2,14 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using Jw.Common;
 using Privonex.ExtensionKeyword.Common;
 using Privonex.ExtensionKeyword.Editor.Enum;
 using Privonex.ExtensionKeyword.Editor.Model;
 using Privonex.ExtensionKeyword.Editor;
 using Privonex.ExtensionKeyword.Editor.Bll;
+using Privonex.ExtensionKeyword.Editor.Dal.Editor;
 using Privonex.ExtensionKeyword.Sqlite.Common;
 using Privonex.ExtensionKeyword.Sqlite.Manager;
 using Privonex.ExtensionKeyword.Sqlite.Enum;
@@ -158,6 +160,17 @@ namespace Privonex.Tests.Keyword
 
                 Assert.Equal(0, BGroup.GetCount(conn, new List<SqlWhere> { new SqlWhere { ColumnName = "Name", Search = ESqlSearchSign.Equal, Value = "z" } }));
             }
+        }
+
+        // A Baidu keyword's RepeatAll count is bound along with its Repeat count.
+        [Fact]
+        public void BaiduKeywordParameters_CarryRepeatAll()
+        {
+            var comm = new SQLiteCommand();
+
+            new DKeyword().SetBaiduParameter(comm, new MBaiduKeyword { Repeat = 1, RepeatAll = 2 });
+
+            Assert.Contains(comm.Parameters.Cast<SQLiteParameter>(), p => Equals(p.Value, 2L));
         }
 
         // An open in-memory database with the given tables and rows.

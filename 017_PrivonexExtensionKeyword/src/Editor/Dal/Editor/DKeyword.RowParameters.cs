@@ -128,9 +128,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             SetParameter(aComm, EncryptedStrings.Get(3064), aData.SqlGetMatchTypeBak());
             SetParameter(aComm, EncryptedStrings.Get(3092), aData.SqlGetRepeat());
             SetParameter(aComm, EncryptedStrings.Get(3108), aData.SqlGetRepeatBak());
-            // This parameter is filled from the same Repeat value as the one set two lines above,
-            // so both parameters always carry the same value for a Baidu keyword.
-            SetParameter(aComm, EncryptedStrings.Get(3130), aData.SqlGetRepeat());
+            // The RepeatAll count, which the model has no SqlGet method for, is read from its
+            // property.
+            SetParameter(aComm, EncryptedStrings.Get(3130), aData.RepeatAll);
             // The pause flag and its Bak value are set here in the same way as in the other two
             // engines.
             SetParameter(aComm, EncryptedStrings.Get(3180), aData.SqlGetPause());

@@ -173,6 +173,16 @@ namespace Privonex.Tests.Keyword
             Assert.Contains(comm.Parameters.Cast<SQLiteParameter>(), p => Equals(p.Value, 2L));
         }
 
+        // An update of one UUID row by its key runs and changes that row alone.
+        [Fact]
+        public void UuidUpdateByKey_ChangesThatRow()
+        {
+            using (var conn = MemoryDb("CREATE TABLE JW_UUID (UUID INTEGER); INSERT INTO JW_UUID VALUES (5), (6);"))
+            {
+                Assert.Equal(1, new DUUID().GetUpdateCommand(conn, 5, "UUID").ExecuteNonQuery());
+            }
+        }
+
         // An open in-memory database with the given tables and rows.
         private static SQLiteConnection MemoryDb(string sql)
         {

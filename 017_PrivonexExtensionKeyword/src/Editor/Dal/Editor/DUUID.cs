@@ -188,8 +188,8 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 strBld.Append(columnName + "=@" + columnName + ",");
             }
             strBld.Remove(strBld.Length - 1, 1);
-            // The key condition is appended directly after the last "column=@column" pair.
-            strBld.Append("UUID=@UUID");
+            // The key condition follows the last "column=@column" pair as the where clause.
+            strBld.Append(" where UUID=@UUID");
             strBld.Append(";");
             lstParams.Add(new SQLiteParameter()
             {

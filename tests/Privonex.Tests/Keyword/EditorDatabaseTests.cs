@@ -183,6 +183,31 @@ namespace Privonex.Tests.Keyword
             }
         }
 
+        // A report database is made from its template, as the editor database is.
+        [Fact]
+        public void ReportDatabase_IsMadeFromTemplate()
+        {
+            string template = EditorConfig.EditorReportTemplatePath;
+            bool hadTemplate = File.Exists(template);
+            string oldIndex = DBKey.UserIndex;
+            DBKey.UserIndex = "t" + Guid.NewGuid().ToString("N");
+            var key = new DBKey { DBType = EDBType.EditorReport, Key = "7", PlatformType = EPlatformType.Baidu };
+            try
+            {
+                if (!hadTemplate) File.WriteAllBytes(template, new byte[0]);
+
+                Assert.True(DBFileManager.InitDatabase(key));
+                Assert.True(File.Exists(DBFileManager.GetDatabasePath(key)));
+            }
+            finally
+            {
+                string dir = Path.Combine(EditorConfig.SysBaseFilePath, DBKey.UserIndex);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                if (!hadTemplate && File.Exists(template)) File.Delete(template);
+                DBKey.UserIndex = oldIndex;
+            }
+        }
+
         // An open in-memory database with the given tables and rows.
         private static SQLiteConnection MemoryDb(string sql)
         {

@@ -97,14 +97,23 @@ namespace Privonex.ExtensionKeyword.Sqlite.Manager
                     aProduct = MainSDK.V2.MyEnums.EProductPathType.PSogouManager;
                     break;
             }
-            // Only EditorDB gets a real path; every other type returns an empty string, so
-            // File.Exists is false for it.
+            // EditorDB gets a per-account file under the platform's data folder; the report, user
+            // and log databases take their paths from EditorConfig.
             if (aKey.GetDBType() == Sqlite.Enum.EDBType.EditorDB)
             {
                 // Goes two levels up from the base directory, e.g. C:\App\bin\ gives C:\App: the
                 // first GetDirectoryName strips only the trailing separator.
                 var dataRootPath = System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory));
                 return Path.Combine(Editor.EditorConfig.GetEditorDbDataPath(Path.Combine(dataRootPath, aDataFolder), aProduct), aKey.GetName() + ".db");
+            }
+            switch (aKey.GetDBType())
+            {
+                case Sqlite.Enum.EDBType.EditorReport:
+                    return Editor.EditorConfig.EditorReportDataPath;
+                case Sqlite.Enum.EDBType.EditorUser:
+                    return Editor.EditorConfig.EditorUserDataPath;
+                case Sqlite.Enum.EDBType.EditorLog:
+                    return Editor.EditorConfig.EditorLogDataPath;
             }
             return "";
         }

@@ -102,7 +102,7 @@ namespace Privonex.ExtensionKeyword.Client.Class
                                 }
                                 KRResult aR = new KRResult();
                                 aR.word = valuearray[1];
-                                aR.competition = int.Parse(valuearray[1]);
+                                aR.competition = int.Parse(valuearray[3]);
                                 result.Add(aR);
                             }
                         }

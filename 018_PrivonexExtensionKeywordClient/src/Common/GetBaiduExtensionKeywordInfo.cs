@@ -107,7 +107,7 @@ namespace Privonex.ExtensionKeyword.Client.Common
                                 kRResult.word = list[1];
                                 // int.Parse throws on a non-numeric field, and that aborts the
                                 // whole file through the catch below.
-                                kRResult.competition = int.Parse(list[1]);
+                                kRResult.competition = int.Parse(list[3]);
                                 kRResults.Add(kRResult);
                             }
                         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using Privonex.ExtensionKeyword.Client.Common;
 using Privonex.sogouapi.Model;
 using Privonex.sogouapi.Properties;
@@ -46,6 +47,20 @@ namespace Privonex.Tests.Keyword
                     Assert.Empty(new GetSogouExtensionKeywordInfo().GetExtensionKeywordInfo(new List<string> { "面膜" }, new FilterType()));
                 }
                 finally { Settings.Default.ApiUrl = oldUrl; }
+            }
+        }
+
+        // A downloaded Baidu KR report (seed, word, PV, competition, reasons) gives one result
+        // per row after the header, with the word and its competition grade.
+        [Fact]
+        public void BaiduReportFile_RowsAfterTheHeader_GiveWordAndCompetition()
+        {
+            using (var server = new LocalApiListener("seed,word,pv,competition,reasons\r\nmask,face mask,1200,2,hot\r\n", 200, "application/octet-stream"))
+            {
+                var result = new GetBaiduExtensionKeywordInfo().DownloadAndAnalysisReportFile(server.BaseUrl + "/kr.csv", Path.GetTempFileName());
+
+                Assert.Equal("face mask", Assert.Single(result).word);
+                Assert.Equal(2, result[0].competition);
             }
         }
     }

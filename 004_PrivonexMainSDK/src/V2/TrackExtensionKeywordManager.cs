@@ -112,10 +112,9 @@ namespace Privonex.MainSDK.V2
                     softEvent.et = aEventTag;
                     softEvent.ed = aData;
                     softEvent.pid = sPid;
-                    // The module is padded to two digits here, unlike ClickV2. The same inputs
-                    // (product 5, module 12, event 34) give "5-12-0000034", and a module above 99
-                    // keeps all its digits.
-                    softEvent.pnum = String.Format("{0}-{1}-{2}", sPid, ((int)aModuleID).ToString("00"), aEventID.ToString("0000000"));
+                    // The same format as ClickV2: product 5, module 12 and event 34 give
+                    // "5-0012-0000034".
+                    softEvent.pnum = String.Format("{0}-{1}-{2}", sPid, ((int)aModuleID).ToString("0000"), aEventID.ToString("0000000"));
 
                     // 调试信息
                     DoSoftEventDebugTips(softEvent);

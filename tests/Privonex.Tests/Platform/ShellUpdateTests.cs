@@ -36,8 +36,9 @@ namespace Privonex.Tests.Platform
         /// <summary>
         /// A local listener for the product server (the configuration call is sent and answered in
         /// clear) and for the package address it names: a zip holding one file. Records the paths.
+        /// md5, when given, is the package MD5 (ufpmd5) the configuration names.
         /// </summary>
-        static void Serve(string version, Action<List<string>> act, string lowest = null)
+        static void Serve(string version, Action<List<string>> act, string lowest = null, string md5 = null)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -48,7 +49,7 @@ namespace Privonex.Tests.Platform
             using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
             using (var w = new StreamWriter(zip.CreateEntry("update-test/new.txt").Open()))
                 w.Write("new version");
-            string config = JsonConvert.SerializeObject(new { vc = version, vcl = lowest, uup = host + "/pkg.zip" });
+            string config = JsonConvert.SerializeObject(new { vc = version, vcl = lowest, uup = host + "/pkg.zip", ufpmd5 = md5 });
             string reply = JsonConvert.SerializeObject(new { head = new { ts = 1700000002000, s = 0 }, body = config });
             var listener = new HttpListener();
             listener.Prefixes.Add(host + "/");
@@ -96,6 +97,22 @@ namespace Privonex.Tests.Platform
             Assert.Equal("new version", File.ReadAllText(unpacked));
             var ini = new IniFileHelper(PathConfig.ParentDomain.LauncherSettingPath);
             Assert.Equal("99.0.0.0", ini.ReadString(iniBase.iniDoamin, udtVersions.Version, ""));
+        }
+
+        [Fact]
+        public void PackageNotMatchingTheConfiguredMd5_IsNotUnpacked()
+        {
+            string unpacked = Path.Combine(PathConfig.ParentDomain.ParentDomainPath, "update-test", "new.txt");
+            File.Delete(unpacked);
+            // the configuration names the MD5 of another package (an empty file's)
+            Serve("99.0.0.0", seen =>
+            {
+                Assert.True(SoftUpdateManager.PlatformUpdateConfig());
+                SoftUpdateManager.BackgroundUpdatePlatform();
+
+                Assert.Equal(1, seen.FindAll(p => p == "pkg.zip").Count);
+            }, null, "d41d8cd98f00b204e9800998ecf8427e");
+            Assert.False(File.Exists(unpacked));
         }
 
         [Fact]

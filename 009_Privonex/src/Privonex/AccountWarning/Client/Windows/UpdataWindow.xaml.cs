@@ -218,7 +218,9 @@ namespace Privonex.AccountWarning.Client.Windows
                 try
                 {
                     var status = HttpRequestBase.HttpWebRequestFile(mParament, DownFileProgress);
-                    if (status.State == EWebStatus.Success)
+                    // 下载的安装包与配置给出的 MD5（ufmd5）不符时按下载失败处理
+                    if (status.State == EWebStatus.Success
+                        && (string.IsNullOrEmpty(config.ufmd5) || string.Equals(Privonex.MainSDK.V2.Internal.SdkUtils.GetFileMd5(SaveFileName), config.ufmd5, StringComparison.OrdinalIgnoreCase)))
                     {
                         IsFoceUpdate = false;
                         Install = true;

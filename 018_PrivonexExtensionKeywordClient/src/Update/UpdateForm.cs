@@ -12,7 +12,8 @@ namespace Privonex.ExtensionKeyword.Client.Update
     /// <summary>
     /// The update dialog UpdateManager shows: the server's version and notes, and "update now",
     /// which downloads the installer (config.uu) into the temp folder. On a finished download
-    /// whose MD5 matches config.ufmd5 (when it is given) Install is true and SaveFileName names the file; the dialog then closes with true.
+    /// whose MD5 matches config.ufmd5 (when it is given) Install is true and SaveFileName names
+    /// the file; the dialog then closes with true.
     /// A forced update cannot be closed before that.
     /// </summary>
     public class UpdateForm : Window
@@ -62,8 +63,7 @@ namespace Privonex.ExtensionKeyword.Client.Update
             client.DownloadFileCompleted += (s, a) =>
             {
                 // 下载的安装包与配置给出的 MD5（ufmd5）不符时按下载失败处理
-                if (a.Error == null && !a.Cancelled
-                    && (string.IsNullOrEmpty(config.ufmd5) || string.Equals(Privonex.MainSDK.V2.Internal.SdkUtils.GetFileMd5(SaveFileName), config.ufmd5, StringComparison.OrdinalIgnoreCase)))
+                if (a.Error == null && !a.Cancelled && Privonex.MainSDK.V2.Internal.SdkUtils.FileMatchesMd5(SaveFileName, config.ufmd5))
                 {
                     Install = true;
                     IsFoceUpdate = false;

@@ -69,6 +69,14 @@ namespace Privonex.MainSDK.V2.Internal {
         }
 
         /// <summary>
+        /// True when no MD5 is given, or when the file's MD5 (GetFileMd5) equals it in any case.
+        /// </summary>
+        internal static bool FileMatchesMd5(string path, string md5)
+        {
+            return string.IsNullOrEmpty(md5) || string.Equals(GetFileMd5(path), md5, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// Returns the MD5 of the file as one formatted string per hash byte. Any failure is logged
         /// and yields an empty string, so callers cannot tell a missing file from a read error.
         /// </summary>

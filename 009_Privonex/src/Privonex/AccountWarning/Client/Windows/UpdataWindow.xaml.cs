@@ -219,8 +219,7 @@ namespace Privonex.AccountWarning.Client.Windows
                 {
                     var status = HttpRequestBase.HttpWebRequestFile(mParament, DownFileProgress);
                     // 下载的安装包与配置给出的 MD5（ufmd5）不符时按下载失败处理
-                    if (status.State == EWebStatus.Success
-                        && (string.IsNullOrEmpty(config.ufmd5) || string.Equals(Privonex.MainSDK.V2.Internal.SdkUtils.GetFileMd5(SaveFileName), config.ufmd5, StringComparison.OrdinalIgnoreCase)))
+                    if (status.State == EWebStatus.Success && Privonex.MainSDK.V2.Internal.SdkUtils.FileMatchesMd5(SaveFileName, config.ufmd5))
                     {
                         IsFoceUpdate = false;
                         Install = true;

@@ -148,8 +148,7 @@ namespace Privonex.Platform.Client.Bll.Download
                     });
 
                     // 下载的程序包与配置给出的 MD5（ufpmd5）不符时按下载失败处理
-                    if (_Result.State == EWebStatus.Success
-                        && (string.IsNullOrEmpty(_mSoftConfig.ufpmd5) || string.Equals(Privonex.MainSDK.V2.Internal.SdkUtils.GetFileMd5(_mTemPackageFilePath), _mSoftConfig.ufpmd5, StringComparison.OrdinalIgnoreCase)))
+                    if (_Result.State == EWebStatus.Success && Privonex.MainSDK.V2.Internal.SdkUtils.FileMatchesMd5(_mTemPackageFilePath, _mSoftConfig.ufpmd5))
                     {
                         Thread.Sleep(200);
                         FileHelper.RenameFile(_mTemPackageFilePath, _mPackageFilePath, true, 3);

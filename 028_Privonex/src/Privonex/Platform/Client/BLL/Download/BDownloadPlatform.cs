@@ -67,7 +67,7 @@ namespace Privonex.Platform.Client.Bll.Download
                         }
                     }
                     if (string.IsNullOrEmpty(_filePath) || !File.Exists(_filePath)
-                        || (!string.IsNullOrEmpty(_config.ufpmd5) && !string.Equals(Privonex.MainSDK.V2.Internal.SdkUtils.GetFileMd5(_filePath), _config.ufpmd5, StringComparison.OrdinalIgnoreCase)))
+                        || !Privonex.MainSDK.V2.Internal.SdkUtils.FileMatchesMd5(_filePath, _config.ufpmd5))
                     {
                         Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("压缩包不存在或与MD5不符,不进解压");
                         return false;

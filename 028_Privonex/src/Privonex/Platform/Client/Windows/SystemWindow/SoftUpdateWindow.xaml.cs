@@ -362,7 +362,7 @@ namespace Privonex.Platform.Client.Windows.SystemWindow
 
                     //检查下载的文件是否存在 ,  如果不存在 , 或与配置给出的 MD5（ufpmd5）不符 , 则文件获取失败
                     if (string.IsNullOrEmpty(_NewVersionZipPath) || !System.IO.File.Exists(_NewVersionZipPath)
-                        || (!string.IsNullOrEmpty(aConfig.ufpmd5) && !string.Equals(Privonex.MainSDK.V2.Internal.SdkUtils.GetFileMd5(_NewVersionZipPath), aConfig.ufpmd5, StringComparison.OrdinalIgnoreCase)))
+                        || !Privonex.MainSDK.V2.Internal.SdkUtils.FileMatchesMd5(_NewVersionZipPath, aConfig.ufpmd5))
                     {
                         Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error("客户端安装包下载失败。");
                         _InstallResult = false;

@@ -325,16 +325,16 @@ namespace AccountIpcHandlers
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void ApplyTokenStatus()
 			{
-				// Status true marks the token as expired yet stores the token that came with the
-				// request. False clears the expiry flag and stores an empty token.
+				// Status true marks the token as expired and clears the stored token. False clears
+				// the expiry flag and stores the token that came with the request.
 				if (this.aPostData.Status)
 				{
 					((Privonex.Platform.Domain.Models.Controls.MAccBase)this._AccItem).TokenExpire = true;
-					AccountGuards.AccountStateSync.SetToken(this._ResItem, this.aPostData.Token);
+					AccountGuards.AccountStateSync.SetToken(this._ResItem, string.Empty);
 					return;
 				}
 				((Privonex.Platform.Domain.Models.Controls.MAccBase)this._AccItem).TokenExpire = false;
-				AccountGuards.AccountStateSync.SetToken(this._ResItem, string.Empty);
+				AccountGuards.AccountStateSync.SetToken(this._ResItem, this.aPostData.Token);
 			}
 
 			public Privonex.IPC.SDK.Model.Acc.ReqUpdateTokenStatus aPostData;

@@ -221,17 +221,17 @@ namespace Privonex.Platform.Client.IPC.V1.Actions
                 // is applied.
                 InvokeHelper.BeginInvoke(Manager.Control.ControlManager.MainWindow, () =>
                 {
-                    // Status true marks the token as expired and forwards the token from the
-                    // request. False clears the flag and forwards an empty string.
+                    // Status true marks the token as expired and forwards an empty string. False
+                    // clears the flag and forwards the token from the request.
                     if (tmp_reqData.Status)
                     {
                         tmp_item.TokenExpire = true;
-                        PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_item.Platform, tmp_item.AccID, tmp_reqData.Token);
+                        PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_item.Platform, tmp_item.AccID, string.Empty);
                     }
                     else
                     {
                         tmp_item.TokenExpire = false;
-                        PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_item.Platform, tmp_item.AccID, string.Empty);
+                        PlatformSdkWrapper.PlatformBridge.ForwardStringToPlatform(tmp_item.Platform, tmp_item.AccID, tmp_reqData.Token);
                     }
                 }, "");
 

@@ -100,7 +100,7 @@ namespace Privonex.Platform.Client.Manager.Baidu
             {
                 try
                 {
-                    var data = new SoftService().AppSetBaidu(new AppBDReq());
+                    var data = new SoftService().AppSetBaidu(new AppBDReq { Rule = currentToken, RuleOut = oldToken });
                     if (data.status != ResutStatus.Success || data.body == null || string.IsNullOrEmpty(data.body.T))
                     {
                         Thread.Sleep(200);

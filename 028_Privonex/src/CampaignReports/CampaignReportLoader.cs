@@ -126,17 +126,17 @@ using Jw.Common;
                     reportCampaignReq req = new reportCampaignReq();
                     req.startDate = this.aStartDate.ToString(StringTable.Get(31666));
                     req.endDate = this.aEndDate.ToString(StringTable.Get(31666));
-                    // Each device value is sent as the opposite platform type; the same mapping is
+                    // Each device value is sent as its own platform type; the same mapping is
                     // used in the count request, so the two stay in step. Any other device sends
                     // no type.
                     switch (this.aReportDevice)
                     {
                         case EReportDeviceType.PC:
-                            req.type = ReportDeviceType.Mobile.ToString();
+                            req.type = ReportDeviceType.computer.ToString();
                             break;
 
                         case EReportDeviceType.Mobile:
-                            req.type = ReportDeviceType.PC.ToString();
+                            req.type = ReportDeviceType.mobile.ToString();
                             break;
                     }
                     req.page = _page;
@@ -208,11 +208,11 @@ using Jw.Common;
                 switch (pageState.aReportDevice)
                 {
                     case EReportDeviceType.PC:
-                        req.type = ReportDeviceType.Mobile.ToString();
+                        req.type = ReportDeviceType.computer.ToString();
                         break;
 
                     case EReportDeviceType.Mobile:
-                        req.type = ReportDeviceType.PC.ToString();
+                        req.type = ReportDeviceType.mobile.ToString();
                         break;
                 }
                 pageState._Service = new ReportService(header);

@@ -53,8 +53,8 @@ namespace CampaignReports
                 // requests use pages 1, 2 and 3.
                 for (int i = 1; i <= countRsp.body.totalPage; i++)
                 {
-                    // A failing page is logged and skipped so one bad page does not abort the
-                    // download; its campaigns are simply missing from the result.
+                    // A failing page ends the download as DownFail, since its campaigns would be
+                    // missing from the result; an empty page is skipped.
                     try
                     {
                         var fetchReq = new zenriria.Model.MReportInfo.reportCampaignNowReq();
@@ -63,8 +63,11 @@ namespace CampaignReports
                         fetchReq.type = req.type;
                         fetchReq.page = i;
                         var fetchRsp = services.campaignNow(fetchReq);
-                        if (fetchRsp.status != zenriria.Common.ResultStatus.OK ||
-                            fetchRsp.body == null || fetchRsp.body.campaignList == null
+                        if (fetchRsp.status != zenriria.Common.ResultStatus.OK)
+                        {
+                            return EDownloadReportStatus.DownFail;
+                        }
+                        if (fetchRsp.body == null || fetchRsp.body.campaignList == null
                             || fetchRsp.body.campaignList.Count == 0)
                         {
                             continue;
@@ -77,10 +80,10 @@ namespace CampaignReports
                     catch (Exception ex1)
                     {
                         Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex1);
+                        return EDownloadReportStatus.DownFail;
                     }
                 }
-                // Reached when every page request failed, returned a non-OK status or held no
-                // campaigns; a partial set of pages still counts as success.
+                // Reached when every page held no campaigns.
                 if (tempCampaigns == null || tempCampaigns.Count == 0)
                 {
                     return EDownloadReportStatus.DownEmpty;

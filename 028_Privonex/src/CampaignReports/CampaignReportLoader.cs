@@ -100,8 +100,9 @@ using Jw.Common;
         }
 
         /// <summary>
-        /// Shared by the parallel page fetches; only _ReportData is written concurrently, under
-        /// _ReportLock, and all other fields are set before the loop starts.
+        /// Shared by the parallel page fetches; only _ReportData (under _ReportLock) and
+        /// _PageFailed (only ever set to true) are written concurrently, and all other fields are
+        /// set before the loop starts.
         /// </summary>
         private sealed class CampaignPageState
         {
@@ -114,10 +115,11 @@ using Jw.Common;
             public Dictionary<long, MPlanBase> _DicFilterPlanId;
             public object _ReportLock;
             public List<MPlanReportData> _ReportData;
+            public bool _PageFailed;
 
             /// <summary>
-            /// Fetches one page and appends its matching rows; a failed call or exception is only
-            /// logged, so that page's rows are simply absent from the result.
+            /// Fetches one page and appends its matching rows; a failed call or exception sets
+            /// _PageFailed, so the fetch is not reported as Success without that page's rows.
             /// </summary>
             internal void FetchPage(int _page)
             {
@@ -175,10 +177,15 @@ using Jw.Common;
                             }
                         }
                     }
+                    else if (result.status != ResultStatus.Success)
+                    {
+                        this._PageFailed = true;
+                    }
                 }
                 catch (Exception exception)
                 {
                     Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(exception);
+                    this._PageFailed = true;
                 }
             }
         }
@@ -248,8 +255,11 @@ using Jw.Common;
                 // A fresh object used only as a lock for the appends from parallel threads.
                 pageState._ReportLock = MyTools.NewGuid();
                 Parallel.ForEach<int>(source, new ParallelOptions { MaxDegreeOfParallelism = 4 }, new Action<int>(pageState.FetchPage));
-                // Failed pages are not reported on their own; if every page fails the result is
-                // Empty rather than Error.
+                // One failed page makes the whole fetch Error, since its rows would be missing.
+                if (pageState._PageFailed)
+                {
+                    return EDownloadReportStatus.Error;
+                }
                 if ((pageState._ReportData == null) || (pageState._ReportData.Count == 0))
                 {
                     return EDownloadReportStatus.Empty;

@@ -173,6 +173,7 @@ namespace ReportExport
                 }
                 List<MPlanReportData> _ReportData = new List<MPlanReportData>();
                 object _ReportLock = MyGuid.NewGuid();
+                bool _PageFailed = false;
                 // At most four page requests run at once, and they share one service instance and
                 // one auth header.
                 Parallel.ForEach(_listPage, new ParallelOptions() { MaxDegreeOfParallelism = 4 }, __page =>
@@ -193,7 +194,8 @@ namespace ReportExport
                         }
                         _reportDataRequest.page = __page;
                         Result<reportCampaignResponse> _results = _Service.campaign(_AuthHeader, _reportDataRequest);
-                        // A page whose status is not success adds no rows and is not logged.
+                        // A page whose status is not success adds no rows, is not logged and
+                        // marks the fetch failed.
                         if (_results.status == Jw.SDK.QH360.ResultStatus.success && _results.body != null)
                         {
                             reportCampaignResponse _datas = _results.body;
@@ -231,17 +233,27 @@ namespace ReportExport
                                 }
                             }
                         }
+                        else if (_results.status != Jw.SDK.QH360.ResultStatus.success)
+                        {
+                            _PageFailed = true;
+                        }
                     }
                     catch (Exception ex)
                     {
-                        // A failing page is logged and skipped. Other pages still contribute, so
-                        // the status can still be Success without that page's rows.
+                        // A failing page is logged and marks the fetch failed, so the status is
+                        // not Success without that page's rows.
                         Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
+                        _PageFailed = true;
                     }
 
                 });
-                // NoData here also covers the cases where every row was filtered out or every page
-                // failed.
+                // One failed page makes the whole fetch Error, since its rows would be missing.
+                if (_PageFailed)
+                {
+                    _Status = EDownloadReportStatus.Error;
+                    return _Status;
+                }
+                // NoData here also covers the case where every row was filtered out.
                 if (_ReportData == null || _ReportData.Count == 0)
                 {
                     _Status = EDownloadReportStatus.NoData;

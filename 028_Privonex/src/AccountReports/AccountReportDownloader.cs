@@ -51,8 +51,8 @@ namespace AccountReports
 				}
 
 				var list = new List<Prilarix.SDK.QH360.Api.ReportService.reportCampaignInfo>();
-				// Pages are numbered from 1 up to totalPage inclusive; a page that fails or comes
-				// back empty is skipped, so the totals can cover fewer pages than reported.
+				// Pages are numbered from 1 up to totalPage inclusive; a page that fails ends the
+				// download as Err, so the totals never miss a page; an empty page is skipped.
 				for (int i = 1; i <= response.body.totalPage; i++)
 				{
 					try
@@ -61,7 +61,9 @@ namespace AccountReports
 						request1.type = request.type;
 						request1.page = i;
 						var response1 = service.campaignNow(header, request1);
-						if (response1.status != Prilarix.SDK.QH360.ResultStatus.Success || response1.body == null || response1.body.campaignList == null || response1.body.campaignList.Count == 0)
+						if (response1.status != Prilarix.SDK.QH360.ResultStatus.Success)
+							return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Err;
+						if (response1.body == null || response1.body.campaignList == null || response1.body.campaignList.Count == 0)
 							continue;
 						foreach (var item in response1.body.campaignList)
 						{
@@ -71,9 +73,10 @@ namespace AccountReports
 					catch (System.Exception ex)
 					{
 						Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(ex);
+						return Privonex.Platform.Domain.Enums.EDownloadReportStatus.Err;
 					}
 				}
-				// All pages failing or being empty also yields N, not Err.
+				// All pages being empty also yields N, not Err.
 				if (list == null || list.Count == 0)
 					return Privonex.Platform.Domain.Enums.EDownloadReportStatus.N;
 

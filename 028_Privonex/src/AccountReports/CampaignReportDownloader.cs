@@ -69,9 +69,13 @@ namespace AccountReports
 								reportCampaignNowReq.type = reportCampaignNowCountReq.type;
 								reportCampaignNowReq.page = i;
 								APIResult<reportCampaignRsp> apiResult2 = reportService.campaignNow(reportCampaignNowReq);
-								// An error or empty page is skipped, and so is an exception on one
-								// page. The totals then cover only the pages that succeeded.
-								if (apiResult2.status != 0 || apiResult2.body == null || apiResult2.body.campaignList == null || apiResult2.body.campaignList.Count == 0)
+								// An error or an exception on one page fails the download, since the
+								// totals would miss that page; an empty page is skipped.
+								if (apiResult2.status != 0)
+								{
+									return EDownloadReportStatus.Failed;
+								}
+								if (apiResult2.body == null || apiResult2.body.campaignList == null || apiResult2.body.campaignList.Count == 0)
 								{
 									continue;
 								}
@@ -83,11 +87,12 @@ namespace AccountReports
 							catch (Exception arg)
 							{
 								Privonex.Platform.Client.Logging.ClientLog.Logger.Print.Error(arg);
+								return EDownloadReportStatus.Failed;
 							}
 						}
 						if (list == null || list.Count == 0)
 						{
-							// Reached when every page was empty or failed.
+							// Reached when every page was empty.
 							result = EDownloadReportStatus.NeedWarning;
 						}
 						else

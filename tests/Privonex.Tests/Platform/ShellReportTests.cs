@@ -23,7 +23,7 @@ namespace Privonex.Tests.Platform
     [Collection("MainSdk settings")]
     public class ShellReportTests
     {
-        /// <summary>Answers the replies in turn on a free local port (given the root URL) and hands back the request paths and bodies.</summary>
+        /// <summary>Answers the replies in turn on a free local port (given the root URL) and hands back the request paths and bodies; a reply starting "fail:" carries a failure result code.</summary>
         internal static List<string> Serve(Func<string, string[]> replies, Action<string> run)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
@@ -41,7 +41,8 @@ namespace Privonex.Tests.Platform
                 {
                     var ctx = listener.GetContext();
                     seen.Add(ctx.Request.Url.AbsolutePath + " " + new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd());
-                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                    bool failed = reply.StartsWith("fail:");
+                    byte[] bytes = Encoding.UTF8.GetBytes(failed ? reply.Substring(5) : reply);
                     if (reply.StartsWith("gz:"))
                     {
                         var ms = new MemoryStream();
@@ -49,7 +50,7 @@ namespace Privonex.Tests.Platform
                             gz.Write(bytes, 3, bytes.Length - 3);
                         bytes = ms.ToArray();
                     }
-                    ctx.Response.Headers.Add("Dianjing-Result-Code", "10000");
+                    ctx.Response.Headers.Add("Dianjing-Result-Code", failed ? "90000" : "10000");
                     ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     ctx.Response.Close();
                 }
@@ -104,6 +105,37 @@ namespace Privonex.Tests.Platform
             }
             finally
             {
+                RuntimeManager.CurrrentAccountList.Remove(acc);
+            }
+        }
+
+        [Fact]
+        public void Qh360TodayReport_OneCampaignPageFails_IsFailedNotPartialTotals()
+        {
+            var acc = new ResAccList { Plat = EPlatform.QH360, Aid = 36003, AToken = "tok" };
+            RuntimeManager.CurrrentAccountList.Add(acc);
+            string host = Privonex.zenriria.Common.APIConfig.APIHost;
+            try
+            {
+                List<MReportData> rows = null;
+                EDownloadReportStatus status = EDownloadReportStatus.None;
+                Serve(root => new[]
+                {
+                    "{\"totalNumber\":2,\"totalPage\":2}",
+                    "{\"campaignList\":[{\"campaignId\":1,\"clicks\":3,\"views\":100,\"totalCost\":1.5}]}",
+                    "fail:{\"failures\":[{\"code\":9001,\"message\":\"busy\"}]}",
+                }, root =>
+                {
+                    Privonex.zenriria.Common.APIConfig.APIHost = root;
+                    status = AccountReports.AccountDailyReportDownloader.GetAccountReport(acc, DateTime.Today, DateTime.Today, EReportDeviceType.PC, out rows);
+                });
+
+                Assert.Equal(EDownloadReportStatus.Failed, status);
+                Assert.Null(rows);
+            }
+            finally
+            {
+                Privonex.zenriria.Common.APIConfig.APIHost = host;
                 RuntimeManager.CurrrentAccountList.Remove(acc);
             }
         }

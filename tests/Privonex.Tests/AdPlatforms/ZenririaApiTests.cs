@@ -156,6 +156,22 @@ namespace Privonex.Tests.AdPlatforms
             }
         }
 
+        [Fact]
+        public void ChangedIdListCallsAskForTheChangedIdListMethod()
+        {
+            var server = new Server(("10000", "{}"), ("10000", "{\"keywordIdList\":[41,42]}"));
+
+            new CreativeService(new APIAuthHeader(5, "tok-5")).getChangedIdList(new MCreativeInfo.creativeGetChangedIdListReq { groupId = 7, fromTime = "2026-01-02 03:04:05" });
+            var keywords = new KeywordService(new APIAuthHeader(5, "tok-5")).getChangedIdList(new MKeywordInfo.keywordGetChangedIdListReq { groupId = 8, fromTime = "2026-01-02 03:04:05" });
+
+            var reqs = server.Requests();
+            Assert.Equal("/dianjing/creative/getChangedIdList", reqs[0].Path);
+            Assert.Equal("7", Form(reqs[0].Body)["data[groupId]"]);
+            Assert.Equal("/dianjing/keyword/getChangedIdList", reqs[1].Path);
+            Assert.Equal("8", Form(reqs[1].Body)["data[groupId]"]);
+            Assert.Equal(new List<long> { 41, 42 }, keywords.body.keywordIdList);
+        }
+
         /// <summary>MD5 hex of the password, AES-128-CBC with zero padding (key = first 16, IV = next 16 of the secret), lowercase hex.</summary>
         private static string ExpectedPassword(string password, string secret)
         {

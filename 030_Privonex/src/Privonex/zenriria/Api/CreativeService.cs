@@ -130,7 +130,7 @@ namespace Privonex.zenriria.Api
         public APIResult<MCreativeInfo.creativeGetIdListRsp> getChangedIdList(MCreativeInfo.creativeGetChangedIdListReq dataReq)
         {
             APIResult<MCreativeInfo.creativeGetIdListRsp> result = new APIResult<MCreativeInfo.creativeGetIdListRsp>();
-            methodType = Apiurlconfig.suffix_creative_getIdListByGroupId;
+            methodType = Apiurlconfig.suffix_creative_getChangedIdList;
             try
             {
                 if (!APILock.WaitOne(0))

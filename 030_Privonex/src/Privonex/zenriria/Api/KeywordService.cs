@@ -202,8 +202,7 @@ namespace Privonex.zenriria.Api
     public APIResult<MKeywordInfo.keywordGetIdListRsp> getChangedIdList(MKeywordInfo.keywordGetChangedIdListReq dataReq)
     {
       APIResult<MKeywordInfo.keywordGetIdListRsp> result = new APIResult<MKeywordInfo.keywordGetIdListRsp>();
-      // This reuses the label of getIdListByGroupId.
-      this.methodType = "获取推广组下全部关键词ID";
+      this.methodType = "getChangedIdList";
             try
             {
                 if (!APILock.WaitOne(0))

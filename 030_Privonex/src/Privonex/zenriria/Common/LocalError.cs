@@ -46,6 +46,7 @@ namespace Privonex.zenriria.Common
         internal const string suffix_creative_update = "update";
         internal const string suffix_creative_deleteByIdList = "deleteByIdList";
         internal const string suffix_creative_getIdListByGroupId = "getIdListByGroupId";
+        internal const string suffix_creative_getChangedIdList = "getChangedIdList";
         internal const string suffix_creative_getInfoByIdList = "getInfoByIdList";
         internal const string suffix_creative_getStatusByIdList = "getStatusByIdList";
     }

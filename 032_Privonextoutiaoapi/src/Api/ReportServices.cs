@@ -34,7 +34,7 @@ namespace Privonex.toutiaoapi.Api
         }
 
         /// <summary>
-        /// 获取广告主当前小时报告
+        /// 获取广告主今日汇总报告
         /// </summary>
         /// <param name="advertiserid">广告主ID</param>
         /// <returns>API返回结果</returns>
@@ -48,7 +48,7 @@ namespace Privonex.toutiaoapi.Api
             }
 
             // Start and end are both the local current time, and the query string keeps only the
-            // yyyy-MM-dd part, so this asks for today's hourly rows by the machine's local date,
+            // yyyy-MM-dd part, so this asks for today's daily row by the machine's local date,
             // not by the platform's time zone.
             ReportAdvertiserGetReq req = new ReportAdvertiserGetReq
             {
@@ -56,14 +56,14 @@ namespace Privonex.toutiaoapi.Api
                 start_date = DateTime.Now,
                 end_date = DateTime.Now,
                 group_by = new List<string>() { Const.ADVERTISER_ID },
-                time_granularity = Const.TIME_STAT_HOUR
+                time_granularity = Const.TIME_STAT_DAY
             };
 
             var rsp = advertiser_get(req);
 
             ReportAdvertiserGetItem item = null;
-            // Only the first row of the list is returned. With hourly granularity that is
-            // whichever hour the server lists first, not necessarily the current hour.
+            // Only the first row of the list is returned. With daily granularity over one day
+            // that is the day's total.
             if (rsp.status == EResutStatus.Success && rsp.data != null && rsp.data.list != null && rsp.data.list.Count > 0)
             {
                 item = rsp.data.list[0];

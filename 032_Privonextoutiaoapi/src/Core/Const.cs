@@ -26,5 +26,9 @@ namespace Privonex.toutiaoapi
         /// time_granularity：按小时
         /// </summary>
         public const string TIME_STAT_HOUR = "STAT_TIME_GRANULARITY_HOURLY";
+        /// <summary>
+        /// time_granularity：按天
+        /// </summary>
+        public const string TIME_STAT_DAY = "STAT_TIME_GRANULARITY_DAILY";
     }
 }

@@ -83,9 +83,9 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
-        public void TodayReportAsksForHourlyRowsOfTheHeaderAdvertiserAndTakesTheFirst()
+        public void TodayReportAsksForTheDailyTotalOfTheHeaderAdvertiser()
         {
-            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"stat_datetime\":\"2026-12-13 09:00:00\",\"cost\":12.5,\"show\":300,\"click\":7},{\"stat_datetime\":\"2026-12-13 10:00:00\",\"cost\":1,\"show\":2,\"click\":3}]}}");
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"stat_datetime\":\"2026-12-13 00:00:00\",\"cost\":12.5,\"show\":300,\"click\":7}]}}");
 
             var rsp = new ReportServices(new ApiHeader(66, "tok-66")).advertiser_getToday();
 
@@ -95,7 +95,7 @@ namespace Privonex.Tests.AdPlatforms
             Assert.Equal("/open_api/2/report/advertiser/get/", got["path"]);
             Assert.Equal("tok-66", got["token"]);
             Assert.Equal("?advertiser_id=66&start_date=" + today + "&end_date=" + today
-                + "&group_by=[%22STAT_GROUP_BY_FIELD_ID%22]&time_granularity=STAT_TIME_GRANULARITY_HOURLY", got["query"]);
+                + "&group_by=[%22STAT_GROUP_BY_FIELD_ID%22]&time_granularity=STAT_TIME_GRANULARITY_DAILY", got["query"]);
             Assert.Equal(EResutStatus.Success, rsp.status);
             Assert.Equal(12.5, rsp.data.cost);
             Assert.Equal(300, rsp.data.show);

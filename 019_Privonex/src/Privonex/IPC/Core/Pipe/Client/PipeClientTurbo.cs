@@ -143,7 +143,7 @@ namespace Privonex.IPC.Core.Pipe.Client
                 //創建新的 Linker
                 m_pLinker = new StreamPairHolder();
 
-                //連接客戶端輸出管道（用於向服務器發送消息）
+                //連接客戶端輸出管道（用於接收服務器發送的消息）
                 m_pClientPipeOut = PipeFactory.CreateClientPipe(string.Format(Messages.GetString(5944), ClientPipeName), Messages.GetString(5630));
 
                 // The name read from the server is the only link between the handshake and both
@@ -166,12 +166,12 @@ namespace Privonex.IPC.Core.Pipe.Client
                 //添加管道會話
                 m_pLinker.SetPrimaryStream(lPipeSessionOut);
 
-                // ==================== 連接接收管道 ====================
-                //接收通道（用於從服務器接收消息，只需要一個管道）
+                // ==================== 連接發送管道 ====================
+                //接收通道（用於向服務器發送消息，只需要一個管道）
                 m_pClientPipeIn = PipeFactory.CreateClientPipe(string.Format(Messages.GetString(6056), ClientPipeName), Messages.GetString(5630));
 
                 // The flag pair is the mirror of the Out session (false, true here against true,
-                // false there), marking this one as the receiving side.
+                // false there), marking this one as the sending side: the server reads this pipe.
                 ClientConnection lPipeSessionIn = new ClientConnection(
                     m_pClientPipeIn, ClientPipeName, false, true, m_bAutoReconnect);
 
@@ -204,10 +204,10 @@ namespace Privonex.IPC.Core.Pipe.Client
         {
             try
             {
-                // Only the primary stream is checked and used, so a send can succeed while the
-                // receiving pipe is down.
-                if (m_pLinker == null || m_pLinker.PrimaryStream() == null ||
-                    !m_pLinker.PrimaryStream().IsConnected())
+                // Only the secondary stream (the sending session) is checked and used, so a send
+                // can succeed while the receiving pipe is down.
+                if (m_pLinker == null || m_pLinker.SecondaryStream() == null ||
+                    !m_pLinker.SecondaryStream().IsConnected())
                 {
                     LogHost.GetLogger().GetLog().Error(Messages.GetString(6554));
                     return false;
@@ -220,7 +220,7 @@ namespace Privonex.IPC.Core.Pipe.Client
                     return false;
                 }
 
-                return m_pLinker.PrimaryStream().Send(aMsg);
+                return m_pLinker.SecondaryStream().Send(aMsg);
             }
             catch (Exception ex)
             {

@@ -37,8 +37,7 @@ namespace Privonex.Loginapi.LoginSogou.SogouApi
                     loginApiResult.failures = new List<Common.LoginApiFailure>() { new Common.LoginApiFailure() { code = -1, message = "缺少验证参数" } };
                     return loginApiResult;
                 }
-                Pro.Custom.HttpRequest.RequestResult requestResult = this.PostRequest(requestUrl, postdata, TryTime);
-                Common.ApiPostResult<object> initData = this.serverApiRequest<object>(requestResult, 0);
+                Common.ApiPostResult<object> initData = this.serverApiRequest<object>(postdata, TryTime);
                 return new Common.LoginApiSogouResult()
                 {
                     failures = initData.failures,

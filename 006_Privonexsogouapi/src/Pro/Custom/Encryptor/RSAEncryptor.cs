@@ -26,8 +26,8 @@ namespace Pro.Custom.Encryptor
             var rsa = new RSACryptoServiceProvider();
             rsa.FromXmlString(pub);
 
-            // Plaintext is encoded with code page 936 but Decrypt reads the result back as UTF-8,
-            // so only ASCII text survives the round trip unchanged.
+            // Plaintext is encoded with code page 936, and Decrypt reads the result back with the
+            // same code page, so non-ASCII text survives the round trip unchanged.
             var cipherbytes = rsa.Encrypt(Encoding.GetEncoding(936).GetBytes(content), false);
 
             Encoding.UTF8.GetString(cipherbytes);
@@ -50,7 +50,7 @@ namespace Pro.Custom.Encryptor
             // Decryption must use the private key whose modulus matches pub; a ciphertext from any
             // other key makes Decrypt throw.
             var clearbytes = rsa.Decrypt(HexStringToByteArray(content), false);
-            return Encoding.UTF8.GetString(clearbytes);
+            return Encoding.GetEncoding(936).GetString(clearbytes);
         }
 
         public static byte[] HexStringToByteArray(string s)

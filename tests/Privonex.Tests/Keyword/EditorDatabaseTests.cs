@@ -183,6 +183,19 @@ namespace Privonex.Tests.Keyword
             }
         }
 
+        // An update of one account row by its key runs and changes that row alone.
+        [Fact]
+        public void AccountUpdateByKey_ChangesThatRow()
+        {
+            using (var conn = MemoryDb("CREATE TABLE JW_Account (UUID INTEGER, Name TEXT); INSERT INTO JW_Account VALUES (5, 'a'), (6, 'b');"))
+            {
+                var comm = new DAccount().GetUpdateCommand(conn, 5, "Name");
+                comm.Parameters.Add(new SQLiteParameter("@Name", "z"));
+
+                Assert.Equal(1, comm.ExecuteNonQuery());
+            }
+        }
+
         // A report database is made from its template, as the editor database is.
         [Fact]
         public void ReportDatabase_IsMadeFromTemplate()

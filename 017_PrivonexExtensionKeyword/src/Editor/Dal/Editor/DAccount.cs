@@ -188,7 +188,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             }
             aB.Remove(aB.Length - 1, 1);
 
-            aB.Append("where " + "UUID" + "=@UUID ");
+            aB.Append(" where " + "UUID" + "=@UUID ");
             aB.Append(";");
 
             lParams.Add(new SQLiteParameter { ParameterName = "@UUID", Value = aUuid });
@@ -260,7 +260,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             aB.Append("FValidStatus" + "=@" + "FValidStatus" + ",");
             aB.Remove(aB.Length - 1, 1);
 
-            aB.Append("where " + "UUID" + "=@UUID ");
+            aB.Append(" where " + "UUID" + "=@UUID ");
             aB.Append(";");
 
             lParams.Add(new SQLiteParameter { ParameterName = "@" + "FDeletedTime", Value = "" });

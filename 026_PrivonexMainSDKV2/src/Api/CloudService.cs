@@ -196,6 +196,9 @@ namespace Privonex.MainSDK.V2.Api
                     }
                     catch (Exception)
                     {
+                        // A failed append stores no object, so the upload ends here and no record
+                        // is written.
+                        throw;
                     }
                 }
 

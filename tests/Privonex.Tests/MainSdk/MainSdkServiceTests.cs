@@ -13,6 +13,7 @@ using Privonex.MainSDK.V2.Api;
 using Privonex.MainSDK.V2.Common;
 using Privonex.MainSDK.V2.MyEnums;
 using Privonex.MainSDK.V2.MyModels.Acc;
+using Privonex.MainSDK.V2.MyModels.Cloud;
 using Privonex.MainSDK.V2.MyModels.Soft;
 using Privonex.MainSDK.V2.MyModels.User;
 using Xunit;
@@ -246,6 +247,38 @@ namespace Privonex.Tests.MainSdk
                 Assert.Equal(Jw.Common.EProduct.InQH360, sent.id);
                 Assert.Equal(ResutStatus.Success, result.status);
                 Assert.Equal("2.1.0", result.body.vc);
+            }
+        }
+
+        [Fact]
+        public void CloudUpload_FailedAppend_WritesNoRecord()
+        {
+            string bucket = "b" + Guid.NewGuid().ToString("N");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "abc");
+            var info = new CloudService().GetFileMD5(file);
+            // An object already stands at the key, so the append at position 0 is refused.
+            string stored = Path.Combine(Aliyun.OSS.OssClient.LocalRoot, bucket, "u1", info.MD5 + info.Extension);
+            Directory.CreateDirectory(Path.GetDirectoryName(stored));
+            File.WriteAllText(stored, "old");
+            using (var server = new Server(s => Tuple.Create(200, (string)null, s.Path == "/Cloud/GetFileExists"
+                ? Reply(0, null, Encrypt("{\"Key\":\"u1\",\"Exists\":false}", 1), 1)
+                : s.Path == "/Cloud/GetToken" ? Reply(0, null, Encrypt("{\"BucketName\":\"" + bucket + "\"}", 1), 1)
+                : Reply(0, "ok", null, 1))))
+            {
+                PointAt(server, "S10", "TOKEN-10");
+                try
+                {
+                    Result result = new CloudService().UploadFile(new UploadFile { FilePath = file, FileName = "a.txt" });
+
+                    Assert.DoesNotContain("/Cloud/UploadFile", server.Seen.Select(x => x.Path));
+                    Assert.NotEqual(ResutStatus.Success, result?.status);
+                }
+                finally
+                {
+                    File.Delete(file);
+                    Directory.Delete(Path.Combine(Aliyun.OSS.OssClient.LocalRoot, bucket), true);
+                }
             }
         }
 

@@ -155,15 +155,20 @@ namespace Privonex.MainSDK.V2.Api
 
                 var cloudType = CloudType.Personal;
                 //查询文件
-                var fileExistsData = GetFileExists(new GetFileExists
+                var fileExists = GetFileExists(new GetFileExists
                 {
                     FileMD5 = myFile.MD5,
                     Size = myFile.Length,
                     CloudType=cloudType,
-                }).body;
+                });
+                // A failed check or token request comes back with its own header, as in FileService.
+                if (fileExists.status != MyEnums.ResutStatus.Success) return new Result { head = fileExists.head, status = fileExists.status };
+                var fileExistsData = fileExists.body;
 
                 //获取临时上传token
-                var token = GetToken().body;
+                var tokenResult = GetToken();
+                if (tokenResult.status != MyEnums.ResutStatus.Success) return new Result { head = tokenResult.head, status = tokenResult.status };
+                var token = tokenResult.body;
 
                 string bucket = token.BucketName;
                 string filePathPre = fileExistsData.Key;
@@ -219,9 +224,13 @@ namespace Privonex.MainSDK.V2.Api
                     FileMD5 = myFile.MD5,
                 }, AMToken.LogonAccessToken);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                return new Result
+                {
+                    head = new ResultHeader() { s = 2, des = "上传文件发生异常：" + ex.Message },
+                    status = MyEnums.ResutStatus.Failure,
+                };
             }
         }
 

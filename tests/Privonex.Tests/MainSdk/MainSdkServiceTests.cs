@@ -283,6 +283,29 @@ namespace Privonex.Tests.MainSdk
         }
 
         [Fact]
+        public void CloudUpload_RefusedExistenceCheck_ReachesCallerAsFailure()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "abc");
+            using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(1001, "空间不足", null, 1))))
+            {
+                PointAt(server, "S11", "TOKEN-11");
+                try
+                {
+                    Result result = new CloudService().UploadFile(new UploadFile { FilePath = file, FileName = "a.txt" });
+
+                    Assert.Equal(ResutStatus.Failure, result.status);
+                    Assert.Equal(1001, result.head.s);
+                    Assert.Equal("空间不足", result.head.des);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
         public void V1Logon_RefusedLogonReachesTheCallerAsV1Failure()
         {
             using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(10005, "账户密码错误", null, 1))))

@@ -167,7 +167,7 @@ namespace Privonex.IPC.Core.Pipe.Client
                 m_pLinker.SetPrimaryStream(lPipeSessionOut);
 
                 // ==================== 連接發送管道 ====================
-                //接收通道（用於向服務器發送消息，只需要一個管道）
+                //發送通道（用於向服務器發送消息，只需要一個管道）
                 m_pClientPipeIn = PipeFactory.CreateClientPipe(string.Format(Messages.GetString(6056), ClientPipeName), Messages.GetString(5630));
 
                 // The flag pair is the mirror of the Out session (false, true here against true,

@@ -98,12 +98,13 @@ namespace Privonex.Compete.Client.Manager
         /// </summary>
         private static Timer mTimerRefreshAnalysisStatus = new Timer();
         /// <summary>
-        /// Guards RecordlogQueueAid between AddRefreRecordTask and the timer handler.
+        /// Guards RecordlogQueueAid between AddRefreRecordTask, the timer handler and
+        /// RemoveRecordlogQueueAid; held only while the queue is read or changed.
         /// </summary>
         private static object mObjCondRefreshAnalysisStatus = new object();
         /// <summary>
-        /// Set true by the timer handler while it holds mObjCondRefreshAnalysisStatus and reset in
-        /// its finally block.
+        /// Set true by the timer handler while it holds the timer's lock and reset in its finally
+        /// block.
         /// </summary>
         public static bool Checking = false;
 
@@ -752,21 +753,25 @@ namespace Privonex.Compete.Client.Manager
             try
             {
                 // System.Timers.Timer raises Elapsed on thread-pool threads, so ticks can overlap;
-                // this lock serialises them and also blocks AddRefreRecordTask while the gateway
-                // calls below run.
-                lock (mObjCondRefreshAnalysisStatus)
+                // locking the timer serialises them. The queue lock is held only to copy the
+                // queue, so AddRefreRecordTask (called on the UI thread by the tree build) does not
+                // wait for the gateway calls below.
+                lock (mTimerRefreshAnalysisStatus)
                 {
                     Checking = true;
-                    if (RecordlogQueueAid.Count < 1)
+                    List<KeyValuePair<long, List<long>>> queued;
+                    lock (mObjCondRefreshAnalysisStatus)
+                    {
+                        queued = RecordlogQueueAid.ToList();
+                    }
+                    if (queued.Count < 1)
                     {
                         return;
                     }
 
                     var waitRemove = new List<MRecord>();
-                    // Removal is deferred until after this loop because removing from
-                    // RecordlogQueueAid while enumerating it would throw
-                    // InvalidOperationException.
-                    foreach (var item in RecordlogQueueAid)
+                    // Records are collected here and taken out of the queue after this loop.
+                    foreach (var item in queued)
                     {
                         if (item.Value != null && item.Value.Count > 0)
                         {
@@ -814,7 +819,10 @@ namespace Privonex.Compete.Client.Manager
             {
                 // This removes the whole group key, so every other GroupAId queued under the same
                 // group also stops being polled once one record reaches wait_file.
-                RecordlogQueueAid.Remove(item.GroupId);
+                lock (mObjCondRefreshAnalysisStatus)
+                {
+                    RecordlogQueueAid.Remove(item.GroupId);
+                }
                 // The tree node and record are looked up before switching threads; only the
                 // updates and the OnRecordSelected event run through InvokeHelper.
                 var _rec = GroupRecords.FirstOrDefault(a => a.GroupAId == item.GroupAId);

@@ -169,7 +169,8 @@ namespace Privonex.Compete.Client.Manager
                         var datas = new List<MRecord>();
                         datas = CompeteGateway.GetGroupRecords(mTree.GroupID, null);
 
-                        datas.ForEach(x =>
+                        // A failed request gives null, as AnalysisLog's directory load also expects.
+                        datas?.ForEach(x =>
                         {
                             // Every returned record goes into GroupRecords, but only those whose
                             // GroupId matches the directory become child nodes.
@@ -221,7 +222,9 @@ namespace Privonex.Compete.Client.Manager
                             mTree.IsSelected = true;
                         }
                         isFirst = false;
-                        mTree.IsLoaded = true;
+                        // Left false after a failed request, so selecting the directory fetches
+                        // its records again.
+                        mTree.IsLoaded = datas != null;
                     }
 
 

@@ -820,11 +820,19 @@ namespace Privonex.Compete.Client.Manager
         {
             foreach (var item in waitRemove)
             {
-                // This removes the whole group key, so every other GroupAId queued under the same
-                // group also stops being polled once one record reaches wait_file.
+                // Only this GroupAId stops being polled; the group key goes once none of its
+                // records is left. A new list replaces the old one, so a copy a tick holds is not
+                // changed under it.
                 lock (mObjCondRefreshAnalysisStatus)
                 {
-                    RecordlogQueueAid.Remove(item.GroupId);
+                    if (RecordlogQueueAid.TryGetValue(item.GroupId, out var aids) && aids != null && aids.Any(a => a != item.GroupAId))
+                    {
+                        RecordlogQueueAid[item.GroupId] = aids.Where(a => a != item.GroupAId).ToList();
+                    }
+                    else
+                    {
+                        RecordlogQueueAid.Remove(item.GroupId);
+                    }
                 }
                 // The tree node and record are looked up before switching threads; only the
                 // updates and the OnRecordSelected event run through InvokeHelper.

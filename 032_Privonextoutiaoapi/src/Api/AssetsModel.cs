@@ -62,11 +62,7 @@ namespace Privonex.toutiaoapi.Api
     }
 
     public class DpaMetaGetItem {
-        /// <summary>
-        /// Declared as int, while the listed statuses are names such as MANDATORY, so a JSON string
-        /// here will not map onto this field.
-        /// </summary>
-        public int status { get; set; }//元数据状态 NONMANDATORY非必填字段;MANDATORY必填字段;CONDITION_REQUIRED;COMBINED_REQUIRED 三选一
+        public string status { get; set; }//元数据状态 NONMANDATORY非必填字段;MANDATORY必填字段;CONDITION_REQUIRED;COMBINED_REQUIRED 三选一
         public string name { get; set; }//元数据名称
         public string title { get; set; }//元数据描述
         public int? media_type { get; set; }//1，视频；2，图片；3，视频&图片二选一

@@ -115,6 +115,18 @@ namespace Privonex.Tests.AdPlatforms
         }
 
         [Fact]
+        public void DpaMetaGetReadsTheStatusName()
+        {
+            var server = Serve("{\"code\":0,\"message\":\"OK\",\"data\":{\"list\":[{\"status\":\"MANDATORY\",\"name\":\"title\",\"type\":\"STRING\"}]}}");
+
+            var rsp = new ToolsServices(new ApiHeader(66, "tok-66")).dpa_meta_get(new DpaMetaGetReq { advertiser_id = 66, platform_id = 3 });
+
+            Assert.Equal("/open_api/2/dpa/meta/get/", server.Received()["path"]);
+            Assert.NotNull(rsp.data);
+            Assert.Equal("MANDATORY", rsp.data.list[0].status);
+        }
+
+        [Fact]
         public void PlatformErrorCodeReachesTheCallerAsFail()
         {
             var server = Serve("{\"code\":40105,\"message\":\"access token expired\",\"request_id\":\"r2\",\"data\":{}}");

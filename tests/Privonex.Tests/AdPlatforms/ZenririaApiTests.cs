@@ -172,6 +172,20 @@ namespace Privonex.Tests.AdPlatforms
             Assert.Equal(new List<long> { 41, 42 }, keywords.body.keywordIdList);
         }
 
+        [Fact]
+        public void AccountCallAfterAHitlineCallOnTheSameServiceGoesToTheAccountService()
+        {
+            var server = new Server(("10000", "{}"), ("10000", "{\"uid\":5}"));
+
+            var uc = new UCService(new APIAuthHeader(5, "tok-5"));
+            uc.accountHitlineRealtime();
+            uc.getInfo(false);
+
+            var reqs = server.Requests();
+            Assert.Equal("/uc/proxylogin/proxyhitlinerealtime", reqs[0].Path);
+            Assert.Equal("/uc/account/getInfo", reqs[1].Path);
+        }
+
         /// <summary>MD5 hex of the password, AES-128-CBC with zero padding (key = first 16, IV = next 16 of the secret), lowercase hex.</summary>
         private static string ExpectedPassword(string password, string secret)
         {

@@ -23,6 +23,7 @@ namespace Privonex.zenriria.Api
         public APIResult<accountClientLoginRsp> clientLogin(accountLoginReq dataReq)
         {
             APIResult<accountClientLoginRsp> ApiResult = new APIResult<accountClientLoginRsp>();
+            serviceType = "account";
             methodType = "clientLogin";
             try
             {
@@ -62,6 +63,7 @@ namespace Privonex.zenriria.Api
         public APIResult<accountManagerLoginRsp> managerLogin(accountLoginReq dataReq)
         {
             APIResult<accountManagerLoginRsp> ApiResult = new APIResult<accountManagerLoginRsp>();
+            serviceType = "account";
             methodType = "managerLogin";
             try
             {
@@ -96,6 +98,7 @@ namespace Privonex.zenriria.Api
         public APIResult<accountGetInfoRsp> getInfo(bool aSetInfo = true)
         {
             APIResult<accountGetInfoRsp> ApiResult = new APIResult<accountGetInfoRsp>();
+            serviceType = "account";
             methodType = "getInfo";
             try
             {

@@ -121,6 +121,16 @@ namespace Privonex.Tests.Keyword
             }
         }
 
+        // The UUID table is read like the others: its count is the number of rows.
+        [Fact]
+        public void UuidCount_IsTheNumberOfRows()
+        {
+            using (var conn = MemoryDb("CREATE TABLE JW_UUID (UUID INTEGER); INSERT INTO JW_UUID VALUES (5), (6);"))
+            {
+                Assert.Equal(2, BUUID.GetCount(conn, null));
+            }
+        }
+
         // Accounts read with an explicit column list come back with those columns filled.
         [Fact]
         public void AccountList_WithColumns_FillsThoseColumns()

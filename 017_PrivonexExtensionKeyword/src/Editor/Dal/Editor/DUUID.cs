@@ -26,7 +26,7 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
             StringBuilder strBld = new StringBuilder();
             // The whole delete condition comes from aWhere, and its parameters are collected in
             // lstParams.
-            strBld.Append("delete from " + JW_UUID.TableName + " where ");
+            strBld.Append("delete from " + JW_UUID.TableName + " ");
             List<SQLiteParameter> lstParams = new List<SQLiteParameter>();
             Sqlite.Parsing.SqlSearch.JointSqlWhereString(strBld, aWhere, lstParams);
             strBld.Append(";");
@@ -119,9 +119,9 @@ namespace Privonex.ExtensionKeyword.Editor.Dal.Editor
                 // columns "A" and "T.B" the list becomes "A,T.B" rather than "A,T.B,".
                 strBld.Remove(strBld.Length - 1, 1);
             }
-            // " where " is always written, so the where-building helper has to supply a condition
-            // for every call.
-            strBld.Append(" from " + JW_UUID.TableName + " where ");
+            // The where-building helper writes " where " itself, and nothing for an empty or
+            // null condition list, which selects every row.
+            strBld.Append(" from " + JW_UUID.TableName + " ");
             // The where clause is appended first, then sorting, then grouping, each by its own
             // helper. Their parameters are collected in lstParams and attached to the command in
             // one step.

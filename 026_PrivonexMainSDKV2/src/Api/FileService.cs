@@ -232,8 +232,8 @@ namespace Privonex.MainSDK.V2.Api
         /// <returns></returns>
         public Result<YunFileDownUrlRsp> putSoftData(FileSoftData_SetReq softFilereq, FileInfo fileInfo)
         {
-            // Follows the same token, append, register order as putReport, but keeps the local
-            // file name in the key.
+            // Follows the same token, append, register order as putReport, and names the stored
+            // object the same way.
             try
             {
                 var res_tk = ReqYunFileToken();
@@ -245,10 +245,10 @@ namespace Privonex.MainSDK.V2.Api
                 var tkMsg = res_tk.body;
                 var bN = tkMsg.bn;
                 var bk = tkMsg.bk;
-                var fName = fileInfo.Name;
-                // The key uses the original file name, so uploading the same name twice targets
-                // the same object. An append with no position set to an existing object is
-                // expected to fail and be caught below.
+                // The stored name is a dashless GUID plus the original extension, so a second
+                // upload of the same file name appends at position 0 to a new object instead of
+                // to the earlier one; the original name goes to the service as fn.
+                var fName = String.Format("{0}{1}", Guid.NewGuid().ToString().Replace("-", ""), fileInfo.Extension);
                 var upName = string.Format("{0}/{1}", bk, fName);
                 var client = new OssClient("http://oss-cn-beijing.aliyuncs.com", tkMsg.akId, tkMsg.sak, tkMsg.st);
                 var appendReq = new AppendObjectRequest(bN, upName);

@@ -306,6 +306,32 @@ namespace Privonex.Tests.MainSdk
         }
 
         [Fact]
+        public void SoftDataUpload_SameFileNameTwice_SecondSucceeds()
+        {
+            string bucket = "b" + Guid.NewGuid().ToString("N");
+            var file = new FileInfo(Path.GetTempFileName());
+            File.WriteAllText(file.FullName, "abc");
+            using (var server = new Server(s => Tuple.Create(200, (string)null, s.Path == "/File/TokenDS"
+                ? Reply(0, null, Encrypt("{\"bn\":\"" + bucket + "\",\"bk\":\"k\"}", 1), 1)
+                : Reply(0, "ok", null, 1))))
+            {
+                PointAt(server, "S12", "TOKEN-12");
+                try
+                {
+                    new FileService().putSoftData(new Privonex.MainSDK.V2.MyModels.File.FileSoftData_SetReq(), file);
+                    var result = new FileService().putSoftData(new Privonex.MainSDK.V2.MyModels.File.FileSoftData_SetReq(), file);
+
+                    Assert.Equal(ResutStatus.Success, result.status);
+                }
+                finally
+                {
+                    file.Delete();
+                    Directory.Delete(Path.Combine(Aliyun.OSS.OssClient.LocalRoot, bucket), true);
+                }
+            }
+        }
+
+        [Fact]
         public void V1Logon_RefusedLogonReachesTheCallerAsV1Failure()
         {
             using (var server = new Server(s => Tuple.Create(200, (string)null, Reply(10005, "账户密码错误", null, 1))))
